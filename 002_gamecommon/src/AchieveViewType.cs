@@ -1,0 +1,5 @@
+public enum AchieveViewType
+{
+	Info,
+	Item
+}

@@ -1,0 +1,5 @@
+public enum ActiveType
+{
+	LookForPeople,
+	ShowLove
+}

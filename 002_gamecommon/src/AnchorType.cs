@@ -1,0 +1,7 @@
+public enum AnchorType
+{
+	RightBottom,
+	RightTop,
+	LeftBottom,
+	LeftTop
+}

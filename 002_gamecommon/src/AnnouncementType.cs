@@ -1,0 +1,5 @@
+public enum AnnouncementType
+{
+	Announcement,
+	Active
+}

@@ -1,0 +1,6 @@
+public enum BanType
+{
+	None,
+	Forbid,
+	Confirm
+}

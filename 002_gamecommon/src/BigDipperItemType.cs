@@ -1,0 +1,5 @@
+public enum BigDipperItemType
+{
+	BIT_INBAG,
+	BIT_INEQUIPS,
+}

@@ -1,0 +1,5 @@
+public enum BigDipperViewTab
+{
+    TAB_BIGDIPPER,
+    TAB_STRENGTH
+}

@@ -1,0 +1,7 @@
+public enum BookState
+{
+	Gone,
+	Can,
+	My,
+	Other,
+}

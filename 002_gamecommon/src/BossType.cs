@@ -1,0 +1,5 @@
+public enum BossType
+{
+	Guild,
+	NewYear
+}

@@ -1,0 +1,6 @@
+public enum BoxState
+{
+	Normal,
+	Help,
+	Finish
+}

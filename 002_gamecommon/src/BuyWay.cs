@@ -1,0 +1,7 @@
+public enum BuyWay
+{
+	None,
+	Shop,
+	Trade,
+	EquipInlay
+}

@@ -1,0 +1,6 @@
+public enum CameraType
+{
+	Normal,
+	Free,
+	ThirdPerson
+}

@@ -1,0 +1,6 @@
+public enum CenterAnimationStage
+{
+	None,
+	playing,
+	End
+}

@@ -1,0 +1,7 @@
+public enum CenterCellMoveType
+{
+	None,
+	Accelerate,
+	SlowDown,
+	End
+}

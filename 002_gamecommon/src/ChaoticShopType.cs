@@ -1,0 +1,5 @@
+public enum ChaoticShopType
+{
+	Inspire,
+	Efficiency
+}

@@ -1,0 +1,6 @@
+public enum ChessDisplayMode
+{
+	START_MATCH,
+	MATCH_ING,
+	CHESS_ING
+}

@@ -1,0 +1,6 @@
+public enum ChessTypeState
+{
+	empty,
+	mine,
+	ememy
+}

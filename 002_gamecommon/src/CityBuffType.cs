@@ -1,0 +1,7 @@
+public enum CityBuffType
+{
+	exp,
+	drug,
+	doubleAct,
+	saveExp
+}

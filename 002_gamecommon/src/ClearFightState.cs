@@ -1,0 +1,7 @@
+public enum ClearFightState
+{
+	start,
+	clearing,
+	stop,
+	finish
+}

@@ -1,0 +1,6 @@
+public enum ColoringMaterialType
+{
+	MainModel,
+	Weapon,
+	Wing
+}

@@ -1,0 +1,6 @@
+public enum CommonActivityStatus
+{
+	Before,
+	Start,
+	End
+}

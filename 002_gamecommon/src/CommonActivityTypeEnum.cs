@@ -1,0 +1,6 @@
+public enum CommonActivityTypeEnum
+{
+	All,
+	CommonActivity,
+	CombineActivity
+}

@@ -1,0 +1,122 @@
+//此文件为自动生成，禁止手工修改  
+using System;
+using SLua;
+using UnityEngine;
+using Random = UnityEngine.Random;
+
+/// <summary>
+/// Head icon type row with the same layout as the dress and weapon type rows. ID is bit 0 and
+/// Rogue0, Rogue1, Mage0 and Mage1 are bits 1 to 4 of _mask0.
+/// </summary>
+public class ConfigFashionheadicontype : ConfigBase
+{
+    private int _mask0;
+    public override int ID
+    {
+        get
+        {
+            if ((_mask0 & 1) == 0)
+            {
+                _mask0 += 1;
+                _ID = GetLuaTableValueTemplete<int>(_lt, "ID");
+            }
+            return _ID;
+        }
+        set
+        {
+            if ((_mask0 & 1) == 0)
+            {
+                _mask0 += 1;
+            }
+            _ID = value;
+        }
+    }
+    private int _Rogue0;
+    public int Rogue0
+    {
+        get
+        {
+            if ((_mask0 >> 1 & 1) == 0 )
+            {
+                // The add runs only when the bit is clear, so the mask behaves like a set of
+                // flags.
+                _mask0 += 1 << 1;
+                _Rogue0 = GetLuaTableValueTemplete<int>(_lt, "Rogue0");
+            }
+            return _Rogue0;
+        }
+        set
+        {
+            if ((_mask0 >> 1 & 1) == 0 )
+            {
+                _mask0 += 1 << 1;
+            }
+            _Rogue0 = value;
+        }
+    }
+    private int _Rogue1;
+    public int Rogue1
+    {
+        get
+        {
+            if ((_mask0 >> 2 & 1) == 0 )
+            {
+                _mask0 += 1 << 2;
+                _Rogue1 = GetLuaTableValueTemplete<int>(_lt, "Rogue1");
+            }
+            return _Rogue1;
+        }
+        // Assigning a field locks it in: the bit is marked and the later get returns the set
+        // value.
+        set
+        {
+            if ((_mask0 >> 2 & 1) == 0 )
+            {
+                _mask0 += 1 << 2;
+            }
+            _Rogue1 = value;
+        }
+    }
+    private int _Mage0;
+    public int Mage0
+    {
+        get
+        {
+            if ((_mask0 >> 3 & 1) == 0 )
+            {
+                _mask0 += 1 << 3;
+                _Mage0 = GetLuaTableValueTemplete<int>(_lt, "Mage0");
+            }
+            return _Mage0;
+        }
+        set
+        {
+            if ((_mask0 >> 3 & 1) == 0 )
+            {
+                _mask0 += 1 << 3;
+            }
+            _Mage0 = value;
+        }
+    }
+    private int _Mage1;
+    public int Mage1
+    {
+        get
+        {
+            if ((_mask0 >> 4 & 1) == 0 )
+            {
+                _mask0 += 1 << 4;
+                _Mage1 = GetLuaTableValueTemplete<int>(_lt, "Mage1");
+            }
+            return _Mage1;
+        }
+        set
+        {
+            if ((_mask0 >> 4 & 1) == 0 )
+            {
+                _mask0 += 1 << 4;
+            }
+            _Mage1 = value;
+        }
+    }
+}

@@ -1,0 +1,5 @@
+public enum ConfirmTickType
+{
+	Cancel,
+	Sure
+}

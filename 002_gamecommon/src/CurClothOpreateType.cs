@@ -1,0 +1,5 @@
+public enum CurClothOpreateType
+{
+	Coloring,
+	Unlock
+}

@@ -1,0 +1,5 @@
+public enum CurUseTreasureCategory
+{
+	NormalTreasure,
+	SuperTreasure
+}

@@ -1,0 +1,7 @@
+public class DailyActivity24VO : DailyActivityVO
+{
+    protected override int GetActvityCount()
+    {
+        return CommonDataManager.Get(CommonDataEnum.OnNewYearBossChallengeTimes).int_value;
+    }
+}

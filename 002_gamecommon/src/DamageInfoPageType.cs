@@ -1,0 +1,6 @@
+public enum DamageInfoPageType
+{
+	Attack,
+	Defend,
+	RareAnimals
+}

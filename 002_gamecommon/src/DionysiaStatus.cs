@@ -1,0 +1,6 @@
+public enum DionysiaStatus
+{
+	DS_UNGETABLE,
+	DS_GETABLE,
+	DS_TOOK
+}

@@ -1,0 +1,5 @@
+public enum DisplayAttriMode
+{
+	Basic,
+	Hight
+}

@@ -1,0 +1,5 @@
+public enum DisplayContent
+{
+	Friend,
+	Mail
+}

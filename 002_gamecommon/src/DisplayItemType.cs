@@ -1,0 +1,5 @@
+public enum DisplayItemType
+{
+	Virtural,
+	Treasure
+}

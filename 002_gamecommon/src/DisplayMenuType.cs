@@ -1,0 +1,11 @@
+public enum DisplayMenuType
+{
+	None,
+	Chat,
+	Team,
+	Friend,
+	Rank,
+	Scene,
+	Marry,
+	Enemy
+}

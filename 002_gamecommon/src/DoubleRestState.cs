@@ -1,0 +1,8 @@
+public enum DoubleRestState
+{
+	NotBegin,
+	ReadyStep,
+	AnswerQuestionStep,
+	FinishAnswerQuestionStep,
+	End
+}

@@ -1,0 +1,5 @@
+public enum DragDirector
+{
+	Left,
+	right
+}

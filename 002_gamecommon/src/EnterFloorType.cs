@@ -1,0 +1,7 @@
+public enum EnterFloorType
+{
+	Next,
+	Last,
+	Jump,
+	EnterFirstFloor
+}

@@ -1,0 +1,6 @@
+public enum EntranceSubPageType
+{
+	Hunte,
+	Moba,
+	Equip
+}

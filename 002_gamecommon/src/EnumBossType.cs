@@ -1,0 +1,7 @@
+public enum EnumBossType
+{
+	Normal,
+	Home,
+	Person,
+	Abyss
+}

@@ -1,0 +1,5 @@
+public enum EnumWaitingBattle
+{
+	Start,
+	End
+}

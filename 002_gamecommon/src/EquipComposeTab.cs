@@ -1,0 +1,9 @@
+public enum EquipComposeTab
+{
+	NormalEquip,
+	Charms,
+	MountPet,
+	GodMark,
+	BigDipper,
+	HolyEquip
+}

@@ -1,0 +1,6 @@
+public enum EquipTab
+{
+	Forge,
+	Stone,
+	Suit
+}

@@ -1,0 +1,13 @@
+using BRIBETEC;
+using System.Collections.Generic;
+using UnityEngine;
+using fogs.proto.msg;
+using game_common.net_msg;
+
+/// <summary>
+/// Ranking reply kept by the model; rankList is read in order as position one first.
+/// </summary>
+public class GuildBossRankData
+{
+    public List<BossRank> rankList;
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Empty class with no members.
+/// </summary>
+public class MakingPanel
+{
+
+}

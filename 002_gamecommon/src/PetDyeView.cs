@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// The constructor ignores its argument.
+/// </summary>
+public class PetDyeView
+{
+    public PetDyeView(GameObject go)
+    { 
+    
+    }
+}

@@ -1,0 +1,199 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// List cell for one equipped pet gear slot on the strengthen screen; selection is driven by
+/// PetUtil.Select_Pet_Equip_Streng_Part.
+/// </summary>
+public class PetNewEquipCell : UIScrollItem
+{
+        public bool IsSelect
+        {
+            get
+            {
+                return null != _selectGo && _selectGo.activeSelf;
+            }
+            set
+            {
+                if (null != _selectGo)
+                {
+                    _selectGo.SetActive(value);
+                }
+            }
+        }    
+
+
+        /// <summary>
+        /// Unlike IsSelect, this setter does not check _selectGo for null.
+        /// </summary>
+        public bool isSelect
+        {
+            set
+            {
+                _selectGo.SetActive(value);
+            }
+        }
+        public int EquipPartIndex
+        {
+            get
+            {
+                return _partIndex;
+            }
+        }
+
+
+
+      /// <summary>
+      /// Registers for bagUpdate here, so OnDispose must run for every constructed cell or the
+      /// handler stays registered.
+      /// </summary>
+      public PetNewEquipCell(GameObject go):base(go)
+      {
+          _gameObject = go;
+          _bagModel = ModelManager.Get<BagModel>();
+          _petEquipModel = ModelManager.Get<PetEquipModel>();
+          _bagRoom = _bagModel.GetRoom(1);
+          _logicMain = ModelManager.Get<PetNewLogicMain>();
+          _nameText = UGUITools.GetComponent<UnityEngine.UI.Text>(go, "name");
+          _iconHelper = new BRIBETEC.UI.IconHelper(Search(gameObject, new string[] { "CommonItemCell" }), true);
+          m_txtStrengLvl = UGUITools.GetComponent<UnityEngine.UI.Text>(go, "strengLv");
+          _selectGo = UGUITools.Find(go, "selectImg");
+          _redPointGo = UGUITools.Find(go, "tip");
+          UIEventListener.Get(_gameObject)._onClick = SelfButtonClicked;
+          EventManager.Regist(EventEnum.bagUpdate, OnBagUpdate);
+      }
+
+
+      public void OnDispose()
+      {
+          EventManager.UnRegist(EventEnum.bagUpdate, OnBagUpdate);
+          UIEventListener.Get(_gameObject)._onClick = null;
+      }
+      const int _starWidth = 30;
+      /// <summary>
+      /// PartType is 1-based and stored 0-based, so PartType 3 gives _partIndex 2 and the object
+      /// name "item3"; the template must be a ConfigItempetequip.
+      /// </summary>
+      public override void SetData(object data)
+      {
+          base.SetData(data);
+          _itemInfo = data as ItemInfo;
+          _partIndex = (_itemInfo.template as ConfigItempetequip).PartType - 1;
+          gameObject.name = string.Format("item{0}", _partIndex + 1);
+          Util.SetActiveExt(_iconHelper.GameObject, _itemInfo != null);
+          if (_itemInfo != null)
+          {
+              _iconHelper.SetIcon(_itemInfo.template.Folder, _itemInfo.template.Icon, false, null);
+              _iconHelper.SetIconBorder("ui/common", GetBorderName(_itemInfo.quality));
+              _nameText.text = _itemInfo.template.ItemName;
+          }
+          else
+          {
+              _nameText.text = ItemUtil.GetEquipPartName((EquipEnum)(_partIndex + 1));
+          }
+          // Strengthen level comes from the slot's grid data and is appended to the name, e.g.
+          // "Name+5"; level 0 adds nothing.
+          _gridInfo = _petEquipModel.GetPetEquipGridInfo(_partIndex);
+          if (_gridInfo != null)
+          {
+              m_txtStrengLvl.text = _gridInfo.strength_lv == 0 ? "" : string.Format("+{0}", _gridInfo.strength_lv);
+              _nameText.text = string.Format("{0}{1}", _itemInfo.template.ItemName, m_txtStrengLvl.text);
+          }
+          UpdateSelect();
+          RefreshRedPointState();
+      }
+
+
+     public ItemInfo GetDynamicData()
+     {
+         return _itemInfo;
+     }
+
+
+     public game_common.net_msg.PetEquipGridData GetEquipData()
+     {
+         return _gridInfo;
+     }
+     public void UpdateSelect()
+     {
+         IsSelect = PetUtil.Select_Pet_Equip_Streng_Part == _partIndex;
+     }
+
+     /// <summary>
+     /// Clamps quality into the border table: -1 gives "white", 9 gives "p-cai".
+     /// </summary>
+     public string GetBorderName(int quality)
+     {
+         string[] borderNames = new string[] { "white", "p-lv", "p-lan", "p-zi", "p-jin", "p-cheng", "p-fen", "p-cai" };
+         if (quality < 0)
+         {
+             quality = 0;
+         }
+         else if (quality >= borderNames.Length)
+         {
+             quality = borderNames.Length - 1;
+         }
+         return borderNames[quality];
+     }
+     void OnBagUpdate(object obj)
+     {
+         RefreshRedPointState();
+     }
+
+    public int equipId;
+
+    /// <summary>
+    /// Red dot shows when this slot can be strengthened; rerun on bag updates since material counts
+    /// change.
+    /// </summary>
+    void RefreshRedPointState()
+    {
+        _redPointGo.SetActive(_petEquipModel.CanEquipStreng(_partIndex));
+    } 
+    int _partIndex;
+
+    
+
+   BRIBETEC.UI.IconHelper _iconHelper;
+   BagModel _bagModel;
+  EquipControl _equipControl;
+  PetEquipModel _petEquipModel;
+
+  ItemInfo _itemInfo;
+
+
+  Text m_txtStrengLvl;
+
+    ItemRoom _bagRoom;
+
+    PetNewLogicMain _logicMain;
+
+    GameObject _gameObject;
+    game_common.net_msg.PetEquipGridData _gridInfo;
+
+
+    UnityEngine.UI.Text _nameText;
+
+    UnityEngine.GameObject _selectGo;
+    UnityEngine.GameObject _redPointGo;
+    /// <summary>
+    /// Besides lighting itself, the cell broadcasts PetNewChangePetItemSelected with itself as the
+    /// payload.
+    /// </summary>
+    void SelfButtonClicked(GameObject go)
+    {
+        _selectGo.SetActive(true);
+        EventManager.Send(EventEnum.PetNewChangePetItemSelected, this);
+    }
+
+    public override void Dispose()
+    {
+        base.Dispose();
+        OnDispose();
+        _iconHelper.Dispose();
+    }
+    public GameObject GameObject()
+    {
+        return _gameObject;
+    }
+}

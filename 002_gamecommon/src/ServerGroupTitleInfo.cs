@@ -1,0 +1,14 @@
+public enum GroupTitleType
+{
+    normal,
+    special,
+}
+/// <summary>
+/// Title entry used to label a server group in the list.
+/// </summary>
+public class ServerGroupTitleInfo
+{
+    public GroupTitleType type;
+    public int index;
+    public string name;
+}

@@ -1,0 +1,6 @@
+using ProtoBuf;
+using ProtoBuf.Net;
+
+namespace game_common.net_msg
+{
+}

@@ -1,0 +1,3 @@
+namespace game_common.net_msg
+{
+}// namespace game_common.net_msg

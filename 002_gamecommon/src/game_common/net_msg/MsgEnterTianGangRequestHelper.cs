@@ -1,0 +1,44 @@
+// ---------------------------------------------------------------
+//  Helper class for MsgEnterTianGangRequest
+// ---------------------------------------------------------------
+
+namespace game_common.net_msg
+{
+    using ProtoBuf.Net;
+
+
+    /// <summary>
+    /// MsgEnterTianGangRequestHelper
+    /// </summary>
+    public class MsgEnterTianGangRequestHelper
+    {
+        /// <summary>
+        /// 复制字段
+        /// </summary>
+        /// <param name="dest">目标对象</param>
+        /// <param name="src">复制源</param>
+        public static void Copy(MsgEnterTianGangRequest dest, MsgEnterTianGangRequest src)
+        {
+            // Copy overwrites both fields, zeros included.
+            dest.dungon_id = src.dungon_id;
+            dest.uid = src.uid;
+        }
+
+        /// <summary>
+        /// 合并字段
+        /// </summary>
+        /// <param name="dest">目标对象</param>
+        /// <param name="src">合并源</param>
+        /// <remarks>合并原则： 基础类型，src 不为对应类型默认值的情况下，覆盖dest 相应字段的值；如果是容器类型，追加到dest相应字段的末尾；如果是对象，则相应字段递归执行其Merge</remarks>
+        public static void Merge(MsgEnterTianGangRequest dest, MsgEnterTianGangRequest src)
+        {
+            // A zero dungon_id or uid in src leaves dest unchanged.
+            if (src.dungon_id != 0) {
+            dest.dungon_id = src.dungon_id;
+            }
+            if (src.uid != 0) {
+            dest.uid = src.uid;
+            }
+        }
+    }
+}

@@ -1,0 +1,40 @@
+// ---------------------------------------------------------------
+//  Helper class for MsgModifyLimitTianGongClassResponse
+// ---------------------------------------------------------------
+
+namespace game_common.net_msg
+{
+    using ProtoBuf.Net;
+
+
+    /// <summary>
+    /// MsgModifyLimitTianGongClassResponseHelper
+    /// </summary>
+    public class MsgModifyLimitTianGongClassResponseHelper
+    {
+        /// <summary>
+        /// 复制字段
+        /// </summary>
+        /// <param name="dest">目标对象</param>
+        /// <param name="src">复制源</param>
+        public static void Copy(MsgModifyLimitTianGongClassResponse dest, MsgModifyLimitTianGongClassResponse src)
+        {
+            // Copy takes result even when it is 0.
+            dest.result = src.result;
+        }
+
+        /// <summary>
+        /// 合并字段
+        /// </summary>
+        /// <param name="dest">目标对象</param>
+        /// <param name="src">合并源</param>
+        /// <remarks>合并原则： 基础类型，src 不为对应类型默认值的情况下，覆盖dest 相应字段的值；如果是容器类型，追加到dest相应字段的末尾；如果是对象，则相应字段递归执行其Merge</remarks>
+        public static void Merge(MsgModifyLimitTianGongClassResponse dest, MsgModifyLimitTianGongClassResponse src)
+        {
+            // A result of 0 counts as unset, so Merge keeps dest's previous result.
+            if (src.result != 0) {
+            dest.result = src.result;
+            }
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using global::System;
+using global::System.Collections.Generic;
+using global::ProtoBuf;
+using global::XLua;
+namespace game_common.net_msg
+{
+	/// <summary>
+	/// No fields to copy or merge, so both methods do nothing.
+	/// </summary>
+	public class MsgRequestFinishTransferTaskHelper
+	{
+		public static void Copy(MsgRequestFinishTransferTask dest, MsgRequestFinishTransferTask src)
+		{
+		}
+		
+		public static void Merge(MsgRequestFinishTransferTask dest, MsgRequestFinishTransferTask src)
+		{
+		}
+	}
+}

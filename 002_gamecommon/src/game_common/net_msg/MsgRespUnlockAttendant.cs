@@ -1,0 +1,78 @@
+#pragma warning disable CS1591, CS0612, CS3021, IDE1006
+namespace game_common.net_msg
+{
+
+    /// <summary>
+    /// Reply to the unlock request, with the result code and the attendant it applies to.
+    /// </summary>
+    [global::System.Serializable, global::ProtoBuf.ProtoContractAttribute(Name = @"MsgRespUnlockAttendant")]
+    public class MsgRespUnlockAttendant : global::ProtoBuf.Net.Msg
+    {
+public XLua.LuaTable extend;
+        public MsgRespUnlockAttendant() {
+            // The id is above int.MaxValue and is stored as uint, so it must never be narrowed to
+            // int.
+            MsgId = (uint)2774037013;
+        }
+        [global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = false, Name = @"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(int))]
+        public int result;
+        [global::ProtoBuf.ProtoMemberAttribute(2, IsRequired = false, Name = @"attendant_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(int))]
+        public int attendant_id;
+
+        public override void Read(global::ProtoBuf.ProtoReader reader) {
+            // Clears any Lua table left over from a previous decode.
+            extend = null;
+            while (true)
+            {
+                var msgHeader = reader.ReadFieldHeader();
+                if (msgHeader <= 0) break;
+                switch (msgHeader)
+                {
+
+						case 1:
+                        result = reader.ReadInt32();
+						break;
+						case 2:
+                        attendant_id = reader.ReadInt32();
+						break;
+                    // Unknown fields are kept for the scripts instead of being skipped.
+                    default: {
+						var luaEnv = LuaManager.Instance.LuaEnv;
+						if (extend == null) {
+						extend = LuaProtoUtility.CreateLuaTable (luaEnv.L, luaEnv.translator, MsgId);
+						}
+						LuaProtoUtility.ReadFieldItem(
+						    luaEnv.L, reader,
+						    luaEnv.translator,
+						    extend, MsgId,
+						    msgHeader
+						);
+						break;
+					}
+				}
+            }
+
+        }
+
+        public override void Write(global::ProtoBuf.ProtoWriter writer) {
+// Fields equal to zero are left out, and reading restores zero for absent fields.
+if (result != default(int))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(result, writer);
+            }
+if (attendant_id != default(int))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(attendant_id, writer);
+            }
+        }
+
+        
+    }
+
+}
+
+#pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Generic;
+namespace game_common.net_msg
+{
+	[Serializable, ProtoBuf.ProtoContract(Name="MsgResponseEliteRaceTeamTopList")]
+	public class MsgResponseEliteRaceTeamTopList : ProtoBuf.Net.Msg
+	{
+		public XLua.LuaTable extend;
+		[ProtoBuf.ProtoMember(1, DataFormat=ProtoBuf.DataFormat.Default, Name="list")]
+		public List<SyncEliteRaceTeamInfo> list = new List<SyncEliteRaceTeamInfo>();
+		
+		[global::System.ComponentModel.DefaultValue(0), ProtoBuf.ProtoMember(2, IsRequired=false, DataFormat=ProtoBuf.DataFormat.TwosComplement, Name="result")]
+		public int result;
+		public MsgResponseEliteRaceTeamTopList()
+		{
+			this.MsgId = 820351149u;
+		}
+		
+		public override void Read(ProtoBuf.ProtoReader reader)
+		{
+			this.extend = null;
+			int num;
+			while ((num = reader.ReadFieldHeader()) > 0)
+			{
+				switch (num)
+				{
+				case 1:
+                {
+                    int fieldNumber = reader.FieldNumber;
+                    // Replacing rather than appending keeps the ranking from duplicating entries
+                    // when an instance is reused.
+                    this.list.Clear();
+                    do
+                    {
+                        // Each nested record is decoded by its own Read, which also resets that
+                        // record's script table.
+                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+                        SyncEliteRaceTeamInfo item = new SyncEliteRaceTeamInfo();
+                        item. Read(reader);
+                        this.list.Add(item);
+                        ProtoBuf.ProtoReader.EndSubItem(token, reader);
+                    } while (reader.TryReadFieldHeader(fieldNumber));
+                    break;
+                }
+				case 2:
+					this.result = reader.ReadInt32();
+					break;
+				default:
+				{
+					XLua.LuaEnv luaEnv = LuaManager.Instance.LuaEnv;
+					if (this.extend == null)
+					{
+					    this.extend = LuaProtoUtility.CreateLuaTable(luaEnv.L, luaEnv.translator, this.MsgId);
+					}
+					LuaProtoUtility.ReadFieldItem(luaEnv.L, reader, luaEnv.translator, this.extend, this.MsgId, num);
+					break;
+				}
+				}
+			}
+		}
+		
+		public override void Write(ProtoBuf.ProtoWriter writer)
+		{
+			// Entries are written in list order, which a receiver rebuilding the list will
+			// preserve.
+			if (this.list != null)
+			{
+				List<SyncEliteRaceTeamInfo> list = this.list;
+                foreach (SyncEliteRaceTeamInfo info in list)
+                {
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+                    ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(info, writer);
+                    info.Write(writer);
+                    ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+                }
+			}
+			// Result is omitted when 0, so the receiver gets the default.
+			if (this.result != 0)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(this.result, writer);
+			}
+		}
+	}
+}

@@ -1,0 +1,63 @@
+using System;
+using ProtoBuf;
+using ProtoBuf.Net;
+using time;
+using XLua;
+
+namespace game_common.net_msg
+{
+    /// <summary>
+    /// Reply to the inlay request, carrying only a result code.
+    /// </summary>
+    [Serializable]
+    [ProtoContract(Name = @"MsgResponseInlayStone")]
+    public class MsgResponseInlayStone : Msg 
+    {
+        public MsgResponseInlayStone()
+        {
+            MsgId = 1280731982;
+        }
+        
+        public LuaTable extend;
+        [global::System.ComponentModel.DefaultValueAttribute(default(int))]
+        [ProtoMember(1, IsRequired = false, Name = @"result", DataFormat = DataFormat.TwosComplement)]
+        public int result;
+      
+        public override void Read(ProtoReader reader)
+        {
+            // Cleared each read so unknown fields from an earlier decode are not kept.
+            extend = null;
+            int fieldNumber;
+            while ((fieldNumber = reader.ReadFieldHeader()) > 0)
+            {
+                switch (fieldNumber)
+                {
+                    case 1:
+                        result = reader.ReadInt32();
+                        break;
+                    // Unknown fields are kept in a Lua table keyed by MsgId, created only when
+                    // needed.
+                    default:
+                        LuaEnv luaEnv = LuaManager.Instance.LuaEnv;
+                        if (extend == null)
+                        {
+                            extend = LuaProtoUtility.CreateLuaTable(luaEnv.L, luaEnv.translator, MsgId);
+                        }
+                        LuaProtoUtility.ReadFieldItem(luaEnv.L, reader, luaEnv.translator, extend, MsgId, fieldNumber);
+                        break;
+                }
+            }
+        }
+
+        public override void Write(ProtoWriter writer)
+        {
+            // A zero result is not written, and the reader's default gives zero back.
+            if (result != default(int))
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+                ProtoWriter.WriteInt32(result, writer);
+            }
+        }
+        
+	}//class end
+}//namespace end

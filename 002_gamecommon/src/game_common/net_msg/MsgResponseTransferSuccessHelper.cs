@@ -1,0 +1,20 @@
+using global::System;
+using global::System.Collections.Generic;
+using global::ProtoBuf;
+using global::XLua;
+namespace game_common.net_msg
+{
+	/// <summary>
+	/// No fields to copy or merge, so both methods do nothing.
+	/// </summary>
+	public class MsgResponseTransferSuccessHelper
+	{
+		public static void Copy(MsgResponseTransferSuccess dest, MsgResponseTransferSuccess src)
+		{
+		}
+		
+		public static void Merge(MsgResponseTransferSuccess dest, MsgResponseTransferSuccess src)
+		{
+		}
+	}
+}

@@ -1,0 +1,19 @@
+namespace game_common.war_addition
+{
+	/// <summary>
+	/// Registers the two addiction request ids with MsgFactory.
+	/// </summary>
+	public class AddictionGameMsg_register
+	{
+		public static void Register()
+		{
+			// 2282062078:MsgRequestAddictionData
+			MsgFactory.RegCreator<game_common.war_addition.MsgRequestAddictionData>(2282062078);
+			// 1386798380:MsgRequestVerfiyAddiction
+			MsgFactory.RegCreator<game_common.war_addition.MsgRequestVerfiyAddiction>(1386798380);
+			
+		}
+
+	}
+
+}
