@@ -37,6 +37,10 @@ public class PluginsDefineExt
 public enum Language
 {
     cn = 0,
+    // The game's names for simplified Chinese (its Define.cs and PayModel.cs, the hot update).
+    CHINESE = cn,
+    Chinese = cn,
+    jianti = cn,
     fanti = 1,
     taiguo = 2,
     hanguo = 3,

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using game_common.enums;
 using UnityEngine;
 
 public class AbilityStateModel : ModelBase

@@ -1,7 +1,6 @@
 using UnityEngine;
 using DG.Tweening;
 using game_common.net_msg;
-using game_common.global;
 using ProtoBuf.Net;
 
 /// <summary>

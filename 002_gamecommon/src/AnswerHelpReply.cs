@@ -1,5 +1,4 @@
 using System;
-using Table;
 
 // 邀请回答结果
 public class AnswerHelpReply : BaseHelp

@@ -1,6 +1,5 @@
 using game_common.net_msg;
 using UnityEngine;
-using game.login.net_msg;
 
 /// <summary>
 /// Tracks playtime for players not identity-verified (isChildren) and restricts play for them.

@@ -1,7 +1,6 @@
 using game_common.net_msg;
 using UnityEngine;
 using UnityEngine.UI;
-using MoleMole;
 
 /// <summary>
 /// One fight-record row; backgrounds alternate by index parity.

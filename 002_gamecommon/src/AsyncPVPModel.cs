@@ -4,8 +4,6 @@ using UnityEngine;
 using game_common.net_msg;
 using ProtoBuf.Net;
 using System;
-using TorlaNix;
-using UI;
 
 /// <summary>
 /// Client-side state for the player-versus-player arena: challenges used, awards, opponents and

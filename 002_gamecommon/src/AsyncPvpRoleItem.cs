@@ -1,7 +1,6 @@
 using game_common.net_msg;
 using UnityEngine;
 using UnityEngine.UI;
-using MoleMole;
 
 /// <summary>
 /// Opponent card in the arena list; an empty or id-0 entry is shown as a placeholder.

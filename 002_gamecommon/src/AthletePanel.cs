@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using game_common.net_msg;
-using Summer;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Role.Struct;
 using UnityEngine;
 using ProtoBuf.Net;
 using game_common.net_msg;

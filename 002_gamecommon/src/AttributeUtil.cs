@@ -1,7 +1,4 @@
 using System;
-using game_main;
-using game_main.net_request;
-using game_main.net_message;
 using Callback = CellLib.Callback;
 using Object = UnityEngine.Object;
 

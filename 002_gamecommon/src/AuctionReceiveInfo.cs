@@ -1,7 +1,5 @@
 using game_common.net_msg;
 using System.Collections.Generic;
-using Pathfinding.Serialization.JsonFx;
-using XTable;
 using game_common;
 using BRIBETEC;
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
-using ND.Message;
 using game_common.net_msg;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using UnityEngine.UI;
-using common;
 
 /// <summary>
 /// Scroll cell for one item in the compose list; a single click selects it and opens its tip, a

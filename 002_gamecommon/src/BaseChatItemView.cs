@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Config;
-using GuildSiege;
 using UnityEngine;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using Table;
 
 /// <summary>
 /// Base handler for help notifications. Subclasses return their HelpType in Type.

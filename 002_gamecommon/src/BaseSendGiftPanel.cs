@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using game_common.net_msg;
 using DG.Tweening;
-using Trim.Task;  
 
 /// <summary>
 /// 送花面板基类

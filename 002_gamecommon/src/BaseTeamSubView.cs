@@ -1,6 +1,5 @@
 using UnityEngine;
 using game_common.net_msg;
-using game_msg;
 
 /// <summary>
 /// Base for team sub-views; on show it refreshes from the team model through

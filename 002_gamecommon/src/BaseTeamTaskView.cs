@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Fantasy;
-using top.zaldatra.ngr2.networktransfer.client;
 using UnityEngine;
 using UnityEngine.UI;
 

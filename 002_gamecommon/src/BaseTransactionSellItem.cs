@@ -1,5 +1,4 @@
 using System;
-using Config;
 using game_common;
 using UnityEngine;
 using UnityEngine.UI;

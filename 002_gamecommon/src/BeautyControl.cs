@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using game_common.net_msg;
 using UnityEngine;
-using Summer;
 
 
 /// <summary>

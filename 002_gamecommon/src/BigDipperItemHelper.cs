@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using BRIBETEC.Linq;
-using BRIBETEC.Message;
 using BRIBETEC.Base.Utils;
 
 /// <summary>

@@ -3,7 +3,6 @@ using ProtoBuf.Net;
 using System.Collections.Generic;
 using BRIBETEC.Linq;
 using System;
-using Pathfinding.Serialization.JsonFx;
 
 public class BigDipperModel : ModelBase {
 

@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 using BRIBETEC.Base.Utils;
-using BRIBETEC.Base.Mathematics;
 using BRIBETEC.UI;
 using BRIBETEC.Linq;
 

@@ -4,10 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC;
 using BRIBETEC.Base.Utils;
-using BRIBETEC.Item;
 using BRIBETEC.UI;
-using BRIBETEC.UI.UIAdvance;
-using BRIBETEC.UI.UIEffect;
 using Extensions = BRIBETEC.Base.Utils.Extensions;
 using BRIBETEC.Linq;
 

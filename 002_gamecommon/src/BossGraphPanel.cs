@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using Config;
 
 /// <summary>
 /// Boss collection screen: quality tabs, red-dot hints, boss counts and totals. Events are

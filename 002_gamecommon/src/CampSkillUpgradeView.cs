@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Assets.lua.uI.script;
-using GameFramework;
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Assets.lua.uI.script;
 using System.Collections;
-using GameFramework;
 using UnityEngine;
 using UnityEngine.UI;
 

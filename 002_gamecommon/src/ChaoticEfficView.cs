@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using game_main;
-using game_main.item.bag;
 using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using game_common.net_msg;
-using DYUnityLib;
 public class ChatBubbleItemInfo:BaseFashionItemInfo
 {
     private ConfigFashionbubble _cfg;

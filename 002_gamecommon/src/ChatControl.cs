@@ -1,8 +1,6 @@
 using game_common.net_msg;
 using UnityEngine;
-using BRIBETEC.GAnalysis;
 using System.IO;
-using MClient.Utils;
 
 public class ChatControl : ControlBase
 {

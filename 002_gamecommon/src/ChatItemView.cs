@@ -1,7 +1,5 @@
-using Sng.Gfx.UI;
 using UnityEngine;
 using UnityEngine.UI;
-using Snake.Unity3d;
 
 public class ChatItemView : BaseChatItemView
 {

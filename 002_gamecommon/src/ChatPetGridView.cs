@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using game_common.net_msg;
-using game_common.db_pet;
-using text_id;
 using UnityEngine.UI;
 using game_common;
 

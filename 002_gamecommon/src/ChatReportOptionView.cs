@@ -1,8 +1,4 @@
 using System;
-using Game.Msg;
-using Game.UI;
-using Games.Chat;
-using game.main;
 using game_common.net_msg;
 using UnityEngine;
 using UnityEngine.UI;

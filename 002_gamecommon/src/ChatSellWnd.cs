@@ -1,6 +1,4 @@
 using UnityEngine;
-using text_id;
-using language;
 
 /// <summary>
 /// Adds no behaviour of its own; both overrides only call the base.

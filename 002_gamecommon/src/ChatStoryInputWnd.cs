@@ -1,7 +1,6 @@
 using System;
  
 using UnityEngine;
-using text_id;
 using System.Collections.Generic;
 using UnityEngine.UI;
 

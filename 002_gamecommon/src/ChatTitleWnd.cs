@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using text_id;
 using UnityEngine.UI;
 using UnityEngine;
 using game_common;

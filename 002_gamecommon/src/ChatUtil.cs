@@ -160,7 +160,7 @@ public class ChatUtil
         // The login delay is waived while the loudspeaker state is not None. Example: limit 120,
         // logged in 45 s ago, so the tip shows 75.
         if (channel == ChatChannel.CHANNEL_WORLD && curTime < loginSucLimTimeToChat
-            && UIManager.Instance.GetWndIntance<WndChat>().loudSpeakerState == WndChat.LoudSpeakerState.None)
+            && UIManager.Instance.GetWndIntance<WndChat>().loudSpeakerState == LoudSpeakerState.None)
         {
             QuickTips.ShowMsg(LanguageManager.GetWord(41004, loginSucLimTimeToChat - curTime));
 
@@ -218,7 +218,7 @@ public class ChatUtil
                 if (mainRoleLv < notNeedCheckCDTimeLV)
                 {
                     int time = OptionCDManager.CheckOptionIsInCd(OptionCDType.WorldChat);
-                    if (time > 0 && UIManager.Instance.GetWndIntance<WndChat>().loudSpeakerState == WndChat.LoudSpeakerState.None)
+                    if (time > 0 && UIManager.Instance.GetWndIntance<WndChat>().loudSpeakerState == LoudSpeakerState.None)
                     {
                         chatModel.ClearRecordStr();
                         string timeStr = string.Format(LanguageManager.GetWord(1000360), time);

@@ -4,8 +4,6 @@ using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
 using game_common.net_msg;
-using game_common.net_msg.game_object;
-using game_common.net_msg.game;
 
 /// <summary>
 /// Panel for choosing one of an outfit's colour variants, previewing it on the role and unlocking

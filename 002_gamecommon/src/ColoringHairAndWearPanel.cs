@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using game_common.net_msg;
-using game_common.net_msg.game_object;
 using System.Collections.Generic;
 
 /// <summary>

@@ -1,8 +1,5 @@
 using UnityEngine;
 using BRIBETEC.Base.Utils;
-using BRIBETEC.GameD.Common;
-using BRIBETEC.GameD.Model;
-using BRIBETEC.GameD.Scene;
 using BRIBETEC.Linq;
 
 public class CommonActivityControl : ControlBase

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using PY;
 using BRIBETEC;
 using game_common.net_msg;
 using MsgPack;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using game_common.net_msg;
 using BRIBETEC;
-using UI;
 using BRIBETEC.Base.Utils;
 using BRIBETEC.Linq;
 

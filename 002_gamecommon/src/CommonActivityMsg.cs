@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using PY;
 using ProtoBuf.Net;
 using BRIBETEC;
 using BRIBETEC.Linq;

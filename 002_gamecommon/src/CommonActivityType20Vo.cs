@@ -1,5 +1,4 @@
 using game_common.net_msg;
-using PY;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using game_common.net_msg;
 using BRIBETEC;
-using server_common;
 using BRIBETEC.Linq;
 
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Common.ServerConfig;
 using game_common.net_msg;
 
 public class CommonDataManager : ModelBase

@@ -1,4 +1,3 @@
-using G = GameLibrary7;
 
 /// <summary>
 /// Each property reads its column from _lt on first get. Bit n of _mask0 records that field n has

@@ -1,4 +1,3 @@
-using G = GameLibrary7;
 
 /// <summary>
 /// Lazy fields are tracked as one bit each in _mask0. This class uses bits 0 through 17, and an int

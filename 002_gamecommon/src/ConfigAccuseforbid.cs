@@ -1,4 +1,3 @@
-using G = GameLibrary7;
 
 /// <summary>
 /// Only the ID column is mapped, using bit 0 of _mask0.

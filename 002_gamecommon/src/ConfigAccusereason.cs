@@ -1,4 +1,3 @@
-using G = GameLibrary7;
 
 /// <summary>
 /// Two lazily read columns, tracked by bits 0 and 1 of _mask0.

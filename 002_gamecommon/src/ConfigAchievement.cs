@@ -1,4 +1,3 @@
-using G = GameLibrary7;
 
 /// <summary>
 /// Four lazily read columns, tracked by _mask0 bits 0 to 3. A setter marks the bit, so later gets

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using G = GameLibrary7;
 
 /// <summary>
 /// Eleven lazy columns use _mask0 bits 0 to 10. A new field takes 0x800, which is 1 &lt;&lt; 11.

@@ -1,4 +1,3 @@
-using G = GameLibrary7;
 
 /// <summary>
 /// Four lazy columns use _mask0 bits 0 to 3. Each bit guards one field against re-reading.

@@ -1,4 +1,3 @@
-using G = GameLibrary7;
 
 /// <summary>
 /// Six lazy columns use _mask0 bits 0 to 5. Assigning through a setter prevents the later table

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using G = GameLibrary7;
 
 /// <summary>
 /// Four lazy columns use _mask0 bits 0 to 3. The list field is read once, and the same list

@@ -1,4 +1,3 @@
-using System.Json;
 using UnityEngine;
 
 /// <summary>

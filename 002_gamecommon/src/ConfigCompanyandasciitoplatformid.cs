@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Config;
 
 /// <summary>
 /// Config record for one platform/channel entry. Each field is read from the script table _lt on

@@ -1,4 +1,3 @@
-using Config;
 
 /// <summary>
 /// Crafting record. It uses the same lazy per-field bitmask as the other config records, with bits

@@ -1,4 +1,3 @@
-using Config;
 
 /// <summary>
 /// This record has the same field layout and bit assignment as ConfigConstconfig, bound to its own

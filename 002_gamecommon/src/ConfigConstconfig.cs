@@ -1,4 +1,3 @@
-using Config;
 
 /// <summary>
 /// Named constant record. Each field is loaded lazily from the table on first get, and bits 0 to 4

@@ -1,4 +1,3 @@
-using Config;
 
 /// <summary>
 /// Coordinate record with a single string field, loaded lazily like the other configs.

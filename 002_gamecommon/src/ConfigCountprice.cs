@@ -1,5 +1,4 @@
 using System;
-using Config;
 
 /// <summary>
 /// Count-based price record. Each int field is read once from the table on first get, with bits 0

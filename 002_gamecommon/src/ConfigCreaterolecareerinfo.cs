@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Config;
 
 /// <summary>
 /// Character-creation career presentation record. It has 15 lazily loaded fields tracked by bits 0

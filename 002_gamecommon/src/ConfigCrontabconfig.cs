@@ -1,4 +1,3 @@
-using Config;
 
 /// <summary>
 /// Scheduled job record. The fields are read lazily from the table, with bits 0 to 5 of _mask0.

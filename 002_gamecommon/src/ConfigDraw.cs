@@ -1,4 +1,3 @@
-using ZyGames.Framework.Common;
 
 //配置ConfigDraw
 public class ConfigDraw : ConfigBase

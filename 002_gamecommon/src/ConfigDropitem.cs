@@ -1,4 +1,3 @@
-using ZyGames.Framework.Common;
 
 //配置ConfigDropitem
 public class ConfigDropitem : ConfigBase

@@ -1,4 +1,3 @@
-using ZyGames.Framework.Common;
 
 //配置ConfigDumpcode
 public class ConfigDumpcode : ConfigBase

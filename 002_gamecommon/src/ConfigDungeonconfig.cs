@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ZyGames.Framework.Common;
 
 //配置ConfigDungeonconfig
 public class ConfigDungeonconfig : ConfigBase

@@ -1,4 +1,3 @@
-using ZyGames.Framework.Common;
 
 //配置ConfigDungeonreward
 public class ConfigDungeonreward : ConfigBase

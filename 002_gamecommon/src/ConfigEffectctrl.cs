@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ZyGames.Framework.Common;
 
 //配置ConfigEffectctrl
 public class ConfigEffectctrl : ConfigBase

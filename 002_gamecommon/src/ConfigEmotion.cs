@@ -1,4 +1,3 @@
-using ZyGames.Framework.Common;
 
 //配置ConfigEmotion
 public class ConfigEmotion : ConfigBase

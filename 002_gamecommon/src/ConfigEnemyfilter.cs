@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using LuaInterface;
-using Utils;
 										
 /// <summary>
 /// Each property owns one bit of _mask0, set on its first get or set. A set bit means the field is

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using LuaInterface;
-using Utils;
 										
 /// <summary>
 /// Nineteen properties use bits 0 to 18 of _mask0. A new field takes bit 19 and adds 524288;

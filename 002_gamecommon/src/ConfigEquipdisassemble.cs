@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using LuaInterface;
-using Utils;
 										
 /// <summary>
 /// Three properties use bits 0 to 2. Both lists are two-dimensional and are loaded independently.

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using LuaInterface;
-using Utils;
 										
 /// <summary>
 /// Ten properties use bits 0 to 9 of _mask0, so the next field takes bit 10, which adds 1024.

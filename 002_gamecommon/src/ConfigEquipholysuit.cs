@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using LuaInterface;
-using Utils;
 										
 /// <summary>
 /// Eight properties use bits 0 to 7 of _mask0, and the next free bit is 8.

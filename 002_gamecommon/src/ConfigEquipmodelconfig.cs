@@ -1,6 +1,4 @@
 using UnityEngine;
-using LuaInterface;
-using Utils;
 										
 /// <summary>
 /// Six properties use bits 0 to 5. Name and Descript are strings, and the other fields are ints

@@ -1,6 +1,4 @@
 using UnityEngine;
-using LuaInterface;
-using Utils;
 										
 /// <summary>
 /// Six int properties use bits 0 to 5 of _mask0. Each is fetched from the table at most once.

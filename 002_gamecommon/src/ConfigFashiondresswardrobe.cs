@@ -1,7 +1,6 @@
 //此文件为自动生成，禁止手工修改  
 using System;
 using System.Collections.Generic;
-using SLua;
 using UnityEngine;
 using Random = UnityEngine.Random;
 

@@ -1,6 +1,5 @@
 //此文件为自动生成，禁止手工修改  
 using System;
-using SLua;
 using UnityEngine;
 using Random = UnityEngine.Random;
 

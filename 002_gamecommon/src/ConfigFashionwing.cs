@@ -1,7 +1,5 @@
 using UnityEngine;
  using System.Collections.Generic;
- using LuaInterface;
- using game;
  
  /// <summary>
  /// One configuration row per wing outfit, read lazily from the Lua table _lt: each getter fetches

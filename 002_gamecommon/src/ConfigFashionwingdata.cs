@@ -1,7 +1,5 @@
 using UnityEngine;
  using System.Collections.Generic;
- using LuaInterface;
- using game;
  
  /// <summary>
  /// One dye scheme for a wing outfit. It is cached lazily per field with the same bit-flag pattern,

@@ -1,6 +1,4 @@
 using UnityEngine;
- using LuaInterface;
- using game;
  
  /// <summary>
  /// Maps a quick-buy entry to a shop item, which is cached lazily using bits 0 and 1.

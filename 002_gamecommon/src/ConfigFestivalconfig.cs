@@ -1,7 +1,5 @@
 using UnityEngine;
  using System.Collections.Generic;
- using LuaInterface;
- using game;
  
  /// <summary>
  /// A holiday event whose fields are cached lazily using bits 0 to 4.

@@ -1,6 +1,4 @@
 using UnityEngine;
- using LuaInterface;
- using game;
  
  /// <summary>
  /// Style settings for floating combat numbers. It uses 30 of the 32 bits in _mask0, bits 0 to 29.

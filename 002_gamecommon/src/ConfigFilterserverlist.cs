@@ -1,7 +1,5 @@
 using UnityEngine;
  using System.Collections.Generic;
- using LuaInterface;
- using game;
  
  /// <summary>
  /// Lists server IDs that are left out of recommendations. The field is cached lazily using bits 0

@@ -1,6 +1,4 @@
 using UnityEngine;
- using LuaInterface;
- using game;
  
  /// <summary>
  /// A spot-the-difference puzzle entry, with a background image and the parts the player must find.

@@ -1,8 +1,4 @@
 using UnityEngine;
-using com.game;
-using com.game.Public.Message;
-using com.net.interfaces;
-using com.game.module.core;
 using System.Net.Sockets;
 using ProtoBuf;
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System;
-using G=GameLibrary7;
 
 /// <summary>
 /// Item config row. Gift, acquisition-source and use-action lookups are resolved on first access

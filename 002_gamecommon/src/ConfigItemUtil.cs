@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System;
 using UnityEngine;
-using common;
 
 /// <summary>
 /// 道具配置表的工具类

@@ -1,7 +1,4 @@
 using UnityEngine;
-using com.game;
-using com.game.Public.Message;
-using com.net.interfaces;
 using System.Collections.Generic;
 using System.Net.Sockets;
 using System;

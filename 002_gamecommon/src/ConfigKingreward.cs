@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Pathfinding.Serialization.JsonFx;
 
 /// <summary>
 /// A ranking reward box row, loaded lazily from _lt the same way, with one flag bit per property in

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Pathfinding.Serialization.JsonFx;
 
 /// <summary>
 /// A mount row, loaded lazily from _lt. Each property is read on first get and then cached, and

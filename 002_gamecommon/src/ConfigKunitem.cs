@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Pathfinding.Serialization.JsonFx;
 
 /// <summary>
 /// A mount item row, with three lazily loaded properties flagged by bits 0 to 2 of _mask0.

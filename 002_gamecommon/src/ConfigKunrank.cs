@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Pathfinding.Serialization.JsonFx;
 
 /// <summary>
 /// A mount rank row. KunId and Level together identify the rank, and bits 0 to 4 of _mask0 flag the

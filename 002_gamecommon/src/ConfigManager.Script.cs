@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Pathfinding.JsonFx;
-using Utils;
 
 /// <summary>
 /// Each property owns one bit in _mask0 or _mask1. A clear bit means the field is not loaded yet,

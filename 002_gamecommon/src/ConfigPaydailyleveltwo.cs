@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System;
 using UnityEngine;
 using Debug = UnityEngine.Debug;
-using EZReader;
-using LuaInterface;
 /// <summary>
 /// One row of the daily payment tier table. Each property reads its column from the script table
 /// _lt the first time it is read, then keeps the value. Bit n of _mask0 records that property n has

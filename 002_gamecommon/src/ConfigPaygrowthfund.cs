@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 using Debug = UnityEngine.Debug;
-using EZReader;
-using LuaInterface;
 /// <summary>
 /// One growth fund row. Each column is read lazily and cached, and bits 0 to 4 of _mask0 track
 /// which columns have been loaded or assigned.

@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 using Debug = UnityEngine.Debug;
-using EZReader;
-using LuaInterface;
 /// <summary>
 /// One row of the growth fund variant table. Each column is loaded on first read and cached, and
 /// bits 0 to 6 of _mask0 track the columns.

@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 using Debug = UnityEngine.Debug;
-using EZReader;
-using LuaInterface;
 /// <summary>
 /// One payment guide row. Each column is loaded from the script table on first access and cached,
 /// with _mask0 bits 0 to 7 tracking loaded or assigned columns.

@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 using Debug = UnityEngine.Debug;
-using EZReader;
-using LuaInterface;
 /// <summary>
 /// One paid task row. Each column is read lazily from _lt and cached, with bits 0 to 5 of _mask0
 /// marking loaded columns.

@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 using Debug = UnityEngine.Debug;
-using EZReader;
-using LuaInterface;
 /// <summary>
 /// Has the same columns, bit layout and lazy caching as ConfigPaytask, read from a different row
 /// type. A change to one class's bit order is not carried over to the other.

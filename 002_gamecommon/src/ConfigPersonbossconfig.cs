@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 using Debug = UnityEngine.Debug;
-using EZReader;
-using LuaInterface;
 /// <summary>
 /// One personal boss row. Each column is loaded on first access and cached. This class uses twelve
 /// bits of _mask0, from 0 to 11.

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System;
 using UnityEngine;
 using Debug = UnityEngine.Debug;
-using EZReader;
-using LuaInterface;
 /// <summary>
 /// One pet row. Sixteen columns are each loaded lazily from _lt and cached, with bits 0 to 15 of
 /// _mask0 tracking them.

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System;
 using UnityEngine;
 using Debug = UnityEngine.Debug;
-using EZReader;
-using LuaInterface;
 /// <summary>
 /// One pet training level row. Columns are loaded on first access and cached, with bits 0 to 5 of
 /// _mask0 marking them.

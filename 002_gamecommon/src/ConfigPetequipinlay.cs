@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System;
 using UnityEngine;
 using Debug = UnityEngine.Debug;
-using EZReader;
-using LuaInterface;
 /// <summary>
 /// One pet equipment slot row, with only ID at bit 0 and ItemList at bit 1, each loaded lazily.
 /// </summary>

@@ -1,5 +1,3 @@
-using IL;
-using TALNEVEX;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,5 +1,3 @@
-using IL;
-using TALNEVEX;
 using UnityEngine;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using System.Linq;
-using Assets.lua.uI.script;
 using UnityEngine.UI;
 using System.Collections.Generic;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Common.ServerConfig;
 using BRIBETEC.Base;
 using BRIBETEC.Linq;
 

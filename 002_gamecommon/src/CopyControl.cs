@@ -1,4 +1,3 @@
-using Common.ServerConfig;
 using ProtoBuf.Net;
 using game_common.net_msg;
 using UnityEngine;

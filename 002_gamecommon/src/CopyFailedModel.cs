@@ -1,4 +1,3 @@
-using game_instance.proto;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Common.ServerConfig;
 using ProtoBuf.Net;
 using game_common.net_msg;
 using UnityEngine;

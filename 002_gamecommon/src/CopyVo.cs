@@ -1,4 +1,3 @@
-using Common.ServerConfig;
 using game_common.net_msg;
 using UnityEngine;
 

@@ -2,7 +2,6 @@
 
 using System;
 using System.Collections.Generic;
-using Config;
 using game_common.net_msg;
 using ProtoBuf.Net;
 using UnityEngine;

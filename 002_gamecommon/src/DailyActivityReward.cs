@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Text;
-using DataAccess;
 using BRIBETEC.Base.Utils;
 using BRIBETEC.Linq;
 using game_common.net_msg;

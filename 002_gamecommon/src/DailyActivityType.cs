@@ -1,4 +1,3 @@
-using DataAccess;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,11 +1,9 @@
 using System;
 using UnityEngine;
 using System.Collections.Generic;
-using DataAccess;
 using BRIBETEC.Linq;
 using BRIBETEC.Base.Utils;
 using game_common.net_msg;
-using game_common.net_message;
 /// <summary>
 /// 日常活动数据
 /// </summary>

@@ -51,22 +51,6 @@ public enum CamDoOprType
     MAX,
 }
 
-public enum Quality
-{
-    White = 1,
-    Green,
-    Blue,
-    Red,
-    Gold,
-    Diamond
-}
-
-public enum Language
-{
-    CHINESE     = 0,                                            //中文
-    ENGLISH                                                     //英文
-}
-
 public enum CHeroPath{
     /// <summary>
     /// Random is -1, outside the 101 to 105 range of the real entries.

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using game_common.net_msg;
-using game_tip.net_msg;
 using UnityEngine.UI;
 
 /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using game_common.net_msg;
-using game_tip.net_msg;
 using UnityEngine.UI;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System;
 using UnityEngine;
-using VelriNia.Game.Common_Data;
 
 public class DestoryEquip_Reward_item : UIScrollItem
 {

@@ -5,12 +5,9 @@ using game_common.net_msg;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
-using BRIBETEC.Base.Event;
 using BRIBETEC.Base.Utils;
-using BRIBETEC.Common;
 using BRIBETEC.Linq;
 using BRIBETEC.UI;
-using BRIBETEC.Utils;
 
 /// <summary>
 /// Guild reward panel of the event screen. A row widget is created once per recycled Transform and

@@ -4,7 +4,6 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
-using BRIBETEC.Base.Event;
 using BRIBETEC.Base.Utils;
 using BRIBETEC.UI;
 

@@ -4,7 +4,6 @@ using UnityEngine;
 using ProtoBuf.Net;
 using UnityEngine.SceneManagement;
 using System;
-using Spine;
 
 /// <summary>
 /// Tracks the current timed dungeon: remaining seconds, kill counts, star-reward lookup and

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using game_common.net_msg;
-using Module.Log;
 using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC.Base.Utils;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System;
-using der;
 using System.Collections.Generic;
 using game_common.net_msg;
 

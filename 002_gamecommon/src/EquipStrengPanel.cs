@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Assets.Scripts.Effect;
 using game_common.net_msg;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,9 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using game_common.net_msg;
-using game_common.net_msg.game_object;
-using game_common.net_msg.game;
-using PathologicalGames;
 
 /// <summary>
 /// Attribute tip popup; it closes when the mouse clicks outside its background.

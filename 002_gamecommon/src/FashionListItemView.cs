@@ -2,9 +2,6 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 using game_common.net_msg;
-using game_common.net_msg.game_object;
-using game_common.net_msg.game;
-using PathologicalGames;
 using DG.Tweening;
 
 /// <summary>

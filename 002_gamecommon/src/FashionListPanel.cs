@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using LuaInterface;
 
 /// <summary>
 /// Horizontal list of outfits from the fashion model, recycling item views through a GridScroller

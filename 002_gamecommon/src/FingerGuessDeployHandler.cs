@@ -1,5 +1,4 @@
 using System;
-using GameLoader.Utils;
 
 
 public class FingerGuessDeployHandler : BaseDeplyHandler

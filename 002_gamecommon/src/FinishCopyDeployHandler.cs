@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using GameLoader.Utils;
 
 /// <summary>
 /// 通关自动寻路

@@ -1,5 +1,4 @@
 using UnityEngine;
-using GameLoader.Utils;
 
 public class FinishTreasureDeployHandler : BaseDeplyHandler
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Logic.Sleeve;
 
 /// <summary>
 /// Static helpers for formation display text. The type map below is built once when the class is

@@ -4,7 +4,6 @@ using game_common.net_msg;
 using MiniJSON;
 using UnityEngine;
 using ProtoBuf;
-using GameTableCfg;
 
 
 /// <summary>

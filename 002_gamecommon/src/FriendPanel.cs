@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using System;
 using game_common.net_msg;
-using ClientServerCommon;
 using game_common;
 using UnityEngine.UI;
 

@@ -1,15 +1,6 @@
-using game.main;
 using System.Collections.Generic;
-using SummerFramework.Network.Connection;
 using ProtoBuf.Net;
-using com.game.Public.Message;
-using com.game.Public.Message.Chat;
-using com.game.Public.Message.User;
-using AppMsg.Response;
-using com.game.Public.Message.Login;
 using System;
-using JsonDataAll.Refine;
-using game_common.net_msg.EProtoCS;
 
 public class GameConfig
 {

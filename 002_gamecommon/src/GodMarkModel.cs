@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using XUtliPoolLib;
-using Module.Log;
 using UnityEngine;
 using ProtoBuf.Net;
 using game_common.net_msg;

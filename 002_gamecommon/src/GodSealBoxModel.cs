@@ -1,4 +1,3 @@
-using Engine;
 using game_common.net_msg;
 
 /// <summary>

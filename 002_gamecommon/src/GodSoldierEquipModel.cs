@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Engine;
-using Engine.Utility;
 using BRIBETEC.Base.Utils;
 
 public class GodSoldierEquipModel : ModelBase

@@ -1,5 +1,4 @@
 using System;
-using game.main;
 using UnityEngine;
 using System.Collections.Generic;
 using PROTO = game_common.net_msg;

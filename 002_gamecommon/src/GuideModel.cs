@@ -1,5 +1,3 @@
-using Engine;
-using Engine.Utility;
 using game_common.net_msg;
 using ProtoBuf;
 using System.Collections.Generic;

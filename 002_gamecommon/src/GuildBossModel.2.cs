@@ -1,14 +1,7 @@
-using game.main;
 using game_common.net_msg;
 using ProtoBuf.Net;
 using System.Collections.Generic;
 using BRIBETEC.Linq;
-
-public enum BossType
-{
-    GuildBoss = 0,
-    NewYear=1
-}
 
 public class GuildBossModel : ModelBase
 {
@@ -210,7 +203,7 @@ public class GuildBossModel : ModelBase
     public void RequestBossRank()
     {
         // Any other bossType value sends nothing.
-        if (bossType == BossType.GuildBoss)
+        if (bossType == BossType.Guild)
         {
             MsgRequestBossRank msg = new MsgRequestBossRank();
             NetManager.SendMsg(msg);
@@ -268,7 +261,7 @@ public class GuildBossModel : ModelBase
     #region ================= BossHp ======================
     public void RequestBossHp()
     {
-        if (bossType == BossType.GuildBoss)
+        if (bossType == BossType.Guild)
         {
             MsgRequestBossHp msg = new MsgRequestBossHp();
             NetManager.SendMsg(msg);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using game_common;
 using game_common.net_msg;
 using BRIBETEC.Base.Utils;
-using GM;
 
 public class GuildBattleModel : ModelBase, IGameAcivityHandler
 {

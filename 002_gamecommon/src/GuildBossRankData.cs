@@ -1,7 +1,6 @@
 using BRIBETEC;
 using System.Collections.Generic;
 using UnityEngine;
-using fogs.proto.msg;
 using game_common.net_msg;
 
 /// <summary>

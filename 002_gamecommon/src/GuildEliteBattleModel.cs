@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using game_common.net_msg;
 using ProtoBuf.Net;
-using DataKit;
 
 public class GuildEliteBattleModel : ModelBase, IGameAcivityHandler
 {

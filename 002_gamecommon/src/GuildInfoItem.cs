@@ -1,6 +1,5 @@
 using System;
 using game_common.net_msg;
-using Renvoro;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using game_common.net_msg;
-using Core.Common;
 /// <summary>
 /// 公会信息内嵌页 公会信息
 /// </summary>

@@ -1,4 +1,3 @@
-using MilitaryRank;
 
 /// <summary>
 /// Sends guild-manor requests and applies the server responses to GuildManorModel, then raises UI

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using game_common.net_msg;
-using Renvoro;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;

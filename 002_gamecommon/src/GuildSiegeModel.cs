@@ -1,4 +1,3 @@
-using ExitGames.Client.Photon;
 using game_common.net_msg;
 using ProtoBuf.Net;
 using System;

@@ -1,18 +1,10 @@
 using System;
 using System.Collections.Generic;
-using Common.Base;
-using Common.ServerConfig;
-using Common.Structs.ProtoBuf;
-using Common.Utils;
-using Game.UI.UIComponent;
-using GameMain.GlobalManager;
-using GameMain.GlobalManager.SubSystem;
 using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC.Base.Utils;
 using BRIBETEC.Linq;
 using BRIBETEC.UI;
-using BRIBETEC.UI.Extensions;
 using ProtoBuf;
 
 public class GuildStorageDonateOrDestroyPanel : PanelBase

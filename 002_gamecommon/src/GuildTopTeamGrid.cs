@@ -1,4 +1,3 @@
-using LegendLogic;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using Com.Game.Module;
 using Pathfinding;
 using game_common.net_msg;
 using ProtoBuf.Net;

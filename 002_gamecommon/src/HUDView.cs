@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using DG.Tweening;
 using System;
 using game_common.net_msg;
-using GaiaLib;
 
 /// <summary>
 /// Per-character overlay controller. Static members hold the window and templates that every

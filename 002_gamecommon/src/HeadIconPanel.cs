@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using LuaInterface;
 
 /// <summary>
 /// Detail panel for portraits: preview, star rows, unlock or upgrade cost, attribute gains and

@@ -1,4 +1,3 @@
-using GameLoader.Utils;
 public class HideUIDeployHandler : BaseDeplyHandler
 {
     public override int Type

@@ -1,13 +1,6 @@
-using Ixlarel.Asset;
-using Ixlarel.Terrain;
 using UnityEngine;
 using UnityEngine.UI;
-using utils;
-using game_cmd;
-using game_config;
 using game_common;
-using Ixlarel.Asset.ListLoad;
-using bg_barrage.net_msg;
 using game_common.net_msg;
 
 /// <summary>

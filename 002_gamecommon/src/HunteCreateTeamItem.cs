@@ -1,14 +1,8 @@
-using game_config;
 using game_common;
 using game_common.net_msg;
-using Ixlarel.Asset;
-using Ixlarel.Asset.ListLoad;
-using Ixlarel.Event;
-using Ixlarel.Terrain;
 using Pathfinding;
 using UnityEngine;
 using UnityEngine.UI;
-using utils;
 
 /// <summary>
 /// One team row. It keeps its own view of the shared apply cooldown so the button label returns

@@ -1,14 +1,8 @@
-using game_config;
 using game_common;
 using game_common.net_msg;
-using Ixlarel.Asset;
-using Ixlarel.Asset.ListLoad;
-using Ixlarel.Event;
-using Ixlarel.Terrain;
 using Pathfinding;
 using UnityEngine;
 using UnityEngine.UI;
-using utils;
 
 /// <summary>
 /// One defending team row; the click passes the team leader's player id, not a team id.

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using DG.Tweening;
 using UnityEngine.Events;
 using game_common.net_msg;
-using x2u;
 
 
 //阵营榜

@@ -1,12 +1,5 @@
-using Ixlarel.Asset;
-using Ixlarel.Asset.ListLoad;
-using Ixlarel.Event;
-using Ixlarel.Terrain;
 using UnityEngine;
 using UnityEngine.UI;
-using utils;
-using game_cmd;
-using game_config;
 using game_common;
 
 /// <summary>

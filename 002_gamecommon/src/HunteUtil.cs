@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using game_common.data;
-using game_common.enums;
 using game_common.net_msg;
 using UnityEngine;
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using UnityEngine.UI;
-using FL;
 
 /// <summary>
 /// ui切换componment 

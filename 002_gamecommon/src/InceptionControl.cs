@@ -3,7 +3,6 @@ using game_common;
 using game_common.net_msg;
 using UnityEngine;
 using ProtoBuf;
-using name.jalbeza.main;
 
 public class InceptionControl : ControlBase
 {

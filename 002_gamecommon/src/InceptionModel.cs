@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using game_common;
 using game_common.net_msg;
-using name.jalbeza.main;
 using UnityEngine;
 
 

@@ -2,12 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using BRIBETEC;
-using BRIBETEC.Cross.Data;
-using BRIBETEC.Data;
-using BRIBETEC.Game.Data;
-using BRIBETEC.Logic.Services;
 using BRIBETEC.UI;
-using BRIBETEC.Utils;
 
 /// <summary>
 /// Per-frame input: exit key, clicks on characters, hold-or-tap floor walking and idle timers.

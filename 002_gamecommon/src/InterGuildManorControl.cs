@@ -1,6 +1,5 @@
 using BRIBETEC;
 using BRIBETEC.Base.Utils;
-using SimpleJSON;
 /// <summary>
 /// Polls every 3 seconds to show or hide the quick entry window for the cross-server guild
 /// territory battle.

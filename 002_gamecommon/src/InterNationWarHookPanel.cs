@@ -1,6 +1,5 @@
 using UnityEngine;
 using BRIBETEC.UI;
-using Module.Log;
 
 /// <summary>
 /// Hook panel that only shows and hides WndNationWar along with its own visibility.

@@ -2,7 +2,6 @@ using ProtoBuf;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using BRIBETEC.Base.Pool;
 using BRIBETEC.Base.Utils;
 using BRIBETEC.UI;
 

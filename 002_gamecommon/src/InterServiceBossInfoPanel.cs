@@ -1,5 +1,4 @@
 using UnityEngine.UI;
-using BRIBETEC.Base.Debug;
 using BRIBETEC.Base.Utils;
 using BRIBETEC.UI;
 using System.Collections.Generic;

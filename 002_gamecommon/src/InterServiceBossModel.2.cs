@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using game_common.net_msg;
-using Module.Log;
 using UnityEngine;
 using BRIBETEC.Linq;
-using BRIBETEC.Base.Utils.Extensions;
 using System;
 
 /// <summary>

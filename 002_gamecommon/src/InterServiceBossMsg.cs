@@ -1,5 +1,4 @@
 using UnityEngine;
-using Module.Log;
 using ProtoBuf.Net;
 using BRIBETEC.Linq;
 using game_common.net_msg;

@@ -1,7 +1,6 @@
 #region using
 
 using System.Collections.Generic;
-using Assets.Scripts.Common.BaseUtil;
 using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC.UI;

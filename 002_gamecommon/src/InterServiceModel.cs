@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using game_common.net_msg;
 using ProtoBuf.Net;
-using BRIBETEC.Build.Common;
 using BRIBETEC.Linq;
 
 /// <summary>

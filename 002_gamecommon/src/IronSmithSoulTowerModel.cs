@@ -1,13 +1,7 @@
 using System.Collections.Generic;
 using game_common.net_msg;
-using GameData;
-using GameMain;
-using UI.dungeon;
 using ProtoBuf;
 using ProtoBuf.Meta;
-using system.data;
-using UI;
-using Common.Base;
 using BRIBETEC.Base;
 using BRIBETEC.Linq;
 

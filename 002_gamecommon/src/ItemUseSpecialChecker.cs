@@ -1,7 +1,5 @@
 using UnityEngine;
 using game_common.net_msg;
-using game_main.net_request;
-using game_main.net_message;
 
 /// <summary>
 /// 道具使用的特别限制

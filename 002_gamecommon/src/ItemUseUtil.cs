@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using DG.Tweening;
 using UnityEngine;
-using game_main.net_request;
 
 public static class ItemUseUtil
 {

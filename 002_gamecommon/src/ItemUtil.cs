@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using System.Collections.Generic;
-using common;
 
 //物品类型
 public enum ItemFlag

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ExcelAsset;
-using Fantasy;
 using game_common;
-using top.zaldatra.ngr2.client;
 using UnityEngine;
 using UnityEngine.UI;
 

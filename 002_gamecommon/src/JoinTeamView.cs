@@ -1,6 +1,4 @@
 using System;
-using Fantasy;
-using top.zaldatra.ngr2.networktransfer.client;
 using UnityEngine;
 using UnityEngine.UI;
 using Random = System.Random;

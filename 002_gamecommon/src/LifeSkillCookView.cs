@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Assets.lua.uI.script;
 using UnityEngine;
 using UnityEngine.UI;
 

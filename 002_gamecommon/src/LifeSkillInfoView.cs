@@ -1,9 +1,6 @@
-using Att;
-using game.main;
 using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
-using GameData;
 using game_common.net_msg;
 
 /// <summary>

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using GameData;
-using Att;
 using game_common.net_msg;
 
 /// <summary>

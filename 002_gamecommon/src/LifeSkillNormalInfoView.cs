@@ -1,8 +1,5 @@
-using Att;
-using game.main;
 using UnityEngine;
 using UnityEngine.UI;
-using GameData;
 
 /// <summary>
 /// Detail panel with the current and next values, the name, the description and the icon of a life

@@ -1,6 +1,3 @@
-using Att;
-using game.main;
-using GameData;
 using UnityEngine;
 using game_common.net_msg;
 

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Config;
 using game_common;
-using MessageID;
 using UnityEngine;
 using BRIBETEC;
 

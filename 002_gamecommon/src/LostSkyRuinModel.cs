@@ -3,7 +3,6 @@ using ProtoBuf.Net;
 using game_common.net_msg;
 using System;
 using BRIBETEC.Linq;
-using BRIBETEC.Base.Utils.IO;
 using BRIBETEC.Base.Utils;
 
 /// <summary>

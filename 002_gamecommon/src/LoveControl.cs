@@ -1,4 +1,3 @@
-using game_hook.net;
 using LitJson;
 
 /// <summary>

@@ -307,7 +307,7 @@ public class LuaManager
         return _getGodMarkIsCanRedDot();
     }
 
-    public void RegisterLib(string libName, KeyValuePair<string, LuaDLL.lua_CSFunction>[] items)
+    public void RegisterLib(string libName, KeyValuePair<string, XLua.LuaDLL.lua_CSFunction>[] items)
     {
         LuaTable lib = CreateTable(libName);
         Debug.AssertFormat(lib != null, "RegisterLib => CreateTable {0} fail", libName);

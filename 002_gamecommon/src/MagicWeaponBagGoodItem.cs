@@ -1,5 +1,4 @@
 using UnityEngine;
-using Data;
 using UnityEngine.UI;
 using System.Collections.Generic;
 

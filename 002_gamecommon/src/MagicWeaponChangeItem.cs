@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Data;
 using UnityEngine.UI;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ClientServerCommon;
 using UnityEngine;
 using game_common.net_msg;
 

@@ -1,8 +1,6 @@
-using BRIBETEC.Base.Utils.Extensions;
 using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
-using BRIBETEC.Base.Utils.Extensions;
 
 public class MarryBlessView : BaseSubView {
     #region 成员变量

@@ -1,4 +1,3 @@
-using StoryRecorder;
 using BRIBETEC.Base.Utils;
 using BRIBETEC.Linq;
 using game_common.net_msg;

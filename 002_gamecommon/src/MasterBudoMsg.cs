@@ -4,7 +4,6 @@ using ProtoBuf.Net;
 using Vector3 = UnityEngine.Vector3;
 using BRIBETEC.Linq;
 using UnityEngine;
-using StoryRecorder;
 
 public class MasterBudoMsg : ModelBase
 {

@@ -1,7 +1,6 @@
 using game_common.net_msg;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using UnityEngine.Sprites;
 using UnityEngine.UI;
 
 public class MobaControl : ControlBase

@@ -1,6 +1,4 @@
 using UnityEngine;
-using system.operation;
-using UI;
 using UnityEngine.UI;
 
 public class MobaMainItemView : UIViewBase

@@ -5,7 +5,6 @@ using System.Text;
 using UnityEngine;
 using UnityEngine.UI;
 using game_common.net_msg;
-using ClientMsg;
 
 /// <summary>
 /// Comment list under one moment; lays items out top to bottom and stacks the fold/unfold button

@@ -3,7 +3,6 @@ using ProtoBuf;
 using ProtoBuf.Net;
 using UnityEngine;
 using game_common.net_msg;
-using GameLib.Model;
 
 public class MomentModel : ModelBase
 {

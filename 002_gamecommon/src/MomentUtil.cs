@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using game_common.net_msg;
-using Pathfinding.Serialization.JsonFx;
 using UnityEngine;
 
 public class MomentUtil

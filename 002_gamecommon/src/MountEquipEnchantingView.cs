@@ -5,8 +5,6 @@ using UnityEngine;
 using BRIBETEC.UI;
 using UnityEngine.UI;
 using game_common.net_msg;
-using BRIBETEC.Base.Memory;
-using BRIBETEC.Base.Pattern;
 using BRIBETEC.Base.Utils;
 
 public class MountEquipEnchantingView : MountSubView

@@ -62,7 +62,7 @@ public class MsgRouter {
       return;
     }
 
-    uint msgId = CRC.GetCRC32(type.FullName);
+    uint msgId = Game.Common.CRC.GetCRC32(type.FullName);
     Handle(msgId, msgHandler, isAdd);
   }
 

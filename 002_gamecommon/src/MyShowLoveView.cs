@@ -1,6 +1,4 @@
 using game_common.net_msg;
-using Kit;
-using Net;
 using ProtoBuf.Net;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,6 +1,4 @@
 using System;
-using BRIBETEC.Base.CtrlManager;
-using BRIBETEC.Base.Model;
 using BRIBETEC.Base.Utils;
 using BRIBETEC.Linq;
 using UnityEngine;

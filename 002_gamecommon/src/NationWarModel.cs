@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using BRIBETEC.Base.ModelManager;
 using BRIBETEC.Base.Utils;
 using BRIBETEC.Linq;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using BRIBETEC.Base.Utils.Extensions;
 using BRIBETEC.Linq;
 using game_common.net_msg;
 

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using NewBieGuide;
-using Mogo.GameData;
-using Mogo.Util;
 /// <summary>
 /// 新手引导控制
 /// </summary>

@@ -1,4 +1,3 @@
-using Mogo.UI;
 using UnityEngine;
 
 /// <summary>

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
-using Fantasy;
 using game_common;
-using game_map.net_msg;
-using top.zaldatra.ngr2.networktransfer.client;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;

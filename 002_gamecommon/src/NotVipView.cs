@@ -3,7 +3,6 @@ using BRIBETEC;
 using UnityEngine;
 using UnityEngine.UI;
 using game_common;
-using game_player;
 
 /// <summary>
 /// Card purchase view: a recycled grid of membership cards on the left and the selected card's

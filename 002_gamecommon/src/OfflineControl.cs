@@ -1,5 +1,4 @@
 using UnityEngine;
-using Phantom;
 using game_common.net_msg;
 
 /// <summary>

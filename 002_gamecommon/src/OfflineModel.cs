@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Phantom;
 using BRIBETEC;
 using BRIBETEC.Linq;
 using game_common.net_msg;

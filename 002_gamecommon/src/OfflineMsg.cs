@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Phantom;
 using ProtoBuf.Net;
 using game_common.net_msg;
 using game_common;
@@ -66,7 +65,7 @@ public class OfflineMsg : ModelBase
             var cf = cs.FirstOrDefault(v => BagModel.NumOwn(v.ID) > 0);
             if (cf != null)
             {
-                var itemData = ModelManager.Get<BagModel>().GetRoom(BagRoomType.ItemRoom).GetItemByItemID((uint)cf.ID);
+                var itemData = ModelManager.Get<BagModel>().GetRoom(ITEM_ROOM_TYPE.BAG).GetItemByItemID((uint)cf.ID);
                 ViewManager.Get<WndQuickUseItem>().Show(itemData);
                 return;
             }

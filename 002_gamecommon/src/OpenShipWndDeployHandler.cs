@@ -1,5 +1,4 @@
 using UnityEngine;
-using LuaInterface;
 
 public class OpenShipWndDeployHandler : BaseDeplyHandler
 {

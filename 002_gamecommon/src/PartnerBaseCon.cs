@@ -1,6 +1,4 @@
-using engine.helper;
 using UnityEngine;
-using engine.unity;
 
 /// <summary>
 /// Base for companion panel parts wrapping one GameObject; InitView runs from the constructor,

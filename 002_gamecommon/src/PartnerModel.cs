@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using FendalioEventCenter;
 using game_common.net_msg;
-using engine.unity;
 using ProtoBuf.Net;
 using UnityEngine;
 

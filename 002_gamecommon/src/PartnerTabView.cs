@@ -1,6 +1,4 @@
-using engine.helper;
 using UnityEngine;
-using engine.unity;
 
 /// <summary>
 /// Companion tab panel; the selected equipment slot is -1 when nothing is selected.

@@ -4,7 +4,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using System;
 using game_common.net_msg;
-using protocol.game;
 using System.Linq;
 
 

@@ -5,7 +5,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System;
 using game_common.net_msg;
-using protocol.game;
 using System.Linq;
 
 

@@ -4,8 +4,6 @@ using game_common.net_msg;
 using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC.UI;
-using PetCross;
-using pet;
 
 /// <summary>
 /// Pet panel inside WndPetNew: sub-page tabs, model display, four equipment cells and four red

@@ -1,6 +1,4 @@
-using Cross;
 using game_common.net_msg;
-using protocol;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

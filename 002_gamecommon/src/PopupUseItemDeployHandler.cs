@@ -1,5 +1,4 @@
 using System;
-using Mobile.ActivitySys;
 class PopupUseItemDeployHandler : BaseDeplyHandler
 {
     public override int Type

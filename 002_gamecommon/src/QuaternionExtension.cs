@@ -1,4 +1,3 @@
-using com.game.Public.Message;
 using UnityEngine;
 
 public static class QuaternionExtension

@@ -4,7 +4,6 @@ using UnityEngine.UI;
 using System;
 using game_common.net_msg;
 using DG.Tweening;
-using Renvoro.XC.Unity.Module.UI;
 
 /// <summary>
 /// One row of a leaderboard list: medal icon for the top three, coloured text, optional title badge

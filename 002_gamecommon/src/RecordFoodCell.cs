@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Config;
 
 /// <summary>
 /// Cell for one food item; shows the count held and the Exp value, with a noItem overlay that opens

@@ -1,7 +1,5 @@
 using UnityEngine;
 using System;
-using Module.Log;
-using game.main;
 using game_common.net_msg;
 
 public class RenameModel : ModelBase

@@ -1,9 +1,6 @@
 using System;
-using Config;
 using DG.Tweening;
 using game_common.net_msg;
-using LuaInterface;
-using protos.import;
 using UnityEngine;
 using UnityEngine.UI;
 

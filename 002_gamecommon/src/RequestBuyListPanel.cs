@@ -4,7 +4,6 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using game_common.net_msg;
-using BRIBETEC.GUIEffect;
 using BRIBETEC.UI;
 using BRIBETEC.Base;
 using BRIBETEC.Base.Utils;

@@ -1,10 +1,7 @@
 using System;
 using UnityEngine;
 using System.Collections.Generic;
-using game.main;
-using netmsg;
 using game_common.net_msg;
-using game.main.ui.uievent.view;
 
 
 /// <summary>

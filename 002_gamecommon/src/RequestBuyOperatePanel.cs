@@ -1,5 +1,3 @@
-using ConfigEntries;
-using Table;
 using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC.Base.Utils;
@@ -7,8 +5,6 @@ using BRIBETEC.UI;
 using BRIBETEC.Linq;
 using System.Collections.Generic;
 using System;
-using Game.UI;
-using Game.GameData;
 
 
 /// <summary>

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Config;
 using DG.Tweening;
 using game_common.net_msg;
-using LuaInterface;
 using BRIBETEC.UI;
 using UnityEngine;
 using UnityEngine.UI;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 
 using UnityEngine;
 
-using Pathfinding.Serialization.JsonFx;
-using GameLoader.Utils;
 
 public class ResUtil
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using System;
 using System.IO;
-using Core.Dot;
 
 // 资源管理类
 public class ResourceManager

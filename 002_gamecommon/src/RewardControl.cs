@@ -1,8 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Game.Data;
-using Game.Msg;
-using Module.Log;
 
 public class RewardControl : ControlBase
 { 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Game.UI.UIComponent;
 using game_common.net_msg;
 using game_common;
 using ProtoBuf.Net;

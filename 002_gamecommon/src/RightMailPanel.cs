@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using game_common.net_msg;
-using Trim.Task;
 using DG.Tweening;
 
 /// <summary>

@@ -1,12 +1,8 @@
 using UnityEngine;
 using System.Collections.Generic;
-using DataTable;
-using Module.Utils;
 
 using game_common.net_msg;
-using common;
 using ProtoBuf.Net;
-using ClientManager;
 
 /// <summary>
 /// Base fight state for every role. Subclasses override most members to read live values from the

@@ -1,7 +1,4 @@
-using DataTable;
 using game_common.net_msg;
-using common;
-using ClientManager;
 
 
 /// <summary>

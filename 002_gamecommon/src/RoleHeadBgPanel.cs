@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using Protocol;
-using UniRx;
 using DG.Tweening;
-using Assets.Scripts.UI;
 
 /// <summary>
 /// Controller for the portrait-background panel. It wraps a prefab instance rather than being a

@@ -1,8 +1,6 @@
 using game_common.net_msg;
-using common;
 using ProtoBuf.Net;
 using UnityEngine;
-using DataTable;
 
 /// <summary>
 /// An interactive object. Its name, model and scale come from the Intersconfig table.

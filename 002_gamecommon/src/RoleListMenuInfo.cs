@@ -1,5 +1,3 @@
-using JetBrains.Annotations;
-using RedDot;
 using PData = game_common.net_msg.PlayerData;
 using WingInfo = game_common.net_msg.Wing;
 using WardrobeInfo = game_common.net_msg.Wardrobe;

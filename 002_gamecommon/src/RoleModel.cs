@@ -1,14 +1,10 @@
 using ProtoBuf.Net;
 using game_common.net_msg;
 using UnityEngine;
-using Core.Extend;
 using System.Collections.Generic;
 using System.Linq;
-using Core.Logic;
 using Core.Net.SyncHandler;
 using Core.Net;
-using Pvp;
-using ActivityModule.TreasureMap;
 
 /// <summary>
 /// Holds the scene's players, player bodies and synced objects keyed by id, relays fight broadcasts

@@ -1,9 +1,6 @@
-using DataTable;
 using game_common.net_msg;
 using ProtoBuf.Net;
 using UnityEngine;
-using common;
-using ClientManager;
 
 /// <summary>
 /// Monster data. Most stats read through to the synced SceneMonster while it is present.

@@ -1,15 +1,8 @@
 using System;
 using UnityEngine;
 using System.Collections.Generic;
-using MogoEngine.RPC;
 using game_common.net_msg;
-using GameMain;
 using ProtoBuf.Net;
-using Assets.Scripts.Common;
-using Assets.Scripts.GUILogic;
-using Assets.Scripts.Managers;
-using Assets.Scripts.Robot;
-using Common.ServerConfig;
 
 public abstract class RoleNpcBase : RoleBase
 {

@@ -1,9 +1,6 @@
-using DataTable;
 using ProtoBuf.Net;
 using game_common.net_msg;
 using UnityEngine;
-using common;
-using ClientManager;
 
 
 /// <summary>

@@ -1,9 +1,6 @@
-using DataTable;
 using game_common.net_msg;
 using ProtoBuf.Net;
 using UnityEngine;
-using common;
-using ClientManager;
 
 /// <summary>
 /// Pet data. Stats read through to the synced ScenePet when present, in the same way as for

@@ -4,11 +4,8 @@
  * 功能：通用玩家数据
  *==========================================*/
 #endregion
-using Skill;
 using game_common.net_msg;
 using UnityEngine;
-using ClassLibrary;
-using container;
 
 public class RolePlayBodyData : RolePlayerBaseData {
 

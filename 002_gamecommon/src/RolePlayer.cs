@@ -1,29 +1,7 @@
-using Common.Data;
-using Common.Base;
-using Common.Structs.ProtoBuf;
 
-using Common.Utils;
-using Common.States;
-using Common.Global;
-using Common.ServerConfig;
-using GameMain.GlobalManager;
-using GameMain.Entities;
-using Common.ExtendComponent;
-using Common.Structs;
-using WelrovoEngine.Events;
-using WelrovoEngine.Utils;
-using WelrovoEngine.ResUI;
-using WelrovoEngine.RPC;
 
 using UnityEngine;
 
-using GameData;
-using GameLoader.Utils.Timer;
-using GameMain.GlobalManager.SubSystem;
-using Common.ChildComponent;
-using Common.Structs.Enum;
-using ModelComponent;
-using Welrovo.Util;
 using game_common.net_msg;
 
 /// <summary>

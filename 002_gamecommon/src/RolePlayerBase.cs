@@ -1,5 +1,4 @@
 using UnityEngine;
-using protocol.game;
 using game_common.net_msg;
 using ProtoBuf.Net;
 using System.Collections.Generic;

@@ -7,7 +7,6 @@
 
 using UnityEngine;
 using game_common.net_msg;
-using Hunt_Proto;
 using ProtoBuf.Net;
 
 /// <summary>

@@ -1,24 +1,6 @@
-using Common.Base;
-using Common.Data;
-using Common.ExtendComponent;
-using Common.Structs;
-using Common.Structs.ProtoBuf;
-using Common.Utils;
-using GameData;
-using GameLoader.Utils.Timer;
-using GameMain.Entities;
-using GameMain.GlobalManager;
-using GameMain.GlobalManager.SubSystem;
-using WelrovoEngine.Events;
-using WelrovoEngine.Mgrs;
-using WelrovoEngine.RPC;
-using WelrovoEngine.Utils;
 using UnityEngine;
-using ModelComponent;
 
 using game_common.net_msg;
-using Welrovo.Util;
-using Welrovo.GameData;
 
 /// <summary>
 /// Player shown from PlayerBody sync data with no hunting-scene team logic; AddFieldEvent and

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System;
-using game_scene.proto;
-using MuGame;
 using ProtoBuf.Net;
 using game_common.net_msg;
 

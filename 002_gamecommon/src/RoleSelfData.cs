@@ -5,13 +5,9 @@
  *==========================================*/
 #endregion
  using System.Collections.Generic;
- using Skill;
  using game_common.net_msg;
  using UnityEngine;
- using ClassLibrary;
- using container;
  using ProtoBuf.Net;
- using Hunt_Proto;
 
 /// <summary>
 /// The local player's own data, adding dungeon, marriage and career skill details from the

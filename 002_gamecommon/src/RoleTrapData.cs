@@ -4,13 +4,8 @@
  **/
 #endregion
 
-using container;
-using Skill;
-using Skill_Temp;
-using color_type;
 using game_common.net_msg;
 using UnityEngine;
-using ClassLibrary;
 using ProtoBuf.Net;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using LuaInterface;
 using System.Collections.Generic;
 using System.Text;
 using UnityEngine;

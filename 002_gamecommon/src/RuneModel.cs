@@ -1,5 +1,4 @@
 using game_common.net_msg;
-using Pathfinding.Ionic.Zip;
 using ProtoBuf.Net;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using paySDK;
 using DG.Tweening;
 
 /// <summary>

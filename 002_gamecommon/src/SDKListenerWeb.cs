@@ -1,7 +1,5 @@
 using System;
-using Kernel;
 using UnityEngine;
-using BRIBETEC.GameInput;
 
 ///<summary> 
 /// 网页直接SDK通知给游戏的方法

@@ -5,7 +5,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using BRIBETEC.GameInput;
 
 public static class SDKPay
 {

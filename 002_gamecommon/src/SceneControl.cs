@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Config;
-using GamePool;
 using UnityEngine;
-using GameScene.RareAnimal;
 
 public class SceneControl : ControlBase
 {

@@ -2,8 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using Effect;
-using RiseCore;
 using System.Collections.Generic;
 
 /// <summary>

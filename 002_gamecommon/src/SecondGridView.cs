@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using push;
 
 /// <summary>
 /// A grid of shareable tasks. _type picks the team or friend send path when an item is clicked.

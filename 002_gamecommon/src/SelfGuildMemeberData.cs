@@ -1,5 +1,4 @@
 using game_common.net_msg;
-using gamepol_common_defines;
 
 /// <summary>
 /// 已经加入的相关字段

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Data;
 using System.Collections.Generic;
 using game_common.net_msg;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Data;
 using System.Collections.Generic;
 using System.Linq;
 using game_common.net_msg;

@@ -1,15 +1,11 @@
-using Framework.BaseUI;
 using System.Collections.Generic;
 using System;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
-using XUtliPoolLib;
-using BRIBETEC.Common;
 using BRIBETEC.Base.Utils;
 using BRIBETEC;
 using BRIBETEC.UI;
-using game.main;
 using game_common;
 
 /// <summary>

@@ -1,10 +1,7 @@
-using Framework.BaseUI;
-using game.main;
 using game_common;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using XUtliPoolLib;
 using BRIBETEC;
 using BRIBETEC.Base.Utils;
 

@@ -1,10 +1,8 @@
 using UnityEngine;
 using System;
 using UnityEngine.UI;
-using XUtliPoolLib;
 using System.Collections.Generic;
 using System.Linq;
-using cm;
 using game_common.net_msg;
 using BRIBETEC.Base.Utils;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using UnityUtility;
 
 /// <summary>
 /// 等待发车界面

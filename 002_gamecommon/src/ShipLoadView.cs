@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityUtility;
 using game_common.net_msg;
-using ExtendEvent;
 
 /// <summary>
 /// 装货界面

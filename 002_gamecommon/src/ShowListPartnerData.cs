@@ -1,5 +1,3 @@
-using engine.helper;
-using Spine;
 
 /// <summary>
 /// One companion entry for a list display.

@@ -1,4 +1,3 @@
-using GameLoader.Utils;
 public class ShowUIDeployHandler : BaseDeplyHandler
 {
     public override int Type

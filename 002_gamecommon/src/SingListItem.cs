@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using game_common.net_msg;
-using strser;
 
 /// <summary>
 /// One row in the contestant list, showing voice id, name, shortened intro and vote count, plus a

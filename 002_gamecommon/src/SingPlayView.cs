@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System;
-using Snipe;
 /// <summary>
 /// Playback control with a progress bar, used for either a local recording or a server voice id.
 /// </summary>

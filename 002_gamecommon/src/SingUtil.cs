@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using strser;
 
 /// <summary>
 /// Paths, ids and time calculations for the sing activity's apply and vote windows.

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Welrovo.Util;
-using Game.UI;
 using game_common.net_msg;
 
 /// <summary>

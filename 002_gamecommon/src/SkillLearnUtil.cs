@@ -1,6 +1,5 @@
 using game_common.net_msg;
 using UnityEngine;
-using BRIBETEC.Control;
 using BRIBETEC.UI;
 
 public class SkillLearnUtil {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using game_commom;
 using UnityEngine;
 
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using game_commom;
 using game_common.net_msg;
 
 /// <summary>

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using DataTable;
 using ProtoBuf.Net;
-using common;
 using UnityEngine;
 using game_common.net_msg;
 

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Framework.UI;
 using game_common.net_msg;
-using UI.Common.Binder;
 using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC.Base.Utils;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using net.eltelio.framework.tween;
 using game_common.net_msg;
 
 /// <summary>

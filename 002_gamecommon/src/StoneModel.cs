@@ -1,5 +1,4 @@
 using game_common.net_msg;
-using BRIBETEC.Data;
 
 public class StoneModel : ModelBase
 {

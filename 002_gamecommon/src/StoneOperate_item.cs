@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using game_config;
 
 /// <summary>
 /// Scroll entry for the stone picker. An ItemInfo shows a bag stone with its attributes, and null

@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using ASpeedGame.Data.GameMode;
-using ASpeedGame.Data.ScriptableObject;
-using SoyEngine;
 
 
 /// <summary>

@@ -1,9 +1,6 @@
-using SoyEngine;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using ASpeedGame.Data.GameMode;
-using ASpeedGame.Data.ScriptableObject;
 
 /// <summary>
 /// One line of the right-panel attribute list, fed pairs of attribute id then value.

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using game_common.net_msg;
-using SoyEngine;
 using UnityEngine;
 using UnityEngine.UI;
 

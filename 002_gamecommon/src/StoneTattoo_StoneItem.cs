@@ -1,5 +1,4 @@
 using game_common.net_msg;
-using SoyEngine;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using game_common.net_msg;
-using BRIBETEC.Control;
 
 
 public static class StoneUtil

@@ -1,4 +1,3 @@
-using Net;
 using System.Collections.Generic;
 using UnityEngine;
 

@@ -9,7 +9,6 @@ using UnityEngine.UI;
 using BRIBETEC.Base.Utils;
 using BRIBETEC.UI;
 
-using ZyGames.Framework.Common.Timing;
 
 public class StoreItemInfoView : BaseSubView {
 	private Button _buyBtn;

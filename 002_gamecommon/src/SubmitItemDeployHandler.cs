@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using game_common.net_msg;
-using GameLoader.Utils;
 
 /// <summary>
 /// 用道具任务交道具

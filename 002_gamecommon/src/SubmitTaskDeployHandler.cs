@@ -1,10 +1,5 @@
 using UnityEngine;
-using game.main;
 using System;
-using Attr = ArithmeticUtil.AttributeEnum;
-using fogs.proto.config;
-using fogs.proto.msg;
-using ArithmeticUtil;
 
 
 

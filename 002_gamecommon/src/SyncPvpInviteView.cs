@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using game_common.net_msg;
 using UnityEngine;
 using UnityEngine.UI;
-using game_common.cs2nscmd;
 /// <summary>
 /// Friend list for inviting players who are not already on the team. Rows are pooled and reused,
 /// and the list is rebuilt each time the view is shown.

@@ -1,4 +1,3 @@
-using Common.ExtendComponent;
 using System.Collections.Generic;
 using UnityEngine;
 

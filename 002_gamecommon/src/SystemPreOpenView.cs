@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Middleware;
 
     //--当前状态查控制系统功能预览
 public class SystemPreOpenView

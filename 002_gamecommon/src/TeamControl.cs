@@ -1,4 +1,3 @@
-using game_main;
 using game_common.net_msg;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,5 +1,3 @@
-using Common.ExtendComponent;
-using GameData;
 using UnityEngine;
 
 /// <summary>

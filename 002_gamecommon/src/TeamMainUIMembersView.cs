@@ -1,5 +1,4 @@
 using DG.Tweening;
-using ExitGames.Client.Photon.Chat;
 using UnityEngine;
 using UnityEngine.UI;
 using System;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using GameData;
 
 /// <summary>
 /// Makes a rich text clickable and passes its deploy info to DeployEventManager.

@@ -1,6 +1,5 @@
 using UnityEngine;
 using game_common.net_msg;
-using game_tip.net_msg;
 using UnityEngine.UI;
 
 /// <summary>

@@ -1,7 +1,5 @@
 using UnityEngine;
 using game_common.net_msg;
-using PluginFramework.UI;
-using PluginFramework;
 
 /// <summary>
 /// Registered so transaction help answers are accepted, but it only runs the base handling.

@@ -1,11 +1,9 @@
-using ProtoCsRedress;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC.UI;
 using BRIBETEC.Base.Utils;
-using BRIBETEC.Item;
 using DG.Tweening;
 
 /// <summary>

@@ -4,8 +4,6 @@ using System;
 
 using ProtoBuf;
 using game_common;
-using Games;
-using game.main;
 
 
 public class TreasureMapUtil

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ConfigData;
 using game_common.net_msg;
 using ProtoBuf.Net;
 using UnityEngine;

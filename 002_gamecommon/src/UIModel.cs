@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Region;
 public class UIModel : MonoBehaviour
 {
     protected float orthograhicSize = 2;

@@ -5,7 +5,6 @@ using ProtoBuf.Net;
 using game_common.net_msg;
 
 using BRIBETEC.Base.Utils;
-using BRIBETEC.Net;
 
 public class VIPModel : ModelBase
 {

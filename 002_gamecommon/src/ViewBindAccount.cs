@@ -1,4 +1,3 @@
-using game_handler.messages;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -6,7 +5,6 @@ using UnityEngine.UI;
 using BRIBETEC.Base.Utils;
 using BRIBETEC.Linq;
 using BRIBETEC.UI;
-using BRIBETEC.Utils;
 
 /// <summary>
 /// 绑定账号奖励项

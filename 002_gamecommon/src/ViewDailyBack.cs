@@ -1,4 +1,3 @@
-using game_handler.messages;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC.UI;
-using BRIBETEC.Utils;
 
 /// <summary>
 /// 成长基金数据

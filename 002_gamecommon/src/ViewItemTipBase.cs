@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using game_common;
 using game_common.net_msg;
-using GameUtil;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using BRIBETEC.GameData;
 
 /// <summary>
 /// Level rewards list: each row holds a level reward and, under it, a paid bonus reward that can be

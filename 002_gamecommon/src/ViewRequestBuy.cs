@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ExitGames.Client.Photon;
 using Game;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,7 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Summer;
-using GameCmd;
 
 /// <summary>
 /// Tip for a single item template; the template is set from outside through SetTemplate rather than

@@ -1,6 +1,4 @@
 using DG.Tweening;
-using Protocol;
-using UniRx;
 using UnityEngine;
 using UnityEngine.UI;
 /// <summary>

@@ -1,7 +1,5 @@
 using System;
 using DG.Tweening;
-using Protocol;
-using UniRx;
 using UnityEngine;
 using UnityEngine.UI;
 

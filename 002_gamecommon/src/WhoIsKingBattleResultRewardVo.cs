@@ -1,4 +1,3 @@
-using config;
 using game_common.net_msg;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using config;
 using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC.Base;

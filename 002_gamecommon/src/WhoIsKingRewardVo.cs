@@ -1,5 +1,4 @@
 using System;
-using config;
 using game_common.net_msg;
 
 /// <summary>

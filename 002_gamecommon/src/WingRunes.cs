@@ -1,8 +1,6 @@
-using game_res_def;
 using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
-using game.main;
 
 /// <summary>
 /// Rune screen with two tabs: index 0 is the inlay view, built up front, and index 1 is the

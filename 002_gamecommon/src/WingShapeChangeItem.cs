@@ -1,12 +1,8 @@
 using System.Collections.Generic;
-using Framework.BaseUI;
-using game.main;
 using game_common;
 using UnityEngine;
 using UnityEngine.UI;
-using XUtliPoolLib;
 using BRIBETEC;
-using BRIBETEC.Common;
 using BRIBETEC.UI;
 using BRIBETEC.Base.Utils;
 

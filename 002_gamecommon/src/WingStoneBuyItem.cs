@@ -1,9 +1,7 @@
-using game_res_def;
 using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
 using BRIBETEC.Base.Utils;
-using game.main;
 
 /// <summary>
 /// One bundle-type panel with two purchase buttons, each tied to a config entry of that type.

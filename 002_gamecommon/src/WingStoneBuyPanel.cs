@@ -1,8 +1,6 @@
-using game_res_def;
 using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
-using game.main;
 
 /// <summary>
 /// Holds the normal and special bundle panels, which are fed types 1 and 2 in that order.

@@ -1,10 +1,8 @@
-using game_res_def;
 using UnityEngine;
 using UnityEngine.UI;
 using System.Text.RegularExpressions;
 using System.Collections.Generic;
 using BRIBETEC.UI;
-using game.main;
 
 /// <summary>
 /// Slot that reveals an obtained stone: a one-off burst effect, then a lasting effect that matches

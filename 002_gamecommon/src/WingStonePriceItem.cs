@@ -1,7 +1,5 @@
-using game_res_def;
 using UnityEngine;
 using UnityEngine.UI;
-using game.main;
 
 /// <summary>
 /// Shows one price: the currency icon and an amount.

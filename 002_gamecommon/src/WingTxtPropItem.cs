@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using game.main;
 
 /// <summary>
 /// Row in a stat list showing a name, an optional second name and a value.

@@ -1,5 +1,4 @@
 using System;
-using game_summative.message;
 using UnityEngine;
 using UnityEngine.UI;
 

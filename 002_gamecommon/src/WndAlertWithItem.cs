@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Phantom;
 using System;
 using System.Collections.Generic;
 

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC.Base.Utils;
 using System.Collections.Generic;
-using cs;
 using game_common.net_msg;
 
 /// <summary>

@@ -1,9 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Cross;
 using game_common.net_msg;
 using System.Collections.Generic;
-using game_msg.proto;
 using System;
 
 public class WndAnswer : WndBase

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using game.puzzle.net_msg;
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;

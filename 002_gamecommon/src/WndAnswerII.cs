@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
-using game_helper.net_msg;
 using UnityEngine;
 using UnityEngine.UI;
 using game_common.net_msg;
-using game.puzzle.net_msg;
 using DG.Tweening;
-using city.player.net_msg;
 
 /// <summary>
 /// Quiz event window: shows the intro panel, then one question at a time with shuffled options, a

@@ -1,6 +1,4 @@
 using System;
-using DarkTonic.MasterAudio;
-using Hotfix_Ignore;
 using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC;

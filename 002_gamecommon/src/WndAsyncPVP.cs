@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine.UI;
 using BRIBETEC.UI;
 using game_common.net_msg;
-using game.msg.m101;
 
 /// <summary>
 /// Arena panel: shows own rank and rank rewards, the daily challenge count and five opponent slots,

@@ -1,5 +1,4 @@
 using UnityEngine;
-using game.msg;
 
 /// <summary>
 /// Window of reward and rule text in one vertical scroll, with the rule text placed below the award

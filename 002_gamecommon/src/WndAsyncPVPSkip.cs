@@ -1,5 +1,4 @@
 using System;
-using game_map.scene.arena;
 using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC;

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using VelriNia;
-using VelriNia.Game;
-using VelriNia.Game.Common_UI;
 
 /// <summary>
 /// Inventory window with six tabs indexed 0 to 5; each toggle, label, outline, red dot and init

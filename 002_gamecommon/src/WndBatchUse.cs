@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using VelriNia.Game.Common_UI;
 
 /// <summary>
 /// Dialog for choosing how many of an item to use; the count stays between 1 and the item's count

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using UnityEngine.UI;
 using game_common.net_msg;
 using DG.Tweening;
-using beauty_msg;
 
 /// <summary>
 /// Detail window for one contestant. The static isSelf flag, set by the caller before the request,

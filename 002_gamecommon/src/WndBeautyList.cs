@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System;
 using UnityEngine.UI;
 using DG.Tweening;
-using beauty_msg;
 
 /// <summary>
 /// Ranking list window with three tabs. Tabs 0 and 2 share the athlete panel with types 1 and 2,

@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using UnityEngine.UI;
 using System.Collections.Generic;
-using beauty_msg;
 
 /// <summary>
 /// Window for picking up to three photos to upload, built from the shared upload list in the model.

@@ -3,8 +3,6 @@ using UnityEngine.UI;
 using BRIBETEC.Base.Utils;
 using game_common.net_msg;
 using System.Collections.Generic;
-using BRIBETEC.Message;
-using BRIBETEC.Base.UI;
 
 /// <summary>
 /// Upload screen for a beauty entry: press-and-hold records a voice clip, sliding off the button

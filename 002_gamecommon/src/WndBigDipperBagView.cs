@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using BRIBETEC.UI;
 using BRIBETEC.Base;
 using BRIBETEC.Base.Utils;
-using Protocol;
 
 public class WndBigDipperBagView : WndBase
 {

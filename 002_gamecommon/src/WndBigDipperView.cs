@@ -1,17 +1,10 @@
-using DaGenGfx;
 using UnityEngine;
 using BRIBETEC.Base.Utils;
 using BRIBETEC.UI;
 using game_common.net_msg;
-using game_common.protoenum;
 using UnityEngine.UI;
-using BRIBETEC.Model;
-using g_common;
 using DG.Tweening;
-using GfxEffect;
-using UIExtensions;
 using BRIBETEC;
-using BRIBETEC.Common;
 
 
 /// <summary>

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System;
-using Phantom;
 public class WndBigMap : WndBase
 {
     GameObject _goEffect;

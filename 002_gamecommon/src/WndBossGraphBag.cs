@@ -1,10 +1,8 @@
-using Data;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC.Base.Utils;
-using BRIBETEC.Collection;
 using BRIBETEC.UI;
 
 /// <summary>

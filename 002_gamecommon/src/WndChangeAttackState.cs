@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Phantom;
 using System.Collections.Generic;
 
 public class WndChangeAttackState : WndBase

@@ -4,8 +4,6 @@ using UnityEngine.UI;
 using UnityEngine;
 using BRIBETEC.UI;
 using System.Linq;
-using g_common;
-using game_common.protoenum;
 using ProtoBuf;
 
 /// <summary>

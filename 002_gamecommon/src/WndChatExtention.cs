@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using cambrian.ecs;
 using game_common;
  
-using game_common.db_user;
 
 /// <summary>
 /// The chat extension popup with emotion, item and title tabs. Tab pages are created lazily and

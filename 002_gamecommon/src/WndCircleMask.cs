@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Phantom;
 
 /// <summary>
 /// Blocking wait mask with a spinning icon; it can close itself after a time and run a callback.

@@ -1,4 +1,3 @@
-using Cross;
 using game_common;
 using System;
 using System.Collections.Generic;

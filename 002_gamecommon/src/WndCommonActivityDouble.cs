@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC.Base.Utils;
-using BRIBETEC.Customs;
 using BRIBETEC.Linq;
 using BRIBETEC.UI;
 

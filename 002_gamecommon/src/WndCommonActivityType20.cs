@@ -2,7 +2,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using System;
-using Zaldara;
 using BRIBETEC.Linq;
 using BRIBETEC;
 using BRIBETEC.Base.Utils;

@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using UnityEngine.UI;
 using BRIBETEC;
-using BRIBETEC.Item;
 using game_common.net_msg;
 
 public class WndCommonWithItem : WndBase

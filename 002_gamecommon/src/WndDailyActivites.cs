@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using BRIBETEC;
 using BRIBETEC.Base.Utils;
-using BRIBETEC.GameData;
 using BRIBETEC.UI;
 
 /// <summary>

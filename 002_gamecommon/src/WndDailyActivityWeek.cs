@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC;
 using BRIBETEC.Base.Utils;
-using BRIBETEC.GameData;
 
 /// <summary>
 /// Weekly schedule grid: rows are start times sorted by time, columns are weekdays, and each cell

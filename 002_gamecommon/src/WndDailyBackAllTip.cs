@@ -1,11 +1,4 @@
 using System.Collections.Generic;
-using game.main;
-using Game.UI;
-using Games.GlobeDefine;
-using Games.Item;
-using Games.LangFile;
-using Games.LogModule;
-using Games.UI.Grid;
 using UnityEngine.UI;
 using BRIBETEC.Base.Utils;
 using BRIBETEC.Linq;

@@ -3,9 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC;
 using BRIBETEC.Base.Utils;
-using BRIBETEC.Item;
 using BRIBETEC.UI;
-using BRIBETEC.Vip;
 
 /// <summary>
 /// Buy-back pop-up for missed daily activity rounds. Ordinary rounds (backTime) are counted before

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
 using System.Linq;
-using Common.ExtendComponent;
 
 /// <summary>
 /// Confirmation popup for breaking down an equipment item; lists what will be returned and sends

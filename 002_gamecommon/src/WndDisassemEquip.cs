@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
 using System.Linq;
-using Common.ExtendComponent;
 
 /// <summary>
 /// Row for the reward list; data is a List&lt;int&gt; of [templateId, count].

@@ -4,11 +4,8 @@ using game_common.net_msg;
 using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC.Base;
-using BRIBETEC.Base.Common;
 using BRIBETEC.Base.Utils;
 using BRIBETEC.UI;
-using BRIBETEC.Item;
-using BRIBETEC.Role;
 
 public class WndDisplayAward : WndBase
 {

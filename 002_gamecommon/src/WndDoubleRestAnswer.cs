@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using GF.ProtocolBuffer;
 using System.Collections.Generic;
 using System.Timers;
 using game_common.net_msg;

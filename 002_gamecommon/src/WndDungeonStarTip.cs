@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using DYUnityLib;
 using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC.Base.Utils;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC.UI;
-using BRIBETEC.Base.ResSys;
 using BRIBETEC.Base.Utils;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using game_config;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,10 +1,7 @@
 using System;
-using SyleRex;
 using ProtoBuf.Net;
 using UnityEngine;
 using UnityEngine.UI;
-using BRIBETEC.Define;
-using BRIBETEC.Network;
 
 public class WndExpProgressBar : WndBase
 {

@@ -1,8 +1,6 @@
-using Common.ExtendComponent;
 using ProtoBuf;
 using System;
 using System.Collections.Generic;
-using Sunset.Model;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using System.Collections.Generic;
 using BRIBETEC.UI;
 using BRIBETEC;
-using BRIBETEC.Rank;
 
 /// <summary>
 /// Breakdown panel: selected spare items are converted into wardrobe experience. It also shows

@@ -1,5 +1,4 @@
 using System;
-using game_tip.net_msg;
 using UnityEngine.UI;
 
 /// <summary>

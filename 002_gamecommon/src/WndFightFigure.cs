@@ -1,5 +1,4 @@
 using System;
-using Stage;
 using UnityEngine;
 using UnityEngine.UI;
 

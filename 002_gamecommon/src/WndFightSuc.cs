@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using game_common.net_msg;
-using game_tip.net_msg;
 using UnityEngine.UI;
 using Random = UnityEngine.Random;
 

@@ -1,4 +1,3 @@
-using used_to_be_pb.fight;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

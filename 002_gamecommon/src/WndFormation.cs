@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Common.Base;
-using Framework.EventProcess;
 using game_common.net_msg;
-using game;
-using Logic.Sleeve;
 using Pathfinding.Ionic.Zip;
 using UnityEngine;
 using UnityEngine.Events;

@@ -1,9 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using UnityEngine.UI;
-using Game.UI;
 using System.Linq;
-using Cfg;
 using System;
 
 public class WndFunctionIcon : WndBase

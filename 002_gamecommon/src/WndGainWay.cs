@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using Common.ExtendComponent;
-using Sunset.Model;
 
 /// <summary>
 /// Menu of ways to get an item, placed next to its item tip. Coordinates are relative to the UI

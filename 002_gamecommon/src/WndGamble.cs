@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC;
 using BRIBETEC.Base.Utils;
-using BRIBETEC.Interface;
 using BRIBETEC.UI;
 using BRIBETEC.Linq;
 

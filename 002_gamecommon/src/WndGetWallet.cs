@@ -1,5 +1,3 @@
-using Common.Base;
-using Common.Tips;
 using UnityEngine;
 using UnityEngine.UI;
 

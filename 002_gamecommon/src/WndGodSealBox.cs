@@ -1,6 +1,5 @@
 using game_common.net_msg;
 using UnityEngine.UI;
-using Module.Log;
 using UnityEngine;
 
 /// <summary>

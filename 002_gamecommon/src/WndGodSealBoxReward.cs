@@ -1,10 +1,7 @@
-using Engine;
-using Engine.Utility;
 using game_common.net_msg;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using BRIBETEC.AssetUtil;
 using BRIBETEC.Base.Utils;
 using BRIBETEC.UI;
 

@@ -1,8 +1,6 @@
-using Engine.Utility;
 using game_common.net_msg;
 using UnityEngine;
 using UnityEngine.UI;
-using BRIBETEC.AssetUtil;
 using BRIBETEC.Base.Utils;
 using BRIBETEC.UI;
 

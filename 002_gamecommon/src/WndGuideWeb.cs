@@ -1,5 +1,4 @@
 using UnityEngine;
-using Assets.Scripts.Common;
 
 public class WndGuideWeb : WndBase
 {

@@ -6,8 +6,6 @@ using UnityEngine.UI;
 using BRIBETEC.Base.Utils;
 
 using game_common.net_msg;
-using gamepol_common_defines;
-using net_common;
 using game_common;
 
 /// <summary>

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using BRIBETEC;
 using UnityEngine;
 using UnityEngine.UI;
-using BRIBETEC.Item;
-using BRIBETEC.BattleCore.FrameSync;
 
 /// <summary>
 /// Panel for a guild or new-year boss fight: boss name, level and health, top five damage ranking,

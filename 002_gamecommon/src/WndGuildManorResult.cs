@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC.Base;
 using BRIBETEC.Base.Utils;
-using BRIBETEC.BT;
 using BRIBETEC.Linq;
 using BRIBETEC.UI;
 

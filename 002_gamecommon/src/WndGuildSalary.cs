@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using game_menu.main.requests;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using UnityEngine.UI;
-using game_menu.guild;
 
 
 //公会求助模块：公会求助界面

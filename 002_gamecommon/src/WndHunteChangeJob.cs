@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
-using x2u;
 
 /// <summary>
 /// A window with two tabs, Job and Spirit. page remembers the last tab and defaults to Job, the

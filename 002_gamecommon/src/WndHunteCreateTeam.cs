@@ -1,10 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine.UI;
 using UnityEngine;
-using Ixlarel;
-using Ixlarel.UI;
-using game_config;
-using utils;
 using Pathfinding;
 using game_common;
 

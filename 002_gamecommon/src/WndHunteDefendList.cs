@@ -1,11 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine.UI;
 using UnityEngine;
-using Ixlarel;
-using Ixlarel.UI;
 using game_common.net_msg;
-using game_config;
-using utils;
 
 /// <summary>
 /// List of defending teams at one tower. The tower id must be set through SetTowerId before reset

@@ -1,8 +1,6 @@
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using name.jalbeza.main;
-using name.jalbeza.integrationtest;
 using System.Collections.Generic;
 using Pathfinding;
 using ProtoBuf;

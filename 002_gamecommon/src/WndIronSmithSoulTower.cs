@@ -1,5 +1,4 @@
 using UnityEngine;
-using SprotoType;
 
 using System;
 using System.Collections.Generic;

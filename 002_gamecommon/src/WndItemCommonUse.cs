@@ -2,8 +2,6 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
-using Common.ExtendComponent;
-using Common.ServerConfig;
 using System.Collections.Generic;
 
 /// <summary>

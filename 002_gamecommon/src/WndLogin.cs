@@ -1,5 +1,3 @@
-using xys.UI;
-using SPacket;
 using System;
 using System.Collections;
 using System.Collections.Generic;

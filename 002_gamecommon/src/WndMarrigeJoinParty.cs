@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using td;
 using game_common.net_msg;
 
 public class WndMarrigeJoinParty : WndBase

@@ -5,8 +5,6 @@ using UnityEngine.UI;
 using UnityEngine.Events;
 using BRIBETEC.Base.Utils;
 using BRIBETEC.UI;
-using CSProto;
-using CSProtocol;
 /// <summary>
 /// Window for sending a wedding blessing to the screen; the optional toggle marks the blessing as
 /// paid.

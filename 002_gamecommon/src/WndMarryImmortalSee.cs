@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using UnityEngine.UI;
 using System;
 using BRIBETEC;
-using game.main;
-using Phantom;
 using game_common.net_msg;
 using System.Linq;
 using BRIBETEC.Base.Utils;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using game_common._enum;
 using game_common.net_msg;
 using UnityEngine;
 using UnityEngine.UI;

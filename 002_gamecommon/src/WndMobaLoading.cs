@@ -1,11 +1,7 @@
 using UnityEngine;
 
-using UI;
 using DG.Tweening;
 using game_common.net_msg;
-using game.net_msg;
-using UI.tutorial;
-using Res.SpriteAni;
 using UnityEngine.UI;
 
 public class WndMobaLoading : WndBase

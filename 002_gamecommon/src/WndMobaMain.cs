@@ -1,12 +1,8 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-using UI;
 using DG.Tweening;
 using game_common.net_msg;
-using game.net_msg;
-using UI.tutorial;
-using Res.SpriteAni;
 using UnityEngine.UI;
 
 public class WndMobaMain : WndBase

@@ -1,4 +1,3 @@
-using helper;
 using Pathfinding.Serialization.JsonFx;
 using ProtoBuf;
 using System.Collections.Generic;

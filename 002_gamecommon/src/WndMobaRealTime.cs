@@ -1,12 +1,10 @@
 using System.Collections.Generic;
-using helper;
 using UnityEngine;
 using UnityEngine.UI;
 using game_common;
 using System;
 using ProtoBuf;
 using game_common.net_msg;
-using helper.TableConfig;
 using Exception = System.Exception;
 using Debug = UnityEngine.Debug;
 using Math = System.Math;

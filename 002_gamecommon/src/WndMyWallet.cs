@@ -1,4 +1,3 @@
-using Common.Base;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;

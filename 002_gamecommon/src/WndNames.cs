@@ -4,12 +4,10 @@ using UnityEngine;
 using BRIBETEC;
 using System;
 using System.Collections.Generic;
-using Skill;
 using UnityEngine.UI;
 using BRIBETEC.UI;
 using BRIBETEC.Base.Utils;
 using game_common.net_msg;
-using CSharpExt;
 using BRIBETEC.Linq;
 
 public class WndNames : WndBase

@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Data;
-using SELVITIA;
-using Snxxz.UI;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;

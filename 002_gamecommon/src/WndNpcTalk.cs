@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using LuaInterface;
 using System.Collections.Generic;
 using System;
 /// <summary>

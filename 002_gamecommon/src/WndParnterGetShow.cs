@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using Assets.Script.UI;
 
 /// <summary>
 /// Card that pops up for a newly obtained companion. It plays an effect and hides itself after 3

@@ -1,4 +1,3 @@
-using Engine;
 using UnityEngine;
 using UnityEngine.UI;
 

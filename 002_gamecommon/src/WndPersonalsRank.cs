@@ -1,5 +1,3 @@
-using Engine;
-using Engine.Utility;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

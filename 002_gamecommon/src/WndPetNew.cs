@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using BRIBETEC.UI;
 using BRIBETEC.Base.Utils;
-using pet;
 
 
 /// <summary>

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System.Collections;
-using Equipment;
-using DataAccess;
 using UnityEngine.UI;
 using game_common;
 using System;

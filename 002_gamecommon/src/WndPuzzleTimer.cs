@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using game_common.net_msg;
-using game_common.msg;
 
 /// <summary>
 /// Countdown shown before the quiz starts, during the ready step.

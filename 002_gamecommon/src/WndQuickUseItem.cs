@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC.Base.Utils;
-using game_config;
 
 /// <summary>
 /// Popup that offers a newly obtained item, or a partner monster, for quick use. When the chain of

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using XNetwork;
 using game_common.net_msg;
 
 /// <summary>

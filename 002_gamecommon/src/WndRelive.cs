@@ -1,15 +1,11 @@
 using System;
 using System.Collections.Generic;
-using game.main;
-using Game.UI;
 using UnityEngine;
 using Object = UnityEngine.Object;
 using UnityEngine.UI;
-using Games;
 using BRIBETEC.Base.Utils;
 using BRIBETEC.Linq;
 using BRIBETEC.UI;
-using BRIBETEC.UI.UGUI;
 
 /// <summary>
 /// Revive prompt shown after death: killer line, revive cost in special dungeon scenes, a countdown

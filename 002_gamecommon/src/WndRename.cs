@@ -1,12 +1,8 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Game.Data;
 using Game.TextEngine;
-using Module.Log;
 
 
-using Game.Msg;
-using game.main;
 using game_common.net_msg;
 
 /// <summary>

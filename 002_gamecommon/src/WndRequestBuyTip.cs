@@ -1,4 +1,3 @@
-using game_vip.config;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;

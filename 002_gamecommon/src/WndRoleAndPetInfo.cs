@@ -1,8 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System;
-using SdkExt.Common;
-using SdkExt;
 
 /// <summary>
 /// Head panel for the local player: role view, VIP level digits, trial countdown, experience-pool

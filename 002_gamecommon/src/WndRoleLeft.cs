@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using game_common.net_msg;
-using game_common.model;
-using game_common.code_to_txt;
 
 public class WndRoleLeft
 {

@@ -6,7 +6,6 @@ using UnityEngine.UI;
 using BRIBETEC.Linq;
 using System;
 using BRIBETEC.Base;
-using SimpleJson;
 
 
 /// <summary>

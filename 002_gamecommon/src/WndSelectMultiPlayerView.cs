@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Message.Hunter.Protocol.GC;
 using UnityEngine.UI;
 
 /// <summary>

@@ -5,7 +5,6 @@ using UnityEngine.Events;
 using System;
 using BRIBETEC.UI;
 using System.Linq;
-using BRIBETEC.Rank;
 
 /// <summary>
 /// 宝箱（可选择）的item 

@@ -1,4 +1,3 @@
-using Apollo;
 using DG.Tweening;
 using System;
 using System.Collections.Generic;

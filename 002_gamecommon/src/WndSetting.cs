@@ -1,12 +1,10 @@
 using System;
-using ClientMsg;
 using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC.Base.Utils;
 using BRIBETEC.UI;
 using BRIBETEC.Linq;
 using Random = UnityEngine.Random;
-using BRIBETEC.Game.Utils;
 using Pathfinding.Serialization;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using UI.Tab;
 using UnityEngine;
 using UnityEngine.UI;
 /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityUtility;
 
 /// <summary>
 /// 船运 帮助好友界面

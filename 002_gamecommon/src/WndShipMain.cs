@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using UnityUtility;
 
 /// <summary>
 /// 船运主界面

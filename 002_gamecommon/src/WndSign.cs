@@ -1,12 +1,9 @@
 using System;
-using ConfigPart;
 using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
 using game_common.net_msg;
-using Google.Protobuf.Collections;
-using LuaInterface;
 using BRIBETEC;
 using BRIBETEC.Linq;
 

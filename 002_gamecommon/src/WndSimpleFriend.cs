@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using game_common.@base;
-using game_common.data;
 using game_common.net_msg;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,4 +1,3 @@
-using Apollo;
 using DG.Tweening;
 using game_common.net_msg;
 using System;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using BRIBETEC.Base.Utils;
 using BRIBETEC.UI;
-using BRIBETEC.Utils;
 using UnityEngine.UI;
 
 /// <summary>

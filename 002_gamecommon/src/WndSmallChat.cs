@@ -1,5 +1,4 @@
 ///主界面UI小窗口
-using pb;
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using BRIBETEC;
 using UnityEngine;
 using UnityEngine.UI;
-using Git.Pb.Net.Message;
 
 
 /// <summary>

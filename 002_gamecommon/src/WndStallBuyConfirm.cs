@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using ND.Message;
 using game_common.net_msg;
 
 /// <summary>

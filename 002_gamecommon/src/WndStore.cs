@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using game_common.net_msg;
-using BRIBETEC.Data;
 using BRIBETEC.UI;
 using Object = UnityEngine.Object;
 using BRIBETEC.Base;
-using BRIBETEC.Control;
 using BRIBETEC.Base.Utils;
 
 /// <summary>

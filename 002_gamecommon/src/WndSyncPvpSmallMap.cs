@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using System;
-using Table;
 
 /// <summary>
 /// Arena mini-map. The main role uses the fixed imgSelf image, and every other player gets a cloned

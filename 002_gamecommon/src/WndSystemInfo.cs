@@ -1,11 +1,9 @@
 using BRIBETEC;
 using BRIBETEC.UI;
-using BRIBETEC.Base.Utils.Extensions;
 using UnityEngine;
 using System;
 using System.Collections.Generic;
 using UnityEngine.UI;
-using Git.Pb.Net.Message;
 using UnityEngine.Events;
 
 

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC;
-using BRIBETEC.Base.Utils.Extensions;
 
 /// <summary>
 /// 系统预告界面

@@ -2,12 +2,7 @@ using UnityEngine;
 using BRIBETEC.UI;
 using DG.Tweening;
 using UnityEngine.UI;
-using Git.Pb.Net.Request.Request;
 using BRIBETEC;
-using BRIBETEC.Scene;
-using BRIBETEC.Entity;
-using BRIBETEC.BackGroundResource;
-using BRIBETEC.Base.Utils.Extensions;
 
 /// <summary>
 /// 主界面 - 任务队伍界面

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using game_common.@base;
-using game_common.data;
 
 public class WndTeamConfirm : WndBase
 {

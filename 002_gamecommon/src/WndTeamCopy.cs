@@ -8,10 +8,7 @@ using DG.Tweening;
 using game_common;
 using BRIBETEC.Base.Utils;
 using BRIBETEC.UI;
-using BRIBETEC.Configs;
 using BRIBETEC.Base;
-using BRIBETEC.Game.Data;
-using BRIBETEC.Data;
 
 /// <summary>
 /// Window for one team dungeon, chosen by the activity id passed to Show; every refresh reads the

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using UnityEngine.UI;
-using ND.Message;
 using UnityEngine.Events;
 using game_common.net_msg;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
-using Games;
 using ProtoBuf;
 using game_common;
 using BRIBETEC.Base.Utils;

@@ -1,7 +1,6 @@
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
-using Games;
 using ProtoBuf;
 using game_common;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using game_common.net_msg;
-using Gm;
 using ProtoBuf;
 using UnityEngine.Events;
 

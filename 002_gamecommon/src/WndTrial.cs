@@ -4,7 +4,6 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using UnityEngine.Playables;
 using game_common.net_msg;
-using Gm;
 
 /// <summary>
 /// Trial window: choose normal or hard, refresh the trial, show the rules. The state is read from

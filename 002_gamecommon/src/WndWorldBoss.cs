@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using BRIBETEC.Base.Utils;
 using DG.Tweening;
 using EventEnum = BRIBETEC.UI.EventEnum;
-using BRIBETEC.Base.Utils.UI;
 using BRIBETEC;
 using BRIBETEC.Linq;
 

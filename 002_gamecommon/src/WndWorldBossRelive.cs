@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using game_common.net_msg;
 using UnityEngine.UI;
-using Config;
 using BRIBETEC.Base;
 using BRIBETEC.Base.Utils;
 using BRIBETEC.UI;

@@ -1,7 +1,5 @@
 using DG.Tweening;
-using GameMain;
 using System.Collections.Generic;
-using UI.GuildWnd;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -4,7 +4,6 @@ using game_common.net_msg;
 using game_common;
 using ProtoBuf.Meta;
 using ProtoBuf.Net;
-using Config;
 
 
 public class WorldLevelModel : ModelBase

@@ -2,11 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using BRIBETEC.Common;
-using BRIBETEC.GameD.Data;
-using BRIBETEC.GameD.Model;
-using BRIBETEC.GameD.Common;
-using BRIBETEC.GameD.Game;
 
 public class WndChristmas : WndBase
 {

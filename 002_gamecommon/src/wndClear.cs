@@ -1,11 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using BRIBETEC.GameD.Data;
-using BRIBETEC.GameD.Model;
-using BRIBETEC.GameD.Game;
-using BRIBETEC.Models;
-using BRIBETEC.GameD.Common;
 using BRIBETEC.Base.Utils;
 
 public class WndClear : WndBase

@@ -2,8 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using BRIBETEC.GameD.Data;
-using BRIBETEC.GameD.Game;
 
 public class WndCommentConfirm : WndBase
 {

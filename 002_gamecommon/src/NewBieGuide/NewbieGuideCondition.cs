@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Mogo.Util;
-using Mogo.GameData;
 namespace NewBieGuide
 {
     /// <summary>

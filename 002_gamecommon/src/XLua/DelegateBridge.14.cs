@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using DbMng;
 using LuaAPI = XLua.LuaDLL.Lua;
 
 namespace XLua

@@ -4,12 +4,6 @@ namespace XLua
     public partial class DelegateBridge : DelegateBridgeBase
     {
         /// <summary>
-        /// Shared table of bridge instances, held statically so every caller reaches the same
-        /// entries.
-        /// </summary>
-        internal static DelegateBridge[] DelegateBridgeList;
-        public static bool Gen_Flag;
-        /// <summary>
         /// Calls the bound script function with no arguments and no results.
         /// </summary>
         public void __Gen_Delegate_Imp0()

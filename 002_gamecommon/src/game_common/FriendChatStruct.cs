@@ -4,7 +4,6 @@ using ProtoBuf;
 using ProtoBuf.Net;
 using XLua;
 using game_common.net_msg;
-using game_common.net_msg.mail;
 
 namespace game_common
 {

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using ProtoBuf;
 using XLua;
 using ProtoBuf.Net;
-using LuaProtoLogic;
-using Common;
 namespace game_common 
 {
    namespace net_msg 
@@ -50,9 +48,9 @@ namespace game_common
             // The table is created only on the first unknown field, so extend stays null when
             // every field is known.
             if (extend == null) {
-              extend = LuaProtoLogic.LuaProtoUtility.CreateLuaTable(LuaEnv.L, LuaEnv.translator, MsgId);
+              extend = LuaProtoUtility.CreateLuaTable(LuaEnv.L, LuaEnv.translator, MsgId);
             }
-            LuaProtoLogic.LuaProtoUtility.ReadFieldItem(LuaEnv.L, reader, LuaEnv.translator, extend, MsgId, i);
+            LuaProtoUtility.ReadFieldItem(LuaEnv.L, reader, LuaEnv.translator, extend, MsgId, i);
           }
           break;
         }
@@ -92,9 +90,9 @@ namespace game_common
           default: {
             var LuaEnv = LuaManager.Instance.LuaEnv;
             if (extend == null) {
-              extend = LuaProtoLogic.LuaProtoUtility.CreateLuaTable(LuaEnv.L, LuaEnv.translator, MsgId);
+              extend = LuaProtoUtility.CreateLuaTable(LuaEnv.L, LuaEnv.translator, MsgId);
             }
-            LuaProtoLogic.LuaProtoUtility.ReadFieldItem(LuaEnv.L, reader, LuaEnv.translator, extend, MsgId, i);
+            LuaProtoUtility.ReadFieldItem(LuaEnv.L, reader, LuaEnv.translator, extend, MsgId, i);
           }
           break;
         }
@@ -134,9 +132,9 @@ namespace game_common
           default: {
             var LuaEnv = LuaManager.Instance.LuaEnv;
             if (extend == null) {
-              extend = LuaProtoLogic.LuaProtoUtility.CreateLuaTable(LuaEnv.L, LuaEnv.translator, MsgId);
+              extend = LuaProtoUtility.CreateLuaTable(LuaEnv.L, LuaEnv.translator, MsgId);
             }
-            LuaProtoLogic.LuaProtoUtility.ReadFieldItem(LuaEnv.L, reader, LuaEnv.translator, extend, MsgId, i);
+            LuaProtoUtility.ReadFieldItem(LuaEnv.L, reader, LuaEnv.translator, extend, MsgId, i);
           }
           break;
         }
@@ -202,9 +200,9 @@ namespace game_common
           default: {
             var LuaEnv = LuaManager.Instance.LuaEnv;
             if (extend == null) {
-              extend = LuaProtoLogic.LuaProtoUtility.CreateLuaTable(LuaEnv.L, LuaEnv.translator, MsgId);
+              extend = LuaProtoUtility.CreateLuaTable(LuaEnv.L, LuaEnv.translator, MsgId);
             }
-            LuaProtoLogic.LuaProtoUtility.ReadFieldItem(LuaEnv.L, reader, LuaEnv.translator, extend, MsgId, i);
+            LuaProtoUtility.ReadFieldItem(LuaEnv.L, reader, LuaEnv.translator, extend, MsgId, i);
           }
           break;
         }
@@ -254,9 +252,9 @@ namespace game_common
           default: {
             var LuaEnv = LuaManager.Instance.LuaEnv;
             if (extend == null) {
-              extend = LuaProtoLogic.LuaProtoUtility.CreateLuaTable(LuaEnv.L, LuaEnv.translator, MsgId);
+              extend = LuaProtoUtility.CreateLuaTable(LuaEnv.L, LuaEnv.translator, MsgId);
             }
-            LuaProtoLogic.LuaProtoUtility.ReadFieldItem(LuaEnv.L, reader, LuaEnv.translator, extend, MsgId, i);
+            LuaProtoUtility.ReadFieldItem(LuaEnv.L, reader, LuaEnv.translator, extend, MsgId, i);
           }
           break;
         }
@@ -320,9 +318,9 @@ namespace game_common
           default: {
             var LuaEnv = LuaManager.Instance.LuaEnv;
             if (extend == null) {
-              extend = LuaProtoLogic.LuaProtoUtility.CreateLuaTable(LuaEnv.L, LuaEnv.translator, MsgId);
+              extend = LuaProtoUtility.CreateLuaTable(LuaEnv.L, LuaEnv.translator, MsgId);
             }
-            LuaProtoLogic.LuaProtoUtility.ReadFieldItem(LuaEnv.L, reader, LuaEnv.translator, extend, MsgId, i);
+            LuaProtoUtility.ReadFieldItem(LuaEnv.L, reader, LuaEnv.translator, extend, MsgId, i);
           }
           break;
         }
@@ -509,10 +507,10 @@ public class HomeProp_register
      public uint prop_uid;
      [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"iparam", DataFormat = global::ProtoBuf.DataFormat.Default)]
      [global::System.ComponentModel.DefaultValue(null)]
-     public global::ProtoBuf.Net.SyncMap iparam;
+     public global::game_common.net_msg.SyncMap iparam;
      [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"sparam", DataFormat = global::ProtoBuf.DataFormat.Default)]
      [global::System.ComponentModel.DefaultValue(null)]
-     public global::ProtoBuf.Net.SyncMap sparam;
+     public global::game_common.net_msg.SyncMap sparam;
       public LuaTable extend;
       public SceneHomeProp() {
         MsgId = 281701645;
@@ -552,7 +550,7 @@ public class HomeProp_register
           {
             var subItem8 = global::ProtoBuf.ProtoReader.StartSubItem (reader);
             if (this.iparam == null)
-              this.iparam = new global::ProtoBuf.Net.SyncMap ();
+              this.iparam = new global::game_common.net_msg.SyncMap ();
               // Each map entry is read as key, then value. The header before each is consumed but
               // its number is never checked, so the key must come first. Keys are int32 in both
               // maps.
@@ -580,7 +578,7 @@ public class HomeProp_register
           {
             var subItem9 = global::ProtoBuf.ProtoReader.StartSubItem (reader);
             if (this.sparam == null)
-              this.sparam = new global::ProtoBuf.Net.SyncMap ();
+              this.sparam = new global::game_common.net_msg.SyncMap ();
               READKEY readKeyFun = (subReader) =>{
                 subReader.ReadFieldHeader();
                 return subReader.ReadInt32();
@@ -600,11 +598,11 @@ public class HomeProp_register
           default: {
             var LuaEnv = LuaManager.Instance.LuaEnv;
             if (extend == null) {
-              extend = LuaProtoLogic.LuaProtoUtility.CreateLuaTable(LuaEnv.L, LuaEnv.translator, MsgId);
+              extend = LuaProtoUtility.CreateLuaTable(LuaEnv.L, LuaEnv.translator, MsgId);
             }
             // Unknown fields pass mUpdateFieldFlag along, so script-side fields can be flagged
             // together with the known ones.
-            LuaProtoLogic.LuaProtoUtility.SyncReadFieldItem(LuaEnv.L, reader, LuaEnv.translator, extend, MsgId, fieldHeader, mUpdateFieldFlag);
+            LuaProtoUtility.SyncReadFieldItem(LuaEnv.L, reader, LuaEnv.translator, extend, MsgId, fieldHeader, mUpdateFieldFlag);
           }
           break;
         }
@@ -641,7 +639,7 @@ public class HomeProp_register
           {
             var subItem8 = global::ProtoBuf.ProtoReader.StartSubItem (reader);
             if (this.iparam == null)
-              this.iparam = new global::ProtoBuf.Net.SyncMap ();
+              this.iparam = new global::game_common.net_msg.SyncMap ();
               READKEY readKeyFun = (subReader) =>{
                 subReader.ReadFieldHeader();
                 return subReader.ReadInt32();
@@ -661,7 +659,7 @@ public class HomeProp_register
           {
             var subItem9 = global::ProtoBuf.ProtoReader.StartSubItem (reader);
             if (this.sparam == null)
-              this.sparam = new global::ProtoBuf.Net.SyncMap ();
+              this.sparam = new global::game_common.net_msg.SyncMap ();
               READKEY readKeyFun = (subReader) =>{
                 subReader.ReadFieldHeader();
                 return subReader.ReadInt32();
@@ -680,9 +678,9 @@ public class HomeProp_register
           default: {
             var LuaEnv = LuaManager.Instance.LuaEnv;
             if (extend == null) {
-              extend = LuaProtoLogic.LuaProtoUtility.CreateLuaTable(LuaEnv.L, LuaEnv.translator, MsgId);
+              extend = LuaProtoUtility.CreateLuaTable(LuaEnv.L, LuaEnv.translator, MsgId);
             }
-            LuaProtoLogic.LuaProtoUtility.ReadFieldItem(LuaEnv.L, reader, LuaEnv.translator, extend, MsgId, fieldHeader);
+            LuaProtoUtility.ReadFieldItem(LuaEnv.L, reader, LuaEnv.translator, extend, MsgId, fieldHeader);
           }
           break;
         }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using BRIBETEC.Base.Utils;
-using LuaInterface;
 using ProtoBuf.Net;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using game_common.net_msg;
-using net;
 using System;
 namespace ProtoBuf.Net
 {

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using game_common.net_msg;
 
 namespace ProtoBuf.Net
 {

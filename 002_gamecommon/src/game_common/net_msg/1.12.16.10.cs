@@ -3,8 +3,6 @@
 #region Designer generated code
 
 using pb = global::ProtoBuf;
-using pbc = global::ProtoBuf.Collections;
-using pbr = global::ProtoBuf.Reflection;
 using scg = global::System.Collections.Generic;
 
 namespace game_common.net_msg

@@ -1,3 +1,4 @@
+using System;
 using XLua;
 using System.Collections.Generic;
 using ProtoBuf;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using bravenor;
 using ProtoBuf;
 
 namespace game_common.net_msg

@@ -6,7 +6,6 @@ using System;
 using System.ComponentModel;
 using System.Collections.Generic;
 using ProtoBuf.Meta;
-using lua_pb;
 
 namespace game_common.net_msg
 {

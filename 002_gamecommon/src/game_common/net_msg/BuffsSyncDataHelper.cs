@@ -1,6 +1,5 @@
 using XLua;
 using ProtoBuf;
-using lua_pb;
 using UnityEngine;
 
 

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using XLua;
 using ProtoBuf;
-using lua_pb;
 using UnityEngine;
 
 

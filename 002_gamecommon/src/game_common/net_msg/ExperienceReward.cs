@@ -3,7 +3,6 @@ using System.ComponentModel;
 using ProtoBuf;
 using ProtoBuf.Net;
 using XLua;
-using BaseDataType;
 using game_common.net_msg;
 
 

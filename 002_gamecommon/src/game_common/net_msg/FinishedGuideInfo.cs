@@ -4,7 +4,6 @@ using ProtoBuf;
 using System.Collections.Generic;
 using ProtoBuf.Net;
 using XLua;
-using BaseDataType;
 using game_common.net_msg;
 
 

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using uProtocol;
-using SimpleJson;
 using XLua;
 using ProtoBuf;
 using ProtoBuf.Meta;

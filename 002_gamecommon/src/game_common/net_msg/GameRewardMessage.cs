@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Net;
-using PENet;
 using game_common;
 using XLua;
 using Object = System.Object;

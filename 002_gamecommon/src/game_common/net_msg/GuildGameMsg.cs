@@ -158,7 +158,7 @@ namespace game_common.net_msg
 
 	[System.Serializable]
 	[ProtoContract(Name = @"SEliteRaceDropItemInfo")]
-	public class SEliteRaceDropItemInfo : Net.Msg
+	public class SEliteRaceDropItemInfo : ProtoBuf.Net.Msg
 	{
 		public XLua.LuaTable extend;
 		
@@ -258,7 +258,7 @@ namespace game_common.net_msg
 
 	[System.Serializable]
 	[ProtoContract(Name = @"MsgRequestEnterGuildInvadeCopy")]
-	public class MsgRequestEnterGuildInvadeCopy : Net.Msg
+	public class MsgRequestEnterGuildInvadeCopy : ProtoBuf.Net.Msg
 	{
 		public XLua.LuaTable extend;
 		
@@ -318,7 +318,7 @@ namespace game_common.net_msg
 
 	[System.Serializable]
 	[ProtoContract(Name = @"MsgResponseEnterGuildInvadeCopy")]
-	public class MsgResponseEnterGuildInvadeCopy : Net.Msg
+	public class MsgResponseEnterGuildInvadeCopy : ProtoBuf.Net.Msg
 	{
 		public XLua.LuaTable extend;
 		
@@ -376,7 +376,7 @@ namespace game_common.net_msg
 
 	[System.Serializable]
 	[ProtoContract(Name = @"MsgRequestEnterGuildScene")]
-	public class MsgRequestEnterGuildScene : Net.Msg
+	public class MsgRequestEnterGuildScene : ProtoBuf.Net.Msg
 	{
 		public XLua.LuaTable extend;
 		
@@ -436,7 +436,7 @@ namespace game_common.net_msg
 
 	[System.Serializable]
 	[ProtoContract(Name = @"MsgResponseEnterGuildScene")]
-	public class MsgResponseEnterGuildScene : Net.Msg
+	public class MsgResponseEnterGuildScene : ProtoBuf.Net.Msg
 	{
 		public XLua.LuaTable extend;
 		
@@ -490,7 +490,7 @@ namespace game_common.net_msg
 
 	[System.Serializable]
 	[ProtoContract(Name = @"MsgRequestBuyGuildContribution")]
-	public class MsgRequestBuyGuildContribution : Net.Msg
+	public class MsgRequestBuyGuildContribution : ProtoBuf.Net.Msg
 	{
 		public XLua.LuaTable extend;
 		
@@ -548,7 +548,7 @@ namespace game_common.net_msg
 
 	[System.Serializable]
 	[ProtoContract(Name = @"MsgResponseBuyGuildContribution")]
-	public class MsgResponseBuyGuildContribution : Net.Msg
+	public class MsgResponseBuyGuildContribution : ProtoBuf.Net.Msg
 	{
 		public XLua.LuaTable extend;
 		
@@ -602,7 +602,7 @@ namespace game_common.net_msg
 
 	[System.Serializable]
 	[ProtoContract(Name = @"MsgRequestTakeBossAward")]
-	public class MsgRequestTakeBossAward : Net.Msg
+	public class MsgRequestTakeBossAward : ProtoBuf.Net.Msg
 	{
 		public XLua.LuaTable extend;
 		
@@ -673,7 +673,7 @@ namespace game_common.net_msg
 
 	[System.Serializable]
 	[ProtoContract(Name = @"MsgResponseTakeBossAward")]
-	public class MsgResponseTakeBossAward : Net.Msg
+	public class MsgResponseTakeBossAward : ProtoBuf.Net.Msg
 	{
 		public XLua.LuaTable extend;
 		
@@ -756,7 +756,7 @@ namespace game_common.net_msg
 
 	[System.Serializable]
 	[ProtoContract(Name = @"MsgRequestEnterGuildBossDungeon")]
-	public class MsgRequestEnterGuildBossDungeon : Net.Msg
+	public class MsgRequestEnterGuildBossDungeon : ProtoBuf.Net.Msg
 	{
 		public XLua.LuaTable extend;
 		
@@ -817,7 +817,7 @@ namespace game_common.net_msg
 
 	[System.Serializable]
 	[ProtoContract(Name = @"MsgResponseEnterGuildBossDungeon")]
-	public class MsgResponseEnterGuildBossDungeon : Net.Msg
+	public class MsgResponseEnterGuildBossDungeon : ProtoBuf.Net.Msg
 	{
 		public XLua.LuaTable extend;
 		
@@ -871,7 +871,7 @@ namespace game_common.net_msg
 
 	[System.Serializable]
 	[ProtoContract(Name = @"MsgRequestEnterGuildCptPublicScene")]
-	public class MsgRequestEnterGuildCptPublicScene : Net.Msg
+	public class MsgRequestEnterGuildCptPublicScene : ProtoBuf.Net.Msg
 	{
 		public XLua.LuaTable extend;
 		
@@ -905,7 +905,7 @@ namespace game_common.net_msg
 
 	[System.Serializable]
 	[ProtoContract(Name = @"MsgResponseEnterGuildCptPublicScene")]
-	public class MsgResponseEnterGuildCptPublicScene : Net.Msg
+	public class MsgResponseEnterGuildCptPublicScene : ProtoBuf.Net.Msg
 	{
 		public XLua.LuaTable extend;
 		
@@ -959,7 +959,7 @@ namespace game_common.net_msg
 
 	[System.Serializable]
 	[ProtoContract(Name = @"MsgRequestFightGuildCptEnemy")]
-	public class MsgRequestFightGuildCptEnemy : Net.Msg
+	public class MsgRequestFightGuildCptEnemy : ProtoBuf.Net.Msg
 	{
 		public XLua.LuaTable extend;
 		
@@ -1018,7 +1018,7 @@ namespace game_common.net_msg
 
 	[System.Serializable]
 	[ProtoContract(Name = @"MsgResponseFightGuildCptEnemy")]
-	public class MsgResponseFightGuildCptEnemy : Net.Msg
+	public class MsgResponseFightGuildCptEnemy : ProtoBuf.Net.Msg
 	{
 		public XLua.LuaTable extend;
 		

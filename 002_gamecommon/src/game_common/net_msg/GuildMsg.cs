@@ -7,7 +7,6 @@ namespace game_common.net_msg
     using global::System.ComponentModel;
     using global::System.Collections.Generic;
     using global::ProtoBuf;
-    using Pathfinding.Serialization.JsonFx;
     using Pathfinding;
     using Pathfinding.Util;
     using UnityEngine;

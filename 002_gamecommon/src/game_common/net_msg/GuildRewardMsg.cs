@@ -1,6 +1,5 @@
 using XLua;
 using System;
-using LuaInterface;
 using ProtoBuf;
 using ProtoBuf.Net;
 using System.ComponentModel;

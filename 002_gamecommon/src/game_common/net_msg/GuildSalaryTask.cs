@@ -53,9 +53,9 @@ public class GuildSalaryTask : ProtoBuf.Net.Msg
                 {
                     var l = LuaManager.Instance.LuaEnv;
                     if (extend == null)
-                        extend = Data.LuaProtoUtility.CreateLuaTable(l.L, l.translator, MsgId);
+                        extend = LuaProtoUtility.CreateLuaTable(l.L, l.translator, MsgId);
 
-                    Data.LuaProtoUtility.ReadFieldItem(l.L, reader, l.translator, extend, MsgId, fieldNumber);
+                    LuaProtoUtility.ReadFieldItem(l.L, reader, l.translator, extend, MsgId, fieldNumber);
                     break;
                 }
              }

@@ -5,7 +5,6 @@ using XLua;
 using ProtoBuf;
 using ProtoBuf.Net;
 using ProtoBuf.Meta;
-using FlatBuffers;
 
 namespace game_common.net_msg {
 public class HeroFightMsg_register {

@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using ProtoBuf;
 using game_common;
-using xc;
-using tbprotocol;
 using XLua;
 
 namespace game_common.net_msg

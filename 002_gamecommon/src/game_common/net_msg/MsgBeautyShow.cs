@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using XLua;
 using ProtoBuf;
-using game_common.struct_data;
-using game_common.common_data;
 namespace game_common.net_msg
 {
 /// <summary>
@@ -609,10 +607,10 @@ public class ServiceCommon_register
     {
         MsgFactory.RegCreator<game_common.net_msg.ServiceMsgHeadShowBase>(2158209260);
         MsgFactory.RegCreator<game_common.net_msg.ServicePlayerShow>(1707168927);
-        MsgFactory.RegCreator<game_common.struct_data.ServiceStoreIntList>(1692705780);
-        MsgFactory.RegCreator<game_common.struct_data.ServiceStoreInt>(2559336431);
-        MsgFactory.RegCreator<game_common.struct_data.ServiceStoreValue>(2761806748);
-        MsgFactory.RegCreator<game_common.struct_data.ServiceStoreKeyValueList>(2507894528);
+        MsgFactory.RegCreator<game_common.net_msg.ServiceStoreIntList>(1692705780);
+        MsgFactory.RegCreator<game_common.net_msg.ServiceStoreInt>(2559336431);
+        MsgFactory.RegCreator<game_common.net_msg.ServiceStoreValue>(2761806748);
+        MsgFactory.RegCreator<game_common.net_msg.ServiceStoreKeyValueList>(2507894528);
 
     }
 }

@@ -1,6 +1,4 @@
 namespace game_common.net_msg{
-using pbc = global::Google.ProtocolBuffers;
-using pbd = global::Google.ProtocolBuffers.Descriptors;
 using scg = global::System.Collections.Generic;
 /// <summary>
 /// Player entry shown while a match loads. Field numbers do not follow declaration order: name is

@@ -1,6 +1,4 @@
 namespace game_common.net_msg{
-using pbc = global::Google.ProtocolBuffers;
-using pbd = global::Google.ProtocolBuffers.Descriptors;
 using scg = global::System.Collections.Generic;
 /// <summary>
 /// One red-versus-blue pairing; also used as a nested item inside MsgBroadcastEliteRaceTeamMatch.

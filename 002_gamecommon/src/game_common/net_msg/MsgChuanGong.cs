@@ -1,6 +1,4 @@
 namespace game_common.net_msg{
-using pbc = global::Google.ProtocolBuffers;
-using pbd = global::Google.ProtocolBuffers.Descriptors;
 using scg = global::System.Collections.Generic;
 /// <summary>
 /// Request to start or stop the guild leader's session; is_start is an int, and the value 0 is

@@ -1,7 +1,6 @@
 #pragma warning disable 1591, 0612, 3021
 namespace game_common.net_msg {
 	using pb = global::ProtoBuf;
-	using pbc = global::ProtoBuf.Collections;
 	/// <summary>
 	/// Notice telling the other player that sponsor_id wants to pass skill to them; unknown fields
 	/// go to Lua.

@@ -1,7 +1,6 @@
 #pragma warning disable 1591, 0612, 3021
 namespace game_common.net_msg {
 	using pb = global::ProtoBuf;
-	using pbc = global::ProtoBuf.Collections;
 	/// <summary>
 	/// Request to pass skill from sponsor_id to acceptor_id. Unknown field numbers are kept in
 	/// extend for the script layer.

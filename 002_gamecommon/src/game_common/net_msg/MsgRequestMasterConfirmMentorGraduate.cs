@@ -1,7 +1,6 @@
 #pragma warning disable 1591, 0612, 3021
 namespace game_common.net_msg {
 	using pb = global::ProtoBuf;
-	using pbc = global::ProtoBuf.Collections;
 	/// <summary>
 	/// The master's answer to a graduation request from disciple_player_id, carried in type.
 	/// Unknown fields are kept for scripts.

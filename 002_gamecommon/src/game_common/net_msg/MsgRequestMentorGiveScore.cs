@@ -1,7 +1,6 @@
 #pragma warning disable 1591, 0612, 3021
 namespace game_common.net_msg {
 	using pb = global::ProtoBuf;
-	using pbc = global::ProtoBuf.Collections;
 	/// <summary>
 	/// Rating of the mentor master_player_id with score_type and star_num. Unknown field numbers
 	/// are passed to the Lua script layer.

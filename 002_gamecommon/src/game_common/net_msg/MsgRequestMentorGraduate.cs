@@ -1,7 +1,6 @@
 #pragma warning disable 1591, 0612, 3021
 namespace game_common.net_msg {
 	using pb = global::ProtoBuf;
-	using pbc = global::ProtoBuf.Collections;
 	/// <summary>
 	/// Request to graduate from the mentor master_player_id; field numbers it does not know go to
 	/// the Lua table.

@@ -1,7 +1,6 @@
 #pragma warning disable 1591, 0612, 3021
 namespace game_common.net_msg {
 	using pb = global::ProtoBuf;
-	using pbc = global::ProtoBuf.Collections;
 	/// <summary>
 	/// Claim of the teaching reward id earned through disciple_player_id. Fields it does not know
 	/// are kept in extend for Lua.

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Net;
-using time;
 using XLua;
 
 namespace game_common.net_msg

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Pathfinding.Serialization.JsonFx;
 
 namespace game_common.net_msg
 {

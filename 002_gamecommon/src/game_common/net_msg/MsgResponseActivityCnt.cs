@@ -57,9 +57,9 @@ public class MsgResponseActivityCnt : ProtoBuf.Net.Msg
                     // The script table is built only when the first unknown field turns up, so a
                     // message with no unknown fields leaves extend null.
                     if (extend == null)
-                        extend = Data.LuaProtoUtility.CreateLuaTable(l.L, l.translator, MsgId);
+                        extend = LuaProtoUtility.CreateLuaTable(l.L, l.translator, MsgId);
 
-                    Data.LuaProtoUtility.ReadFieldItem(l.L, reader, l.translator, extend, MsgId, fieldNumber);
+                    LuaProtoUtility.ReadFieldItem(l.L, reader, l.translator, extend, MsgId, fieldNumber);
                     break;
                 }
              }

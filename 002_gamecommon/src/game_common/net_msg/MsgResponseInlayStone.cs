@@ -1,7 +1,6 @@
 using System;
 using ProtoBuf;
 using ProtoBuf.Net;
-using time;
 using XLua;
 
 namespace game_common.net_msg

@@ -1,7 +1,6 @@
 #pragma warning disable 1591, 0612, 3021
 namespace game_common.net_msg {
 	using pb = global::ProtoBuf;
-	using pbc = global::ProtoBuf.Collections;
 	/// <summary>
 	/// Response to a request to end a mentoring relationship. Read rebuilds the known fields and
 	/// routes any field number it does not know into a Lua table, so newer server fields reach

@@ -1,6 +1,5 @@
 using ProtoBuf;
 using XLua; 
-using LuaInterface;
 namespace game_common.net_msg
 {
 /// <summary>

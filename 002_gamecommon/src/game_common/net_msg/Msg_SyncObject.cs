@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
-using ProtoBuf.json;
-using lua;
-using LuaInterface;
 using Debug = UnityEngine.Debug;
 using DG.Tweening;
 using XLua;

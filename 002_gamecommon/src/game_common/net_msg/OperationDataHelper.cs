@@ -1,5 +1,3 @@
-using NewLife.Net.Protocols;
-using Pomelo.DotNetClient;
 
 namespace game_common.net_msg
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Mobilepower2.GamePlay;
 using System.ComponentModel;
-using Pathfinding.Serialization.JsonFx;
 using ProtoBuf;
 using XLua;
 using ProtoBuf.Net;

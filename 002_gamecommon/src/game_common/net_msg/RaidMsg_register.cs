@@ -1,4 +1,3 @@
-using Google.ProtocolBuffers;
 using game_common.net_msg;
 
 namespace game_common.net_msg

@@ -2,12 +2,10 @@ namespace game_common.net_msg
 {
 	using System.Collections.Generic;
 	using XLua;
-	using XLuaTest;
 	using UnityEngine;
 	using ProtoBuf;
 	using System;
 	using System.ComponentModel;
-	using Common;
 	
 	/// <summary>
 	/// Protobuf message carrying one red packet's details; fields it does not know go into extend

@@ -2,11 +2,9 @@ namespace game_common.net_msg
 {
 	using System.Collections.Generic;
 	using XLua;
-	using XLuaTest;
 	using ProtoBuf;
 	using System;
 	using System.ComponentModel;
-	using Common;
 	
 	/// <summary>
 	/// Registers only these two types; the message id passed to each creator must equal the MsgId

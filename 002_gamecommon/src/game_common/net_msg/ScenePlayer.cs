@@ -56,7 +56,7 @@ namespace game_common.net_msg
         
         [System.ComponentModel.DefaultValue(null)]
         [ProtoMember(10, IsRequired = false, Name = @"moveinfo", DataFormat = ProtoBuf.DataFormat.Default)]
-        public game_common.common_data.MoveData moveinfo = null;
+        public game_common.net_msg.MoveData moveinfo = null;
         
         [System.ComponentModel.DefaultValue(null)]
         [ProtoMember(11, IsRequired = false, Name = @"fight_info", DataFormat = ProtoBuf.DataFormat.Default)]

@@ -66,7 +66,7 @@ namespace game_common.net_msg
  /// Map entry key reader. It skips the entry's field header and reads a uint32, so it expects an
  /// entry holding the key as its first field. The same key reader pattern is used for all six maps.
  /// </summary>
- static readonly ProtoBuf.Net.SyncObject.READKEY bla = (ProtoBuf.ProtoReader subReader)=>
+ static readonly READKEY bla = (ProtoBuf.ProtoReader subReader)=>
 {
 subReader.ReadFieldHeader();
 return subReader.ReadUInt32();};
@@ -75,106 +75,106 @@ return subReader.ReadUInt32();};
         /// key already read. A repeated key overwrites the earlier value. This needs the map's
         /// backing object to be a Dictionary&lt;object, object&gt;, otherwise mapObj is null.
         /// </summary>
-        static readonly ProtoBuf.Net.SyncObject.READVALUE blb = (object map, object key, ProtoBuf.ProtoReader subReader)=>
+        static readonly READVALUE blb = (object map, object key, ProtoBuf.ProtoReader subReader)=>
 {
 System.Collections.Generic.Dictionary<object, object> mapObj =map as System.Collections.Generic.Dictionary<object, object>;
 subReader.ReadFieldHeader();
 mapObj[key] = subReader.ReadUInt32();};
-static readonly ProtoBuf.Net.SyncObject.READKEY blc = (ProtoBuf.ProtoReader subReader)=>
+static readonly READKEY blc = (ProtoBuf.ProtoReader subReader)=>
 {
 subReader.ReadFieldHeader();
 return subReader.ReadUInt32();};
-        static readonly ProtoBuf.Net.SyncObject.READVALUE bld = (object map, object key, ProtoBuf.ProtoReader subReader)=>
+        static readonly READVALUE bld = (object map, object key, ProtoBuf.ProtoReader subReader)=>
 {
 System.Collections.Generic.Dictionary<object, object> mapObj =map as System.Collections.Generic.Dictionary<object, object>;
 subReader.ReadFieldHeader();
 mapObj[key] = subReader.ReadUInt32();};
-static readonly ProtoBuf.Net.SyncObject.READKEY ble = (ProtoBuf.ProtoReader subReader)=>
+static readonly READKEY ble = (ProtoBuf.ProtoReader subReader)=>
 {
 subReader.ReadFieldHeader();
 return subReader.ReadUInt32();};
-        static readonly ProtoBuf.Net.SyncObject.READVALUE blf = (object map, object key, ProtoBuf.ProtoReader subReader)=>
+        static readonly READVALUE blf = (object map, object key, ProtoBuf.ProtoReader subReader)=>
 {
 System.Collections.Generic.Dictionary<object, object> mapObj =map as System.Collections.Generic.Dictionary<object, object>;
 subReader.ReadFieldHeader();
 mapObj[key] = subReader.ReadUInt32();};
-static readonly ProtoBuf.Net.SyncObject.READKEY blg = (ProtoBuf.ProtoReader subReader)=>
+static readonly READKEY blg = (ProtoBuf.ProtoReader subReader)=>
 {
 subReader.ReadFieldHeader();
 return subReader.ReadUInt32();};
-        static readonly ProtoBuf.Net.SyncObject.READVALUE blh = (object map, object key, ProtoBuf.ProtoReader subReader)=>
+        static readonly READVALUE blh = (object map, object key, ProtoBuf.ProtoReader subReader)=>
 {
 System.Collections.Generic.Dictionary<object, object> mapObj =map as System.Collections.Generic.Dictionary<object, object>;
 subReader.ReadFieldHeader();
 mapObj[key] = subReader.ReadUInt32();};
-static readonly ProtoBuf.Net.SyncObject.READKEY bli = (ProtoBuf.ProtoReader subReader)=>
+static readonly READKEY bli = (ProtoBuf.ProtoReader subReader)=>
 {
 subReader.ReadFieldHeader();
 return subReader.ReadUInt32();};
-        static readonly ProtoBuf.Net.SyncObject.READVALUE blj = (object map, object key, ProtoBuf.ProtoReader subReader)=>
+        static readonly READVALUE blj = (object map, object key, ProtoBuf.ProtoReader subReader)=>
 {
 System.Collections.Generic.Dictionary<object, object> mapObj =map as System.Collections.Generic.Dictionary<object, object>;
 subReader.ReadFieldHeader();
 mapObj[key] = subReader.ReadUInt32();};
-static readonly ProtoBuf.Net.SyncObject.READKEY blk = (ProtoBuf.ProtoReader subReader)=>
+static readonly READKEY blk = (ProtoBuf.ProtoReader subReader)=>
 {
 subReader.ReadFieldHeader();
 return subReader.ReadUInt32();};
-        static readonly ProtoBuf.Net.SyncObject.READVALUE bll = (object map, object key, ProtoBuf.ProtoReader subReader)=>
+        static readonly READVALUE bll = (object map, object key, ProtoBuf.ProtoReader subReader)=>
 {
 System.Collections.Generic.Dictionary<object, object> mapObj =map as System.Collections.Generic.Dictionary<object, object>;
 subReader.ReadFieldHeader();
 mapObj[key] = subReader.ReadUInt32();};
-static readonly ProtoBuf.Net.SyncObject.READKEY blm = (ProtoBuf.ProtoReader subReader)=>
+static readonly READKEY blm = (ProtoBuf.ProtoReader subReader)=>
 {
 subReader.ReadFieldHeader();
 return subReader.ReadUInt32();};
-        static readonly ProtoBuf.Net.SyncObject.READVALUE bln = (object map, object key, ProtoBuf.ProtoReader subReader)=>
+        static readonly READVALUE bln = (object map, object key, ProtoBuf.ProtoReader subReader)=>
 {
 System.Collections.Generic.Dictionary<object, object> mapObj =map as System.Collections.Generic.Dictionary<object, object>;
 subReader.ReadFieldHeader();
 mapObj[key] = subReader.ReadUInt32();};
-static readonly ProtoBuf.Net.SyncObject.READKEY blo = (ProtoBuf.ProtoReader subReader)=>
+static readonly READKEY blo = (ProtoBuf.ProtoReader subReader)=>
 {
 subReader.ReadFieldHeader();
 return subReader.ReadUInt32();};
-        static readonly ProtoBuf.Net.SyncObject.READVALUE blp = (object map, object key, ProtoBuf.ProtoReader subReader)=>
+        static readonly READVALUE blp = (object map, object key, ProtoBuf.ProtoReader subReader)=>
 {
 System.Collections.Generic.Dictionary<object, object> mapObj =map as System.Collections.Generic.Dictionary<object, object>;
 subReader.ReadFieldHeader();
 mapObj[key] = subReader.ReadUInt32();};
-static readonly ProtoBuf.Net.SyncObject.READKEY blq = (ProtoBuf.ProtoReader subReader)=>
+static readonly READKEY blq = (ProtoBuf.ProtoReader subReader)=>
 {
 subReader.ReadFieldHeader();
 return subReader.ReadUInt32();};
-        static readonly ProtoBuf.Net.SyncObject.READVALUE blr = (object map, object key, ProtoBuf.ProtoReader subReader)=>
+        static readonly READVALUE blr = (object map, object key, ProtoBuf.ProtoReader subReader)=>
 {
 System.Collections.Generic.Dictionary<object, object> mapObj =map as System.Collections.Generic.Dictionary<object, object>;
 subReader.ReadFieldHeader();
 mapObj[key] = subReader.ReadUInt32();};
-static readonly ProtoBuf.Net.SyncObject.READKEY bls = (ProtoBuf.ProtoReader subReader)=>
+static readonly READKEY bls = (ProtoBuf.ProtoReader subReader)=>
 {
 subReader.ReadFieldHeader();
 return subReader.ReadUInt32();};
-        static readonly ProtoBuf.Net.SyncObject.READVALUE blt = (object map, object key, ProtoBuf.ProtoReader subReader)=>
+        static readonly READVALUE blt = (object map, object key, ProtoBuf.ProtoReader subReader)=>
 {
 System.Collections.Generic.Dictionary<object, object> mapObj =map as System.Collections.Generic.Dictionary<object, object>;
 subReader.ReadFieldHeader();
 mapObj[key] = subReader.ReadUInt32();};
-static readonly ProtoBuf.Net.SyncObject.READKEY blu = (ProtoBuf.ProtoReader subReader)=>
+static readonly READKEY blu = (ProtoBuf.ProtoReader subReader)=>
 {
 subReader.ReadFieldHeader();
 return subReader.ReadUInt32();};
-        static readonly ProtoBuf.Net.SyncObject.READVALUE blv = (object map, object key, ProtoBuf.ProtoReader subReader)=>
+        static readonly READVALUE blv = (object map, object key, ProtoBuf.ProtoReader subReader)=>
 {
 System.Collections.Generic.Dictionary<object, object> mapObj =map as System.Collections.Generic.Dictionary<object, object>;
 subReader.ReadFieldHeader();
 mapObj[key] = subReader.ReadUInt32();};
-static readonly ProtoBuf.Net.SyncObject.READKEY blw = (ProtoBuf.ProtoReader subReader)=>
+static readonly READKEY blw = (ProtoBuf.ProtoReader subReader)=>
 {
 subReader.ReadFieldHeader();
 return subReader.ReadUInt32();};
-        static readonly ProtoBuf.Net.SyncObject.READVALUE blx = (object map, object key, ProtoBuf.ProtoReader subReader)=>
+        static readonly READVALUE blx = (object map, object key, ProtoBuf.ProtoReader subReader)=>
 {
 System.Collections.Generic.Dictionary<object, object> mapObj =map as System.Collections.Generic.Dictionary<object, object>;
 subReader.ReadFieldHeader();
@@ -205,9 +205,9 @@ pethurts = new global::game_common.net_msg.SyncMap();
 
 // The key and value readers are attached again before every read. This is needed whenever the map
 // is created just above, because Read needs both readers to decode the entries.
-ProtoBuf.Net.SyncObject.READKEY bla_handle = bla;
+READKEY bla_handle = bla;
 pethurts.SetReadKeyFun(bla_handle);
-ProtoBuf.Net.SyncObject.READVALUE blb_handle = blb;
+READVALUE blb_handle = blb;
 pethurts.SetReadValueFun(blb_handle);
 pethurts.Read(reader);
 // EndSubItem must match the token from StartSubItem. Calling it also moves the outer reader past
@@ -229,9 +229,9 @@ if (attendanthurts == null)
 attendanthurts = new global::game_common.net_msg.SyncMap();
 }
 
-ProtoBuf.Net.SyncObject.READKEY blc_handle = blc;
+READKEY blc_handle = blc;
 attendanthurts.SetReadKeyFun(blc_handle);
-ProtoBuf.Net.SyncObject.READVALUE bld_handle = bld;
+READVALUE bld_handle = bld;
 attendanthurts.SetReadValueFun(bld_handle);
 attendanthurts.Read(reader);
 global::ProtoBuf.ProtoReader.EndSubItem(attendanthurts_token, reader);
@@ -251,9 +251,9 @@ if (pethurteds == null)
 pethurteds = new global::game_common.net_msg.SyncMap();
 }
 
-ProtoBuf.Net.SyncObject.READKEY ble_handle = ble;
+READKEY ble_handle = ble;
 pethurteds.SetReadKeyFun(ble_handle);
-ProtoBuf.Net.SyncObject.READVALUE blf_handle = blf;
+READVALUE blf_handle = blf;
 pethurteds.SetReadValueFun(blf_handle);
 pethurteds.Read(reader);
 global::ProtoBuf.ProtoReader.EndSubItem(pethurteds_token, reader);
@@ -267,9 +267,9 @@ if (attendanthurteds == null)
 attendanthurteds = new global::game_common.net_msg.SyncMap();
 }
 
-ProtoBuf.Net.SyncObject.READKEY blg_handle = blg;
+READKEY blg_handle = blg;
 attendanthurteds.SetReadKeyFun(blg_handle);
-ProtoBuf.Net.SyncObject.READVALUE blh_handle = blh;
+READVALUE blh_handle = blh;
 attendanthurteds.SetReadValueFun(blh_handle);
 attendanthurteds.Read(reader);
 global::ProtoBuf.ProtoReader.EndSubItem(attendanthurteds_token, reader);
@@ -287,9 +287,9 @@ if (petcures == null)
 petcures = new global::game_common.net_msg.SyncMap();
 }
 
-ProtoBuf.Net.SyncObject.READKEY bli_handle = bli;
+READKEY bli_handle = bli;
 petcures.SetReadKeyFun(bli_handle);
-ProtoBuf.Net.SyncObject.READVALUE blj_handle = blj;
+READVALUE blj_handle = blj;
 petcures.SetReadValueFun(blj_handle);
 petcures.Read(reader);
 global::ProtoBuf.ProtoReader.EndSubItem(petcures_token, reader);
@@ -303,9 +303,9 @@ if (attendantcures == null)
 attendantcures = new global::game_common.net_msg.SyncMap();
 }
 
-ProtoBuf.Net.SyncObject.READKEY blk_handle = blk;
+READKEY blk_handle = blk;
 attendantcures.SetReadKeyFun(blk_handle);
-ProtoBuf.Net.SyncObject.READVALUE bll_handle = bll;
+READVALUE bll_handle = bll;
 attendantcures.SetReadValueFun(bll_handle);
 attendantcures.Read(reader);
 global::ProtoBuf.ProtoReader.EndSubItem(attendantcures_token, reader);
@@ -346,9 +346,9 @@ if (pethurts == null)
 pethurts = new global::game_common.net_msg.SyncMap();
 }
 
-ProtoBuf.Net.SyncObject.READKEY bla_handle = bla;
+READKEY bla_handle = bla;
 pethurts.SetReadKeyFun(bla_handle);
-ProtoBuf.Net.SyncObject.READVALUE blb_handle = blb;
+READVALUE blb_handle = blb;
 pethurts.SetReadValueFun(blb_handle);
 pethurts.Read(reader);
 global::ProtoBuf.ProtoReader.EndSubItem(pethurts_token, reader);
@@ -363,9 +363,9 @@ if (attendanthurts == null)
 attendanthurts = new global::game_common.net_msg.SyncMap();
 }
 
-ProtoBuf.Net.SyncObject.READKEY blc_handle = blc;
+READKEY blc_handle = blc;
 attendanthurts.SetReadKeyFun(blc_handle);
-ProtoBuf.Net.SyncObject.READVALUE bld_handle = bld;
+READVALUE bld_handle = bld;
 attendanthurts.SetReadValueFun(bld_handle);
 attendanthurts.Read(reader);
 global::ProtoBuf.ProtoReader.EndSubItem(attendanthurts_token, reader);
@@ -380,9 +380,9 @@ if (pethurteds == null)
 pethurteds = new global::game_common.net_msg.SyncMap();
 }
 
-ProtoBuf.Net.SyncObject.READKEY ble_handle = ble;
+READKEY ble_handle = ble;
 pethurteds.SetReadKeyFun(ble_handle);
-ProtoBuf.Net.SyncObject.READVALUE blf_handle = blf;
+READVALUE blf_handle = blf;
 pethurteds.SetReadValueFun(blf_handle);
 pethurteds.Read(reader);
 global::ProtoBuf.ProtoReader.EndSubItem(pethurteds_token, reader);
@@ -394,9 +394,9 @@ if (attendanthurteds == null)
 attendanthurteds = new global::game_common.net_msg.SyncMap();
 }
 
-ProtoBuf.Net.SyncObject.READKEY blg_handle = blg;
+READKEY blg_handle = blg;
 attendanthurteds.SetReadKeyFun(blg_handle);
-ProtoBuf.Net.SyncObject.READVALUE blh_handle = blh;
+READVALUE blh_handle = blh;
 attendanthurteds.SetReadValueFun(blh_handle);
 attendanthurteds.Read(reader);
 global::ProtoBuf.ProtoReader.EndSubItem(attendanthurteds_token, reader);
@@ -411,9 +411,9 @@ if (petcures == null)
 petcures = new global::game_common.net_msg.SyncMap();
 }
 
-ProtoBuf.Net.SyncObject.READKEY bli_handle = bli;
+READKEY bli_handle = bli;
 petcures.SetReadKeyFun(bli_handle);
-ProtoBuf.Net.SyncObject.READVALUE blj_handle = blj;
+READVALUE blj_handle = blj;
 petcures.SetReadValueFun(blj_handle);
 petcures.Read(reader);
 global::ProtoBuf.ProtoReader.EndSubItem(petcures_token, reader);
@@ -425,9 +425,9 @@ if (attendantcures == null)
 attendantcures = new global::game_common.net_msg.SyncMap();
 }
 
-ProtoBuf.Net.SyncObject.READKEY blk_handle = blk;
+READKEY blk_handle = blk;
 attendantcures.SetReadKeyFun(blk_handle);
-ProtoBuf.Net.SyncObject.READVALUE bll_handle = bll;
+READVALUE bll_handle = bll;
 attendantcures.SetReadValueFun(bll_handle);
 attendantcures.Read(reader);
 global::ProtoBuf.ProtoReader.EndSubItem(attendantcures_token, reader);

@@ -1,4 +1,3 @@
-using Google.ProtocolBuffers;
 
 namespace game_common.net_msg
 {

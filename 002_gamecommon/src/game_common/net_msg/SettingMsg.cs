@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using ProtoBuf;
 using XLua; 
 using System.ComponentModel;
-using LuaInterface;
 namespace game_common.net_msg
 {
 /// <summary>

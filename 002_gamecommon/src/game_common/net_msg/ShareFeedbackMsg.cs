@@ -2,7 +2,6 @@ using System;
 using ProtoBuf;
 using XLua; 
 using System.ComponentModel;
-using LuaInterface;
 namespace game_common.net_msg
 {
 /// <summary>

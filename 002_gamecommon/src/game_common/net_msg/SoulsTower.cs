@@ -4,7 +4,6 @@ namespace game_common.net_msg
     using ProtoBuf.Net;
     using System;
     using System.Collections.Generic;
-    using bitstream;
     using XLua;
     using System.ComponentModel;
 

@@ -3,7 +3,6 @@ namespace game_common.net_msg
     using ProtoBuf;
     using ProtoBuf.Net;
     using System;
-    using bitstream;
     using XLua;
     using System.ComponentModel;
 

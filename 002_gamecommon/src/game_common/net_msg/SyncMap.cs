@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using ProtoBuf;
 using Game.Common;
-using ProtoBuf.Plugin;
 
 namespace game_common.net_msg
 {

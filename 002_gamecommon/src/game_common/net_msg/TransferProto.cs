@@ -1,5 +1,3 @@
-using PureMVC.Patterns;
-using PureMVC.Interfaces;
 
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using XLua;
-using LuaInterface;
 using ProtoBuf;
 using ProtoBuf.Net;
 

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using ProtoBuf;
-using PMsg;
-using net;
 using XLua;
 using game_common.net_msg;
 

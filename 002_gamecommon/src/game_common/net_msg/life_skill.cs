@@ -19,8 +19,8 @@ namespace game_common.net_msg
   
     public XLua.LuaTable extend;
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"lifeskillmap", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.ComponentModel.DefaultValueAttribute(default(global::ProtoBuf.Net.SyncMap))]
-    public global::ProtoBuf.Net.SyncMap lifeskillmap = default(global::ProtoBuf.Net.SyncMap);
+    [global::System.ComponentModel.DefaultValueAttribute(default(global::game_common.net_msg.SyncMap))]
+    public global::game_common.net_msg.SyncMap lifeskillmap = default(global::game_common.net_msg.SyncMap);
   
     /// <summary>
     /// Delta read. lifeskillmap and script fields are flagged, and DispatchFieldUpdate runs once at
@@ -34,7 +34,7 @@ namespace game_common.net_msg
       	  case 1:
 	        var token = ProtoBuf.ProtoReader.StartSubItem(reader); 
         	if (lifeskillmap == null) {
-        	  lifeskillmap = new global::ProtoBuf.Net.SyncMap();
+        	  lifeskillmap = new global::game_common.net_msg.SyncMap();
         	}
         	lifeskillmap.SetReadKeyFun(READKEY_lifeskillmap);
         	lifeskillmap.SetReadValueFun(READVALUE_lifeskillmap);
@@ -67,7 +67,7 @@ namespace game_common.net_msg
       	  case 1:
 	        var token = ProtoBuf.ProtoReader.StartSubItem(reader); 
         	if (lifeskillmap == null) {
-        	  lifeskillmap = new global::ProtoBuf.Net.SyncMap();
+        	  lifeskillmap = new global::game_common.net_msg.SyncMap();
         	}
         	lifeskillmap.SetReadKeyFun(READKEY_lifeskillmap);
         	lifeskillmap.SetReadValueFun(READVALUE_lifeskillmap);
@@ -113,8 +113,8 @@ namespace game_common.net_msg
   
     public XLua.LuaTable extend;
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"lifeskillmap", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.ComponentModel.DefaultValueAttribute(default(global::ProtoBuf.Net.SyncMap))]
-    public global::ProtoBuf.Net.SyncMap lifeskillmap = default(global::ProtoBuf.Net.SyncMap);
+    [global::System.ComponentModel.DefaultValueAttribute(default(global::game_common.net_msg.SyncMap))]
+    public global::game_common.net_msg.SyncMap lifeskillmap = default(global::game_common.net_msg.SyncMap);
   
     public override void Read(ProtoBuf.ProtoReader reader) {
 	  // Script fields from an earlier read are dropped before the new ones are collected.
@@ -126,7 +126,7 @@ namespace game_common.net_msg
       	  case 1:
 	        var token = ProtoBuf.ProtoReader.StartSubItem(reader); 
         	if (lifeskillmap == null) {
-        	  lifeskillmap = new global::ProtoBuf.Net.SyncMap();
+        	  lifeskillmap = new global::game_common.net_msg.SyncMap();
         	}
         	lifeskillmap.SetReadKeyFun(READKEY_lifeskillmap);
         	lifeskillmap.SetReadValueFun(READVALUE_lifeskillmap);

@@ -1,4 +1,3 @@
-using game_common.model_type;
 using System.Collections.Generic;
 using XLua;
 namespace game_common.net_msg

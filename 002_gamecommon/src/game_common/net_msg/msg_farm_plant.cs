@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using ProtoBuf;
 using XLua;
-using torlero;
 namespace game_common.net_msg
 {
 	/// <summary>

@@ -20,8 +20,8 @@ namespace game_common.net_msg
   
     public XLua.LuaTable extend;
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"neigongmap", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.ComponentModel.DefaultValueAttribute(default(global::ProtoBuf.Net.SyncMap))]
-    public global::ProtoBuf.Net.SyncMap neigongmap = default(global::ProtoBuf.Net.SyncMap);
+    [global::System.ComponentModel.DefaultValueAttribute(default(global::game_common.net_msg.SyncMap))]
+    public global::game_common.net_msg.SyncMap neigongmap = default(global::game_common.net_msg.SyncMap);
     /// <summary>
     /// Uses TwosComplement, so a negative id is written as a 10-byte varint, for example -1 takes
     /// 10 bytes and 5 takes 1.
@@ -38,7 +38,7 @@ namespace game_common.net_msg
       	  case 1:
 	        var token = ProtoBuf.ProtoReader.StartSubItem(reader); 
         	if (neigongmap == null) {
-        	  neigongmap = new global::ProtoBuf.Net.SyncMap();
+        	  neigongmap = new global::game_common.net_msg.SyncMap();
         	}
         	neigongmap.SetReadKeyFun(READKEY_neigongmap);
         	neigongmap.SetReadValueFun(READVALUE_neigongmap);
@@ -79,7 +79,7 @@ namespace game_common.net_msg
       	  case 1:
 	        var token = ProtoBuf.ProtoReader.StartSubItem(reader); 
         	if (neigongmap == null) {
-        	  neigongmap = new global::ProtoBuf.Net.SyncMap();
+        	  neigongmap = new global::game_common.net_msg.SyncMap();
         	}
         	neigongmap.SetReadKeyFun(READKEY_neigongmap);
         	neigongmap.SetReadValueFun(READVALUE_neigongmap);
@@ -130,8 +130,8 @@ namespace game_common.net_msg
   
     public XLua.LuaTable extend;
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"neigongmap", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.ComponentModel.DefaultValueAttribute(default(global::ProtoBuf.Net.SyncMap))]
-    public global::ProtoBuf.Net.SyncMap neigongmap = default(global::ProtoBuf.Net.SyncMap);
+    [global::System.ComponentModel.DefaultValueAttribute(default(global::game_common.net_msg.SyncMap))]
+    public global::game_common.net_msg.SyncMap neigongmap = default(global::game_common.net_msg.SyncMap);
     [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"trainning_nei_gong_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValueAttribute(default(int))]
     public int trainning_nei_gong_id = default(int);
@@ -147,7 +147,7 @@ namespace game_common.net_msg
       	  case 1:
 	        var token = ProtoBuf.ProtoReader.StartSubItem(reader); 
         	if (neigongmap == null) {
-        	  neigongmap = new global::ProtoBuf.Net.SyncMap();
+        	  neigongmap = new global::game_common.net_msg.SyncMap();
         	}
         	neigongmap.SetReadKeyFun(READKEY_neigongmap);
         	neigongmap.SetReadValueFun(READVALUE_neigongmap);

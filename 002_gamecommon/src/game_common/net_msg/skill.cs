@@ -33,11 +33,11 @@ namespace game_common.net_msg
     /// </summary>
     public XLua.LuaTable extend;
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"skillmap", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.ComponentModel.DefaultValueAttribute(default(global::ProtoBuf.Net.SyncMap))]
-    public global::ProtoBuf.Net.SyncMap skillmap = default(global::ProtoBuf.Net.SyncMap);
+    [global::System.ComponentModel.DefaultValueAttribute(default(global::game_common.net_msg.SyncMap))]
+    public global::game_common.net_msg.SyncMap skillmap = default(global::game_common.net_msg.SyncMap);
     [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"skilltypemap", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.ComponentModel.DefaultValueAttribute(default(global::ProtoBuf.Net.SyncMap))]
-    public global::ProtoBuf.Net.SyncMap skilltypemap = default(global::ProtoBuf.Net.SyncMap);
+    [global::System.ComponentModel.DefaultValueAttribute(default(global::game_common.net_msg.SyncMap))]
+    public global::game_common.net_msg.SyncMap skilltypemap = default(global::game_common.net_msg.SyncMap);
   
     /// <summary>
     /// Applies an incremental update. Each field that arrives is recorded in mUpdateFieldFlag, and
@@ -53,7 +53,7 @@ namespace game_common.net_msg
         	// The existing map is reused rather than replaced, so entries the update leaves out
         	// keep their earlier values.
         	if (skillmap == null) {
-        	  skillmap = new global::ProtoBuf.Net.SyncMap();
+        	  skillmap = new global::game_common.net_msg.SyncMap();
         	}
         	// The key and value readers are set before Read because SyncMap relies on them to
         	// decode the entries.
@@ -66,7 +66,7 @@ namespace game_common.net_msg
       	  case 2:
 	        var token2 = ProtoBuf.ProtoReader.StartSubItem(reader); 
         	if (skilltypemap == null) {
-        	  skilltypemap = new global::ProtoBuf.Net.SyncMap();
+        	  skilltypemap = new global::game_common.net_msg.SyncMap();
         	}
         	skilltypemap.SetReadKeyFun(READKEY_skilltypemap);
         	skilltypemap.SetReadValueFun(READVALUE_skilltypemap);
@@ -103,7 +103,7 @@ namespace game_common.net_msg
       	  case 1:
 	        var token = ProtoBuf.ProtoReader.StartSubItem(reader); 
         	if (skillmap == null) {
-        	  skillmap = new global::ProtoBuf.Net.SyncMap();
+        	  skillmap = new global::game_common.net_msg.SyncMap();
         	}
         	skillmap.SetReadKeyFun(READKEY_skillmap);
         	skillmap.SetReadValueFun(READVALUE_skillmap);
@@ -113,7 +113,7 @@ namespace game_common.net_msg
       	  case 2:
 	        var token2 = ProtoBuf.ProtoReader.StartSubItem(reader); 
         	if (skilltypemap == null) {
-        	  skilltypemap = new global::ProtoBuf.Net.SyncMap();
+        	  skilltypemap = new global::game_common.net_msg.SyncMap();
         	}
         	skilltypemap.SetReadKeyFun(READKEY_skilltypemap);
         	skilltypemap.SetReadValueFun(READVALUE_skilltypemap);

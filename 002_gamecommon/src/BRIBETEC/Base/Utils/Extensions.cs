@@ -5,7 +5,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using BRIBETEC.UI;
-using Pathfinding.Serialization.JsonFx;
 
 namespace BRIBETEC.Base.Utils
 {

@@ -1,0 +1,8 @@
+public enum FriendSelectType
+{
+    All,
+    Recently,
+    Friend,
+    Enemy,
+    BlackList
+}

@@ -1,0 +1,5 @@
+public enum Function1IconState
+{
+    Display,
+    Hide
+}

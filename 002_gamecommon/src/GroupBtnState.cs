@@ -1,0 +1,5 @@
+public enum GroupBtnState
+{
+    NotSelect,
+    Select,
+}

@@ -1,0 +1,7 @@
+public enum GuildEliteDataType
+{
+    OnGuildEliteVS,
+    OnGuildEliteTeamRank,
+    OnGuildEliteGuildRank,
+    OnSetTeamLeader,
+}

@@ -1,0 +1,8 @@
+public enum GuildPopupType
+{
+    CreateGuild,
+    ChangeName,
+    Purpose,
+    SendAllMsg,
+    Expel
+}

@@ -1,0 +1,5 @@
+public enum ImageShape
+{
+    Square,
+    Cycle,
+}

@@ -1,0 +1,22 @@
+public enum InsideEventType
+{
+    updatePosXZ,
+    updatePosY,
+    updateAngle,
+    onMoveEnd,
+    onMoveBreaked,
+    movingStateChanged,
+    onWayPointBegin,
+    wayPointFinished,
+    beginLoadModel,
+    onMainModelLoaded,
+    onSubModelLoaded,
+    onAnimChanged,
+    onVisibleStateChanged,
+    skillFreezeEnd,
+    setSkillLifeFrame,
+    TransformToTask,
+    TaskUpdate,
+    GrowGuideUpdate,
+    FriendItemInfoUpdate,
+}

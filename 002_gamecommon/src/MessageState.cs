@@ -1,0 +1,5 @@
+public enum MessageState
+{
+    NotRead,
+    HadRead,
+}

@@ -1,0 +1,5 @@
+public enum MiddleDialogType
+{
+    common,
+    doublereward
+}

@@ -1,0 +1,6 @@
+public enum MomentLeftViewType
+{
+    None,
+    RoleInfo,
+    Buttons
+}

@@ -1,0 +1,5 @@
+public enum MoneyChangeType
+{
+    Recharge,
+    SilverExchange
+}

@@ -1,0 +1,5 @@
+public enum Monster_Logic_State
+{
+    nomal,
+    fight,
+}

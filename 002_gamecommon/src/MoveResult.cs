@@ -1,0 +1,5 @@
+public enum MoveResult
+{
+    isArrived,
+    isBreak,
+}

@@ -1,0 +1,14 @@
+public enum NPC_TYPE_ICON
+{
+    NPC_NONE,
+    NPC_CAN_ACCEPT,
+    NPC_CAN_COMMIT,
+    NPC_FIGHT,
+    NPC_MAIN_TASK,
+    NPC_HUNTE_TOWER_LOCK,
+    NPC_HUNTE_TOWER_UNLOCK,
+    CHUGUAN_LOCK,
+    CHUGUAN_UNLOCK,
+    Task_Type1,
+    Task_Type2,
+}

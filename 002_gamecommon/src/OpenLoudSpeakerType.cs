@@ -1,0 +1,6 @@
+public enum OpenLoudSpeakerType
+{
+    Small,
+    Big,
+    SMALLLOUDSPEAKERS = Small
+}

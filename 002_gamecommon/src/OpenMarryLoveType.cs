@@ -1,0 +1,6 @@
+public enum OpenMarryLoveType
+{
+    Proposer,
+    Reciver,
+    Sender
+}

@@ -1,0 +1,5 @@
+public enum PetNewReqChangePetType
+{
+    NormalWnd,
+    ChangeWnd,
+}

@@ -1,0 +1,7 @@
+/// <summary>What a photo taken or picked on the device is for.</summary>
+public enum PhotoContext
+{
+    Beauty,
+    Moment,
+    MomentHead,
+}

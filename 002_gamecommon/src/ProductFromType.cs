@@ -1,0 +1,7 @@
+public enum ProductFromType
+{
+    Other,
+    Store,
+    Market,
+    Stall,
+}

@@ -1,0 +1,4 @@
+namespace ProtoBuf.Net
+{
+    public delegate void FIELD_UPDATE_CALL_BACK();
+}

@@ -1,0 +1,5 @@
+public enum RefreshState
+{
+    refresh,
+    search
+}

@@ -1,0 +1,19 @@
+public enum RoleListMenuItem
+{
+    PrivateChat,
+    AddFriend,
+    RemoveFriend,
+    Send,
+    SendMessage,
+    AddBlackList,
+    RemoveEnemy,
+    InviteTeam,
+    ApplyTeam,
+    InviteClub,
+    ApplyClub,
+    InviteMarry,
+    SinglePvp,
+    Observer,
+    ReviewPlayer,
+    ReportPersoner
+}

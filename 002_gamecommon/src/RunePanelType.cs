@@ -1,0 +1,9 @@
+public enum RunePanelType
+{
+    TipPanel,
+    RuneAllAttriPanel,
+    AllRunesBagPanel,
+    RuneBagPanel,
+    RuneResolvePanel,
+    RuneUpgradeAndChangePanel
+}

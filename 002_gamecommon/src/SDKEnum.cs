@@ -1,0 +1,38 @@
+/// <summary>
+/// Platform SDK events and calls; the number is the id the plugins layer's PluginSDK registers.
+/// </summary>
+public enum SDKEnum
+{
+    OnLogin,
+    OnLoginError,
+    OnCancelLogin,
+    OnLoginOut,
+    OnLoginOutError,
+    OnSwitchUser,
+    OnPay,
+    OnPayError,
+    OnCancelPay,
+    OnQuitGame,
+    OnActivityNew,
+    OnActivityStart,
+    OnActivityRestart,
+    OnActivityResume,
+    OnActivityPause,
+    OnActivityStop,
+    OnActivityDestroy,
+    OnActivityResult,
+    BatteryChange,
+    OnSignalChange,
+    OnVolumeChanged,
+    OnLocationReturn,
+    OnTakePhotoReturn,
+    OnCropImgReturn,
+    OnImgScaleCompressReturn,
+    OnPhotoSave,
+    OnPhotoError,
+    OnIflytekTalkCallBack,
+    OnIflytekEndTalk,
+    OnAmrDataReturn,
+    getSpeakerAudioData,
+    SupportMethod,
+}

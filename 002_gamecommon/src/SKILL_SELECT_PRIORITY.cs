@@ -1,0 +1,8 @@
+public enum SKILL_SELECT_PRIORITY
+{
+    NONE,
+    MONSTER,
+    PET,
+    PLAYER,
+    BOSS,
+}

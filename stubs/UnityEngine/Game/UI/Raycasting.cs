@@ -1,0 +1,91 @@
+// Stand-in for the engine's screen/rect geometry (RectTransformUtility) and the UI's graphic registry,
+// used by raycasters that the game writes itself. A canvas with no camera (overlay) has world
+// coordinates equal to screen pixels; with a camera the camera's projection is used.
+using System;
+using System.Collections.Generic;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+namespace UnityEngine
+{
+    public sealed partial class RectTransformUtility
+    {
+        static Ray ScreenRay(Camera cam, Vector2 screenPos)
+            => cam != null ? cam.ScreenPointToRay(screenPos) : new Ray(new Vector3(screenPos.x, screenPos.y, -100f), Vector3.forward);
+
+        /// <summary>Where the screen point's ray meets the rect's plane.</summary>
+        public static bool ScreenPointToWorldPointInRectangle(RectTransform rect, Vector2 screenPoint, Camera cam, out Vector3 worldPoint)
+        {
+            worldPoint = Vector2.zero;
+            var ray = ScreenRay(cam, screenPoint);
+            var n = rect.rotation * Vector3.back;
+            float denom = Vector3.Dot(ray.direction, n);
+            if (Math.Abs(denom) < 1e-6f) return false;
+            float t = Vector3.Dot(rect.position - ray.origin, n) / denom;
+            worldPoint = ray.GetPoint(t);
+            return true;
+        }
+
+        public static bool ScreenPointToLocalPointInRectangle(RectTransform rect, Vector2 screenPoint, Camera cam, out Vector2 localPoint)
+        {
+            localPoint = Vector2.zero;
+            if (!ScreenPointToWorldPointInRectangle(rect, screenPoint, cam, out var world)) return false;
+            localPoint = rect.InverseTransformPoint(world);
+            return true;
+        }
+
+        public static bool RectangleContainsScreenPoint(RectTransform rect, Vector2 screenPoint, Camera cam)
+            => rect != null && ScreenPointToLocalPointInRectangle(rect, screenPoint, cam, out var local) && rect.rect.Contains(local);
+        public static bool RectangleContainsScreenPoint(RectTransform rect, Vector2 screenPoint) => RectangleContainsScreenPoint(rect, screenPoint, null);
+
+        public static Vector2 WorldToScreenPoint(Camera cam, Vector3 worldPoint)
+            => cam == null ? new Vector2(worldPoint.x, worldPoint.y) : (Vector2)cam.WorldToScreenPoint(worldPoint);
+    }
+}
+
+namespace UnityEngine.EventSystems
+{
+    public partial struct RaycastResult
+    {
+        public BaseRaycaster module;
+        public int index;
+        public int sortingLayer;
+        public int sortingOrder;
+    }
+
+    public partial class EventSystem
+    {
+        /// <summary>No pointer rests on the screen here: it is over no UI object.</summary>
+        public bool IsPointerOverGameObject() => false;
+        public bool IsPointerOverGameObject(int pointerId) => false;
+    }
+}
+
+namespace UnityEngine.UI
+{
+    public partial class GraphicRegistry
+    {
+        /// <summary>The graphics under the canvas (active ones), in drawing order.</summary>
+        public static IList<Graphic> GetGraphicsForCanvas(Canvas canvas)
+        {
+            if (canvas == null) return new List<Graphic>();
+            return new List<Graphic>(canvas.GetComponentsInChildren<Graphic>());
+        }
+    }
+
+    public partial class Graphic
+    {
+        /// <summary>Whether a pointer at sp hits this graphic: active, a raycast target, and no CanvasGroup above blocks it.</summary>
+        public virtual bool Raycast(Vector2 sp, Camera eventCamera)
+        {
+            if (!isActiveAndEnabled || !raycastTarget) return false;
+            return UIInput.CanReach(gameObject);
+        }
+    }
+
+    public partial class Image
+    {
+        public virtual float preferredWidth => overrideSprite != null ? overrideSprite.rect.width : 0f;
+        public virtual float preferredHeight => overrideSprite != null ? overrideSprite.rect.height : 0f;
+    }
+}
