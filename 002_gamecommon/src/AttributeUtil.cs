@@ -1,5 +1,4 @@
 using System;
-using Callback = CellLib.Callback;
 using Object = UnityEngine.Object;
 
 public class AttributeUtil

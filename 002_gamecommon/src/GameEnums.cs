@@ -709,12 +709,6 @@ public enum VipState
     VALID_VIP,
 }
 
-public enum VoiceDisplayState
-{
-    LuYing,
-    SongKai,
-}
-
 public enum WalkOrHandupState
 {
     AutoWalk,

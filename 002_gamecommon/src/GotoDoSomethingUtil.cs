@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using System.Collections.Generic;
 using PROTO = game_common.net_msg;
-using PROTOCFG = fogs.proto.config;
 
 /// <summary>
 /// Runs command strings of the form "Key:args" and returns the key, or "" for empty input or a
@@ -291,9 +290,9 @@ public class GotoDoSomethingUtil
                 FunctionIcon.DoHangAction();
                 break;
             case "WndDailyActivites":
-                List<PROTOCFG.ConfigSealdemon> configSealList = ModelManager.Get<SealDemonModel>().GetCurSealDemo();
+                List<ConfigSealdemon> configSealList = ModelManager.Get<SealDemonModel>().GetCurSealDemo();
                 List<MenuBtnInfo> InfoList = new List<MenuBtnInfo>();
-                foreach (PROTOCFG.ConfigSealdemon data in configSealList)
+                foreach (ConfigSealdemon data in configSealList)
                 {
                     if (data.ShowType == (int)SealDemonModel.SealDemonShowType.ShowAtDaily)
                     {
@@ -361,14 +360,14 @@ public class GotoDoSomethingUtil
                 {
                     // Assumes the item config exists; a missing config would throw when its name
                     // is read.
-                    QuickTips.ShowMsg(string.Format(LanguageManager.GetWord(1000381), ConfigManager.GetConfig<PROTOCFG.ConfigItemBase>(templateId).ItemName));
+                    QuickTips.ShowMsg(string.Format(LanguageManager.GetWord(1000381), ConfigManager.GetConfig<ConfigItemBase>(templateId).ItemName));
                     break;
                 }
                 ItemUseUtil.UseItem(item, count);
                 break;
             case "JoinDailyActivity":
                 int dailyActivityId = int.Parse(splitKey[1]);
-                PROTOCFG.ConfigDailyactivites config = ConfigManager.GetConfig<PROTOCFG.ConfigDailyactivites>(dailyActivityId);
+                ConfigDailyactivites config = ConfigManager.GetConfig<ConfigDailyactivites>(dailyActivityId);
                 DailyactivitesState state = DailyActivitesUtil.GetActivityStateByOnlyTime(dailyActivityId);
                 // Assumes config exists; the level check comes before the time state check.
                 if (RoleControl.SelfPlayerData.level < config.MinLevel)

@@ -1,5 +1,6 @@
 using UnityEngine;
 using XLua;
+using LuaDLL = XLua.LuaDLL;
 using System.Collections.Generic;
 using ProtoBuf;
 

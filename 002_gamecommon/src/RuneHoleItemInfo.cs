@@ -55,7 +55,7 @@ public class RuneHoleItemInfo
 
             if (_runeHoleData.open_state == 0)
             {
-                _runeHoleState = RuneHoleState.Locked;
+                _runeHoleState = RuneHoleState.Lock;
             }
             else
             {

@@ -116,7 +116,7 @@ public static class UGUITools
         return created;
     }
 
-    public static void SetSprite(Image image, Sprite sprite)
+    public static void SetSprite(this Image image, Sprite sprite)
     {
         if (image == null)
         {
@@ -173,7 +173,7 @@ public static class UGUITools
     /// Greys every graphic under go (or gives them back their own material), except the children
     /// whose names are listed in exclude.
     /// </summary>
-    public static void SetGray(GameObject go, bool isGray = true, List<string> exclude = null)
+    public static void SetGray(this GameObject go, bool isGray = true, List<string> exclude = null)
     {
         if (go == null)
         {
@@ -189,6 +189,22 @@ public static class UGUITools
             }
             g.material = isGray ? GrayMaterial : null;
         }
+    }
+
+    /// <summary>SetGray on the component's object (a button, an image …).</summary>
+    public static void SetGray(this Component c, bool isGray = true)
+    {
+        if (c == null)
+        {
+            return;
+        }
+        SetGray(c.gameObject, isGray);
+    }
+
+    /// <summary>The object's UIButton, added if missing (UIButton.Get).</summary>
+    public static UIButton UIButton(this GameObject go)
+    {
+        return global::UIButton.Get(go);
     }
 
     private static Material GrayMaterial

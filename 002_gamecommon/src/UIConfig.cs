@@ -12,6 +12,7 @@ public class UIConfig
     /// </summary>
     public enum UILayer
     {
+        none = 0,          // no layer: WndBase.GetOpenWnd takes it as any layer
         root = 0x01,       
         name = 0x02,      // 覆盖之前界面,放置名字面板
         mainui = 0x04,     // 覆盖之前界面,放置主界面

@@ -8,6 +8,8 @@ using System;
 public class UIEventListener : MonoBehaviour, IPointerClickHandler, IPointerDownHandler, IPointerEnterHandler, IPointerExitHandler, IPointerUpHandler
 {
     public Action<GameObject> _onClick;
+    /// <summary>The click handler under the name most callers use (the same as _onClick).</summary>
+    public Action<GameObject> onClick { get { return _onClick; } set { _onClick = value; } }
     public Action<GameObject> _onDown;
     public Action<GameObject> _onUp;
     public Action<GameObject> _onEnter;

@@ -6,6 +6,12 @@ using System.Collections.Generic;
 /// </summary>
 public class UILayer : MonoBehaviour
 {
+    /// <summary>
+    /// Lowest layer that the back button closes (ViewManager.CloseTopWnd): popups and above, not the
+    /// main UI.
+    /// </summary>
+    public const UIConfig.UILayer BUTTONS_MENU = UIConfig.UILayer.popup;
+
     private UIConfig.UILayer _config = UIConfig.UILayer.root;
     /// <summary>
     /// Setting Config renames the object from LayerConfig and caches the Canvas once; assigning

@@ -1088,7 +1088,7 @@ public class WndBase : ViewBase
     {
         EventManager.Regist(evt, callback);
         var eventInfo = EventPool.Pop();
-        eventInfo.EventType = EventDispatchType.EventManger;
+        eventInfo.EventType = BRIBETEC.UI.EventDispatchType.EventManger;
         eventInfo.Evt = evt;
         eventInfo.Callback = callback;
         _eventInfoList.Add(eventInfo);
@@ -1103,7 +1103,7 @@ public class WndBase : ViewBase
         }
         RoleControl.SelfPlayerData.RegisterFieldUpdateCallBack(field, callback);
         var eventInfo = EventPool.Pop();
-        eventInfo.EventType = EventDispatchType.Player;
+        eventInfo.EventType = BRIBETEC.UI.EventDispatchType.Player;
         eventInfo.Field = field;
         eventInfo.PlayerCallback = callback;
         _eventInfoList.Add(eventInfo);
@@ -1117,10 +1117,10 @@ public class WndBase : ViewBase
             {
                 switch (eventInfo.EventType)
                 {
-                    case EventDispatchType.EventManger:
+                    case BRIBETEC.UI.EventDispatchType.EventManger:
                         EventManager.UnRegist(eventInfo.Evt, eventInfo.Callback);
                         break;
-                    case EventDispatchType.Player:
+                    case BRIBETEC.UI.EventDispatchType.Player:
                         RoleControl.SelfPlayerData.RemoveFieldUpdateCallBack(eventInfo.Field, eventInfo.PlayerCallback);
                         break;
                     default:

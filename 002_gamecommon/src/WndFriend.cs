@@ -8,6 +8,7 @@ public class WndFriend:WndBase
     private Button _closeBtn;
     private MomentView _momentView;
     private NormalToggleView _curToggle;
+    private int defaultIndex = 0; // tab selected on show
 
     List<NormalToggleView> _toggleList = new List<NormalToggleView>();
   

@@ -5,7 +5,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using MiniJSON;
 using System.IO;
-using Pathfinding.Serialization.JsonFx;
 
 class WndLogin : WndBase
 {
@@ -35,7 +34,7 @@ class WndLogin : WndBase
             else
             {
                 int platformId = AndroidJavaUtil.PlatformId;
-                int gameId = AndroidJavaUtil.GameId;
+                string gameId = AndroidJavaUtil.GameId;
                 ConfigCompanyandasciitoplatformid cfg = _loginModel.platSettingCfg;
                 if(cfg != null)
                 {
@@ -438,7 +437,7 @@ class WndLogin : WndBase
         }
 
         int patformId = AndroidJavaUtil.PlatformId;
-        int gameId = AndroidJavaUtil.GameId;
+        string gameId = AndroidJavaUtil.GameId;
 
         _platSettingCfg = _loginModel.platSettingCfg;
 

@@ -80,7 +80,7 @@ public class WndPetNewEquipSelect : WndBase
 
         _vipModel = ModelManager.Get<VIPModel>();
 
-        _itemRoom = bagModel.GetRoom((int) ItemRoomType.temp);
+        _itemRoom = bagModel.GetRoom(ITEM_ROOM_TYPE.TEMP_WAREHOUSE);
     }
 
     protected override void InitUI()

@@ -33,12 +33,12 @@ public class WomanDayModel : ModelBase, IGameAcivityHandler
         base.ClearOnChangeRole();
     }
 
-    public void OnEnableAcivityPlay(LitJson.ConfigGameactivity cfgActivity,  ActivityInfo actyinfo)
+    public void OnEnableAcivityPlay(ConfigGameactivity cfgActivity,  ActivityInfo actyinfo)
     {
         _isOpen = true; 
     }
 
-    public void OnDisableAcivityPlay(LitJson.ConfigGameactivity cfgActivity)
+    public void OnDisableAcivityPlay(ConfigGameactivity cfgActivity)
     {
         _isOpen = false;
     }

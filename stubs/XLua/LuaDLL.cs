@@ -120,6 +120,18 @@ namespace XLua.LuaDLL
             return bytes;
         }
 
+        /// <summary>The string at idx (a number there is converted in place) and its length in bytes.</summary>
+        public static IntPtr lua_tolstring(IntPtr L, int idx, out IntPtr len)
+        {
+            UIntPtr n;
+            IntPtr p = lua_tolstring(L, idx, out n);
+            len = (IntPtr)(long)(ulong)n;
+            return p;
+        }
+
+        /// <summary>The raw length of the value at idx (#t for a table, the byte count of a string).</summary>
+        public static uint xlua_objlen(IntPtr L, int idx) => (uint)lua_rawlen(L, idx);
+
         public static string lua_tostring(IntPtr L, int idx)
         {
             byte[] bytes = lua_tobytes(L, idx);
@@ -144,6 +156,8 @@ namespace XLua.LuaDLL
             if (str == null) { lua_pushnil(L); return; }
             lua_pushbytes(L, Encoding.UTF8.GetBytes(str));
         }
+
+        public static void lua_pushstring(IntPtr L, byte[] str) => lua_pushbytes(L, str);
 
         public static void lua_pushbytes(IntPtr L, byte[] bytes)
         {

@@ -81,7 +81,7 @@ namespace XLua
 		/// <summary>
 		/// Passes an object and a uint, and reads the result back as a FriendType.
 		/// </summary>
-		public XL.FriendType __Gen_Delegate_Imp907(object p0, uint p1)
+		public global::FriendType __Gen_Delegate_Imp907(object p0, uint p1)
 		{
 			
 			
@@ -103,7 +103,7 @@ namespace XLua
             if(__gen_error != 0) 
                 luaEnv.ThrowExceptionFromError(top - 1);
 			
-			XL.FriendType __gen_ret;
+			global::FriendType __gen_ret;
 			// FriendType is an enum, so it goes through the typed Get overload rather than
 			// GetObject and a cast.
 			translator.Get(L, top + 1, out __gen_ret);
@@ -111,7 +111,7 @@ namespace XLua
             return __gen_ret;
 		}
 		
-		public System.Collections.Generic.List<XL.FriendItemInfo> __Gen_Delegate_Imp908(object p0)
+		public System.Collections.Generic.List<global::FriendItemInfo> __Gen_Delegate_Imp908(object p0)
 		{
 			
 			
@@ -130,7 +130,7 @@ namespace XLua
             if(__gen_error != 0) 
                 luaEnv.ThrowExceptionFromError(top - 1);
 			
-			System.Collections.Generic.List<XL.FriendItemInfo> __gen_ret = (System.Collections.Generic.List<XL.FriendItemInfo>)translator.GetObject(L, top + 1, typeof(System.Collections.Generic.List<XL.FriendItemInfo>));
+			System.Collections.Generic.List<global::FriendItemInfo> __gen_ret = (System.Collections.Generic.List<global::FriendItemInfo>)translator.GetObject(L, top + 1, typeof(System.Collections.Generic.List<global::FriendItemInfo>));
             LuaAPI.lua_settop(L, top - 1);
             return __gen_ret;
 		}
@@ -138,7 +138,7 @@ namespace XLua
 		/// <summary>
 		/// Returns a dictionary keyed by uint for the given FriendType.
 		/// </summary>
-		public System.Collections.Generic.Dictionary<uint, XL.FriendItemInfo> __Gen_Delegate_Imp909(object p0, XL.FriendType p1)
+		public System.Collections.Generic.Dictionary<uint, global::FriendItemInfo> __Gen_Delegate_Imp909(object p0, global::FriendType p1)
 		{
 			
 			
@@ -160,7 +160,7 @@ namespace XLua
             if(__gen_error != 0) 
                 luaEnv.ThrowExceptionFromError(top - 1);
 			
-			System.Collections.Generic.Dictionary<uint, XL.FriendItemInfo> __gen_ret = (System.Collections.Generic.Dictionary<uint, XL.FriendItemInfo>)translator.GetObject(L, top + 1, typeof(System.Collections.Generic.Dictionary<uint, XL.FriendItemInfo>));
+			System.Collections.Generic.Dictionary<uint, global::FriendItemInfo> __gen_ret = (System.Collections.Generic.Dictionary<uint, global::FriendItemInfo>)translator.GetObject(L, top + 1, typeof(System.Collections.Generic.Dictionary<uint, global::FriendItemInfo>));
             LuaAPI.lua_settop(L, top - 1);
             return __gen_ret;
 		}
@@ -169,7 +169,7 @@ namespace XLua
 		/// Has no return value, so zero results are requested and there is nothing to read before
 		/// the stack is restored.
 		/// </summary>
-		public void __Gen_Delegate_Imp910(object p0, object p1, XL.FriendType p2)
+		public void __Gen_Delegate_Imp910(object p0, object p1, global::FriendType p2)
 		{
 			
 			
@@ -198,7 +198,7 @@ namespace XLua
 		/// Looks up a single FriendItemInfo from an object and a uint. A nil script result yields
 		/// null.
 		/// </summary>
-		public XL.FriendItemInfo __Gen_Delegate_Imp911(object p0, uint p1)
+		public global::FriendItemInfo __Gen_Delegate_Imp911(object p0, uint p1)
 		{
 			
 			
@@ -218,12 +218,12 @@ namespace XLua
             if(__gen_error != 0) 
                 luaEnv.ThrowExceptionFromError(top - 1);
 			
-			XL.FriendItemInfo __gen_ret = (XL.FriendItemInfo)translator.GetObject(L, top + 1, typeof(XL.FriendItemInfo));
+			global::FriendItemInfo __gen_ret = (global::FriendItemInfo)translator.GetObject(L, top + 1, typeof(global::FriendItemInfo));
             LuaAPI.lua_settop(L, top - 1);
             return __gen_ret;
 		}
 		
-		public System.Collections.Generic.List<XL.FriendItemInfo> __Gen_Delegate_Imp912(object p0, object p1)
+		public System.Collections.Generic.List<global::FriendItemInfo> __Gen_Delegate_Imp912(object p0, object p1)
 		{
 			
 			
@@ -243,7 +243,7 @@ namespace XLua
             if(__gen_error != 0) 
                 luaEnv.ThrowExceptionFromError(top - 1);
 			
-			System.Collections.Generic.List<XL.FriendItemInfo> __gen_ret = (System.Collections.Generic.List<XL.FriendItemInfo>)translator.GetObject(L, top + 1, typeof(System.Collections.Generic.List<XL.FriendItemInfo>));
+			System.Collections.Generic.List<global::FriendItemInfo> __gen_ret = (System.Collections.Generic.List<global::FriendItemInfo>)translator.GetObject(L, top + 1, typeof(System.Collections.Generic.List<global::FriendItemInfo>));
             LuaAPI.lua_settop(L, top - 1);
             return __gen_ret;
 		}
@@ -252,7 +252,7 @@ namespace XLua
 		/// The two uint arguments are pushed in declaration order. The script receives them as its
 		/// second and third parameters, so swapping the pushes swaps their meaning.
 		/// </summary>
-		public System.Collections.Generic.List<XL.FriendItemInfo> __Gen_Delegate_Imp913(object p0, uint p1, uint p2)
+		public System.Collections.Generic.List<global::FriendItemInfo> __Gen_Delegate_Imp913(object p0, uint p1, uint p2)
 		{
 			
 			
@@ -273,7 +273,7 @@ namespace XLua
             if(__gen_error != 0) 
                 luaEnv.ThrowExceptionFromError(top - 1);
 			
-			System.Collections.Generic.List<XL.FriendItemInfo> __gen_ret = (System.Collections.Generic.List<XL.FriendItemInfo>)translator.GetObject(L, top + 1, typeof(System.Collections.Generic.List<XL.FriendItemInfo>));
+			System.Collections.Generic.List<global::FriendItemInfo> __gen_ret = (System.Collections.Generic.List<global::FriendItemInfo>)translator.GetObject(L, top + 1, typeof(System.Collections.Generic.List<global::FriendItemInfo>));
             LuaAPI.lua_settop(L, top - 1);
             return __gen_ret;
 		}
@@ -336,7 +336,7 @@ namespace XLua
             return __gen_ret;
 		}
 		
-		public XL.FriendItemInfo __Gen_Delegate_Imp916(object p0, object p1)
+		public global::FriendItemInfo __Gen_Delegate_Imp916(object p0, object p1)
 		{
 			
 			
@@ -356,7 +356,7 @@ namespace XLua
             if(__gen_error != 0) 
                 luaEnv.ThrowExceptionFromError(top - 1);
 			
-			XL.FriendItemInfo __gen_ret = (XL.FriendItemInfo)translator.GetObject(L, top + 1, typeof(XL.FriendItemInfo));
+			global::FriendItemInfo __gen_ret = (global::FriendItemInfo)translator.GetObject(L, top + 1, typeof(global::FriendItemInfo));
             LuaAPI.lua_settop(L, top - 1);
             return __gen_ret;
 		}
@@ -453,7 +453,7 @@ namespace XLua
 		/// <summary>
 		/// Returns a list of ChatResponseInfo built from two object arguments.
 		/// </summary>
-		public System.Collections.Generic.List<XL.ChatResponseInfo> __Gen_Delegate_Imp920(object p0, object p1)
+		public System.Collections.Generic.List<global::ChatResponseInfo> __Gen_Delegate_Imp920(object p0, object p1)
 		{
 			
 			
@@ -473,12 +473,12 @@ namespace XLua
             if(__gen_error != 0) 
                 luaEnv.ThrowExceptionFromError(top - 1);
 			
-			System.Collections.Generic.List<XL.ChatResponseInfo> __gen_ret = (System.Collections.Generic.List<XL.ChatResponseInfo>)translator.GetObject(L, top + 1, typeof(System.Collections.Generic.List<XL.ChatResponseInfo>));
+			System.Collections.Generic.List<global::ChatResponseInfo> __gen_ret = (System.Collections.Generic.List<global::ChatResponseInfo>)translator.GetObject(L, top + 1, typeof(System.Collections.Generic.List<global::ChatResponseInfo>));
             LuaAPI.lua_settop(L, top - 1);
             return __gen_ret;
 		}
 		
-		public System.Collections.Generic.List<XL.FriendItemInfo> __Gen_Delegate_Imp921(object p0, object p1, object p2)
+		public System.Collections.Generic.List<global::FriendItemInfo> __Gen_Delegate_Imp921(object p0, object p1, object p2)
 		{
 			
 			
@@ -499,7 +499,7 @@ namespace XLua
             if(__gen_error != 0) 
                 luaEnv.ThrowExceptionFromError(top - 1);
 			
-			System.Collections.Generic.List<XL.FriendItemInfo> __gen_ret = (System.Collections.Generic.List<XL.FriendItemInfo>)translator.GetObject(L, top + 1, typeof(System.Collections.Generic.List<XL.FriendItemInfo>));
+			System.Collections.Generic.List<global::FriendItemInfo> __gen_ret = (System.Collections.Generic.List<global::FriendItemInfo>)translator.GetObject(L, top + 1, typeof(System.Collections.Generic.List<global::FriendItemInfo>));
             LuaAPI.lua_settop(L, top - 1);
             return __gen_ret;
 		}
@@ -508,7 +508,7 @@ namespace XLua
 		/// Takes no arguments: only the function is pushed, and pcall is told zero arguments and
 		/// one result.
 		/// </summary>
-		public XL.FriendTabItemInfo __Gen_Delegate_Imp922()
+		public global::FriendTabItemInfo __Gen_Delegate_Imp922()
 		{
 			
 			
@@ -528,7 +528,7 @@ namespace XLua
             if(__gen_error != 0) 
                 luaEnv.ThrowExceptionFromError(top - 1);
 			
-			XL.FriendTabItemInfo __gen_ret = (XL.FriendTabItemInfo)translator.GetObject(L, top + 1, typeof(XL.FriendTabItemInfo));
+			global::FriendTabItemInfo __gen_ret = (global::FriendTabItemInfo)translator.GetObject(L, top + 1, typeof(global::FriendTabItemInfo));
             LuaAPI.lua_settop(L, top - 1);
             return __gen_ret;
 		}
@@ -536,7 +536,7 @@ namespace XLua
 		/// <summary>
 		/// Returns a dictionary of MailItemInfo keyed by int.
 		/// </summary>
-		public System.Collections.Generic.Dictionary<int, XL.MailItemInfo> __Gen_Delegate_Imp923(object p0)
+		public System.Collections.Generic.Dictionary<int, global::MailItemInfo> __Gen_Delegate_Imp923(object p0)
 		{
 			
 			
@@ -555,7 +555,7 @@ namespace XLua
             if(__gen_error != 0) 
                 luaEnv.ThrowExceptionFromError(top - 1);
 			
-			System.Collections.Generic.Dictionary<int, XL.MailItemInfo> __gen_ret = (System.Collections.Generic.Dictionary<int, XL.MailItemInfo>)translator.GetObject(L, top + 1, typeof(System.Collections.Generic.Dictionary<int, XL.MailItemInfo>));
+			System.Collections.Generic.Dictionary<int, global::MailItemInfo> __gen_ret = (System.Collections.Generic.Dictionary<int, global::MailItemInfo>)translator.GetObject(L, top + 1, typeof(System.Collections.Generic.Dictionary<int, global::MailItemInfo>));
             LuaAPI.lua_settop(L, top - 1);
             return __gen_ret;
 		}
@@ -563,7 +563,7 @@ namespace XLua
 		/// <summary>
 		/// Fetches one MailItemInfo. The int p1 is passed as the script's second argument.
 		/// </summary>
-		public XL.MailItemInfo __Gen_Delegate_Imp924(object p0, int p1)
+		public global::MailItemInfo __Gen_Delegate_Imp924(object p0, int p1)
 		{
 			
 			
@@ -583,7 +583,7 @@ namespace XLua
             if(__gen_error != 0) 
                 luaEnv.ThrowExceptionFromError(top - 1);
 			
-			XL.MailItemInfo __gen_ret = (XL.MailItemInfo)translator.GetObject(L, top + 1, typeof(XL.MailItemInfo));
+			global::MailItemInfo __gen_ret = (global::MailItemInfo)translator.GetObject(L, top + 1, typeof(global::MailItemInfo));
             LuaAPI.lua_settop(L, top - 1);
             return __gen_ret;
 		}
@@ -1044,7 +1044,7 @@ namespace XLua
 		/// OpenCreateNewGroupType sits between two objects. Pushing it with Push rather than
 		/// PushAny keeps it passed as that enum type.
 		/// </summary>
-		public void __Gen_Delegate_Imp942(object p0, XL.OpenCreateNewGroupType p1, object p2)
+		public void __Gen_Delegate_Imp942(object p0, global::OpenCreateNewGroupType p1, object p2)
 		{
 			
 			

@@ -90,9 +90,9 @@ namespace game_common
                             var luaEnv = LuaManager.Instance.LuaEnv;
                             if (extend == null)
                             {
-                                extend = net_msg.LuaProtoUtility.CreateLuaTable(luaEnv.L, luaEnv.translator, this.MsgId);
+                                extend = global::LuaProtoUtility.CreateLuaTable(luaEnv.L, luaEnv.translator, this.MsgId);
                             }
-                            net_msg.LuaProtoUtility.ReadFieldItem(luaEnv.L, reader, luaEnv.translator, extend, this.MsgId, fieldNumber);
+                            global::LuaProtoUtility.ReadFieldItem(luaEnv.L, reader, luaEnv.translator, extend, this.MsgId, fieldNumber);
                             break;
                     }
                 }
@@ -191,9 +191,9 @@ namespace game_common
                             var luaEnv = LuaManager.Instance.LuaEnv;
                             if (extend == null)
                             {
-                                extend = net_msg.LuaProtoUtility.CreateLuaTable(luaEnv.L, luaEnv.translator, this.MsgId);
+                                extend = global::LuaProtoUtility.CreateLuaTable(luaEnv.L, luaEnv.translator, this.MsgId);
                             }
-                            net_msg.LuaProtoUtility.ReadFieldItem(luaEnv.L, reader, luaEnv.translator, extend, this.MsgId, fieldNumber);
+                            global::LuaProtoUtility.ReadFieldItem(luaEnv.L, reader, luaEnv.translator, extend, this.MsgId, fieldNumber);
                             break;
                     }
                 }
@@ -269,9 +269,9 @@ namespace game_common
                             var luaEnv = LuaManager.Instance.LuaEnv;
                             if (extend == null)
                             {
-                                extend = net_msg.LuaProtoUtility.CreateLuaTable(luaEnv.L, luaEnv.translator, this.MsgId);
+                                extend = global::LuaProtoUtility.CreateLuaTable(luaEnv.L, luaEnv.translator, this.MsgId);
                             }
-                            net_msg.LuaProtoUtility.ReadFieldItem(luaEnv.L, reader, luaEnv.translator, extend, this.MsgId, fieldNumber);
+                            global::LuaProtoUtility.ReadFieldItem(luaEnv.L, reader, luaEnv.translator, extend, this.MsgId, fieldNumber);
                             break;
                     }
                 }
@@ -395,9 +395,9 @@ namespace game_common
                             var luaEnv = LuaManager.Instance.LuaEnv;
                             if (extend == null)
                             {
-                                extend = net_msg.LuaProtoUtility.CreateLuaTable(luaEnv.L, luaEnv.translator, this.MsgId);
+                                extend = global::LuaProtoUtility.CreateLuaTable(luaEnv.L, luaEnv.translator, this.MsgId);
                             }
-                            net_msg.LuaProtoUtility.ReadFieldItem(luaEnv.L, reader, luaEnv.translator, extend, this.MsgId, fieldNumber);
+                            global::LuaProtoUtility.ReadFieldItem(luaEnv.L, reader, luaEnv.translator, extend, this.MsgId, fieldNumber);
                             break;
                     }
                 }
@@ -472,9 +472,9 @@ namespace game_common
                             var luaEnv = LuaManager.Instance.LuaEnv;
                             if (extend == null)
                             {
-                                extend = net_msg.LuaProtoUtility.CreateLuaTable(luaEnv.L, luaEnv.translator, this.MsgId);
+                                extend = global::LuaProtoUtility.CreateLuaTable(luaEnv.L, luaEnv.translator, this.MsgId);
                             }
-                            net_msg.LuaProtoUtility.ReadFieldItem(luaEnv.L, reader, luaEnv.translator, extend, this.MsgId, fieldNumber);
+                            global::LuaProtoUtility.ReadFieldItem(luaEnv.L, reader, luaEnv.translator, extend, this.MsgId, fieldNumber);
                             break;
                     }
                 }
@@ -525,9 +525,9 @@ namespace game_common
                             var luaEnv = LuaManager.Instance.LuaEnv;
                             if (extend == null)
                             {
-                                extend = net_msg.LuaProtoUtility.CreateLuaTable(luaEnv.L, luaEnv.translator, this.MsgId);
+                                extend = global::LuaProtoUtility.CreateLuaTable(luaEnv.L, luaEnv.translator, this.MsgId);
                             }
-                            net_msg.LuaProtoUtility.ReadFieldItem(luaEnv.L, reader, luaEnv.translator, extend, this.MsgId, fieldNumber);
+                            global::LuaProtoUtility.ReadFieldItem(luaEnv.L, reader, luaEnv.translator, extend, this.MsgId, fieldNumber);
                             break;
                     }
                 }
@@ -588,9 +588,9 @@ namespace game_common
                             var luaEnv = LuaManager.Instance.LuaEnv;
                             if (extend == null)
                             {
-                                extend = net_msg.LuaProtoUtility.CreateLuaTable(luaEnv.L, luaEnv.translator, this.MsgId);
+                                extend = global::LuaProtoUtility.CreateLuaTable(luaEnv.L, luaEnv.translator, this.MsgId);
                             }
-                            net_msg.LuaProtoUtility.ReadFieldItem(luaEnv.L, reader, luaEnv.translator, extend, this.MsgId, fieldNumber);
+                            global::LuaProtoUtility.ReadFieldItem(luaEnv.L, reader, luaEnv.translator, extend, this.MsgId, fieldNumber);
                             break;
                     }
                 }
@@ -654,9 +654,9 @@ namespace game_common
                             var luaEnv = LuaManager.Instance.LuaEnv;
                             if (extend == null)
                             {
-                                extend = net_msg.LuaProtoUtility.CreateLuaTable(luaEnv.L, luaEnv.translator, this.MsgId);
+                                extend = global::LuaProtoUtility.CreateLuaTable(luaEnv.L, luaEnv.translator, this.MsgId);
                             }
-                            net_msg.LuaProtoUtility.ReadFieldItem(luaEnv.L, reader, luaEnv.translator, extend, this.MsgId, fieldNumber);
+                            global::LuaProtoUtility.ReadFieldItem(luaEnv.L, reader, luaEnv.translator, extend, this.MsgId, fieldNumber);
                             break;
                     }
                 }
@@ -742,9 +742,9 @@ namespace game_common
                             var luaEnv = LuaManager.Instance.LuaEnv;
                             if (extend == null)
                             {
-                                extend = net_msg.LuaProtoUtility.CreateLuaTable(luaEnv.L, luaEnv.translator, this.MsgId);
+                                extend = global::LuaProtoUtility.CreateLuaTable(luaEnv.L, luaEnv.translator, this.MsgId);
                             }
-                            net_msg.LuaProtoUtility.ReadFieldItem(luaEnv.L, reader, luaEnv.translator, extend, this.MsgId, fieldNumber);
+                            global::LuaProtoUtility.ReadFieldItem(luaEnv.L, reader, luaEnv.translator, extend, this.MsgId, fieldNumber);
                             break;
                     }
                 }
@@ -813,9 +813,9 @@ namespace game_common
                             var luaEnv = LuaManager.Instance.LuaEnv;
                             if (extend == null)
                             {
-                                extend = net_msg.LuaProtoUtility.CreateLuaTable(luaEnv.L, luaEnv.translator, this.MsgId);
+                                extend = global::LuaProtoUtility.CreateLuaTable(luaEnv.L, luaEnv.translator, this.MsgId);
                             }
-                            net_msg.LuaProtoUtility.ReadFieldItem(luaEnv.L, reader, luaEnv.translator, extend, this.MsgId, fieldNumber);
+                            global::LuaProtoUtility.ReadFieldItem(luaEnv.L, reader, luaEnv.translator, extend, this.MsgId, fieldNumber);
                             break;
                     }
                 }

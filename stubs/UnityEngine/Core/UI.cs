@@ -37,7 +37,7 @@ namespace UnityEngine.UI
 
     public partial class Text : MaskableGraphic
     {
-        [SerializeField] string m_Text = "";
+        [SerializeField] protected string m_Text = "";
         public virtual string text { get => m_Text; set => m_Text = value ?? ""; }
         public int fontSize = 14;
     }

@@ -108,3 +108,11 @@ namespace UnityEngine
         public static bool supportsImageEffects => false;
     }
 }
+
+namespace UnityEngine
+{
+    public static partial class Debug
+    {
+        public static void AssertFormat(bool condition, string format, params object[] args) { if (!condition) Assert(false, string.Format(format, args)); }
+    }
+}

@@ -45,6 +45,10 @@ namespace UnityEngine.EventSystems
         public int depth;
         public Vector3 worldPosition;
         public Vector2 screenPosition;
+        public BaseRaycaster module;
+        public int index;
+        public int sortingLayer;
+        public int sortingOrder;
         public bool isValid => gameObject != null;
         public void Clear() { this = default; }
     }

@@ -369,3 +369,12 @@ namespace UnityEngine
         public void CrossFade(string stateName, float transitionDuration, int layer, float normalizedTime) => CrossFade(stateName, transitionDuration, layer);
     }
 }
+
+namespace UnityEngine
+{
+    public partial class SkinnedMeshRenderer
+    {
+        public Transform rootBone { get; set; }
+        public Transform[] bones { get; set; } = new Transform[0];
+    }
+}

@@ -1,4 +1,5 @@
 using ProtoBuf;
+using game_common.net_msg;
 
 namespace game_common.answer
 {
@@ -10,9 +11,9 @@ namespace game_common.answer
 		public static void Register()
 		{
 			// 1219374487:AnswerConfig
-			MsgFactory.RegCreator<game_common.answer.AnswerConfig>(1219374487);
+			MsgFactory.RegCreator<game_common.net_msg.AnswerConfig>(1219374487);
 			// 3441719464:AnswerInfo
-			MsgFactory.RegCreator<game_common.answer.AnswerInfo>(3441719464);
+			MsgFactory.RegCreator<game_common.net_msg.AnswerInfo>(3441719464);
 			
 		}
 

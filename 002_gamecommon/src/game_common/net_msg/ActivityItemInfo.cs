@@ -47,9 +47,9 @@ namespace game_common.net_msg
                         var luaenv = LuaManager.Instance.LuaEnv;
                         if (this.extend == null)
                         {
-                            this.extend = global::ProtoBuf.Net.LuaProtoUtility.CreateLuaTable(luaenv.L, luaenv.translator, this.MsgId);
+                            this.extend = global::LuaProtoUtility.CreateLuaTable(luaenv.L, luaenv.translator, this.MsgId);
                         }
-                        global::ProtoBuf.Net.LuaProtoUtility.ReadFieldItem(luaenv.L, reader, luaenv.translator, this.extend, this.MsgId, reader.FieldNumber);
+                        global::LuaProtoUtility.ReadFieldItem(luaenv.L, reader, luaenv.translator, this.extend, this.MsgId, reader.FieldNumber);
                         break;
                 }
             }

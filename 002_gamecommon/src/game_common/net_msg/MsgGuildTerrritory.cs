@@ -325,7 +325,7 @@ namespace game_common.net_msg
 
     public static void Merge(MsgBroadcastGuildTerritoryData dest, MsgBroadcastGuildTerritoryData src)
     {
-      if (src.guild_id != default(ulong))
+      if (src.guild_id != default(int))
       {
         dest.guild_id = src.guild_id;
       }
@@ -577,7 +577,7 @@ namespace game_common.net_msg
       {
         dest.arena_cup_num = src.arena_cup_num;
       }
-      if (src.model_uid != default(ulong))
+      if (src.model_uid != default(int))
       {
         dest.model_uid = src.model_uid;
       }

@@ -207,7 +207,7 @@ namespace game_common.net_msg
 			if(src.master_name != ""){
                 dest.master_name = src.master_name;
 			}
-			if(src.param1 != default(ulong)){
+			if(src.param1 != default(int)){
                 dest.param1 = src.param1;
 			}
 			if(src.mate_name != ""){

@@ -22,7 +22,7 @@ namespace game_common.net_msg
             {
                 dest.task_id = src.task_id;
             }
-            if(src.owner_id != default(ulong))
+            if(src.owner_id != default(int))
             {
                 dest.owner_id = src.owner_id;
             }

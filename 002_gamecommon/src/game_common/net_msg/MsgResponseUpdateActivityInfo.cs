@@ -52,9 +52,9 @@ namespace game_common.net_msg
                         // unknown field arrives.
                         if (this.extend == null)
                         {
-                            this.extend = global::ProtoBuf.Net.LuaProtoUtility.CreateLuaTable(luaenv.L, luaenv.translator, this.MsgId);
+                            this.extend = global::LuaProtoUtility.CreateLuaTable(luaenv.L, luaenv.translator, this.MsgId);
                         }
-                        global::ProtoBuf.Net.LuaProtoUtility.ReadFieldItem(luaenv.L, reader, luaenv.translator, this.extend, this.MsgId, reader.FieldNumber);
+                        global::LuaProtoUtility.ReadFieldItem(luaenv.L, reader, luaenv.translator, this.extend, this.MsgId, reader.FieldNumber);
                         break;
                 }
             }

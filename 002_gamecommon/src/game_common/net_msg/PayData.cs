@@ -58,8 +58,8 @@ namespace game_common.net_msg
                             if (totalpaydata == null) totalpaydata = new SyncMap();
                             // Each map entry is read key first: skip the key's field header, then
                             // read an int32 key.
-                            PayEvent.READKEY func = (subReader) => { subReader.ReadFieldHeader(); return subReader.ReadInt32(); };
-                            PayEvent.READVALUE func2 = (map, key, subReader) =>
+                            READKEY func = (subReader) => { subReader.ReadFieldHeader(); return subReader.ReadInt32(); };
+                            READVALUE func2 = (map, key, subReader) =>
                             {
                                 var p = map as Dictionary<object, object>;
                                 // Adds a null entry for a new key so the indexer below does not
@@ -94,8 +94,8 @@ namespace game_common.net_msg
                         {
                             var subItem = ProtoReader.StartSubItem(reader);
                             if (dailygift == null) dailygift = new SyncMap();
-                            PayEvent.READKEY func = (subReader) => { subReader.ReadFieldHeader(); return subReader.ReadInt32(); };
-                            PayEvent.READVALUE func2 = (map, key, subReader) =>
+                            READKEY func = (subReader) => { subReader.ReadFieldHeader(); return subReader.ReadInt32(); };
+                            READVALUE func2 = (map, key, subReader) =>
                             {
                                 var p = map as Dictionary<object, object>;
                                 if (!p.ContainsKey(key))
@@ -121,8 +121,8 @@ namespace game_common.net_msg
                         {
                             var subItem = ProtoReader.StartSubItem(reader);
                             if (carddata == null) carddata = new SyncMap();
-                            PayEvent.READKEY func = (subReader) => { subReader.ReadFieldHeader(); return subReader.ReadInt32(); };
-                            PayEvent.READVALUE func2 = (map, key, subReader) =>
+                            READKEY func = (subReader) => { subReader.ReadFieldHeader(); return subReader.ReadInt32(); };
+                            READVALUE func2 = (map, key, subReader) =>
                             {
                                 var p = map as Dictionary<object, object>;
                                 if (!p.ContainsKey(key))
@@ -190,8 +190,8 @@ namespace game_common.net_msg
                         {
                             var subItem = ProtoReader.StartSubItem(reader);
                             if (totalpaydata == null) totalpaydata = new SyncMap();
-                            PayEvent.READKEY func = (subReader) => { subReader.ReadFieldHeader(); return subReader.ReadInt32(); };
-                            PayEvent.READVALUE func2 = (map, key, subReader) =>
+                            READKEY func = (subReader) => { subReader.ReadFieldHeader(); return subReader.ReadInt32(); };
+                            READVALUE func2 = (map, key, subReader) =>
                             {
                                 var p = map as Dictionary<object, object>;
                                 if (!p.ContainsKey(key))
@@ -216,8 +216,8 @@ namespace game_common.net_msg
                         {
                             var subItem = ProtoReader.StartSubItem(reader);
                             if (dailygift == null) dailygift = new SyncMap();
-                            PayEvent.READKEY func = (subReader) => { subReader.ReadFieldHeader(); return subReader.ReadInt32(); };
-                            PayEvent.READVALUE func2 = (map, key, subReader) =>
+                            READKEY func = (subReader) => { subReader.ReadFieldHeader(); return subReader.ReadInt32(); };
+                            READVALUE func2 = (map, key, subReader) =>
                             {
                                 var p = map as Dictionary<object, object>;
                                 if (!p.ContainsKey(key))
@@ -242,8 +242,8 @@ namespace game_common.net_msg
                         {
                             var subItem = ProtoReader.StartSubItem(reader);
                             if (carddata == null) carddata = new SyncMap();
-                            PayEvent.READKEY func = (subReader) => { subReader.ReadFieldHeader(); return subReader.ReadInt32(); };
-                            PayEvent.READVALUE func2 = (map, key, subReader) =>
+                            READKEY func = (subReader) => { subReader.ReadFieldHeader(); return subReader.ReadInt32(); };
+                            READVALUE func2 = (map, key, subReader) =>
                             {
                                 var p = map as Dictionary<object, object>;
                                 if (!p.ContainsKey(key))

@@ -398,13 +398,13 @@ namespace game_common.net_msg {
     public class PayEvent_register {
         public static void Register () {
             // 519777614 matches TotalPayData's constructor.
-            global::ProtoBuf.Net.MsgFactory.RegCreator<TotalPayData>(519777614u);
-            global::ProtoBuf.Net.MsgFactory.RegCreator<DailyGiftData>(4273274721u);
-            global::ProtoBuf.Net.MsgFactory.RegCreator<CardData>(107051301u);
-            global::ProtoBuf.Net.MsgFactory.RegCreator<GrowthFundReceiveData>(1297373099u);
-            global::ProtoBuf.Net.MsgFactory.RegCreator<GrowthFundData>(3260331203u);
+            MsgFactory.RegCreator<TotalPayData>(519777614u);
+            MsgFactory.RegCreator<DailyGiftData>(4273274721u);
+            MsgFactory.RegCreator<CardData>(107051301u);
+            MsgFactory.RegCreator<GrowthFundReceiveData>(1297373099u);
+            MsgFactory.RegCreator<GrowthFundData>(3260331203u);
             // PayEvent is registered under 3806871388.
-            global::ProtoBuf.Net.MsgFactory.RegCreator<PayEvent>(3806871388u);
+            MsgFactory.RegCreator<PayEvent>(3806871388u);
         }
     }
     
@@ -807,16 +807,16 @@ namespace game_common.net_msg {
                         // An existing map is reused, so entries not present in this update stay as
                         // they were. Only the keys in the stream are replaced or merged.
                         if (receivedlist == null) {
-                            receivedlist = new global::ProtoBuf.Net.SyncMap();
+                            receivedlist = new global::game_common.net_msg.SyncMap();
                         }
                         // This skips the key's field header and then reads an int32. It relies on
                         // the key coming first in each entry and being an int32.
-                        global::ProtoBuf.Net.SyncMap.READKEY readKeyFun = (global::ProtoBuf.ProtoReader subReader) => {
+                        global::game_common.net_msg.READKEY readKeyFun = (global::ProtoBuf.ProtoReader subReader) => {
                             subReader.ReadFieldHeader();
                             return subReader.ReadInt32();
                         };
 
-                        global::ProtoBuf.Net.SyncMap.READVALUE readValueFun = (object map, object key, global::ProtoBuf.ProtoReader subReader) => {
+                        global::game_common.net_msg.READVALUE readValueFun = (object map, object key, global::ProtoBuf.ProtoReader subReader) => {
                             Dictionary<object, object> m = map as Dictionary<object, object>;
                             // A missing key is added with a null value first, so the lookup below
                             // never throws on a new key.
@@ -878,14 +878,14 @@ namespace game_common.net_msg {
                         // missing from the stream are not removed.
                         global::ProtoBuf.SubItemToken subToken = ProtoBuf.ProtoReader.StartSubItem(reader);
                         if (receivedlist == null) {
-                            receivedlist = new global::ProtoBuf.Net.SyncMap();
+                            receivedlist = new global::game_common.net_msg.SyncMap();
                         }
-                        global::ProtoBuf.Net.SyncMap.READKEY readKeyFun = (global::ProtoBuf.ProtoReader subReader) => {
+                        global::game_common.net_msg.READKEY readKeyFun = (global::ProtoBuf.ProtoReader subReader) => {
                             subReader.ReadFieldHeader();
                             return subReader.ReadInt32();
                         };
 
-                        global::ProtoBuf.Net.SyncMap.READVALUE readValueFun = (object map, object key, global::ProtoBuf.ProtoReader subReader) => {
+                        global::game_common.net_msg.READVALUE readValueFun = (object map, object key, global::ProtoBuf.ProtoReader subReader) => {
                             Dictionary<object, object> m = map as Dictionary<object, object>;
                             if (!m.ContainsKey(key)) {
                                 m[key] = null;

@@ -85,19 +85,19 @@ namespace game_common.net_msg {
     {
         public static void Register()
         {
-            ProtoBuf.Net.MsgFactory.RegCreator<game_common.net_msg.MsgRequestStallWantedList>(3324799310u);
-            ProtoBuf.Net.MsgFactory.RegCreator<game_common.net_msg.MsgResponseStallWantedList>(558170982u);
-            ProtoBuf.Net.MsgFactory.RegCreator<game_common.net_msg.MsgRequestAddStallWantedItem>(3317598996u);
-            ProtoBuf.Net.MsgFactory.RegCreator<game_common.net_msg.MsgResponseAddStallWantedItem>(1486669434u);
-            ProtoBuf.Net.MsgFactory.RegCreator<game_common.net_msg.MsgRequestStallWantedSelfList>(429570547u);
-            ProtoBuf.Net.MsgFactory.RegCreator<game_common.net_msg.MsgResponseStallWantedSelfList>(3004028897u);
-            ProtoBuf.Net.MsgFactory.RegCreator<game_common.net_msg.MsgRequestCancelStallWanted>(1399473966u);
-            ProtoBuf.Net.MsgFactory.RegCreator<game_common.net_msg.MsgResponseCancelStallWanted>(2739963563u);
-            ProtoBuf.Net.MsgFactory.RegCreator<game_common.net_msg.MsgRequestSellStallWantedItem>(3827133812u);
-            ProtoBuf.Net.MsgFactory.RegCreator<game_common.net_msg.MsgResponseSellStallWantedItem>(1317667686u);
-            ProtoBuf.Net.MsgFactory.RegCreator<game_common.net_msg.MsgRequestStallWantedTypeList>(2157313632u);
-            ProtoBuf.Net.MsgFactory.RegCreator<game_common.net_msg.StallWantedTypeData>(2618534975u);
-            ProtoBuf.Net.MsgFactory.RegCreator<game_common.net_msg.MsgResponseStallWantedTypeList>(704811122u);
+            MsgFactory.RegCreator<game_common.net_msg.MsgRequestStallWantedList>(3324799310u);
+            MsgFactory.RegCreator<game_common.net_msg.MsgResponseStallWantedList>(558170982u);
+            MsgFactory.RegCreator<game_common.net_msg.MsgRequestAddStallWantedItem>(3317598996u);
+            MsgFactory.RegCreator<game_common.net_msg.MsgResponseAddStallWantedItem>(1486669434u);
+            MsgFactory.RegCreator<game_common.net_msg.MsgRequestStallWantedSelfList>(429570547u);
+            MsgFactory.RegCreator<game_common.net_msg.MsgResponseStallWantedSelfList>(3004028897u);
+            MsgFactory.RegCreator<game_common.net_msg.MsgRequestCancelStallWanted>(1399473966u);
+            MsgFactory.RegCreator<game_common.net_msg.MsgResponseCancelStallWanted>(2739963563u);
+            MsgFactory.RegCreator<game_common.net_msg.MsgRequestSellStallWantedItem>(3827133812u);
+            MsgFactory.RegCreator<game_common.net_msg.MsgResponseSellStallWantedItem>(1317667686u);
+            MsgFactory.RegCreator<game_common.net_msg.MsgRequestStallWantedTypeList>(2157313632u);
+            MsgFactory.RegCreator<game_common.net_msg.StallWantedTypeData>(2618534975u);
+            MsgFactory.RegCreator<game_common.net_msg.MsgResponseStallWantedTypeList>(704811122u);
         }
     }
     [global::ProtoBuf.ProtoContract(Name=@"MsgRequestStallWantedList")]

@@ -445,7 +445,7 @@ namespace game_common.net_msg
         }
         
         /// <summary>
-        /// Zero-skip merge across int, ulong and int fields. A zero result in src leaves dest's
+        /// Zero-skip merge across its three int fields. A zero result in src leaves dest's
         /// result as it was.
         /// </summary>
         public static void Merge(MsgResponseSetEliteRaceTeamLeader dest, MsgResponseSetEliteRaceTeamLeader src)
@@ -454,7 +454,7 @@ namespace game_common.net_msg
             {
                 dest.team_num = src.team_num;
             }
-            if(src.player_id != (ulong)(0))
+            if(src.player_id != (int)(0))
             {
                 dest.player_id = src.player_id;
             }

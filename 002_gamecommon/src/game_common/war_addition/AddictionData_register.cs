@@ -1,4 +1,5 @@
 using ProtoBuf;
+using game_common.net_msg;
 
 namespace game_common.war_addition
 {

@@ -1,3 +1,5 @@
+using game_common.net_msg;
+
 namespace game_common.war_addition
 {
 	/// <summary>

@@ -172,6 +172,7 @@ namespace UnityEngine.UI
         public float pixelsPerUnit => 1f;
 
         [NonSerialized] TextGenerator m_Generator;
+        protected bool m_DisableFontTextureRebuiltCallback;
         public TextGenerator cachedTextGenerator => m_Generator ?? (m_Generator = new TextGenerator());
         public TextGenerator cachedTextGeneratorForLayout => cachedTextGenerator;
 

@@ -45,14 +45,6 @@ namespace UnityEngine
 
 namespace UnityEngine.EventSystems
 {
-    public partial struct RaycastResult
-    {
-        public BaseRaycaster module;
-        public int index;
-        public int sortingLayer;
-        public int sortingOrder;
-    }
-
     public partial class EventSystem
     {
         /// <summary>No pointer rests on the screen here: it is over no UI object.</summary>
@@ -87,5 +79,38 @@ namespace UnityEngine.UI
     {
         public virtual float preferredWidth => overrideSprite != null ? overrideSprite.rect.width : 0f;
         public virtual float preferredHeight => overrideSprite != null ? overrideSprite.rect.height : 0f;
+    }
+}
+
+namespace UnityEngine.EventSystems
+{
+    public partial class EventSystem
+    {
+        public bool sendNavigationEvents { get; set; } = true;
+        public int pixelDragThreshold { get; set; } = 5;
+    }
+}
+
+namespace UnityEngine.UI
+{
+    public partial class Graphic
+    {
+        /// <summary>The point moved onto whole pixels when the canvas is pixel perfect; as it is otherwise.</summary>
+        public Vector2 PixelAdjustPoint(Vector2 point)
+        {
+            var c = canvas;
+            if (c == null || !c.pixelPerfect || c.renderMode == RenderMode.WorldSpace || c.scaleFactor == 0f) return point;
+            return new Vector2(Mathf.Round(point.x * c.scaleFactor) / c.scaleFactor, Mathf.Round(point.y * c.scaleFactor) / c.scaleFactor);
+        }
+    }
+
+    public partial class Text
+    {
+        /// <summary>The pivot (0..1 on each axis) that an alignment puts the text against.</summary>
+        public static Vector2 GetTextAnchorPivot(TextAnchor anchor)
+        {
+            int i = (int)anchor;
+            return new Vector2((i % 3) * 0.5f, 1f - (i / 3) * 0.5f);
+        }
     }
 }

@@ -1,0 +1,6 @@
+/// <summary>
+/// An expression operator (named by the script layer's bridges).
+/// </summary>
+public class Operator
+{
+}

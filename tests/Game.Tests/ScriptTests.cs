@@ -1,0 +1,75 @@
+// Built once the script layer (LuaManager, ConfigBase, ConfigManager, the Config classes and
+// XLua/DelegateBridge*.cs) is in the game build: the project then defines GAME_SCRIPT_LAYER.
+#if GAME_SCRIPT_LAYER
+using System;
+using System.IO;
+using UnityEngine;
+using XLua;
+using Xunit;
+
+public class ScriptTests
+{
+    static LuaManager started;
+
+    /// <summary>LuaManager started the way the game starts it, over the bundles shipped in 002_gamecommon/data.</summary>
+    static LuaManager Lua()
+    {
+        if (started != null) return started;
+        string dir = AppContext.BaseDirectory;
+        while (!Directory.Exists(Path.Combine(dir, "002_gamecommon", "data", "StreamingAssets")))
+            dir = Path.GetDirectoryName(dir);
+        EngineSettings.StreamingAssetsPath = Path.Combine(dir, "002_gamecommon", "data", "StreamingAssets");
+        EngineSettings.PersistentDataPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "script-tests-" + Guid.NewGuid().ToString("N"))).FullName;
+        LuaManager.Instance.Init();
+        ConfigManager.Init();
+        started = LuaManager.Instance;
+        return started;
+    }
+
+    [Fact]
+    public void ConfigRowIsReadFromTheLuaTableLuaManagerLoaded()
+    {
+        Lua();
+        var row = ConfigManager.GetConfig<ConfigMythicalcreature>(1001);
+
+        Assert.Equal(1001, row.ID);
+        Assert.Equal("Qilin", row.Name);
+        Assert.Equal(2, row.Order);
+        Assert.Equal(1.5f, row.UIScale);
+        Assert.Equal(new[] { 0, 180, 0 }, row.UIModelRotation.ToArray());
+        Assert.Equal(new[] { 0.5f, -1.25f, 0f }, row.UIModelOffset.ToArray());
+        Assert.Equal(new[] { 101, 5 }, row.ItemCost[0].ToArray());
+        Assert.Equal(new[] { 102, 1 }, row.ItemCost[1].ToArray());
+        Assert.Equal(new[] { "fx_fire", "head" }, row.Effect[0].ToArray());
+        Assert.Null(ConfigManager.GetConfig<ConfigMythicalcreature>(999999));
+    }
+
+    [Fact]
+    public void DelegateBridgeCallsTheLuaFunctionAndReturnsItsResult()
+    {
+        LuaEnv env = Lua().LuaEnv;
+        env.DoString("function ScriptTestsMul(a, b) return a * b end");
+        int top = XLua.LuaDLL.Lua.lua_gettop(env.L);
+
+        var mul = env.Global.Get<Func<double, double, double>>("ScriptTestsMul");
+
+        Assert.IsType<DelegateBridge>(mul.Target);
+        Assert.Equal(42.0, mul(6, 7));
+        Assert.Equal(top, XLua.LuaDLL.Lua.lua_gettop(env.L));
+    }
+
+    [Fact]
+    public void LuaErrorSurfacesAsLuaExceptionAndLeavesTheStackAsItWas()
+    {
+        LuaEnv env = Lua().LuaEnv;
+        env.DoString("function ScriptTestsFail(a, b) error('bad row ' .. a) end");
+        int top = XLua.LuaDLL.Lua.lua_gettop(env.L);
+        var fail = env.Global.Get<Func<double, double, double>>("ScriptTestsFail");
+
+        var e = Assert.Throws<LuaException>(() => fail(3, 4));
+
+        Assert.Contains("bad row 3", e.Message);
+        Assert.Equal(top, XLua.LuaDLL.Lua.lua_gettop(env.L));
+    }
+}
+#endif
