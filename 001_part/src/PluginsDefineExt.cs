@@ -37,10 +37,12 @@ public class PluginsDefineExt
 public enum Language
 {
     cn = 0,
-    // The game's names for simplified Chinese (its Define.cs and PayModel.cs, the hot update).
+    // The game's names for simplified Chinese (its Define.cs and PayModel.cs, the hot update,
+    // ServerInfo's main-language build).
     CHINESE = cn,
     Chinese = cn,
     jianti = cn,
+    mainLanguage = cn,
     fanti = 1,
     taiguo = 2,
     hanguo = 3,

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System;
 using game_common.net_msg;
+using ProtoBuf.Net;
 using UnityEngine;
 
 public class AchieveModel : ModelBase {

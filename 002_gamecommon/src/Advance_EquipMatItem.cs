@@ -7,6 +7,12 @@ using UnityEngine.UI;
 /// </summary>
 public class Advance_EquipMatItem
 {
+    /// <summary>
+    /// Data type of the add button that picks the extra (helper) equipment: WndEquipOperate's Extra
+    /// mode, which takes the allowed template ids as its list.
+    /// </summary>
+    public const int PackItemOperaDataType_Add = (int)ComposeMaterialParam.Extra;
+
     GameObject _root;
     /// <summary>
     /// icon格子

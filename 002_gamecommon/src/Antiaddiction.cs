@@ -1,3 +1,4 @@
+using game_common.war_addition;
 using game_common.net_msg;
 using UnityEngine;
 

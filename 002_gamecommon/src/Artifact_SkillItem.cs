@@ -17,7 +17,7 @@ public class Artifact_SkillItem : UIScrollItem
     public Artifact_SkillItem(GameObject go)
         : base(go)
     {
-        _icon = Search<Image>(property, "icon");
+        _icon = Search<Image>(_root, "icon");
         UIUtil.SetClickFunc(_icon, a =>
            {
                // Reads _baseData at click time, so SetData must have run before the icon can be
@@ -26,7 +26,7 @@ public class Artifact_SkillItem : UIScrollItem
                UIManager.Instance.GetWndIntance<WndSkillItemTip>().Show(GetTipDesc(IsSkillActive()), config.ID);
            });
         _skillIcon = new BRIBETEC.UI.IconHelper(_icon);
-        _levelText = Search<Text>(property, "text");
+        _levelText = Search<Text>(_root, "text");
         _artifactModel = ModelManager.Get<ArtifactModel>();
     }
 

@@ -10,6 +10,11 @@ public class AttriInfo
 
 public class AttriUtil 
 {
+    // Attribute modules: ROLE is the list as applied to the role (no percentage entries, no extra
+    // fight power when passed on as extraFight); HOLY is the holy equipment's own full list.
+    public const int ATTRI_MODULE_ROLE = 0;
+    public const int ATTRI_MODULE_HOLY = 1;
+
     private static Dictionary<int, string> BuffOpToAttriMap;
     public static string GetAttriNameByBuffOp(int ID)
     {

@@ -67,7 +67,7 @@ public class AuctionModel : ModelBase
     /// but is still stored as _redPointType, and the dot is recomputed from both flags. For
     /// example, guild true and world false keeps the dot shown.
     /// </summary>
-    public void UpdateAuctionRedPointStatus(bool status, int type)
+    public void UpdateAuctionRedPointStatus(bool status, int type = 0)
     {
         switch (type)
         {

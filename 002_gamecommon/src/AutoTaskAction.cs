@@ -196,8 +196,8 @@ public class AutoTaskAction
             _self = RoleControl.MainRole;
         }
 
-        float xMin = ConfigManager.GetConfig<ConfigConstconfig>(301) == null ? 0 : ConfigManager.GetConfig<ConfigConstconfig>(301).ConstValue;
-        float zMin = ConfigManager.GetConfig<ConfigConstconfig>(302) == null ? 0 : ConfigManager.GetConfig<ConfigConstconfig>(302).ConstValue;
+        float xMin = ConfigManager.GetConfig<ConfigConstconfig>(301) == null ? 0 : (float)ConfigManager.GetConfig<ConfigConstconfig>(301).ConstValue;
+        float zMin = ConfigManager.GetConfig<ConfigConstconfig>(302) == null ? 0 : (float)ConfigManager.GetConfig<ConfigConstconfig>(302).ConstValue;
 
         EventManager.Send(EventEnum.OnAutoWalk, null);
         _self.Path2DstPos(position, RunCallback);

@@ -19,11 +19,11 @@ public class BagComposeItem : UIScrollItem
     public BagComposeItem(GameObject go) : base(go)
     {
         _coreCell = new ItemCell();
-        _coreCell.go = cachedGameObject;
+        _coreCell.go = _root;
 
-        _selectGo = Search(cachedGameObject, "select");
-        _maskGo = Search(cachedGameObject, "mask");
-        _tipGo = Search(cachedGameObject, "tip");
+        _selectGo = Search(_root, "select");
+        _maskGo = Search(_root, "mask");
+        _tipGo = Search(_root, "tip");
 
         SetSelect(false);
         SetGray(false);

@@ -5,6 +5,8 @@ using UnityEngine;
 
 public class ItemRoom
 {
+    // Room id of the holy equipment pack.
+    public const int TYPE_HOLY_ORI = ModelConst.Room_Type_HolyBag;
     //@ 私有变量
     //@ 标志位
     bool _isDone = false;

@@ -402,7 +402,7 @@ public class BaseChatItemView : BaseMomentItem
                 UIManager.Instance.GetWndIntance<WndInterServiceBoss>().Show(1);
                 break;
             case "clubSendPos":
-                LocationTransportInfo locationTransportinfo = _info.posInfo;
+                var locationTransportinfo = _info.posInfo;
 
                 // Teleport is refused when the current map's TransportLeave setting equals the
                 // CLICK scene type. The method returns here instead of breaking, which is harmless

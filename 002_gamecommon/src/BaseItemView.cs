@@ -5,9 +5,11 @@ using UnityEngine.UI;
 /// <summary>
 /// item的基类
 /// </summary>
-public class BaseItemView
+public class BaseItemView : IDisposable
 {
     protected GameObject bxm;   //item的gameobject对象
+    protected GameObject _go { get { return bxm; } set { bxm = value; } }   // the item's object, as subclasses name it
+    protected GameObject go { get { return bxm; } set { bxm = value; } }    // the same object, as other subclasses name it
     protected Transform _t;		//item的tranform对象
     protected ScrollRect _scrollRect;   //滚动面板对象
     protected Image _highLight; //选中高亮对象

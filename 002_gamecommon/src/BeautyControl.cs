@@ -206,7 +206,7 @@ public class BeautyControl : ControlBase
         if (context == PhotoContext.Beauty)
         {
             receiveCropReturn = true;
-            SDK.CompressImgByScale(paths[0], BeautyUtil.BeautyCompressImgSavePath, 370, 480);
+            SDK.CompressImgByScale(paths[0], BeautyUtil.BeautyCompressImgSavePath, 370, 480, 100);
         }
     }
 

@@ -818,11 +818,11 @@ public class BigDipperSubEquipView : BaseSubView
         protected override void InitView()
         {
             base.InitView();
-            _inBattle = UnityUtils.Search(_gameObject,"inBattle");
-            _redPoint = UnityUtils.Search(_gameObject, "tipIcon");
-			_nameText = UnityUtils.Search<Text>(_gameObject, "name");
-            _icon = new IconHelper(UnityUtils.Search<Image>(_gameObject, "icon"), true);
-            _score = UnityUtils.Search<Text>(_gameObject, "number");
+            _inBattle = UnityUtils.Search(_go,"inBattle");
+            _redPoint = UnityUtils.Search(_go, "tipIcon");
+			_nameText = UnityUtils.Search<Text>(_go, "name");
+            _icon = new IconHelper(UnityUtils.Search<Image>(_go, "icon"), true);
+            _score = UnityUtils.Search<Text>(_go, "number");
             _inBattle.SetActive(false);
             _redPoint.SetActive(false);
         }
@@ -841,7 +841,7 @@ public class BigDipperSubEquipView : BaseSubView
             var exClude = new List<string>();
             exClude.Add("icon");
             exClude.Add("tipIcon");
-            UGUITools.SetGray(_gameObject, !vo.IsAcitive, exClude);
+            UGUITools.SetGray(_go, !vo.IsAcitive, exClude);
             exClude.Clear();
             exClude = null;
             _highLight.SetActive(Index == _selectedIndex);

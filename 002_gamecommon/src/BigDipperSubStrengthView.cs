@@ -31,9 +31,9 @@ public class BigDipperSubStrengthView : BaseSubView
         protected override void InitView()
         {
             base.InitView();
-            _name = go.transform.Search<Text>("name");
-            _item = new IconHelper(go.transform.Search("ItemCell"), true);
-            _equiped = go.transform.Search("equiped");
+            _name = _go.transform.Search<Text>("name");
+            _item = new IconHelper(_go.Search("ItemCell"), true);
+            _equiped = _go.Search("equiped");
         }
 
         public void SetData(BigDipperItemVo vo, int index)
@@ -141,30 +141,30 @@ public class BigDipperSubStrengthView : BaseSubView
         _slider1.value = _slider2.value = 0;
         _progressText.text = "";
 
-        _curStrengthDipper = new IconHelper(_gameObject.transform.Search("equipStrength/curDipper/itemCell"), true);
+        _curStrengthDipper = new IconHelper(_gameObject.Search("equipStrength/curDipper/itemCell"), true);
         _curStrengthDipper.SetVisible(false);
 
         _curLevel = _gameObject.transform.Search<Text>("equipStrength/lvPanel/curlv");
         _nextLevel = _gameObject.transform.Search<Text>("equipStrength/lvPanel/nextlv");
-        _lvPanel = _gameObject.transform.Search("equipStrength/lvPanel");
+        _lvPanel = _gameObject.Search("equipStrength/lvPanel");
 
-        _btnStrength = new ButtonHelper(_gameObject.transform.Search("btnStrength"));
-        _btnHelp = new ButtonHelper(_gameObject.transform.Search("btnHelp"));
-        _btnFilter = new ButtonHelper(_gameObject.transform.Search("bagview/filter"));
+        _btnStrength = new ButtonHelper(_gameObject.Search("btnStrength"));
+        _btnHelp = new ButtonHelper(_gameObject.Search("btnHelp"));
+        _btnFilter = new ButtonHelper(_gameObject.Search("bagview/filter"));
         _btnStrength.SetClickEvent(OnButtonStrengthClickHandler);
         _btnHelp.SetClickEvent(OnButtonHelpClickHandler);
         _btnFilter.SetClickEvent(OnButtonFilterClickHandler);
 
-        _bgText = _gameObject.transform.Search("btnScroll/bgText");
-        _redPoint = _gameObject.transform.Search("btnStrength/tipIcon");
+        _bgText = _gameObject.Search("btnScroll/bgText");
+        _redPoint = _gameObject.Search("btnStrength/tipIcon");
 
         _filterText = _gameObject.transform.Search<Text>("bagview/filter/text");
 
-        _goldGo = _gameObject.transform.Search("gold");
+        _goldGo = _gameObject.Search("gold");
         _goldText = _gameObject.transform.Search<Text>("gold/text");
 
-        _doubleExp = new CheckMarkHelper(_gameObject.transform.Search("checker"), OnDoubleExpCheckerClickHandler) { IsOn = false }; 
-        _selectAll = new CheckMarkHelper(_gameObject.transform.Search("bagview/checker"), OnSelectAllCheckClickHandler) { IsOn = false };
+        _doubleExp = new CheckMarkHelper(_gameObject.Search("checker"), OnDoubleExpCheckerClickHandler) { IsOn = false }; 
+        _selectAll = new CheckMarkHelper(_gameObject.Search("bagview/checker"), OnSelectAllCheckClickHandler) { IsOn = false };
         // Constant 1604 gives the number of material cells per grid row.
         var itemPerLine = (int)ConfigManager.GetConfig<ConfigConstconfig>(1604).ConstValue;
 
@@ -172,7 +172,7 @@ public class BigDipperSubStrengthView : BaseSubView
         scrollRect.RaycastEnabled();
         _bigDiggerScroll = scrollRect.AddComponent<GridScroller>();
         _bigDiggerScroll.MoveType = GridScroller.Movement.Vertical;
-        _bigDiggerScroll._itemPrefab = scrollRect.Search("btnPrefab");
+        _bigDiggerScroll._itemPrefab = scrollRect.Search("btnPrefab").gameObject;
         _bigDiggerScroll._grid = scrollRect.Search<RectTransform>("grid");
         _bigDiggerScroll.Init(OnScrollChange, 0);
 
@@ -180,7 +180,7 @@ public class BigDipperSubStrengthView : BaseSubView
         scrollView.RaycastEnabled();
         _matScroll = scrollView.AddComponent<GridScroller>();
         _matScroll.MoveType = GridScroller.Movement.Vertical;
-        _matScroll._itemPrefab = scrollView.Search("itemCell");
+        _matScroll._itemPrefab = scrollView.Search("itemCell").gameObject;
         _matScroll._grid = scrollView.Search<RectTransform>("grid");
         _matScroll.Init(OnMatScrollViewChange, itemPerLine);
         InitSelectQualityPanel();
@@ -267,13 +267,13 @@ public class BigDipperSubStrengthView : BaseSubView
 
     private void InitSelectQualityPanel()
     {
-        _selectQualityPanel = _gameObject.transform.Search("bagview/qualitySelectPanel");
+        _selectQualityPanel = _gameObject.Search("bagview/qualitySelectPanel");
         var qualityList = StringUtil.FormatStr22DList(ConfigManager.GetConfig<ConfigConstconfig>(1603).ConstList);
         var showFilterItemDic = new Dictionary<Transform, FilterItem>();
         var scrollRect = _selectQualityPanel.transform.Search("ScrollView");
         GridScroller filterItemScroll = scrollRect.AddComponent<GridScroller>();
         filterItemScroll.MoveType = GridScroller.Movement.Vertical;
-        filterItemScroll._itemPrefab = scrollRect.transform.SearchIncludeChildren("item");
+        filterItemScroll._itemPrefab = scrollRect.gameObject.SearchIncludeChildren("item");
         filterItemScroll._grid = scrollRect.Search<RectTransform>("grid");
         filterItemScroll.Init((trans, index) =>
         {

@@ -14,6 +14,9 @@ public class DipperSkillInfo
 
 public class BigDipperVo
 {
+    /// <summary>Equipment parts of one star group; all worn activates it.</summary>
+    public const int equipPartNum = 5;
+
     public ConfigStars Info;
     public Dictionary<int, BigDipperItemVo> Equips;
     public List<DipperSkillInfo> SkillList;

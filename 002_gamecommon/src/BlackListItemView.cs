@@ -24,13 +24,13 @@ public class BlackListItemView:BaseItemView
     protected override void InitView()
     {
         base.InitView();
-        _nameText = UGUITools.GetComponent<Text>(ui, "nameText");
-        _lvText = UGUITools.GetComponent<Text>(ui, "lvText");
-        _carrentText = UGUITools.GetComponent<Text>(ui, "careerText");
-        _headerImg = UGUITools.GetComponent<Image>(ui, "headerIcon");
-        _gouImg = UGUITools.GetComponent<Image>(ui, "gou");
+        _nameText = UGUITools.GetComponent<Text>(_go, "nameText");
+        _lvText = UGUITools.GetComponent<Text>(_go, "lvText");
+        _carrentText = UGUITools.GetComponent<Text>(_go, "careerText");
+        _headerImg = UGUITools.GetComponent<Image>(_go, "headerIcon");
+        _gouImg = UGUITools.GetComponent<Image>(_go, "gou");
 
-        _addBlacklistBtn = UGUITools.GetComponent<Button>(ui, "addBtn");
+        _addBlacklistBtn = UGUITools.GetComponent<Button>(_go, "addBtn");
         _addBlacklistBtn.onClick.AddListener(AddBlackListBtnClickHandler);
     }
 

@@ -39,9 +39,10 @@ public static class BuyUtil
     }
 
     /// <summary>
-    /// In cross-server play only a tip is shown. A coinID without a case does nothing.
+    /// In cross-server play only a tip is shown. A coinID without a case does nothing; with none
+    /// given it leads to the yuan bao top-up.
     /// </summary>
-    public static void GuildToGetCoin(int coinID, bool fromCheck = false)
+    public static void GuildToGetCoin(int coinID = (int)eCurrencyID.YuanBao, bool fromCheck = false)
     {
         if (RoleControl.SelfData != null && RoleControl.SelfData.isInCrossServer)
         {

@@ -1,6 +1,6 @@
 public enum CameraType
 {
-	Normal,
+	None,
 	Free,
 	ThirdPerson
 }

@@ -1,4 +1,5 @@
 using game_common.net_msg;
+using ProtoBuf.Net;
 using UnityEngine;
 
 /// <summary>

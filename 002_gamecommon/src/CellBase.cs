@@ -12,6 +12,10 @@ public abstract class CellBase
     protected Image _icon;
     protected Image _border;
     protected Text _text;
+    // The root object and the frame image under the names the cells use.
+    protected GameObject cfd { get { return _go; } }
+    protected Image cfe { get { return _border; } }
+    protected GameObject cellObject { get { return _go; } }
     protected string _bundleName;
     protected string _assetName;
     protected GameObject _fragmentGo;

@@ -1,6 +1,7 @@
 public enum CenterAnimationStage
 {
 	None,
+	Steady,
 	playing,
 	End
 }

@@ -1,6 +1,7 @@
 public enum CenterCellMoveType
 {
 	None,
+	Steady,
 	Accelerate,
 	SlowDown,
 	End

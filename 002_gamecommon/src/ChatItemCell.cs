@@ -13,7 +13,7 @@ public class ChatItemCell : ItemCell
     protected override void Init()
     {
         base.Init();
-        _hadEquipedImg = UGUITools.GetComponent<Image>(root, "hadEquiped");
+        _hadEquipedImg = UGUITools.GetComponent<Image>(_go, "hadEquiped");
     }
 
     protected override void UpdateBorder ()

@@ -11,6 +11,10 @@ public class ChatTaskBaseWnd : BaseExtentionWnd
 {
     public const int Display_Task = 0;
     public const int Help_Task = 1;
+    // How a clicked task is sent, read from the grid's type: a help request goes to the team, a
+    // shown task to the selected friend.
+    public const int SEND_TEAM = Help_Task;
+    public const int SEND_FRIEND = Display_Task;
     protected const int PAGE_COUNT = 9;
 
     protected GameObject _smallGridGoTemplate;

@@ -65,7 +65,7 @@ public class ChatTitleWnd : BaseExtentionWnd
 
     private ChatTitleGrid CreateItemView(List<TitleInfo> infoList)
     {
-        GameObject itemGo = UGUITools.AddChild(_gridGo, _smallGridGoTemplate);
+        GameObject itemGo = UGUITools.AddChild(_gridContentGo, _smallGridGoTemplate);
         ChatTitleGrid itemView = new ChatTitleGrid();
         itemView.gameObject = itemGo;
         itemView.SetInfo(infoList);

@@ -959,5 +959,12 @@ public class ChatUtil
         }
     }
 
+    /// <summary>
+    /// Kinds of chat link, as ChatLinkItemInfo.ItemType values.
+    /// </summary>
+    public enum LinkItemDataType
+    {
+        称号 = (int)ChatLinkItemInfo.ItemType.Title,
+    }
 
 }//end class

@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
+using BRIBETEC.Base.Utils;
 
 /// <summary>
 /// One line of the draw-winner record, drawn as clickable rich text in place of the prefab's plain

@@ -21,5 +21,8 @@ public enum CommonActivityEnum
 	High = 17,
 	Gashapon = 18,
 	FriendRecall = 19,
-	Type20 = 20
+	Type20 = 20,
+	// No use gives these two values; they are numbered after the existing ones.
+	NewServiceLvUp = 21,
+	NewServiceEquipUp = 22
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using ProtoBuf.Net;
 using BRIBETEC;
 using BRIBETEC.Linq;

@@ -109,7 +109,7 @@ public class CommonActivityNewYearRecordPanel : PanelBase
     {
         // First throws when no NewYear activity is in the list; a match that is not a
         // CommonActivityNewYearVo becomes null here.
-        _commonActivityVo = _commonActivityModel.ActivityHelper.GetActivityList(CommonActivityTypeEnum.All).First(v => v.Info.Type == (int)CommonActivityTypeEnum.NewYear) as CommonActivityNewYearVo;
+        _commonActivityVo = _commonActivityModel.ActivityHelper.GetActivityList(CommonActivityTypeEnum.All).First(v => v.Info.Type == (int)CommonActivityEnum.NewYear) as CommonActivityNewYearVo;
         _gridScroller.UpdateItemCount(_commonActivityVo.RecordList.Count);
     }
 

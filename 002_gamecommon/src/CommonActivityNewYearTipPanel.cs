@@ -83,7 +83,7 @@ public class CommonActivityNewYearTipPanel : PanelBase
         ConfigShopconfig shopConfig = ConfigManager.GetConfig<ConfigShopconfig>(ConfigManager.GetConfig<ConfigFastbuyitem>(_itemId).ShopId);
         // The total cost is checked against the currency named by the shop config; when funds are
         // short the recharge window opens and no light request is sent.
-        if (shopConfig.Price * _needNum > ModelManager.Get<BagModel>().OwnMoney((Money_Type)shopConfig.MoneyType))
+        if (shopConfig.Price * _needNum > ModelManager.Get<BagModel>().OwnMoney(shopConfig.MoneyType))
         {
             UIManager.Instance.GetWndIntance<WndMoneyChange>().Show(MoneyChangeTabIndex.Recharge, MoneyChangeType.Recharge);
             QuickTips.ShowMsg(LanguageManager.GetError(108));
@@ -92,7 +92,7 @@ public class CommonActivityNewYearTipPanel : PanelBase
         }
         // First throws when no NewYear activity exists; the null check only covers a match of a
         // different type.
-        CommonActivityNewYearVo newYearVo = _commonActivityModel.ActivityHelper.GetActivityList(CommonActivityTypeEnum.All).First(v => v.Info.Type == (int)CommonActivityTypeEnum.NewYear) as CommonActivityNewYearVo;
+        CommonActivityNewYearVo newYearVo = _commonActivityModel.ActivityHelper.GetActivityList(CommonActivityTypeEnum.All).First(v => v.Info.Type == (int)CommonActivityEnum.NewYear) as CommonActivityNewYearVo;
         if (newYearVo != null)
         {
             _commonActivityMsg.ReqLightNewYearChar(newYearVo.Id, _lightType);

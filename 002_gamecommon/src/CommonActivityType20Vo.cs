@@ -1,7 +1,6 @@
 using game_common.net_msg;
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using BRIBETEC;
 using BRIBETEC.Linq;
 

@@ -11,6 +11,12 @@ using UnityEngine;
 public class ConfigNpc : ConfigBase
 {
 	/// <summary>
+	/// existAll values: the NPC is created only while its task is accepted (or accepted and done).
+	/// </summary>
+	public const int CREATE_BY_ACCEPT = 1;
+	public const int CREATE_BY_ACCEPT_OVER = 2;
+
+	/// <summary>
 	/// Bits 0 to 22 are in use, from ID (1) up to TransportToXY (4194304 = 1 &lt;&lt; 22). One int
 	/// holds at most 32 flags, and bit 31 is the sign bit. Each new column takes the next free bit,
 	/// and its getter and setter must test and add that same bit. If two fields share a bit, the

@@ -210,6 +210,14 @@ public class ConfigTaskconfig : ConfigBase
             _Content = value;
         }
     }
+    /// <summary>
+    /// TaskGroup values: daily cycle tasks and guild wanted tasks share a sub type and differ by group.
+    /// </summary>
+    public enum ENUM_TaskGroup
+    {
+        Daily = 1,
+        GuildWanted = 2,
+    }
     private int _TaskGroup;
     public int TaskGroup
     {

@@ -6,6 +6,9 @@ using UnityEngine;
 /// </summary>
 public class ConfigTransport : ConfigBase
 {
+    /// <summary>Type of a transport shown only while its activity (VisibleByAct) runs.</summary>
+    public const int activeityObj = 2;
+
     private int _mask0;
 
     private string _Name; //名称

@@ -8,8 +8,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC.Base.Utils;
 using BRIBETEC.Linq;
-using HolidayContent = game_common.net_msg.HolidayContent;
-using DailyActivity = game_common.net_msg.DailyActivity;
 
 #endregion
 

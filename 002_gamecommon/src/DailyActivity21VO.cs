@@ -39,7 +39,7 @@ public class DailyActivity21VO : DailyActivityVO
                     }
                 }
 
-                deployItemInfo.param3 = (float)num;
+                deployItemInfo.param3 = num;
                 deployItemInfo.param1 = num;
                 EventManager.Send(EventEnum.AutoTaskStart, deployItemInfo);
             }

@@ -21,7 +21,7 @@ public class DailyActivityChessVO : DailyActivityVO
         UIManager.Instance.HideWnd<WndDailyActivites>();
         var wnd = UIManager.Instance.GetWndIntance<WndChessGameMathIng>();
         // Only starts matching when the chess activity is open and the window is in match mode.
-        if (wnd.IsActivityOpen && wnd.CurrentMode == WndChessGameMathIng.WorkMode.Match)
+        if (wnd.IsActivityOpen && wnd.CurrentMode == ChessDisplayMode.START_MATCH)
         {
             UIManager.Instance.GetWndIntance<WndChessGameMathIng>().ClickHandler();
         }

@@ -8,5 +8,6 @@ public enum DailyactivitesState
 	STARTING,
 	END,
 	ALLTIME,
-	BeforeDay
+	BeforeDay,
+	WaitTime
 }

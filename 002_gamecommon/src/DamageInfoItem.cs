@@ -132,7 +132,7 @@ public class DamageInfoItem : BaseItemView
                 // The icon is a clone of the captain flag, so it inherits that flag's layout,
                 // shifted to x = -110 at the flag's height.
                 GameObject goNew = UnityEngine.Object.Instantiate(_goImgCaptainFlag);
-                BRIBETEC.Base.Utils.UnityUtils.AddChild(_goContent.transform, goNew, true);
+                BRIBETEC.Base.Utils.UnityUtils.AddChild(_go.transform, goNew, true);
                 Image imgMine = BRIBETEC.Base.Utils.UnityUtils.Search<Image>(goNew);
                 Vector2 pos = _imgCaptainFlag.rectTransform.anchoredPosition;
                 pos.x = -110f;

@@ -1057,4 +1057,5 @@ public enum EventEnum
 	/// Appending new members after this one leaves all existing numeric values unchanged.
 	/// </summary>
 	OnCheckPermissions_KR,
+	BtnTypeViewOnClicked,
 }

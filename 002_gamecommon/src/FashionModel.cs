@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Text;
 using game_common.net_msg;
+using ProtoBuf.Net;
 using UnityEngine;
 using BRIBETEC.Linq;
 

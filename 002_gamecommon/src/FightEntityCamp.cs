@@ -7,4 +7,6 @@ public class FightEntityCamp
     public static object Team = ((uint)0);
     public static object Guild = ((uint)1);
     public static object Monster = ((uint)2);
+    // A player's own camp; boxed as int, since players read it back with (int).
+    public static object Human = ((int)3);
 }

@@ -785,8 +785,8 @@ public class FollowTaskItemView : BaseItemView
 
         float x = 280;
         TweenPositionX TweenPosition = TweenPositionX.Begin(img.gameObject, 0.6f, x);
-        TweenPosition.method = BRIBETEC.Base.Utils.Tweener.Method.Linear;
-        TweenPosition.style = BRIBETEC.Base.Utils.Tweener.Style.PingPong;
+        TweenPosition.method = Tweener.Method.Linear;
+        TweenPosition.style = Tweener.Style.PingPong;
         TweenPosition.ResetToBeginning();
     }
 

@@ -1,3 +1,4 @@
+using game_common.net_msg;
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;

@@ -204,7 +204,7 @@ public class FriendChatItemView : BaseChatItemView
     {
         RoleListMenuInfo data = new RoleListMenuInfo();
         data.playerId = Info.playerId;
-        data.career = (Occupation)Info.career;
+        data.career = (int)Info.career;
         data.lvl = Info.level;
         data.name = Info.name;
         WndRoleListMenu.ShowMenu(DisplayMenuType.Chat, data, RoleListMenuItem.PrivateChat);
@@ -903,7 +903,7 @@ public class FriendInfoItemView : BaseItemView
         FriendItemInfo data = this._info;
 
         roleInfoData.playerId = data.friendStruct.playerid;
-        roleInfoData.career = (Occupation)data.friendStruct.career;
+        roleInfoData.career = (int)data.friendStruct.career;
         roleInfoData.lvl = data.friendStruct.lvl;
         roleInfoData.name = data.friendStruct.name;
         roleInfoData.friendType = data.friendType;
@@ -927,7 +927,7 @@ public class FriendInfoItemView : BaseItemView
     {
         HeaderUtil.SetHeadIcon(_headImg, Info.friendStruct.head_id, ImageShape.Square, SetImgSize.NotSetSize);
 
-        CareerUtil.GetCareerIconSprite((Occupation) Info.friendStruct.career, (o, p) =>
+        CareerUtil.GetCareerIconSprite((int) Info.friendStruct.career, (o, p) =>
         {
             UGUITools.SetSprite(_careerImg, o as Sprite);
         });
@@ -938,11 +938,11 @@ public class FriendInfoItemView : BaseItemView
         // row.
         if (_info.friendStruct.isonline == 1)
         {
-            UGUITools.SetGray(go, false);
+            UGUITools.SetGray(_go, false);
         }
         else
         {
-            UGUITools.SetGray(go, true);
+            UGUITools.SetGray(_go, true);
         }
 
         // The home icon shows for any positive house_flag.

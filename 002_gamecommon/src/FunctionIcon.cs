@@ -221,7 +221,7 @@ public class FunctionIcon
             else if (template.ID == GAMBLE)
             {
                 int type = ModelManager.Get<GambleModel>().GetReaonableGambleType();
-                ViewManager.Get<WndGamble>().Show((GambleType)type);
+                ViewManager.Get<WndGamble>().Show(type);
             }
             else if (template.ID == SHAPE)
             {

@@ -20,9 +20,9 @@ public class GamblePersonRecordHelper
         {
             // A reply for a known type replaces the old list whole, so records are never merged
             // across replies.
-            PersonRecordMap[gambleType] = list.OrderByDescending(v => v.time).ToList();
+            PersonRecordMap[gambleType] = list.OrderByDescending(v => v.get_time).ToList();
         } else {
-            PersonRecordMap.Add(gambleType, list.OrderByDescending(v => v.time).ToList());
+            PersonRecordMap.Add(gambleType, list.OrderByDescending(v => v.get_time).ToList());
         }
     }
 }

@@ -20,9 +20,9 @@ public class GambleServerRecordHelper
         {
             // A reply replaces the cached list for that type; older entries are dropped, not
             // merged.
-            ServerRecordMap[gambleType] = list.OrderByDescending(v => v.time).ToList();
+            ServerRecordMap[gambleType] = list.OrderByDescending(v => v.get_time).ToList();
         } else {
-            ServerRecordMap.Add(gambleType, list.OrderByDescending(v => v.time).ToList());
+            ServerRecordMap.Add(gambleType, list.OrderByDescending(v => v.get_time).ToList());
         }
     }
 }

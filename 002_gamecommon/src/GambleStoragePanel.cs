@@ -63,7 +63,7 @@ public class GambleStoragePanel : PanelBase
 		}
 		// The scroller index is zero-based while drawitems is read with index + 1, so storage
 		// slots are treated as one-based; a missing slot yields null and the cell shows empty.
-		var value = RoleControl.SelfPlayerData.draw_data.drawitems.GetValue(index + 1) as ItemInfo;
+		var value = RoleControl.SelfPlayerData.draw_data.drawitems.GetValue(index + 1) as game_common.net_msg.ItemInfo;
 		var storageItem = _showItemDic[trans];
 		storageItem.SetData(value, index);
 	}
@@ -155,7 +155,7 @@ public class GambleStoragePanel : PanelBase
 		/// </summary>
 		private static int _selectedIndex = -1;
 
-		private ItemInfo _vo;
+		private game_common.net_msg.ItemInfo _vo;
 		private ConfigItemBase _configItem;
 		private IconHelper _icon;
 		private int _index;
@@ -186,7 +186,7 @@ public class GambleStoragePanel : PanelBase
 			});
 		}
 
-		public void SetData(ItemInfo vo, int index)
+		public void SetData(game_common.net_msg.ItemInfo vo, int index)
 		{
 			_vo = vo;
 			_index = index;

@@ -62,6 +62,7 @@ public enum SceneSubType
     nobattlecopy,
     battlecopy,
     readyHall,
+    sceneSkillIntro,
 }
 
 public enum SceneType
@@ -84,6 +85,7 @@ public enum SecretAreaState
     NotOpen,
     Ready,
     Fight,
+    Fail,   // the key window hides on it; SecretAreaModel never reports it
 }
 
 public enum SeekType
@@ -110,6 +112,8 @@ public enum SelectState
 {
     Selected,
     NotSelected,
+    // A photo's review state: 1 is approved.
+    Yes = 1,
 }
 
 public enum SelfStallItemState
@@ -229,6 +233,7 @@ public enum ShipState
 
 public enum ShowChessResult
 {
+    None,
     Draw,
     Win,
     Fail,
@@ -364,6 +369,7 @@ public enum SkillOperateType
 {
     Upgrade,
     Config,
+    Normal,
 }
 
 /// <summary>
@@ -414,9 +420,13 @@ public enum SkillSubType
     SkillSpecial = 5,
     SkillTallent = 6,
     SkillMove = 7,
+    SkillState = 8,
     SkillCombo = 9,
     SkillLove = 10,
     SkillArtifact = 11,
+    ArousalSkill = 12,
+    RushSkill = 13,
+    SkillPassive = 14,
 }
 
 public enum SkillType
@@ -457,10 +467,12 @@ public enum SoundType
     normal,
     skill,
     hit,
+    mainUI,
 }
 
 public enum SpecialActivityType
 {
+    None = -1,
     Sing,
     Beauty,
     Moment,
@@ -622,6 +634,7 @@ public enum TipCloseOptions
 {
     In = 1,
     Out = 2,
+    ClickItem = 4,
 }
 
 public enum TopCellMoveType

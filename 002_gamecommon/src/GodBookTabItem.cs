@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC.UI;
+using BRIBETEC.Base.Utils;
 
 /// <summary>
 /// Tab for one book, showing its lock, finished and red-dot state; it refreshes its red dot on

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using BRIBETEC.Linq;
+using BRIBETEC.Base.Utils;
 
 public class GuildActivityHelper
 {

@@ -5,6 +5,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using BRIBETEC.UI;
+using BRIBETEC.Base.Utils;
 
 /// <summary>
 /// One row of the guild activity list; SetData fills it from a ConfigGuildactivity, and the
@@ -257,8 +258,8 @@ public class GuildActivityItem : BaseItemView, IDisposable
                     {
                     	// The guild battle counts as open if either activity 19 or 60 is in its
                     	// time window.
-                    	var isOpen= ModelManager.Get<DailyActivitesModel>().IsInActivityTime(takeType: 19) ||
-                    		 ModelManager.Get<DailyActivitesModel>().IsInActivityTime(takeType: 60);
+                    	var isOpen= ModelManager.Get<DailyActivitesModel>().IsInActivityTime(actID: 19) ||
+                    		 ModelManager.Get<DailyActivitesModel>().IsInActivityTime(actID: 60);
 
                     	if(!isOpen){
 							_btnGet.SetGray(true);
@@ -418,9 +419,9 @@ public class GuildActivityItem : BaseItemView, IDisposable
                 {
                     delegate
                     {
-                        _btnGet.SetGray(!ModelManager.Get<DailyActivitesModel>().IsInActivityTime(takeType: 58)
-							&& !ModelManager.Get<DailyActivitesModel>().IsInActivityTime(takeType: 67)
-							&& !ModelManager.Get<DailyActivitesModel>().IsInActivityTime(takeType: 62));
+                        _btnGet.SetGray(!ModelManager.Get<DailyActivitesModel>().IsInActivityTime(actID: 58)
+							&& !ModelManager.Get<DailyActivitesModel>().IsInActivityTime(actID: 67)
+							&& !ModelManager.Get<DailyActivitesModel>().IsInActivityTime(actID: 62));
                     }
                 }
             },

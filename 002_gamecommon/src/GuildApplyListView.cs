@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
+using BRIBETEC.Base.Utils;
 
 /// <summary>
 /// 申请列表
@@ -119,9 +120,9 @@ public class GuildApplyListView : BaseGuildView
         _minusBtn.gameObject.UIButton();
         _minusBtn.gameObject.UIButton()._onDown = OnMinusBtnDownClickHandler;
         _minusBtn.gameObject.UIButton()._onUp = OnMinusBtnUpClickHandler;
-        _autoToggle.gameObject.UIEventListener()._onClick = OnToggleClick;
+        UIEventListener.Get(_autoToggle.gameObject)._onClick = OnToggleClick;
 
-        _lvTxt.gameObject.UIEventListener()._onClick = OnLevelTextClickHandler;
+        UIEventListener.Get(_lvTxt.gameObject)._onClick = OnLevelTextClickHandler;
     }
 
     public override void OnShow()

@@ -2,6 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using game_common.net_msg;
+using BRIBETEC.Base.Utils;
 /// <summary>
 /// 公会信息内嵌页 公会信息
 /// </summary>

@@ -4,6 +4,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using BRIBETEC.UI;
+using BRIBETEC.Base.Utils;
 
 /// <summary>
 /// Shows both join applications (GuildApplyData) and members (GuildMemberData); only members get

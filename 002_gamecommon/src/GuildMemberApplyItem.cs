@@ -1,6 +1,7 @@
 using game_common.net_msg;
 using UnityEngine;
 using UnityEngine.UI;
+using BRIBETEC.Base.Utils;
 
 /// <summary>
 /// Accept and refuse are sent only when the member's permission config has ReceiveMember equal to

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
+using BRIBETEC.Base.Utils;
 
 /// <summary>
 /// Guild members panel with four tabs: member list, applications, events and permissions, plus a

@@ -1,4 +1,3 @@
-using Logger = BRIBETEC.Base.Utils.Logger;
 using BRIBETEC.Base.Utils;
 using System.Collections.Generic;
 using System;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC;
-using BRIBETEC.GameCommon;
 using BRIBETEC.UI;
 
 /// <summary>

@@ -626,7 +626,7 @@ public class GuildStorageDonateOrDestroyPanel : PanelBase
         protected override void InitView()
         {
             base.InitView();
-            _icon = new IconHelper(go);
+            _icon = new IconHelper(_go);
         }
 
         public void SetData(GuildStorageItemVo vo)
@@ -699,8 +699,8 @@ public class GuildStorageDonateOrDestroyPanel : PanelBase
         protected override void InitView()
         {
             base.InitView();
-            go.RaycastEnabled();
-            _txtName = go.Search<Text>("Text");
+            _go.RaycastEnabled();
+            _txtName = _go.Search<Text>("Text");
         }
 
         public void SetData(string name)

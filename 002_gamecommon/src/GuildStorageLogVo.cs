@@ -43,7 +43,7 @@ public class GuildStorageLogVo
             string.Format("{0}-{1}", date.Month, date.Day), 
             string.Format("<a href=player%{1}><color=#9d6242>{0}</color></a>", log.name, log.player_id), 
             postName,
-            string.Format("<a href=item%{1}><color=#{2}>{0}</color></a>", itemName, log.item_id, quality.GetQualityColorStr())
+            string.Format("<a href=item%{1}><color=#{2}>{0}</color></a>", itemName, log.item_id, Quality.GetQualityColorStr(quality))
         });
     }
     

@@ -1,3 +1,4 @@
+using BRIBETEC.Base;
 using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC.Linq;

@@ -156,7 +156,7 @@ public class HeadIconPanel : BaseFashionPanel
         {
             for (int i = forCount; i < maxStart; i++)
             {
-                var go = _starBgGridGo.AddChild(_starBgGo);
+                var go = UGUITools.AddChild(_starBgGridGo, _starBgGo);
                 _starBgGameObjectList.Add(go);
             }
         }
@@ -190,7 +190,7 @@ public class HeadIconPanel : BaseFashionPanel
         {
             if (i >= forCount)
             {
-                var go = _starGridGo.AddChild(_starGo);
+                var go = UGUITools.AddChild(_starGridGo, _starGo);
                 _starGameObjectList.Add(go);
             }
             else
@@ -288,7 +288,7 @@ public class HeadIconPanel : BaseFashionPanel
 
             // In upgrade mode the cost comes from the next star config; the top-star case above
             // returns first, since the next config may be absent there.
-            int[][] items = _fashionModel.curSelectFashionHeadIconItemInfo.GetNextLvHeadIconStarCfg().Cost;
+            List<List<int>> items = _fashionModel.curSelectFashionHeadIconItemInfo.GetNextLvHeadIconStarCfg().Cost;
             UpdateItemCellView(items);
         }
         else
@@ -309,7 +309,7 @@ public class HeadIconPanel : BaseFashionPanel
             {
                 _itemGridGo.SetActive(true);
                 _txtChangeCareer.gameObject.SetActive(false);
-                int[][] items = _fashionModel.curSelectFashionHeadIconItemInfo.firstFashionHeadIconStarCfg.Cost;
+                List<List<int>> items = _fashionModel.curSelectFashionHeadIconItemInfo.firstFashionHeadIconStarCfg.Cost;
                 UpdateItemCellView(items);
             }
         }        
@@ -338,7 +338,7 @@ public class HeadIconPanel : BaseFashionPanel
             UpgradeAttriPreViewItem item = null;
             if (i >= _upgradeAttriPreViewItemList.Count)
             {
-                var go = _attriGridGo.AddChild(_attriItemTemplateGo);
+                var go = UGUITools.AddChild(_attriGridGo, _attriItemTemplateGo);
                 item = new UpgradeAttriPreViewItem(go, true);
                 _upgradeAttriPreViewItemList.Add(item);
             }

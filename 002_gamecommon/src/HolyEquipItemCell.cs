@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Assertions.Must;
 
 /// <summary>
 /// One of the ten equipped-item slots; shows the placeholder "ori" when empty and the item cell

@@ -441,7 +441,7 @@ public class HotUpdateExtControl : ControlBase
         if (errInfo != null)
         {
             _loadFailedList.Add(fileInfo);
-            APM.Send(APMCode.HotUpdateLoadFileFailed, errInfo);
+            APM.Send(APMCode.downloadFileInGameFailed_1100, errInfo);
         }
         else
         {
@@ -453,7 +453,7 @@ public class HotUpdateExtControl : ControlBase
             if (ioException != null)
             {
                 _loadFailedList.Add(fileInfo);
-                APM.Send(APMCode.HotUpdateLoadFileFailed, ioException.Message);
+                APM.Send(APMCode.downloadFileInGameFailed_1100, ioException.Message);
             }
             else
             {

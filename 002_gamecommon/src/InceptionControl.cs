@@ -1,6 +1,7 @@
 using System;
 using game_common;
 using game_common.net_msg;
+using ProtoBuf.Net;
 using UnityEngine;
 using ProtoBuf;
 

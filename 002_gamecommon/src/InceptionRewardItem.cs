@@ -9,9 +9,9 @@ public class InceptionRewardItem : UIScrollItem
     TemplateItemCell _coreCell;
     public InceptionRewardItem(GameObject go) : base(go)
     {
-        CachedGo = go;
+        _root = go;
         _coreCell = new TemplateItemCell();
-        _coreCell.go = CachedGo;
+        _coreCell.go = _root;
     }
 
     public override void SetData(object obj)

@@ -57,7 +57,7 @@ public class InterGuildManorInfoPanel : PanelBase
         });
 
         _showItemDic = new Dictionary<Transform, RankItem>();
-        var go = _basePanel.Search<GameObject>("ScrollView");
+        var go = _basePanel.Search("ScrollView");
         go.RaycastEnabled();
         _gridScroller = go.AddComponent<GridScroller>();
         _gridScroller.MoveType = GridScroller.Movement.Vertical;
@@ -177,21 +177,21 @@ public class InterGuildManorInfoPanel : PanelBase
         protected override void InitView()
         {
             base.InitView();
-            _orderPanel = _goParent.Search("orderPanel");
-            _rankPanel = _goParent.Search("rankPanel");
+            _orderPanel = _go.Search("orderPanel");
+            _rankPanel = _go.Search("rankPanel");
             
             _bgList = new List<GameObject>();
             // Two alternating backgrounds, bg1 and bg2, chosen by rank parity in SetData.
             for (int i = 0; i < 2; i++)
             {
-                _bgList.Add(_goParent.Search("bg" + (i + 1)));
+                _bgList.Add(_go.Search("bg" + (i + 1)));
             }
-            _imgRank = new IconHelper(_goParent.Search<Image>("imgRank"), false);
+            _imgRank = new IconHelper(_go.Search<Image>("imgRank"), false);
 
-            _txtRank = _goParent.Search<Text>("rank");
-            _txtGuildName = _goParent.Search<Text>("guildName");
-            _txtGuildMasterName = _goParent.Search<Text>("masterName");
-            _txtPower = _goParent.Search<Text>("power");
+            _txtRank = _go.Search<Text>("rank");
+            _txtGuildName = _go.Search<Text>("guildName");
+            _txtGuildMasterName = _go.Search<Text>("masterName");
+            _txtPower = _go.Search<Text>("power");
             _txtOrderPoint = _orderPanel.Search<Text>("point");
             _txtGuildLevel = _rankPanel.Search<Text>("guildLevel");
             _btnOrder = new ButtonHelper(_orderPanel.Search("btnOrder"));

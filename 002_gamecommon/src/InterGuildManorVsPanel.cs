@@ -152,7 +152,7 @@ public class InterGuildManorVsPanel : PanelBase
             _go = go;
             _txtTime = _go.Search<Text>("time");
             _showItemDic = new Dictionary<Transform, FightItem>();
-            var goScroll = _go.Search<GameObject>("ScrollView");
+            var goScroll = _go.Search("ScrollView");
             goScroll.RaycastEnabled();
             _gridScroller = goScroll.AddComponent<GridScroller>();
             _gridScroller.MoveType = GridScroller.Movement.Vertical;
@@ -221,8 +221,8 @@ public class InterGuildManorVsPanel : PanelBase
         protected override void InitView()
         {
             base.InitView();
-            _vsPanel = _goParent.Search("vsPanel");
-            _luckyPanel = _goParent.Search("luckyPanel");
+            _vsPanel = _go.Search("vsPanel");
+            _luckyPanel = _go.Search("luckyPanel");
             _guildnameList = new List<Text>(2);
 
             _imgResultList = new List<IconHelper>(2);

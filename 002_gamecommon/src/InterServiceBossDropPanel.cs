@@ -87,7 +87,7 @@ public class InterServiceBossDropPanel : PanelBase {
         _showItemDic.Clear();
     }
 
-    private class DropInfoItem : BaseItemView {
+    private class DropInfoItem : BaseItemView, IDisposable {
         private ExtendText _txtDropInfo;
         private GameObject _imgBg;
         public DropInfoItem(GameObject go, UnityEngine.UI.ScrollRect scrollRect = null) : base(go, scrollRect) {

@@ -95,7 +95,7 @@ public class InterServiceBossHitKillPanel : PanelBase {
         _showItemDic.Clear();
     }
 
-    private class HitKillItem : BaseItemView {
+    private class HitKillItem : BaseItemView, IDisposable {
         /// <summary>
         /// The bound record is kept so a click can use KillId instead of parsing the link text.
         /// </summary>

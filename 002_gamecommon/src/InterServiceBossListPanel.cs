@@ -12,7 +12,7 @@ public class InterServiceBossListPanel : PanelBase
     /// One pooled row of the list; the same row object shows either a boss or a statue, and
     /// whichever SetData ran last decides which.
     /// </summary>
-    private class BossItem : BaseItemView
+    private class BossItem : BaseItemView, System.IDisposable
     {
         private static Color _color1 = ColorUtil.HtmlColorToUnityColor("D25050FF");
         private static Color _color2 = ColorUtil.HtmlColorToUnityColor("4BA921FF");

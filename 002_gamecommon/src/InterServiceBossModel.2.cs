@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using game_common.net_msg;
 using UnityEngine;
 using BRIBETEC.Linq;
+using BRIBETEC.Base.Utils;
 using System;
 
 /// <summary>

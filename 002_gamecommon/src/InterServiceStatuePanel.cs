@@ -8,7 +8,6 @@ using UnityEngine.UI;
 using Object = UnityEngine.Object;
 using XLua;
 using BRIBETEC.UI;
-using MessageID = Common.Base.Message.MessageID;
 using BRIBETEC.Base;
 using BRIBETEC.Base.Utils;
 

@@ -10,6 +10,12 @@ using UnityEngine.UI;
 /// </summary>
 public class ItemCell : CellBase
 {
+    // Room types a cell is shown as (the room passed to SetSlot).
+    public static class ITemCellShowType
+    {
+        public const int TYPE_EQUIPMENT = ModelConst.Room_Type_EquipBag;
+    }
+
     int _roomType;
     ItemRoom _itemRoom;
     int _slot;

@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
+using game_common.net_msg;
 
 public static class ItemCellUtil {
 
@@ -71,7 +72,7 @@ public static class ItemCellUtil {
 
                    int v = 0;
                    ScenePlayer me = ModelManager.Get<RoleModel>().SelfScenePlayer;
-                   ModelPlayer mePlayer = me.player;
+                   Player mePlayer = me.player;
                    // Money ids below 1000 are currencies read through OwnMoneyEx; larger ids are
                    // counted as bag items.
                    if (cfg.Money < 1000) {

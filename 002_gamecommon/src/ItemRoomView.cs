@@ -171,7 +171,7 @@ public class ItemRoomView {
         ItemMenuType type = m.MenuType;
     }
 
-    public void Show(int roomType, ItemEnum type) {
+    public void Show(int roomType, ItemEnum type = ItemEnum.All) {
 
         // Showing again with the same room and type does nothing; a different one re-targets the
         // view without registering events a second time.

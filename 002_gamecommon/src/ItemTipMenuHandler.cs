@@ -38,7 +38,7 @@ public static class ItemTipMenuHandler
                     if (!ws.IsVisible)
                         UIManager.Instance.ShowWnd<WndShape>();
                     else
-                        ItemUseUtil.UseItem(m.Info, todayIsFirstOpen: true, param1: m.Info.param1);
+                        ItemUseUtil.UseItem(m.Info, param1: m.Info.param1);
                 }
                 else if (11001 <= m.Info.template.ID && 11011 >= m.Info.template.ID)
                 {

@@ -24,7 +24,7 @@ public static class ItemUseUtil
     /// <param name="item">物品</param>
     /// <param name="count">使用数量</param>
     /// <param name="isIgornDo">忽略ClientUse</param>
-    public static void UseItem(ItemInfo item, int count, bool isIgornDo = false, int param1 = 0)
+    public static void UseItem(ItemInfo item, int count = 1, bool isIgornDo = false, int param1 = 0)
     {
 
         if (!BagModel.CheckUseItem(item))

@@ -23,12 +23,12 @@ public class LeftFriendItemView : BaseItemView
     protected override void InitView()
     {
         base.InitView();
-        _nameText = UGUITools.GetComponent<Text>(viewObject, "nameText");
-        _careerText = UGUITools.GetComponent<Text>(viewObject, "careerText");
-        _lvText = UGUITools.GetComponent<Text>(viewObject, "lvText");
-        _relationImg = UGUITools.GetComponent<Image>(viewObject, "relationBg");
-        _headerIconImg = UGUITools.GetComponent<Image>(viewObject, "headerIcon");
-        _bg = UGUITools.GetComponent<Image>(viewObject, "bg");
+        _nameText = UGUITools.GetComponent<Text>(_go, "nameText");
+        _careerText = UGUITools.GetComponent<Text>(_go, "careerText");
+        _lvText = UGUITools.GetComponent<Text>(_go, "lvText");
+        _relationImg = UGUITools.GetComponent<Image>(_go, "relationBg");
+        _headerIconImg = UGUITools.GetComponent<Image>(_go, "headerIcon");
+        _bg = UGUITools.GetComponent<Image>(_go, "bg");
     }
 
     public FriendItemInfo Info
@@ -52,7 +52,7 @@ public class LeftFriendItemView : BaseItemView
         }
         
         // Nothing is drawn until both the data and the view object exist.
-        if ( viewObject == null)
+        if ( _go == null)
         {
             return;
         }

@@ -46,7 +46,7 @@ public class LeftPanel
     public void UpdateView(AnnouncementType type)
     {
         List<ConfigAnnouncement> configList;
-        if (type == AnnouncementType.PreAnnouement)
+        if (type == AnnouncementType.Announcement)
         {
             configList = ModelManager.Get<SettingModel>().AnnouncementConfigList;
         }

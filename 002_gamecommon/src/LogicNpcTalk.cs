@@ -369,7 +369,7 @@ public class LogicNpcTalk
                  return true;
             }
 
-            TeamUtil.DoTeamChallenge(activityId);
+            TeamUtil.DoTeamChallenge(activityId, null);
         }
         else if (func == "CrossServer")
         {
@@ -554,7 +554,7 @@ public class LogicNpcTalk
         }
         else if(func== "GuildChuangong")
         {
-          ControlManager.Get<Control.GuildControl>().RequestGuildChuanGong();
+          ControlManager.Get<GuildControl>().RequestGuildChuanGong();
         }
         else if (func == "MasterBuduBattle")
         {
@@ -768,7 +768,7 @@ public class LogicNpcTalk
             DailyactivitesState rst = ModelManager.Get<DailyActivitesModel>().GetCurActivityState(30, true);
             if (rst == DailyactivitesState.STARTING)
             {
-                ModelManager.Get<SceneModel>().PassPlayer(SceneConst.Scene_LanternFestival);
+                ModelManager.Get<SceneModel>().PassPlayer(SceneConst.Scene_LanternFestival, Vector3.zero, null);
 
             }
             else if (rst == DailyactivitesState.END)
@@ -837,7 +837,7 @@ public class LogicNpcTalk
             {
                 // ConstList must hold "itemId,count". The item money config is dereferenced
                 // without a null check.
-                List<int> list = BRIBETEC.StringUtil.FormatStr2IntList(config.ConstList, ',');
+                List<int> list = StringUtil.FormatStr2IntList(config.ConstList, ',');
                 int itemId    = list[0];
                 int itemCount = list[1];
 
@@ -856,7 +856,7 @@ public class LogicNpcTalk
             ConfigConstconfig config = ConfigManager.GetConfig<ConfigConstconfig>(96102);
             if (null != config)
             {
-                List<int> list = BRIBETEC.StringUtil.FormatStr2IntList(config.ConstList, ',');
+                List<int> list = StringUtil.FormatStr2IntList(config.ConstList, ',');
                 int itemId    = list[0];
                 int itemCount = list[1];
 
@@ -952,7 +952,7 @@ public class LogicNpcTalk
         }
         else if (func == "HunteExit")
         {
-            ModelManager.Get<SceneModel>().PassPlayer(SceneConst.Scene_Main_City, Vector3.zero);
+            ModelManager.Get<SceneModel>().PassPlayer(SceneConst.Scene_Main_City, Vector3.zero, null);
         }
         else if(func == "GetTackHolidayReward")
         {

@@ -12,6 +12,6 @@ public class LoginControl : ControlBase
     /// </summary>
     private void OnLoginError(string strError)
     {
-        APM.Send(APMCode.LoginFail, strError);
+        APM.Send(APMCode.fnLoginFailed_1300, strError);
     }
 }

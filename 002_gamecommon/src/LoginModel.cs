@@ -228,11 +228,11 @@ public class LoginModel : ModelBase
         MsgConnectStateChange msg = message as MsgConnectStateChange;
         if (connector == NetManager.TcpClient)
         {
-            if (msg.NewState == BaseConnector.STATE_CONNECTED)
+            if (msg.NewState == BaseConnector.CS_CONNECTED)
             {
                 OnConnect();
             }
-            else if (msg.NewState == BaseConnector.STATE_DISCONNECT)
+            else if (msg.NewState == BaseConnector.CS_NOTCONNECT)
             {
                 OnMsgDisconnect(msg, connector);
             }
@@ -453,7 +453,7 @@ public class LoginModel : ModelBase
                 if (!GamePlatform.isYYBPlatform(platformId) && NetManager.TcpClient.remoteHost == serverInfo.loginServerInfo.tecentHost)
                 {
                     string contentStr = string.Format("login model connect failed ip:{0} port:{1} original ip:{2}", NetManager.TcpClient.remoteHost, NetManager.TcpClient.remotePort, serverInfo.loginServerInfo.ip);
-                    APM.Send(APMCode.BgpConnectFailed, contentStr);
+                    APM.Send(APMCode.connectBgpFailed_1201, contentStr);
 
                     Debug.LogError("BGP链接失败上报APM： " + contentStr);
                 }
@@ -960,7 +960,7 @@ public class LoginModel : ModelBase
             ip = serverInfo.loginServerInfo.tecentHost;
             port = StringUtil.Str2Int(serverInfo.loginServerInfo.tecentPort);
 
-            APM.Send(APMCode.BgpConnectRequest, string.Format("ip:{0},port:{1}", ip, port));
+            APM.Send(APMCode.startBgp_1200, string.Format("ip:{0},port:{1}", ip, port));
         }
 
         if (Define._isTest)
@@ -972,7 +972,7 @@ public class LoginModel : ModelBase
 
         // When a socket is already open, the connect step is skipped and the login request is sent
         // on the existing connection.
-        if (NetManager.TcpClient.State == BaseConnector.STATE_NOT_CONNECT)
+        if (NetManager.TcpClient.State == BaseConnector.CS_NOTCONNECT)
         {
             NetManager.TcpClient.Connect(ip, port);
         }
@@ -1230,7 +1230,7 @@ public class LoginModel : ModelBase
     public void ConnectToCrossServer()
     {
         CrossServerModel model = ModelManager.Get<CrossServerModel>();
-        if (NetManager.TcpClient.State == BaseConnector.STATE_CONNECTED)
+        if (NetManager.TcpClient.State == BaseConnector.CS_CONNECTED)
         {
             // Any open connection is closed first. When no cross gate address is set, the login
             // falls back to the normal SDK connect.

@@ -31,13 +31,13 @@ public class MailItemView : BaseItemView
     protected override void InitView()
     {
         base.InitView();
-        _typeIcon = UGUITools.GetComponent<Image>(this.ui, "mailTypeIcon");
-        _hasReadMailIcon = UGUITools.GetComponent<Image>(ui, "hasReadMailIcon");
+        _typeIcon = UGUITools.GetComponent<Image>(this._go, "mailTypeIcon");
+        _hasReadMailIcon = UGUITools.GetComponent<Image>(_go, "hasReadMailIcon");
         _hasReadMailIcon.gameObject.SetActive(false);
-        _nameText = UGUITools.GetComponent<Text>(ui, "nameText");
-        _timeText = UGUITools.GetComponent<Text>(this.ui, "timeText");
-        _redPointImg = UGUITools.GetComponent<Image>(this.ui, "redPoint");
-        _bg        = UGUITools.Find(ui, "bg");
+        _nameText = UGUITools.GetComponent<Text>(_go, "nameText");
+        _timeText = UGUITools.GetComponent<Text>(this._go, "timeText");
+        _redPointImg = UGUITools.GetComponent<Image>(this._go, "redPoint");
+        _bg        = UGUITools.Find(_go, "bg");
     }
 
     private void InitEvent()

@@ -53,7 +53,7 @@ public class Main : MonoBehaviour
         // Fallback root: backup base plus PLATFORM_NAME.
         Define._bakUrlRoot = Define._bakUrlRootBase + Define.PLATFORM_NAME;
 
-        Debugger.Log(string.Format("是否vest: {0},后缀: {1},是否审核: {2},是否低内存: {3}",
+        Log.LogNormal(string.Format("是否vest: {0},后缀: {1},是否审核: {2},是否低内存: {3}",
             Define._isVest, 
             Define._vestFix,
             Define._isReviewVersion,

@@ -79,7 +79,7 @@ public class MarketBatchBuyItem : BaseSubView
 
     private void OnBuyClick(GameObject go)
     {
-        PlayerDataSyncObj playerObj = RoleControl.SelfData.SyncData.player;
+        game_common.net_msg.Player playerObj = RoleControl.SelfData.SyncData.player;
         // Buying is refused while the bag is full.
         if (BagModel.IsFull)
         {

@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
+using game_common.net_msg;
 
 public class MarryBlessView : BaseSubView {
     #region 成员变量
@@ -327,13 +328,13 @@ public class MarryBlessView : BaseSubView {
         //摘取果子（一个果子）
         _btnGetOne.onClick.AddListener(delegate {
             _goGetPopUp.SetActive(false);
-            _model.MsgRequestGatherFruit(GatherFruitType.One);
+            _model.MsgRequestGatherFruit((int)GatherFruitType.One);
             AddFruitEffect(GatherFruitType.One);
         });
         //摘取果子（三个果子）
         _btnGetMulti.onClick.AddListener(delegate {
             _goGetPopUp.SetActive(false);
-            _model.MsgRequestGatherFruit(GatherFruitType.Three);
+            _model.MsgRequestGatherFruit((int)GatherFruitType.Three);
             AddFruitEffect(GatherFruitType.Three);
         });
         //购买
@@ -376,10 +377,10 @@ public class MarryBlessView : BaseSubView {
                 // This expects the lover to appear in the friend list under the same id.
                 info.playerId = itemInfo.friendStruct.playerid;
                 info.career = itemInfo.friendStruct.career;
-                info.lvl = itemInfo.friendStruct.lvl;
+                info.lvl = (int)itemInfo.friendStruct.lvl;
                 info.name = itemInfo.friendStruct.name;
                 info.friendType = itemInfo.friendType;
-                info.modelId = (uint)itemInfo.friendStruct.modelid;
+                info.modelId = (int)itemInfo.friendStruct.modelid;
                 info.headId = itemInfo.friendStruct.head_id;
                 WndRoleListMenu.ShowMenu(DisplayMenuType.Friend, info, RoleListMenuItem.PrivateChat);
             } else {
@@ -666,7 +667,7 @@ public class MarryBlessView : BaseSubView {
         float showSec = 0;
         switch (type) {
             case GatherFruitType.One:
-                showSec = ConfigManager.GetConfig<ConfigConstconfig>(96419).ConstValue;
+                showSec = (float)ConfigManager.GetConfig<ConfigConstconfig>(96419).ConstValue;
                 //显示1个点数的特效
                 if (_goEffect1 == null) {
                     WndMarryMainView view = ViewManager.Get<WndMarryMainView>();
@@ -686,7 +687,7 @@ public class MarryBlessView : BaseSubView {
                 }, 1);
                 break;
             case GatherFruitType.Three:
-                showSec = ConfigManager.GetConfig<ConfigConstconfig>(96420).ConstValue;
+                showSec = (float)ConfigManager.GetConfig<ConfigConstconfig>(96420).ConstValue;
                 //显示3个点数的特效
                 if (_goEffect3 == null) {
                     WndMarryMainView view = ViewManager.Get<WndMarryMainView>();

@@ -255,7 +255,7 @@ public class MasterBudoBattleInfoHelper
 
         LeftChangeTimes = 0;
 
-        var rewardIds = ConfigManager.GetConfig<ConfigConstconfig>(180005).ConstList.FormatStr2Int2D();
+        var rewardIds = StringUtil.FormatStr2Int2D(ConfigManager.GetConfig<ConfigConstconfig>(180005).ConstList);
         // Exactly two rewards are built from the first two rows of the configured list; fewer rows
         // throw.
         RewardList = new List<MasterBudoRewardVo>(2);
@@ -271,11 +271,11 @@ public class MasterBudoBattleInfoHelper
         // 58's.
         if (GlobalDefine.SeverOpen_day > ConfigManager.GetConfig<ConfigDailyactivites>(67).OpenWhenSeverDay)
         {
-            _openTime = ConfigManager.GetConfig<ConfigDailyactivites>(67).OpenTime.FormatStr2Int2D()[0];
+            _openTime = StringUtil.FormatStr2Int2D(ConfigManager.GetConfig<ConfigDailyactivites>(67).OpenTime)[0];
         }
         else
         {
-            _openTime = ConfigManager.GetConfig<ConfigDailyactivites>(58).OpenTime.FormatStr2Int2D()[0];
+            _openTime = StringUtil.FormatStr2Int2D(ConfigManager.GetConfig<ConfigDailyactivites>(58).OpenTime)[0];
         }
 
         _matchSpaceTime = (int)ConfigManager.GetConfig<ConfigConstconfig>(180003).ConstValue;

@@ -500,7 +500,7 @@ public class MessageDecodeUtil
         // Quality 1 is the fallback when the artifact has no transform data or its first cost item
         // is unknown. The trans lookup itself is not null-checked.
         int quaility = 1;
-        ConfigArtifacttrans cfg = ModelManager.Get<ArtifactModel>().GetArtifactTransDataById((int)id);
+        ConfigArtifacttrans cfg = ModelManager.Get<ArtifactModel>().GetArtifactTransDataById((int)id, 0);
         if (cfg != null)
         {
             // Costs is stored as text and parsed into rows. Only costs[0][0] is used, so the

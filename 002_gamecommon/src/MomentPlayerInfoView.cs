@@ -353,7 +353,7 @@ public class MomentPlayerInfoView : BaseMonmentView
             _defaultGo.SetActive(false);
             _roleBtn.gameObject.SetActive(false);
             _photoBtn.gameObject.SetActive(false);
-            if (player.playerIcon == null || string.IsNullOrEmpty(player.playerIcon.pic_url) || player.playerIcon.is_hide == 1 || player.playerIcon.state != SelectState.Yes)
+            if (player.playerIcon == null || string.IsNullOrEmpty(player.playerIcon.pic_url) || player.playerIcon.is_hide == 1 || player.playerIcon.state != (int)SelectState.Yes)
             {
                 _photo.gameObject.SetActive(false);
                 ShowDisplay();

@@ -74,7 +74,7 @@ public class MoneyChangeItem : BaseSubView
         _targetMoneyTxt.text = info.Worth.ToString();
         _moneyTxt.text = GlobalDefine.Money_TokenFlag + info.Price.ToString();
         int platid = AndroidJavaUtil.PlatformId;//运营商id
-        int gameid = AndroidJavaUtil.GameId;//游戏id
+        string gameid = AndroidJavaUtil.GameId;//游戏id
 
         string iconName = info.Icon;
         ConfigCompanyandasciitoplatformid companyCfg = ModelManager.Get<LoginModel>().platSettingCfg;

@@ -204,8 +204,8 @@ public class MsgRouter {
     if (mLuaMsgHandler != null) {
       var L = LuaManager.Instance.LuaEnv.L;
       //整理堆栈后将req压栈
-      var oldTop = LuaDLL.Lua.lua_gettop(L);
-      var errfn = LuaDLL.Lua.load_error_func(L,  LuaManager.Instance.LuaEnv.errorFuncRef);
+      var oldTop = XLua.LuaDLL.Lua.lua_gettop(L);
+      var errfn = XLua.LuaDLL.Lua.load_error_func(L,  LuaManager.Instance.LuaEnv.errorFuncRef);
 
       LuaProtoUtility.PushMsgTable(L, msg.MsgId);
       msg.ReadLuaMsgReal(L, msg.MsgId);
@@ -213,13 +213,13 @@ public class MsgRouter {
       // Pushes the handler and then copies the message table above it, so the call receives the
       // table as its single argument.
       mLuaMsgHandler.push(L);
-      LuaDLL.Lua.lua_pushvalue(L, -2);
+      XLua.LuaDLL.Lua.lua_pushvalue(L, -2);
       // Runs as a protected call with errfn as the handler, so a Lua error does not unwind into
       // the C# frame loop.
-      LuaDLL.Lua.lua_pcall(L, 1, 0, errfn);
+      XLua.LuaDLL.Lua.lua_pcall(L, 1, 0, errfn);
 
       //恢复堆栈
-      LuaDLL.Lua.lua_settop(L, oldTop);
+      XLua.LuaDLL.Lua.lua_settop(L, oldTop);
     }
   }
 

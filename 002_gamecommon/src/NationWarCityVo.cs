@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using BRIBETEC.Linq;
+using BRIBETEC.Base.Utils;
 using game_common.net_msg;
 
 /// <summary>

@@ -43,9 +43,9 @@ public class NetManager : MonoBehaviour {
     /// </summary>
     void OnMsgCreateBattleHandShake(Msg message, BaseConnector connector)
     {
-        if (TcpClient.State != MyTCP.ConnectState.CONNECTED)
+        if (TcpClient.State != BaseConnector.CS_CONNECTED)
             return;
-        if (FightTcpClient.State == MyTCP.ConnectState.CONNECTING)
+        if (FightTcpClient.State == BaseConnector.CS_CONNECTING)
             return;
 
         MsgCreateBattleHandShake msg = message as MsgCreateBattleHandShake;
@@ -55,7 +55,7 @@ public class NetManager : MonoBehaviour {
         _lastMsgCreateBattleHandShake = msg;
         
         // 已经连接，却收到连接消息
-        if (FightTcpClient.State == MyTCP.ConnectState.CONNECTED)
+        if (FightTcpClient.State == BaseConnector.CS_CONNECTED)
         {
             Debug.LogError("NetManager:OnMsgCreateBattleHandShake => FightTcpClient没有关闭？");
             // Close the open battle connection first so that only one is ever open when
@@ -76,7 +76,7 @@ public class NetManager : MonoBehaviour {
     /// </summary>
     public static void SendFightMsg(Msg msg)
     {
-        if (FightTcpClient.State == MyTCP.ConnectState.CONNECTED)
+        if (FightTcpClient.State == BaseConnector.CS_CONNECTED)
             FightTcpClient.SendMsg(msg);
         else
             TcpClient.SendMsg(msg);
@@ -93,7 +93,7 @@ public class NetManager : MonoBehaviour {
 
         if (connector == TcpClient)
         {
-            if (msg.NewState == MyTCP.ConnectState.CONNECTED)
+            if (msg.NewState == BaseConnector.CS_CONNECTED)
             {
                 // Reset both stamps on connect, so a stale pong time cannot trip the timeout and
                 // the next ping waits a full interval.
@@ -123,8 +123,8 @@ public class NetManager : MonoBehaviour {
         MsgPongPackage msgPongPackage = msg as MsgPongPackage;
         // Milliseconds, with the cast done before the multiply so the 32-bit product cannot
         // overflow. For example, 1700 s and 250 ms give 1700250.
-        ServerTime.seconds = (ulong)msgPongPackage.utcsec * 1000 + msgPongPackage.utcmsec;//Ping也被认为是进入到游戏的请求，因此可以用来校正客户端时间
-        if (connector == TcpClient && connector.State == MyTCP.ConnectState.CONNECTED)
+        ServerTime.seconds = (ulong)msgPongPackage.utcsec * 1000 + (ulong)msgPongPackage.utcmsec;//Ping也被认为是进入到游戏的请求，因此可以用来校正客户端时间
+        if (connector == TcpClient && connector.State == BaseConnector.CS_CONNECTED)
         {
             PingTest.instance.Pong(_lastPongTime);
         }
@@ -154,7 +154,7 @@ public class NetManager : MonoBehaviour {
         if (time - _lastPongTime > NETWORK_TIMEOUT)
         {
             // While disconnected, a timeout only restarts the window instead of closing anything.
-            if (TcpClient.State == MyTCP.ConnectState.CONNECTED)
+            if (TcpClient.State == BaseConnector.CS_CONNECTED)
             {
                 Log.LogError("Get MsgPong timeout " + (time - _lastPongTime));
                 TcpClient.Close(2);
@@ -175,7 +175,7 @@ public class NetManager : MonoBehaviour {
                 // The ping stamp moves on even when no ping is sent, so the interval keeps running
                 // while disconnected.
                 _lastPingTime = time;
-                if (TcpClient.State == MyTCP.ConnectState.CONNECTED)
+                if (TcpClient.State == BaseConnector.CS_CONNECTED)
                 {
                     NetManager.SendMsg(_msgPingPackage);
                     PingTest.instance.Ping(_lastPingTime);

@@ -104,7 +104,7 @@ public class NetReconnectControl : ControlBase
                     {
                         string str = string.Format("netreconnectcontrol model connect failed ip:{0} port:{1} original ip:{2}",
                             NetManager.TcpClient.remoteHost, NetManager.TcpClient.remotePort, _loginModel.serverInfo.loginServerInfo.ip);
-                        APM.Send(APMCode.CONNECT_BGP_FAIL, str);
+                        APM.Send(APMCode.connectBgpFailed_1201, str);
                         Debug.LogError("BGP链接失败上报APM： " + str);
                     }
                 }
@@ -339,7 +339,7 @@ public class NetReconnectControl : ControlBase
         {
             ip = serverInfo.loginServerInfo.tecentHost;
             port = StringUtil.Str2Int(serverInfo.loginServerInfo.tecentPort);
-            APM.Send(APMCode.CONNECT_BGP, string.Format("ip:{0},port:{1}",ip,port));
+            APM.Send(APMCode.startBgp_1200, string.Format("ip:{0},port:{1}",ip,port));
         }
         // Connect is only issued from the disconnected state. In any other state the request is
         // logged and dropped.

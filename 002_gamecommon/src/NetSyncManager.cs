@@ -24,7 +24,7 @@ public class NetSyncManager : MonoBehaviour
 
         if (connector == NetManager.TcpClient)
         {
-            if (msg.NewState == MyTCP.ConnectState.CONNECTED)
+            if (msg.NewState == BaseConnector.CS_CONNECTED)
             {
                 OnClientConnectedSuccess();
             }

@@ -89,7 +89,7 @@ public class NoTeamView : BaseTeamSubView
 	/// </summary>
 	void OnToggleClick(NormalToggleView toggle)
     {
-        ConfigErrorcode ecfg = top.zaldatra.ngr2.client.ConfigManager.GetConfig<ConfigErrorcode>(4084);
+        ConfigErrorcode ecfg = ConfigManager.GetConfig<ConfigErrorcode>(4084);
         if(ecfg!=null)
         {
             QuickTips.ShowMsg(ecfg.ErrorStr);

@@ -13,7 +13,7 @@ public class OnSellCell : OnSellTemplateCell
     protected override void Init()
     {
         base.Init();
-        _stateImage = UGUITools.GetComponent<Image>(GO, "state");
+        _stateImage = UGUITools.GetComponent<Image>(_go, "state");
         _stateImage.gameObject.SetActive(false);
     }
 

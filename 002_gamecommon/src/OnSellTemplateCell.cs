@@ -76,7 +76,7 @@ public class OnSellTemplateCell : TemplateItemCell
     protected override void Init()
     {
         base.Init();
-        _selectImg = UGUITools.GetComponent<Image>(GO, "select");
+        _selectImg = UGUITools.GetComponent<Image>(_go, "select");
         if (null != _selectImg)
         {
             _selectImg.gameObject.SetActive(false);
@@ -89,13 +89,13 @@ public class OnSellTemplateCell : TemplateItemCell
     {
         if (template == null)
         {
-            UGUITools.SetSprite(mBorder, null);
-            mBorder.enabled = null != mBorder.sprite;
+            UGUITools.SetSprite(_border, null);
+            _border.enabled = null != _border.sprite;
         }
         else
         {
             // Listing quality overrides the template quality when data is bound.
-            Quality.ShowImageByQuality(mBorder, data == null ? template.Quality : data.itemInfo.quality, setNative);
+            Quality.ShowImageByQuality(_border, data == null ? template.Quality : data.itemInfo.quality, setNative);
         }
     }
 
@@ -107,7 +107,7 @@ public class OnSellTemplateCell : TemplateItemCell
             quality = template.Quality;
         }
 
-        Quality.ShowImageByQuality(mBorder, quality, setNative);
+        Quality.ShowImageByQuality(_border, quality, setNative);
     }
 
     protected override void OnClick(GameObject go)

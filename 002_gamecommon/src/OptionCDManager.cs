@@ -10,7 +10,7 @@ public class OptionCDManager {
     /// Returns the seconds left when in cooldown; otherwise starts one at once and returns 0, so a
     /// check also uses the action.
     /// </summary>
-    public static int CheckOptionIsInCd(OptionCDType type, uint playerId)
+    public static int CheckOptionIsInCd(OptionCDType type, uint playerId = 0)
     {
         int _result = CheckCd(type, playerId);
 
@@ -62,7 +62,7 @@ public class OptionCDManager {
     /// Stops this player's timer, then drops the whole type, so every other player on it loses
     /// their cooldown too.
     /// </summary>
-    public static void RemoveCD(OptionCDType type, int playerId)
+    public static void RemoveCD(OptionCDType type, int playerId = 0)
     {
         if (!_optionCdMap.ContainsKey(type))
         {

@@ -184,7 +184,7 @@ public class PartnerInlay : PartnerTabView
             }
             else
             {
-                cell = new PartnerStoneCell(this._grid.gameObject.AddChild(_stoneCellGo), cfgStone, OnSelectStone);
+                cell = new PartnerStoneCell(UGUITools.AddChild(this._grid.gameObject, _stoneCellGo), cfgStone, OnSelectStone);
                 _stones.Add(cell);
             }
 

@@ -3,6 +3,7 @@ using System.Linq;
 using game_common.net_msg;
 using UnityEngine;
 using UnityEngine.UI;
+using BRIBETEC.Base.Utils;
 
 /// <summary>
 /// 侍灵 - 装备淬灵页面
@@ -77,7 +78,7 @@ public class PetNewEquipEnchantingView : PetNewSubView
     private void UpdateEnchantAttrItem()
     {
         _curEquipGridData = _strengEquipPartItem.GetEquipData();
-        m_imgEquipIcon.SetImage(_curEquipInfo.template.Icon, _curEquipInfo.template.Folder);
+        m_imgEquipIcon.SetImage(_curEquipInfo.template.Folder, _curEquipInfo.template.Icon);
         ConfigPetequipinlay petequip = ConfigManager.GetConfig<ConfigPetequipinlay>((_curEquipInfo.template as ConfigItempetequip).PartType);
         //排序
         if (_curEquipGridData.ghostlist.Count == petequip.ItemList.Count) {

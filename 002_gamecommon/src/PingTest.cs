@@ -36,7 +36,7 @@ public class PingTest : Singleton<PingTest>
         base.Init();
         _loginModel = ModelManager.Get<LoginModel>();
         List<float> list = null;
-        ConstManager.GetConstCfgFloatListValue((int)ConstInfo.WEAK_NET_TIMER, ref list);
+        ConstManager.GetConstCfgFloatListValue((int)ConstEnum.WEAK_NET_TIMER, ref list);
         if (list.Count >= 2)
         {
             _statisticalTime = list[0];
@@ -177,7 +177,7 @@ public class PingTest : Singleton<PingTest>
             return;
         }
 
-        Debugger.Log("检测到弱网");
+        Log.LogNormal("检测到弱网");
 
         // The highest and lowest samples are dropped before averaging. For example, the samples
         // [100, 400, 500, 2000] leave [400, 500], which average to 450.

@@ -490,7 +490,7 @@ public class RankModel : ModelBase
             case (int)RankType.DrawActivity:
                 // First throws when no red-pack activity exists, so the null check only covers a
                 // failed cast.
-                var vo = ModelManager.Get<CommonActivityModel>().ActivityHelper.GetActivityList(CommonActivityTypeEnum.CommonActivity).First(v => v.Info.Type == (int)CommonActivityClass.RedPackRank) as CommonActivityRedpackRankVo;
+                var vo = ModelManager.Get<CommonActivityModel>().ActivityHelper.GetActivityList(CommonActivityTypeEnum.CommonActivity).First(v => v.Info.Type == (int)CommonActivityEnum.RedPackMaster) as CommonActivityRedpackRankVo;
                 if (vo == null)
                 {
                     return 0;
@@ -511,7 +511,7 @@ public class RankModel : ModelBase
                 return (int)(ModelManager.Get<RestModel>().CacheExpRatioPerHour * rate);
             case (int)RankType.NewServiceLvUp:
                 var lvUpVo = ModelManager.Get<CommonActivityModel>().ActivityHelper.GetActivityList(CommonActivityTypeEnum.CommonActivity).
-                    FirstOrDefault(v => v.Info.Type == (int)CommonActivityClass.NewServiceLvUp) as CommonActivityRankVo;
+                    FirstOrDefault(v => v.Info.Type == (int)CommonActivityEnum.NewServiceLvUp) as CommonActivityRankVo;
                 if (lvUpVo != null)
                 {
                     return (int)lvUpVo.RankValue;
@@ -519,7 +519,7 @@ public class RankModel : ModelBase
                 return 0;
             case (int)RankType.NewServiceEquipUp:
                 var equipVo = ModelManager.Get<CommonActivityModel>().ActivityHelper.GetActivityList(CommonActivityTypeEnum.CommonActivity).
-                    FirstOrDefault(v => v.Info.Type == (int)CommonActivityClass.NewServiceEquipUp) as CommonActivityRankVo;
+                    FirstOrDefault(v => v.Info.Type == (int)CommonActivityEnum.NewServiceEquipUp) as CommonActivityRankVo;
                 if (equipVo != null)
                 {
                     return (int)equipVo.RankValue;

@@ -127,7 +127,7 @@ public class RecordUtility
     /// <returns></returns>
     private static string CreateVoiceId(byte[] data, RecordType rType)
     {
-        long crc = Crc32.GetCrc32(data);
+        long crc = CRC.Crc32.GetCrc32(data);
         switch (rType)
         {
             case RecordType.Sing:

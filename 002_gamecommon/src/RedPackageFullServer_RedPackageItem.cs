@@ -24,12 +24,12 @@ public class RedPackageFullServer_RedPackageItem : UIScrollItem
 
 	public RedPackageFullServer_RedPackageItem(GameObject go) : base(go)
 	{
-		_normalBg = UGUITools.Find(mObj, "normalBg");
+		_normalBg = UGUITools.Find(_root, "normalBg");
 
 		_hasTokenGo = UGUITools.Find(_normalBg, "hasToken");
 		_tooLateGo = UGUITools.Find(_normalBg, "tooLate");
 
-		_openBg = UGUITools.Find(mObj, "openBg");
+		_openBg = UGUITools.Find(_root, "openBg");
 		_openBtn = UGUITools.GetComponent<Button>(_openBg, "openBtn");
 		_openBtn.onClick.AddListener(() =>
 		{
@@ -37,8 +37,8 @@ public class RedPackageFullServer_RedPackageItem : UIScrollItem
 			ControlManager.Get<RedPackageControl>().RequestRedPackageState(_dynamicData.packet_id);
 		});
 
-		_nameText = UGUITools.GetComponent<Text>(mObj, "name");
-		_headIcon = UGUITools.GetComponent<Image>(mObj, "icon");
+		_nameText = UGUITools.GetComponent<Text>(_root, "name");
+		_headIcon = UGUITools.GetComponent<Image>(_root, "icon");
 	}
 
 	public override void SetData(object obj)

@@ -375,7 +375,7 @@ public class RedPackageModel : ModelBase
                 break;
             }
         }
-        bool flagTime = ModelManager.Get<CommonActivityModel>().IsInCommonActivityTime(isCombineService ? CommonActivityTypeEnum.COMBINE_SERVICE : CommonActivityTypeEnum.SINGLE_SERVICE,
+        bool flagTime = ModelManager.Get<CommonActivityModel>().IsInCommonActivityTime(isCombineService ? CommonActivityTypeEnum.CombineActivity : CommonActivityTypeEnum.CommonActivity,
                                                                                       (int)FlagHaoliCommonActivityEnum.FULLSERVERPACKAGE);
         return flag && flagTime;
     }

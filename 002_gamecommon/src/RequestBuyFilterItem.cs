@@ -19,12 +19,12 @@ public class RequestBuyFilterItem : UIScrollItem
 
 	public RequestBuyFilterItem(GameObject go) : base(go)
 	{
-		_go = go;
+		_root = go;
 		_cell = new TemplateItemCell();
-		_cell.go = UGUITools.Find(_go, "itemCell");
-		_nameText = UGUITools.GetComponent<Text>(_go, "name");
-		_sectionText = UGUITools.GetComponent<Text>(_go, "section");
-		_selectGo = UGUITools.Find(_go, "bg/select");
+		_cell.go = UGUITools.Find(_root, "itemCell");
+		_nameText = UGUITools.GetComponent<Text>(_root, "name");
+		_sectionText = UGUITools.GetComponent<Text>(_root, "section");
+		_selectGo = UGUITools.Find(_root, "bg/select");
 		Util.SetActiveExt(_selectGo, false);
 	}
 

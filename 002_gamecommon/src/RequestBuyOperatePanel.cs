@@ -283,7 +283,7 @@ public class RequestBuyOperatePanel : BaseSubView
             // Offset from the tapped text so the popup keyboard opens beside the count field.
             pos.x -= 175;
             pos.y += 280;
-            UIManager.Instance.GetWndIntance<WndNumKeyboard>().Show(pos, prefab:2, numCallback:(num)=>
+            UIManager.Instance.GetWndIntance<WndNumKeyboard>().Show(pos, characterLimit:2, okCallback:(num)=>
             {
                 // The keyboard can return 0; it is raised to 1 so a request never has zero count.
                 if (num == 0)
@@ -305,7 +305,7 @@ public class RequestBuyOperatePanel : BaseSubView
             Vector3 pos = rectTrans.anchoredPosition;
             pos.x -= 175;
             pos.y += 280;
-            UIManager.Instance.GetWndIntance<WndNumKeyboard>().Show(pos, prefab:6, numCallback:(num) =>
+            UIManager.Instance.GetWndIntance<WndNumKeyboard>().Show(pos, characterLimit:6, okCallback:(num) =>
             {
                 // A zero total is raised to 1 so an offer is never free.
                 if (num == 0)
@@ -494,7 +494,7 @@ public class RequestBuyOperatePanel : BaseSubView
         var filterData = _requestBuyModel.GetRequestBuyTypeFilterList(item.GetBaseData().SubType2);
         // After the list fills, the first filter item is selected, which also fills the count and
         // price fields.
-        _filterScrollView.SetDatas(filterData.Cast<object>().ToList(), scrollToStart: false);
+        _filterScrollView.SetDatas(filterData.Cast<object>().ToList(), false);
         _filterScrollView.SetSelectFirst();
     }
 
@@ -559,7 +559,7 @@ public class RequestBuyOperatePanel : BaseSubView
         var datas = _requestBuyModel.MyRequestBuyList;
         // Keeps scroll position and height so the list doesn't jump when it refreshes after a
         // cancel.
-        _detailScrollView.SetDatas(datas.Cast<object>().ToList(), scrollToStart:false, justUpdateNoResetHeight: true);
+        _detailScrollView.SetDatas(datas.Cast<object>().ToList(), false, true);
         if (datas.Count > 0)
         {
             _detailScrollView.SetSelectFirst();
@@ -570,7 +570,7 @@ public class RequestBuyOperatePanel : BaseSubView
     {
         // Default filters are red quality and star 2, matching the labels set on the buttons
         // below.
-        RequestBuyModel.RequestBuyFilterQaulity = game.warehouse.EquipUtil.Quality_Red;
+        RequestBuyModel.RequestBuyFilterQaulity = EquipUtil.Quality_Red;
         RequestBuyModel.RequestBuyFilterStar = 2;
         _btnQuality.SetName(LanguageManager.GetWord(1001906));
         _btnStar.SetName(LanguageManager.GetWord(1002209));
@@ -608,7 +608,7 @@ public class RequestBuyOperatePanel : BaseSubView
         var dataList = new List<int>{ requestId};
         // Shows only the given item in the filter list; the list always holds one entry, so the
         // button is always enabled here.
-        _filterScrollView.SetDatas(dataList.Cast<object>().ToList(), scrollToStart: false);
+        _filterScrollView.SetDatas(dataList.Cast<object>().ToList(), false);
         if (dataList.Count <= 0)
         {
             QuickTips.ShowMsg(16045);
@@ -648,7 +648,7 @@ public class RequestBuyOperatePanel : BaseSubView
     /// <returns></returns>
     private bool IsCanShowHolyEquipEntrance()
     {
-        var model = ModelManager.Get<game.holyEquip.HolyEquipModel>();
+        var model = ModelManager.Get<HolyEquipModel>();
         return model.IsHolyEquipOpen();
     }
     private void UpdateLeftPanel(object obj = null)

@@ -17,9 +17,9 @@ public class RequestBuySelectItemEx : UIScrollItem
 
     public RequestBuySelectItemEx(GameObject go) : base(go)
     {
-        _go = go;
-        _iconHelper = new IconHelper(UGUITools.Find(_go, "itemCell"), true);
-        _nameText = UGUITools.GetComponent<Text>(_go, "name");
+        _root = go;
+        _iconHelper = new IconHelper(UGUITools.Find(_root, "itemCell"), true);
+        _nameText = UGUITools.GetComponent<Text>(_root, "name");
     }
 
     public override void SetData(object obj)

@@ -9,6 +9,7 @@ public class ChatChannel
     /// both.
     /// </summary>
     public const int All = 0;           //全服
+    public const int Null = 0;          // no channel chosen yet (shares 0 with All)
     public const int System = 1;        //系统
     public const int World = 2;         //世界
     public const int Current = 3;       //当前

@@ -33,7 +33,7 @@ public class RichTextComponent
 
         fontData.font = ResourceManager.GetAsset("font/fzhtjw.ttf", "fzhtjw") as Font;
 		
-        string encodeMsg = MessageDecodeUtil.DecodeEmojiLink(content);
+        List<string> encodeMsg = MessageDecodeUtil.DecodeEmojiLink(content);
         _block = new DemoTextBlock(content, width, fontData, color, null, null, callDic);
         _block.GameObject.transform.SetParent(parent.transform);
         _block.GameObject.transform.localScale = Vector3.one;

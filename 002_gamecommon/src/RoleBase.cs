@@ -2403,7 +2403,7 @@ public abstract class RoleBase : IMoveComponent, IBehaviourComponent
 			return;
 		}
 		CheckPiaoZi(0, (int)code, SkillDamageType.HP, false,
-			SkillUtil.GetSideValue(this.RoleBaseData._id), SkillUtil.GetSideValue(this.RoleBaseData._id, this.RoleBaseData));
+			SkillUtil.GetSideValue(this.RoleBaseData._id, this.RoleBaseData), SkillUtil.GetSideValue(this.RoleBaseData._id, this.RoleBaseData));
 	}
 	
 	protected void SetRoleState()

@@ -87,7 +87,7 @@ public class RoleHeadView : PetHeadView
         _txtExpAddition = BRIBETEC.Base.Utils.UnityUtils.Search<Text>(go, "txtExp");
         UIUtil.SetClickFunc(go, (g) =>
         {
-            ViewManager.Get<WndOffline>().Show();
+            ViewManager.Get<WndOffline>().Show((int)VipChargeTab.tab_1);
         });
 
         // Re-applies the stored exp-icon flag so an icon requested before the view was built still
@@ -211,7 +211,7 @@ public class RoleHeadView : PetHeadView
         };
         _callbackList["btn2"] = (str) =>
         {
-            ModelManager.Get<DailyActivitesModel>().RequetGetDoubleActPoint();
+            ModelManager.Get<DailyActivitesModel>().RequetGetDoubleActPoint(1);
             wndPopup.IsVisible = false;
         };
 
@@ -492,7 +492,7 @@ public class RoleHeadView : PetHeadView
     private int _iconFlag = 0;
     private void OnDrugIconClick(bool sendMsg = true)
     {
-        UIManager.Instance.GetWndIntance<WndOffline>().Show();
+        UIManager.Instance.GetWndIntance<WndOffline>().Show((int)VipChargeTab.tab_1);
     }
 
     private void AppendSaveExpText(StringBuilder sb)

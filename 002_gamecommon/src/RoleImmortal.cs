@@ -177,7 +177,7 @@ public class RoleImmortal : RoleNpcBase
 
         // Measures the owner's squared XZ distance to the target point, not the companion's; when
         // the owner is within 0.5 units of the target the companion stops moving.
-        _curDistance = _followTarget.GetPos().XZSqrMagnitude(_targetPos);
+        _curDistance = Vector3Extension.XZSqrMagnitude(_followTarget.GetPos(), _targetPos);
         if (_curDistance >= 0.25f)
         {
             UpdateRotate(_followTarget.GetAngle());

@@ -198,8 +198,8 @@ public class RoleInters : RoleNpcBase
 
                 ConfigConstconfig config = ConfigManager.GetConfig<ConfigConstconfig>(99201);
                                 
-                float talent_xi = config.ConstValue;
-                float talent_ex = config.ConstValueEx;
+                float talent_xi = (float)config.ConstValue;
+                float talent_ex = (float)config.ConstValueEx;
 
                 // Scales the base award by level: ceil(base * (xi * level + ex)). For example,
                 // base 100, xi 0.1, ex 1 and level 20 gives ceil(100 * 3) = 300.
@@ -286,7 +286,7 @@ public class RoleInters : RoleNpcBase
                         return;
                     }
                     ModelManager.Get<HunteModel>().MsgRequestOpenHuntWarServerRewardBox(_roleBaseData._id);
-                }, confg.ConstValueEx);
+                }, (float)confg.ConstValueEx);
             }
         }
         else if (_type == IntersType.Demon_Tower_Box)

@@ -1,6 +1,4 @@
 using PData = game_common.net_msg.PlayerData;
-using WingInfo = game_common.net_msg.Wing;
-using WardrobeInfo = game_common.net_msg.Wardrobe;
 
 /// <summary>
 /// UI row model for a player entry in role lists; objType defaults to OtherPlayer and param1 to

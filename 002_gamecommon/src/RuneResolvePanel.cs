@@ -153,7 +153,7 @@ public class RuneResolvePanel
     {
         get
         {
-            _infoList = _model.GetRuneItemInfoListByQuality();
+            _infoList = _model.GetRuneItemInfoListByQuality(0);
             // Quality 6 runes are never listed here, though selection below reads the whole model
             // dictionary.
             _infoList = _infoList.Where(info => info.runeCfg.Quality != 6).ToList();

@@ -24,12 +24,12 @@ public class RushLevelItem : UIScrollItem
 
     public RushLevelItem(GameObject go):base(go)
     {
-        _textName =  Search<Text>("TextName");
-        _textCount = Search<Text>("TextCount");
-        _gotIcon = Search("gotIcon");
-        _lostIcon = Search("lostIcon");
-        _unreachIcon = Search("unreachIcon");
-        _btn = Search<Button>("button");
+        _textName =  Search<Text>(_root, "TextName");
+        _textCount = Search<Text>(_root, "TextCount");
+        _gotIcon = Search(_root, "gotIcon");
+        _lostIcon = Search(_root, "lostIcon");
+        _unreachIcon = Search(_root, "unreachIcon");
+        _btn = Search<Button>(_root, "button");
         _btn.onClick.AddListener(OnClickBtn);
         // Exactly five cell slots are expected under itemlist (GoItem0..GoItem4); rewards beyond
         // the fifth are never shown.

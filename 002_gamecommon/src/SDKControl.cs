@@ -44,7 +44,7 @@ public class SDKControl : ControlBase
         // The connection is closed only when it is open, so a second logout does not close it
         // twice.
         QuickTips.ShowMsg(LanguageManager.GetWord(1002321));
-        if (NetManager.TcpClient.State == (int)NetClientState.Connected)
+        if (NetManager.TcpClient.State == BaseConnector.CS_CONNECTED)
         {
             NetManager.CloseConnect(NetConnectTo.Login);
         }
@@ -58,7 +58,7 @@ public class SDKControl : ControlBase
     void OnSwitchUser(string msg)
     {
         QuickTips.ShowMsg(LanguageManager.GetWord(1002322));
-        if (NetManager.TcpClient.State == (int)NetClientState.Connected)
+        if (NetManager.TcpClient.State == BaseConnector.CS_CONNECTED)
         {
             NetManager.CloseConnect(NetConnectTo.Login);
         }

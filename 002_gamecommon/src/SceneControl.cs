@@ -60,9 +60,9 @@ public class SceneControl : ControlBase
                 // This counts as battle only for dungeon maps whose subtype is normal or skill
                 // intro. Other dungeon subtypes return false.
                 var cfg = _curScene._configMapConfig;
-                if (cfg.Type == (int)ConfigMapType.DUNGEON)
+                if (cfg.Type == (int)SceneType.copy)
                 {
-                    if (cfg.subType == (int)SceneSubType.sceneNormal || cfg.subType == (int)SceneSubType.sceneSkillIntro)
+                    if (cfg.subType == (int)SceneSubType.normal || cfg.subType == (int)SceneSubType.sceneSkillIntro)
                         return true;
                 }
             }
@@ -131,7 +131,7 @@ public class SceneControl : ControlBase
     {
         get
         {
-            return _curScene != null && _curScene._configMapConfig.Type == (int)ConfigMapType.NORMAL;
+            return _curScene != null && _curScene._configMapConfig.Type == (int)SceneType.main;
         }
     }
 

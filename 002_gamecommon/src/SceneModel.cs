@@ -174,7 +174,7 @@ public class SceneModel : ModelBase
     /// 传送
     /// </summary>
     /// <param name="mapId"></param>
-    public void PassPlayer(int mapId, Vector3 toPosition, Action callBack,
+    public void PassPlayer(int mapId, Vector3 toPosition, Action callBack = null,
         ScenePassPlayerType passType = ScenePassPlayerType.Normal, bool force = false)
     {
 		// force skips only the CanTransfer check; the ban-operator check below still applies.

@@ -336,7 +336,7 @@ public class SceneSkillIcon : BaseSubView
             _imgNoEnergy.gameObject.SetActive(false);
         }
         // 加载职业神器能量图标
-        RoleData roleData = RoleControl.MainRole.RoleBaseData;         
+        RoleSelfData roleData = RoleControl.MainRole.RoleBaseData;         
         int _career = roleData.SyncData.career;
         string _imgName = GetCareerArifactEnergyImgName(_career);
         ResourceManager.LoadAsset("ui/skillicon", (p, o)=>{
@@ -498,7 +498,7 @@ public class SceneSkillIcon : BaseSubView
             _canPress = _skillInfo.canPress == 1;
             if (null != gameObject)
             {
-                if (_skillInfo.SubType == (int)SkillSubType.NORMAL)
+                if (_skillInfo.SubType == (int)SkillSubType.SkillNormal)
                 {
                     UIButton.Get(_useBtn.gameObject)._scalingFactor = 1f;
                 }
@@ -540,7 +540,7 @@ public class SceneSkillIcon : BaseSubView
 
     private void UpdateSkillTypeName()
     {
-        if (_skillInfo != null && _skillInfo.SubType != (int)SkillSubType.NORMAL)
+        if (_skillInfo != null && _skillInfo.SubType != (int)SkillSubType.SkillNormal)
         {
             SetSkillNameIcon(SkillLearnUtil.GetSkillSubTypeImageName((SkillSubType)_skillInfo.SubType));
         }

@@ -81,7 +81,7 @@ public class SecondGridView
 
         if (UIManager.Instance.GetWndIntance<WndChat>().CurChannel == 20)
         {
-            sendChannel = (int)ChatUtil.ChatChannel.组队;
+            sendChannel = (int)ChatChannel.InTeam;
         }
         else
         {

@@ -304,10 +304,10 @@ public class SendGiftPanel : BaseSendGiftPanel
         {
             UIManager.Instance.GetWndIntance<WndAlert>().Show(
                 content: LanguageManager.GetWord(1000926),//对方还不是你的好友哦，先去加好友吧
-                btn1Label: LanguageManager.GetWord(1000927),//加好友
-                btn2Label: LanguageManager.GetWord(1000928),//赠送
-                callback1:Btn1Callback,
-                callback2:Btn2Callback);
+                btn1Name: LanguageManager.GetWord(1000927),//加好友
+                btn2Name: LanguageManager.GetWord(1000928),//赠送
+                btn1Callback: Btn1Callback,
+                btn2Callback: Btn2Callback);
         }
         else//是好友，直接赠送
         {

@@ -612,7 +612,7 @@ public class ServerItemView
         {
             return;
         }
-        if (info.serverOpenStatus == ServerOpenStatus.open)
+        if (info.serverOpenStatus == ServerOpenStatus.opened)
         {
             UGUITools.SetGray(_itemViewGo, false);
             _txtOpenTime.gameObject.SetActive(false);
@@ -627,7 +627,7 @@ public class ServerItemView
         string imageStatusName = "";
         // Maintenance icon whenever the server is updating or not open; otherwise new servers get
         // one icon and the rest another.
-        if (info.isUpdating || info.serverOpenStatus != ServerOpenStatus.open)
+        if (info.isUpdating || info.serverOpenStatus != ServerOpenStatus.opened)
         {
             //维护
             imageStatusName = "weihu";

@@ -431,7 +431,7 @@ public class SettingPanelII:BaseSettingPanel {
 			SettingModel.IsAutoFightBack = true;
 		}
 		//通知服务端
-		ModelManager.Get<SettingModel> ().RequestModifyPlayerSettingData ((uint)PlayerSettingType.DEFENSIVE_RETALIATION, SettingModel.IsAutoFightBack ? 1 : 0);
+		ModelManager.Get<SettingModel> ().RequestModifyPlayerSettingData ((int)PlayerSettingType.DEFENSIVE_RETALIATION, SettingModel.IsAutoFightBack ? 1 : 0);
 	}
 
 	/// <summary>
@@ -444,7 +444,7 @@ public class SettingPanelII:BaseSettingPanel {
 			_autoReliveState = SelectState.NotSelected;
 			SettingModel.IsAutoRelive = false;
 			//通知服务端
-			ModelManager.Get<SettingModel> ().RequestModifyPlayerSettingData ((uint)PlayerSettingType.AUTO_RELIVE, SettingModel.IsAutoRelive ? 1 : 0);
+			ModelManager.Get<SettingModel> ().RequestModifyPlayerSettingData ((int)PlayerSettingType.AUTO_RELIVE, SettingModel.IsAutoRelive ? 1 : 0);
 			
 		} else {
 			//二次对话补充
@@ -453,7 +453,7 @@ public class SettingPanelII:BaseSettingPanel {
 				_autoReliveState = SelectState.Selected;
 				SettingModel.IsAutoRelive = true;
 				//通知服务端
-				ModelManager.Get<SettingModel> ().RequestModifyPlayerSettingData ((uint)PlayerSettingType.AUTO_RELIVE, SettingModel.IsAutoRelive ? 1 : 0);
+				ModelManager.Get<SettingModel> ().RequestModifyPlayerSettingData ((int)PlayerSettingType.AUTO_RELIVE, SettingModel.IsAutoRelive ? 1 : 0);
 			};
 			ViewManager.Get<WndCommonConfirm>().SetInfo ("", LanguageManager.GetWord (540002), confirmHandler, null, 0, 0, ConfirmTickType.Cancel);
 		}

@@ -103,7 +103,7 @@ public class ShapeArtifactPanel : BaseSubView
         _skillTemplateGo = _skillScrollRoot.Find("item");
         // Each skill cell is built from the template by the class name "Artifact_SkillItem", so
         // renaming that class breaks the strip.
-        _skillScrollView = new UIScrollView(_skillScrollRoot, _skillTemplateGo, "Artifact_SkillItem", 440f, 80f);
+        _skillScrollView = new UIScrollView(_skillScrollRoot, _skillTemplateGo, "Artifact_SkillItem", 440, 80);
         _skillScrollView.SetDir(UIScrollViewScrollType.Horizontal);
         _skillTipPanel = _leftPanel.Find("skillTipPanel");
         var skillTipIcon = _skillTipPanel.GetComponent<Image>("icon");

@@ -17,11 +17,11 @@ public class ShipBoxItemCell : TemplateItemCell
     protected override void Init()
     {
         // Icon, border and text are looked up by child name under the cell's object.
-        _icon = UGUITools.GetComponent<Image>(cachedGameObject, "icon");
-        _border = UGUITools.GetComponent<Image>(cachedGameObject, "border");
+        _icon = UGUITools.GetComponent<Image>(_go, "icon");
+        _border = UGUITools.GetComponent<Image>(_go, "border");
         _border.gameObject.SetActive(false);
 
-        _text = UGUITools.GetComponent<Text>(cachedGameObject, "text");
+        _text = UGUITools.GetComponent<Text>(_go, "text");
 
         // The icon's original alpha is kept in _alpha and the icon starts fully transparent; a
         // missing icon skips this step.

@@ -153,7 +153,7 @@ public class ShipModel : ModelBase
     {
     }
 
-    public void MsgRequestBoatList(uint playerId, bool needOpen)
+    public void MsgRequestBoatList(uint playerId, bool needOpen = true)
     {
         MsgRequestBoatList msg = new MsgRequestBoatList();
         msg.playerid = playerId;

@@ -41,7 +41,7 @@ public class SkillLearnModel : ModelBase
     private ConfigConstconfig _skillUpgradeLimitCfg;
     public List<List<int>> skillUpgradeLimitList = new List<List<int>>();
 
-    public SkillOperateType skillOpreateType = SkillOperateType.Learn;
+    public SkillOperateType skillOpreateType = SkillOperateType.Normal;
 
     public int batchUpgradeSkillId;
 
@@ -553,7 +553,7 @@ public class SkillLearnModel : ModelBase
             }
             // The talent skill info is built once and never refreshed here; later level or equip
             // changes to it are not copied into _talentSkillLevelInfo.
-            if (sConfig.SubType == (int)SkillSubType.SkillTalent && _talentSkillLevelInfo == null)
+            if (sConfig.SubType == (int)SkillSubType.SkillTallent && _talentSkillLevelInfo == null)
             {
                 _talentSkillLevelInfo = new SkillLevelInfo((int)item.Key);
                 _talentSkillLevelInfo.isLocked = false;

@@ -267,7 +267,7 @@ public class SoulRuleInfoView : BaseSkillSubView
 
         // Experience can exceed NeedExp, so the bar is clamped to full; e.g. 150 of 100 shows 1,
         // while the text still reads 150/100.
-        _slider.value = (_exp < _template.NeedExp) ? (float)_exp / _template.NeedExp : 1f; //这个地方需要做值容错，有可能_exp比_template.NeedExp大
+        _slider.value = (_exp < (long)_template.NeedExp) ? (float)_exp / _template.NeedExp : 1f; //这个地方需要做值容错，有可能_exp比_template.NeedExp大
         _expTxt.text = string.Format("{0}/{1}", _exp, _template.NeedExp);
         LoadSprite(_desTemplate.Res);
         UpdateCostMoneyTxt();

@@ -81,7 +81,7 @@ public class StallNewSellSet : BaseSubView
         int marketType = _data.stallCfg.SubType2;
         // Requests listings of the same market sub-type; the reply arrives through
         // OnStallNewItemInfoChange.
-        _model.MsgRequestNewStallList(marketType, (int) MarketCateType.ITT_All);
+        _model.MsgRequestNewStallList(marketType, (int) MarketCateType.ITT_All, false);
         _cell.templateId = _data.tempalteId;
         _cell.count = _data.itemData.num;
         // Opening price is quantity times the configured unit price, e.g. 5 items at 20 gives 100,

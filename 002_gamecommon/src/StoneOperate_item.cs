@@ -55,7 +55,7 @@ public class StoneOperate_item : UIScrollItem
             ConfigItemstone config = ConfigManager.GetConfig<ConfigItemstone>(_dynamicData.templateId);
             if (config != null)
             {
-                game_config.ConfigItemstone stoneCfg = config;
+                ConfigItemstone stoneCfg = config;
                 List<List<float>> seniorAttrList = stoneCfg.AttrList;
                 string showSeniorAttr = null;
                 showSeniorAttr = string.Format("<color=#9d6242>{0}</color>", stoneCfg.ItemName);

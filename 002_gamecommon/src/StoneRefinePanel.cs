@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
+using game_common.net_msg;
 
 /// <summary>
 /// 宝石精炼面板

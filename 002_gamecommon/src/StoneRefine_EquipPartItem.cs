@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
+using game_common.net_msg;
 
 /// <summary>
 /// One row of the left equipment list, bound to an equipment slot index (0-based) passed to

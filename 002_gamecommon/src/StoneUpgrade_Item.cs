@@ -34,13 +34,13 @@ public class StoneUpgrade_Item
         {
             _cell.templateId = _stoneId;
             _nameText.text = _cell.template.ItemName;
-            game_config.ConfigItemstone stoneCfg = _cell.template as game_config.ConfigItemstone;
+            ConfigItemstone stoneCfg = _cell.template as ConfigItemstone;
             List<List<float>> seniorAttrList = stoneCfg.AttrList;
             for (int i = 0; i < seniorAttrList.Count; i++)
             {
                 List<float> attr = seniorAttrList[i];
                 string formatName = "";
-                game_config.ConfigAttributedefinenew config1 = ConfigManager.GetConfig<game_config.ConfigAttributedefinenew>((int)attr[0]);
+                ConfigAttributedefinenew config1 = ConfigManager.GetConfig<ConfigAttributedefinenew>((int)attr[0]);
                 if (config1 != null)
                 {
                     formatName = config1.attriName;

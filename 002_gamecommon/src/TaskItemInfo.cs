@@ -479,6 +479,9 @@ public class TaskItemInfo
 		}
 	}
     
+    // TaskState once every target is done but the task still waits to be handed in.
+    public const int CAN_COMPLETE = 4;
+
     public int TaskState
     {
         get {

@@ -350,7 +350,7 @@ public class TaskItemInfoList
 		//开始自动寻路
 		if (lv < _autoMainTaskEndLv && !_forceStopAutoTask)
 		{
-			curOperationTaskType = (int)AutoTaskState.AutoTask;
+			curOperationTaskType = TaskConst.MAIN_LINE;
 			stopAutoTask = false;
 			AutoNextTask();
 		}
@@ -358,7 +358,7 @@ public class TaskItemInfoList
 	
 	public void StartMainLineTask()
 	{
-		curOperationTaskType = (int)AutoTaskState.AutoTask;
+		curOperationTaskType = TaskConst.MAIN_LINE;
 		stopAutoTask = false;
 		AutoNextTask(0);
 	}
@@ -390,7 +390,7 @@ public class TaskItemInfoList
         Vector2 v = (data as Vector2Packer)._v2;
         if (v != Vector2.zero)
         {
-            curOperationTaskType = (int) AutoTaskState.Non;
+            curOperationTaskType = 0;
         }
     }
 
@@ -403,7 +403,7 @@ public class TaskItemInfoList
         {
             return;
         }
-        curOperationTaskType = (int) AutoTaskState.Non;
+        curOperationTaskType = 0;
     }
     
     private void OnPlayMoveMsg(object data)
@@ -968,7 +968,7 @@ public class TaskItemInfoList
                 CurMainTaskItemInfo.TaskState != 1)
             {
                 stopAutoTask = false;
-                curOperationTaskType = (int) AutoTaskState.AutoTask;
+                curOperationTaskType = TaskConst.MAIN_LINE;
             }
             if(!SceneControl.IsInBattleScene) AutoNextTask(1f);
             else
@@ -1041,20 +1041,20 @@ public class TaskItemInfoList
 
             // The current operation type picks the list to walk. Any type not listed here,
             // including Non, clears the choice and nothing moves.
-            if ((AutoTaskState)curOperationTaskType == AutoTaskState.AutoTask && mainTaskList.Count > 0)
+            if (curOperationTaskType == TaskConst.MAIN_LINE && mainTaskList.Count > 0)
             {
                 curMiddleTaskItemInfo = mainTaskList[0];
             }
-            else if ((AutoTaskState) curOperationTaskType == AutoTaskState.Daily && dailyTaskList.Count > 0)
+            else if (curOperationTaskType == TaskConst.DAILY && dailyTaskList.Count > 0)
             {
                 curMiddleTaskItemInfo = dailyTaskList[0];
             }
-            else if ((AutoTaskState)curOperationTaskType == AutoTaskState.CatchGhost && 
+            else if (curOperationTaskType == TaskConst.CATCH_GHOST && 
                      !ViewManager.Get<WndClear>().IsVisible)
             {
                 curMiddleTaskItemInfo = CurCatchGhostTask;
             }
-            else if ((AutoTaskState)curOperationTaskType == AutoTaskState.Unite)
+            else if (curOperationTaskType == TaskConst.GUILD_WANTED)
             {
                 // Guild wanted tasks are walked only while today's guild reward ring count is
                 // below constant 1220. Once the count reaches it, no task is chosen.
@@ -1064,7 +1064,7 @@ public class TaskItemInfoList
                     curMiddleTaskItemInfo = CurGuildWantedTask;
                 }
             }
-            else if ((AutoTaskState) curOperationTaskType == AutoTaskState.Treasure && treasureMapList.Count > 0)
+            else if (curOperationTaskType == TaskConst.TREASURE_MAP && treasureMapList.Count > 0)
             {
                 curMiddleTaskItemInfo = treasureMapList[0];
 
@@ -1077,7 +1077,7 @@ public class TaskItemInfoList
                     curMiddleTaskItemInfo = null;
                 }
             }
-            else if ((AutoTaskState)curOperationTaskType == AutoTaskState.GuildTask && weekTaskLinkList.Count > 0 && _vipModel.CurVipLvCanAutoGuildWeekTask())
+            else if (curOperationTaskType == TaskConst.WEEK_TASK_LINK && weekTaskLinkList.Count > 0 && _vipModel.CurVipLvCanAutoGuildWeekTask())
             {
                 curMiddleTaskItemInfo = weekTaskLinkList[0];
 
@@ -1087,15 +1087,15 @@ public class TaskItemInfoList
                     curMiddleTaskItemInfo = null;
                 }
             }
-            else if ((AutoTaskState) curOperationTaskType == AutoTaskState.ThreeReward)
+            else if (curOperationTaskType == TaskConst.Three_Task)
             {
                 curMiddleTaskItemInfo = CurThreeRewardTask;
             }
-            else if ((AutoTaskState) curOperationTaskType == AutoTaskState.LockAutoTask)
+            else if (curOperationTaskType == TaskConst.LOOK_TREASURE)
             {
                 tasks.TryGetValue(2625, out curMiddleTaskItemInfo);
             }
-            else if ((AutoTaskState) curOperationTaskType == AutoTaskState.tianguan)
+            else if (curOperationTaskType == TaskConst.GUILD_DAILY_TASK)
             {
                 curMiddleTaskItemInfo = CurGuildDailyTask;
             }

@@ -62,7 +62,7 @@ public class TcpConnector : BaseConnector
 			StopTimer();
 			string errMsg = string.Format("TcpConnector:连接异常{0}:{1}\n{2}", host, port, ex);
 			Debug.LogError(errMsg);
-			APM.Send(APMCode.NetException, errMsg);
+			APM.Send(APMCode.connectException_1210, errMsg);
 			this.State = 0;
 			this.Close(0);			
 		}		
@@ -116,7 +116,7 @@ public class TcpConnector : BaseConnector
 			catch (Exception e)
 			{
 				Debug.LogError("TcpConnector:连接超时处理异常,e:" + e);
-				APM.Send(APMCode.NetException, errMsg);
+				APM.Send(APMCode.connectException_1210, errMsg);
 			}
 			// Reason is left unchanged on timeout, unlike the failure path that sets it to 2.
 			this.State = 0;
@@ -167,7 +167,7 @@ public class TcpConnector : BaseConnector
         {
 			string errMsg = string.Format("TcpConnector:连接异常{0}:{1}\n{2}", this._remoteHost, this._remotePort, e);
 			Debug.LogError(errMsg);
-			APM.Send(APMCode.NetException, errMsg);
+			APM.Send(APMCode.connectException_1210, errMsg);
 		}
 	}
 

@@ -200,7 +200,7 @@ public class TeamMainUIItemView : BaseSubView
             return;
         }
         TeamModel teamModel = ModelManager.Get<TeamModel>();
-        if (_curState == TaskTeamDisplayState.TaskInTeam)//任务列表里才显示
+        if (_curState == TaskTeamDisplayState.Display)//任务列表里才显示
         {
             // The captain marker shows only in the task-team display state, and only on the
             // captain's row.

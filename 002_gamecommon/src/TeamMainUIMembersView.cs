@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using System;
 using System.Collections.Generic;
-using UnityEngine.Extensions;
 using game_common.net_msg;
 
 /// <summary>
@@ -160,7 +159,7 @@ public class TeamMainUIMembersView : BaseSubView {
                         }
                     }
                     ChatLinkRequestInfo rInfo = new ChatLinkRequestInfo();
-                    rInfo.channel = (int)CHAT_CHANNEL.CHAT_CHANNEL_TEAM;
+                    rInfo.channel = ChatChannel.CHANNEL_TEAM;
                     rInfo.content = string.Format(LanguageManager.GetWord(730004), target);
                     ModelManager.Get<ChatModel>().OnMsgTeamChatRequest(rInfo);
                 }

@@ -487,7 +487,7 @@ public static class TeamUtil
             WndCommonConfirm.ShowConfirm(LanguageManager.GetWord(1000042), strWord, () =>
             {
                 KickOutFromTeamHander(player);
-            }, null, 0f, 0f, ConfirmTickType.Cancel);
+            }, null, 0, 0, ConfirmTickType.Cancel);
         }
         else
         {
@@ -510,7 +510,7 @@ public static class TeamUtil
             WndCommonConfirm.ShowConfirm(LanguageManager.GetWord(1000042), strWord, () =>
             {
                 ModelManager.Get<TeamModel>().ReqKickOut(player.playerid);
-            }, null, 0f, 0f, ConfirmTickType.Cancel);
+            }, null, 0, 0, ConfirmTickType.Cancel);
         }
         else
         {
@@ -541,7 +541,7 @@ public static class TeamUtil
             WndCommonConfirm.ShowConfirm(LanguageManager.GetWord(1000042), LanguageManager.GetWord(msgId), () =>
             {
                 ModelManager.Get<TeamModel>().ReqLeaveTeam();
-            }, null, 0f, 0f, ConfirmTickType.Cancel);
+            }, null, 0, 0, ConfirmTickType.Cancel);
         }
         else
         {

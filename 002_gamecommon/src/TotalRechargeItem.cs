@@ -27,25 +27,25 @@ public class TotalRechargeItem : UIScrollItem
     public TotalRechargeItem(GameObject go) : base(go)
     {
         _payModel = ModelManager.Get<PayModel>();
-        _moneyNumText = Search<Text>(content, "moneyNum");
+        _moneyNumText = Search<Text>(_root, "moneyNum");
 
-        _protoBar = Search<Image>(content, "proBar");
-        _protoNumText = Search<Text>(content, "proNum");
+        _protoBar = Search<Image>(_root, "proBar");
+        _protoNumText = Search<Text>(_root, "proNum");
 
         _matList = new List<TemplateItemCell>();
-        _goldImg = Search<Image>(content, "gold");
+        _goldImg = Search<Image>(_root, "gold");
 
         // The row has exactly five reward slots, named item1 to item5.
         for (int i = 0; i < 5; i++)
         {
-            GameObject itemGo = Search(content, "items", string.Format("item{0}", (i + 1)));
+            GameObject itemGo = Search(_root, "items", string.Format("item{0}", (i + 1)));
             TemplateItemCell ic = new TemplateItemCell();
             ic.go = itemGo;
             _matList.Add(ic);
         }
 
-        _hasGotGo = Search(content, "hasGet");
-        _getBtn = Search<Button>(content, "getBtn");
+        _hasGotGo = Search(_root, "hasGet");
+        _getBtn = Search<Button>(_root, "getBtn");
 
         _getBtnText = Search<Text>(_getBtn.gameObject, "Text");
         _getBtn.onClick.AddListener(() => {

@@ -14,7 +14,7 @@ public static class UGUITools
     /// <summary>
     /// The child at path (slash separated) under root, or null; an empty path gives root.
     /// </summary>
-    public static GameObject Find(GameObject root, string path)
+    public static GameObject Find(this GameObject root, string path)
     {
         if (root == null)
         {
@@ -128,7 +128,7 @@ public static class UGUITools
     /// <summary>
     /// Loads the sprite from its bundle and sets it on image when it arrives.
     /// </summary>
-    public static void SetImageSprite(Image image, string bundleName, string spriteName = "", bool setNativeSize = false, Action callback = null)
+    public static void SetImageSprite(this Image image, string bundleName, string spriteName = "", bool setNativeSize = false, Action callback = null)
     {
         if (image == null || string.IsNullOrEmpty(bundleName))
         {
@@ -160,7 +160,7 @@ public static class UGUITools
         }, spriteName);
     }
 
-    public static Sprite CreateSprite(Texture2D texture)
+    public static Sprite CreateSprite(this Texture2D texture)
     {
         if (texture == null)
         {
@@ -201,6 +201,20 @@ public static class UGUITools
         SetGray(c.gameObject, isGray);
     }
 
+    /// <summary>
+    /// Shows or hides a graphic through its alpha (1 or 0) and leaves the object active.
+    /// </summary>
+    public static void SetImageShowByAlpha(this Graphic graphic, bool show)
+    {
+        if (graphic == null)
+        {
+            return;
+        }
+        Color color = graphic.color;
+        color.a = show ? 1f : 0f;
+        graphic.color = color;
+    }
+
     /// <summary>The object's UIButton, added if missing (UIButton.Get).</summary>
     public static UIButton UIButton(this GameObject go)
     {
@@ -220,7 +234,7 @@ public static class UGUITools
         }
     }
 
-    public static TweenPosition GetTweenPosition(GameObject go, float duration, Action finishCallback = null)
+    public static TweenPosition GetTweenPosition(this GameObject go, float duration, Action finishCallback = null)
     {
         TweenPosition tween = AddMissingComponent<TweenPosition>(go);
         tween.enabled = false;

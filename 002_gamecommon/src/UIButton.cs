@@ -7,6 +7,15 @@ using UnityEngine.EventSystems;
 /// </summary>
 public class UIButton : UIEventListener
 {
+    /// <summary>
+    /// Values for UIToggleButton.buttonStyleType beside ButtonStyleType. E_STYLE_NO_PRESS_PIC_NEW is none
+    /// of the styles UIToggleButton.UpdateView recolours, so the text keeps its own colour.
+    /// </summary>
+    public static class BUTTON_STYLE_TYPE
+    {
+        public const int E_STYLE_NO_PRESS_PIC_NEW = (int)ButtonStyleType.Small_List + 1;
+    }
+
     private const float TWEEN_SCALE_TIME = 0.2f;
     public float _scalingFactor = 0.9f;
     private Vector3 _originScale;

@@ -682,7 +682,7 @@ public class UIColoringModel
             // A name "xyz" becomes "sfx/prefabs/xyz".
             string sfxPath = string.Format("{0}{1}", "sfx/prefabs/", sfxName);
             Transform parent = RoleUtil.GetBoneByName(_uiModel.modelGo.transform, boneName, 0, SpecialEffectPosition.BODY);
-            int sfxId = EffectUtil.ShowUIModelEffect(sfxPath, parent);
+            int sfxId = EffectUtil.ShowUIModelEffect(sfxPath, parent, Vector3.zero);
 
             // The returned id is the key, so each shown effect gets its own entry, and ClearEffect
             // can later release both the effect and the reference taken for its path.

@@ -247,7 +247,7 @@ public class UIComModel : UIModel
             var bonename = effect[1];
             var effectId = effect[0];   
             var path = string.Format("{0}{1}", "sfx/prefabs/", effectId);
-            var bone = RoleUtil.GetBoneByName(modelGo.transform, bonename);
+            var bone = RoleUtil.GetBoneByName(modelGo.transform, bonename, 0, SpecialEffectPosition.BODY);
             var id = EffectUtil.ShowUIModelEffect(path,bone, Vector3.zero);
             // Keyed by the id returned for the shown effect. Dictionary.Add throws if the same id
             // comes back twice.

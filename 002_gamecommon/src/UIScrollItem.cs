@@ -11,6 +11,9 @@ public class UIScrollItem : UIHelper
 {
     protected GameObject _root;
     protected RectTransform _rootRectTransform;
+    // The root under the names the items use.
+    protected GameObject ccj { get { return _root; } set { _root = value; } }
+    protected GameObject gameObject { get { return _root; } }
     protected Action<object> _clickCallBack;
 
     protected int _index;

@@ -28,7 +28,7 @@ public class UIScrollItemForLua : UIScrollItem
     {
         if (_updateDataFunc != null)
         {
-            _updateDataFunc(dataIndex, itemGo);
+            _updateDataFunc(_index, _root);
         }
     }
 }

@@ -121,17 +121,17 @@ public class UIToggleButton : UIButton
             switch (this.buttonStyleType)
             {
                 case (int)ButtonStyleType.List:
-                    text.color = _isOn ? ColorUtil.Colors32[(int)ColorUtil.ColorType.Text_Selected] : ColorUtil.Colors32[(int)ColorUtil.ColorType.Text_Default];
+                    text.color = _isOn ? ColorUtil.Colors32[(int)ColorType.Text_Selected] : ColorUtil.Colors32[(int)ColorType.Text_Default];
                     break;
                 case (int)ButtonStyleType.Tab:
-                    text.color = _isOn ? ColorUtil.Colors32[(int)ColorUtil.ColorType.Text_Selected] : ColorUtil.Colors32[(int)ColorUtil.ColorType.Text_Disbale_Tab];
+                    text.color = _isOn ? ColorUtil.Colors32[(int)ColorType.Text_Selected] : ColorUtil.Colors32[(int)ColorType.Text_Disbale_Tab];
                     break;
                 case (int)ButtonStyleType.Small_List:
-                    text.color = _isOn ? ColorUtil.Colors32[(int)ColorUtil.ColorType.Text_Selected] : ColorUtil.Colors32[(int)ColorUtil.ColorType.Text_Other_Subtitle];
+                    text.color = _isOn ? ColorUtil.Colors32[(int)ColorType.Text_Selected] : ColorUtil.Colors32[(int)ColorType.Text_Other_Subtitle];
                     break;
                 // The Common style keeps one text colour whatever the state.
                 case (int)ButtonStyleType.Common:
-                    text.color = ColorUtil.Colors32[(int)ColorUtil.ColorType.Text_Common];
+                    text.color = ColorUtil.Colors32[(int)ColorType.Text_Common];
                     break;
                 default:
                     break;

@@ -301,7 +301,7 @@ public static class Util
 
     private static string forhms = null;
     private static string forms = null;
-    public static string FormatTime(float sec, TimeFormatType type, string format = "{0}:{1}")
+    public static string FormatTime(float sec, TimeFormatType type = TimeFormatType.Min_Sec, string format = "{0}:{1}")
     {
         if (forhms == null)
         {

@@ -46,7 +46,7 @@ public class VeinsControl : ControlBase
         MsgActivateNextMeridianResponse response = m as MsgActivateNextMeridianResponse;
         // This event is sent on every response, including failed ones, before the result is
         // checked.
-        EventManager.Send<object>(EventEnum.OnWeekDayRechargeInfoUpdate, null);
+        EventManager.Send(EventEnum.OnWeekDayRechargeInfoUpdate, null);
         // A tip is shown only for result 1; other results show no message here.
         if (response.result == 1)
         {

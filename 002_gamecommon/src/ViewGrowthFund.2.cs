@@ -5,6 +5,7 @@ using UnityEngine.UI;
 
 using System.Linq;
 using BRIBETEC.UI;
+using BRIBETEC.Base.Utils;
 
 /// <summary>
 /// Reward screen for the growth fund of the current phase: a buy button, the phase's rewards, and

@@ -1281,7 +1281,7 @@ public class ViewItemTip : ViewItemtipWithMenu
     /// </summary>
     protected override void ShowMenus()
     {
-        if (this.menuOption == ItemTipMenu.None)
+        if (this.menuOption == ItemMenuType.None)
         {
             return;
         }

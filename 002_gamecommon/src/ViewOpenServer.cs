@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using BRIBETEC.Base.Utils;
 
 public class ViewOpenServer : ToggleView
 {
@@ -37,7 +38,7 @@ public class ViewOpenServer : ToggleView
             if (!_productMap.TryGetValue(cfg.ID, out item))
             {
                 _productMap[cfg.ID] = item = new OpenServerItemView();   
-                item.Init(_goGrid.AddChild(_goItemPrefab), _mod);
+                item.Init(UGUITools.AddChild(_goGrid, _goItemPrefab), _mod);
             }
             // Setting ProductID also redraws the row, so every activation refreshes the price,
             // stock and icon.

@@ -55,7 +55,7 @@ public class ViewSignIn : ToggleView
         }
         // Rows are sorted by their day threshold ([days, itemId, count]) so the slider segments go
         // up in order.
-        List<List<int>> rewardList = StringUtil.FormatStr2Int2D(cfg.AddupReward, ',').OrderBy(v => v[0]).ToList();
+        List<List<int>> rewardList = StringUtil.FormatStr2Int2D(cfg.AddupReward, null, ',').OrderBy(v => v[0]).ToList();
         int rewardId = rewardList.Count;
         int canvasX = 750;
         int itemWidth = 90;
@@ -131,8 +131,8 @@ public class ViewSignIn : ToggleView
             return;
         }
         _grid.gameObject.SetActive(true);
-        List<List<int>> signList = StringUtil.FormatStr2Int2D(cfg.RewardList, ',');
-        List<List<int>> vipList = StringUtil.FormatStr2Int2D(cfg.VipReward, ',');
+        List<List<int>> signList = StringUtil.FormatStr2Int2D(cfg.RewardList, null, ',');
+        List<List<int>> vipList = StringUtil.FormatStr2Int2D(cfg.VipReward, null, ',');
 
         if (null != _effectGo)
         {

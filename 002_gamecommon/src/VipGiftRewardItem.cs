@@ -12,7 +12,7 @@ public class VipGiftRewardItem : UIScrollItem
     private Dictionary<string, GameObject> _effectDic = new Dictionary<string, GameObject>();
     public VipGiftRewardItem(GameObject go) : base(go)
     {
-        this.go = go;
+        this.ccj = go;
         _coreCell = new TemplateItemCell();
         _coreCell.go = go;
         _effectPath = "sfx/prefabs/ui_zhuangbeikegoumai";
@@ -33,7 +33,7 @@ public class VipGiftRewardItem : UIScrollItem
         _coreCell.SetBindVisible(bindFlag == 1);
 
         // The object is renamed to the good id, so it can be found by name.
-        go.name = goodId + "";
+        ccj.name = goodId + "";
     }
 
     private bool IsShowEffect(int goodId)
@@ -51,7 +51,7 @@ public class VipGiftRewardItem : UIScrollItem
 
     void ShowUIModel()
     {
-        if (go != null)
+        if (ccj != null)
         {
             // Any previous model is disposed first so repeated calls do not stack effects on the
             // display object.

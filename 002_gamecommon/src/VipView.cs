@@ -380,7 +380,7 @@ public class VipView
         // ServerTime.seconds is divided by 1000 before the subtraction, so vipEndTime must be in
         // the same unit. Both sides are unsigned, so an expired end time wraps around instead of
         // going negative.
-        ulong leftSeconds = _model.vipEndTime - ServerTime.seconds / 1000;
+        ulong leftSeconds = (ulong)_model.vipEndTime - ServerTime.seconds / 1000;
         _txtVipLeftTime.text = string.Format(LanguageManager.GetWord(1002053), Util.FormatTime(leftSeconds, TimeFormatType.Day_Hour_Min, LanguageManager.GetWord(1002054)), _vipAddExpPoint);
     }
 

@@ -350,7 +350,7 @@ public static class WalkUtil
     /// <param name="tempId">intersId为0不判定tempId</param>
     /// <param name="mapId"></param>
     /// <param name="callback"></param>
-    public static void WalkToInters(uint uid, int tempId, int mapId, Action<object> callback)
+    public static void WalkToInters(uint uid, int tempId, int mapId, Action<object> callback = null)
     {
         _intersId = uid;
         _intersTempId = tempId;

@@ -24,6 +24,6 @@ public class WalletWnd:BaseExtentionWnd
      
 	private bool IsFriendPanelOpen
 	{
-		get { return UIManager.Instance.GetWndIntance<WndChat>().CurChannel == ChatUtil.ChatChannel.私聊; }
+		get { return UIManager.Instance.GetWndIntance<WndChat>().CurChannel == ChatChannel.PrivateChat; }
 	}
 }

@@ -4,6 +4,7 @@ using UnityEngine.UI;
 using DG.Tweening;
 using System;
 using System.Linq;
+using BRIBETEC.Base.Utils;
 
 /// <summary>
 /// Panel for the weapon-skin tab. It keeps a scrolling list of skins on the right and that skin's
@@ -676,7 +677,7 @@ public class WeaponPanel
             CommonItemCell itemCell;
             if (i >= _itemCellList.Count)
             {
-                GameObject go = _itemGridGo.AddChild(_itemCellGo);
+                GameObject go = UGUITools.AddChild(_itemGridGo, _itemCellGo);
                 itemCell = new CommonItemCell();
                 itemCell.go = go;
                 _itemCellList.Add(itemCell);
@@ -728,7 +729,7 @@ public class WeaponPanel
             UpgradeAttriPreViewItem itemView = null;
             if (i >= _upgradeAttriPreViewItemList.Count)
             {
-                var itemGo = _attriGridGo.AddChild(_attriItemTemplateGo);
+                var itemGo = UGUITools.AddChild(_attriGridGo, _attriItemTemplateGo);
                 itemView = new UpgradeAttriPreViewItem(itemGo);
                 _upgradeAttriPreViewItemList.Add(itemView);
             }

@@ -38,8 +38,8 @@ public class WingShapeChangeItem : UIScrollItem
         _starList = new List<GameObject>();
         for (int i = 1; i <= 12; i++)
         {
-            GameObject go = Search(_starPanel, "star" + i);
-            _starList.Add(go);
+            GameObject starGo = Search(_starPanel, "star" + i);
+            _starList.Add(starGo);
         }
         _tipGo = Search(_root, "tip");
         Util.SetActiveExt(_tipGo, false);

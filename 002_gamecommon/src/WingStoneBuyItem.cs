@@ -2,6 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
 using BRIBETEC.Base.Utils;
+using game_common.net_msg;
 
 /// <summary>
 /// One bundle-type panel with two purchase buttons, each tied to a config entry of that type.

@@ -107,7 +107,7 @@ public class WndAnswer : WndBase
 			QuickTips.ShowMsg(LanguageManager.GetWord(1000081));
 			return;
 		}
-		if (_control.state != AnswerControl.CONST_STATE_FINISH)
+		if (_control.state != AnswerControl.DONE)
 		{
 			QuickTips.ShowMsg(LanguageManager.GetWord(1000082));
 			return;
@@ -199,13 +199,13 @@ public class WndAnswer : WndBase
 	void OnActivityPause(string msg)
 	{
 		//进入另外一个Activity
-		if (_control.state == AnswerControl.CONST_STATE_DOING)
+		if (_control.state == AnswerControl.PROGRESS)
 			AnswerControl.ReqAnswerState(false);
 	}
 
 	void OnActivityResume(string msg)
 	{
-		if (_control.state == AnswerControl.CONST_STATE_DOING)
+		if (_control.state == AnswerControl.PROGRESS)
 			AnswerControl.ReqAnswerState(true);
 	}
 
@@ -213,7 +213,7 @@ public class WndAnswer : WndBase
 	{
 		if (type == 1) 
         {//finish
-			if (_control.state == AnswerControl.CONST_STATE_FINISH) 
+			if (_control.state == AnswerControl.DONE) 
             {
 				QuickTips.ShowMsg (LanguageManager.GetWord(1000086) + _control.numright + LanguageManager.GetWord(1000087));
 				// On the final answer, the score message shows and the window closes one second
@@ -233,7 +233,7 @@ public class WndAnswer : WndBase
         {
 			_curQuestionDone = false;
 			Refresh ();
-			if (_control.state == AnswerControl.CONST_STATE_FINISH && _control.curquestionindex < AnswerControl.CONST_TOTAL_QUESTION)
+			if (_control.state == AnswerControl.DONE && _control.curquestionindex < AnswerControl.NUM_QUESTION_TOTAL)
             {
 				QuickTips.ShowMsg(LanguageManager.GetWord(1000088));
 			}
@@ -241,7 +241,7 @@ public class WndAnswer : WndBase
 
 		// Only one idle timer runs at a time and only while answering. After 120 s without a click
 		// (OnClickItem cancels it), the window shows the remaining time and closes.
-		if (_closetickid <= 0 && _control.state == AnswerControl.CONST_STATE_DOING) {
+		if (_closetickid <= 0 && _control.state == AnswerControl.PROGRESS) {
 			_closetickid = TimerManager.Regist (120f, (int t) => {
 				QuickTips.ShowMsg (LanguageManager.GetWord(1000089)+GetTimeStr()+LanguageManager.GetWord(1000090));
 				IsVisible = false;
@@ -258,7 +258,7 @@ public class WndAnswer : WndBase
         _count.text = LanguageManager.GetWord(1000091);
 		// Clamped so the finished state, where curquestionindex equals the total, shows
 		// total/total rather than total+1.
-		_progress.text = LanguageManager.GetWord(31013, Math.Min(_control.curquestionindex + 1, AnswerControl.CONST_TOTAL_QUESTION), AnswerControl.CONST_TOTAL_QUESTION);
+		_progress.text = LanguageManager.GetWord(31013, Math.Min(_control.curquestionindex + 1, AnswerControl.NUM_QUESTION_TOTAL), AnswerControl.NUM_QUESTION_TOTAL);
         int markIndex = 0;
 
 		if (_info == null) {

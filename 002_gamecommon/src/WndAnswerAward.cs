@@ -23,7 +23,7 @@ public class WndAnswerAward : WndBase
         var element = ConfigManager.GetConfig<ConfigConstconfig>(610003);
         if(element != null)
         {
-            _autoCloseTime = element.ConstValue;
+            _autoCloseTime = (float)element.ConstValue;
         }
     }
 	

@@ -50,7 +50,7 @@ public class WndAsgardView : WndBase
     {
         base.Init();
         // This window sits on the popup layer.
-        _uiLayerConfig = UI.UIConfig.UILayer.popup;
+        _uiLayerConfig = UIConfig.UILayer.popup;
         wndType = WndType.NoBg;
     }
 

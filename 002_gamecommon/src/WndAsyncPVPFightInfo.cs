@@ -32,8 +32,8 @@ public class WndAsyncPVPFightInfo : WndBase
         // The scroller is added at runtime, so InitUI must run only once per window instance.
         _gridScroller = _scrollRect.gameObject.AddComponent<GridScroller>();
         _gridScroller.MoveType = GridScroller.Movement.Vertical;
-        _gridScroller._grid = _transform.FindChild("scrollRect/content") as RectTransform;
-        _gridScroller._itemPrefab = _transform.FindChild("scrollRect/content/goItem").gameObject;
+        _gridScroller._grid = _rectTransform.FindChild("scrollRect/content") as RectTransform;
+        _gridScroller._itemPrefab = _rectTransform.FindChild("scrollRect/content/goItem").gameObject;
         _gridScroller.Init(OnScrollChange, MIN_LINES);
     }
 

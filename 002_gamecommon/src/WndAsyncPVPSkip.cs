@@ -37,7 +37,7 @@ public class WndAsyncPVPSkip : WndBase
     {
         base.OnShow();
         // Move to the first sibling so this window draws beneath the other main-UI windows.
-        bxi.SetAsFirstSibling();
+        _rectTransform.SetAsFirstSibling();
         ConfigConstconfig config = ConfigManager.GetConfig<ConfigConstconfig>(50009);
         _coutDown = (int)config.ConstValue;
         _txtPass.text = String.Format(LanguageManager.GetWord(1000133), _coutDown);

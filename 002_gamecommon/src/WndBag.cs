@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
+using BRIBETEC.Base.Utils;
+using BRIBETEC.UI;
 
 /// <summary>
 /// Inventory window with six tabs indexed 0 to 5; each toggle, label, outline, red dot and init
@@ -251,7 +253,7 @@ public class WndBag : WndBase
             return;
         }
 
-        bxj = tab;
+        _tab = tab;
         _param = param;
         _param2 = param2;
 
@@ -260,7 +262,7 @@ public class WndBag : WndBase
             IsVisible = true;
             return;
         }
-        HandleTanChange(bxj);
+        HandleTanChange(_tab);
     }
 
     protected override void OnShow()
@@ -273,7 +275,7 @@ public class WndBag : WndBase
         // Red dots are refreshed on every show because money and bag events are only listened to
         // while visible.
         OnRedDotUpdate(null);
-        HandleTanChange(bxj);
+        HandleTanChange(_tab);
     }
 
     protected override void OnHide()
@@ -281,9 +283,9 @@ public class WndBag : WndBase
         RemoveEvent();
 
         // Turning all toggles off on hide makes the next shown tab raise onValueChanged again, and
-        // bxj is reset to the equipment tab.
+        // _tab is reset to the equipment tab.
         _tg.SetAllTogglesOff();
-        bxj = (int)BagTab.Equip;
+        _tab = (int)BagTab.Bag;
         _equipView.Hide();
         _bagView.Hide();
         _warehouseView.Hide();
@@ -314,12 +316,12 @@ public class WndBag : WndBase
     private void OnRedDotUpdate(System.Object obj)
     {
         IconHelper tempHelper;
-        if (_tabRedDotDic.TryGetValue((int)BagTab.BagCompose, out tempHelper))
+        if (_tabRedDotDic.TryGetValue((int)BagTab.Compose, out tempHelper))
         {
             var canComposeBag = ModelManager.Get<BagModel>().IsCanCompose();
             tempHelper.SetVisible(canComposeBag);
         }
-        if (_tabRedDotDic.TryGetValue((int)BagTab.HolyEquip, out tempHelper))
+        if (_tabRedDotDic.TryGetValue((int)BagTab.Holy, out tempHelper))
         {
             bool canHolyShow = ModelManager.Get<HolyEquipModel>().IsCanShowRedDot();
             tempHelper.SetVisible(canHolyShow);
@@ -395,7 +397,7 @@ public class WndBag : WndBase
 
                 // Reselecting the current tab does nothing, which avoids rebuilding the same
                 // panel.
-                if (i == bxj)
+                if (i == _tab)
                 {
                     break;
                 }
@@ -411,7 +413,7 @@ public class WndBag : WndBase
         int limitLvl = 0;
         // Tabs 0, 1 and 2 have no level requirement; the other limits come from constant config
         // rows, and any other index also gets 0.
-        if (tab == (int)BagTab.Equip || tab == (int)BagTab.Bag || tab == (int)BagTab.BagCompose)
+        if (tab == (int)BagTab.Bag || tab == (int)BagTab.Warehouse || tab == (int)BagTab.Compose)
         {
             limitLvl = 0;
         }
@@ -421,7 +423,7 @@ public class WndBag : WndBase
             int limit = (int)cfg.ConstValue;
             limitLvl = limit;
         }
-        else if (tab == (int)BagTab.HolyEquip)
+        else if (tab == (int)BagTab.Holy)
         {
             var cfg = ConfigManager.GetConfig<ConfigConstconfig>(25002);
             limitLvl = (int)cfg.ConstValue;
@@ -444,9 +446,9 @@ public class WndBag : WndBase
 
         if (index < 0)
             return;
-        bxj = index;
+        _tab = index;
 
-        if (bxj == (int)BagTab.GodMark)
+        if (_tab == (int)BagTab.GodMark)
         {
             // GodMark hides this window and opens the Lua window instead, so it never reaches the
             // toggle or title code below.
@@ -454,20 +456,20 @@ public class WndBag : WndBase
             LuaManager.Instance.SetLuaWndVisible("WndGodMark", true);
             return;
         }
-        if (!_toggles[bxj].isOn)
+        if (!_toggles[_tab].isOn)
         {
-            _toggles[bxj].isOn = true;
+            _toggles[_tab].isOn = true;
         }
 
         for (int i = 0; i < _toggleTxts.Count; i++)
         {
-            _toggleTxts[i].color = bxj == i ? GlobalDefine.Selected_Color : GlobalDefine.Normal_Color;
-            _toggleOutlines[i].effectColor = bxj == i ? GlobalDefine.Selected_Border_Color : GlobalDefine.Normal_Border_Color;
+            _toggleTxts[i].color = _tab == i ? GlobalDefine.Selected_Color : GlobalDefine.Normal_Color;
+            _toggleOutlines[i].effectColor = _tab == i ? GlobalDefine.Selected_Border_Color : GlobalDefine.Normal_Border_Color;
         }
 
         // The title sprite is picked by tab index from _titleUrlList, out of the "ui/arttitle"
         // bundle loaded as a dependency in Init.
-        Sprite sp = ResourceManager.GetAsset("ui/arttitle", _titleUrlList[bxj]) as Sprite;
+        Sprite sp = ResourceManager.GetAsset("ui/arttitle", _titleUrlList[_tab]) as Sprite;
         _titleImg.sprite = sp;
 
         MakeSureInitSubPanel(index);
@@ -477,7 +479,7 @@ public class WndBag : WndBase
         _bagMod.Equip.IsOpen = false;
         _bagMod.HomeWarehouse.IsOpen = false;
         _bagMod.TempWarehouse.IsOpen = false;
-        if (bxj == (int)BagTab.Equip)
+        if (_tab == (int)BagTab.Bag)
         {
             _equipView.Show();
             _bagView.Show((int)RoomType.Bag);
@@ -486,7 +488,7 @@ public class WndBag : WndBase
             _equipComposeView.Hide();
             _holyEquipView.Hide();
         }
-        else if (bxj == (int)BagTab.Bag)
+        else if (_tab == (int)BagTab.Warehouse)
         {
             _equipView.Hide();
             _bagView.Show((int)RoomType.Bag);
@@ -495,7 +497,7 @@ public class WndBag : WndBase
             _equipComposeView.Hide();
             _holyEquipView.Hide();
         }
-        else if (bxj == (int)BagTab.BagCompose)
+        else if (_tab == (int)BagTab.Compose)
         {
             _equipView.Hide();
             _bagView.Hide();
@@ -506,7 +508,7 @@ public class WndBag : WndBase
             _equipComposeView.Hide();
             _holyEquipView.Hide();
         }
-        else if (bxj == (int)BagTab.EquipCompose)
+        else if (_tab == (int)BagTab.EquipCompose)
         {
             _equipView.Hide();
             _bagView.Hide();
@@ -515,7 +517,7 @@ public class WndBag : WndBase
             _equipComposeView.Show(_param, _param2);
             _holyEquipView.Hide();
         }
-        else if (bxj == (int)BagTab.HolyEquip)
+        else if (_tab == (int)BagTab.Holy)
         {
             _equipView.Hide();
             _bagView.Hide();

@@ -123,13 +123,13 @@ public class WndBigDipperBagView : WndBase
         _go.RaycastEnabled("CommonWnd", "mask");
         GameObject goCloseBtn = _go.SearchIncludeChildren("CommonCloseBtn");
         goCloseBtn.RaycastEnabled();
-        UIUtil.SetClickFunc(goCloseBtn, go => { IsVisible = false; });
+        UIUtil.SetClickFunc(goCloseBtn, btnGo => { IsVisible = false; });
 
         _mask = _go.Search("mask");
         _mask.RaycastEnabled();
         // A click on the mask closes both filter dropdowns. The null checks cover a click that
         // arrives before the panels are found later in InitUI.
-        UIUtil.SetClickFunc(_mask, (go) =>
+        UIUtil.SetClickFunc(_mask, (maskGo) =>
         {
             if (_selectLevelPanel != null)
             {
@@ -145,7 +145,7 @@ public class WndBigDipperBagView : WndBase
         _bgEffect = new UIEffectHelper();
         _wakeUpEffet = new UIEffectHelper();
             
-        _curBigDipper = new IconHelper(_go.Search<Image>("equipslot/curDipper/img"), set: true);
+        _curBigDipper = new IconHelper(_go.Search<Image>("equipslot/curDipper/img"), setNativeSize: true);
         _tipText = _go.Search<Text>("tip/text");
         _qualityFilter = _go.Search<Text>("filter1/text");
         _starFilter = _go.Search<Text>("filter2/text");

@@ -54,7 +54,8 @@ public class WndBigDipperView : WndBase
             //关闭
         }, null);
 
-        _mask = _go.Search("mask").RaycastEnabled();
+        _mask = _go.Search("mask");
+        _mask.RaycastEnabled();
         UIUtil.SetClickFunc(_mask, go =>
         {
             OnMaskClickHandler();

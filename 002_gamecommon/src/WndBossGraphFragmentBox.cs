@@ -99,7 +99,7 @@ public class WndBossGraphFragmentBox : WndBase
         UIButton.Get(sureBtn)._onClick = FenJieBtnClickHandle;
 
         GameObject checkBoxGo = GetGameObject("checkBox1");
-        this._checkBox = new CheckBox(checkBoxGo, isUGUI: true);
+        this._checkBox = new CheckBox(checkBoxGo);
         this._checkBox.valueChangeCallback = CheckBoxValueChanged;
 
 

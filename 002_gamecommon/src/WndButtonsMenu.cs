@@ -381,7 +381,7 @@ public class WndButtonsMenu : WndBase
         }
         else
         {
-            GameObject go = _gridGo.AddChild(_itemGo);
+            GameObject go = UGUITools.AddChild(_gridGo, _itemGo);
             btn = go.GetComponent<Button>();
         }
         btn.gameObject.SetActive(true);

@@ -202,7 +202,7 @@ public class WndChatExtention : WndBase
     {
         get
         {
-            if (CurChannel == ChatUtil.ChatChannel.私聊)
+            if (CurChannel == ChatChannel.PrivateChat)
             {
                 return true;
             }
@@ -229,7 +229,7 @@ public class WndChatExtention : WndBase
             }
             if (wndChat == null)
             {
-                return ChatUtil.ChatChannel.Null;
+                return ChatChannel.Null;
             }
             return wndChat.CurChannel; 
         }

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
+using game_common.net_msg;
 
 /// <summary>
 /// One fast-cleared floor and the item template ids it dropped.
@@ -118,8 +119,8 @@ public class WndClearFight : WndBase
         ConfigConstconfig constCfg = ConfigManager.GetConfig<ConfigConstconfig>(51002);
         if (constCfg != null)
         {
-            _animationTime = constCfg.ConstValue;
-            _sendReqTime = constCfg.ConstValueEx;
+            _animationTime = (float)constCfg.ConstValue;
+            _sendReqTime = (float)constCfg.ConstValueEx;
         }
 
         EventManager.Regist(EventEnum.OnReceiveRaidResponse, OnReceiveRaidResponse);

@@ -209,7 +209,7 @@ public class WndCommonActivity : WndBase
 			return;
 		}
 		
-        _commonActivityList = _commonActivityModel.ActivityHelper.GetShowingCommonActivityVos(_isCombineService ? CommonActivityTypeEnum.CombineType : CommonActivityTypeEnum.CommonActivityType);
+        _commonActivityList = _commonActivityModel.ActivityHelper.GetShowingCommonActivityVos(_isCombineService ? CommonActivityTypeEnum.CombineActivity : CommonActivityTypeEnum.CommonActivity);
         // Index 0 throws on an empty list, so at least one event is expected to be showing when
         // the window opens.
         _curCommonActivityId = _commonActivityList[0].Id;
@@ -233,7 +233,7 @@ public class WndCommonActivity : WndBase
     /// </summary>
     private void ListenCommonActivityInfoUpdate(object obj)
     {
-        _commonActivityList = _commonActivityModel.ActivityHelper.GetShowingCommonActivityVos(_isCombineService ? CommonActivityTypeEnum.CombineType : CommonActivityTypeEnum.CommonActivityType);
+        _commonActivityList = _commonActivityModel.ActivityHelper.GetShowingCommonActivityVos(_isCombineService ? CommonActivityTypeEnum.CombineActivity : CommonActivityTypeEnum.CommonActivity);
         UpdateBtnList();
     }
 

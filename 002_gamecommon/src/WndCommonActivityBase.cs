@@ -26,7 +26,7 @@ public class WndCommonActivityBase : WndBase
     {
         int id = (int)paramlist[0];
         _isCombineService = (bool)paramlist[1];
-        _curCommonActivityVo = _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.CombineType : CommonActivityTypeEnum.CommonActivityType).First(v => v.Id == id);
+        _curCommonActivityVo = _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.CombineActivity : CommonActivityTypeEnum.CommonActivity).First(v => v.Id == id);
         if (IsVisible)
             OnShow();
         else

@@ -93,7 +93,7 @@ public class WndCommonActivityCollect : WndBase
         _isCombineService = (bool)paramlist[1];
         // The cast gives null when the matching activity is not a collect activity, and later use
         // of _collectVo then throws.
-        _collectVo = _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.CombineType : CommonActivityTypeEnum.CommonActivityType).First(v => v.Id == id) as CommonActivityCollectVo;
+        _collectVo = _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.CombineActivity : CommonActivityTypeEnum.CommonActivity).First(v => v.Id == id) as CommonActivityCollectVo;
         if (IsVisible)
             OnShow();
         else

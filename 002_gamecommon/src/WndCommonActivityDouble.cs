@@ -86,7 +86,7 @@ public class WndCommonActivityDouble : WndBase
         base.SetParam(paramlist);
         int id = (int)paramlist[0];
         _isCombineService = (bool)paramlist[1];
-        _curCommonActivityVo = _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.CombineType : CommonActivityTypeEnum.CommonActivityType).First(v => v.Id == id);
+        _curCommonActivityVo = _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.CombineActivity : CommonActivityTypeEnum.CommonActivity).First(v => v.Id == id);
         if (IsVisible)
             OnShow();
         else

@@ -452,7 +452,7 @@ public class WndCommonActivityFriendRecall : WndBase
 
         _isCombineService = (bool)paramlist[1];
 
-        _curCommonActivityVo = _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.FriendRecall_Combined : CommonActivityTypeEnum.FriendRecall).First(v => v.Id == id) as CommonActivityFriendRecallVo;
+        _curCommonActivityVo = _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.CombineActivity : CommonActivityTypeEnum.CommonActivity).First(v => v.Id == id) as CommonActivityFriendRecallVo;
 
         // If the page is already open, it re-runs OnShow so the new activity is requested and the
         // timer restarts. Otherwise, making it visible triggers the show.

@@ -305,7 +305,7 @@ public class WndCommonActivityGashapon : WndBase
         _isCombineService = (bool)paramlist[1];
         // The activity list to read from depends on the combined-service flag, and First throws if
         // the id is absent.
-        _curGashponVo = _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.CONST_YUNYING_GASHAPON : CommonActivityTypeEnum.CONST_GASHAPON).First(v => v.Id == id) as CommonActivityGashaponVo;
+        _curGashponVo = _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.CombineActivity : CommonActivityTypeEnum.CommonActivity).First(v => v.Id == id) as CommonActivityGashaponVo;
        
         if (IsVisible)
         {
@@ -383,7 +383,7 @@ public class WndCommonActivityGashapon : WndBase
 
     void ListenCommonActivityDetailUpdate(object obj)
     {
-        _curGashponVo = _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.CONST_YUNYING_GASHAPON : CommonActivityTypeEnum.CONST_GASHAPON).First(v => v.Id == _curGashponVo.Id) as CommonActivityGashaponVo;
+        _curGashponVo = _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.CombineActivity : CommonActivityTypeEnum.CommonActivity).First(v => v.Id == _curGashponVo.Id) as CommonActivityGashaponVo;
         _curGashponVo.SortGetAwardCfgList();
         UpdateView();
     }

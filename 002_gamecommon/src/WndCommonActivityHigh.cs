@@ -172,7 +172,7 @@ public class WndCommonActivityHigh : WndBase
         _isCombineService = (bool)paramlist[1];
         // First throws if no activity in the chosen list has this id, and the cast yields null if
         // the match is not a CommonActivityHighVo, so later member access on _highVo would fail.
-        _highVo = _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.Handle : CommonActivityTypeEnum.Normal).First(v => v.Id == id) as CommonActivityHighVo;
+        _highVo = _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.CombineActivity : CommonActivityTypeEnum.CommonActivity).First(v => v.Id == id) as CommonActivityHighVo;
         _curCommonActivityVo = _highVo;
 
         // SetParam can arrive while the window is already open; in that case OnShow is rerun

@@ -276,7 +276,7 @@ public class WndCommonActivityLimitedTimeOffer : WndBase
         // First throws if the activity is no longer in the list. A cast to the wrong type yields
         // null, which the shop list update would then dereference.
         _offerVo =
-             _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.Combine : CommonActivityTypeEnum.Normal).First(v => v.Id == _activityId) as
+             _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.CombineActivity : CommonActivityTypeEnum.CommonActivity).First(v => v.Id == _activityId) as
                 CommonActivityLimitedTimeOfferVo;
         UpdateShopList();
     }
@@ -290,7 +290,7 @@ public class WndCommonActivityLimitedTimeOffer : WndBase
         _isCombineService = (bool)paramlist[1];
         _activityId = id;
         _offerVo =
-            _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.Combine : CommonActivityTypeEnum.Normal).First(v => v.Id == id) as
+            _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.CombineActivity : CommonActivityTypeEnum.CommonActivity).First(v => v.Id == id) as
                 CommonActivityLimitedTimeOfferVo;
         // Setting IsVisible is expected to trigger OnShow itself, so OnShow is called directly
         // only when the window is already visible and needs reloading for the new id.
@@ -418,16 +418,16 @@ public class WndCommonActivityLimitedTimeOffer : WndBase
         protected override sealed void InitView()
         {
             base.InitView();
-            BasePanel.RaycastEnabled("bg");
-            _icon = new IconHelper(UnityUtils.Search(BasePanel, "icon"));
-            _txtName = UnityUtils.Search<Text>(BasePanel, "txtName");
-            _txtMoney = UnityUtils.SearchIncludeChildren<Text>(BasePanel, "txtMoney");
+            gameObject.RaycastEnabled("bg");
+            _icon = new IconHelper(UnityUtils.Search(gameObject, "icon"));
+            _txtName = UnityUtils.Search<Text>(gameObject, "txtName");
+            _txtMoney = UnityUtils.SearchIncludeChildren<Text>(gameObject, "txtMoney");
             _txtName.horizontalOverflow = HorizontalWrapMode.Overflow;
-            _imgEmpty = UnityUtils.Search(BasePanel, "shoukong");
-            _btnBuy = new ButtonHelper(UnityUtils.Search(BasePanel, "btnBuy"));
-            _imgMoney = new IconHelper(UnityUtils.SearchIncludeChildren<Image>(BasePanel, "imgMoney"));
-            _txtLeft = UnityUtils.Search<Text>(BasePanel, "txtLeft");
-            _txtDiscount = UnityUtils.Search<Text>(BasePanel, "discount/txt");
+            _imgEmpty = UnityUtils.Search(gameObject, "shoukong");
+            _btnBuy = new ButtonHelper(UnityUtils.Search(gameObject, "btnBuy"));
+            _imgMoney = new IconHelper(UnityUtils.SearchIncludeChildren<Image>(gameObject, "imgMoney"));
+            _txtLeft = UnityUtils.Search<Text>(gameObject, "txtLeft");
+            _txtDiscount = UnityUtils.Search<Text>(gameObject, "discount/txt");
 
             //响应点击物品
             _icon.SetClickEvent(delegate (GameObject o)
@@ -525,7 +525,7 @@ public class WndCommonActivityLimitedTimeOffer : WndBase
             _shopConfig = ConfigManager.GetConfig<ConfigShopconfig>(shopConfig.Shopid);
 
             // Naming the object after the item id makes rows identifiable in the hierarchy.
-            BasePanel.name = "item_" + _shopConfig.ItemID;
+            gameObject.name = "item_" + _shopConfig.ItemID;
             //物品
             var item = ConfigManager.GetConfig<ConfigItemBase>(_shopConfig.ItemID);
             _icon.SetIcon(item.Folder, item.Icon);

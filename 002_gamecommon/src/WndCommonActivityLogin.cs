@@ -129,7 +129,7 @@ public class WndCommonActivityLogin : WndBase
     private void ListenCommonActivityDetailUpdate(object obj)
     {
         _curCommonActivityVo =
-           _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.Combine : CommonActivityTypeEnum.Normal).First(v => v.Id == _curCommonActivityVo.Id) as
+           _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.CombineActivity : CommonActivityTypeEnum.CommonActivity).First(v => v.Id == _curCommonActivityVo.Id) as
                 CommonActivityLoginVo;
         UpdateLoginInfo();
     }
@@ -146,7 +146,7 @@ public class WndCommonActivityLogin : WndBase
         int id = (int)paramlist[0];
         _isCombineService = (bool)paramlist[1];
         _curCommonActivityVo =
-          _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.Combine : CommonActivityTypeEnum.Normal).First(v => v.Id == id) as
+          _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.CombineActivity : CommonActivityTypeEnum.CommonActivity).First(v => v.Id == id) as
                 CommonActivityLoginVo;
         if (IsVisible)
         {
@@ -232,9 +232,9 @@ public class WndCommonActivityLogin : WndBase
         protected override void InitView()
         {
             base.InitView();
-            _txtDes = UnityUtils.Search<Text>(BasePanel, "txtCondition");
-            _imgTook = UnityUtils.Search(BasePanel, "took");
-            _btnGet = new ButtonHelper(UnityUtils.Search(BasePanel, "btnGet"));
+            _txtDes = UnityUtils.Search<Text>(gameObject, "txtCondition");
+            _imgTook = UnityUtils.Search(gameObject, "took");
+            _btnGet = new ButtonHelper(UnityUtils.Search(gameObject, "btnGet"));
             _btnGet.GetEffect();
             _btnGet.SetClickEvent(() =>
             {
@@ -254,7 +254,7 @@ public class WndCommonActivityLogin : WndBase
 
             _showItemDic = new Dictionary<Transform, IconItem>();
             //初始化滚动列表
-            GameObject scrollView = UnityUtils.Search(BasePanel, "ScrollView");
+            GameObject scrollView = UnityUtils.Search(gameObject, "ScrollView");
             scrollView.RaycastEnabled();
             _gridScroller = scrollView.AddComponent<GridScroller>();
             _gridScroller._itemPrefab = UnityUtils.SearchIncludeChildren(scrollView, "item");
@@ -317,7 +317,7 @@ public class WndCommonActivityLogin : WndBase
             protected override void InitView()
             {
                 base.InitView();
-                _imgItem = new IconHelper(BasePanel);
+                _imgItem = new IconHelper(gameObject);
             }
 
             public void SetData(List<int> rewardConfig)

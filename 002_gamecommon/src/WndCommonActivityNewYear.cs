@@ -654,7 +654,7 @@ public class WndCommonActivityNewYear : WndBase
     {
         // The activity is looked up again by the current id, so this needs SetParam to have run
         // first. First throws an exception if the activity is no longer in the list.
-        _curCommonActivityVo = _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.CommonActivityTypeCombineService : CommonActivityTypeEnum.CommonActivityTypeCommon).First(v => v.Id == _curCommonActivityVo.Id) as CommonActivityNewYearVo;
+        _curCommonActivityVo = _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.CombineActivity : CommonActivityTypeEnum.CommonActivity).First(v => v.Id == _curCommonActivityVo.Id) as CommonActivityNewYearVo;
 
         UpdateNewYearInfo();
     }
@@ -708,10 +708,10 @@ public class WndCommonActivityNewYear : WndBase
         var id = (int)paramlist[0];
         _isCombineService = (bool)paramlist[1];
 
-        _curCommonActivityVo = _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.CommonActivityTypeCombineService : CommonActivityTypeEnum.CommonActivityTypeCommon).First(v => v.Id == id) as CommonActivityNewYearVo;
+        _curCommonActivityVo = _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.CombineActivity : CommonActivityTypeEnum.CommonActivity).First(v => v.Id == id) as CommonActivityNewYearVo;
 
         //气泡持续时间
-        _cd = ConfigManager.GetConfig<ConfigConstconfig>(_curCommonActivityVo.ConstConfigList[5]).ConstValue;
+        _cd = (float)ConfigManager.GetConfig<ConfigConstconfig>(_curCommonActivityVo.ConstConfigList[5]).ConstValue;
 
         // An already visible window is refreshed by calling OnShow directly for the new activity.
         if (IsVisible)
@@ -871,7 +871,7 @@ public class WndCommonActivityNewYear : WndBase
                 return;
             }
             var vo = ModelManager.Get<CommonActivityModel>().ActivityHelper.
-                GetActivityList(_isCombineService ? CommonActivityTypeEnum.CommonActivityTypeCombineService : CommonActivityTypeEnum.CommonActivityTypeCommon).First(v => v.Id == _config.ActivityID) as CommonActivityNewYearVo;
+                GetActivityList(_isCombineService ? CommonActivityTypeEnum.CombineActivity : CommonActivityTypeEnum.CommonActivity).First(v => v.Id == _config.ActivityID) as CommonActivityNewYearVo;
 
             if (vo == null)
             {

@@ -144,7 +144,7 @@ public class WndCommonActivityRank : WndBase
         // Re-fetches the activity by the current Id so the view holds the latest data. First
         // throws if the activity is gone from the list, and the cast gives null if it is no longer
         // a rank activity.
-        _curCommonActivityVo = _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.COMBINE : CommonActivityTypeEnum.NORMAL)
+        _curCommonActivityVo = _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.CombineActivity : CommonActivityTypeEnum.CommonActivity)
             .First(v => v.Id == _curCommonActivityVo.Id) as CommonActivityRankVo;
         UpdateRankInfo();
     }
@@ -172,7 +172,7 @@ public class WndCommonActivityRank : WndBase
         int activityId = (int)paramlist[0];
         _isCombineService = (bool)paramlist[1];
 
-        _curCommonActivityVo = _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.COMBINE : CommonActivityTypeEnum.NORMAL)
+        _curCommonActivityVo = _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.CombineActivity : CommonActivityTypeEnum.CommonActivity)
             .First(v => v.Id == activityId) as CommonActivityRankVo;
 
         // An already visible window redraws at once; otherwise setting IsVisible leads to OnShow.
@@ -247,14 +247,14 @@ public class WndCommonActivityRank : WndBase
         {
             base.InitView();
             
-            _txtDes = vTran.Search<Text>("txtCondition");
+            _txtDes = gameObject.Search<Text>("txtCondition");
 
             _rewardList = new List<IconHelper>();
             // The row prefab holds five reward slots, rewards/item1 to rewards/item5; tiers with
             // more rewards show only the first five.
             for (var i = 0; i < 5; i++)
             {
-                var rewardGo = vTran.Search("rewards/item" + (i + 1));
+                var rewardGo = gameObject.Search("rewards/item" + (i + 1));
                 var itemHelper = new IconHelper(rewardGo, true);
                 _rewardList.Add(itemHelper);
             }

@@ -166,7 +166,7 @@ public class WndCommonActivityRecharge : WndBase
         int activityId = (int)paramlist[0];
         _isCombineService = (bool)paramlist[1];
 
-        _curCommonActivityVo = _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.COMBINE : CommonActivityTypeEnum.NORMAL)
+        _curCommonActivityVo = _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.CombineActivity : CommonActivityTypeEnum.CommonActivity)
             .First(v => v.Id == activityId);
         // Both fields are cleared first so a window reused for another activity does not keep the
         // old kind. An activity of neither kind leaves both null and shows no rows.
@@ -250,19 +250,19 @@ public class WndCommonActivityRecharge : WndBase
         {
             base.InitView();
 
-            _txtDes = vTran.Search<Text>("txtCondition");
-            _imgTook = vTran.Search("took");
+            _txtDes = gameObject.Search<Text>("txtCondition");
+            _imgTook = gameObject.Search("took");
 
             _rewardList = new List<IconHelper>(6);
             // Six reward slots, rewards/item1 to rewards/item6; tiers with more rewards show only
             // the first six.
             for (var i = 0; i < 6; i++)
             {
-                var rewardGo = vTran.Search("rewards/item" + (i + 1));
+                var rewardGo = gameObject.Search("rewards/item" + (i + 1));
                 var itemHelper = new IconHelper(rewardGo, true);
                 _rewardList.Add(itemHelper);
             }
-            _btnGet = new ButtonHelper(vTran.Search("btnGet"));
+            _btnGet = new ButtonHelper(gameObject.Search("btnGet"));
             _btnGet.GetEffect();
             _btnGet.SetClickEvent(() =>
             {

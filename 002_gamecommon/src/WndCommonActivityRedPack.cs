@@ -141,7 +141,7 @@ public class WndCommonActivityRedPack : WndBase
 		_redPackageScrollView.SetDatas(_redPakcageDataList.Cast<object>().ToList());
 
 		// Uses the same activity type choice as SetParam, keyed by _isCombineService.
-		if(ModelManager.Get<CommonActivityModel>().IsInCommonActivityTime(_isCombineService ? CommonActivityTypeEnum.FullServerRedPackage2 : CommonActivityTypeEnum.FullServerRedPackage1, 8))
+		if(ModelManager.Get<CommonActivityModel>().IsInCommonActivityTime(_isCombineService ? CommonActivityTypeEnum.CombineActivity : CommonActivityTypeEnum.CommonActivity, 8))
 		{
 			Util.SetActiveExt(_redPackageScrollRoot, true);
 			// The empty-list hint only shows inside the event time and when no packets exist.
@@ -180,7 +180,7 @@ public class WndCommonActivityRedPack : WndBase
 		{
 			if (!_redPackageScrollRoot.activeSelf)
 			{
-				if (ModelManager.Get<CommonActivityModel>().IsInCommonActivityTime(_isCombineService ? CommonActivityTypeEnum.FullServerRedPackage2 : CommonActivityTypeEnum.FullServerRedPackage1, 8))
+				if (ModelManager.Get<CommonActivityModel>().IsInCommonActivityTime(_isCombineService ? CommonActivityTypeEnum.CombineActivity : CommonActivityTypeEnum.CommonActivity, 8))
 				{
 					Util.SetActiveExt(_redPackageScrollRoot, true);
 				}
@@ -205,7 +205,7 @@ public class WndCommonActivityRedPack : WndBase
 		_isCombineService = (bool)paramlist[1];
 		// First throws if no activity of the chosen type has this id; the cast gives null if it is
 		// not a CommonActivityRedpackVo.
-		_curCommonActivityVo = _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.FullServerRedPackage2 : CommonActivityTypeEnum.FullServerRedPackage1).First(v => v.Id == commonActivityId) as CommonActivityRedpackVo;
+		_curCommonActivityVo = _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.CombineActivity : CommonActivityTypeEnum.CommonActivity).First(v => v.Id == commonActivityId) as CommonActivityRedpackVo;
 
 		// When already visible OnShow is called directly so new parameters reload; otherwise
 		// setting IsVisible shows the window.

@@ -256,7 +256,7 @@ public class WndCommonActivityRedPackRank : WndBase
 	{
 		// Looks the activity up again by the current id so later updates replace the cached
 		// object; First throws if it is gone.
-		_curCommonActivityVo = _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.RedpackTimerPackCombine : CommonActivityTypeEnum.RedpackTimerPack).First(v => v.Id == _curCommonActivityVo.Id) as CommonActivityRedpackRankVo;
+		_curCommonActivityVo = _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.CombineActivity : CommonActivityTypeEnum.CommonActivity).First(v => v.Id == _curCommonActivityVo.Id) as CommonActivityRedpackRankVo;
 		UpdateRedPackRankInfo();
 	}
 	private void ListenBagUpdate(object obj)
@@ -291,7 +291,7 @@ public class WndCommonActivityRedPackRank : WndBase
 		//初始化界面数据
 		_isCombineService = (bool)paramlist[1];
 		// Uses the RedpackTimerPack types, not the full-server ones; First throws on a missing id.
-		_curCommonActivityVo = _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.RedpackTimerPackCombine : CommonActivityTypeEnum.RedpackTimerPack).First(v => v.Id == commonActivityId) as CommonActivityRedpackRankVo;
+		_curCommonActivityVo = _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.CombineActivity : CommonActivityTypeEnum.CommonActivity).First(v => v.Id == commonActivityId) as CommonActivityRedpackRankVo;
 
 		if (IsVisible)
 		{

@@ -124,8 +124,8 @@ public class WndCommonActivityWordCollect : WndBase
         
         _curCommonActivityVo =
             _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService
-                ? CommonActivityTypeEnum.CombineService
-                : CommonActivityTypeEnum.MyService).First(v => v.Id == id) as CommonActivityWordCollectVo;
+                ? CommonActivityTypeEnum.CombineActivity
+                : CommonActivityTypeEnum.CommonActivity).First(v => v.Id == id) as CommonActivityWordCollectVo;
         // If already visible, OnShow is called by hand to refresh, since setting IsVisible again
         // would not fire it.
         if (IsVisible)

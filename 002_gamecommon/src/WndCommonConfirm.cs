@@ -1,4 +1,3 @@
-using Pathfinding.Serialization.JsonFx;
 using System;
 using UnityEngine;
 using UnityEngine.EventSystems;

@@ -162,7 +162,7 @@ public class WndDailyActivityWeek : WndBase
     //按集合中的日期进行查询显示
     private void ShowWeekItem()
     {
-        int curDay = DailyActivitesUtil.getWeekDay();
+        int curDay = DailyActivitesUtil.GetWeekDayNow();
         // Because the test is less than or equal, this creates WeekDays plus 1, so 8, title cells,
         // indices 0 to 7.
         for (int i = 0; i <= WeekDays; i++)

@@ -14,11 +14,11 @@ public class DisassemEquip_Reward_item : UIScrollItem
 
     public DisassemEquip_Reward_item(GameObject go) : base(go)
     {
-        var cell = Search("CommonItemCell");
+        var cell = Search(_root, "CommonItemCell");
         _cell = new TemplateItemCell();
         _cell.go = cell;
 
-        _descGo = Search("Text");
+        _descGo = Search(_root, "Text");
         Util.SetActiveExt(_descGo, false);
     }
 

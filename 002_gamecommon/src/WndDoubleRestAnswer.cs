@@ -82,7 +82,7 @@ public class WndDoubleRestAnswer : WndBase
     protected override void OnShow()
     {
         base.OnShow();
-        if(_wndTaskTeam.TaskTeamDisplayState == TaskTeamDisplayState.Show)
+        if(_wndTaskTeam.TaskTeamDisplayState == TaskTeamDisplayState.Display)
         {
             _wndTaskTeam.HideTaskAndTeamPanel();
         }

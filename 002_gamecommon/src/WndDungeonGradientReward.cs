@@ -190,7 +190,7 @@ public class WndDungeonGradientReward : WndBase
         TweenPosition tweenPos = UGUITools.GetTweenPosition(CachedGo, 0.3f);
         tweenPos.method = Tweener.Method.BackOut;  
         tweenPos.from = CachedGo.transform.localPosition;
-        tweenPos.to = (state == TaskTeamDisplayState.Hiding) ? _oriHidePos : _oriShowPos;
+        tweenPos.to = (state == TaskTeamDisplayState.Hide) ? _oriHidePos : _oriShowPos;
         tweenPos.ResetToBeginning();
         tweenPos.enabled = true;
     }

@@ -15,10 +15,10 @@ public class EquipOperate_item : UIScrollItem
     private ItemEquipInfo        _dynamicInfo;
     public EquipOperate_item(GameObject go) : base(go)
     {
-        GameObject cellGo = Search(_go, "CommonItemCell");
+        GameObject cellGo = Search(_root, "CommonItemCell");
         _cell = new ItemCell();
         _cell.go = cellGo;
-        _nameText = this.Search<Text>(_go, "name");
+        _nameText = this.Search<Text>(_root, "name");
     }
 
     public override void SetData(object data)
@@ -55,10 +55,10 @@ public class EquipOperate_itemEx : UIScrollItem
     private RuneItemInfo        _dynamicInfo;
     public EquipOperate_itemEx(GameObject go) : base(go)
     {
-        GameObject cellGo = Search(_go, "CommonItemCell");
+        GameObject cellGo = Search(_root, "CommonItemCell");
         _cell = new TemplateItemCell();
         _cell.go = cellGo;
-        _nameText = this.Search<Text>(_go, "name");
+        _nameText = this.Search<Text>(_root, "name");
     }
 
     public override void SetData(object data)

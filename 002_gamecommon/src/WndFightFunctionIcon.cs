@@ -367,7 +367,7 @@ public class WndFightFunctionIcon : WndBase
         {
             RoleControl.FightTargetType fightType;
             _roleControl.GetFightingTargetType(out fightType);
-            if (fightType != RoleControl.FightTargetType.empty)
+            if (fightType != RoleControl.FightTargetType.none)
             {
 
 
@@ -707,7 +707,7 @@ public class WndFightFunctionIcon : WndBase
 
         if (SceneControl.IsInBattleScene)
         {
-            ConfigMapconfig _configMapConfig = SceneControl.CurScene.configMap;
+            ConfigMap _configMapConfig = SceneControl.CurScene.configMap;
         }
     }
 

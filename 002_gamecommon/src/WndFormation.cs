@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using game_common.net_msg;
-using Pathfinding.Ionic.Zip;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using UnityEngine.UI;
 using System.Linq;
 using System;
+using game_common.net_msg;
 
 public class WndFunctionIcon : WndBase
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
+using BRIBETEC.Base.Utils;
 
 /// <summary>
 /// Menu of ways to get an item, placed next to its item tip. Coordinates are relative to the UI
@@ -230,7 +231,7 @@ public class WndGainWay : WndBase
         }
         else
         {
-            view = new ItemView(_gridGo.AddChild(_menuGo), OnClickDeploy);
+            view = new ItemView(UGUITools.AddChild(_gridGo, _menuGo), OnClickDeploy);
             _list.Add(view);
         }
         view.gainway = deploy;

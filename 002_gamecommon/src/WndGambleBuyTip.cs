@@ -2,6 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
 using BRIBETEC.UI;
+using BRIBETEC.Base.Utils;
 
 public class WndGambleBuyTip : WndBase {
     GambleModel _gambleModel;

@@ -75,7 +75,7 @@ public class WndGetAchieve : WndBase
 
         _showTime = configTime[0];
         _hideTime = configTime[1];
-        _timerId = BRIBETEC.Base.Utils.TimerManager.Regist(
+        _timerId = TimerManager.Regist(
             _showTime , 
             (id)=> {
                 if( tweenAlpha == null )
@@ -86,9 +86,9 @@ public class WndGetAchieve : WndBase
                 }
                 tweenAlpha.ResetToBeginning();
                 // Any earlier hide timer is cancelled so only one pending hide remains.
-                BRIBETEC.Base.Utils.TimerManager.UnRegist(_hideTimerId);
-                _hideTimerId = BRIBETEC.Base.Utils.TimerManager.Regist(_hideTime , (hideTimeid) =>{
-                        BRIBETEC.Base.Utils.TimerManager.UnRegist(hideTimeid);
+                TimerManager.UnRegist(_hideTimerId);
+                _hideTimerId = TimerManager.Regist(_hideTime , (hideTimeid) =>{
+                        TimerManager.UnRegist(hideTimeid);
                         IsVisible = false;
                     },1);
                 tweenAlpha.enabled = true;
@@ -105,7 +105,7 @@ public class WndGetAchieve : WndBase
             tweenAlpha.ResetToBeginning();
         }
         // Both timers are cancelled so a callback from this show cannot hide a later showing.
-        BRIBETEC.Base.Utils.TimerManager.UnRegist(_timerId);
-        BRIBETEC.Base.Utils.TimerManager.UnRegist(_hideTimerId);
+        TimerManager.UnRegist(_timerId);
+        TimerManager.UnRegist(_hideTimerId);
     }
 }

@@ -3,6 +3,7 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 using BRIBETEC.Linq;
+using BRIBETEC.Base.Utils;
 
 /// <summary>
 /// Window of recent gashapon winners; shows cached records at once, then refreshes when the server
@@ -63,7 +64,7 @@ public class WndGetItemRecord : WndBase
 
         // Takes the first active activity of type GashaponDraw across all lists; First throws if
         // there is none.
-        _commonActivityVo = _commonActivityModel.ActivityHelper.GetActivityList(CommonActivityTypeEnum.All).First(v => v.Info.Type == (int)CommonActivityType.GashaponDraw)
+        _commonActivityVo = _commonActivityModel.ActivityHelper.GetActivityList(CommonActivityTypeEnum.All).First(v => v.Info.Type == (int)CommonActivityEnum.Gashapon)
             as CommonActivityGashaponVo;
         _gridScroller.UpdateItemCount(_commonActivityVo.RecordList.Count, false,false);
     }

@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
+using BRIBETEC.UI;
 
 /// <summary>
 /// Popup shown after claiming an envelope: sender, message and the amount received.

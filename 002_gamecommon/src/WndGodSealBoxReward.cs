@@ -147,7 +147,7 @@ public class WndGodSealBoxReward : WndBase
             // Captures this iteration's cfg, so each icon opens the tip for its own item.
             item.SetClickEvent(go =>
             {
-                var itemInfo = ItemInfo.Get(cfg);
+                var itemInfo = ItemInfo.Get(cfg, 0);
                 ViewManager.Get<WndItemTip>().Show(itemInfo);
             });
             item.SetVisible(false);

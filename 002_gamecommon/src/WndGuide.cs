@@ -591,7 +591,7 @@ public class WndGuide : WndBase
             {
                 if (null != _goPosGuide)
                 {
-                    Destroy(_goPosGuide);
+                    GameObject.Destroy(_goPosGuide);
                 }
                 self.CreateConfigEffect(100010);
                 OperateNext(_guideParagraph);
@@ -728,7 +728,7 @@ public class WndGuide : WndBase
             IsVisible = false;
             if (_goPosGuide)
             {
-                Destroy(_goPosGuide);
+                GameObject.Destroy(_goPosGuide);
             }
             FinishCurGuide();
         }
@@ -771,7 +771,7 @@ public class WndGuide : WndBase
         {                    
             return;
         }
-        if (msg.NewState == BaseConnector.ConnectState.ConnectState_Connected)
+        if (msg.NewState == BaseConnector.CS_CONNECTED)
         {
             if (null == RoleControl.SelfData || null == RoleControl.SelfData.SyncData || null == RoleControl.SelfData.SyncData.syncselfset)
             {
@@ -782,7 +782,7 @@ public class WndGuide : WndBase
                 ModelManager.Get<GuideModel>().SendStopOrStartAI(0);
             }
         }
-        else if (msg.NewState == BaseConnector.ConnectState.ConnectState_Disconnected)
+        else if (msg.NewState == BaseConnector.CS_NOTCONNECT)
         {
             if (this.IsVisible && _guideInfo._operation == Operation.clickBtn)
             {
@@ -995,9 +995,9 @@ public class WndGuide : WndBase
                         }
                         if (null != _goPosGuide)
                         {
-                            Destroy(_goPosGuide);
+                            GameObject.Destroy(_goPosGuide);
                         }
-                        GameObject goPos    = Instantiate(o) as GameObject;
+                        GameObject goPos    = GameObject.Instantiate(o) as GameObject;
                         _goPosGuide         = goPos;
                         goPos.transform.position    = v3Pos;
                     }, "");

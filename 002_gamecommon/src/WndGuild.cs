@@ -29,6 +29,7 @@ public class WndGuild : WndBase
     private List<NormalToggleView> _toggleList = new List<NormalToggleView>();
     private List<BaseGuildView> _viewList = new List<BaseGuildView>();
     private GuildViewType _type = GuildViewType.GuildInfo;
+    private int _currentIndex;
     private Image _infoRedPoint;
     private Image _welfareRedPoint;
     private Image _activityRedPoint;

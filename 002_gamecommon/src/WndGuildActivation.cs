@@ -4,6 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using game_common.net_msg;
 using BRIBETEC;
+using BRIBETEC.Base.Utils;
 
 /// <summary>
 /// Guild activity window: weekly reward records plus the top five members by weekly activity.
@@ -85,7 +86,7 @@ public class WndGuildActivation : WndBase
 
         for (int i = 0; i < _rewardItemList.Count; i++)
         {
-            Destroy(_rewardItemList[i].gameObject);
+            GameObject.Destroy(_rewardItemList[i].gameObject);
         }
 
         _rewardItemList.Clear();
@@ -102,7 +103,7 @@ public class WndGuildActivation : WndBase
     {
         for (int i = 0; i < _rankItemList.Count; i++)
         {
-            Destroy(_rankItemList[i].gameObject);
+            GameObject.Destroy(_rankItemList[i].gameObject);
         }
 
         _rankItemList.Clear();

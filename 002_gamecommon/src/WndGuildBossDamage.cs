@@ -90,9 +90,9 @@ public class WndGuildBossDamage : WndBase
         TweenPosition tp = UGUITools.GetTweenPosition(CachedGo, 0.3f);
         tp.method = Tweener.Method.BackOut;
         tp.from = CachedGo.transform.localPosition;
-        // A NORMAL task/team panel slides this one out to the left; any other state brings it
+        // A displayed task/team panel slides this one out to the left; any other state brings it
         // back.
-        tp.to = state == TaskTeamDisplayState.NORMAL ? _oriHidePos : _oriShowPos;
+        tp.to = state == TaskTeamDisplayState.Display ? _oriHidePos : _oriShowPos;
         // Tweens from wherever the panel is now, so a second call made mid-slide continues
         // smoothly.
         tp.ResetToBeginning();

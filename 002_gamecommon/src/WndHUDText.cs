@@ -112,14 +112,14 @@ public class WndHUDText : WndBase
         ConfigConstconfig ccc = ConfigManager.GetConfig<ConfigConstconfig>(82);
         if (ccc != null)
         {
-            GlobalDefine.InBattleScenePopStayTime = ccc.ConstValue;
+            GlobalDefine.InBattleScenePopStayTime = (float)ccc.ConstValue;
         }
 
 
         ConfigConstconfig naCfg = ConfigManager.GetConfig<ConfigConstconfig>(81);
         if (naCfg != null)
         {
-            GlobalDefine.NotInBattleScenePopStayTime = naCfg.ConstValue;
+            GlobalDefine.NotInBattleScenePopStayTime = (float)naCfg.ConstValue;
         }
 
         InitColor();

@@ -164,7 +164,7 @@ public class WndHunteCreateTeam : WndBase
         }
         // The index is assumed to lie within team_list; UpdateView sets the item count to this
         // list's length.
-        HuntWarTeamInfo info = model.teamList.team_list[index];
+        game_common.net_msg.HuntWarTeamInfo info = model.teamList.team_list[index];
         bool isInTeam= ModelManager.Get<TeamModel>().IsInTeam();
         view.UpdateView(info, isInTeam);
         view.onClick = ClickApply;

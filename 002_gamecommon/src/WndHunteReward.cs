@@ -99,7 +99,7 @@ public class WndHunteReward : WndBase
         }
         // Refresh is needed because row height depends on isSelect and the layout must be
         // recomputed.
-        _scroll.Refresh();
+        _scroll.Refresh(false);
 
     }
 

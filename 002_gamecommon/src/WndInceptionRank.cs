@@ -19,12 +19,12 @@ public class InceptionRankItem : UIScrollItem
 
     public InceptionRankItem(GameObject go) : base(go)
     {
-        this.CachedGo = go;
-        this._rankText = UGUITools.GetComponent<Text>(CachedGo, "rank");
-        this._nameText = UGUITools.GetComponent<Text>(this.CachedGo, "name");
-        this._gangText = UGUITools.GetComponent<Text>(this.CachedGo, "gang");
-        this._floorText = UGUITools.GetComponent<Text>(this.CachedGo, "floor");
-        this._timeText = UGUITools.GetComponent<Text>(this.CachedGo, "time");
+        this._root = go;
+        this._rankText = UGUITools.GetComponent<Text>(_root, "rank");
+        this._nameText = UGUITools.GetComponent<Text>(this._root, "name");
+        this._gangText = UGUITools.GetComponent<Text>(this._root, "gang");
+        this._floorText = UGUITools.GetComponent<Text>(this._root, "floor");
+        this._timeText = UGUITools.GetComponent<Text>(this._root, "time");
     }
 
     public override void SetData(object obj)

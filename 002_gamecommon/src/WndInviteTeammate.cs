@@ -198,7 +198,7 @@ public class WndInviteTeammate : WndBase {
         }
         else
         {
-            GameObject go = _gridGo.AddChild(_itemGo);
+            GameObject go = UGUITools.AddChild(_gridGo, _itemGo);
             item = new InviteFriendItem(go);
         }
         item.isActive = true;

@@ -108,7 +108,7 @@ public class WndItemCommonUse : WndBase {
             GameObject go;
             if (i >= _cacheList.Count)
             {
-                go = _gridGo.AddChild(_itemTemplate);
+                go = UGUITools.AddChild(_gridGo, _itemTemplate);
                 cell = new ItemCommonUseCell(go);
                 _cacheList.Add(cell);
             }

@@ -430,7 +430,7 @@ public class WndLanternFestival : WndBase
 				QuickTips.ShowMsg (LanguageManager.GetWord (1001273) + _rightNum + LanguageManager.GetWord (1001274));
 			} else if (_data.open_type == 0) {
 				//关闭答题活动时，传出场景
-				ModelManager.Get<SceneModel> ().PassPlayer (SceneConst.Scene_Main_City);
+				ModelManager.Get<SceneModel> ().PassPlayer (SceneConst.Scene_Main_City, Vector3.zero, null);
 			}
 
 			return;

@@ -729,7 +729,7 @@ class WndLogin : WndBase
             return;
         }
 
-        if (NetManager.TcpClient.State == NetClientState.Connecting)
+        if (NetManager.TcpClient.State == BaseConnector.CS_CONNECTING)
         {
             UIManager.Instance.GetWndIntance<WndCircleMask>().Show(LanguageManager.GetWord(1001279));
         }

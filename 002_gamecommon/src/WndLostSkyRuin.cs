@@ -273,7 +273,7 @@ public class WndLostSkyRuin : WndBase
 
             WndCommonConfirm.ShowConfirm(LanguageManager.GetWord(1000042),
             string.Format(LanguageManager.GetWord(160014), costMoney),
-            onOkClicked,xTickType:ConfirmTickType.Cancel);
+            onOkClicked,confirmTickType:ConfirmTickType.Cancel);
             return;
         }
         _model.RequestEnterSkyRuinCopy(selectRuinId);
@@ -355,7 +355,7 @@ public class WndLostSkyRuin : WndBase
 
                     WndCommonConfirm.ShowConfirm(LanguageManager.GetWord(1000042),
                     string.Format(LanguageManager.GetWord(160014), costMoney),
-                    onOkClicked, xTickType: ConfirmTickType.Cancel);
+                    onOkClicked, confirmTickType: ConfirmTickType.Cancel);
                 }
                 else
                 {

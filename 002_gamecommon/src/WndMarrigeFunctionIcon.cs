@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
+using td;
 using game_common.net_msg;
 
 /// <summary>

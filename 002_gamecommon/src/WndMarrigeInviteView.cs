@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using game_common.net_msg;
+using td;
 
 /// <summary>
 /// One invitable or invited player. qinmidu is 0 for guild-only entries. mtime is only used to

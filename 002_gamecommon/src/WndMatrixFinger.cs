@@ -103,7 +103,7 @@ public class WndMatrixFinger : WndBase
                     return;
                 }
 
-                ControlManager.Get<MatrixControl>().RequestChangeMatrix(matrix.ID);
+                ControlManager.Get<MatrixControl>().RequestChangeMatrix(matrix.ID, 0);
             });
 
     }

@@ -1,4 +1,3 @@
-using Pathfinding.Serialization.JsonFx;
 using ProtoBuf;
 using System.Collections.Generic;
 using UnityEngine;

@@ -136,7 +136,7 @@ public class WndMomentComment : WndBase
         // player.
         if(_playerId == 0)
         {
-            _model.MsgReqCommentsMoments(_uid, _input.text);
+            _model.MsgReqCommentsMoments(_uid, _input.text, null);
         }
         else
         {

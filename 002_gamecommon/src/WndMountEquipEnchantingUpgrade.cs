@@ -65,7 +65,7 @@ public class WndMountEquipEnchantingUpgrade : WndBase
                 return;
             }
             // The request carries the part and the gem socket index passed in through SetParam.
-            _equipModel.OnMsgRequestMountEquipAttachGhost((uint)_equiPart, (uint)this._curghostInfo.index);
+            _equipModel.OnMsgRequestMountEquipAttachGhost((uint)_equiPart, (int)this._curghostInfo.index);
             IsVisible = false;
         });
 

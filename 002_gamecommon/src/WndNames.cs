@@ -410,7 +410,7 @@ public class WndNames : WndBase
             }
 
             UnityEngine.Object asset = GetAssetByName("prefab/ui/gonpcstate");
-            GameObject go = Instantiate(asset) as GameObject;
+            GameObject go = UnityEngine.Object.Instantiate(asset) as GameObject;
             SimulativeRectTransform srt = SimulativeRectTransform.Parse(go);
             srt.parent = topInfo._srtTop;
             srt.SetRTParent(_rtgoNpcType);
@@ -502,7 +502,7 @@ public class WndNames : WndBase
             if (go == null)
             {
                 UnityEngine.Object asset = GetAssetByName("prefab/ui/goabilitystate");
-                go = Instantiate(asset) as GameObject;
+                go = UnityEngine.Object.Instantiate(asset) as GameObject;
             }
 
             var icRt = go.GetComponent<RectTransform>();
@@ -666,7 +666,7 @@ public class WndNames : WndBase
             if (go == null)
             {
                 asset = GetAssetByName("prefab/ui/goteamleadericon");
-                go = Instantiate(asset) as GameObject;
+                go = UnityEngine.Object.Instantiate(asset) as GameObject;
                 tweenRotation1 = UGUITools.AddMissingComponent<TweenRotation>(go.transform.FindChild("fight1").gameObject);
                 tweenRotation2 = UGUITools.AddMissingComponent<TweenRotation>(go.transform.FindChild("fight2").gameObject);
             }
@@ -744,7 +744,7 @@ public class WndNames : WndBase
                 if (go == null)
                 {
                     UnityEngine.Object asset = GetAssetByName("prefab/ui/gobossdrop");
-                    go = Instantiate(asset) as GameObject;
+                    go = UnityEngine.Object.Instantiate(asset) as GameObject;
                 }
 
                 var icRt = go.GetComponent<RectTransform>();
@@ -966,7 +966,7 @@ public class WndNames : WndBase
         if (topInfo._srtPopupTalkBg == null)
         {
             UnityEngine.Object asset = GetAssetByName("prefab/ui/imgpopuptalk");
-            GameObject go = Instantiate(asset) as GameObject;
+            GameObject go = UnityEngine.Object.Instantiate(asset) as GameObject;
             SimulativeRectTransform srt = SimulativeRectTransform.Parse(go);
             srt.parent = topInfo._srtTop;
             srt.SetRTParent(_rtPopupTalkBg);
@@ -1059,7 +1059,7 @@ public class WndNames : WndBase
                 topInfo.lastHp = data.Life;
                 if (null != topInfo._imgBloodEffect)
                 {
-                    topInfo._imgBloodEffect.fillAmount = (float)data.Life / data.MaxLife;
+                    topInfo._imgBloodEffect.fillAmount = (float)(data.Life / data.MaxLife);
                 }
             }
 
@@ -1079,7 +1079,7 @@ public class WndNames : WndBase
                     if (data.Life > topInfo.lastHp)
                     {
                         topInfo._imgBloodEffectBleed.color = GlobalDefine.COLOR_ADD_HP_REEN;
-                        topInfo._imgBloodEffect.fillAmount = (float)data.Life / data.MaxLife;
+                        topInfo._imgBloodEffect.fillAmount = (float)(data.Life / data.MaxLife);
                         topInfo.PlayHpEffect(topInfo.lastHp, data.Life, data.MaxLife);
                     }
                     else
@@ -1087,14 +1087,14 @@ public class WndNames : WndBase
                         // On damage, the main bar drops at once and the red effect layer trails
                         // behind through PlayHpEffect.
                         topInfo._imgBloodEffectBleed.color = GlobalDefine.COLOR_DIV_HP_RED;
-                        topInfo._imgBlood.fillAmount = (float)data.Life / data.MaxLife;
+                        topInfo._imgBlood.fillAmount = (float)(data.Life / data.MaxLife);
                         if (data.Life < topInfo.lastHp)
                         {
                             topInfo.PlayHpEffect(topInfo.lastHp, data.Life, data.MaxLife);
                         }
                         else
                         {
-                            topInfo._imgBloodEffect.fillAmount = (float)data.Life / data.MaxLife;
+                            topInfo._imgBloodEffect.fillAmount = (float)(data.Life / data.MaxLife);
                         }
                     }
                 }
@@ -1112,7 +1112,7 @@ public class WndNames : WndBase
                 // spirit instead, through OnCharEnergyUpdate.
                 if (!(roleBase is RolePlayerBase))
                 {
-                    topInfo._imgBlood.fillAmount = (float)data.Life / data.MaxLife;
+                    topInfo._imgBlood.fillAmount = (float)(data.Life / data.MaxLife);
                 }
             }
         }
@@ -1207,16 +1207,16 @@ public class WndNames : WndBase
                 // When life plus shield exceeds max life, the bar rescales to life plus shield, so
                 // the shield segment fills the rest. Example: life 800, shield 400, max 1000 gives
                 // a blood fill of 800/1200 ≈ 0.67 and a full shield bar.
-                topInfo._imgBloodEffect.fillAmount = topInfo._imgBlood.fillAmount = (float)data.Life / (data.Life + data.AbosorbHP);
+                topInfo._imgBloodEffect.fillAmount = topInfo._imgBlood.fillAmount = (float)(data.Life / (data.Life + data.AbosorbHP));
                 topInfo._imgBloodDun.fillAmount = 1;
             }
             else
             {
-                topInfo._imgBlood.fillAmount = (float)data.Life / data.MaxLife;
+                topInfo._imgBlood.fillAmount = (float)(data.Life / data.MaxLife);
                 // The shield bar is drawn behind the blood bar, so it shows as the segment from
                 // life to life plus shield. Example: life 500, shield 200, max 1000 gives a blood
                 // fill of 0.5 and a shield fill of 0.7.
-                topInfo._imgBloodDun.fillAmount = ((float)data.Life + (float)data.AbosorbHP) / data.MaxLife;
+                topInfo._imgBloodDun.fillAmount = ((float)data.Life + (float)data.AbosorbHP) / (float)data.MaxLife;
                 // The loss animation runs on combined life plus shield, so damage that only eats
                 // shield still animates.
                 if (topInfo.lastHp + topInfo.lastAbsort != data.Life + data.AbosorbHP)
@@ -1225,7 +1225,7 @@ public class WndNames : WndBase
                 }
                 else
                 {
-                    topInfo._imgBlood.fillAmount = (float)data.Life / data.MaxLife;
+                    topInfo._imgBlood.fillAmount = (float)(data.Life / data.MaxLife);
                 }
             }
         }
@@ -1367,7 +1367,7 @@ public class WndNames : WndBase
                 if (go == null)
                 {
                     UnityEngine.Object asset = GetAssetByName("prefab/ui/txtname");
-                    go = Instantiate(asset) as GameObject;
+                    go = UnityEngine.Object.Instantiate(asset) as GameObject;
                 }
                 else if (!go.activeSelf)
                 {
@@ -1536,7 +1536,7 @@ public class WndNames : WndBase
                 if (go == null)
                 {
                     asset = GetAssetByName("prefab/ui/txtname");
-                    go = Instantiate(asset) as GameObject;
+                    go = UnityEngine.Object.Instantiate(asset) as GameObject;
                 }
                 else if (!go.activeSelf)
                 {
@@ -1625,7 +1625,7 @@ public class WndNames : WndBase
                     if (go == null)
                     {
                         asset = GetAssetByName(res);
-                        go = Instantiate(asset) as GameObject;
+                        go = UnityEngine.Object.Instantiate(asset) as GameObject;
                     }
                     else
                     {
@@ -1645,7 +1645,7 @@ public class WndNames : WndBase
                                 {
                                     isShow = true;
                                 }
-                                else if (_roleMonsterData.ShowBloodType == 0 && tmp.Life == tmp.MaxLife)
+                                else if (_roleMonsterData.ShowBloodType == 0 && tmp.RoleBaseData.Life == tmp.RoleBaseData.MaxLife)
                                 {
                                     isShow = false;
                                 }

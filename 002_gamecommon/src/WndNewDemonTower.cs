@@ -629,7 +629,7 @@ public class WndNewDemonTower : WndBase
     {
        UIManager.Instance.ShowWnd<WndClearFight>();
     }
- }, null, 0f, 0f, ConfirmTickType.Cancel);
+ }, null, 0, 0, ConfirmTickType.Cancel);
       }
    }
 
@@ -652,7 +652,7 @@ public class WndNewDemonTower : WndBase
                LanguageManager.GetWord(711, nextCfg.StandardNumber), () =>
                {
                   _model.MsgTowerDemonFight(_model.curDayTowerNum + 1);
-               }, null, 0f, 0f, ConfirmTickType.Cancel);
+               }, null, 0, 0, ConfirmTickType.Cancel);
          }
          else
          {

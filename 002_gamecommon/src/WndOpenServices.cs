@@ -7,7 +7,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC.Base.Utils;
 using BRIBETEC.UI;
-using TimeFormatType = BRIBETEC.Base.Utils.TimeFormatType;
 
 /// <summary>
 /// Window for the server-launch ranking stages. It holds one tab button per stage, a detail area
@@ -79,7 +78,7 @@ public class WndOpenServices : WndBase
 
         for (int i = 0; i < _openServicesModel.StageHelper.StageVoList.Count; i++)
         {
-            var btnGo = Instantiate<GameObject>(btnPrefab);
+            var btnGo = UnityEngine.Object.Instantiate<GameObject>(btnPrefab);
             btnGo.name = "btn" + i;
             btnGo.SetActive(true);
             layoutGroup.AddChild(btnGo, true);

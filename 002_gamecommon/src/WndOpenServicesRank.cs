@@ -240,7 +240,7 @@ public class WndOpenServicesRank: WndBase
             // A position of -1 means unranked and shows a localized word instead of a number.
             _txtRank.text = vo.position != -1 ? ((vo.data.position + 1).ToString()) :LanguageManager.GetWord(1001653);
             _txtName.text = vo.data.name;
-            long value = vo.data.value;
+            long value = (long)vo.data.value;
             ConfigCommonrank config = ConfigManager.GetConfig<ConfigCommonrank>(vo.type);
             // For id 35 the value packs two numbers: 12345 shows as 12 and 345.
             if (config.ID == 35)

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using UnityEngine;
 using UnityEngine.UI;
-using Util = JxqyHelper.Util;
 
 /// <summary>
 /// Lists the enchanting stones in the bag for one equipment part and hold index; with none owned it
@@ -202,15 +201,15 @@ public class PetEquipEnchantingOperate_item : UIScrollItem
 
     public PetEquipEnchantingOperate_item(GameObject go) : base(go)
     {
-        GameObject itemGo = Search(_go, "CommonItemCell");
+        GameObject itemGo = Search(_root, "CommonItemCell");
         _cell = new TemplateItemCell();
         _cell.go = itemGo;
 
-        _operatePanel = Search(_go, "operaPanel");
+        _operatePanel = Search(_root, "operaPanel");
         _operText = this.Search<Text>(_operatePanel, "name");
         _stateText = this.Search<Text>(_operatePanel, "state");
 
-        _attributePanel = Search(_go, "attributePanel");
+        _attributePanel = Search(_root, "attributePanel");
         _attribute = this.Search<Text>(_attributePanel, string.Format("item{0}", 1));
         _itemNameText = this.Search<Text>(_attributePanel, "itemName");
     }

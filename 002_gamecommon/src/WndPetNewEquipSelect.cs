@@ -4,7 +4,6 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using game_common.net_msg;
-using Util = JxqyHelper.Util;
 
 /// <summary>
 /// Picks equipment and pet experience items from the temp bag room to consume for pet experience;
@@ -367,7 +366,7 @@ public class WndPetNewEquipSelect : WndBase
     private void OnEquipTypeItemSelect(object obj)
     {
         PetNewEquipTypeSelectItem item = obj as PetNewEquipTypeSelectItem;
-        if (item.type == SelectListType.Quality)
+        if (item.type == PetNewEquipTypeSelectList.SelectType.Quality)
         {
             _curSelectQuality = item.id;
             _qualitySelectTxt.text = item.desc.text;

@@ -133,7 +133,7 @@ public class WndPlayerReview : WndBase
 			return;
 		}
 		
-		PlayerCombatData combat = _roleModel.SelfScenePlayer.player.combat;
+		int combat = _roleModel.SelfScenePlayer.player.combat;
 		
 		_guildText.text = _playerStruct.body_data.guild_name != string.Empty ? LanguageManager.GetWord(1001741) + _playerStruct.body_data.guild_name: LanguageManager.GetWord(1001742);
 		_nameText.text = _playerStruct.body_data.name;
@@ -248,13 +248,13 @@ public class WndPlayerReview : WndBase
 			}
 			if(_dyeRoleDisplay == null)
 				_dyeRoleDisplay = new UIColoringModel(_roleDisplay);
-			uint modelId = _playerStruct.body_data.model_id;
+			uint modelId = (uint)_playerStruct.body_data.model_id;
 			uint fashionId = 0;
-			uint holyId = _playerStruct.body_data.holy_id;
-			uint wingId = _playerStruct.body_data.wing_id;
+			uint holyId = (uint)_playerStruct.body_data.holy_id;
+			uint wingId = (uint)_playerStruct.body_data.wing_id;
 			if (_playerStruct.body_data.using_fashion_data != null)
 			{
-				fashionId = _playerStruct.body_data.using_fashion_data.fashion_id;
+				fashionId = (uint)_playerStruct.body_data.using_fashion_data.fashion_id;
 			}
 			
 			PlayerFashionData playerFashionData = PlayerFashionData.GetPlayerFashionDataInstance(_playerStruct.body_data);

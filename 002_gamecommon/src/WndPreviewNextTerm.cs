@@ -133,7 +133,7 @@ public class WndPreviewNextTerm : WndBase
         _isCombineService = (bool)paramlist[1];
         _nextTerm = offer[0];
         _activityId = offer[1];
-        _offerVo = (_commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.CombineService : CommonActivityTypeEnum.MyService).First(v => v.Id == _activityId)) as CommonActivityLimitedTimeOfferVo;
+        _offerVo = (_commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.CombineActivity : CommonActivityTypeEnum.CommonActivity).First(v => v.Id == _activityId)) as CommonActivityLimitedTimeOfferVo;
         
         if (IsVisible)
         {

@@ -325,7 +325,7 @@ public class WndQuickUseItem : WndBase
             }
             else
             {
-                ItemUseUtil.UseItem(_item);
+                ItemUseUtil.UseItem(_item, 1);
             }
         }
         else if (_cfgMonster != null)

@@ -16,6 +16,7 @@ public class WndRankList : WndBase
     /// 排行榜展示页
     /// </summary>
     private RankView _rankView;
+    private int _curTabIndex;
 
     private List<UIToggleButton> _tabBtns;
 
@@ -32,7 +33,7 @@ public class WndRankList : WndBase
     /// 显示页面
     /// </summary>
     /// <param name="type">type 进入的哪个页面</param>
-    public void Show(int tab, int type = 0)
+    public void Show(int tab = 0, int type = 0)
     {
         if (tab < 0) tab = 0;
         if (tab >= 2) tab = 1;

@@ -126,7 +126,7 @@ public class WndReciveGiftList : WndBase
 
     private void CreateItemView(RecevieGift info)
     {
-        GameObject itemGo = _gridGo.AddChild(_itemTemplateGo);
+        GameObject itemGo = UGUITools.AddChild(_gridGo, _itemTemplateGo);
         ReciveGiftBtnItemView itemView = new ReciveGiftBtnItemView(itemGo, this._scrollRect);
         itemView.Info = info;
         itemView.OnClick = ItemViewClickHandler;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Object = UnityEngine.Object;
 using UnityEngine.UI;
+using BRIBETEC.Base;
 using BRIBETEC.Base.Utils;
 using BRIBETEC.Linq;
 using BRIBETEC.UI;

@@ -97,7 +97,7 @@ public class WndRename : WndBase
         {
             _tip2.gameObject.SetActive(true);
             _richGo.SetActive(true);
-            _richGo.transform.RemoveChild();
+            GameObjectHelper.RemoveChild(_richGo.transform);
             int num = RenameModel.NumYuanbaoToRename();
             // The price colour switches between palette entries 8 and 4 depending on whether the
             // player can afford it.

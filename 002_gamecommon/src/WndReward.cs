@@ -18,6 +18,7 @@ public class WndReward : WndBase {
     #region UI Define
 
     GameObject _btnPrefab;
+    int _tabIndex;   // reward type id of the open tab; -1 until one is chosen
 
     //save the text of tab
     public Dictionary<int, string> _titleDic = new Dictionary<int, string>();

@@ -381,7 +381,7 @@ public class WndRole : WndBase
         if (SceneControl.IsInBattleScene)
         {
             if (!ModelManager.Get<InterServiceBossModel>().IsInInterServiceBossBattleScene()
-                || RoleControl.MainRole.GetFightMode() == (uint)BattleConsts.FightMode.PEACE)
+                || RoleControl.MainRole.GetFightMode() == AttackStateModel.PeaceMode)
             {
                 if (!ModelManager.Get<WorldBossModel>().IsInWorldBossBattleScene() && !ModelManager.Get<NationWarModel>().IsInNationWarBattleScene())
                     return;

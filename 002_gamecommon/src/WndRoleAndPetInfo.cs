@@ -228,7 +228,7 @@ public class WndRoleAndPetInfo : WndBase {
 
         // The "ui/mainui" reference is taken before the sprite loads below.
         ResourceManager.AddRef("ui/mainui");
-        if (_vipModel.vipState == VipState.UNKNOWN_VIP) {
+        if (_vipModel.vipState == VipState.NOT_VIP) {
             _imgLvContainerGo.gameObject.SetActive(true);
             _imgVipRecharge.gameObject.SetActive(false);
             _imgVipLv1.gameObject.SetActive(false);

@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
-using DG.Tweening.Plugins;
 /// <summary>
 /// Quantity picker clamped to 1..max; the chosen count goes to the caller's callback on OK.
 /// </summary>

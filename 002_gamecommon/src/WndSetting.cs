@@ -5,7 +5,6 @@ using BRIBETEC.Base.Utils;
 using BRIBETEC.UI;
 using BRIBETEC.Linq;
 using Random = UnityEngine.Random;
-using Pathfinding.Serialization;
 
 /// <summary>
 ///   <para>设置</para>

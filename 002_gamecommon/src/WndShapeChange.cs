@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC.UI;
+using BRIBETEC.Base.Utils;
 
 /// <summary>
 /// Tabbed window holding four sub-panels; tab index i selects _subList[i], _tabBtns[i],

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using game_common.net_msg;
 using BRIBETEC;
 using BRIBETEC.Linq;
+using BRIBETEC.Base.Utils;
 
 public class WndKillRecord : WndBase
 {
@@ -108,7 +109,7 @@ public class WndKillRecord : WndBase
             GameObject go = UGUITools.AddChild(_sortGridGo, _sortItemGo);
             CheckBoxItemView checkBoxItemView = new CheckBoxItemView(go);
             checkBoxItemView.info = info;
-            checkBoxItemView.SetSelect(isSelect: true);
+            checkBoxItemView.SetSelect(true);
             checkBoxItemView.callback = ChekBoxClickHandler;
             _sortOrderMapIdList.Add(configEnemyfilter.ID);
             _sortOrderEnemyFilterCfgs.Add(configEnemyfilter);

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using game_common.@base;
 using game_common.net_msg;
 using UnityEngine;
 using UnityEngine.UI;

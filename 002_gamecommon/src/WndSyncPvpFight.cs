@@ -102,8 +102,8 @@ public class WndSyncPvpFight : WndBase
                     // The score panel must draw above sibling windows, so the window is moved to
                     // the last sibling and its renderer sorting rebuilt; the check skips the
                     // rebuild when it is already on top.
-                    if (transform.GetSiblingIndex() != transform.parent.childCount - 1) {
-                        transform.SetAsLastSibling();
+                    if (CachedTramsform.GetSiblingIndex() != CachedTramsform.parent.childCount - 1) {
+                        CachedTramsform.SetAsLastSibling();
                         RebuildSortingOrderRenderer(CachedGo);
                     }
                 }

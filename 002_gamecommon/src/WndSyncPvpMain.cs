@@ -445,7 +445,7 @@ public class WndSyncPvpMain : WndBase
         // replaces it.
         model.Dispose();
 
-        ConfigCareerconfigEntry careerConfigEntry = ConfigManager.GetConfig<ConfigCareerconfig>(modelID);
+        ConfigCareerconfig careerConfigEntry = ConfigManager.GetConfig<ConfigCareerconfig>(modelID);
         // Looked up but not used by the call below.
         int modelIdInCareer = careerConfigEntry.ModelId;
 

@@ -84,7 +84,7 @@ public class WndTaskTalk : WndBase
         ConfigConstconfig constConfig = ConfigManager.GetConfig<ConfigConstconfig>(280001);
         if (constConfig != null)
         {
-            this._skipTime = constConfig.ConstValue;
+            this._skipTime = (float)constConfig.ConstValue;
             this.AUTO_NEXT_TIME = this._skipTime;
         }
 

@@ -1,5 +1,6 @@
 using UnityEngine;
 using BRIBETEC.UI;
+using BRIBETEC.Base.Utils;
 using DG.Tweening;
 using UnityEngine.UI;
 using BRIBETEC;

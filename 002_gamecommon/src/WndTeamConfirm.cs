@@ -2,7 +2,6 @@ using game_common.net_msg;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using game_common.@base;
 
 public class WndTeamConfirm : WndBase
 {

@@ -466,10 +466,10 @@ class TargetItem : BaseItemView
     protected override void InitView()
     {
         base.InitView();
-        _checker = new CheckMarkHelper(Go.Search("checker"), OnCheckClickHandler) { IsOn = false };
+        _checker = new CheckMarkHelper(gameObject.Search("checker"), OnCheckClickHandler) { IsOn = false };
 
         // Clicking an already checked row does nothing, so the same list is not requested again.
-        UIUtil.SetClickFunc(Go, (o) =>
+        UIUtil.SetClickFunc(gameObject, (o) =>
         {
             if (_checker.IsOn)
             {

@@ -189,7 +189,8 @@ public class WndTeamPveResult : WndBase
 
 		TeamPveResultResponse responseData = _pveModel.resultData;
 #pragma warning disable 0219
-		int maxHurt = _pveModel.GetMaxHurt();
+		_pveModel.GetMaxHurt();
+		int maxHurt = _pveModel.maxHurt;
 #pragma warning restore 0219
 		// Only result 1 counts as a win; any other value shows the loss panel.
 		if(responseData.result == 1)
@@ -207,7 +208,7 @@ public class WndTeamPveResult : WndBase
 
 		FriendModel friendModel = ModelManager.Get<FriendModel> ();
 
-		List<TeamPvePlayerData> playerlist = responseData.playerlist;
+		List<game_common.net_msg.TeamPvePlayerData> playerlist = responseData.playerlist;
 		playerlist = sortPlayerList(playerlist);
 		// Slots beyond the number of sorted players are cleared with null data.
 		for(int i = 0,length = playerItemList.Count;i<length;i++)
@@ -228,16 +229,16 @@ public class WndTeamPveResult : WndBase
 	/// hurtcout, highest first. Entries of any other hurttype are dropped. List.Sort is not stable,
 	/// so the order of equal hurtcout values is not kept.
 	/// </summary>
-	private List<TeamPvePlayerData> sortPlayerList(List<TeamPvePlayerData> list)
+	private List<game_common.net_msg.TeamPvePlayerData> sortPlayerList(List<game_common.net_msg.TeamPvePlayerData> list)
 	{
-		List<TeamPvePlayerData> sortList = new List<TeamPvePlayerData>();
+		List<game_common.net_msg.TeamPvePlayerData> sortList = new List<game_common.net_msg.TeamPvePlayerData>();
 
-		TeamPvePlayerData selfPlayerItem = null;
-		List<TeamPvePlayerData> otherPlayerItems = new List<TeamPvePlayerData>();
-		List<TeamPvePlayerData> monsterItems = new List<TeamPvePlayerData> ();
+		game_common.net_msg.TeamPvePlayerData selfPlayerItem = null;
+		List<game_common.net_msg.TeamPvePlayerData> otherPlayerItems = new List<game_common.net_msg.TeamPvePlayerData>();
+		List<game_common.net_msg.TeamPvePlayerData> monsterItems = new List<game_common.net_msg.TeamPvePlayerData> ();
 		for(int i = 0,length = list.Count;i<length;i++)
 		{
-			TeamPvePlayerData data = list[i];
+			game_common.net_msg.TeamPvePlayerData data = list[i];
 			if(data.playerid == RoleControl.MainRole._id)
 			{
 				selfPlayerItem = data;
@@ -276,7 +277,7 @@ public class WndTeamPveResult : WndBase
 		return sortList;
 	}
 
-	private int compare(TeamPvePlayerData player1,TeamPvePlayerData player2)
+	private int compare(game_common.net_msg.TeamPvePlayerData player1,game_common.net_msg.TeamPvePlayerData player2)
 	{
 		if(player1.hurtcout > player2.hurtcout)
 		{
@@ -324,7 +325,7 @@ public class WndTeamPveResult : WndBase
 					rewardItemList[i].go.SetActive(true);
 					rewardItemList[i].alpha = 1;
 					rewardItemList[i].templateId = itemDatas[i].itemid;
-					rewardItemList[i].count = itemDatas[i].num;
+					rewardItemList[i].count = (long)itemDatas[i].num;
 				}
 				else
 				{

@@ -230,7 +230,7 @@ public class WndTeamPveResultV2 : WndBase
 
 				cell.alpha = 1;
 				cell.templateId = info.itemid;
-				cell.count = info.num;
+				cell.count = (long)info.num;
 				cell.go.SetActive(true);
 			});
 		}

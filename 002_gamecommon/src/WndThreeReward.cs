@@ -53,7 +53,7 @@ public class WndThreeReward: WndBase
     }
 
     void RefuseThreeRewardPlayerHander(object obj) {
-        List<PlayerUseOfferTokenInfo> use_token_info_list = ModelManager.Get<ThreeRewardModel>().use_token_info_list;
+        List<game_common.net_msg.PlayerUseOfferTokenInfo> use_token_info_list = ModelManager.Get<ThreeRewardModel>().use_token_info_list;
         // Capped at 5 rows. Rows are reused and created lazily; surplus rows are hidden rather
         // than destroyed.
         for (int i = 0; i < 5; i++)

@@ -25,6 +25,7 @@ public class WndTransaction : WndBase
     private int _type = 1;
     private Button _closeBtn;
     private NormalToggleView _currentItem;
+    private int _index;   // index of the open view in _viewList
 
     /// <summary>
     /// These statics carry the tab and subtypes requested by Show or SetParam into the next OnShow,
@@ -83,7 +84,7 @@ public class WndTransaction : WndBase
         auctionView.gameObject = GetGameObject("auctionView");
         _viewList.Add(auctionView);
 
-        ViewRequestBuy viewRequestBuy = new ViewRequestBuy();
+        ViewRequestBuy viewRequestBuy = new ViewRequestBuy(null);
         viewRequestBuy.gameObject = GetGameObject("requestBuyView");
         _viewList.Add(viewRequestBuy);
 

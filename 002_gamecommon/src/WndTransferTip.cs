@@ -83,7 +83,7 @@ public class WndTransferTip : WndBase
         // sent freely.
         if (_curData.Cost != null && _curData.Cost.Count > 0)
         {
-            int[] costArr = _curData.Cost[0];
+            List<int> costArr = _curData.Cost[0];
             int tmpID = costArr[0];
             int tmpCount = costArr[1];
             int own = BagModel.NumOwn(tmpID);
@@ -128,7 +128,7 @@ public class WndTransferTip : WndBase
         //消耗
         if (_curData.Cost != null && _curData.Cost.Count > 0)
         {
-            int[] costArr = _curData.Cost[0];
+            List<int> costArr = _curData.Cost[0];
             int tmpID = costArr[0];
             int tmpCount = costArr[1];
             int own = BagModel.NumOwn(tmpID);
@@ -172,8 +172,8 @@ public class WndTransferTip : WndBase
     {
         _curType = type;
         ConfigCareertransferinfo data = null;
-        // Any type other than forth uses the fifth-level data.
-        if (type == TransferTipType.forth)
+        // Luck (the tier-four eyes) uses the fourth-level data, any other type the fifth-level data.
+        if (type == TransferTipType.Luck)
         {
             data = ModelManager.Get<TransferModel>().GetCareerTransferData(TransferModel.TRANSFER_FOUR_LEVEL, round, index);
         }

@@ -333,13 +333,13 @@ public class WndTreasure : WndBase
             {
                 if (info.templateId == 9104)
                 {
-                    CommonDataItemInfo onTreasureMapId =
+                    KeyDataSync onTreasureMapId =
                         CommonDataManager.Get(CommonDataEnum.OnTreasureMapId);
                     int reiceiveMapTimes = onTreasureMapId.int_value;
                 }
                 else if(info.templateId==9112)
                 {
-                    CommonDataItemInfo onSuperTreasureMapId =
+                    KeyDataSync onSuperTreasureMapId =
                         CommonDataManager.Get(CommonDataEnum.OnSuperTreasureMapId);
                     int reiceiveMapTimes = onSuperTreasureMapId.int_value;
                 }

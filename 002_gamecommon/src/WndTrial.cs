@@ -2,7 +2,6 @@ using ProtoBuf;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using UnityEngine.Playables;
 using game_common.net_msg;
 
 /// <summary>

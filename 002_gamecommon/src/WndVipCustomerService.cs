@@ -78,7 +78,7 @@ public class WndVipCustomerService : WndBase
         uint serviceId = _loginModel.loginedServerForeId;
         uint playerId = RoleModel.PlayerId;
         string strKey = string.Format("notDisplayVipIconLv_{0}_{1}_{2}", serviceId, playerId, _curWechatQRCodeInfo.payTotalMoney);
-        LocalSaveUtil.SetLocalDateToBool(strKey, false);
+        LocalSaveUtil.SetLocalDateToBool(strKey, 0);
         
         IsVisible = false;
         UIManager.Instance.HideWnd<WndVipCustomerServiceIcon>();

@@ -81,7 +81,7 @@ public class WndVoice : WndBase
         else
         {
             // While already visible only the display toggles; the timer is not restarted.
-            if (displayState == VoiceDisplayState.luying)
+            if (displayState == VoiceDisplayState.LuYing)
             {
                 SetActive(true);
             }
@@ -107,7 +107,7 @@ public class WndVoice : WndBase
     {
         base.OnShow();
 
-        if (_state == VoiceDisplayState.luying)
+        if (_state == VoiceDisplayState.LuYing)
         {
             SetActive(true);
             _canVoiceText.text = string.Format(_canVoiceSecondsStr, voiceSeconds);

@@ -87,9 +87,9 @@ public class WndWhoIsKing : WndBase {
             _btnVisible.BasePanel.transform.localPosition = temPos;
             //旋转
 
-            var tempQuat = _btnVisible.BasePanel.transform.localRotation;
-            tempQuat.y = _isVisible ? 0 : 180;
-            _btnVisible.BasePanel.transform.localRotation = tempQuat;
+            var tempQuat1 = _btnVisible.BasePanel.transform.localRotation;
+            tempQuat1.y = _isVisible ? 0 : 180;
+            _btnVisible.BasePanel.transform.localRotation = tempQuat1;
 
             _basePanel.SetActive(_isVisible);
         });
@@ -157,7 +157,7 @@ public class WndWhoIsKing : WndBase {
         TweenPosition tweenPosition = UGUITools.GetTweenPosition(CachedGo,0.3f);
         tweenPosition.method = Tweener.Method.BackOut;
         tweenPosition.from = CachedGo.transform.localPosition;
-        tweenPosition.to = state == TaskTeamDisplayState.Open ? _oriHidePos : _oriShowPos;
+        tweenPosition.to = state == TaskTeamDisplayState.Display ? _oriHidePos : _oriShowPos;
         tweenPosition.ResetToBeginning();
         tweenPosition.enabled = true;
     }

@@ -4,7 +4,6 @@ using BRIBETEC.UI;
 using System.Collections.Generic;
 using BRIBETEC.Base.Utils;
 using DG.Tweening;
-using EventEnum = BRIBETEC.UI.EventEnum;
 using BRIBETEC;
 using BRIBETEC.Linq;
 
@@ -234,7 +233,7 @@ public class WndWorldBoss : WndBase
                 // The world floor is the highest floor among world bosses the role level allows.
                 // Max throws if none qualify.
                 tmpLst = _worldBossModel.BossInfoHelper.BossInfoList
-                    .Where(v => v.BossType == EnumBossType.World && roleLevel >= v.BossConfig.playerlvllimit)
+                    .Where(v => v.BossType == EnumBossType.Normal && roleLevel >= v.BossConfig.playerlvllimit)
                     .OrderBy(v => v.Id)
                     .ToList();
                 
@@ -338,7 +337,7 @@ public class WndWorldBoss : WndBase
             if (index < 3)
             {
                 UpdateTargetBoss();
-                _tabPanelList.Visibled();
+                _tabPanelList.Visibled(-1);
             }
             // 世界BOSS、BOSS之家、个人BOSS
             _tabPanelList.Visibled(index < 3 ? 0 : 1);
@@ -361,7 +360,7 @@ public class WndWorldBoss : WndBase
             if (index < 1)
             {
                 UpdateTargetBoss();
-                _tabPanelList.Visibled();
+                _tabPanelList.Visibled(-1);
             }
             _tabPanelList.Visibled(index < 1 ? 0 : 1);
             _btnList.Selected(index);

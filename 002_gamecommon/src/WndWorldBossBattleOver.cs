@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC.Base.Utils;
-using EventEnum = BRIBETEC.UI.EventEnum;
 
 /// <summary>
 /// Battle-over window that counts down each second in minutes and seconds until the world boss

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using System.Collections.Generic;
 using BRIBETEC.Base.Utils;
 using DG.Tweening;
-using EventEnum = BRIBETEC.UI.EventEnum;
+using BRIBETEC.UI;
 
 /// <summary>
 /// Respawn countdown drawn as one digit image per digit of the remaining seconds.

@@ -33,7 +33,7 @@ public class WndWorldBossScene : WndBase
                 QuickTips.ShowErrorMsg(1018);
                 return;
             }
-            ModelManager.Get<SceneModel>().PassPlayer(99, Vector3.zero);
+            ModelManager.Get<SceneModel>().PassPlayer(99, Vector3.zero, null);
         });
     }
 

@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC.UI;
+using BRIBETEC.Base.Utils;
 
 /// <summary>
 /// 购买额外奖励

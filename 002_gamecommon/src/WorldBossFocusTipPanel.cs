@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC.UI;
+using BRIBETEC.Base.Utils;
 
 /// <summary>
 /// Notice popup whose checkbox controls WorldBossModel.FocusNotice.

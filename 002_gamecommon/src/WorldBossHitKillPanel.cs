@@ -5,6 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using BRIBETEC;
 using BRIBETEC.Base.Utils;
+using BRIBETEC.UI;
 
 /// <summary>
 /// Lists final-blow records for the boss in WorldBossModel.TargetBossId, using a GridScroller that

@@ -128,7 +128,7 @@ public class WorldBossInfoPanel : PanelBase
 	        // nothing.
 	        if (_bossInfoVo.BossType == EnumBossType.Normal)
 	        {
-	            var vipCfg = vipModel.GetVipBuyTimesCfg(VipBuyTimesNew.WorldBossRewardTimes);
+	            var vipCfg = vipModel.GetVipBuyTimesCfg((int)VipBuyTimesNew.WorldBossRewardTimes);
 	            UIManager.Instance.GetWndIntance<WndVipBuyActiveCount>().Show(vipCfg);
 	        }
 	        else if (_bossInfoVo.BossType == EnumBossType.Person)
@@ -420,9 +420,9 @@ public class WorldBossInfoPanel : PanelBase
             if (_worldBossModel.BossInfoHelper.LeftRewardTimes == 0)
             {
                 var vipModel = ModelManager.Get<VIPModel>();
-                var vipBuyCfg = vipModel.GetVipBuyTimesCfg(VipBuyTimesNew.WorldBossRewardTimes);
+                var vipBuyCfg = vipModel.GetVipBuyTimesCfg((int)VipBuyTimesNew.WorldBossRewardTimes);
                 var addedTimes = vipModel.GetVipPrivilegesTimesByType(vipBuyCfg.ID);
-                if (vipModel.GetAcitivityMaxVipBuyTime(VipBuyTimesNew.WorldBossRewardTimes) - addedTimes > 0)
+                if (vipModel.GetAcitivityMaxVipBuyTime((int)VipBuyTimesNew.WorldBossRewardTimes) - addedTimes > 0)
                 {
                     _btnAddRewardChance.SetRedPointVisible(true, 0.5f, 0.4f);
                 }

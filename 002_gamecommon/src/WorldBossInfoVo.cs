@@ -78,7 +78,7 @@ public class WorldBossInfoVo
             // config get an empty list.
             if (_attriInfoList == null)
             {
-                if (BossType == EnumBossType.World || BossType == EnumBossType.Home)
+                if (BossType == EnumBossType.Normal || BossType == EnumBossType.Home)
                 {
                     _attriInfoList = StringUtil.FormatStr22DList(_configWorldbossconfig.info);
                 }
@@ -105,7 +105,7 @@ public class WorldBossInfoVo
         {
             if (_dropItemList == null)
             {
-                if (BossType == EnumBossType.World || BossType == EnumBossType.Home)
+                if (BossType == EnumBossType.Normal || BossType == EnumBossType.Home)
                 {
                     _dropItemList = StringUtil.FormatStr2List(_configWorldbossconfig.dropshow).Select(v => ConfigManager.GetConfig<ConfigItemBase>(Convert.ToInt32(v))).ToList();
                 }
@@ -157,7 +157,7 @@ public class WorldBossInfoVo
         {
             if (_modelParaList == null)
             {
-                if (BossType == EnumBossType.World || BossType == EnumBossType.Home)
+                if (BossType == EnumBossType.Normal || BossType == EnumBossType.Home)
                 {
                     _modelParaList = StringUtil.FormatStr2ListFloat(_configWorldbossconfig.modelpara);
                 }

@@ -66,7 +66,7 @@ public class WorldBossListPanel : PanelBase
 
         // World and Home types show an extra bar, so background and scroll view shrink (388 to
         // 336, 370 to 319) to leave room for it.
-        var isShowBar = vo.BossType == EnumBossType.World || vo.BossType == EnumBossType.Home;
+        var isShowBar = vo.BossType == EnumBossType.Normal || vo.BossType == EnumBossType.Home;
         var size = _imgBg.sizeDelta;
         size.y = isShowBar ? 336 : 388;
         _imgBg.sizeDelta = size;

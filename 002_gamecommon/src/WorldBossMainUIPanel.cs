@@ -35,10 +35,10 @@ public class WorldBossMainUIPanel: PanelBase
         protected override sealed void InitView()
         {
             base.InitView();
-            _bgImg.RaycastEnabled("bg");  
-            _imgSelected = _bgImg.Search("highLight");
-            _txtBossInfo = _bgImg.Search<Text>("bossInfo");
-            _txtBossStatus = _bgImg.Search<Text>("bossStatus");
+            gameObject.RaycastEnabled("bg");  
+            _imgSelected = gameObject.Search("highLight");
+            _txtBossInfo = gameObject.Search<Text>("bossInfo");
+            _txtBossStatus = gameObject.Search<Text>("bossStatus");
             Color color1 = ColorUtil.ArtistColor[7];
             Color color2 = ColorUtil.HtmlColorToUnityColor("#20df3b");
             _timer = new Timer();
@@ -62,7 +62,7 @@ public class WorldBossMainUIPanel: PanelBase
                 }
             });
 
-            UIUtil.SetClickFunc(_bgImg, (go) => {
+            UIUtil.SetClickFunc(gameObject, (go) => {
                 if (_vo != null)
                 {
                     ControlManager.Get<WorldBossControl>().WalkToWorldBoss(_vo.Id);

@@ -82,6 +82,8 @@ return H
         KeraLua.Lua state;
         public IntPtr rawL;
         public ObjectTranslator translator;
+        // Taken by the generated bridges when hotfix is on: one call into Lua at a time.
+        public readonly object luaEnvLock = new object();
         public int errorFuncRef;
         internal int helpersRef;
         readonly ConcurrentQueue<int> releaseQueue = new ConcurrentQueue<int>();

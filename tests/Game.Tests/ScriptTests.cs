@@ -15,12 +15,16 @@ public class ScriptTests
     static LuaManager Lua()
     {
         if (started != null) return started;
-        string dir = AppContext.BaseDirectory;
-        while (!Directory.Exists(Path.Combine(dir, "002_gamecommon", "data", "StreamingAssets")))
-            dir = Path.GetDirectoryName(dir);
-        EngineSettings.StreamingAssetsPath = Path.Combine(dir, "002_gamecommon", "data", "StreamingAssets");
-        EngineSettings.PersistentDataPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "script-tests-" + Guid.NewGuid().ToString("N"))).FullName;
-        LuaManager.Instance.Init();
+        // Another test may have started LuaManager already; a second Init would load the bundles twice.
+        if (LuaManager.Instance.LuaEnv == null)
+        {
+            string dir = AppContext.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(dir, "002_gamecommon", "data", "StreamingAssets")))
+                dir = Path.GetDirectoryName(dir);
+            EngineSettings.StreamingAssetsPath = Path.Combine(dir, "002_gamecommon", "data", "StreamingAssets");
+            EngineSettings.PersistentDataPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "script-tests-" + Guid.NewGuid().ToString("N"))).FullName;
+            LuaManager.Instance.Init();
+        }
         ConfigManager.Init();
         started = LuaManager.Instance;
         return started;

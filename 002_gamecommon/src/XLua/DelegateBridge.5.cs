@@ -19,19 +19,19 @@ namespace XLua
 			// load_error_func pushes the error handler and returns its stack index. The function
 			// lands at errFunc + 1, and after the call any results start there. errFunc - 1 is the
 			// stack height before this method ran.
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
             translator.PushAny(luaEnv.rawL, p0);
             // A float widens to a Lua number without loss, so the script sees the exact value.
-            LuaDLL.lua_pushnumber(luaEnv.rawL, p1);
-            LuaDLL.xlua_pushinteger(luaEnv.rawL, p2);
+            LuaDLL.Lua.lua_pushnumber(luaEnv.rawL, p1);
+            LuaDLL.Lua.xlua_pushinteger(luaEnv.rawL, p2);
             
             // The argument count must equal the number of values pushed after the function, here
             // 3. If a push is added or removed without changing this count, the wrong values reach
             // the script as arguments. The result count 0 means any values the script returns are
             // dropped.
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 3, 0, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 3, 0, errFunc);
             // lua_pcall returns 0 on success. Any other code means the script raised an error, and
             // the error is turned into a managed exception. The settop below is then skipped
             // because the throw leaves the method.
@@ -40,7 +40,7 @@ namespace XLua
 
             // Restores the stack to its height before the call by removing the handler and
             // anything left above it. Without this, every call would leak one slot.
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
         } 
         
         /// <summary>
@@ -48,21 +48,21 @@ namespace XLua
         /// </summary>
         public SimpleFriendData __Gen_Delegate_Imp203(object p0)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
             translator.PushAny(luaEnv.rawL, p0);
             
             // Requests exactly one result, so Lua pads with nil if the script returns nothing and
             // drops any extras. The value read below therefore always sits at errFunc + 1.
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 1, 1, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 1, 1, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
             // The result must be read before the settop that follows, because settop pops it.
             // GetObject converts the Lua value at the given index to the requested type, and the
             // cast assumes that type comes back.
             SimpleFriendData __gen_ret = (SimpleFriendData)translator.GetObject(luaEnv.rawL, errFunc + 1, typeof(SimpleFriendData));
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
             return __gen_ret;
         } 
         
@@ -71,18 +71,18 @@ namespace XLua
         /// </summary>
         public void __Gen_Delegate_Imp204(object p0, Double p1, object p2)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
             translator.PushAny(luaEnv.rawL, p0);
-            LuaDLL.lua_pushnumber(luaEnv.rawL, p1);
+            LuaDLL.Lua.lua_pushnumber(luaEnv.rawL, p1);
             translator.PushAny(luaEnv.rawL, p2);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 3, 0, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 3, 0, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
 
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
         } 
         
         /// <summary>
@@ -92,18 +92,18 @@ namespace XLua
         /// </summary>
         public game_common.net_msg.KeyDataSync __Gen_Delegate_Imp205(UInt32 p0)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
             // xlua_pushuint is used instead of xlua_pushinteger, which takes an int and would
             // require a narrowing cast for large keys.
-            LuaDLL.xlua_pushuint(luaEnv.rawL, p0);
+            LuaDLL.Lua.xlua_pushuint(luaEnv.rawL, p0);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 1, 1, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 1, 1, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
             game_common.net_msg.KeyDataSync __gen_ret = (game_common.net_msg.KeyDataSync)translator.GetObject(luaEnv.rawL, errFunc + 1, typeof(game_common.net_msg.KeyDataSync));
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
             return __gen_ret;
         } 
         
@@ -113,16 +113,16 @@ namespace XLua
         /// </summary>
         public Int32 __Gen_Delegate_Imp206(UInt32 p0)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
-            LuaDLL.xlua_pushuint(luaEnv.rawL, p0);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.xlua_pushuint(luaEnv.rawL, p0);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 1, 1, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 1, 1, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
             // The script's return value is read as a 32-bit integer from the single result slot.
-            int __gen_ret = LuaDLL.xlua_tointeger(luaEnv.rawL, errFunc + 1);
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            int __gen_ret = LuaDLL.Lua.xlua_tointeger(luaEnv.rawL, errFunc + 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
             return __gen_ret;
         } 
         
@@ -131,17 +131,17 @@ namespace XLua
         /// </summary>
         public System.String __Gen_Delegate_Imp207(UInt32 p0)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
-            LuaDLL.xlua_pushuint(luaEnv.rawL, p0);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.xlua_pushuint(luaEnv.rawL, p0);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 1, 1, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 1, 1, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
             // lua_tostring works on the result slot only while it is still on the stack, so it
             // runs before the settop.
-            string __gen_ret = LuaDLL.lua_tostring(luaEnv.rawL, errFunc + 1);
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            string __gen_ret = LuaDLL.Lua.lua_tostring(luaEnv.rawL, errFunc + 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
             return __gen_ret;
         } 
         
@@ -151,17 +151,17 @@ namespace XLua
         /// </summary>
         public void __Gen_Delegate_Imp208(UInt32 p0, object p1)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
-            LuaDLL.xlua_pushuint(luaEnv.rawL, p0);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.xlua_pushuint(luaEnv.rawL, p0);
             translator.PushAny(luaEnv.rawL, p1);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 2, 0, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 2, 0, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
 
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
         } 
         
         /// <summary>
@@ -169,15 +169,15 @@ namespace XLua
         /// </summary>
         public Int32 __Gen_Delegate_Imp209(Int32 p0)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
-            LuaDLL.xlua_pushinteger(luaEnv.rawL, p0);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.xlua_pushinteger(luaEnv.rawL, p0);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 1, 1, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 1, 1, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
-            int __gen_ret = LuaDLL.xlua_tointeger(luaEnv.rawL, errFunc + 1);
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            int __gen_ret = LuaDLL.Lua.xlua_tointeger(luaEnv.rawL, errFunc + 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
             return __gen_ret;
         } 
         
@@ -186,18 +186,18 @@ namespace XLua
         /// </summary>
         public void __Gen_Delegate_Imp210(object p0, Int32 p1, Int32 p2)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
             translator.PushAny(luaEnv.rawL, p0);
-            LuaDLL.xlua_pushinteger(luaEnv.rawL, p1);
-            LuaDLL.xlua_pushinteger(luaEnv.rawL, p2);
+            LuaDLL.Lua.xlua_pushinteger(luaEnv.rawL, p1);
+            LuaDLL.Lua.xlua_pushinteger(luaEnv.rawL, p2);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 3, 0, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 3, 0, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
 
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
         } 
         
         /// <summary>
@@ -206,17 +206,17 @@ namespace XLua
         /// </summary>
         public void __Gen_Delegate_Imp211(object p0, UnityEngine.KeyCode p1)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
             translator.PushAny(luaEnv.rawL, p0);
             translator.Push(luaEnv.rawL, p1);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 2, 0, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 2, 0, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
 
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
         } 
         
         /// <summary>
@@ -225,21 +225,21 @@ namespace XLua
         /// </summary>
         public void __Gen_Delegate_Imp212(object p0, object p1, Int32 p2, Int32 p3, Int32 p4, Int32 p5)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
             translator.PushAny(luaEnv.rawL, p0);
             translator.PushAny(luaEnv.rawL, p1);
-            LuaDLL.xlua_pushinteger(luaEnv.rawL, p2);
-            LuaDLL.xlua_pushinteger(luaEnv.rawL, p3);
-            LuaDLL.xlua_pushinteger(luaEnv.rawL, p4);
-            LuaDLL.xlua_pushinteger(luaEnv.rawL, p5);
+            LuaDLL.Lua.xlua_pushinteger(luaEnv.rawL, p2);
+            LuaDLL.Lua.xlua_pushinteger(luaEnv.rawL, p3);
+            LuaDLL.Lua.xlua_pushinteger(luaEnv.rawL, p4);
+            LuaDLL.Lua.xlua_pushinteger(luaEnv.rawL, p5);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 6, 0, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 6, 0, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
 
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
         } 
         
         /// <summary>
@@ -247,18 +247,18 @@ namespace XLua
         /// </summary>
         public System.Byte[] __Gen_Delegate_Imp213(object p0)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
             translator.PushAny(luaEnv.rawL, p0);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 1, 1, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 1, 1, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
             // lua_tobytes copies the bytes of the Lua string at the result slot. It must run
             // before the settop removes that slot.
-            System.Byte[] __gen_ret = LuaDLL.lua_tobytes(luaEnv.rawL, errFunc + 1);
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            System.Byte[] __gen_ret = LuaDLL.Lua.lua_tobytes(luaEnv.rawL, errFunc + 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
             return __gen_ret;
         } 
         
@@ -268,15 +268,15 @@ namespace XLua
         /// </summary>
         public UnityEngine.AudioClip __Gen_Delegate_Imp214()
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 0, 1, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 0, 1, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
             UnityEngine.AudioClip __gen_ret = (UnityEngine.AudioClip)translator.GetObject(luaEnv.rawL, errFunc + 1, typeof(UnityEngine.AudioClip));
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
             return __gen_ret;
         } 
         
@@ -286,14 +286,14 @@ namespace XLua
         /// </summary>
         public System.Byte[] __Gen_Delegate_Imp215()
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 0, 1, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 0, 1, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
-            System.Byte[] __gen_ret = LuaDLL.lua_tobytes(luaEnv.rawL, errFunc + 1);
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            System.Byte[] __gen_ret = LuaDLL.Lua.lua_tobytes(luaEnv.rawL, errFunc + 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
             return __gen_ret;
         } 
         
@@ -303,15 +303,15 @@ namespace XLua
         /// </summary>
         public OpenFunctionUIManager __Gen_Delegate_Imp216()
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 0, 1, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 0, 1, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
             OpenFunctionUIManager __gen_ret = (OpenFunctionUIManager)translator.GetObject(luaEnv.rawL, errFunc + 1, typeof(OpenFunctionUIManager));
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
             return __gen_ret;
         } 
         
@@ -320,18 +320,18 @@ namespace XLua
         /// </summary>
         public System.Boolean __Gen_Delegate_Imp217(Int32 p0, System.Boolean p1)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
-            LuaDLL.xlua_pushinteger(luaEnv.rawL, p0);
-            LuaDLL.lua_pushboolean(luaEnv.rawL, p1);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.xlua_pushinteger(luaEnv.rawL, p0);
+            LuaDLL.Lua.lua_pushboolean(luaEnv.rawL, p1);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 2, 1, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 2, 1, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
             // lua_toboolean follows Lua truthiness. Only nil and false give false, so a script
             // returning 0 yields true.
-            System.Boolean __gen_ret = LuaDLL.lua_toboolean(luaEnv.rawL, errFunc + 1);
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            System.Boolean __gen_ret = LuaDLL.Lua.lua_toboolean(luaEnv.rawL, errFunc + 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
             return __gen_ret;
         } 
         
@@ -340,17 +340,17 @@ namespace XLua
         /// </summary>
         public UnityEngine.GameObject __Gen_Delegate_Imp218(object p0, object p1)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
             translator.PushAny(luaEnv.rawL, p0);
             translator.PushAny(luaEnv.rawL, p1);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 2, 1, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 2, 1, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
             UnityEngine.GameObject __gen_ret = (UnityEngine.GameObject)translator.GetObject(luaEnv.rawL, errFunc + 1, typeof(UnityEngine.GameObject));
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
             return __gen_ret;
         } 
         
@@ -359,15 +359,15 @@ namespace XLua
         /// </summary>
         public OperateNoticeManager __Gen_Delegate_Imp219()
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 0, 1, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 0, 1, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
             OperateNoticeManager __gen_ret = (OperateNoticeManager)translator.GetObject(luaEnv.rawL, errFunc + 1, typeof(OperateNoticeManager));
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
             return __gen_ret;
         } 
         
@@ -377,17 +377,17 @@ namespace XLua
         /// </summary>
         public void __Gen_Delegate_Imp220(object p0, PhotoContext p1)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
             translator.PushAny(luaEnv.rawL, p0);
             translator.Push(luaEnv.rawL, p1);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 2, 0, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 2, 0, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
 
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
         } 
         
         /// <summary>
@@ -396,21 +396,21 @@ namespace XLua
         /// </summary>
         public void __Gen_Delegate_Imp221(object p0, object p1, PhotoContext p2, Int32 p3, Int32 p4, Int32 p5)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
             translator.PushAny(luaEnv.rawL, p0);
             translator.PushAny(luaEnv.rawL, p1);
             translator.Push(luaEnv.rawL, p2);
-            LuaDLL.xlua_pushinteger(luaEnv.rawL, p3);
-            LuaDLL.xlua_pushinteger(luaEnv.rawL, p4);
-            LuaDLL.xlua_pushinteger(luaEnv.rawL, p5);
+            LuaDLL.Lua.xlua_pushinteger(luaEnv.rawL, p3);
+            LuaDLL.Lua.xlua_pushinteger(luaEnv.rawL, p4);
+            LuaDLL.Lua.xlua_pushinteger(luaEnv.rawL, p5);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 6, 0, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 6, 0, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
 
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
         } 
         
         /// <summary>
@@ -418,17 +418,17 @@ namespace XLua
         /// </summary>
         public void __Gen_Delegate_Imp222(PhotoContext p0, Int32 p1)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
             translator.Push(luaEnv.rawL, p0);
-            LuaDLL.xlua_pushinteger(luaEnv.rawL, p1);
+            LuaDLL.Lua.xlua_pushinteger(luaEnv.rawL, p1);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 2, 0, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 2, 0, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
 
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
         } 
         
         /// <summary>
@@ -437,19 +437,19 @@ namespace XLua
         /// </summary>
         public System.Byte[] __Gen_Delegate_Imp223(object p0, Int32 p1, Int32 p2, UnityEngine.Color p3)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
             translator.PushAny(luaEnv.rawL, p0);
-            LuaDLL.xlua_pushinteger(luaEnv.rawL, p1);
-            LuaDLL.xlua_pushinteger(luaEnv.rawL, p2);
+            LuaDLL.Lua.xlua_pushinteger(luaEnv.rawL, p1);
+            LuaDLL.Lua.xlua_pushinteger(luaEnv.rawL, p2);
             translator.PushUnityEngineColor(luaEnv.rawL, p3);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 4, 1, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 4, 1, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
-            System.Byte[] __gen_ret = LuaDLL.lua_tobytes(luaEnv.rawL, errFunc + 1);
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            System.Byte[] __gen_ret = LuaDLL.Lua.lua_tobytes(luaEnv.rawL, errFunc + 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
             return __gen_ret;
         } 
         
@@ -458,18 +458,18 @@ namespace XLua
         /// </summary>
         public System.Byte[] __Gen_Delegate_Imp224(object p0, Int32 p1, Int32 p2)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
             translator.PushAny(luaEnv.rawL, p0);
-            LuaDLL.xlua_pushinteger(luaEnv.rawL, p1);
-            LuaDLL.xlua_pushinteger(luaEnv.rawL, p2);
+            LuaDLL.Lua.xlua_pushinteger(luaEnv.rawL, p1);
+            LuaDLL.Lua.xlua_pushinteger(luaEnv.rawL, p2);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 3, 1, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 3, 1, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
-            System.Byte[] __gen_ret = LuaDLL.lua_tobytes(luaEnv.rawL, errFunc + 1);
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            System.Byte[] __gen_ret = LuaDLL.Lua.lua_tobytes(luaEnv.rawL, errFunc + 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
             return __gen_ret;
         } 
         
@@ -478,19 +478,19 @@ namespace XLua
         /// </summary>
         public void __Gen_Delegate_Imp225(object p0, Int32 p1, Int32 p2, System.Boolean p3)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
             translator.PushAny(luaEnv.rawL, p0);
-            LuaDLL.xlua_pushinteger(luaEnv.rawL, p1);
-            LuaDLL.xlua_pushinteger(luaEnv.rawL, p2);
-            LuaDLL.lua_pushboolean(luaEnv.rawL, p3);
+            LuaDLL.Lua.xlua_pushinteger(luaEnv.rawL, p1);
+            LuaDLL.Lua.xlua_pushinteger(luaEnv.rawL, p2);
+            LuaDLL.Lua.lua_pushboolean(luaEnv.rawL, p3);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 4, 0, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 4, 0, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
 
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
         } 
         
         /// <summary>
@@ -498,20 +498,20 @@ namespace XLua
         /// </summary>
         public UnityEngine.Color __Gen_Delegate_Imp226(UnityEngine.Color p0, UnityEngine.Color p1, float p2)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
             translator.PushUnityEngineColor(luaEnv.rawL, p0);
             translator.PushUnityEngineColor(luaEnv.rawL, p1);
-            LuaDLL.lua_pushnumber(luaEnv.rawL, p2);
+            LuaDLL.Lua.lua_pushnumber(luaEnv.rawL, p2);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 3, 1, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 3, 1, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
             // translator.Get fills the Color from the result slot through an out parameter. Like
             // the other reads, it must come before the settop.
             UnityEngine.Color __gen_ret;translator.Get(luaEnv.rawL, errFunc + 1, out __gen_ret);
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
             return __gen_ret;
         } 
         
@@ -520,18 +520,18 @@ namespace XLua
         /// </summary>
         public void __Gen_Delegate_Imp227(Int32 p0, object p1, float p2)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
-            LuaDLL.xlua_pushinteger(luaEnv.rawL, p0);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.xlua_pushinteger(luaEnv.rawL, p0);
             translator.PushAny(luaEnv.rawL, p1);
-            LuaDLL.lua_pushnumber(luaEnv.rawL, p2);
+            LuaDLL.Lua.lua_pushnumber(luaEnv.rawL, p2);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 3, 0, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 3, 0, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
 
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
         } 
         
         /// <summary>
@@ -539,19 +539,19 @@ namespace XLua
         /// </summary>
         public void __Gen_Delegate_Imp228(Int32 p0, object p1, object p2, float p3)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
-            LuaDLL.xlua_pushinteger(luaEnv.rawL, p0);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.xlua_pushinteger(luaEnv.rawL, p0);
             translator.PushAny(luaEnv.rawL, p1);
             translator.PushAny(luaEnv.rawL, p2);
-            LuaDLL.lua_pushnumber(luaEnv.rawL, p3);
+            LuaDLL.Lua.lua_pushnumber(luaEnv.rawL, p3);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 4, 0, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 4, 0, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
 
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
         } 
         
         /// <summary>
@@ -559,16 +559,16 @@ namespace XLua
         /// </summary>
         public UnityEngine.GameObject __Gen_Delegate_Imp229(Int32 p0)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
-            LuaDLL.xlua_pushinteger(luaEnv.rawL, p0);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.xlua_pushinteger(luaEnv.rawL, p0);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 1, 1, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 1, 1, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
             UnityEngine.GameObject __gen_ret = (UnityEngine.GameObject)translator.GetObject(luaEnv.rawL, errFunc + 1, typeof(UnityEngine.GameObject));
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
             return __gen_ret;
         } 
         
@@ -577,16 +577,16 @@ namespace XLua
         /// </summary>
         public CharMonoHelper __Gen_Delegate_Imp230(object p0)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
             translator.PushAny(luaEnv.rawL, p0);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 1, 1, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 1, 1, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
             CharMonoHelper __gen_ret = (CharMonoHelper)translator.GetObject(luaEnv.rawL, errFunc + 1, typeof(CharMonoHelper));
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
             return __gen_ret;
         } 
         
@@ -596,16 +596,16 @@ namespace XLua
         /// </summary>
         public System.Collections.Generic.Dictionary<System.String, System.Single>.Enumerator __Gen_Delegate_Imp231(object p0)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
             translator.PushAny(luaEnv.rawL, p0);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 1, 1, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 1, 1, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
             System.Collections.Generic.Dictionary<System.String, System.Single>.Enumerator __gen_ret;translator.Get<System.Collections.Generic.Dictionary<System.String, System.Single>.Enumerator>(luaEnv.rawL, errFunc + 1, out __gen_ret);
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
             return __gen_ret;
         } 
         
@@ -614,20 +614,20 @@ namespace XLua
         /// </summary>
         public void __Gen_Delegate_Imp232(object p0, object p1, float p2, float p3, float p4)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
             translator.PushAny(luaEnv.rawL, p0);
             translator.PushAny(luaEnv.rawL, p1);
-            LuaDLL.lua_pushnumber(luaEnv.rawL, p2);
-            LuaDLL.lua_pushnumber(luaEnv.rawL, p3);
-            LuaDLL.lua_pushnumber(luaEnv.rawL, p4);
+            LuaDLL.Lua.lua_pushnumber(luaEnv.rawL, p2);
+            LuaDLL.Lua.lua_pushnumber(luaEnv.rawL, p3);
+            LuaDLL.Lua.lua_pushnumber(luaEnv.rawL, p4);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 5, 0, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 5, 0, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
 
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
         } 
         
         /// <summary>
@@ -636,21 +636,21 @@ namespace XLua
         /// </summary>
         public void __Gen_Delegate_Imp233(object p0, object p1, float p2, float p3, System.Boolean p4, float p5)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
             translator.PushAny(luaEnv.rawL, p0);
             translator.PushAny(luaEnv.rawL, p1);
-            LuaDLL.lua_pushnumber(luaEnv.rawL, p2);
-            LuaDLL.lua_pushnumber(luaEnv.rawL, p3);
-            LuaDLL.lua_pushboolean(luaEnv.rawL, p4);
-            LuaDLL.lua_pushnumber(luaEnv.rawL, p5);
+            LuaDLL.Lua.lua_pushnumber(luaEnv.rawL, p2);
+            LuaDLL.Lua.lua_pushnumber(luaEnv.rawL, p3);
+            LuaDLL.Lua.lua_pushboolean(luaEnv.rawL, p4);
+            LuaDLL.Lua.lua_pushnumber(luaEnv.rawL, p5);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 6, 0, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 6, 0, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
 
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
         } 
         
         /// <summary>
@@ -659,18 +659,18 @@ namespace XLua
         /// </summary>
         public void __Gen_Delegate_Imp234(object p0, InsideEventType p1, object p2)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
             translator.PushAny(luaEnv.rawL, p0);
             translator.Push(luaEnv.rawL, p1);
             translator.PushAny(luaEnv.rawL, p2);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 3, 0, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 3, 0, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
 
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
         } 
         
         /// <summary>
@@ -678,16 +678,16 @@ namespace XLua
         /// </summary>
         public UnityEngine.Transform __Gen_Delegate_Imp235(object p0)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
             translator.PushAny(luaEnv.rawL, p0);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 1, 1, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 1, 1, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
             UnityEngine.Transform __gen_ret = (UnityEngine.Transform)translator.GetObject(luaEnv.rawL, errFunc + 1, typeof(UnityEngine.Transform));
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
             return __gen_ret;
         } 
         
@@ -696,18 +696,18 @@ namespace XLua
         /// </summary>
         public void __Gen_Delegate_Imp236(object p0, float p1, float p2)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
             translator.PushAny(luaEnv.rawL, p0);
-            LuaDLL.lua_pushnumber(luaEnv.rawL, p1);
-            LuaDLL.lua_pushnumber(luaEnv.rawL, p2);
+            LuaDLL.Lua.lua_pushnumber(luaEnv.rawL, p1);
+            LuaDLL.Lua.lua_pushnumber(luaEnv.rawL, p2);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 3, 0, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 3, 0, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
 
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
         } 
         
         /// <summary>
@@ -716,22 +716,22 @@ namespace XLua
         /// </summary>
         public void __Gen_Delegate_Imp237(object p0, object p1, object p2, object p3, UnityEngine.Vector3 p4, UnityEngine.Vector3 p5, float p6)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
             translator.PushAny(luaEnv.rawL, p0);
             translator.PushAny(luaEnv.rawL, p1);
             translator.PushAny(luaEnv.rawL, p2);
             translator.PushAny(luaEnv.rawL, p3);
             translator.PushUnityEngineVector3(luaEnv.rawL, p4);
             translator.PushUnityEngineVector3(luaEnv.rawL, p5);
-            LuaDLL.lua_pushnumber(luaEnv.rawL, p6);
+            LuaDLL.Lua.lua_pushnumber(luaEnv.rawL, p6);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 7, 0, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 7, 0, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
 
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
         } 
         
         /// <summary>
@@ -739,17 +739,17 @@ namespace XLua
         /// </summary>
         public UnityEngine.Transform __Gen_Delegate_Imp238(object p0, object p1)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
             translator.PushAny(luaEnv.rawL, p0);
             translator.PushAny(luaEnv.rawL, p1);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 2, 1, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 2, 1, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
             UnityEngine.Transform __gen_ret = (UnityEngine.Transform)translator.GetObject(luaEnv.rawL, errFunc + 1, typeof(UnityEngine.Transform));
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
             return __gen_ret;
         } 
         
@@ -758,20 +758,20 @@ namespace XLua
         /// </summary>
         public System.Boolean __Gen_Delegate_Imp239(object p0, object p1, object p2, object p3, System.Boolean p4)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
             translator.PushAny(luaEnv.rawL, p0);
             translator.PushAny(luaEnv.rawL, p1);
             translator.PushAny(luaEnv.rawL, p2);
             translator.PushAny(luaEnv.rawL, p3);
-            LuaDLL.lua_pushboolean(luaEnv.rawL, p4);
+            LuaDLL.Lua.lua_pushboolean(luaEnv.rawL, p4);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 5, 1, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 5, 1, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
-            System.Boolean __gen_ret = LuaDLL.lua_toboolean(luaEnv.rawL, errFunc + 1);
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            System.Boolean __gen_ret = LuaDLL.Lua.lua_toboolean(luaEnv.rawL, errFunc + 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
             return __gen_ret;
         } 
         
@@ -780,18 +780,18 @@ namespace XLua
         /// </summary>
         public void __Gen_Delegate_Imp240(object p0, object p1, UnityEngine.Color p2)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
             translator.PushAny(luaEnv.rawL, p0);
             translator.PushAny(luaEnv.rawL, p1);
             translator.PushUnityEngineColor(luaEnv.rawL, p2);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 3, 0, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 3, 0, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
 
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
         } 
         
         /// <summary>
@@ -799,20 +799,20 @@ namespace XLua
         /// </summary>
         public System.Boolean __Gen_Delegate_Imp241(object p0, object p1, object p2, object p3, UnityEngine.Color p4)
         {
-			int errFunc = LuaDLL.load_error_func(luaEnv.rawL, errorFuncRef);
+			int errFunc = LuaDLL.Lua.load_error_func(luaEnv.rawL, errorFuncRef);
             var translator = luaEnv.translator;
-            LuaDLL.lua_getref(luaEnv.rawL, luaReference);
+            LuaDLL.Lua.lua_getref(luaEnv.rawL, luaReference);
             translator.PushAny(luaEnv.rawL, p0);
             translator.PushAny(luaEnv.rawL, p1);
             translator.PushAny(luaEnv.rawL, p2);
             translator.PushAny(luaEnv.rawL, p3);
             translator.PushUnityEngineColor(luaEnv.rawL, p4);
             
-            int __gen_error = LuaDLL.lua_pcall(luaEnv.rawL, 5, 1, errFunc);
+            int __gen_error = LuaDLL.Lua.lua_pcall(luaEnv.rawL, 5, 1, errFunc);
             if (__gen_error != 0)
                 luaEnv.ThrowExceptionFromError(errFunc - 1);
-            System.Boolean __gen_ret = LuaDLL.lua_toboolean(luaEnv.rawL, errFunc + 1);
-            LuaDLL.lua_settop(luaEnv.rawL, errFunc - 1);
+            System.Boolean __gen_ret = LuaDLL.Lua.lua_toboolean(luaEnv.rawL, errFunc + 1);
+            LuaDLL.Lua.lua_settop(luaEnv.rawL, errFunc - 1);
             return __gen_ret;
         } 
         

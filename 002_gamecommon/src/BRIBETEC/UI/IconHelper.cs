@@ -51,6 +51,8 @@ namespace BRIBETEC.UI
         private string _redPointName;
 
         private bool _isGray;
+        private bool _setNativeSize;
+        private bool _enableDispose;
 
         private Vector2 _starSize = Vector2.one;
 
@@ -59,9 +61,11 @@ namespace BRIBETEC.UI
             get { return _basePanel; }
         }
 
-        public IconHelper(GameObject gameObject, bool raycastTarget = true)
+        public IconHelper(GameObject gameObject, bool raycastTarget = true, bool setNativeSize = false, bool enableDispose = true)
         {
             _basePanel = gameObject;
+            _setNativeSize = setNativeSize;
+            _enableDispose = enableDispose;
             //图标
             _imgIcon = UnityUtils.Search<Image>(_basePanel, "icon");
             _imgBorder = UnityUtils.SearchIncludeChildren<Image>(_basePanel, "border");
@@ -87,9 +91,11 @@ namespace BRIBETEC.UI
         /// This form wraps a single Image; border, background and other overlays are absent, so the
         /// calls that need them do nothing or create new children.
         /// </summary>
-        public IconHelper(Image image, bool raycastTarget = true)
+        public IconHelper(Image image, bool raycastTarget = true, bool setNativeSize = false, bool enableDispose = true)
         {
             _basePanel = image.gameObject;
+            _setNativeSize = setNativeSize;
+            _enableDispose = enableDispose;
             _imgIcon = image;
             _imgIcon.raycastTarget = raycastTarget;
             _isGray = false;
@@ -112,7 +118,7 @@ namespace BRIBETEC.UI
                 iconName = "";
             }
             UpdateResourceRef(ref _usingBundleName, bundleName);
-            _imgIcon.SetImage(_usingBundleName, iconName, setNativeSize, callback);
+            _imgIcon.SetImage(_usingBundleName, iconName, setNativeSize || _setNativeSize, callback);
         }
 
         /// <summary>
@@ -682,6 +688,8 @@ namespace BRIBETEC.UI
         protected override void OnDispose()
         {
             base.OnDispose();
+            // A helper made with enableDispose false keeps its references and objects on Dispose.
+            if (!_enableDispose) return;
             if (!string.IsNullOrEmpty(_usingBundleName))
             {
                 ResourceManager.RemoveRef(_usingBundleName);

@@ -22,7 +22,7 @@ namespace BRIBETEC.UI
         /// <summary>
         /// The path is the key and resName picks the prefab. At most one effect exists per path.
         /// </summary>
-        public void AddEffect<T>(string resName, string path, Vector2 pos, Action<GameObject> callback = null, Action noResourceCallback = null) where T : WndBase
+        public void AddEffect<T>(string resName, string path = "", Vector2 pos = default(Vector2), Action<GameObject> callback = null, Action noResourceCallback = null) where T : WndBase
         {
             // Prefab names are lowercased before the lookup.
             var sfxPath = string.Format("{0}{1}", "sfx/prefabs/", resName.ToLower());
@@ -96,7 +96,7 @@ namespace BRIBETEC.UI
         /// <summary>
         /// Only loaded effects are removed; a path that is still loading is left alone.
         /// </summary>
-        public void RemoveEffect(string path)
+        public void RemoveEffect(string path = "")
         {
             GameObject effect;
             if (_effectDic.TryGetValue(path, out effect))

@@ -71,7 +71,7 @@ namespace XLua.CSObjectWrap
 				// A call like CommonActivityVo() leaves only the class table on the stack, so a
 				// top of exactly 1 means no constructor arguments. Any extra argument falls
 				// through to the error below.
-				if(LuaDLL.lua_gettop(L) == 1)
+				if(LuaAPI.lua_gettop(L) == 1)
 				{
 					
 					CommonActivityVo gen_ret = new CommonActivityVo();
@@ -83,9 +83,9 @@ namespace XLua.CSObjectWrap
 				// The C# exception is converted into a Lua error so it does not unwind through
 				// native Lua frames. Its text, including the stack trace, becomes the error
 				// message.
-				return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+				return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
 			}
-            return LuaDLL.luaL_error(L, "invalid arguments to CommonActivityVo constructor!");
+            return LuaAPI.luaL_error(L, "invalid arguments to CommonActivityVo constructor!");
             
         }
         
@@ -109,7 +109,7 @@ namespace XLua.CSObjectWrap
 			    gen_to_be_invoked.CommonActivityVoSetData( _pInfo );
             
 			} catch(System.Exception gen_e) {
-				return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+				return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
 			} finally {
 			}
             // Returns 0 because the wrapped method is void and nothing is pushed back to Lua.
@@ -133,7 +133,7 @@ namespace XLua.CSObjectWrap
 			    gen_to_be_invoked.SetData( _pInfo );
             
 			} catch(System.Exception gen_e) {
-				return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+				return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
 			} finally {
 			}
             return 0;
@@ -154,7 +154,7 @@ namespace XLua.CSObjectWrap
                     LuaAPI.lua_pushboolean(L, gen_ret);
             
 			} catch(System.Exception gen_e) {
-				return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+				return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
 			} finally {
 			}
             // Returns 1 for the single boolean pushed. The query methods below follow the same
@@ -177,7 +177,7 @@ namespace XLua.CSObjectWrap
                     LuaAPI.lua_pushboolean(L, gen_ret);
             
 			} catch(System.Exception gen_e) {
-				return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+				return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
 			} finally {
 			}
             return 1;
@@ -198,7 +198,7 @@ namespace XLua.CSObjectWrap
                     LuaAPI.lua_pushboolean(L, gen_ret);
             
 			} catch(System.Exception gen_e) {
-				return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+				return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
 			} finally {
 			}
             return 1;
@@ -219,7 +219,7 @@ namespace XLua.CSObjectWrap
                     LuaAPI.lua_pushboolean(L, gen_ret);
             
 			} catch(System.Exception gen_e) {
-				return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+				return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
 			} finally {
 			}
             return 1;
@@ -260,11 +260,11 @@ namespace XLua.CSObjectWrap
                 }
                 
             } catch(System.Exception gen_e) {
-				return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+				return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
 			} finally {
 			}
             // Reached for any other argument count or type, for example a number in slot 2.
-            return LuaDLL.luaL_error(L, "invalid arguments to CommonActivityVo.Unpack!");
+            return LuaAPI.luaL_error(L, "invalid arguments to CommonActivityVo.Unpack!");
         }
         
         
@@ -282,7 +282,7 @@ namespace XLua.CSObjectWrap
                 LuaAPI.xlua_pushinteger(L, gen_to_be_invoked.Id);
             
             } catch(System.Exception gen_e) {
-				return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+				return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
 			} finally {
 			}
             return 1;
@@ -299,7 +299,7 @@ namespace XLua.CSObjectWrap
                 LuaAPI.xlua_pushinteger(L, gen_to_be_invoked.SortId);
             
             } catch(System.Exception gen_e) {
-				return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+				return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
 			} finally {
 			}
             return 1;
@@ -316,7 +316,7 @@ namespace XLua.CSObjectWrap
                 LuaAPI.xlua_pushinteger(L, gen_to_be_invoked.ShowTime);
             
             } catch(System.Exception gen_e) {
-				return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+				return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
 			} finally {
 			}
             return 1;
@@ -333,7 +333,7 @@ namespace XLua.CSObjectWrap
                 LuaAPI.xlua_pushinteger(L, gen_to_be_invoked.HideTime);
             
             } catch(System.Exception gen_e) {
-				return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+				return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
 			} finally {
 			}
             return 1;
@@ -350,7 +350,7 @@ namespace XLua.CSObjectWrap
                 LuaAPI.xlua_pushinteger(L, gen_to_be_invoked.StartTime);
             
             } catch(System.Exception gen_e) {
-				return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+				return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
 			} finally {
 			}
             return 1;
@@ -367,7 +367,7 @@ namespace XLua.CSObjectWrap
                 LuaAPI.xlua_pushinteger(L, gen_to_be_invoked.EndTime);
             
             } catch(System.Exception gen_e) {
-				return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+				return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
 			} finally {
 			}
             return 1;
@@ -384,7 +384,7 @@ namespace XLua.CSObjectWrap
                 LuaAPI.lua_pushboolean(L, gen_to_be_invoked.IsHide);
             
             } catch(System.Exception gen_e) {
-				return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+				return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
 			} finally {
 			}
             return 1;
@@ -403,7 +403,7 @@ namespace XLua.CSObjectWrap
                 LuaAPI.lua_pushstring(L, gen_to_be_invoked.WndName);
             
             } catch(System.Exception gen_e) {
-				return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+				return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
 			} finally {
 			}
             return 1;
@@ -421,7 +421,7 @@ namespace XLua.CSObjectWrap
                 translator.Push(L, gen_to_be_invoked.Status);
             
             } catch(System.Exception gen_e) {
-				return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+				return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
 			} finally {
 			}
             return 1;
@@ -437,7 +437,7 @@ namespace XLua.CSObjectWrap
                 translator.Push(L, gen_to_be_invoked.Info);
             
             } catch(System.Exception gen_e) {
-				return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+				return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
 			} finally {
 			}
             return 1;

@@ -56,7 +56,7 @@ namespace XLua.CSObjectWrap
 				ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
 				// A top of exactly 1 means the constructor was called with no arguments; anything
 				// else falls through to the error.
-				if(LuaDLL.lua_gettop(L) == 1)
+				if(LuaAPI.lua_gettop(L) == 1)
 				{
 					
 					ControlManager gen_ret = new ControlManager();
@@ -65,9 +65,9 @@ namespace XLua.CSObjectWrap
 				}
 				
 			} catch(System.Exception gen_e) {
-				return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+				return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
 			}
-            return LuaDLL.luaL_error(L, "invalid arguments to ControlManager constructor!");
+            return LuaAPI.luaL_error(L, "invalid arguments to ControlManager constructor!");
             
         }
         
@@ -85,7 +85,7 @@ namespace XLua.CSObjectWrap
             	ControlManager.Regist( item );
             
 			} catch(System.Exception gen_e) {
-				return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+				return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
 			} finally {
 			}
             return 0;
@@ -105,7 +105,7 @@ namespace XLua.CSObjectWrap
                     LuaAPI.lua_pushboolean(L, gen_ret);
             
 			} catch(System.Exception gen_e) {
-				return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+				return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
 			} finally {
 			}
             return 1;
@@ -129,7 +129,7 @@ namespace XLua.CSObjectWrap
                         
             
 			} catch(System.Exception gen_e) {
-				return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+				return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
 			} finally {
 			}
             return 1;
@@ -146,7 +146,7 @@ namespace XLua.CSObjectWrap
             	ControlManager.Update(  );
             
             } catch(System.Exception gen_e) {
-				return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+				return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
 			} finally {
 			}
             return 0;
@@ -167,7 +167,7 @@ namespace XLua.CSObjectWrap
                     LuaAPI.lua_pushboolean(L, gen_ret);
             
 			} catch(System.Exception gen_e) {
-				return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+				return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
 			} finally {
 			}
             return 1;
@@ -184,7 +184,7 @@ namespace XLua.CSObjectWrap
             	ControlManager.Add2UpdateList( item );
             
 			} catch(System.Exception gen_e) {
-				return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+				return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
 			} finally {
 			}
             return 0;
@@ -199,7 +199,7 @@ namespace XLua.CSObjectWrap
             	ControlManager.Init(  );
             
             } catch(System.Exception gen_e) {
-				return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+				return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
 			} finally {
 			}
             return 0;
@@ -214,7 +214,7 @@ namespace XLua.CSObjectWrap
             	ControlManager.ClearOnChangeRole(  );
             
             } catch(System.Exception gen_e) {
-				return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+				return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
 			} finally {
 			}
             return 0;
@@ -229,7 +229,7 @@ namespace XLua.CSObjectWrap
             	ControlManager.PublicFunc(  );
             
             } catch(System.Exception gen_e) {
-				return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+				return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
 			} finally {
 			}
             return 0;

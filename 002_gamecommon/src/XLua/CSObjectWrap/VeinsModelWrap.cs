@@ -53,7 +53,7 @@ namespace XLua.CSObjectWrap
                 // A call from Lua passes the class table itself as the first argument, so a stack
                 // height of 1 means no user arguments. Any extra argument falls through to the
                 // "invalid arguments" error.
-                if(LuaDLL.lua_gettop(L) == 1)
+                if(LuaAPI.lua_gettop(L) == 1)
                 {
 					
 					VeinsModel gen_ret = new VeinsModel();
@@ -66,9 +66,9 @@ namespace XLua.CSObjectWrap
             {
                 // The C# exception is turned into a Lua error, so the script sees the exception
                 // text instead of the runtime failing.
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
-            return LuaDLL.luaL_error(L, "invalid arguments to VeinsModel constructor!");
+            return LuaAPI.luaL_error(L, "invalid arguments to VeinsModel constructor!");
             
         }
         
@@ -105,7 +105,7 @@ namespace XLua.CSObjectWrap
                 
             }
             catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
         }
         
@@ -133,7 +133,7 @@ namespace XLua.CSObjectWrap
                 
             }
             catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
         }
         
@@ -166,7 +166,7 @@ namespace XLua.CSObjectWrap
                 
             }
             catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
         }
         
@@ -194,7 +194,7 @@ namespace XLua.CSObjectWrap
                 
             }
             catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
         }
         
@@ -222,7 +222,7 @@ namespace XLua.CSObjectWrap
                 
             }
             catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
         }
         
@@ -254,7 +254,7 @@ namespace XLua.CSObjectWrap
                 
             }
             catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
         }
         
@@ -284,7 +284,7 @@ namespace XLua.CSObjectWrap
                 
             }
             catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
         }
         
@@ -314,7 +314,7 @@ namespace XLua.CSObjectWrap
                 
             }
             catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
         }
         
@@ -331,7 +331,7 @@ namespace XLua.CSObjectWrap
                 // The value is read on each access, so Lua always sees the current VeinsId.
                 LuaAPI.xlua_pushinteger(L, gen_to_be_invoked.VeinsId);
             } catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
             return 1;
         }

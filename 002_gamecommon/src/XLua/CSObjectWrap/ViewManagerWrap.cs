@@ -49,7 +49,7 @@ namespace XLua.CSObjectWrap
             try
             {
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
-                if(LuaDLL.lua_gettop(L) == 1)
+                if(LuaAPI.lua_gettop(L) == 1)
                 {
 					
 					ViewManager gen_ret = new ViewManager();
@@ -60,9 +60,9 @@ namespace XLua.CSObjectWrap
             }
             catch(System.Exception gen_e) 
             {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
-            return LuaDLL.luaL_error(L, "invalid arguments to ViewManager constructor!");
+            return LuaAPI.luaL_error(L, "invalid arguments to ViewManager constructor!");
             
         }
         
@@ -96,7 +96,7 @@ namespace XLua.CSObjectWrap
             }
             catch(System.Exception gen_e) 
             {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
         }
         
@@ -125,7 +125,7 @@ namespace XLua.CSObjectWrap
             }
             catch(System.Exception gen_e) 
             {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
         }
         
@@ -168,10 +168,10 @@ namespace XLua.CSObjectWrap
             }
             catch(System.Exception gen_e) 
             {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
             // Reached for any other argument count or type, such as a number or two arguments.
-            return LuaDLL.luaL_error(L, "invalid arguments to ViewManager.Get!");
+            return LuaAPI.luaL_error(L, "invalid arguments to ViewManager.Get!");
         }
         
         [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
@@ -195,7 +195,7 @@ namespace XLua.CSObjectWrap
             }
             catch(System.Exception gen_e) 
             {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
         }
         
@@ -224,7 +224,7 @@ namespace XLua.CSObjectWrap
             }
             catch(System.Exception gen_e) 
             {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
         }
         
@@ -251,7 +251,7 @@ namespace XLua.CSObjectWrap
             }
             catch(System.Exception gen_e) 
             {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
         }
         
@@ -276,7 +276,7 @@ namespace XLua.CSObjectWrap
             }
             catch(System.Exception gen_e) 
             {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
         }
         
@@ -302,7 +302,7 @@ namespace XLua.CSObjectWrap
             }
             catch(System.Exception gen_e) 
             {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
         }
         

@@ -22,6 +22,14 @@ namespace game_common.net_msg
         /// </summary>
         public XLua.LuaTable extend;
         /// <summary>
+        /// Values of state, in order: the tree was shown, then opened.
+        /// </summary>
+        public static class WishStartState
+        {
+            public const int WishStateShowed = 1;
+            public const int WishStateOpened = 2;
+        }
+        /// <summary>
         /// 	状态
         /// </summary>
         [ProtoMember(1, IsRequired = false, Name = @"state", DataFormat = DataFormat.TwosComplement)]

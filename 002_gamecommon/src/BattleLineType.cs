@@ -1,0 +1,7 @@
+/// <summary>
+/// Battle lines of the MOBA scene.
+/// </summary>
+public enum BattleLineType
+{
+    Gold = 1,
+}

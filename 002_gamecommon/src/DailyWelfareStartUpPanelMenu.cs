@@ -1,0 +1,7 @@
+/// <summary>
+/// Tabs the daily welfare shop can open on.
+/// </summary>
+public enum DailyWelfareStartUpPanelMenu
+{
+    Vip1 = 1,
+}

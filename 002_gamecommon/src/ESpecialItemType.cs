@@ -1,0 +1,7 @@
+/// <summary>
+/// Special item ids.
+/// </summary>
+public enum ESpecialItemType
+{
+    Star = 20,
+}

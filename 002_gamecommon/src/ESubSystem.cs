@@ -1,0 +1,7 @@
+/// <summary>
+/// Cross-server sub systems.
+/// </summary>
+public enum ESubSystem
+{
+    TianJieFuBen = 1,
+}

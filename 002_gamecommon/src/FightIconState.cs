@@ -1,0 +1,7 @@
+/// <summary>
+/// Whether the fight-scene function icons are folded away.
+/// </summary>
+public enum FightIconState
+{
+    Hide = 0,
+}

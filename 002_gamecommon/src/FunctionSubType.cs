@@ -1,0 +1,7 @@
+/// <summary>
+/// ConfigFunctionIcon.subFunciton values.
+/// </summary>
+public enum FunctionSubType
+{
+    Trigger = 1,
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// Whether a grow guide entry is selected into the task list.
+/// </summary>
+public enum GrowGuideState
+{
+    NotSelected = 0,
+    Selected = 1,
+}

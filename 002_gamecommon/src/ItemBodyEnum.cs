@@ -1,0 +1,7 @@
+/// <summary>
+/// Worn equipment slots; End is the slot count.
+/// </summary>
+public enum ItemBodyEnum
+{
+    End = (int)EquipPartEnum.Count,
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Values of CommonDataEnum.OpenserviceActivityType.
+/// </summary>
+public enum OverdateActivityType
+{
+    OA_Type_Area_Start = 1,
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// ConfigPaytask type values.
+/// </summary>
+public enum PayActivityType
+{
+    FirstRecharge = 1,
+}

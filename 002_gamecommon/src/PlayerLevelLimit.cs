@@ -1,0 +1,7 @@
+/// <summary>
+/// Player level bounds.
+/// </summary>
+public enum PlayerLevelLimit
+{
+    Max = 100,
+}

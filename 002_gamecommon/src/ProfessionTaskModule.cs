@@ -1,0 +1,13 @@
+/// <summary>
+/// Task module of the chat task window.
+/// </summary>
+public static class ProfessionTaskModule
+{
+    /// <summary>
+    /// Task kinds, as TaskConst.TaskType values; 主线 is the main story.
+    /// </summary>
+    public enum TaskType
+    {
+        主线 = (int)TaskConst.TaskType.StoryTask,
+    }
+}

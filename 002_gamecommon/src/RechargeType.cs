@@ -1,0 +1,7 @@
+/// <summary>
+/// Currencies BuyUtil.CheckBuy checks.
+/// </summary>
+public enum RechargeType
+{
+    Jade = 1,
+}

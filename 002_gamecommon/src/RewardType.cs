@@ -1,0 +1,7 @@
+/// <summary>
+/// Keys of RewardModel.awardTypeMap (ConfigReward types).
+/// </summary>
+public static class RewardType
+{
+    public const int Login = 1;
+}

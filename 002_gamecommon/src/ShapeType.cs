@@ -1,0 +1,7 @@
+/// <summary>
+/// The tabs of WndShapeChange, as ShapeTab orders them.
+/// </summary>
+public enum ShapeType
+{
+    MagicWeapon = ShapeTab.MagicWeapon,
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Activities with their own chat handling.
+/// </summary>
+public enum SpecialActivity
+{
+    SingCompetitor = 1,
+}

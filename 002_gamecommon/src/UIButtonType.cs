@@ -1,0 +1,7 @@
+/// <summary>
+/// Kinds of activity button; NPCShop opens an NPC shop.
+/// </summary>
+public enum UIButtonType
+{
+    NPCShop = 1,
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Client privilege ids of the VIP config.
+/// </summary>
+public enum VipPrivilegeId
+{
+    ChaoticAreaAddtion = 1,
+}

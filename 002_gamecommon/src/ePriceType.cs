@@ -1,0 +1,8 @@
+/// <summary>
+/// Currency item ids.
+/// </summary>
+public enum ePriceType
+{
+    YuanBao = 1,
+    BindYuanBao = 2,
+}

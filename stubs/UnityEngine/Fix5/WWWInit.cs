@@ -1,0 +1,25 @@
+// Stand-in for the engine's reuse of a finished WWW: InitWWW starts a new download (or file read) on
+// the same object, with the state of the previous one cleared, as the constructor would.
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+namespace UnityEngine
+{
+    public partial class WWW
+    {
+        public void InitWWW(string url, byte[] postData = null, Dictionary<string, string> headers = null)
+        {
+            Unsafe.AsRef(in _url) = url;
+            _done = false;
+            _bytes = System.Array.Empty<byte>();
+            _error = null;
+            _bundle = null;
+            _responseHeaders = new Dictionary<string, string>(System.StringComparer.OrdinalIgnoreCase);
+            string target = MapUrl(url);
+            if (target.StartsWith("http://", System.StringComparison.OrdinalIgnoreCase) || target.StartsWith("https://", System.StringComparison.OrdinalIgnoreCase))
+                StartHttp(target, postData, headers);
+            else
+                ReadFile(target);
+        }
+    }
+}

@@ -1,0 +1,80 @@
+// Built once the protocol layer (ProtoBuf/Net, game_common/net_msg, LuaProtoUtility and the
+// LuaManager they read unknown fields through) is in the game build: the project then defines
+// GAME_PROTOCOL_LAYER.
+#if GAME_PROTOCOL_LAYER
+using System;
+using System.IO;
+using game_common.net_msg;
+using ProtoBuf;
+using ProtoBuf.Net;
+using UnityEngine;
+using Xunit;
+
+public class ProtocolTests
+{
+    [Fact]
+    public void MessageWrittenByItsWriteComesBackThroughMsgSerializer()
+    {
+        GuildMsg_register.Register();
+
+        var sent = new MsgResponseGetGuildData();
+        sent.result = 7;
+        sent.sync_guild_data = new SyncGuildData();
+        sent.sync_guild_data.guild_id = 42;
+        sent.sync_guild_data.guild_name = "Lions";
+        sent.sync_guild_data.baned_players.Add(3u);
+        sent.sync_guild_data.baned_players.Add(900000u);
+        sent.sync_guild_data.self_mem_data = new GuildMemberData();
+        sent.sync_guild_data.self_mem_data.player_id = 1234567u;
+        sent.sync_guild_data.self_mem_data.name = "Ann";
+
+        MemoryStream bytes = MsgSerializer.Serialize(sent);
+        Msg read = MsgSerializer.Unserialize(sent.MsgId, bytes);
+
+        var got = Assert.IsType<MsgResponseGetGuildData>(read);
+        Assert.Equal(7, got.result);
+        Assert.Equal(42, got.sync_guild_data.guild_id);
+        Assert.Equal("Lions", got.sync_guild_data.guild_name);
+        Assert.Equal(new uint[] { 3u, 900000u }, got.sync_guild_data.baned_players.ToArray());
+        Assert.Equal(1234567u, got.sync_guild_data.self_mem_data.player_id);
+        Assert.Equal("Ann", got.sync_guild_data.self_mem_data.name);
+    }
+
+    [Fact]
+    public void UnknownIdGivesNoMessage()
+    {
+        Assert.Null(MsgSerializer.Unserialize(0xDEADBEEFu, new byte[] { 8, 1 }));
+    }
+
+    [Fact]
+    public void UnknownFieldGoesToTheLuaExtendTableAndTheFieldsAfterItStillArrive()
+    {
+        if (LuaManager.Instance.LuaEnv == null)
+        {
+            string dir = AppContext.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(dir, "002_gamecommon", "data", "StreamingAssets")))
+                dir = Path.GetDirectoryName(dir);
+            EngineSettings.StreamingAssetsPath = Path.Combine(dir, "002_gamecommon", "data", "StreamingAssets");
+            EngineSettings.PersistentDataPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "protocol-tests-" + Guid.NewGuid().ToString("N"))).FullName;
+            LuaManager.Instance.Init();
+        }
+
+        var ms = new MemoryStream();
+        var writer = new ProtoWriter(ms, ProtoBuf.Meta.RuntimeTypeModel.Default, null);
+        ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);   // no such field in the message
+        ProtoWriter.WriteInt32(55, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);   // result
+        ProtoWriter.WriteInt32(3, writer);
+        writer.Close();
+
+        var msg = new MsgResponseGetGuildData();
+        ms.Position = 0;
+        msg.Read(new ProtoReader(ms, ProtoBuf.Meta.RuntimeTypeModel.Default, null));
+
+        Assert.NotNull(msg.extend);
+        Assert.Equal(msg.MsgId, msg.extend.Get<uint>("msg_id"));
+        Assert.Equal(3, msg.result);
+        Assert.Null(msg.sync_guild_data);
+    }
+}
+#endif
