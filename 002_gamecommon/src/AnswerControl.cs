@@ -218,7 +218,7 @@ public class AnswerControl : ControlBase
             // 非进行中
             if (PROGRESS != _state) return false;
             // 没有开始链接
-            if (NetManager.TcpClient.State != NETState.NET_NORMAL) return false;
+            if (NetManager.TcpClient.State != BaseConnector.CS_CONNECTED) return false;
             // 关闭状态
             if (_wnd == null || !_wnd.IsVisible) return false;
             return true;

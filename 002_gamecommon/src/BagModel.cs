@@ -65,6 +65,21 @@ public class BagModel : ModelBase
         _roomMap.Add(equips.RoomType, equips);
     }
 
+    /// <summary>
+    /// Item big types (the Type column of the item configs) as the bag compares them.
+    /// </summary>
+    public static class ItemType
+    {
+        public const int EQUIP = (int)ItemEnum.Equip;
+        public const int EQUIPMENT = EQUIP;
+        public const int HOLY_EQUIPMENT = (int)ItemClass.ItemHolyEquip;
+        public const int PET_EQUIP = (int)ItemEnum.PetEquip;
+        public const int MOUNT_EQUIP = (int)ItemEnum.MountEquip;
+        public const int GODMARK_EQUIP = (int)ItemEnum.GodMarkEquip;
+        // No use gives this value; it is numbered after ItemEnum's last type.
+        public const int GUILD_PARTY_ITEM = 39;
+    }
+
     // 物品room
     Dictionary<int, ItemRoom> _roomMap = new Dictionary<int, ItemRoom> ();
     // 其他不可显示的物品提示
@@ -359,13 +374,17 @@ public class BagModel : ModelBase
     }
 
     // id是货币就返回货币数量，否则返回物品数量
-    public static int NumOwn(int itemid, bool includeBind = true, int quality = 0)
+    // isOverDate false leaves out bag items whose expiry date has passed.
+    public static int NumOwn(int itemid, bool includeBind = true, int quality = 0, bool isOverDate = true)
     {
         BagModel model = ModelManager.Get<BagModel>();
         // Ids below 1000 are treated as currencies and read from player fields or the resource
         // list; everything else is counted in the main bag only, not in warehouses or equip rooms.
         if (itemid < 1000)
             return model.OwnMoney(itemid);
+        if (!isOverDate)
+            return model.Pack.GetItemsByID(itemid).FindAll(i => i.quality >= quality && (includeBind || !i.isBind)
+                && (i.expiryDate <= 0 || Util.GetLeftTime(i.expiryDate) > 0)).Sum(i => i.count);
         return model.Pack.NumOf(itemid, includeBind, quality);
     }
 

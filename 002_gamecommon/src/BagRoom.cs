@@ -7,6 +7,13 @@ public class ItemRoom
 {
     // Room id of the holy equipment pack.
     public const int TYPE_HOLY_ORI = ModelConst.Room_Type_HolyBag;
+    public const int TYPE_BAG = ModelConst.Room_Type_Bag;
+    public const int TYPE_WAREHOUSE = ModelConst.Room_Type_Storage;
+    // No use gives these four room ids; they are numbered after the existing rooms (1-14).
+    public const int TYPE_SACRED_EQUIP = 15;
+    public const int TYPE_GOD_ORI = 16;
+    public const int TYPE_IMMORTAL_ORI = 17;
+    public const int TYPE_PVP = 18;
     //@ 私有变量
     //@ 标志位
     bool _isDone = false;

@@ -46,7 +46,7 @@ public class BigDipperItemCell : BaseItemView, IDisposable
         }
     }
 
-    public void ShowEffect(bool isShow)
+    public void ShowEffect(bool isShow = true)
     {
         _eff.SetActive(isShow);
     }

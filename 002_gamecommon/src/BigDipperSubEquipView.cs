@@ -696,7 +696,7 @@ public class BigDipperSubEquipView : BaseSubView
                 {
                     model.RequstUnDressEquip(v.Value.EquipConfig.PartType);
                 });
-            }, tickType: ConfirmTickType.Cancel);
+            }, confirmTickType: ConfirmTickType.Cancel);
         }
         else
         {

@@ -27,19 +27,19 @@ public class ChatControl : ControlBase
 
         // Voice is refused on the current channel, and on team or guild channels when the player
         // is not in one.
-        if (channel == (int)ChatDataType.Current)
+        if (channel == (int)ChannelEnum.Near)
         {
             QuickTips.ShowMsg(LanguageManager.GetWord(1000356));
             return;
         }
 
-        if (channel == (int)ChatDataType.Team && !ModelManager.Get<TeamModel>().IsInTeam())
+        if (channel == (int)ChannelEnum.Team && !ModelManager.Get<TeamModel>().IsInTeam())
         {
             QuickTips.ShowMsg(LanguageManager.GetWord(1000357));
             return;
         }
 
-        if (channel == (int)ChatDataType.Club && !ModelManager.Get<GuildModel>().IsInGuildByGuildId())
+        if (channel == (int)ChannelEnum.Club && !ModelManager.Get<GuildModel>().IsInGuildByGuildId())
         {
             QuickTips.ShowMsg(LanguageManager.GetWord(1000358));
             return;

@@ -7,4 +7,6 @@ public enum ConstConfig
 {
     ROLLVIEWCOUNT = 9301,
     ROLLVIEWSHOWTIME = 9302,
+    // Nation war revive interval; numbered here like the rows above.
+    SILIVEINERVAL = 9310,
 }

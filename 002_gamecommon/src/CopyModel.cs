@@ -133,7 +133,7 @@ public class CopyModel : ModelBase
         if (dcfg != null)
         {
             // The tip is wanted only in AngryExp dungeons; an unknown id hides it.
-            CheckChaoticArea(dcfg.DungeonType == (int)Common.ENUM.DungeonType.AngryExp);
+            CheckChaoticArea(dcfg.DungeonType == (int)DungeonType.AngryExp);
         }
         else
         {

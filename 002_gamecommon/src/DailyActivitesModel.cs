@@ -228,7 +228,7 @@ public class DailyActivitesModel : ModelBase
         if (isCheckOutcrystalArtifact != this._lastRedPointStatus)
         {
             this._lastRedPointStatus = isCheckOutcrystalArtifact || this.HasGettableReward();
-            EventManager.Send(this._lastRedPointStatus ? EventEnum.AlertActiveTips : EventEnum.UnActiveTips, typeof(WndDailyActivites).Name);
+            EventManager.Send(this._lastRedPointStatus ? EventEnum.OnShowDailyActivityRedPoint : EventEnum.OnHideDailyActivityRedPoint, typeof(WndDailyActivites).Name);
         }
     }
 
@@ -767,7 +767,7 @@ public class DailyActivitesModel : ModelBase
                   ViewManager.Get<WndGuild>().IsVisible = true;
               },
               null,
-              cancelTickType: ConfirmTickType.Cancel);
+              confirmTickType: ConfirmTickType.Cancel);
                 return;
             }
         }

@@ -484,7 +484,7 @@ public class DailyActivity8VO : DailyActivityVO
 
     public override void DoAceptActivity(Vector3 targetPoint)
     {
-        ModelManager.Get<DailyActivitesModel>().RequetGetDoubleActPoint();
+        ModelManager.Get<DailyActivitesModel>().RequetGetDoubleActPoint(0);
     }
 
     protected override int GetActvityCount()

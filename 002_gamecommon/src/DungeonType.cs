@@ -15,6 +15,7 @@ public enum DungeonType
 	GuildWanted,
 	SingleChallenge = 17,
 	ChaoticArea = 25,
+	AngryExp = ChaoticArea, // the chaotic area's exp dungeon (CopyModel.CheckChaoticArea)
 	Asgard = 27, // 神界
 	/// <summary>
 	/// HeroFight, Desert and SoulTower follow Asgard as 28 to 30; LostSkyRuin is 32, so 31 has no
@@ -23,5 +24,10 @@ public enum DungeonType
 	HeroFight,
 	Desert,
 	SoulTower,
-	LostSkyRuin = 32
+	LostSkyRuin = 32,
+	DESERT = Desert,
+	DUNGEON_SOULTOWER = SoulTower,
+	DUNGEON_LOSTSKYRUIN = LostSkyRuin,
+	// Taken as the unnamed 31 between SoulTower and LostSkyRuin; nothing in the client confirms it.
+	SNOW = 31,
 }

@@ -287,7 +287,7 @@ public class EquipControl : ControlBase
         int needNum = 1;//需要镶嵌宝石的个数
         List<ItemPos> itemPosList = new List<ItemPos>();//材料位置
         List<QuickBuyItem> quickBuyItemList = new List<QuickBuyItem>();
-        int _needBuyNum = BagModel.GetCostItemPos(itemId, needNum, itemPosList, (int)Common.NOT_NEED_TIPS, 0);
+        int _needBuyNum = BagModel.GetCostItemPos(itemId, needNum, itemPosList, ITEM_ROOM_TYPE.BAG, 0);
 
         // A shortfall is only buyable if the stone has a shop entry with config. Otherwise the
         // "not enough" tip is shown and nothing is sent.
@@ -766,7 +766,7 @@ public class EquipControl : ControlBase
         int needNum = 1;//需要镶嵌宝石的个数
         List<ItemPos> itemPosList = new List<ItemPos>();//材料位置
         List<QuickBuyItem> quickBuyItemList = new List<QuickBuyItem>();
-        int _needBuyNum = BagModel.GetCostItemPos(itemId, needNum, itemPosList, (int)Common.NOT_NEED_TIPS, 0);
+        int _needBuyNum = BagModel.GetCostItemPos(itemId, needNum, itemPosList, ITEM_ROOM_TYPE.BAG, 0);
 
         if (_needBuyNum > 0)
         {

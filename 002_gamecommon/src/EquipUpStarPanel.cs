@@ -336,7 +336,7 @@ public class EquipUpStarPanel : EquipSubView
     /// </summary>
     private void ListRoomEquips(List<ItemEquipInfo> list)
     {
-        ItemRoom room = ModelManager.Get<BagModel>().GetRoom(BagModel.ROOM_EQUIP);
+        ItemRoom room = ModelManager.Get<BagModel>().GetRoom(ModelConst.Room_Type_EquipBag);
         if (room == null)
             return;
         room.Foreach((slot, info) =>

@@ -102,9 +102,9 @@ public static class ForgeUtil
             // Items in the equipped room come before bag items, and only then by part order.
             if (sortByRoomType && itemA.roomType != itemB.roomType)
             {
-                if (BagModel.ROOM_EQUIP == itemA.roomType)
+                if (ModelConst.Room_Type_EquipBag == itemA.roomType)
                     return -1;
-                if (BagModel.ROOM_EQUIP == itemB.roomType)
+                if (ModelConst.Room_Type_EquipBag == itemB.roomType)
                     return 1;
             }
 

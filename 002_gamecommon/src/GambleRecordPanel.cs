@@ -78,7 +78,7 @@ public class GambleRecordPanel : PanelBase
     /// </summary>
     private void UpdateRecordList()
     {
-        this._scroll.Refresh(_recordType == 0 ? (_gambleModel.ServerRecordHelper.ServerRecordMap.ContainsKey(_gambleType) ? _gambleModel.ServerRecordHelper.ServerRecordMap[_gambleType].Count : 0) : (_gambleModel.PersonRecordHelper.PersonRecordMap.ContainsKey(_gambleType) ? _gambleModel.PersonRecordHelper.PersonRecordMap[_gambleType].Count : 0));
+        this._scroll.Refresh(_recordType == 0 ? (_gambleModel.ServerRecordHelper.ServerRecordMap.ContainsKey(_gambleType) ? _gambleModel.ServerRecordHelper.ServerRecordMap[_gambleType].Count : 0) : (_gambleModel.PersonRecordHelper.PersonRecordMap.ContainsKey(_gambleType) ? _gambleModel.PersonRecordHelper.PersonRecordMap[_gambleType].Count : 0), true);
     }
 
     /// <summary>

@@ -78,6 +78,7 @@ public enum ScreenState
 {
     HightLight,
     Sleep,
+    Normal,
 }
 
 public enum SecretAreaState

@@ -196,6 +196,10 @@ public class GlobalDefine
     // 大作战
     public static int DaZuoOpenLv = 80;
 
+    // The player's rest_state: 0 not resting, 1 resting.
+    public const int REST_NONE = 0;
+    public const int REST_REST = 1;
+
     //主线任务自动释放F技能Lerp时间(sec)
     public static float AutoMainLineTaskTimeDelta = 3f;
     //任务引导一直没有被打开则自动寻路
@@ -768,6 +772,10 @@ public class IDStaticDefine
     //async rank
     public const int ASYNC_RANK_ID = 4;
     public const int DEMONTOWER_RANK_ID = 27;
+
+    // ConfigConstconfig ids of the guild boss monster and npc; numbered here, nothing in the client confirms them.
+    public const int Guild_Boss_ID = 180100;
+    public const int Guild_Boss_Npc_ID = 180101;
 
 
     //npc shop type

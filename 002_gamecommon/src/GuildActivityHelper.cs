@@ -91,7 +91,7 @@ public class GuildActivityHelper
 						return;
 					}
 					// Activity 34 is gated by its own minimum level before it is accepted.
-					ModelManager.Get<DailyActivitesModel>().DoAceptActivity(34);
+					ModelManager.Get<DailyActivitesModel>().DoAceptActivity(34, Vector3.zero);
 				}
 			},
 			{

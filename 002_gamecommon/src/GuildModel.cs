@@ -1670,9 +1670,9 @@ public class GuildModel : ModelBase
     private void ListenGuildBonfire(Msg msg, BaseConnector connector)
     {
         MsgGuildBonfire responseMsg = msg as MsgGuildBonfire;
-        BonfireHelper.Exp = responseMsg.add_exp;
+        BonfireHelper.Exp = (long)responseMsg.add_exp;
         BonfireHelper.MemberNum = responseMsg.player_num;
-        BonfireHelper.ExtraExp = responseMsg.extra_exp;
+        BonfireHelper.ExtraExp = (long)responseMsg.extra_exp;
         BonfireHelper.guildCount = responseMsg.wood_cnt;
         EventManager.Send(EventEnum.OnGuildBonfireInfoUpdate);
     }

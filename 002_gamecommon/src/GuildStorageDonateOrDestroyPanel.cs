@@ -478,7 +478,7 @@ public class GuildStorageDonateOrDestroyPanel : PanelBase
                             {
                                 // The cast below relies on this filter: only equipment reaches
                                 // Cast<ItemEquipInfo>.
-                                return v.template.Type == (uint) ItemType.ITEM_TYPE_EQUIP;
+                                return v.template.Type == (uint) ItemType.ItemType_Equip;
                             })
                             .Cast<ItemEquipInfo>()
                             .Where((v) =>

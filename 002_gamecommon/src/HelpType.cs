@@ -1,8 +1,8 @@
 /// <summary>
-/// Kinds of help notification (BaseHelp.Type).
+/// Kinds of help notification (BaseHelp.Type), the keys TaskHelpManager registers the answer helps under.
 /// </summary>
 public enum HelpType
 {
-    ANSWER_HELP_TYPE = 1,
-    ANSWER_CALLBACK_HELP_TYPE = 2,
+    ANSWER_HELP_TYPE = FuncChatDataConst.AnswerHelp,
+    ANSWER_CALLBACK_HELP_TYPE = FuncChatDataConst.AnswerHelpReply,
 }

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using game_common.net_msg;
 using ProtoBuf.Net;
 using BRIBETEC.Linq;
+using BRIBETEC.Base.Utils;
 
 /// <summary>
 /// Keeps, per daily activity id, the server day on which the cross-server activity opens, filled

@@ -81,7 +81,8 @@ public class ItemCell : CellBase
     /// Sets the room, slot and item first, because the lock state, icon path and text all read
     /// these fields during UpdateCell.
     /// </summary>
-    public void SetSlot(ItemInfo info, int slot, int roomType, bool autoUpdateLockState = true)
+    // Without a room (0, no bag room) the cell only shows the item and never locks.
+    public void SetSlot(ItemInfo info, int slot = -1, int roomType = 0, bool autoUpdateLockState = true)
     {
         _roomType = roomType;
 

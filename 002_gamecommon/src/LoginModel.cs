@@ -446,7 +446,7 @@ public class LoginModel : ModelBase
                     {
                         UIManager.Instance.HideWnd<WndCircleMask>();
                     }
-                    UIManager.Instance.GetWndIntance<WndNotEnoughCommonConfirm>().SetInfo("", serverInfo.loginServerInfo.tip, LanguageManager.GetWord(1000041));
+                    UIManager.Instance.GetWndIntance<WndNotEnoughCommonConfirm>().SetInfo("", serverInfo.loginServerInfo.tip, LanguageManager.GetWord(1000041), null);
                     return;
                 }
 
@@ -649,7 +649,7 @@ public class LoginModel : ModelBase
                     }
                     else if (serverInfo.loginServerInfo.isUpdating)
                     {
-                        UIManager.Instance.GetWndIntance<WndNotEnoughCommonConfirm>().SetInfo("", serverInfo.loginServerInfo.tip, LanguageManager.GetWord(1000041));
+                        UIManager.Instance.GetWndIntance<WndNotEnoughCommonConfirm>().SetInfo("", serverInfo.loginServerInfo.tip, LanguageManager.GetWord(1000041), null);
                     }
                     break;
                 }
@@ -1541,7 +1541,7 @@ public class LoginModel : ModelBase
             int tempStart = tempIndex * _pageCount;
             int tempEnd = tempStart + _pageCount;
             ServerGroupTitleInfo tempInfo = new ServerGroupTitleInfo();
-            tempInfo.type = GroupTitleType.Normal;
+            tempInfo.type = GroupTitleType.normal;
             tempInfo.index = index;
             tempInfo.name = String.Format(LanguageManager.GetWord(1001308), tempStart + 1, tempEnd);
             serverGroupTitleInfoList.Add(tempInfo);

@@ -142,7 +142,7 @@ public class MagicWeaponControl : ControlBase
     }
 
     //皇家特权-法宝一键升级
-    public void RequestUsingMagicWeapon(int magicWeaponId, int leve, int changerId, int type)
+    public void RequestUsingMagicWeapon(int magicWeaponId, int leve, int changerId = 0, int type = 0)
     {
         MsgUsingTrumpId req = new MsgUsingTrumpId()
         {

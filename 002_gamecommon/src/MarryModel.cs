@@ -318,7 +318,7 @@ public class MarryModel : ModelBase
         switch (result)
         {
             case 0:     //成功
-                List<VisitorInfo> visitorInfoList = msg.visitor_list;
+                List<VisitedPlayerData> visitorInfoList = msg.visitor_list;
                 UIManager.Instance.GetWndIntance<WndFootList>().Show(visitorInfoList);
                 break;
 
@@ -506,7 +506,7 @@ public class MarryModel : ModelBase
         // The cached divorce fields are written before UpdateDivorce is sent, so listeners read
         // the new values.
         EventManager.Send(EventEnum.UpdateDivorce, null);
-        bool isDivorce = msg.is_divorce;
+        bool isDivorce = msg.is_divorce != 0;
     }
 
     public void OnMsgCancelDivorceRequest()
@@ -1103,7 +1103,7 @@ public class MarryModel : ModelBase
             var loveModel = ModelManager.Get<LoveModel>();
             int count = loveModel.LoverIntimacy;
             ConfigConstconfig cfg = ConfigManager.GetConfig<ConfigConstconfig>(800001);
-            int minValue = cfg.ConstValue;
+            int minValue = (int)cfg.ConstValue;
             return false;
         }
     }

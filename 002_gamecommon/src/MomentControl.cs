@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System.IO;
-using EventEnum = EventEnum;
 
     public class MomentControl : ControlBase
     {

@@ -128,7 +128,7 @@ public class MomentModel : ModelBase
     /// <summary>
     /// Listeners are told only when the recording state really changes.
     /// </summary>
-    public SingRecordState recordState
+    public global::SingRecordState recordState
     {
         get { return _state; }
         set
@@ -153,7 +153,7 @@ public class MomentModel : ModelBase
     }
 
 
-    SingRecordState _state;
+    global::SingRecordState _state;
 
     /// <summary>
     /// Returns null for an unregistered view type. The index is passed to the list without any

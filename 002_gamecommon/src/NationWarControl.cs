@@ -9,6 +9,20 @@ using UnityEngine;
 /// </summary>
 public class NationWarControl : ControlBase
 {
+    // A city's Camp when no origin server holds it (NationWarCityHelper gives such cities camp 100).
+    public enum NationWarCityType
+    {
+        Battle = 100,
+    }
+
+    // The CityType column of the city config. No use gives the values; they are numbered by size.
+    public enum CityType
+    {
+        Small = 1,
+        Middle = 2,
+        Big = 3,
+    }
+
     /// <summary>
     /// Read once when the class is first used, so the config must be loaded by then.
     /// </summary>
@@ -96,7 +110,7 @@ public class NationWarControl : ControlBase
     {
         if (RoleControl.MainRole.RoleBaseData.IsDead || (!SceneControl.CanTransfer() && !_nationWarModel.IsInNationWarBattleScene()))
         {
-            QuickTips.ShowErrorMsg((int)ErrorCode.BattleScene_Dead_CityBossActivity);
+            QuickTips.ShowErrorMsg((int)game_common.net_msg.ErrorCode.BattleScene_Dead_CityBossActivity);
             return;
         }
 

@@ -52,7 +52,7 @@ public class OfflineModel : ModelBase
 
         var expItem = OfflineRewardList.FirstOrDefault(v => v.item_id == (uint)ItemEnumKey.ItemKey_Exp);
         // Exp is the count of the experience item among the rewards, or 0 when it is absent.
-        Exp = expItem == null ? 0 : expItem.num;
+        Exp = expItem == null ? 0 : (long)expItem.num;
 
         IsAutoEat = msg.auto_eat_state;
     }

@@ -30,7 +30,7 @@ public class OpenServicesModel : ModelBase
         {
             // Measured from that midnight, so the open day itself is day 0; e.g. 30 hours after
             // midnight gives 108000 / 86400 = 1.
-            var interval = Util.GetUtcTimeByHourAndMin() - OpenServicesTimeByZero;
+            var interval = Util.GetUtcTimeByHourAndMin(0, 0, 0) - OpenServicesTimeByZero;
             // Before the open time, or while no player data exists and the open time reads 0, this
             // stays at 0 instead of going negative.
             if (interval <= 0)
@@ -100,10 +100,10 @@ public class OpenServicesModel : ModelBase
         bool combineServiceRedDot = comModel.AnyActivityShouldShowRedDot(CommonActivityTypeEnum.CombineActivity);
         // Each window gets an explicit open or close event, so a dot clears once its condition
         // stops holding.
-        EventManager.Send(openServicesRedDot ? EventEnum.OpenCommonRedDot : EventEnum.CloseCommonRedDot, WndType.WndOpenServices.ToString());
-        EventManager.Send(legendRoadRedDot ? EventEnum.OpenCommonRedDot : EventEnum.CloseCommonRedDot, WndType.WndLegendRoad.ToString());
-        EventManager.Send(dionysiaRedDot ? EventEnum.OpenCommonRedDot : EventEnum.CloseCommonRedDot, WndType.WndDionysia.ToString());
-        EventManager.Send(combineServiceRedDot ? EventEnum.OpenCommonRedDot : EventEnum.CloseCommonRedDot, WndType.WndCommonActivity.ToString());
+        EventManager.Send(openServicesRedDot ? EventEnum.OpenCommonRedDot : EventEnum.CloseCommonRedDot, nameof(WndOpenServices));
+        EventManager.Send(legendRoadRedDot ? EventEnum.OpenCommonRedDot : EventEnum.CloseCommonRedDot, nameof(WndLegendRoad));
+        EventManager.Send(dionysiaRedDot ? EventEnum.OpenCommonRedDot : EventEnum.CloseCommonRedDot, nameof(WndDionysia));
+        EventManager.Send(combineServiceRedDot ? EventEnum.OpenCommonRedDot : EventEnum.CloseCommonRedDot, nameof(WndCommonActivity));
     }
 
     public List<MenuBtnInfo> MenuBtnList
@@ -147,7 +147,7 @@ public class OpenServicesModel : ModelBase
                 {
                     text = "合服活动",
                     GoName = "Button_4",
-                    clickCallBack = _ => { ViewManager.Get<WndCommonActivity>().Show(); },
+                    clickCallBack = _ => { ViewManager.Get<WndCommonActivity>().Show(true); },
                     redPointChecker = () => ModelManager.Get<CommonActivityModel>().AnyActivityShouldShowRedDot(CommonActivityTypeEnum.CombineActivity)
                 });
             return list;

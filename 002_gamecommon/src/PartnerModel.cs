@@ -232,7 +232,7 @@ public class PartnerModel : ModelBase {
         {
             return;
         }
-        ItemStonInfo stoneInfo = equip.GetStonInfoByType(stonetype);
+        StoneInfo stoneInfo = equip.GetStonInfoByType(stonetype);
         // Negative means no hole fits this stone type, so nothing is sent.
         int holeIndex = PartnerEquipUtil.CheckInlay(equip, stonetype,true);
         if (holeIndex < 0)

@@ -376,7 +376,7 @@ public class RedPackageModel : ModelBase
             }
         }
         bool flagTime = ModelManager.Get<CommonActivityModel>().IsInCommonActivityTime(isCombineService ? CommonActivityTypeEnum.CombineActivity : CommonActivityTypeEnum.CommonActivity,
-                                                                                      (int)FlagHaoliCommonActivityEnum.FULLSERVERPACKAGE);
+                                                                                      (int)CommonActivityEnum.GlobalRedPack);
         return flag && flagTime;
     }
 

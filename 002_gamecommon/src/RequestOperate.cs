@@ -3,5 +3,5 @@
 /// </summary>
 public enum RequestOperate
 {
-    Open = 1,
+    Open = 2,
 }

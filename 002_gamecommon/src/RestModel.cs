@@ -477,7 +477,7 @@ public class RestModel : ModelBase
                 int itemId = items[i].itemid;
                 if (itemId == (int)GameConst.ITEM_EXP)
                 {
-                    long num = items[i].num;
+                    long num = (long)items[i].num;
                     double misc_rate = items[i].rate;
                     _restGetExp += num;
                     string addRate = ((misc_rate - 1) * 100).ToString("f0");
@@ -534,7 +534,7 @@ public class RestModel : ModelBase
                 // do not refresh CacheExpRatioPerHour or the per-hour string.
                 QuickTips.ShowMsg(_bagModel.GetExpTips(itemBase.ItemName, msg.items[i].num, msg.notice_type,
                  msg.items[i].rate, msg.items[i].fight_rate, lanuageId));
-                _restGetExp += msg.items[i].num;
+                _restGetExp += (long)msg.items[i].num;
                 UpdateShowRestGetExpItemFightValueView();
                 _lastRestGetExp = _restGetExp;
             }
@@ -1099,7 +1099,7 @@ public class RestModel : ModelBase
         // teardown run only once per session.
         if (doubleRestStartTime == 0)
         {
-            if (_doubleRestState != DoubleRestState.None && _doubleRestState != DoubleRestState.End)
+            if (_doubleRestState != DoubleRestState.NotBegin && _doubleRestState != DoubleRestState.End)
             {
                 WndPrograss wnd = ViewManager.Get<WndPrograss>();
                 uint playerId = 0;

@@ -289,7 +289,7 @@ public  class RoleModel : ModelBase
     }
 
     // 发送移动请求
-    public void MsgRequestPlayerMove(uint playerId, List<Point3> roads, int type)
+    public void MsgRequestPlayerMove(uint playerId, List<Point3> roads, int type = 0)
     {
         MsgPlayerMove MsgPlayerMove = new MsgPlayerMove
         {

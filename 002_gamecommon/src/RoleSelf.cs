@@ -63,8 +63,8 @@ public class RoleSelf : RolePlayerBase
 		_roleModel = ModelManager.Get<RoleModel>();
 		_tCamera = Main.Instance.MainCamera.transform;
 		SetLayer(10, false);
-		_autoRideMountMinDisdance = ConfigManager.GetConfig<ConfigConstconfig>(1804).ConstValue;
-		_autoRideMountMinTime = ConfigManager.GetConfig<ConfigConstconfig>(1803).ConstValue;
+		_autoRideMountMinDisdance = (float)ConfigManager.GetConfig<ConfigConstconfig>(1804).ConstValue;
+		_autoRideMountMinTime = (float)ConfigManager.GetConfig<ConfigConstconfig>(1803).ConstValue;
 
 		EventManager.Regist(EventEnum.onWndLoadingShow, OnWndLoadingShow);
 		EventManager.Regist(EventEnum.onWndLoadingHide, OnWndLoadingHide);
@@ -310,14 +310,14 @@ public class RoleSelf : RolePlayerBase
 					{
 						WndNotEnoughCommonConfirm tipView = ViewManager.Get<WndNotEnoughCommonConfirm>();
 						tipView.SetInfo(string.Empty, LanguageManager.GetWord(42004),
-						LanguageManager.GetWord(1000041), _roleModel.OnReqRelive, false, (int)WndID.WndRelive);
+						LanguageManager.GetWord(1000041), _roleModel.OnReqRelive, false, (int)UIConfig.WndID.WndRelive);
 					}
 					else 
 					{
 						WndCommonConfirm.ShowConfirm(string.Empty, 
 						                             LanguageManager.GetWord(1000067), 
 						                             _roleModel.OnReqRelive, null, 
-						                             (int)WndID.WndRelive);
+						                             (int)UIConfig.WndID.WndRelive);
 					}
 				}
                 else
@@ -331,13 +331,13 @@ public class RoleSelf : RolePlayerBase
             // When alive, any relive prompt still open from this death is closed; only windows
             // tagged WndRelive are hidden.
             WndNotEnoughCommonConfirm reliveView = ViewManager.Get<WndNotEnoughCommonConfirm>();
-            if (reliveView.IsVisible && reliveView.typeId == (int)WndID.WndRelive)
+            if (reliveView.IsVisible && reliveView.typeId == (int)UIConfig.WndID.WndRelive)
             {
                 reliveView.IsVisible = false;
             }
 
 			WndCommonConfirm commonView = ViewManager.Get<WndCommonConfirm>();
-            if (commonView.IsVisible && commonView._typeId == (int)WndID.WndRelive)
+            if (commonView.IsVisible && commonView._typeId == (int)UIConfig.WndID.WndRelive)
             {
                 commonView.IsVisible = false;
             }

@@ -46,7 +46,7 @@ public class SDKControl : ControlBase
         QuickTips.ShowMsg(LanguageManager.GetWord(1002321));
         if (NetManager.TcpClient.State == BaseConnector.CS_CONNECTED)
         {
-            NetManager.CloseConnect(NetConnectTo.Login);
+            NetManager.CloseConnect(BaseConnector.RS_NORMAL);
         }
         EventManager.Send(EventEnum.showLogin);
     }
@@ -60,7 +60,7 @@ public class SDKControl : ControlBase
         QuickTips.ShowMsg(LanguageManager.GetWord(1002322));
         if (NetManager.TcpClient.State == BaseConnector.CS_CONNECTED)
         {
-            NetManager.CloseConnect(NetConnectTo.Login);
+            NetManager.CloseConnect(BaseConnector.RS_NORMAL);
         }
         EventManager.Send(EventEnum.showLogin);
     }
@@ -72,31 +72,31 @@ public class SDKControl : ControlBase
 
     void OnQuitGame(string msg)
     {
-        PluginLog.Log(LanguageManager.GetWord(1002323) + DateTime.Now);
+        Log.LogNormal(LanguageManager.GetWord(1002323) + DateTime.Now);
         Application.Quit();
     }
 
     void OnActivityPause(string msg)
     {
-        PluginLog.Log(LanguageManager.GetWord(1002324) + DateTime.Now);
+        Log.LogNormal(LanguageManager.GetWord(1002324) + DateTime.Now);
         EventManager.Send(EventEnum.OnGamePause);
     }
 
     void OnActivityResume(string msg)
     {
         QuickTips.ShowMsg(LanguageManager.GetWord(1002325));
-        PluginLog.Log(LanguageManager.GetWord(1002326) + DateTime.Now);
+        Log.LogNormal(LanguageManager.GetWord(1002326) + DateTime.Now);
         EventManager.Send(EventEnum.OnGameResume);
     }
 
     void OnActivityDestroy(string msg)
     {
-        PluginLog.Log(LanguageManager.GetWord(1002327) + DateTime.Now);
+        Log.LogNormal(LanguageManager.GetWord(1002327) + DateTime.Now);
     }
 
     void OnSupportMethod(string msg)
     {
-        PluginLog.Log(msg);
+        Log.LogNormal(msg);
     }
 
     void OnBatteryChange(string msg)
@@ -123,7 +123,7 @@ public class SDKControl : ControlBase
         battery += LanguageManager.GetWord(1002334) + batteryInfo[3];
 
         QuickTips.ShowMsg(LanguageManager.GetWord(1002335) + battery);
-        PluginLog.Log(LanguageManager.GetWord(1002335) + battery);
+        Log.LogNormal(LanguageManager.GetWord(1002335) + battery);
     }
 
     void OnSignalChange(string msg)

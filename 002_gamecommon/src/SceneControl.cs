@@ -4,6 +4,16 @@ using UnityEngine;
 
 public class SceneControl : ControlBase
 {
+    // Map RevivalType values (ConfigMapconfig); numbered here, nothing in the client confirms them.
+    public enum ReliveType
+    {
+        NotRelive = 0,
+        Free = 1,
+        AllPlace = 2,
+        RealTimeAllPlace = 3,
+        NotAllowRevive = 4,
+    }
+
     private const float MAX_SLOP = float.MaxValue;
     private const float MIN_SQRT = 2.938736e-39f;
     private const float MIN_SLOP = 2.938736e-39f;

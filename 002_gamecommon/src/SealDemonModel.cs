@@ -7,6 +7,13 @@ using game_common.net_msg;
 /// </summary>
 public class SealDemonModel : ModelBase
 {
+    // The ShowType column of the seal demon config. No use gives the value; 0 is left for rows
+    // shown nowhere.
+    public enum SealDemonShowType
+    {
+        ShowAtDaily = 1,
+    }
+
 	private List<ConfigBase> sealList;
 	public override void Init(){
 		base.Init();

@@ -5,6 +5,8 @@ public enum GroupType
 {
     Normal,
     Special,
+    // A page of the server list (as the login model groups it).
+    ServerType,
 }
 /// <summary>
 /// One page row of the server list: the servers shown together, plus the roles the player already

@@ -2,6 +2,9 @@ public enum GroupTitleType
 {
     normal,
     special,
+    // The recommended and history tabs of the server list.
+    Recommend,
+    History,
 }
 /// <summary>
 /// Title entry used to label a server group in the list.

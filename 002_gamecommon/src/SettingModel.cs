@@ -775,13 +775,13 @@ public class SettingModel : ModelBase
         switch (level)
         {
             case 0:
-                scale = ConfigManager.GetConfig<ConfigConstconfig>(70006).ConstValue;
+                scale = (float)ConfigManager.GetConfig<ConfigConstconfig>(70006).ConstValue;
                 break;
             case 1:
-                scale = ConfigManager.GetConfig<ConfigConstconfig>(70007).ConstValue;
+                scale = (float)ConfigManager.GetConfig<ConfigConstconfig>(70007).ConstValue;
                 break;
             case 2:
-                scale = ConfigManager.GetConfig<ConfigConstconfig>(70008).ConstValue;
+                scale = (float)ConfigManager.GetConfig<ConfigConstconfig>(70008).ConstValue;
                 break;
             case 3:
             default:

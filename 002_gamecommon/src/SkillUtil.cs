@@ -269,7 +269,7 @@ public class SkillUtil
 	/// Returns true when the hit needs no normal hit display. Damage hits with 0 damage, or with
 	/// noShoHit set, return early and send no event.
 	/// </summary>
-	public static bool CheckPiaoZi(RoleBase roleBase, double divHpNum, int hit_type, SkillDamageType damageType, bool noShoHit, SideRoleType attSide, SideRoleType tarSide)
+	public static bool CheckPiaoZi(RoleBase roleBase, double divHpNum, int hit_type, SkillDamageType damageType, bool noShoHit = false, SideRoleType attSide = SideRoleType.Side_Role_Enemy, SideRoleType tarSide = SideRoleType.Side_Role_Enemy)
 	{        
         string divStr = divHpNum == 0 ? "" : ((long)divHpNum).ToString();
         string jiahao = "";

@@ -12,6 +12,12 @@ using UnityEngine;
 public class SyncPvpModel : ModelBase
 {
     public int teamLeader;
+    // Team ids of a match as the server sends them; the result window shows team 3 as blue.
+    public enum Game_TeamType
+    {
+        blue = 3,
+    }
+
     public enum PVPTeamState
     {
         None = 0,

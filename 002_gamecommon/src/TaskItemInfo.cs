@@ -53,7 +53,7 @@ public class TaskItemInfo
 	/// With no config the constructor logs and returns early, leaving every other field at its
 	/// default.
 	/// </summary>
-	public TaskItemInfo(ConfigTaskconfig taskConfig,AcceptedTaskSync acceptTaskInfo) {
+	public TaskItemInfo(ConfigTaskconfig taskConfig,AcceptedTaskSync acceptTaskInfo = null) {
         taskTemplate = taskConfig;
         if (taskTemplate == null)
         {

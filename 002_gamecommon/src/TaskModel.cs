@@ -265,7 +265,7 @@ public class TaskModel : ModelBase
         ConfigConstconfig giveGuideTaskTimeDelta = ConfigManager.GetConfig<ConfigConstconfig>((int)ConstEnum.GIVE_GUIDE_TASK_TIME_DATA);
         if (giveGuideTaskTimeDelta != null)
         {
-            GlobalDefine.GiveTaskGuideTimeDelta = giveGuideTaskTimeDelta.ConstValue;
+            GlobalDefine.GiveTaskGuideTimeDelta = (float)giveGuideTaskTimeDelta.ConstValue;
         }
 
         this._roleModel = ModelManager.Get<RoleModel>();
@@ -1149,7 +1149,7 @@ public class TaskModel : ModelBase
 
     private void OnSuperTreasureMapIdResponse(object data)
     {
-        if (GotoDoSomethingUtil.useTreasureCategory == CurUseTreasureCategory.Treasure)
+        if (GotoDoSomethingUtil.useTreasureCategory == CurUseTreasureCategory.NormalTreasure)
         {
             return;
         }

@@ -1,10 +1,10 @@
 /// <summary>
-/// Task kinds that the task list records as the current or last operated task type, as
-/// TaskConst.SubTaskType values.
+/// Task kinds that the task list records as the current or last operated task type (TaskConst's
+/// operation codes), and the hero-priest sub task type.
 /// </summary>
 public enum TaskType
 {
-    SnowMountainOld = (int)TaskConst.SubTaskType.WeekTaskLink,
+    SnowMountainOld = TaskConst.WEEK_TASK_LINK,
     HERO_PRIEST_COMPETITION = (int)TaskConst.SubTaskType.HeroBattleFieldTask,
-    TASK_TYPE_GUILD_WANTED_TASK = (int)TaskConst.SubTaskType.GuildWanted,
+    TASK_TYPE_GUILD_WANTED_TASK = TaskConst.GUILD_WANTED,
 }

@@ -273,7 +273,7 @@ public class TeamControl : ControlBase
             return;
         }
         var type2 = ModelManager.Get<FriendModel>().friendItemInfoList.GetFriendTypeById(_lastCaptainId);
-        if (type2 == FriendTypeNoServer.FRIEND)
+        if (type2 == FriendType.Friend)
         {
             return;
         }

@@ -144,7 +144,7 @@ public class TowerDemonModel : ModelBase
         // Without config 51004 the award list display time stays 0.
         if (constCfg != null)
         {
-            _displayAwardListTime = constCfg.ConstValue;
+            _displayAwardListTime = (float)constCfg.ConstValue;
         }
     }
 

@@ -8,6 +8,15 @@ public class TransferModel : ModelBase
 
 	public static int TRANSFER_FIVE_LEVEL = 5;
 
+	// career_transfer.state of a finished advancement (CurTransferLv counts the level then).
+	public static int TRANSFER_COMPLETE = 3;
+
+	// The single round of tier four.
+	public static int TRANSFER_ONE_ROUND = 1;
+
+	// Above every stage, as GetAllAttValues' default, so all stages count.
+	public static int MAX_STAGE = 100;
+
 	public int LastFinishTaskId;
 
 	/// <summary>

@@ -176,7 +176,7 @@ public class UIColoringModel
     /// Puts the fashion weapon's channel texture on every material currently in the weapon list.
     /// The list is read when the texture arrives, not when the call is made.
     /// </summary>
-    public void LoadWeaponSZColoringTex(int weaponFahsionId, Action callback)
+    public void LoadWeaponSZColoringTex(int weaponFahsionId, Action callback = null)
     {
 
         ShaderChangeUtil.LoadFashionWeaponColorTex(weaponFahsionId, (obj, path)=>
@@ -199,7 +199,7 @@ public class UIColoringModel
     /// <summary>
     /// The same as the weapon variant, but for materials sorted into the wing list.
     /// </summary>
-    public void LoadWingSZColoringTex(int wingFashionId, Action callback)
+    public void LoadWingSZColoringTex(int wingFashionId, Action callback = null)
     {
         ShaderChangeUtil.LoadFashionWingColorTex(wingFashionId, (obj, path) =>
             {

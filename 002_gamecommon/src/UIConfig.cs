@@ -41,6 +41,7 @@ public class UIConfig
         Friend = 10,//好友
         Equip = 11,//装备
         Rank = 12,//排行
+        WndRelive = 13,
     }
 
     /// <summary>

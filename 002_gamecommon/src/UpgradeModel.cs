@@ -88,7 +88,7 @@ public class UpgradeModel : ModelBase {
         if (GlobalDefine.CloseOpenNailWnd && isOpenNaiLiWnd == false)
             return;
         UIManager.Instance.GetWndIntance<WndMiddleDialog>().Show(playerStayingPoint, nameText, contentText, middleContent,btnContent,nextGoWhere,iconType, BtnClickCallback,UpdateText
-            ,type:MiddleDialogType.common,noMoreCallback:()=>{
+            ,mdtype:MiddleDialogType.common,closeCallback:()=>{
                 GlobalDefine.CloseOpenNailWnd = false;
             });
         

@@ -86,7 +86,7 @@ public class VIPModel : ModelBase
         ConfigConstconfig cfg = ConfigManager.GetConfig<ConfigConstconfig>(620001);
         if (cfg != null)
         {
-            _vipExpPoolTotalExpValue = cfg.ConstValue;
+            _vipExpPoolTotalExpValue = (float)cfg.ConstValue;
         }
 
         List<ConfigBase> datas = ConfigManager.GetConfigs<ConfigViplv>();

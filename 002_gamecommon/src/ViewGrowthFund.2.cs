@@ -58,7 +58,7 @@ public class ViewGrowthFund : ToggleView
 					}
 					// _curElseItem is set by Refresh, which OnActive always runs first, so the
 					// product id follows the phase on screen.
-					int id = _payModel.GetProductId(BRIBETEC.PayTypeEnum.PayTypeEnumGrowthFund, _curElseItem.type);
+					int id = _payModel.GetProductId(PayEventType.GrowthFund, _curElseItem.type);
 					_payModel.RequestGoldBuyPayProduct(id);
 				};
 

@@ -66,7 +66,7 @@ public class VipRechargeitem
     private void UpdateView()
     {
         _txtName.text = _vipCardCfg.vipName;
-        int ownYuanbao = _bagModel.OwnMoney();
+        int ownYuanbao = _bagModel.OwnMoney((int)ItemType.Glod);
         // The price turns red when the player's balance is below it. The balance is only checked
         // when info is set, so it does not follow later changes in money.
         if (ownYuanbao < _vipCardCfg.needYuanbao)

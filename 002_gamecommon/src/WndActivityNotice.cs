@@ -308,7 +308,7 @@ public class WndActivityNotice : WndBase
                 {
                     ModelManager.Get<MasterBudoMsg>().ReqMasterBudoOver();
                 }
-                ModelManager.Get<DailyActivitesModel>().DoAceptActivity(_vo.Config.DailyActivtyID);
+                ModelManager.Get<DailyActivitesModel>().DoAceptActivity(_vo.Config.DailyActivtyID, Vector3.zero);
             }
             else if (_vo.IsInActivityNoticeTime())
             {

@@ -137,7 +137,7 @@ public class WndFightTime : WndBase
                 _isWaitingRelive = false;
                 _txtReliveTime.SetActive(false);
                 SceneModel model = ModelManager.Get<SceneModel>();
-                model.MsgDoRevival();
+                model.MsgDoRevival(0);
             }
         }
     }

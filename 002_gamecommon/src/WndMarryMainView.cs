@@ -17,6 +17,14 @@ public class WndMarryMainView : WndBase
     private MarryMainModel model;
 
     private MarryMainView _mainView = new MarryMainView();
+    /// <summary>
+    /// Tab indexes Show takes under the names the marriage messages use; the bless view is tab 4.
+    /// </summary>
+    public static class Decoration
+    {
+        public const int ShowTitileBlessBgImg = 4;
+    }
+
     private MarryBlessView _blessView = new MarryBlessView();
     private MarryImmortalView _immortalView = new MarryImmortalView();
     private MarryChildView _childView = new MarryChildView();

@@ -48,7 +48,7 @@ public class WndSceneHeader : WndBase {
         _roleMenu.name = _playerInfo.name;
         _roleMenu.playerId = _playerInfo.playerid;
         _roleMenu.modelId = _playerInfo.model_id;
-        _roleMenu.objType = _playerInfo.objType;
+        _roleMenu.objType = (RoleListMenuInfo.ObjType)_playerInfo.objType;
         _roleMenu.chess_uid = _playerInfo.chess_uid;
         _roleMenu.headId = _playerInfo.head_id;
             // Player bodies in the guild battle scene get the observe option in the menu instead

@@ -381,7 +381,7 @@ public class SelectItemCell : ItemCell
     {
         if (null == go)
         {
-            BRIBETEC.Base.Log.LogError("null == go");
+            Log.LogError("null == go");
             return;
         }
         Transform parent = go.transform.parent;
@@ -398,7 +398,7 @@ public class SelectItemCell : ItemCell
 
         if (null == parent)
         {
-            BRIBETEC.Base.Log.LogError("null == tWndParent");
+            Log.LogError("null == tWndParent");
             return;
         }
 

@@ -649,7 +649,7 @@ public class GambleControl : ControlBase
     private void UpdateGambleRedPoint()
     {
         // The red dot shows if any draw stage is affordable or the draw storage holds items.
-        EventManager.Send(_gamebleModel.AnyGambleStageShoudRedPoint() || _gamebleModel.ShouldGambleStorageShowRedPoint() ? EventEnum.ShowRedPoint : EventEnum.HideRedPoint, "WndGamble");
+        EventManager.Send(_gamebleModel.AnyGambleStageShoudRedPoint() || _gamebleModel.ShouldGambleStorageShowRedPoint() ? EventEnum.OnUpdateMainUIRedPoint : EventEnum.OnRemoveMainUIRedPoint, "WndGamble");
     }
 
     /// <summary>

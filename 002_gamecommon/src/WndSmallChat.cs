@@ -676,8 +676,8 @@ public class WndSmallChat : WndBase
     {
         // Toggles between no auto fight and hang-up mode, then updates the icons to the role
         // control's resulting type.
-        _roleControl.SetAutoFight(_roleControl.AutoFightType == GlobalDefine.AutoFightType_None ?
-            GlobalDefine.AutoFightType_Handup : GlobalDefine.AutoFightType_None);
+        _roleControl.SetAutoFight(_roleControl.AutoFightType == AUTO_FIGHT.NO_AUTO_FIGHT ?
+            AUTO_FIGHT.ON_HOOK_FIGHT : AUTO_FIGHT.NO_AUTO_FIGHT);
         UpdateAutoFightState(_roleControl.AutoFightType);
     }
 
@@ -732,11 +732,11 @@ public class WndSmallChat : WndBase
         {
             // Both branches give the same result: the window shows only when the main UI state is
             // Display, whether or not in battle.
-            if (SceneControl.IsInBattleScene && GlobalDefine.MainUIState == Function1IconState.Display)
+            if (SceneControl.IsInBattleScene && GlobalDefine.MainUIState == Function2IconState.HideIconAndShowFight)
             {
                 _containerRT.anchoredPosition3D = _showPos;
             }
-            else if (GlobalDefine.MainUIState == Function1IconState.Display)
+            else if (GlobalDefine.MainUIState == Function2IconState.HideIconAndShowFight)
             {
                 _containerRT.anchoredPosition3D = _showPos;
             }
@@ -1339,22 +1339,22 @@ public class WndSmallChat : WndBase
                 _hasClickFullServerRedPackageUid.Add(_curFullServerRedPackageUid);
                 _fullServerRedPackageGo.SetActiveExt(false);
                 var commonActivityModel = ModelManager.Get<CommonActivityModel>();
-                if (commonActivityModel.IsInCommonActivityTime(CommonActivityTypeEnum.CommonActivity, (int)CommonActivityTypeEnum.DayFlashRedPacket))
+                if (commonActivityModel.IsInCommonActivityTime(CommonActivityTypeEnum.CommonActivity, (int)CommonActivityEnum.GlobalRedPack))
                 {
                     if (commonActivityModel.ActivityHelper.IsInShowTime())
                     {
-                        ViewManager.Get<WndCommonActivity>().Show(false, (int)CommonActivityTypeEnum.DayFlashRedPacket);
+                        ViewManager.Get<WndCommonActivity>().Show(false, (int)CommonActivityEnum.GlobalRedPack);
                     }
                     else
                     {
                         QuickTips.ShowMsg("活动等级不满足");
                     }
                 }
-                else if (commonActivityModel.IsInCommonActivityTime(CommonActivityTypeEnum.CombineActivity, (int)CommonActivityTypeEnum.DayFlashRedPacket))
+                else if (commonActivityModel.IsInCommonActivityTime(CommonActivityTypeEnum.CombineActivity, (int)CommonActivityEnum.GlobalRedPack))
                 {
                     if (commonActivityModel.ActivityHelper.IsInShowTime())
                     {
-                        ViewManager.Get<WndCommonActivity>().Show(true, (int)CommonActivityTypeEnum.DayFlashRedPacket);
+                        ViewManager.Get<WndCommonActivity>().Show(true, (int)CommonActivityEnum.GlobalRedPack);
                     }
                     else
                     {

@@ -205,6 +205,8 @@ public class CommonDataEnum
     public static uint AsgardGroupNum = 64;// 阿斯加德区服排名
 
     public static uint OpenserviceActivityType = 65;// 开服活动项的类型
+    // Bit flags of the claimed vigor reward boxes; no file gives its id, so it takes the next free one.
+    public static uint Vigor_box_flag = 66;
 
 
     public static uint TwShareCnt = 1000;//台湾分享次数

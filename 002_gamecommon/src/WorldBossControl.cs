@@ -260,14 +260,14 @@ public class WorldBossControl : ControlBase
                                 LanguageManager.GetError(820009, bossInfoVo.VipInfo[1],
                                                          ConfigManager.GetConfig<ConfigDungeonconfig>(bossInfoVo.BossConfig.dungeonid).Name),
                                 LanguageManager.GetWord(1000040), LanguageManager.GetWord(1000041),
-                                onClickOk: o =>
+                                btn2Callback: o =>
                                 {
                                     // Money type 1 must cover the cost, otherwise the player is
                                     // sent to recharge.
                                     if (ModelManager.Get<BagModel>().OwnMoneyEx(1) < bossInfoVo.VipInfo[1])
                                     {
                                         UIManager.Instance.GetWndIntance<WndAlert>().Show(LanguageManager.GetError(820004),
-                                            LanguageManager.GetWord(1000040), LanguageManager.GetWord(1000041), onClickOk: o1 =>
+                                            LanguageManager.GetWord(1000040), LanguageManager.GetWord(1000041), btn2Callback: o1 =>
                                             {
                                                 ViewManager.Get<WndMoneyChange>().Show(MoneyChangeTabIndex.Recharge, MoneyChangeType.Recharge);
                                             });
@@ -411,20 +411,20 @@ public class WorldBossControl : ControlBase
         }
 
         // Only warns when reward attempts are used up; walking still goes ahead.
-        if (bossInfoVo.BossType == EnumBossType.NewWorldBoss && _worldBossModel.BossInfoHelper.LeftRewardTimes == 0 || bossInfoVo.BossType == EnumBossType.Person && _worldBossModel.BossInfoHelper.LeftPersonRewardTimes == 0)
+        if (bossInfoVo.BossType == EnumBossType.Normal && _worldBossModel.BossInfoHelper.LeftRewardTimes == 0 || bossInfoVo.BossType == EnumBossType.Person && _worldBossModel.BossInfoHelper.LeftPersonRewardTimes == 0)
         {
             QuickTips.ShowErrorMsg(820013);
         }
 
         // Auto fight is turned off during pathing and turned back on only after arrival, so the
         // role does not fight its way along the route.
-        ControlManager.Get<RoleControl>().SetAutoFight(AutoFightState.None, false);
+        ControlManager.Get<RoleControl>().SetAutoFight(AUTO_FIGHT.NO_AUTO_FIGHT, false);
         RoleControl.MainRole.Path2DstPos(bossInfoVo.NpcPos,
             (u, result) =>
             {
                 if (result == MoveResult.isArrived)
                 {
-                    ControlManager.Get<RoleControl>().SetAutoFight(AutoFightState.Normal, false);
+                    ControlManager.Get<RoleControl>().SetAutoFight(AUTO_FIGHT.ON_HOOK_FIGHT, false);
                 }
             });
     }

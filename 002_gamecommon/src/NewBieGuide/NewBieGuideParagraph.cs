@@ -213,7 +213,7 @@ namespace NewBieGuide
                     _stepList[i].isDone = true;
                     if (!info.step_list.Contains(_stepList[i].Id))
                     {
-                        _stepList[i].Finish(dispath: false);
+                        _stepList[i].Finish(needExcuteNextStep: false);
                     }
                 }
             }

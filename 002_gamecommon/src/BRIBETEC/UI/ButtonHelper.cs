@@ -141,7 +141,7 @@ namespace BRIBETEC.UI
                         _outlineName.effectDistance = new Vector2(1, -1);
                     }
                     nameHexStr = _isSelected ? _selectedNameOutlineColor : _unselectedNameOutlineColor;
-                    _outlineName.effectColor = BRIBETEC.UI.ColorUtil.HtmlColorToUnityColor(nameHexStr);
+                    _outlineName.effectColor = ColorUtil.HtmlColorToUnityColor(nameHexStr);
                 }
 
                 if (_outlineName != null)
@@ -224,7 +224,7 @@ namespace BRIBETEC.UI
         /// <summary>
         /// Greys the button and, when asked, also disables it.
         /// </summary>
-        public void SetGray(bool isGray, bool isEnabledWithGray = false)
+        public void SetGray(bool isGray = true, bool isEnabledWithGray = false)
         {
             // When the grey state is unchanged the call returns early, so isEnabledWithGray has no
             // effect then.

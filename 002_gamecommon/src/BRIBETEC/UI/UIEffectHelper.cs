@@ -83,7 +83,7 @@ namespace BRIBETEC.UI
             });
         }
 
-        public void HideEffect(string path)
+        public void HideEffect(string path = "")
         {
             GameObject effect;
             if (_effectDic.TryGetValue(path, out effect))

@@ -1,0 +1,7 @@
+/// <summary>
+/// Date constants.
+/// </summary>
+public static class DateUtil
+{
+    public const int DayToSecond = 24 * 60 * 60;
+}

@@ -1,0 +1,5 @@
+// The values are server/config numbers nothing in the client confirms; numbered here in order.
+public enum ECode
+{
+    OTHERERROR,
+}

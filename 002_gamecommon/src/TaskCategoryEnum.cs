@@ -1,0 +1,5 @@
+// CollectItem is TaskCategory's collect task.
+public enum TaskCategoryEnum
+{
+    CollectItem = TaskCategory.CollectTask,
+}

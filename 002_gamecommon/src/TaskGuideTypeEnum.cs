@@ -1,0 +1,5 @@
+// GrowGuideTask is the guide sub task type of TaskConst.SubTaskType.
+public enum TaskGuideTypeEnum
+{
+    GrowGuideTask = (int)TaskConst.SubTaskType.Guide,
+}

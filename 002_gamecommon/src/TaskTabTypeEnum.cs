@@ -1,0 +1,10 @@
+// The values are server/config numbers nothing in the client confirms; numbered here in order.
+public enum TaskTabTypeEnum
+{
+    DailyTask,
+    GuildMission,
+    TrialMission,
+    TreasureMap,
+    PolishingBeast,
+    WeekTaskLink,
+}
