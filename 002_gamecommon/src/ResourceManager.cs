@@ -92,7 +92,7 @@ public class ResourceManager
     public static void LoadAllAssets(string path, Action<Dictionary<string, UnityEngine.Object>> callback = null)
     {
         path = ParsePath(path);
-        AssetInfo ai = AssetInfo.Get(path);
+        AssetInfo ai = AssetInfo.Get(path, true);
         ai.AddAllCallback(callback);
         ai.TryLoad();
     }

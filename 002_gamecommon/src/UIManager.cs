@@ -72,7 +72,7 @@ public class UIManager : MonoBehaviour
     }
 
     /// <summary>
-    /// One stretched full-screen child is made per layer value except root; only mainui is fitted
+    /// One stretched full-screen child is made per layer value except root and none; only mainui is fitted
     /// to the safe area.
     /// </summary>
     void InitLayers()
@@ -80,7 +80,7 @@ public class UIManager : MonoBehaviour
         int i = 0;
         foreach (UIConfig.UILayer layerConfig in Enum.GetValues(typeof(UIConfig.UILayer)))
         {
-            if (layerConfig != UIConfig.UILayer.root)
+            if (layerConfig != UIConfig.UILayer.root && layerConfig != UIConfig.UILayer.none)
             {
                 var layer = UGUITools.AddChild<UILayer>(UIRootObject);
                 var rt = layer.gameObject.AddComponent<RectTransform>();

@@ -1,7 +1,3 @@
-// Built once the protocol layer (ProtoBuf/Net, game_common/net_msg, LuaProtoUtility and the
-// LuaManager they read unknown fields through) is in the game build: the project then defines
-// GAME_PROTOCOL_LAYER.
-#if GAME_PROTOCOL_LAYER
 using System;
 using System.IO;
 using game_common.net_msg;
@@ -51,10 +47,7 @@ public class ProtocolTests
     {
         if (LuaManager.Instance.LuaEnv == null)
         {
-            string dir = AppContext.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "002_gamecommon", "data", "StreamingAssets")))
-                dir = Path.GetDirectoryName(dir);
-            EngineSettings.StreamingAssetsPath = Path.Combine(dir, "002_gamecommon", "data", "StreamingAssets");
+            EngineSettings.StreamingAssetsPath = Path.Combine(Player.FindRoot(), "002_gamecommon", "data", "StreamingAssets");
             EngineSettings.PersistentDataPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "protocol-tests-" + Guid.NewGuid().ToString("N"))).FullName;
             LuaManager.Instance.Init();
         }
@@ -77,4 +70,3 @@ public class ProtocolTests
         Assert.Null(msg.sync_guild_data);
     }
 }
-#endif

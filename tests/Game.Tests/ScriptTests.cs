@@ -1,6 +1,3 @@
-// Built once the script layer (LuaManager, ConfigBase, ConfigManager, the Config classes and
-// XLua/DelegateBridge*.cs) is in the game build: the project then defines GAME_SCRIPT_LAYER.
-#if GAME_SCRIPT_LAYER
 using System;
 using System.IO;
 using UnityEngine;
@@ -9,25 +6,38 @@ using Xunit;
 
 public class ScriptTests
 {
-    static LuaManager started;
+    /// <summary>Main as the host of the loads' coroutines only, none of the start.</summary>
+    class LoaderHost : Main
+    {
+        protected override void Awake() { _instance = this; }
+        protected override void Update() { }
+        protected override void LateUpdate() { }
+        // It started nothing: leaving the scene must not tear down the Lua and resources a later start uses.
+        void OnDestroy() { }
+    }
 
     /// <summary>LuaManager started the way the game starts it, over the bundles shipped in 002_gamecommon/data.</summary>
-    static LuaManager Lua()
+    internal static LuaManager Lua()
     {
-        if (started != null) return started;
         // Another test may have started LuaManager already; a second Init would load the bundles twice.
         if (LuaManager.Instance.LuaEnv == null)
         {
-            string dir = AppContext.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "002_gamecommon", "data", "StreamingAssets")))
-                dir = Path.GetDirectoryName(dir);
-            EngineSettings.StreamingAssetsPath = Path.Combine(dir, "002_gamecommon", "data", "StreamingAssets");
+            EngineSettings.StreamingAssetsPath = Path.Combine(Player.FindRoot(), "002_gamecommon", "data", "StreamingAssets");
             EngineSettings.PersistentDataPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "script-tests-" + Guid.NewGuid().ToString("N"))).FullName;
             LuaManager.Instance.Init();
         }
-        ConfigManager.Init();
-        started = LuaManager.Instance;
-        return started;
+        // As Main starts it: the resources first (their file lists, loaded on Main's coroutines), then the
+        // config lookups (bound again each time: a start torn down by another test drops them).
+        if (Main.Instance == null)
+            new GameObject("Main").AddComponent<LoaderHost>();
+        if (!ResourceManager.HasAssets("ui/itemicon_xiazaizhong"))
+        {
+            ResourceManager.Init(() => ConfigManager.Init());
+            EngineLoop.RunUntil(() => false, 0.5f);   // its loads finish over frames, as in the game, before others queue theirs
+        }
+        else
+            ConfigManager.Init();
+        return LuaManager.Instance;
     }
 
     [Fact]
@@ -76,4 +86,3 @@ public class ScriptTests
         Assert.Equal(top, XLua.LuaDLL.Lua.lua_gettop(env.L));
     }
 }
-#endif
