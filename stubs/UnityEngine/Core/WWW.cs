@@ -15,7 +15,7 @@ namespace UnityEngine
     {
         static readonly HttpClient _http = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
 
-        readonly string _url;
+        string _url;
         volatile bool _done;
         byte[] _bytes = Array.Empty<byte>();
         string _error;
@@ -26,12 +26,7 @@ namespace UnityEngine
         public WWW(string url, byte[] postData) : this(url, postData, null) { }
         public WWW(string url, byte[] postData, Dictionary<string, string> headers)
         {
-            _url = url;
-            string target = MapUrl(url);
-            if (target.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || target.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
-                StartHttp(target, postData, headers);
-            else
-                ReadFile(target);
+            InitWWW(url, postData, headers);
         }
 
         public string url => _url;

@@ -1,7 +1,6 @@
 // Stand-in for the engine's reuse of a finished WWW: InitWWW starts a new download (or file read) on
-// the same object, with the state of the previous one cleared, as the constructor would.
+// the same object, with the state of the previous one cleared; the constructors start theirs through it.
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 
 namespace UnityEngine
 {
@@ -9,7 +8,7 @@ namespace UnityEngine
     {
         public void InitWWW(string url, byte[] postData = null, Dictionary<string, string> headers = null)
         {
-            Unsafe.AsRef(in _url) = url;
+            _url = url;
             _done = false;
             _bytes = System.Array.Empty<byte>();
             _error = null;
