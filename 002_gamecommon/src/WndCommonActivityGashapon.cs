@@ -112,7 +112,7 @@ public class WndCommonActivityGashapon : WndBase
     CommonActivityMsg _commonActivityMsg;
     CommonActivityGashaponVo _curGashponVo;
 
-    TopCellMoveType _topCellMoveType;//头部状态
+    TopCellMoveType _topCellMoveType = TopCellMoveType.Steady;//头部状态
     CenterCellMoveType _centerMoveType;//滚屏状态
     int _awardType; //扭蛋类型 0:单抽, 1:抽奖, 2:20抽
 

@@ -24,6 +24,7 @@ public class GameStartTests
             var pending = main.GetType().GetField("_needInitGameConfig", BindingFlags.NonPublic | BindingFlags.Instance);
             EngineLoop.RunUntil(() => (int)pending.GetValue(main) <= 0, 30);
             Assert.Equal(0, (int)pending.GetValue(main));
+            Loads.RunUntilDone();
         }
         finally
         {

@@ -6,16 +6,6 @@ using Xunit;
 
 public class ScriptTests
 {
-    /// <summary>Main as the host of the loads' coroutines only, none of the start.</summary>
-    class LoaderHost : Main
-    {
-        protected override void Awake() { _instance = this; }
-        protected override void Update() { }
-        protected override void LateUpdate() { }
-        // It started nothing: leaving the scene must not tear down the Lua and resources a later start uses.
-        void OnDestroy() { }
-    }
-
     /// <summary>LuaManager started the way the game starts it, over the bundles shipped in 002_gamecommon/data.</summary>
     internal static LuaManager Lua()
     {
@@ -29,11 +19,11 @@ public class ScriptTests
         // As Main starts it: the resources first (their file lists, loaded on Main's coroutines), then the
         // config lookups (bound again each time: a start torn down by another test drops them).
         if (Main.Instance == null)
-            new GameObject("Main").AddComponent<LoaderHost>();
+            new GameObject("Main").AddComponent<HostMain>();
         if (!ResourceManager.HasAssets("ui/itemicon_xiazaizhong"))
         {
             ResourceManager.Init(() => ConfigManager.Init());
-            EngineLoop.RunUntil(() => false, 0.5f);   // its loads finish over frames, as in the game, before others queue theirs
+            Loads.RunUntilDone();   // its loads finish over frames, as in the game, before others queue theirs
         }
         else
             ConfigManager.Init();

@@ -6,20 +6,6 @@ using Xunit;
 
 public class WindowTests
 {
-    /// <summary>The engine's host for the game's coroutines: Main with only its UI canvas, none of the start.</summary>
-    class HostMain : Main
-    {
-        protected override void Awake()
-        {
-            _instance = this;
-            _mainCanvas = GameObject.Find("UI").transform.FindChild("MainCanvas").GetComponent<Canvas>();
-        }
-        protected override void Update() { }
-        protected override void LateUpdate() { }
-        // It started nothing: leaving the scene must not tear down the Lua and resources a later test uses.
-        void OnDestroy() { }
-    }
-
     [Fact]
     public void LoveSayingWindowOpensFromItsBundleShowsTheModelAndItsCloseButtonHidesIt()
     {

@@ -16,6 +16,7 @@ namespace UnityEngine
         static readonly HttpClient _http = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
 
         string _url;
+        int _startFrame;
         volatile bool _done;
         byte[] _bytes = Array.Empty<byte>();
         string _error;
@@ -37,7 +38,8 @@ namespace UnityEngine
         public string text => _done && _error == null ? PlainAssets.DecodeText(_bytes) : "";
         public Dictionary<string, string> responseHeaders => _responseHeaders;
         public AssetBundle assetBundle => _bundle ?? (_bundle = _done && _error == null ? AssetBundle.LoadFromMemory(_bytes, _url) : null);
-        public override bool keepWaiting => !_done;
+        // A download never arrives in the frame that started it: a coroutine yielding it resumes a frame later at the earliest.
+        public override bool keepWaiting => !_done || Time.frameCount == _startFrame;
         public void Dispose() { }
 
         public static string EscapeURL(string s) => Uri.EscapeDataString(s);

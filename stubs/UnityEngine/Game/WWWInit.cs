@@ -9,6 +9,7 @@ namespace UnityEngine
         public void InitWWW(string url, byte[] postData = null, Dictionary<string, string> headers = null)
         {
             _url = url;
+            _startFrame = Time.frameCount;
             _done = false;
             _bytes = System.Array.Empty<byte>();
             _error = null;
