@@ -63,8 +63,14 @@ namespace UnityEngine
         {
             var m = FindMethod(b.GetType(), message);
             if (m == null || m.GetParameters().Length != 0) return;
-            try { m.Invoke(b, null); }
+            // A void message is called through a delegate, as the engine calls it: no reflection frame on the stack.
+            try
+            {
+                if (m.ReturnType == typeof(void)) ((Action)Delegate.CreateDelegate(typeof(Action), b, m))();
+                else m.Invoke(b, null);
+            }
             catch (TargetInvocationException e) { Debug.LogException(e.InnerException ?? e); }
+            catch (Exception e) { Debug.LogException(e); }
         }
 
         internal static void QueueDestroy(Object obj, float delay) => _destroyQueue.Add((obj, Time.time + delay));
