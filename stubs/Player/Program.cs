@@ -2,7 +2,8 @@
 // at the data folders (settings in player.json), writes script.ab (the built game assembly in the plain
 // bundle format) where the plugins layer loads it, lays out the scene objects the code finds by name
 // (UI/MainCanvas, UI/EventSystem, UI/UICamera, Main Camera, the Driver object) and runs frames until the
-// game's Main component is added, the start fails, Application.Quit is called or the time limit passes.
+// game's Main component is added, the start fails, Application.Quit is called or the time limit passes;
+// after Main is added the game runs on for the time limit (of game time), or until a quit or an exception.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -60,7 +61,13 @@ public static class Player
         var settings = PlayerSettings.Load(args.Length > 0 ? args[0] : DefaultSettingsFile(root), root);
         var outcome = Run(settings, out string reason);
         Console.WriteLine("Player: " + outcome + (reason != null ? " - " + reason : ""));
-        return outcome == Outcome.MainAdded ? 0 : 1;
+        if (outcome != Outcome.MainAdded) return 1;
+        // The game runs on, as the engine keeps running frames, until the time limit, a quit or an exception.
+        string failure = null;
+        Application.logMessageReceived += (condition, stack, type) => { if (type == LogType.Exception && failure == null) failure = condition; };
+        EngineLoop.RunUntil(() => failure != null || EngineLoop.QuitRequested, settings.MaxSeconds);
+        Console.WriteLine("Player: " + (failure != null ? "Failed - " + failure : EngineLoop.QuitRequested ? "Quit" : "ran " + settings.MaxSeconds + " s"));
+        return failure == null ? 0 : 1;
     }
 
     /// <summary>The repository root: the first folder up from the working, program or source folder holding stubs/Player/player.json.</summary>
