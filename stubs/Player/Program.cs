@@ -159,8 +159,8 @@ public static class Player
         var driver = LayOutScene(s.StrExt);
         bool stopped = EngineLoop.RunUntil(() => failure != null || driver.GetComponent("Main") != null, s.MaxSeconds);
         reason = failure;
-        if (driver.GetComponent("Main") != null) { reason = null; return Outcome.MainAdded; }
         if (failure != null) return Outcome.Failed;
+        if (driver.GetComponent("Main") != null) return Outcome.MainAdded;
         if (EngineLoop.QuitRequested) return Outcome.Quit;
         reason = "no Main after " + s.MaxSeconds + " s";
         return Outcome.TimedOut;

@@ -1,5 +1,9 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 // The engine stand-in is one global scene: tests that run it must not overlap.
@@ -29,4 +33,75 @@ static class Loads
     /// <summary>Runs frames until no bundle load is in flight: a load that a new scene cuts off would keep
     /// its slot in AssetInfo's queue, and later tests' loads would wait behind it.</summary>
     public static bool RunUntilDone(float maxSeconds = 10f) => EngineLoop.RunUntil(() => (int)InFlight.GetValue(null) == 0, maxSeconds);
+}
+
+/// <summary>The whole start up to the login window showing the listed server; its game types come from the
+/// assembly the plugins layer loaded. With a port, the server list is a copy of the shipped one whose gate is that
+/// port, reached through the player's URL map. On dispose: no exception was logged, and no load is left in flight.</summary>
+sealed class Game : IDisposable
+{
+    readonly PlayerSettings _settings;
+    readonly List<string> _exceptions = new List<string>();
+    readonly Application.LogCallback _onLog;
+    public readonly Assembly Assembly;
+    readonly object _login;
+
+    public Game(int? port)
+    {
+        string root = Player.FindRoot();
+        _settings = PlayerSettings.Load(Player.DefaultSettingsFile(root), root);
+        _settings.PersistentData = Path.Combine(Path.GetTempPath(), "login-test-" + Guid.NewGuid().ToString("N"));
+        _settings.ScriptAssembly = typeof(Main).Assembly.Location;
+        _settings.MaxSeconds = 60;
+        if (port != null)
+        {
+            string lists = Directory.CreateDirectory(Path.Combine(_settings.PersistentData, "serverlists")).FullName;
+            string list = File.ReadAllText(Path.Combine(root, "002_gamecommon", "data", "serverlists", "serverlist.json"));
+            int at = list.IndexOf("\"gateList\"");
+            int end = list.IndexOf(']', at);
+            File.WriteAllText(Path.Combine(lists, "serverlist.json"), list.Substring(0, at) + "\"gateList\": [" + port + list.Substring(end));
+            _settings.UrlMap["http://cdnres.example/serverlists/"] = lists;
+            _settings.Device["com.unity3d.player.UnityPlayer.currentActivity.GetIsSdkInitDone"] = true;
+        }
+        // The plugins layer stays loaded from one start to the next in this process: its SDK event map still holds
+        // the handlers of an earlier start's windows, which the program, started once, never has.
+        ((System.Collections.IDictionary)typeof(PluginSDK).GetField("_eventMap", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+        Assert.Equal(Player.Outcome.MainAdded, Player.Run(_settings, out string reason));
+        // Player.Run starts a new scene, which drops earlier log listeners: this one comes after it.
+        _onLog = (condition, stack, type) => { if (type == LogType.Exception) _exceptions.Add(condition); };
+        Application.logMessageReceived += _onLog;
+        Assembly = GameObject.Find("Driver").GetComponent("Main").GetType().Assembly;
+        _login = View("WndLogin");
+        Assert.True(EngineLoop.RunUntil(() => Visible(_login) && Go(_login) != null
+            && Go(_login).transform.FindChild("firstView/textGroup/serverText").GetComponent<Text>().text == "test", 10));
+    }
+
+    public object View(string name) => Assembly.GetType("ViewManager").GetMethod("Get", new[] { typeof(string) }).Invoke(null, new object[] { name });
+    public bool Visible(object view) => (bool)view.GetType().GetProperty("IsVisible").GetValue(view);
+    public GameObject Go(object view) => (GameObject)view.GetType().GetProperty("CachedGo").GetValue(view);
+    public GameObject LoginChild(string path) => Go(_login).transform.FindChild(path).gameObject;
+    public object Field(object o, string name) => o.GetType().GetProperty(name)?.GetValue(o) ?? o.GetType().GetField(name).GetValue(o);
+
+    /// <summary>The SDK's answer to the login call, delivered as the device delivers it: to the listener on "sdkManager".</summary>
+    public void SdkLogin(string message)
+    {
+        Component sdk = GameObject.Find("sdkManager").GetComponent("SDKListenerAndroid");
+        sdk.GetType().GetMethod("OnLogin", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(sdk, new object[] { message });
+    }
+
+    public void Dispose()
+    {
+        try
+        {
+            FieldInfo inFlight = Assembly.GetType("AssetInfo").GetField("_loadingNum", BindingFlags.NonPublic | BindingFlags.Static);
+            Assert.True(EngineLoop.RunUntil(() => (int)inFlight.GetValue(null) == 0, 10));
+            EngineLoop.Run(2);
+            Assert.Empty(_exceptions);
+        }
+        finally
+        {
+            Application.logMessageReceived -= _onLog;
+            if (Directory.Exists(_settings.PersistentData)) Directory.Delete(_settings.PersistentData, true);
+        }
+    }
 }
