@@ -21,21 +21,7 @@ public class LackAssetTests
     [Fact]
     public void LoadingAnAssetThePackageLacksDownloadsItFromTheCdnAndThenItLoads()
     {
-        EngineLoop.Reset();
-        string root = Player.FindRoot();
-        Player.Configure(PlayerSettings.Load(Player.DefaultSettingsFile(root), root));
-        EngineSettings.PersistentDataPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "lackasset-tests-" + Guid.NewGuid().ToString("N"))).FullName;
-        var ui = new GameObject("UI");
-        var canvas = new GameObject("MainCanvas");
-        canvas.AddComponent<RectTransform>();
-        canvas.transform.SetParent(ui.transform, false);
-        canvas.AddComponent<Canvas>();
-        ScriptTests.Lua();
-        // The installed version, as the plugins layer reads it from its Resources before the game starts.
-        PluginsDefine._instalVer = File.ReadAllLines(Path.Combine(root, "001_part", "data", "Resources", "version.txt"))[0];
-        UIManager.Init();
-        UIManager.Instance.InitUIRoot();
-        if (ViewManager.Get<WndBg>() == null) new WndBg().Init();
+        string root = UiScene.Start("lackasset-tests");
         // The CDN folder of the version the hot update found (versioninfo "default 1"), as Main.Awake copies it.
         Define._urlRoot = "http://cdnres-cn.example/android_1/";
         var wnd = new WndHotUpdateExt();

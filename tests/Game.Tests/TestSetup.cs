@@ -35,6 +35,33 @@ static class Loads
     public static bool RunUntilDone(float maxSeconds = 10f) => EngineLoop.RunUntil(() => (int)InFlight.GetValue(null) == 0, maxSeconds);
 }
 
+/// <summary>A test's own scene with the game's UI root, not the whole start: what an earlier test left (a whole
+/// start, perhaps) is torn down first; the engine gets the default settings' folders and a fresh persistent folder;
+/// Lua, the resources and the config lookups run on HostMain; the windows' background exists. Returns the
+/// repository root.</summary>
+static class UiScene
+{
+    public static string Start(string name)
+    {
+        EngineLoop.Reset();
+        string root = Player.FindRoot();
+        Player.Configure(PlayerSettings.Load(Player.DefaultSettingsFile(root), root));
+        EngineSettings.PersistentDataPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), name + "-" + Guid.NewGuid().ToString("N"))).FullName;
+        // The installed version, as the plugins layer reads it from its Resources before the game starts.
+        PluginsDefine._instalVer = File.ReadAllLines(Path.Combine(root, "001_part", "data", "Resources", "version.txt"))[0];
+        var ui = new GameObject("UI");
+        var canvas = new GameObject("MainCanvas");
+        canvas.AddComponent<RectTransform>();
+        canvas.transform.SetParent(ui.transform, false);
+        canvas.AddComponent<Canvas>();
+        ScriptTests.Lua();
+        UIManager.Init();
+        UIManager.Instance.InitUIRoot();
+        if (ViewManager.Get<WndBg>() == null) new WndBg().Init();
+        return root;
+    }
+}
+
 /// <summary>The whole start up to the login window showing the listed server; its game types come from the
 /// assembly the plugins layer loaded. With a port, the server list is a copy of the shipped one whose gate is that
 /// port, reached through the player's URL map. On dispose: no exception was logged, and no load is left in flight.</summary>

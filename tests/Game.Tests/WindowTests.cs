@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using Xunit;
@@ -9,30 +7,10 @@ public class WindowTests
     [Fact]
     public void LoveSayingWindowOpensFromItsBundleShowsTheModelAndItsCloseButtonHidesIt()
     {
-        // A scene of its own: what an earlier test left (a whole start, perhaps) is torn down first.
-        EngineLoop.Reset();
-        string root = Player.FindRoot();
-        Player.Configure(PlayerSettings.Load(Player.DefaultSettingsFile(root), root));
-        EngineSettings.PersistentDataPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "window-tests-" + Guid.NewGuid().ToString("N"))).FullName;
-        if (LuaManager.Instance.LuaEnv == null)
-            LuaManager.Instance.Init();
-
-        // The installed version, as the plugins layer reads it from its Resources before the game starts.
-        PluginsDefine._instalVer = File.ReadAllLines(Path.Combine(root, "001_part", "data", "Resources", "version.txt"))[0];
-
-        var ui = new GameObject("UI");
-        var canvas = new GameObject("MainCanvas");
-        canvas.AddComponent<RectTransform>();
-        canvas.transform.SetParent(ui.transform, false);
-        canvas.AddComponent<Canvas>();
-        new GameObject("Main").AddComponent<HostMain>();
-        UIManager.Init();
-        UIManager.Instance.InitUIRoot();
-        ResourceManager.Init(() => ConfigManager.Init());
+        UiScene.Start("window-tests");
 
         LoveModel love = ModelManager.Get<LoveModel>() ?? new LoveModel();
         love.ClearOnChangeRole();
-        if (ViewManager.Get<WndBg>() == null) new WndBg().Init();
         WndLoveSaying wnd = ViewManager.Get<WndLoveSaying>() ?? new WndLoveSaying();
         wnd.Init();
 
