@@ -8,7 +8,8 @@
 //      "children":[ {prefab}, ... ]}
 //     "type" is a full type name looked up in every loaded assembly (the game's MonoBehaviours too);
 //     "fields" are set by reflection on public or [SerializeField] fields/properties (strings, numbers,
-//     bools, enums by name or number). Every object gets a RectTransform; don't list it. "active"
+//     bools, enums by name or number; an array as a JSON array, an object a field refers to as a JSON object
+//     of its own fields). Every object gets a RectTransform; don't list it. "active"
 //     defaults to true.
 //   Asset bundle file (*.ab, and extensionless bundles such as "filelist"):
 //     {"assets":{"<name>":{"text":"..."} | {"bytes":"<base64>"} | {"prefab":{...}}, ...}}
@@ -207,6 +208,20 @@ namespace UnityEngine
             if (t == typeof(bool)) return v.GetBoolean();
             if (t.IsEnum) return v.ValueKind == JsonValueKind.String ? Enum.Parse(t, v.GetString(), true) : Enum.ToObject(t, v.GetInt64());
             if (t.IsPrimitive) return System.Convert.ChangeType(v.GetDouble(), t, CultureInfo.InvariantCulture);
+            if (t.IsArray && v.ValueKind == JsonValueKind.Array)
+            {
+                var items = new List<JsonElement>(v.EnumerateArray());
+                var array = Array.CreateInstance(t.GetElementType(), items.Count);
+                for (int i = 0; i < items.Count; i++) array.SetValue(Convert(items[i], t.GetElementType()), i);
+                return array;
+            }
+            // An object the field refers to (an Animator's controller with its clips …), described in place.
+            if (t.IsClass && v.ValueKind == JsonValueKind.Object)
+            {
+                object o = Activator.CreateInstance(t, true);
+                SetFields(o, v);
+                return o;
+            }
             throw new NotSupportedException("prefab field of type " + t.FullName);
         }
     }
