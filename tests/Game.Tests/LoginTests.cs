@@ -12,7 +12,8 @@ using Xunit;
 // The login window's jobs, run through the whole start as the program runs them: the server name opens the
 // server list, the enter button connects to the listed server and sends the login request, and the server's login
 // answer for an account without a role opens role creation, whose create button sends the create request; for an
-// account with a role, the game asks to enter, makes its own role and enters the map the server names.
+// account with a role, the game asks to enter, makes its own role, enters the map the server names and opens the
+// main city's windows.
 [Collection("Engine")]
 public class LoginTests
 {
@@ -200,6 +201,14 @@ public class LoginTests
                     // The world runs on (its timed checks included) with the server connected.
                     EngineLoop.Run(5);
                     Assert.Same(scene, game.Assembly.GetType("SceneControl").GetProperty("CurScene").GetValue(null));
+                    // The main city's windows are open from their prefabs.
+                    foreach (string name in new[] { "WndHUDText", "WndFunctionIcon", "WndActivityNotice", "WndCommonActivityEntrance",
+                        "WndJoystick", "WndRoleAndPetInfo", "WndSmallChat", "WndSmallMapIcon", "WndSceneSkill", "WndTaskTeam",
+                        "WndWalkOrHandup", "WndFightFigure" })
+                    {
+                        object wnd = game.View(name);
+                        Assert.True(game.Visible(wnd) && game.Go(wnd) != null && game.Go(wnd).activeInHierarchy, name);
+                    }
                 }
             }
         }
