@@ -63,9 +63,7 @@ public static class Player
         Console.WriteLine("Player: " + outcome + (reason != null ? " - " + reason : ""));
         if (outcome != Outcome.MainAdded) return 1;
         // The game runs on, as the engine keeps running frames, until the time limit, a quit or an exception.
-        string failure = null;
-        Application.logMessageReceived += (condition, stack, type) => { if (type == LogType.Exception && failure == null) failure = condition; };
-        EngineLoop.RunUntil(() => failure != null || EngineLoop.QuitRequested, settings.MaxSeconds);
+        string failure = RunFrames(null, () => EngineLoop.QuitRequested, settings.MaxSeconds);
         Console.WriteLine("Player: " + (failure != null ? "Failed - " + failure : EngineLoop.QuitRequested ? "Quit" : "ran " + settings.MaxSeconds + " s"));
         return failure == null ? 0 : 1;
     }
@@ -151,18 +149,26 @@ public static class Player
     {
         Configure(s);
         WriteScriptBundle(s);
-        string failure = null;
-        Application.logMessageReceived += (condition, stack, type) =>
-        {
-            if (type == LogType.Exception && failure == null) failure = condition;
-        };
-        var driver = LayOutScene(s.StrExt);
-        bool stopped = EngineLoop.RunUntil(() => failure != null || driver.GetComponent("Main") != null, s.MaxSeconds);
+        GameObject driver = null;
+        string failure = RunFrames(() => driver = LayOutScene(s.StrExt), () => driver.GetComponent("Main") != null, s.MaxSeconds);
         reason = failure;
         if (failure != null) return Outcome.Failed;
         if (driver.GetComponent("Main") != null) return Outcome.MainAdded;
         if (EngineLoop.QuitRequested) return Outcome.Quit;
         reason = "no Main after " + s.MaxSeconds + " s";
         return Outcome.TimedOut;
+    }
+
+    /// <summary>Runs start (if any), then frames until done, the first logged exception (returned) or the time limit.</summary>
+    static string RunFrames(Action start, Func<bool> done, float maxSeconds)
+    {
+        string failure = null;
+        Application.logMessageReceived += (condition, stack, type) =>
+        {
+            if (type == LogType.Exception && failure == null) failure = condition;
+        };
+        start?.Invoke();
+        EngineLoop.RunUntil(() => failure != null || done(), maxSeconds);
+        return failure;
     }
 }

@@ -52,26 +52,9 @@ public class LoginTests
         {
             using (var game = new Game(((IPEndPoint)listener.LocalEndpoint).Port))
             {
-                // The device's sign-in: its SDK reports itself initialised, and the login the window asked for is
-                // answered with the account fields the login request carries (name, uid, ext with sign and time stamp).
-                game.SdkLogin("name=&uid=1&ext={\"suidSignStr\":\"\",\"timestamp\":\"\"}");
-                var accept = listener.AcceptTcpClientAsync();
-                UIInput.Click(game.LoginChild("firstView/enterButton"));
-                Assert.True(EngineLoop.RunUntil(() => accept.IsCompleted, 10));
-                using (TcpClient client = accept.Result)
+                using (TcpClient client = SignInAndEnter(game, listener))
                 {
-                    // The first message: a 12-byte header (marker 251 0, total length, fragment index, message id),
-                    // then the protobuf body, read back through the game's own message reader.
-                    byte[] header = new byte[12];
-                    Assert.True(EngineLoop.RunUntil(() => client.Available >= header.Length, 10));
-                    NetworkStream stream = client.GetStream();
-                    stream.ReadTimeout = 5000;
-                    ReadAll(stream, header);
-                    Assert.Equal(new byte[] { 251, 0 }, new[] { header[0], header[1] });
-                    byte[] body = new byte[BitConverter.ToUInt16(header, 2) - header.Length];
-                    ReadAll(stream, body);
-                    object msg = game.Assembly.GetType("ProtoBuf.Net.MsgSerializer").GetMethod("Unserialize", new[] { typeof(uint), typeof(byte[]) })
-                        .Invoke(null, new object[] { BitConverter.ToUInt32(header, 8), body });
+                    object msg = ReadMsg(game, client);
                     Assert.Equal("MsgRequestAbroadLogin", msg.GetType().Name);
                     Assert.Equal("1", game.Field(msg, "uid"));
                     Assert.Equal(1u, game.Field(msg, "foreserverid"));
@@ -94,11 +77,7 @@ public class LoginTests
         {
             using (var game = new Game(((IPEndPoint)listener.LocalEndpoint).Port))
             {
-                game.SdkLogin("name=&uid=1&ext={\"suidSignStr\":\"\",\"timestamp\":\"\"}");
-                var accept = listener.AcceptTcpClientAsync();
-                UIInput.Click(game.LoginChild("firstView/enterButton"));
-                Assert.True(EngineLoop.RunUntil(() => accept.IsCompleted, 10));
-                using (TcpClient client = accept.Result)
+                using (TcpClient client = SignInAndEnter(game, listener))
                 {
                     Assert.Equal("MsgRequestAbroadLogin", ReadMsg(game, client).GetType().Name);
 
@@ -140,11 +119,7 @@ public class LoginTests
         {
             using (var game = new Game(((IPEndPoint)listener.LocalEndpoint).Port))
             {
-                game.SdkLogin("name=&uid=1&ext={\"suidSignStr\":\"\",\"timestamp\":\"\"}");
-                var accept = listener.AcceptTcpClientAsync();
-                UIInput.Click(game.LoginChild("firstView/enterButton"));
-                Assert.True(EngineLoop.RunUntil(() => accept.IsCompleted, 10));
-                using (TcpClient client = accept.Result)
+                using (TcpClient client = SignInAndEnter(game, listener))
                 {
                     Assert.Equal("MsgRequestAbroadLogin", ReadMsg(game, client).GetType().Name);
 
@@ -218,7 +193,20 @@ public class LoginTests
         }
     }
 
-    /// <summary>The next message the game sent, read back through its own message reader.</summary>
+    /// <summary>The device's sign-in, then enter: its SDK reports itself initialised, and the login the window asked for
+    /// is answered with the account fields the login request carries (name, uid, ext with sign and time stamp). Returns
+    /// the game's connection to the test's server.</summary>
+    static TcpClient SignInAndEnter(Game game, TcpListener listener)
+    {
+        game.SdkLogin("name=&uid=1&ext={\"suidSignStr\":\"\",\"timestamp\":\"\"}");
+        var accept = listener.AcceptTcpClientAsync();
+        UIInput.Click(game.LoginChild("firstView/enterButton"));
+        Assert.True(EngineLoop.RunUntil(() => accept.IsCompleted, 10));
+        return accept.Result;
+    }
+
+    /// <summary>The next message the game sent: a 12-byte header (marker 251 0, total length, fragment index, message
+    /// id), then the protobuf body, read back through the game's own message reader.</summary>
     static object ReadMsg(Game game, TcpClient client)
     {
         byte[] header = new byte[12];
@@ -226,6 +214,7 @@ public class LoginTests
         NetworkStream stream = client.GetStream();
         stream.ReadTimeout = 5000;
         ReadAll(stream, header);
+        Assert.Equal(new byte[] { 251, 0 }, new[] { header[0], header[1] });
         byte[] body = new byte[BitConverter.ToUInt16(header, 2) - header.Length];
         ReadAll(stream, body);
         return game.Assembly.GetType("ProtoBuf.Net.MsgSerializer").GetMethod("Unserialize", new[] { typeof(uint), typeof(byte[]) })

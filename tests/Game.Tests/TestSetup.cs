@@ -28,11 +28,14 @@ class HostMain : Main
 
 static class Loads
 {
-    static readonly FieldInfo InFlight = typeof(AssetInfo).GetField("_loadingNum", BindingFlags.NonPublic | BindingFlags.Static);
-
-    /// <summary>Runs frames until no bundle load is in flight: a load that a new scene cuts off would keep
-    /// its slot in AssetInfo's queue, and later tests' loads would wait behind it.</summary>
-    public static bool RunUntilDone(float maxSeconds = 10f) => EngineLoop.RunUntil(() => (int)InFlight.GetValue(null) == 0, maxSeconds);
+    /// <summary>Runs frames until no bundle load is in flight (in the given copy of the game assembly, by default
+    /// the tests' own): a load that a new scene cuts off would keep its slot in AssetInfo's queue, and later tests'
+    /// loads would wait behind it.</summary>
+    public static bool RunUntilDone(Assembly game = null)
+    {
+        FieldInfo inFlight = (game ?? typeof(AssetInfo).Assembly).GetType("AssetInfo").GetField("_loadingNum", BindingFlags.NonPublic | BindingFlags.Static);
+        return EngineLoop.RunUntil(() => (int)inFlight.GetValue(null) == 0, 10f);
+    }
 }
 
 /// <summary>A test's own scene with the game's UI root, not the whole start: what an earlier test left (a whole
@@ -120,8 +123,7 @@ sealed class Game : IDisposable
     {
         try
         {
-            FieldInfo inFlight = Assembly.GetType("AssetInfo").GetField("_loadingNum", BindingFlags.NonPublic | BindingFlags.Static);
-            Assert.True(EngineLoop.RunUntil(() => (int)inFlight.GetValue(null) == 0, 10));
+            Assert.True(Loads.RunUntilDone(Assembly));
             EngineLoop.Run(2);
             Assert.Empty(_exceptions);
         }
