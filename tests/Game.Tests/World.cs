@@ -1,0 +1,210 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using Xunit;
+
+/// <summary>The game server's part over the loopback socket, in the game's wire format.</summary>
+static class Server
+{
+    /// <summary>The device's sign-in, then enter: its SDK reports itself initialised, and the login the window asked for
+    /// is answered with the account fields the login request carries (name, uid, ext with sign and time stamp). Returns
+    /// the game's connection to the test's server.</summary>
+    public static TcpClient SignInAndEnter(Game game, TcpListener listener)
+    {
+        game.SdkLogin("name=&uid=1&ext={\"suidSignStr\":\"\",\"timestamp\":\"\"}");
+        var accept = listener.AcceptTcpClientAsync();
+        UIInput.Click(game.LoginChild("firstView/enterButton"));
+        Assert.True(EngineLoop.RunUntil(() => accept.IsCompleted, 10));
+        return accept.Result;
+    }
+
+    /// <summary>The next message the game sent: a 12-byte header (marker 251 0, total length, fragment index, message
+    /// id), then the protobuf body, read back through the game's own message reader.</summary>
+    public static object ReadMsg(Game game, TcpClient client)
+    {
+        byte[] header = new byte[12];
+        Assert.True(EngineLoop.RunUntil(() => client.Available >= header.Length, 10));
+        NetworkStream stream = client.GetStream();
+        stream.ReadTimeout = 5000;
+        ReadAll(stream, header);
+        Assert.Equal(new byte[] { 251, 0 }, new[] { header[0], header[1] });
+        byte[] body = new byte[BitConverter.ToUInt16(header, 2) - header.Length];
+        ReadAll(stream, body);
+        return game.Assembly.GetType("ProtoBuf.Net.MsgSerializer").GetMethod("Unserialize", new[] { typeof(uint), typeof(byte[]) })
+            .Invoke(null, new object[] { BitConverter.ToUInt32(header, 8), body });
+    }
+
+    /// <summary>A server message in the game's wire format: marker 251 0, total length, fragment index 0, message id,
+    /// then the body written by the game's own serializer.</summary>
+    public static void Reply(Game game, TcpClient client, object msg)
+    {
+        var body = (MemoryStream)game.Assembly.GetType("ProtoBuf.Net.MsgSerializer").GetMethod("Serialize").Invoke(null, new[] { msg });
+        var packet = new MemoryStream();
+        packet.Write(new byte[] { 251, 0 }, 0, 2);
+        packet.Write(BitConverter.GetBytes((ushort)(12 + body.Length)), 0, 2);
+        packet.Write(BitConverter.GetBytes(0), 0, 4);
+        packet.Write(BitConverter.GetBytes((uint)game.Field(msg, "MsgId")), 0, 4);
+        body.WriteTo(packet);
+        client.GetStream().Write(packet.ToArray(), 0, (int)packet.Length);
+    }
+
+    /// <summary>A synced object as the server first sends it, in protobuf wire form: every message it holds is present
+    /// (to the given depth), every synced map and list a full sync of no entries, every other field its default.</summary>
+    public static byte[] FullSync(Type type, int depth)
+    {
+        var body = new MemoryStream();
+        foreach (FieldInfo field in type.GetFields())
+        {
+            object member = Array.Find(field.GetCustomAttributes(false), a => a.GetType().Name == "ProtoMemberAttribute");
+            if (member == null || field.FieldType.Namespace != type.Namespace || !field.FieldType.IsClass)
+                continue;
+            if (field.FieldType.Name == "SyncMap" || field.FieldType.Name == "SyncVector")
+                WriteField(body, (int)member.GetType().GetProperty("Tag").GetValue(member), new byte[] { 8, 1, 16, 0 });
+            else if (depth > 0)
+                WriteField(body, (int)member.GetType().GetProperty("Tag").GetValue(member), FullSync(field.FieldType, depth - 1));
+        }
+        return body.ToArray();
+    }
+
+    /// <summary>A length-delimited protobuf field.</summary>
+    static void WriteField(Stream stream, int number, byte[] value)
+    {
+        WriteVarint(stream, (uint)(number << 3 | 2));
+        WriteVarint(stream, (uint)value.Length);
+        stream.Write(value, 0, value.Length);
+    }
+
+    static void WriteVarint(Stream stream, uint value)
+    {
+        for (; value >= 0x80; value >>= 7)
+            stream.WriteByte((byte)(value | 0x80));
+        stream.WriteByte((byte)value);
+    }
+
+    static void ReadAll(Stream stream, byte[] buffer)
+    {
+        for (int read = 0; read < buffer.Length;)
+        {
+            int n = stream.Read(buffer, read, buffer.Length - read);
+            Assert.True(n > 0);
+            read += n;
+        }
+    }
+}
+
+/// <summary>The whole start, signed in and entered into the world as the program does it, the test playing the game
+/// server: the login answer for account 7 with a role, the role's own player in full, then map 99 (the main city),
+/// whose stage is loaded. The game's types are those of the assembly the plugins layer loaded: reach them by name
+/// (<see cref="New"/>, <see cref="Model"/>) and their public members through dynamic.</summary>
+sealed class World : IDisposable
+{
+    public const uint PlayerId = 7;
+    readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 0);
+    public readonly Game Game;
+    public readonly TcpClient Client;
+
+    public World()
+    {
+        _listener.Start();
+        Game = new Game(((IPEndPoint)_listener.LocalEndpoint).Port);
+        Client = Server.SignInAndEnter(Game, _listener);
+        Read("MsgRequestAbroadLogin");
+
+        // Logged in (result 0), an account with a role (isnew 1): the game asks to enter the scene.
+        dynamic answer = Msg("MsgResponseLogin");
+        answer.account_id = PlayerId;
+        answer.isnew = 1;
+        Reply(answer);
+        Read("MsgRequestLoginScene");
+
+        // The role's own player (field 2: the player id) with all it holds, as the server first sends it.
+        Type scenePlayer = Type("game_common.net_msg.ScenePlayer");
+        var self = new MemoryStream();
+        self.Write(new byte[] { 2 << 3, (byte)PlayerId }, 0, 2);
+        byte[] held = Server.FullSync(scenePlayer, 3);
+        self.Write(held, 0, held.Length);
+        dynamic adder = Msg("NetObjAdder");
+        adder.uid = 1u;
+        adder.objtype = ((dynamic)Activator.CreateInstance(scenePlayer)).MsgId;
+        adder.stream = self.ToArray();
+        dynamic update = Msg("MsgUpdateNetObj");
+        update.adders.Add(adder);
+        Reply(update);
+        Assert.True(EngineLoop.RunUntil(() => Static("RoleControl", "MainRole") != null, 10));
+
+        // The map to enter: map 99, whose stage the package holds.
+        dynamic map = Msg("MsgMapUrl");
+        map.playerid = PlayerId;
+        map.mapid = 99;
+        map.sceneid = 1u;
+        map.pos = Msg("Point3");
+        Reply(map);
+        FieldInfo stage = Type("SceneBase").GetField("_goScene", BindingFlags.NonPublic | BindingFlags.Instance);
+        Assert.True(EngineLoop.RunUntil(() => Static("SceneControl", "CurScene") is object scene && stage.GetValue(scene) != null, 10));
+    }
+
+    public Type Type(string name) => Game.Assembly.GetType(name, true);
+    /// <summary>A new object of the game's type of that full name.</summary>
+    public dynamic New(string name) => Activator.CreateInstance(Type(name));
+    /// <summary>A new protocol message (namespace game_common.net_msg).</summary>
+    public dynamic Msg(string name) => New("game_common.net_msg." + name);
+    public object Static(string type, string member)
+    {
+        const BindingFlags flags = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static;
+        PropertyInfo property = Type(type).GetProperty(member, flags);
+        return property != null ? property.GetValue(null) : Type(type).GetField(member, flags).GetValue(null);
+    }
+    /// <summary>The registered model or control of that name (ModelManager / ControlManager).</summary>
+    public dynamic Model(string name) => Managed("ModelManager", name);
+    public dynamic Control(string name) => Managed("ControlManager", name);
+    dynamic Managed(string manager, string name) => Type(manager).GetMethod("Get").MakeGenericMethod(Type(name)).Invoke(null, null);
+    public dynamic View(string name) => Game.View(name);
+
+    public void Reply(object msg) => Server.Reply(Game, Client, msg);
+
+    /// <summary>The next message of that class the game sent; the ones before it (pings, the world's own requests) are
+    /// passed over.</summary>
+    public dynamic Read(string name)
+    {
+        for (int i = 0; i < 200; i++)
+        {
+            object msg = Server.ReadMsg(Game, Client);
+            if (msg != null && msg.GetType().Name == name) return msg;
+        }
+        throw new Xunit.Sdk.XunitException("the game did not send " + name);
+    }
+
+    /// <summary>Opens the window the way the game's callers do (setting it visible) and runs frames until its prefab is
+    /// loaded and it is active in the hierarchy; returns its root.</summary>
+    public Transform Open(string name)
+    {
+        dynamic wnd = View(name);
+        wnd.IsVisible = true;
+        return Shown(name);
+    }
+
+    /// <summary>Runs frames until the window is visible with its prefab active in the hierarchy; returns its root.</summary>
+    public Transform Shown(string name)
+    {
+        object wnd = View(name);
+        Assert.True(EngineLoop.RunUntil(() => Game.Visible(wnd) && Game.Go(wnd) != null && Game.Go(wnd).activeInHierarchy, 10), name);
+        return Game.Go(wnd).transform;
+    }
+
+    public void Dispose()
+    {
+        try
+        {
+            Client.Dispose();
+            Game.Dispose();
+        }
+        finally
+        {
+            _listener.Stop();
+        }
+    }
+}
