@@ -80,6 +80,10 @@ public class AnswerControl : ControlBase
         _wnd = ViewManager.Get<WndAnswer>();
         SDK.Regist(SDKEnum.OnActivityPause, OnActivityPause);
         SDK.Regist(SDKEnum.OnActivityResume, OnActivityResume);
+        MsgRouter.instance.AddMsgListener<MsgCheckAnswerResponse>(OnMsgCheckAnswerResponse);
+        MsgRouter.instance.AddMsgListener<MsgAnswerResponse>(OnMsgAnswerResponse);
+        MsgRouter.instance.AddMsgListener<game_common.net_msg.MsgAnswerHelp>(MsgAnswerHelp);
+        MsgRouter.instance.AddMsgListener<MsgAnswerOpenBoxResponse>(OnMsgAnswerOpenBoxResponse);
         // Clear raises onUpdate with (0, 0) so listeners start from an empty state.
         Clear();
     } // Init
