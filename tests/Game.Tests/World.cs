@@ -179,11 +179,12 @@ sealed class World : IDisposable
     }
 
     /// <summary>Opens the window the way the game's callers do (setting it visible) and runs frames until its prefab is
-    /// loaded and it is active in the hierarchy; returns its root.</summary>
+    /// loaded and it is active in the hierarchy; returns its root. The setter is called through a delegate: the game's
+    /// error log walks the stack and fails on a reflection or dynamic frame, which has no declaring type.</summary>
     public Transform Open(string name)
     {
-        dynamic wnd = View(name);
-        wnd.IsVisible = true;
+        object wnd = View(name);
+        ((Action<bool>)Delegate.CreateDelegate(typeof(Action<bool>), wnd, wnd.GetType().GetProperty("IsVisible").GetSetMethod()))(true);
         return Shown(name);
     }
 

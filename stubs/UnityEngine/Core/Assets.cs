@@ -12,9 +12,9 @@
 //     of its own fields). Every object gets a RectTransform; don't list it. "active"
 //     defaults to true.
 //   Asset bundle file (*.ab, and extensionless bundles such as "filelist"):
-//     {"assets":{"<name>":{"text":"..."} | {"bytes":"<base64>"} | {"prefab":{...}}, ...}}
+//     {"assets":{"<name>":{"text":"..."} | {"bytes":"<base64>"} | {"prefab":{...}} | {"clip":{"samples":n}}, ...}}
 //     Asset names match case-insensitively (also by the last path part without extension).
-//     "text" and "bytes" give a TextAsset, "prefab" a GameObject.
+//     "text" and "bytes" give a TextAsset, "prefab" a GameObject, "clip" a silent AudioClip of n samples.
 //   Resources.Load(path) looks in each EngineSettings.ResourcesRoots folder for <path>.txt / .bytes /
 //     .json (a TextAsset of the file's content) or <path>.prefab (prefab JSON).
 using System;
@@ -140,6 +140,7 @@ namespace UnityEngine
             if (e.TryGetProperty("prefab", out var p)) return ReadPrefab(p);
             if (e.TryGetProperty("text", out var t)) return new TextAsset(Encoding.UTF8.GetBytes(t.GetString()), name);
             if (e.TryGetProperty("bytes", out var b)) return new TextAsset(System.Convert.FromBase64String(b.GetString()), name);
+            if (e.TryGetProperty("clip", out var c)) return AudioClip.Create(name, c.GetProperty("samples").GetInt32(), 1, 44100, false);
             throw new InvalidDataException("asset '" + name + "' has no text, bytes or prefab");
         }
 
