@@ -1,8 +1,9 @@
 /// <summary>
-/// Trial difficulty sent in MsgRequestTrialChooseHard (ishard 0 is normal).
+/// Trial difficulty sent in MsgRequestTrialChooseHard, numbered as the synced trial data's ishard
+/// (0 is no choice yet).
 /// </summary>
 public enum HardType
 {
-    Normal = 0,
-    Hard = 1,
+    Normal = 1,
+    Hard = 2,
 }

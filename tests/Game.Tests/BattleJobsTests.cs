@@ -70,10 +70,21 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
     [Fact]
     public void TrialHardChoiceIsSentAndItsAnswerAsksForTheWaitMap()
     {
+        // The own player's synced trial data: field 8 (syncselfset), its field 11 (sync_trialdata): failcount 2,
+        // refresh_count 3.
+        dynamic update = _world.Msg("MsgUpdateNetObj");
+        dynamic updater = _world.Msg("NetObjUpdater");
+        updater.uid = 1u;
+        updater.stream = new byte[] { 8 << 3 | 2, 6, 11 << 3 | 2, 4, 4 << 3, 2, 6 << 3, 3 };
+        update.updaters.Add(updater);
+        _world.Reply(update);
+        dynamic trialData = ((dynamic)_world.Static("RoleControl", "MainRole")).RoleBaseData.SyncData.syncselfset.sync_trialdata;
+        Assert.True(EngineLoop.RunUntil(() => trialData.refresh_count == 3, 10));
+
         dynamic trial = _world.Model("TrialModel");
-        trial.MsgRequestTrialChooseHard((dynamic)Enum.ToObject(_world.Type("HardType"), 1));
+        trial.MsgRequestTrialChooseHard((dynamic)Enum.Parse(_world.Type("HardType"), "Hard"));
         dynamic request = _world.Read("MsgRequestTrialChooseHard");
-        Assert.Equal(1, request.hardtype);
+        Assert.Equal(2, request.hardtype);
 
         dynamic answer = _world.Msg("MsgResponseTrialChooseHard");
         answer.result = 1;
