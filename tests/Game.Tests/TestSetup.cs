@@ -98,7 +98,7 @@ sealed class Game : IDisposable
         ((System.Collections.IDictionary)typeof(PluginSDK).GetField("_eventMap", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
         Assert.Equal(Player.Outcome.MainAdded, Player.Run(_settings, out string reason));
         // Player.Run starts a new scene, which drops earlier log listeners: this one comes after it.
-        _onLog = (condition, stack, type) => { if (type == LogType.Exception) _exceptions.Add(condition); };
+        _onLog = (condition, stack, type) => { if (type == LogType.Exception) _exceptions.Add(condition + "\n" + stack); };
         Application.logMessageReceived += _onLog;
         Assembly = GameObject.Find("Driver").GetComponent("Main").GetType().Assembly;
         _login = View("WndLogin");
@@ -125,7 +125,7 @@ sealed class Game : IDisposable
         {
             Assert.True(Loads.RunUntilDone(Assembly));
             EngineLoop.Run(2);
-            Assert.Empty(_exceptions);
+            Assert.True(_exceptions.Count == 0, string.Join("\n", _exceptions));
         }
         finally
         {
