@@ -1,5 +1,8 @@
 using System;
+using System.Linq;
 using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
 using Xunit;
 
 /// <summary>The battle and ranking jobs from the entered world (one world for all of them), the test playing the
@@ -17,58 +20,84 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
     public BattleJobsTests(EnteredWorld fixture) => _world = fixture.World;
 
     [Fact]
-    public void RankListArrivesForItsRequest()
+    public void RankWindowAsksForTheDefaultListAndShowsItsEntries()
     {
-        dynamic rank = _world.Model("RankModel");
-        rank.ReqRankListInfo(World.PlayerId, 4);
+        // The window opens on list 19, the one the package's rank config holds.
+        Transform wnd = _world.Open("WndRankList");
         dynamic request = _world.Read("MsgRankingListInfoRequest");
-        Assert.Equal(4, request.rankid);
+        Assert.Equal(19, request.rankid);
 
         dynamic answer = _world.Msg("MsgRankingListInfoResponse");
-        answer.rankid = 4;
+        answer.rankid = 19;
         dynamic entry = _world.Msg("RankingListInfo");
         entry.playerid = 8u;
-        entry.position = 1;
+        entry.position = 3;
         entry.name = "a";
         entry.value = 100.0;
         answer.playerlistinfo.Add(entry);
         _world.Reply(answer);
-        Assert.True(EngineLoop.RunUntil(() => rank.rankDataDic.ContainsKey(4) && rank.rankDataDic[4].Count == 1, 10));
-        Assert.Equal("a", rank.rankDataDic[4][0].data.name);
+        dynamic rank = _world.Model("RankModel");
+        Assert.True(EngineLoop.RunUntil(() => rank.rankDataDic[19].Count == 1, 10));
+        Assert.Equal("a", rank.rankDataDic[19][0].data.name);
+        Transform grid = wnd.FindChild("rankView/contentScroll/grid");
+        Assert.True(EngineLoop.RunUntil(() => grid.childCount > 0 && grid.GetChild(0).gameObject.activeSelf, 10));
     }
 
     [Fact]
-    public void ArenaInfoArrivesForItsRequest()
+    public void ArenaFightRecordWindowAsksForTheRecordsAndShowsThem()
     {
         dynamic arena = _world.Model("AsyncPVPModel");
-        arena.RequestMsgReqArenaInfo();
-        _world.Read("MsgReqArenaInfo");
-
-        dynamic answer = _world.Msg("MsgArenaInfoResponse");
-        answer.day_challenge_times = 2;
-        answer.rank = 5;
-        _world.Reply(answer);
+        dynamic info = _world.Msg("MsgArenaInfoResponse");
+        info.day_challenge_times = 2;
+        info.rank = 5;
+        _world.Reply(info);
         Assert.True(EngineLoop.RunUntil(() => arena._bestRank == 5, 10));
         Assert.Equal(2, arena._dayChallengeTimes);
+
+        // The arena page's fight-info button opens the record window, which asks for the records.
+        Transform wnd = _world.Open("WndAsyncPVPFightInfo");
+        _world.Read("MsgReqArenaFightReport");
+        dynamic answer = _world.Msg("MsgRespArenaFightReport");
+        dynamic record = _world.Msg("ArenaFightRecord");
+        record.fight_mode = 1;
+        record.enemy_name = "b";
+        record.result = 1;
+        answer.reports.Add(record);
+        _world.Reply(answer);
+        Assert.True(EngineLoop.RunUntil(() => arena._arenaFightRecord != null && arena._arenaFightRecord.Count == 1, 10));
+        // The record's row names the enemy.
+        Transform content = wnd.FindChild("scrollRect/content");
+        Assert.True(EngineLoop.RunUntil(() => content.GetComponentsInChildren<Text>().Any(t => t.text.Contains(">b<")), 10));
     }
 
     [Fact]
-    public void MobaStateArrivesAndExitIsSent()
+    public void MobaMatchingStateShowsTheMainWindowWhoseButtonCancelsTheMatch()
     {
-        dynamic moba = _world.Model("MobaModel");
+        // The own team, the player its leader; then the matching state, whose handler shows the main window.
+        dynamic team = _world.Msg("MsgBroadcastMobaFightTeamerList");
+        dynamic self = _world.Msg("MobaTeamerData");
+        self.playerid = (uint)_world.Static("RoleControl", "SelfPlayerID");
+        self.isleader = 1;
+        team.player_list.Add(self);
+        _world.Reply(team);
         dynamic state = _world.Msg("MsgResponsePlayerMobaState");
-        state.moba_state = 1;
+        state.moba_state = 2;
         state.moba_play_id = 3;
         _world.Reply(state);
-        Assert.True(EngineLoop.RunUntil(() => moba.MobaPlayID == 3, 10));
-        Assert.Equal("Idle", moba.Status.ToString());
+        Transform wnd = _world.Shown("WndMobaMain");
+        dynamic moba = _world.Model("MobaModel");
+        Assert.Equal(3, moba.MobaPlayID);
 
-        moba.ReqExit1V1();
-        _world.Read("MsgRequestGiveUpMobaFight");
+        UIInput.Click(wnd.FindChild("btnMatch").gameObject);
+        _world.Read("MsgRequestMobaCancelMatch");
+        state = _world.Msg("MsgResponsePlayerMobaState");
+        state.moba_state = 1;
+        _world.Reply(state);
+        Assert.True(EngineLoop.RunUntil(() => !_world.Game.Visible(_world.View("WndMobaMain")), 10));
     }
 
     [Fact]
-    public void TrialHardChoiceIsSentAndItsAnswerAsksForTheWaitMap()
+    public void TrialWindowShowsTheSyncedTrialAndItsHardButtonChoosesHard()
     {
         // The own player's synced trial data: field 8 (syncselfset), its field 11 (sync_trialdata): failcount 2,
         // refresh_count 3.
@@ -81,29 +110,38 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         dynamic trialData = ((dynamic)_world.Static("RoleControl", "MainRole")).RoleBaseData.SyncData.syncselfset.sync_trialdata;
         Assert.True(EngineLoop.RunUntil(() => trialData.refresh_count == 3, 10));
 
-        dynamic trial = _world.Model("TrialModel");
-        trial.MsgRequestTrialChooseHard((dynamic)Enum.Parse(_world.Type("HardType"), "Hard"));
+        Transform wnd = _world.Open("WndTrial");
+        Assert.Equal("3", wnd.FindChild("txt_times").GetComponent<Text>().text);
+        UIInput.Click(wnd.FindChild("btn_hard").gameObject);
         dynamic request = _world.Read("MsgRequestTrialChooseHard");
         Assert.Equal(2, request.hardtype);
 
+        // Chosen: the window closes and the game asks for the waiting map.
         dynamic answer = _world.Msg("MsgResponseTrialChooseHard");
         answer.result = 1;
         _world.Reply(answer);
         _world.Read("MsgRequestTrialEnterWaitMap");
+        Assert.False(_world.Game.Visible(_world.View("WndTrial")));
     }
 
     [Fact]
-    public void TowerDemonInfoArrivesForItsRequest()
+    public void TowerWindowAsksForTheTowerAndItsEnterButtonAsksToEnter()
     {
         dynamic tower = _world.Model("TowerDemonModel");
         tower.MsgTowerDemonIfoRequest();
         _world.Read("MsgTowerDemonInfoRequest");
-
         dynamic answer = _world.Msg("MsgTowerDemonInfoResponse");
         answer.max_tower_num = 6;
         answer.day_tower_num = 2;
         _world.Reply(answer);
         Assert.True(EngineLoop.RunUntil(() => tower.curRadioNum == 2, 10));
+
+        Transform wnd = _world.Open("WndDemonTower");
+        _world.Read("MsgGetDemonTowerInfoRequest");
+        Assert.Equal(Word(702), wnd.FindChild("Intro").GetComponent<Text>().text);
+        UIInput.Click(wnd.FindChild("button2").gameObject);
+        _world.Read("MsgEnterDemonTowerWaitRequest");
+        Assert.False(_world.Game.Visible(_world.View("WndDemonTower")));
     }
 
     [Fact]
@@ -121,21 +159,36 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
     }
 
     [Fact]
-    public void QuizStateArrivesForItsRequest()
+    public void QuizWindowShowsTheQuestionTheServerNamesAndSubmitsTheChosenOption()
     {
-        dynamic answer = _world.Control("AnswerControl");
-        _world.Type("AnswerControl").GetMethod("ReqInit").Invoke(null, null);
+        Transform wnd = _world.Open("WndAnswer");
         _world.Read("MsgCheckAnswerResquest");
-
+        // In progress, at the first question: puzzle 5.
         dynamic state = _world.Msg("MsgCheckAnswerResponse");
         state.state = 2;
         state.index = 0;
         state.question_id = 5;
-        state.right_num = 1;
         _world.Reply(state);
-        Assert.True(EngineLoop.RunUntil(() => answer.state == 2, 10));
-        Assert.Equal(5, answer.curquestionid);
-        Assert.Equal(1, answer.numright);
+        dynamic quiz = _world.Control("AnswerControl");
+        Assert.True(EngineLoop.RunUntil(() => wnd.FindChild("title").GetComponent<Text>().text == "q", 10));
+        Assert.Equal(5, quiz.curquestionid);
+
+        // The puzzle's one option, which is its answer.
+        Transform grid = wnd.FindChild("grid");
+        Assert.Equal(1, grid.childCount);
+        UIInput.Click(grid.GetChild(0).gameObject);
+        dynamic submit = _world.Read("MsgAnswerResquest");
+        Assert.Equal(0, submit.index);
+        Assert.Equal(5, submit.question_id);
+        Assert.Equal(0, submit.option_id);
+
+        // Right; the next question is puzzle 5 again.
+        dynamic result = _world.Msg("MsgAnswerResponse");
+        result.result = 1;
+        result.question_id = 5;
+        _world.Reply(result);
+        Assert.True(EngineLoop.RunUntil(() => quiz.curquestionindex == 1, 10));
+        Assert.Equal(1, quiz.numright);
     }
 
     [Fact]
@@ -154,33 +207,58 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
     }
 
     [Fact]
-    public void SingleChallengeInfoArrivesForItsRequest()
+    public void InceptionRankWindowAsksForTheRanksAndShowsTheOwnEntry()
     {
-        dynamic challenge = _world.Model("SingleChallengeModel");
-        challenge.MsgReqSingleChallengeInfo();
-        _world.Read("MsgReqSingleChallengeInfo");
+        Transform wnd = _world.Open("WndInceptionRank");
+        _world.Read("MsgRequestInceptionRank");
 
+        dynamic answer = _world.Msg("MsgResponseInceptionRank");
+        dynamic mark = _world.Msg("InceptionRankData");
+        mark.rank = 4u;
+        mark.floor = 9u;
+        mark.player_id = World.PlayerId;
+        answer.mark = mark;
+        _world.Reply(answer);
+        Assert.True(EngineLoop.RunUntil(() => wnd.FindChild("content/selfInfo/rank").GetComponent<Text>().text == "4", 10));
+        Assert.Equal("9", wnd.FindChild("content/selfInfo/floor").GetComponent<Text>().text);
+    }
+
+    [Fact]
+    public void SingleChallengeWindowShowsTheChallengeAndItsButtonAsksToFightTheSelectedLevel()
+    {
+        Transform wnd = _world.Open("WndSingleChallenge");
+        _world.Read("MsgReqSingleChallengeInfo");
         dynamic answer = _world.Msg("MsgSingleChallengeInfo");
         answer.type = 1;
         answer.times = 2;
         _world.Reply(answer);
+        dynamic challenge = _world.Model("SingleChallengeModel");
         Assert.True(EngineLoop.RunUntil(() => challenge.currentChallengeInfo != null, 10));
-        Assert.Equal(2, challenge.currentChallengeInfo.times);
+        Assert.Equal("2", wnd.FindChild("count").GetComponent<Text>().text);
+        Assert.Equal("c", wnd.FindChild("name").GetComponent<Text>().text);
+
+        // The first level is selected.
+        UIInput.Click(wnd.FindChild("sureBtn").gameObject);
+        dynamic fight = _world.Read("MsgSingleChallengeFight");
+        Assert.Equal(1, fight.level);
     }
 
     [Fact]
-    public void NationWarScoreRankArrivesForItsRequest()
+    public void NationWarRankWindowAsksForTheScoreRankAndShowsTheOwnEntry()
     {
-        dynamic war = _world.Model("NationWarModel");
-        _world.Model("NationWarMsg").ReqNationWarScoreRank();
+        Transform wnd = _world.Open("WndNationWarRank");
         _world.Read("MsgRequestNationWarScoreRank");
 
         dynamic answer = _world.Msg("MsgResponseNationWarScoreRank");
         dynamic entry = _world.Msg("NationWarScoreRank");
-        entry.player_id = 8u;
+        entry.player_id = (uint)_world.Static("RoleControl", "SelfPlayerID");
         entry.score = 40;
         answer.score_rank.Add(entry);
         _world.Reply(answer);
+        dynamic war = _world.Model("NationWarModel");
         Assert.True(EngineLoop.RunUntil(() => war.RankHelper.ScoreRankList.Count == 1, 10));
+        Assert.Equal("40", wnd.FindChild("selfInfo/point").GetComponent<Text>().text);
     }
+
+    string Word(int id) => (string)_world.Type("LanguageManager").GetMethod("GetWord", new[] { typeof(int) }).Invoke(null, new object[] { id });
 }
