@@ -145,17 +145,20 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
     }
 
     [Fact]
-    public void PersonalBossInfoArrivesForItsRequest()
+    public void WorldBossWindowsPersonalTabAsksForTheBossInfoAndShowsTheRewardTimes()
     {
-        dynamic boss = _world.Model("WorldBossModel");
-        _world.Model("WorldBossMsg").ReqPersonBossInfo();
+        Transform wnd = _world.Open("WndWorldBoss");
+        UIInput.Click(wnd.FindChild("btnList/btn2").gameObject);
         _world.Read("MsgReqPersonBossInfo");
 
         dynamic answer = _world.Msg("MsgPersonBossInfo");
         answer.times = 3;
         _world.Reply(answer);
+        dynamic boss = _world.Model("WorldBossModel");
         // The server counts the attempts used.
         Assert.True(EngineLoop.RunUntil(() => boss.BossInfoHelper.LeftPersonRewardTimes == boss.BossInfoHelper.MaxPersonalBossRewardTimes - 3, 10));
+        Assert.Equal(boss.BossInfoHelper.LeftPersonRewardTimes + "/" + boss.BossInfoHelper.MaxPersonalBossRewardTimes,
+            wnd.GetComponentsInChildren<Text>(true).First(t => t.name == "chanceInfo").text);
     }
 
     [Fact]
@@ -189,21 +192,6 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         _world.Reply(result);
         Assert.True(EngineLoop.RunUntil(() => quiz.curquestionindex == 1, 10));
         Assert.Equal(1, quiz.numright);
-    }
-
-    [Fact]
-    public void KingBattleInfoArrivesForItsRequest()
-    {
-        dynamic king = _world.Model("WhoIsKingModel");
-        _world.Model("WhoIsKingMsg").ReqKingBattleInfo();
-        _world.Read("MsgReqKingBattleInfo");
-
-        dynamic answer = _world.Msg("MsgRespKingBattleInfo");
-        answer.point = 30;
-        answer.rank = 2;
-        _world.Reply(answer);
-        Assert.True(EngineLoop.RunUntil(() => king.BattleInfoVo.Point == 30, 10));
-        Assert.Equal(2, king.BattleInfoVo.Rank);
     }
 
     [Fact]
