@@ -1,3 +1,4 @@
+// MsgPack library (MsgPack.Compiler): its VariableType enum, as the game's source held it.
 namespace MsgPack.Compiler
 {
     /// <summary>

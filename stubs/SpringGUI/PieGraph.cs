@@ -1,3 +1,4 @@
+// Stand-in for the SpringGUI library's PieGraph: a ring chart graphic built from PieData slices.
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,3 +1,4 @@
+// SpringGUI library: the pie chart data classes (PieData, Pies, PieText), as the game's source held them.
 using System.Collections.Generic;
 using UnityEngine;
 using SpringGUI;
