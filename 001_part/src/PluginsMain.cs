@@ -177,7 +177,7 @@ public class PluginsMain : MonoBehaviour
         APM.Inst.Mno = PluginSDK.Call<string>("GetOperator");
         APM.Inst.f_code = 1112;
 
-        AndroidJavaClass ajc = new AndroidJavaClass("com.ssjj.fnsdk.platform.FNConfig");
+        AndroidJavaClass ajc = new AndroidJavaClass("com.quasator.fnsdk.platform.FNConfig");
         APM.Inst.channel = ajc.GetStatic<string>("fn_platformId");
     }
 

@@ -43,7 +43,7 @@ public class AchieveInfoView : BaseSubView {
 	void InitGridScroller()
 	{
 		_gridScroll = UGUITools.AddMissingComponent<GridScroller>(GetGameObject("itemScroll"));
-		_gridScroll.MoveType = GridScroller.Movement.Vertical;
+		_gridScroll.MoveType = UIPageViewScrollType.Vertical;
 		_gridScroll._grid = _gridGo.GetComponent<RectTransform>();
 		_gridScroll._itemPrefab = _templateItem;
 		_gridScroll.Init(OnScrollChange);

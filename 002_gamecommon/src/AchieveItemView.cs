@@ -47,7 +47,7 @@ public class AchieveItemView : BaseSubView
     private void InitGridScroller()
     {
         _gridScroll = GetGameObject("itemScroll").AddMissingComponent<GridScroller>();
-        _gridScroll.MoveType = GridScroller.Movement.Vertical;
+        _gridScroll.MoveType = UIPageViewScrollType.Vertical;
         _gridScroll._itemPrefab = _templateItem;
         _gridScroll._grid = _gridGo.GetComponent<RectTransform>();
         _gridScroll.Init(OnScrollChange, MIN_LINES);

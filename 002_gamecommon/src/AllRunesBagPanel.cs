@@ -62,7 +62,7 @@ public class AllRunesBagPanel
         GameObject item = GetGameObject("scrollSkillBag/grid/item");
         item.SetActive(false);
         _gridScroller = UGUITools.AddMissingComponent<GridScroller>(scrollSkillBag);
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = item;
         _gridScroller._grid = grid.GetComponent<RectTransform>();
         // Initial list uses quality 0 so it matches the tab switched on above.

@@ -203,7 +203,7 @@ class AsgardRewardPanel : PanelBase
 
         GameObject go = _basePanel.Search("maybeDrop/rewardScroll");
         _rewardScroller = go.AddComponent<GridScroller>();
-        _rewardScroller.MoveType = GridScroller.Movement.Horizontal;
+        _rewardScroller.MoveType = UIPageViewScrollType.Horizontal;
         _rewardScroller._itemPrefab = go.SearchIncludeChildren("prefab");
         _rewardScroller._grid = go.Search<RectTransform>("grid");
         _rewardScroller.Init(OnScrollChange);
@@ -329,7 +329,7 @@ class AsgardKillPanel : PanelBase
 
         GameObject rankGo = _basePanel.Search("ScrollView");
         _rankScroller = rankGo.AddComponent<GridScroller>();
-        _rankScroller.MoveType = GridScroller.Movement.Vertical;
+        _rankScroller.MoveType = UIPageViewScrollType.Vertical;
         _rankScroller._itemPrefab = rankGo.SearchIncludeChildren("item");
         _rankScroller._grid = rankGo.Search<RectTransform>("grid");
         _rankScroller.Init(OnScrollChange);

@@ -65,7 +65,7 @@ public class AsgardMonsterPanel : PanelBase
         // The scroller is added at runtime, so Init must run once per panel; a second Init would
         // add a second GridScroller to the same object.
         _rewardScroller = scrollGo.AddComponent<GridScroller>();
-        _rewardScroller.MoveType = GridScroller.Movement.Horizontal;
+        _rewardScroller.MoveType = UIPageViewScrollType.Horizontal;
         _rewardScroller._itemPrefab = UnityUtils.SearchIncludeChildren(scrollGo, new string[] { "prefab" });
         _rewardScroller._grid = UnityUtils.Search<RectTransform>(scrollGo, new string[] { "grid" });
         // The scroller starts with zero items; RefreshUI later supplies the real count through

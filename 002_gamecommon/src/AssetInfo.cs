@@ -207,7 +207,7 @@ public class AssetInfo
 		}
 	}
 
-	public static AssetInfo Get(string path, bool autoCreate = true)
+	public static AssetInfo Get(string path, bool autoCreate = false)
 	{
 		if(!_map.ContainsKey(path))
 		{

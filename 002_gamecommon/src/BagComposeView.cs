@@ -566,7 +566,7 @@ public class BagComposeView : UIHelper
     private void UpdateComposeData()
     {
         List<ItemInfo> tempList = new List<ItemInfo>();
-        var room = _bagModel.GetRoom(BagType.OriginBag);
+        var room = _bagModel.GetRoom(ModelConst.Room_Type_Bag);
         var itemDatas = room.AllItems;
         itemDatas.Foreach(t =>
         {

@@ -20,7 +20,7 @@ public class BagModel : ModelBase
     public BagModel()
     {
         _inst = this;
-        ItemRoom equips = new ItemRoom(ITEM_ROOM_TYPE.BAG);
+        ItemRoom equips = new ItemRoom(ModelConst.Room_Type_Bag);
         _roomMap.Add(equips.RoomType, equips);
 
         equips = new ItemRoom(2);
@@ -31,37 +31,37 @@ public class BagModel : ModelBase
         equip.SetRoomSize(8, 0, 0);
         _roomMap.Add(equip.RoomType, equip);
 
-        equips = new ItemRoom(ITEM_ROOM_TYPE.HOME_WAREHOUSE);
+        equips = new ItemRoom(ModelConst.Room_Type_ManorStorage);
         _roomMap.Add(equips.RoomType, equips);
 
-        equips = new ItemRoom(ITEM_ROOM_TYPE.TEMP_WAREHOUSE);
+        equips = new ItemRoom(ModelConst.Room_Type_Temp);
         _roomMap.Add(equips.RoomType, equips);
 
-        equips = new ItemRoom(ITEM_ROOM_TYPE.MAIN_WEAPON);
+        equips = new ItemRoom(ModelConst.Room_Type_HolyBag);
         _roomMap.Add(equips.RoomType, equips);
 
-        equips = new ItemRoom(ITEM_ROOM_TYPE.CHARM_WEAPON);
+        equips = new ItemRoom(ModelConst.Room_Type_HolyEquipBag);
         _roomMap.Add(equips.RoomType, equips);
 
-        equips = new ItemRoom(ITEM_ROOM_TYPE.HANDBOOK);
+        equips = new ItemRoom(ModelConst.Room_Type_HandbookBag);
         _roomMap.Add(equips.RoomType, equips);
 
-        equips = new ItemRoom(ITEM_ROOM_TYPE.GODMARK_ROOM);
+        equips = new ItemRoom(ModelConst.Room_Type_ShenyinBag);
         _roomMap.Add(equips.RoomType, equips);
 
-        equips = new ItemRoom(ITEM_ROOM_TYPE.GODMARK_EQUIP);
+        equips = new ItemRoom(ModelConst.Room_Type_ShenyinEquipBag);
         _roomMap.Add(equips.RoomType, equips);
 
-        equips = new ItemRoom(ITEM_ROOM_TYPE.PET_EQUIP);
+        equips = new ItemRoom(ModelConst.Room_Type_Pet);
         _roomMap.Add(equips.RoomType, equips);
 
-        equips = new ItemRoom(ITEM_ROOM_TYPE.PET_PACKAGE);
+        equips = new ItemRoom(ModelConst.Room_Type_PetEquipBag);
         _roomMap.Add(equips.RoomType, equips);
 
-        equips = new ItemRoom(ITEM_ROOM_TYPE.MOUNT_EQUIP);
+        equips = new ItemRoom(ModelConst.Room_Type_Mount);
         _roomMap.Add(equips.RoomType, equips);
 
-        equips = new ItemRoom(ITEM_ROOM_TYPE.MOUNT_PACKAGE);
+        equips = new ItemRoom(ModelConst.Room_Type_MountEquipBag);
         _roomMap.Add(equips.RoomType, equips);
     }
 
@@ -130,7 +130,7 @@ public class BagModel : ModelBase
         EventManager.Regist(EventEnum.onSceneLoaded, OnEnterScene);
         ClearNewFlags();
         Equip.ClearDatas();
-        ItemRoom room = GetRoom(ITEM_ROOM_TYPE.BAG);
+        ItemRoom room = GetRoom(ModelConst.Room_Type_Bag);
         room.Clear();
     }
 
@@ -147,7 +147,7 @@ public class BagModel : ModelBase
         BagEvent evt = obj as BagEvent;
         // Only main-bag updates are considered; other rooms never trigger the bag-nearly-full
         // prompt.
-        if (evt.roomType != ITEM_ROOM_TYPE.BAG)
+        if (evt.roomType != ModelConst.Room_Type_Bag)
             return;
 
         // Both thresholds are read from config once and cached; a config value of 0 leaves the
@@ -196,64 +196,64 @@ public class BagModel : ModelBase
     /// <summary>
     /// 主背包
     /// </summary>
-    public ItemRoom Pack { get { return GetRoom(ITEM_ROOM_TYPE.BAG); } }
+    public ItemRoom Pack { get { return GetRoom(ModelConst.Room_Type_Bag); } }
 
     public ItemEquipRoom Equip { get { return GetRoom(3) as ItemEquipRoom; } }
 
     /// <summary>
     /// 家族仓库
     /// </summary>
-    public ItemRoom HomeWarehouse { get { return GetRoom(ITEM_ROOM_TYPE.HOME_WAREHOUSE); } }
+    public ItemRoom HomeWarehouse { get { return GetRoom(ModelConst.Room_Type_ManorStorage); } }
 
     /// <summary>
     /// 临时仓库
     /// </summary>
-    public ItemRoom TempWarehouse { get { return GetRoom(ITEM_ROOM_TYPE.TEMP_WAREHOUSE); } }
+    public ItemRoom TempWarehouse { get { return GetRoom(ModelConst.Room_Type_Temp); } }
 
     /// <summary>
     /// 神武背包
     /// </summary>
-    public ItemRoom HolyPack { get { return GetRoom(ITEM_ROOM_TYPE.MAIN_WEAPON); } }
+    public ItemRoom HolyPack { get { return GetRoom(ModelConst.Room_Type_HolyBag); } }
 
     /// <summary>
     /// 神武装备栏
     /// </summary>
-    public ItemRoom HolyEquip { get { return GetRoom(ITEM_ROOM_TYPE.CHARM_WEAPON); } }
+    public ItemRoom HolyEquip { get { return GetRoom(ModelConst.Room_Type_HolyEquipBag); } }
 
     /// <summary>
     /// 图鉴
     /// </summary>
-    public ItemRoom HandBook { get { return GetRoom(ITEM_ROOM_TYPE.HANDBOOK); } }
+    public ItemRoom HandBook { get { return GetRoom(ModelConst.Room_Type_HandbookBag); } }
 
     /// <summary>
     /// 天印背包
     /// </summary>
-    public ItemRoom GodMarkPack { get { return GetRoom(ITEM_ROOM_TYPE.GODMARK_ROOM); } }
+    public ItemRoom GodMarkPack { get { return GetRoom(ModelConst.Room_Type_ShenyinBag); } }
 
     /// <summary>
     /// 天印装备栏
     /// </summary>
-    public ItemRoom GodMarkEquip { get { return GetRoom(ITEM_ROOM_TYPE.GODMARK_EQUIP); } }
+    public ItemRoom GodMarkEquip { get { return GetRoom(ModelConst.Room_Type_ShenyinEquipBag); } }
 
     /// <summary>
     /// 宠物背包
     /// </summary>
-    public ItemRoom PetEquipPack { get { return GetRoom(ITEM_ROOM_TYPE.PET_PACKAGE); } }
+    public ItemRoom PetEquipPack { get { return GetRoom(ModelConst.Room_Type_PetEquipBag); } }
 
     /// <summary>
     /// 宠物装备栏
     /// </summary>
-    public ItemRoom PetEquip { get { return GetRoom(ITEM_ROOM_TYPE.PET_EQUIP); } }
+    public ItemRoom PetEquip { get { return GetRoom(ModelConst.Room_Type_Pet); } }
 
     /// <summary>
     /// 坐骑背包
     /// </summary>
-    public ItemRoom MountEquipPack { get { return GetRoom(ITEM_ROOM_TYPE.MOUNT_PACKAGE); } }
+    public ItemRoom MountEquipPack { get { return GetRoom(ModelConst.Room_Type_MountEquipBag); } }
 
     /// <summary>
     /// 坐骑装备栏
     /// </summary>
-    public ItemRoom MountEquip { get { return GetRoom(ITEM_ROOM_TYPE.MOUNT_EQUIP); } }
+    public ItemRoom MountEquip { get { return GetRoom(ModelConst.Room_Type_Mount); } }
 
     #region 货币
     /// <summary>
@@ -374,7 +374,6 @@ public class BagModel : ModelBase
     }
 
     // id是货币就返回货币数量，否则返回物品数量
-    // isOverDate false leaves out bag items whose expiry date has passed.
     public static int NumOwn(int itemid, bool includeBind = true, int quality = 0, bool isOverDate = true)
     {
         BagModel model = ModelManager.Get<BagModel>();
@@ -382,13 +381,10 @@ public class BagModel : ModelBase
         // list; everything else is counted in the main bag only, not in warehouses or equip rooms.
         if (itemid < 1000)
             return model.OwnMoney(itemid);
-        if (!isOverDate)
-            return model.Pack.GetItemsByID(itemid).FindAll(i => i.quality >= quality && (includeBind || !i.isBind)
-                && (i.expiryDate <= 0 || Util.GetLeftTime(i.expiryDate) > 0)).Sum(i => i.count);
         return model.Pack.NumOf(itemid, includeBind, quality);
     }
 
-    public static bool HasBindMatByItemId(int itemId, int itemRoomType = ITEM_ROOM_TYPE.BAG)
+    public static bool HasBindMatByItemId(int itemId, int itemRoomType = ModelConst.Room_Type_Bag)
     {
         bool isBindItem = false;
         BagModel model = ModelManager.Get<BagModel>();
@@ -411,7 +407,7 @@ public class BagModel : ModelBase
         return itemInfo != null && itemInfo.isBind;
     }
 
-    public static bool IsBindMatBySlot(int slot, int itemRoomType = ITEM_ROOM_TYPE.BAG)
+    public static bool IsBindMatBySlot(int slot, int itemRoomType = ModelConst.Room_Type_Bag)
     {
         BagModel model = ModelManager.Get<BagModel>();
         ItemInfo itemInfo = null;
@@ -428,7 +424,7 @@ public class BagModel : ModelBase
     /// <param name="itemid">物品id</param>
     /// <param name="count">消耗个数</param>
     /// <param name="costItems">查找出来的物品列表</param>
-    public static int GetCostItemPos(int itemid, int count, List<ItemPos> costItems, int roomType = ITEM_ROOM_TYPE.BAG, int quality = 0)
+    public static int GetCostItemPos(int itemid, int count, List<ItemPos> costItems, int roomType = ModelConst.Room_Type_Bag, int quality = 0)
     {
         BagModel model = ModelManager.Get<BagModel>();
         ItemRoom room = model.GetRoom(roomType);
@@ -1174,7 +1170,7 @@ public class BagModel : ModelBase
     {
         bool be = false;
         List<ItemInfo> cosMats = new List<ItemInfo>();
-        ItemRoom room = GetRoom(ITEM_ROOM_TYPE.BAG);
+        ItemRoom room = GetRoom(ModelConst.Room_Type_Bag);
         List<ItemInfo> items = room.AllItems;
         for (int i = 0; i < items.Count; i++)
             if (IsComposeMat(items[i].templateId))

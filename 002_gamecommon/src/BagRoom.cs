@@ -5,11 +5,7 @@ using UnityEngine;
 
 public class ItemRoom
 {
-    // Room id of the holy equipment pack.
-    public const int TYPE_HOLY_ORI = ModelConst.Room_Type_HolyBag;
-    public const int TYPE_BAG = ModelConst.Room_Type_Bag;
-    public const int TYPE_WAREHOUSE = ModelConst.Room_Type_Storage;
-    // No use gives these four room ids; they are numbered after the existing rooms (1-14).
+    // No use gives these four room ids; they are numbered after ModelConst's rooms (1-14), RoomType's follow.
     public const int TYPE_SACRED_EQUIP = 15;
     public const int TYPE_GOD_ORI = 16;
     public const int TYPE_IMMORTAL_ORI = 17;

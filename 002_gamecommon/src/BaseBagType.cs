@@ -1,9 +1,7 @@
 /// <summary>
-/// Base bag kinds: the item bag is room 1 (ITEM_ROOM_TYPE.BAG); fashion items are item type 
-/// numbers apart from it.
+/// Base bag kinds: fashion items are an item type number.
 /// </summary>
 public enum BaseBagType
 {
-    ItemBag = ITEM_ROOM_TYPE.BAG,
     FashionBag = 2,
 }

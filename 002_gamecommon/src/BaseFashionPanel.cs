@@ -71,7 +71,7 @@ public class BaseFashionPanel
         _rightGridScroller = _rightScrowRectGo.AddMissingComponent<GridScroller>();
         _rightGridScroller._grid = _rightGridGo.GetComponent<RectTransform>();
         _rightGridScroller._itemPrefab = _rightItemtemplateGo;
-        _rightGridScroller.MoveType = GridScroller.Movement.Vertical;
+        _rightGridScroller.MoveType = UIPageViewScrollType.Vertical;
         _rightGridScroller.Init(OnRightScrollChange);
 
         _attriItemTemplateGo = GetGameObject("attripanel/lvAttri/grid/itemTemplate");

@@ -178,7 +178,7 @@ public class BeautyControl : ControlBase
 
     void OnSingFileSaved(object obj)
     {
-        if (RecordUtility.type == RecordType.Beauty)
+        if (RecordUtility.type == SpecialActivityType.Beauty)
         {
             _model.recordState = SingRecordState.recorded;
             RecordUtility.EndSaving();
@@ -187,10 +187,10 @@ public class BeautyControl : ControlBase
 
     void OnAmrDataReturn(string receiveData)
     {
-        if (RecordUtility.type == RecordType.Beauty)
+        if (RecordUtility.type == SpecialActivityType.Beauty)
         {
             _model.recordState = SingRecordState.recorded;
-            RecordUtility.SetWebVoiceData(RecordType.Beauty, receiveData);
+            RecordUtility.SetWebVoiceData(SpecialActivityType.Beauty, receiveData);
             RecordUtility.EndSaving();
         }
     }

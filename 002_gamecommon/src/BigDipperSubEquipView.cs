@@ -68,7 +68,7 @@ public class BigDipperSubEquipView : BaseSubView
         scrollGo.RaycastEnabled();
 
         _bigDiggerScroll = scrollGo.AddComponent<GridScroller>();
-        _bigDiggerScroll.MoveType = GridScroller.Movement.Vertical;
+        _bigDiggerScroll.MoveType = UIPageViewScrollType.Vertical;
         _bigDiggerScroll._itemPrefab = UnityUtils.Search(scrollGo, "btnPrefab");
         _bigDiggerScroll._grid = UnityUtils.Search<RectTransform>(scrollGo, "grid");
 		// Rows are created lazily by the scroller. OnScrollChange binds each recycled Transform to

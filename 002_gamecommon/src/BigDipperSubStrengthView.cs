@@ -171,7 +171,7 @@ public class BigDipperSubStrengthView : BaseSubView
         var scrollRect = _gameObject.transform.Search("btnScroll");
         scrollRect.RaycastEnabled();
         _bigDiggerScroll = scrollRect.AddComponent<GridScroller>();
-        _bigDiggerScroll.MoveType = GridScroller.Movement.Vertical;
+        _bigDiggerScroll.MoveType = UIPageViewScrollType.Vertical;
         _bigDiggerScroll._itemPrefab = scrollRect.Search("btnPrefab").gameObject;
         _bigDiggerScroll._grid = scrollRect.Search<RectTransform>("grid");
         _bigDiggerScroll.Init(OnScrollChange, 0);
@@ -179,7 +179,7 @@ public class BigDipperSubStrengthView : BaseSubView
         var scrollView = _gameObject.transform.Search("bagview/scrollView");
         scrollView.RaycastEnabled();
         _matScroll = scrollView.AddComponent<GridScroller>();
-        _matScroll.MoveType = GridScroller.Movement.Vertical;
+        _matScroll.MoveType = UIPageViewScrollType.Vertical;
         _matScroll._itemPrefab = scrollView.Search("itemCell").gameObject;
         _matScroll._grid = scrollView.Search<RectTransform>("grid");
         _matScroll.Init(OnMatScrollViewChange, itemPerLine);
@@ -272,7 +272,7 @@ public class BigDipperSubStrengthView : BaseSubView
         var showFilterItemDic = new Dictionary<Transform, FilterItem>();
         var scrollRect = _selectQualityPanel.transform.Search("ScrollView");
         GridScroller filterItemScroll = scrollRect.AddComponent<GridScroller>();
-        filterItemScroll.MoveType = GridScroller.Movement.Vertical;
+        filterItemScroll.MoveType = UIPageViewScrollType.Vertical;
         filterItemScroll._itemPrefab = scrollRect.gameObject.SearchIncludeChildren("item");
         filterItemScroll._grid = scrollRect.Search<RectTransform>("grid");
         filterItemScroll.Init((trans, index) =>

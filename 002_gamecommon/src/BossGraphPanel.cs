@@ -115,7 +115,7 @@ public class BossGraphPanel
         _itemTemplateGo = GetGameObject("right/scrowRect/grid/itemTemplate");
         _itemTemplateGo.SetActive(false);
         _gridScroller = UGUITools.AddMissingComponent<GridScroller>(_scrollRectGo);
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = _itemTemplateGo;
         _gridScroller._grid = _gridGo.GetComponent<RectTransform>();
         _gridScroller.Init(OnScrollChange, _infoList.Count);

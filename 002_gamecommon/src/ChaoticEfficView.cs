@@ -38,7 +38,7 @@ public partial class ChaoticEfficView : BaseSubView
         _gridGo = GetGameObject("itemScroll/grid");
 	    _itemGo = GetGameObject("itemScroll/grid/item");
 	    _gridScroll = UGUITools.AddMissingComponent<GridScroller>(GetGameObject("itemScroll"));
-        _gridScroll.MoveType = GridScroller.Movement.Vertical;
+        _gridScroll.MoveType = UIPageViewScrollType.Vertical;
         _gridScroll._itemPrefab = _itemGo;
         _gridScroll._grid = _gridGo.GetComponent<RectTransform>();
 	    _gridScroll.Init(OnScrollChange);

@@ -29,7 +29,7 @@ public class ChatAchieveWnd : BaseExtentionWnd
         UIDragEventListener.Get(_scrollRectGo)._onDragOut = OnDragOut;
 
         _scroller = _scrollRectGo.AddComponent<GridScroller>();
-        _scroller.MoveType = GridScroller.Movement.Horizontal;
+        _scroller.MoveType = UIPageViewScrollType.Horizontal;
         _scroller._grid = UGUITools.GetComponent<RectTransform>(go, "scrollrect/grid");
         _scroller._itemPrefab = UGUITools.Find(go, "scrollrect/itemTemplate");
         _scroller.Init(OnScroll, 0, Vector2.zero);

@@ -23,7 +23,7 @@ public class ChatItemWnd : BaseExtentionWnd
         _gridGo = UGUITools.Find(_go, "scrollrect/grid");
         _scrowRectGo = UGUITools.Find(_go, "scrollrect");
         _gridScroller = UGUITools.AddMissingComponent<GridScroller>(_scrowRectGo);
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = _itemTemplateGo;
         _gridScroller._grid = _gridGo.GetComponent<RectTransform>();
         _gridScroller.Init(OnScrollChange, 0, Vector2.zero);

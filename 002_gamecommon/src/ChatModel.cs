@@ -11,10 +11,10 @@ public class ChatModel : ModelBase
 {
     public enum ChatType
     {
-        world = global::ChatChannel.CHANNEL_WORLD,
-        current = global::ChatChannel.CHANNEL_SCENE,
-        guild = global::ChatChannel.CHANNEL_GUILD,
-        team = global::ChatChannel.CHANNEL_TEAM,
+        world = global::ChatChannel.World,
+        current = global::ChatChannel.Current,
+        guild = global::ChatChannel.Club,
+        team = global::ChatChannel.Team,
     }
 
     public enum ChatChannel
@@ -378,7 +378,7 @@ public class ChatModel : ModelBase
     void OnMsgPushChatResponse(Msg m, BaseConnector connector)
     {
         ChatResponseInfo info = ToResponseInfo(m as MsgPushChatResponse);
-        if (info.type == global::ChatChannel.CHANNEL_PRIVATE)
+        if (info.type == global::ChatChannel.PrivateChat)
         {
             EventManager.Send(EventEnum.OnPushPrivateChatMsg, info);
         }
@@ -428,7 +428,7 @@ public class ChatModel : ModelBase
             return;
         }
         ChatResponseInfo info = new ChatResponseInfo();
-        info.type = global::ChatChannel.SYSTEM;
+        info.type = global::ChatChannel.System;
         info.playerId = msg.sendplayerid;
         info.time = msg.sendtime;
         info.paramList = new object[] { msg.param1, msg.param2, msg.param3 };
@@ -443,7 +443,7 @@ public class ChatModel : ModelBase
             info.funcChatData = msg.funcdata;
         }
         chatSystemReponseInfoList.Add(info);
-        AddToChannel(global::ChatChannel.SYSTEM, info);
+        AddToChannel(global::ChatChannel.System, info);
         EventManager.Send(EventEnum.OnPushSystemResponse, info);
     }
 

@@ -3,7 +3,7 @@
 /// </summary>
 public static class ChatName
 {
-    public const int NineTown = ChatChannel.CHANNEL_WORLD;
-    public const int ClubChat = ChatChannel.CHANNEL_GUILD;
-    public const int TeamChat = ChatChannel.CHANNEL_TEAM;
+    public const int NineTown = ChatChannel.World;
+    public const int ClubChat = ChatChannel.Club;
+    public const int TeamChat = ChatChannel.Team;
 }

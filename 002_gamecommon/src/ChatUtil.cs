@@ -92,29 +92,29 @@ public class ChatUtil
 
         switch (channel)
         {
-            case ChatChannel.CHANNEL_WORLD:
+            case ChatChannel.World:
                     chatModel.OnMsgWorldChatRequest(chatModel.chatLinkRequestInfo);
                 break;
 
-            case ChatChannel.CHANNEL_SCENE:
+            case ChatChannel.Current:
                     chatModel.OnMsgCurSceneChatRequest(chatModel.chatLinkRequestInfo);
                 break;
            
-            case ChatChannel.CHANNEL_GUILD:
+            case ChatChannel.Club:
                     chatModel.OnMsgGuildChatRequest(chatModel.chatLinkRequestInfo);
                 break;
 
-            case ChatChannel.CHANNEL_TEAM:
+            case ChatChannel.Team:
                     chatModel.OnMsgTeamChatRequest(chatModel.chatLinkRequestInfo);
                 break;
             
-            case ChatChannel.CAMP:
+            case ChatChannel.CampChannel:
                     chatModel.OnMsgCampChatRequest(chatModel.chatLinkRequestInfo);
                 break;
 
-            // JUNJIAN and unlisted channels pass validation but send nothing; link data is still
+            // InTeam and unlisted channels pass validation but send nothing; link data is still
             // cleared and true is returned.
-            case ChatChannel.JUNJIAN:
+            case ChatChannel.InTeam:
                 break;
             default:
                 break;
@@ -159,7 +159,7 @@ public class ChatUtil
         int curTime = Util.GetLoginSucTime();
         // The login delay is waived while the loudspeaker state is not None. Example: limit 120,
         // logged in 45 s ago, so the tip shows 75.
-        if (channel == ChatChannel.CHANNEL_WORLD && curTime < loginSucLimTimeToChat
+        if (channel == ChatChannel.World && curTime < loginSucLimTimeToChat
             && UIManager.Instance.GetWndIntance<WndChat>().loudSpeakerState == LoudSpeakerState.None)
         {
             QuickTips.ShowMsg(LanguageManager.GetWord(41004, loginSucLimTimeToChat - curTime));
@@ -169,9 +169,9 @@ public class ChatUtil
         //派发任务只能发送到公会、场景和世界
         if (chatModel.chatLinkRequestInfo.linkItemInfo != null &&
             (ushort)chatModel.chatLinkRequestInfo.linkItemInfo.itemType == (ushort)ChatLinkItemInfo.ItemType.FlashTask &&
-            channel != ChatChannel.CHANNEL_GUILD &&
-            channel != ChatChannel.CHANNEL_SCENE &&
-            channel != ChatChannel.CHANNEL_WORLD)
+            channel != ChatChannel.Club &&
+            channel != ChatChannel.Current &&
+            channel != ChatChannel.World)
         {
             QuickTips.ShowMsg(LanguageManager.GetWord(1000393));
             return false;
@@ -206,7 +206,7 @@ public class ChatUtil
         int mainRoleLv = RoleControl.MainRole.RoleBaseData._level;
         switch (channel)
         {
-            case ChatChannel.CHANNEL_WORLD:
+            case ChatChannel.World:
                 //等级
                 if (RoleControl.MainRole != null && RoleControl.MainRole.RoleBaseData != null && RoleControl.MainRole.RoleBaseData.SyncData != null && RoleControl.MainRole.RoleBaseData.SyncData.player != null
                    && WordLvConstConfig != null && RoleControl.MainRole.RoleBaseData.SyncData.player.level < (int)WordLvConstConfig.ConstValue)
@@ -262,7 +262,7 @@ public class ChatUtil
                 }
                 break;
 
-            case ChatChannel.CHANNEL_SCENE:
+            case ChatChannel.Current:
                 //等级
                 if (RoleControl.MainRole != null && RoleControl.MainRole.RoleBaseData != null && RoleControl.MainRole.RoleBaseData.SyncData != null && RoleControl.MainRole.RoleBaseData.SyncData.player != null
                 && WordLvConstConfig != null && RoleControl.MainRole.RoleBaseData.SyncData.player.level < (int)WordLvConstConfig.ConstValue)
@@ -284,7 +284,7 @@ public class ChatUtil
 
                 break;
 
-            case ChatChannel.CHANNEL_GUILD:
+            case ChatChannel.Club:
                 //cd
                 {
                     int time = OptionCDManager.CheckOptionIsInCd(OptionCDType.ClubChat);
@@ -309,7 +309,7 @@ public class ChatUtil
                 }
 
                 break;
-            case ChatChannel.CHANNEL_TEAM:
+            case ChatChannel.Team:
                 //cd
                 {
                     int time = OptionCDManager.CheckOptionIsInCd(OptionCDType.TeamChat);
@@ -331,7 +331,7 @@ public class ChatUtil
                 }
 
                 break;
-            case ChatChannel.CAMP:
+            case ChatChannel.CampChannel:
                 //cd
                 {
                     int time = OptionCDManager.CheckOptionIsInCd(OptionCDType.Camp);
@@ -378,14 +378,14 @@ public class ChatUtil
 
         switch (channel)
         {
-            case ChatChannel.CHANNEL_GUILD:
+            case ChatChannel.Club:
                 if (!ModelManager.Get<GuildModel>().IsInGuildByGuildId())
                 {
                     QuickTips.ShowMsg(LanguageManager.GetWord(1000358));
                     return false;
                 }
                 break;
-            case ChatChannel.CHANNEL_TEAM:
+            case ChatChannel.Team:
                 if (!ModelManager.Get<TeamModel>().IsInTeam())
                 {
                     QuickTips.ShowMsg(LanguageManager.GetWord(1000357));
@@ -408,7 +408,7 @@ public class ChatUtil
     static public bool IsAddSmallChatList(ChatResponseInfo info)
     {
         //中毒留言不添加到小聊天小窗口
-        if (info.type == ChatChannel.CHANNEL_PRIVATE)
+        if (info.type == ChatChannel.PrivateChat)
         {
             return false;
         }
@@ -422,7 +422,7 @@ public class ChatUtil
         {
             return false;
         }
-        if (info.channelList.IndexOf(ChatChannel.SYSTEM) > -1 && info.channelList.IndexOf(ChatChannel.ADD_SERVER_MAIN) == -1)
+        if (info.channelList.IndexOf(ChatChannel.System) > -1 && info.channelList.IndexOf(ChatChannel.MainUISystemMsg) == -1)
         {
             return false;
         }
@@ -437,26 +437,26 @@ public class ChatUtil
     /// </summary>
     static public int GetChatChatChannelByIndex(int index)
     {
-        int channel = ChatChannel.CHANNEL_WORLD;
+        int channel = ChatChannel.World;
         switch (index)
         {
             case 0:
-                channel = ChatChannel.SYSTEM;
+                channel = ChatChannel.System;
                 break;
             case 1:
-                channel = ChatChannel.JUNJIAN;
+                channel = ChatChannel.InTeam;
                 break;
             case 2:
-                channel = ChatChannel.CHANNEL_TEAM;
+                channel = ChatChannel.Team;
                 break;
             case 3:
-                channel = ChatChannel.CHANNEL_GUILD;
+                channel = ChatChannel.Club;
                 break;
             case 4:
-                channel = ChatChannel.CHANNEL_WORLD;
+                channel = ChatChannel.World;
                 break;
             case 5:
-                channel = ChatChannel.CHANNEL_SCENE;
+                channel = ChatChannel.Current;
                 break;
             case 6:
                 channel = 21;
@@ -480,22 +480,22 @@ public class ChatUtil
         int index = 0;
         switch (channel)
         {
-            case ChatChannel.SYSTEM:
+            case ChatChannel.System:
                 index = 0;
                 break;
-            case ChatChannel.CHANNEL_GUILD:
+            case ChatChannel.Club:
                 index = 3;
                 break;
-            case ChatChannel.CHANNEL_TEAM:
+            case ChatChannel.Team:
                 index = 2;
                 break;
-            case ChatChannel.JUNJIAN:
+            case ChatChannel.InTeam:
                 index = 1;
                 break;
-            case ChatChannel.CHANNEL_WORLD:
+            case ChatChannel.World:
                 index = 4;
                 break;
-            case ChatChannel.CHANNEL_SCENE:
+            case ChatChannel.Current:
                 index = 5;
                 break;
             case 21:
@@ -516,7 +516,7 @@ public class ChatUtil
     //根据小聊天监听界面的index得到服务器枚举
     static public int GetChannelBySmallChatIndex(int index)
     {
-        int channel = ChatChannel.CHANNEL_WORLD;
+        int channel = ChatChannel.World;
         switch (index)
         {
             case 0:
@@ -524,22 +524,22 @@ public class ChatUtil
                 channel = 0;
                 break;
             case 1:
-                channel = ChatChannel.CHANNEL_WORLD;
+                channel = ChatChannel.World;
                 break;
             case 2:
-                channel = ChatChannel.CHANNEL_GUILD;
+                channel = ChatChannel.Club;
                 break;
             case 3:
-                channel = ChatChannel.JUNJIAN;
+                channel = ChatChannel.InTeam;
                 break;
             case 4:
-                channel = ChatChannel.CHANNEL_SCENE;
+                channel = ChatChannel.Current;
                 break;
             case 6:
-                channel = ChatChannel.SYSTEM;
+                channel = ChatChannel.System;
                 break;
             case 5:
-                channel = ChatChannel.CAMP;
+                channel = ChatChannel.CampChannel;
                 break;
         }
 
@@ -589,23 +589,23 @@ public class ChatUtil
         string channelName = "";
         switch (channel)
         {
-            case ChatChannel.CHANNEL_WORLD:
+            case ChatChannel.World:
                 channelName = "wordChannel";
                 break;
-            case ChatChannel.CHANNEL_GUILD:
+            case ChatChannel.Club:
                 channelName = "clubChannel";
                 break;
-            case ChatChannel.JUNJIAN:
+            case ChatChannel.InTeam:
                 channelName = "teamChannel";
                 break;
-            case ChatChannel.CHANNEL_SCENE:
+            case ChatChannel.Current:
                 channelName = "currentChannel";
                 break;
-            case ChatChannel.SYSTEM:
+            case ChatChannel.System:
                 channelName = "systemChannel";
                 break;
 
-            case ChatChannel.CHANNEL_PRIVATE:
+            case ChatChannel.PrivateChat:
                 channelName = "privateChannel";
                 break;
             default:
@@ -711,28 +711,28 @@ public class ChatUtil
         string str = "";
         switch (channel)
         {
-            case ChatChannel.SYSTEM:
+            case ChatChannel.System:
                 str = LanguageManager.GetWord(1000396);
                 break;
-            case ChatChannel.CHANNEL_WORLD:
+            case ChatChannel.World:
                 str = LanguageManager.GetWord(1000397);
                 break;
-            case ChatChannel.CHANNEL_SCENE:
+            case ChatChannel.Current:
                 str = LanguageManager.GetWord(1000398);
                 break;
-            case ChatChannel.CHANNEL_GUILD:
+            case ChatChannel.Club:
                 str = LanguageManager.GetWord(1000399);
                 break;
-            case ChatChannel.JUNJIAN:
+            case ChatChannel.InTeam:
                 str = LanguageManager.GetWord(1001399);
                 break;
-            case ChatChannel.CHANNEL_TEAM:
+            case ChatChannel.Team:
                 str = LanguageManager.GetWord(1000400);
                 break;
-            case ChatChannel.CAMP:
+            case ChatChannel.CampChannel:
                 str = LanguageManager.GetWord(1000401);
                 break;
-            case ChatChannel.CHANNEL_PRIVATE:
+            case ChatChannel.PrivateChat:
                 str = LanguageManager.GetWord(1000402);
                 break;
             case ChatChannel.JUNJI:

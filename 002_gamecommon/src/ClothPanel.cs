@@ -132,7 +132,7 @@ public class ClothPanel
         _clothGridScroller = _clothScrowRectGo.AddMissingComponent<GridScroller>();
         _clothGridScroller._grid = _clothGridGo.GetComponent<RectTransform>();
         _clothGridScroller._itemPrefab = _clothTemplateGo;
-        _clothGridScroller.MoveType = GridScroller.Movement.Horizontal;
+        _clothGridScroller.MoveType = UIPageViewScrollType.Horizontal;
         _clothGridScroller.Init(OnClothScrollChange, 0, Vector2.zero);
 
         // 时装
@@ -143,7 +143,7 @@ public class ClothPanel
         _rightGridScroller = _rightScrowRectGo.AddMissingComponent<GridScroller>();
         _rightGridScroller._grid = _rightGridGo.GetComponent<RectTransform>();
         _rightGridScroller._itemPrefab = _rightItemtemplateGo;
-        _rightGridScroller.MoveType = GridScroller.Movement.Vertical;
+        _rightGridScroller.MoveType = UIPageViewScrollType.Vertical;
         _rightGridScroller.Init(OnRightScrollChange, 0, Vector2.zero);
         
         _roleDisplayGo = GetGameObject("left/rawImage");

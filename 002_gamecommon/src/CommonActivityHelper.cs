@@ -120,8 +120,6 @@ public class CommonActivityHelper
                     return new CommonActivityNewYearVo();
                 case CommonActivityEnum.RechargeRank:
                 case CommonActivityEnum.PayRank:
-                case CommonActivityEnum.NewServiceLvUp:
-                case CommonActivityEnum.NewServiceEquipUp:
                     return new CommonActivityRankVo();
                 case CommonActivityEnum.LimitedTimeOffer:
                     return new CommonActivityLimitedTimeOfferVo();

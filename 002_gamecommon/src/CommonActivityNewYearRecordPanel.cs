@@ -83,7 +83,7 @@ public class CommonActivityNewYearRecordPanel : PanelBase
         _showItemDic = new Dictionary<Transform, RecordItem>();
         GameObject itemScroller = _basePanel.Search("ScrollView");
         _gridScroller = itemScroller.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = itemScroller.SearchIncludeChildren("item");
         _gridScroller._grid = itemScroller.Search<RectTransform>("grid");
         _gridScroller.Init(OnScrollChange);

@@ -56,7 +56,7 @@ public class CommonActivityType20RankInBattlePanel : PanelBase
         _showItemDic = new Dictionary<Transform, RankItem>();
         GameObject itemScroller = _basePanel.Search("ScrollView");
         _gridScroller = itemScroller.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = itemScroller.SearchIncludeChildren("item");
         _gridScroller._grid = itemScroller.Search<RectTransform>("grid");
         _gridScroller.Init(OnScrollChange);

@@ -50,7 +50,7 @@ public class DionysiaGuildManorView : DionysiaBaseSubView
         GameObject scrollView = _gameObject.Search("ScrollView");
         scrollView.RaycastEnabled();
         _gridScroller = scrollView.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = scrollView.SearchIncludeChildren("item");
         _gridScroller._grid = scrollView.Search<RectTransform>("grid");
         _gridScroller.Init(OnScrollChange);

@@ -38,7 +38,7 @@ internal class DionysiaGuildView : DionysiaBaseSubView
         GameObject item = UnityUtils.Search(_gameObject, "scrollView");
         item.RaycastEnabled();
         _gridScroller = item.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = UnityUtils.SearchIncludeChildren(item, "item");
         _gridScroller._grid = UnityUtils.Search<RectTransform>(item, "grid");
         // Starts with zero rows; the count is set in UpdataRewardList once the panel becomes
@@ -180,7 +180,7 @@ internal class DionysiaGuildView : DionysiaBaseSubView
             GameObject item = UnityUtils.Search(_go, "rewardScroll");
             item.RaycastEnabled();
             _itemScroller = item.AddComponent<GridScroller>();
-            _itemScroller.MoveType = GridScroller.Movement.Horizontal;
+            _itemScroller.MoveType = UIPageViewScrollType.Horizontal;
             _itemScroller._itemPrefab = UnityUtils.SearchIncludeChildren(item, "prefab");
             _itemScroller._grid = UnityUtils.Search<RectTransform>(item, "grid");
             _itemScroller.Init(OnScrollChange, 0, new Vector2());

@@ -46,7 +46,7 @@ public class DionysiaHightView : DionysiaBaseSubView
         GameObject scrollView = UnityUtils.Search(_gameObject, "rewardScrollView");
         scrollView.RaycastEnabled();
         _rewardGridScroller = scrollView.AddComponent<GridScroller>();
-        _rewardGridScroller.MoveType = GridScroller.Movement.Vertical;
+        _rewardGridScroller.MoveType = UIPageViewScrollType.Vertical;
         _rewardGridScroller._itemPrefab = UnityUtils.SearchIncludeChildren(scrollView, "item");
         _rewardGridScroller._grid = UnityUtils.Search<RectTransform>(scrollView, "grid");
         _rewardGridScroller.Init(OnRewardScrollChange, 0, new Vector2());
@@ -55,7 +55,7 @@ public class DionysiaHightView : DionysiaBaseSubView
         scrollView = UnityUtils.Search(_gameObject, "conditionScrollView");
         scrollView.RaycastEnabled();
         _conditionGridScroller = scrollView.AddComponent<GridScroller>();
-        _conditionGridScroller.MoveType = GridScroller.Movement.Vertical;
+        _conditionGridScroller.MoveType = UIPageViewScrollType.Vertical;
         _conditionGridScroller._itemPrefab = UnityUtils.SearchIncludeChildren(scrollView, "item");
         _conditionGridScroller._grid = UnityUtils.Search<RectTransform>(scrollView, "grid");
         _conditionGridScroller.Init(OnConditionScrollChange, 0, new Vector2());

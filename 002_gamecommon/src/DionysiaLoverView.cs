@@ -58,7 +58,7 @@ internal class DionysiaLoverView : DionysiaBaseSubView
         // The scroller reuses a fixed set of row transforms, so rows are bound to data through
         // OnScrollChange rather than created per entry.
         _gridScroller = scrollView.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = scrollView.SearchIncludeChildren("item");
         _gridScroller._grid = scrollView.Search<RectTransform>("grid");
         _gridScroller.Init(OnScrollChange);

@@ -36,7 +36,7 @@ public class DionysiaWordCollectView : DionysiaBaseSubView
         var scrollView = UobjUtil.Search(_gameObject, "ScrollView");
         scrollView.RaycastEnabled();
         _gridScroller = scrollView.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = UobjUtil.SearchIncludeChildren(scrollView, "item");
         _gridScroller._grid = UobjUtil.Search<RectTransform>(scrollView, "grid");
         _gridScroller.Init(OnScrollChange);

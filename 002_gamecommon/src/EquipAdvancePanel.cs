@@ -303,7 +303,7 @@ public class EquipAdvancePanel : EquipSubView
     /// </summary>
     private void ListRoomEquips(List<ItemEquipInfo> list)
     {
-        ItemRoom room = ModelManager.Get<BagModel>().GetRoom((int)RoomType.Equip);
+        ItemRoom room = ModelManager.Get<BagModel>().GetRoom((int)ModelConst.Room_Type_EquipBag);
         if (null == room)
             return;
         room.Foreach((slot, info) =>

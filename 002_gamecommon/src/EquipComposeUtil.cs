@@ -70,7 +70,7 @@ public static class EquipComposeUtil
         List<ItemEquipInfo> equipList = new List<ItemEquipInfo>();
         // Only the main pack room is searched; items in other rooms are never offered as
         // materials.
-        ItemRoom packRoom = _bagModel.GetRoom(ERoom.PackRoom);
+        ItemRoom packRoom = _bagModel.GetRoom(ModelConst.Room_Type_Bag);
         //获取背包里所有道具列表，并遍历，如果是装备并满足条件则添加到列表中
         List<ItemInfo> itemInfoList = packRoom.AllItems;
         for (int i = 0; i < itemInfoList.Count; i++)
@@ -93,7 +93,7 @@ public static class EquipComposeUtil
     public static List<ItemEquipInfo> GetPackEquipsBy(List<int> equipList)
     {
         List<ItemEquipInfo> packEquipList = new List<ItemEquipInfo>();
-        ItemRoom packRoom = _bagModel.GetRoom(ERoom.PackRoom);
+        ItemRoom packRoom = _bagModel.GetRoom(ModelConst.Room_Type_Bag);
         //获取背包里所有道具列表，并遍历，如果是装备并满足条件则添加到列表中
         List<ItemInfo> itemInfoList = packRoom.AllItems;
 
@@ -512,7 +512,7 @@ public static class EquipComposeUtil
     public static List<ItemEquipInfo> GetHolyEquipsBy(int career, int sex, int star, int quality, List<int> equipParts = null, int bindState = -1)
     {
         List<ItemEquipInfo> equipList = new List<ItemEquipInfo>();
-        ItemRoom packRoom = _bagModel.GetRoom(ERoom.HolyEquipRoom);
+        ItemRoom packRoom = _bagModel.GetRoom(ModelConst.Room_Type_HolyBag);
         //获取背包里所有道具列表，并遍历，如果是神器装备并满足条件则添加到列表中
         List<ItemInfo> itemInfoList = packRoom.AllItems;
         for (int i = 0; i < itemInfoList.Count; i++)
@@ -566,7 +566,7 @@ public static class EquipComposeUtil
     public static List<ItemEquipInfo> GetGodMarkEquipsBy(int career, int sex, int star, int quality, List<int> equipParts = null, int bindState = -1)
     {
         List<ItemEquipInfo> equipList = new List<ItemEquipInfo>();
-        ItemRoom packRoom = _bagModel.GetRoom(ERoom.GodMarkRoom);
+        ItemRoom packRoom = _bagModel.GetRoom(ModelConst.Room_Type_ShenyinBag);
         //获取背包里所有道具列表，并遍历，如果是神印装备并满足条件则添加到列表中
         List<ItemInfo> itemInfoList = packRoom.AllItems;
         for (int i = 0; i < itemInfoList.Count; i++)
@@ -620,7 +620,7 @@ public static class EquipComposeUtil
     public static List<ItemEquipInfo> GetPetEquipsBy(int career, int sex, int star, int quality, List<int> equipParts = null, int bindState = -1)
     {
         List<ItemEquipInfo> equipList = new List<ItemEquipInfo>();
-        ItemRoom packRoom = _bagModel.GetRoom(ERoom.PetEquipRoom);
+        ItemRoom packRoom = _bagModel.GetRoom(ModelConst.Room_Type_PetEquipBag);
         //获取背包里所有道具列表，并遍历，如果是宠物装备并满足条件则添加到列表中
         List<ItemInfo> itemInfoList = packRoom.AllItems;
         for (int i = 0; i < itemInfoList.Count; i++)
@@ -672,7 +672,7 @@ public static class EquipComposeUtil
     public static List<ItemEquipInfo> GetMountEquipsBy(int career, int sex, int star, int quality, List<int> equipParts = null, int bindState = -1)
     {
         List<ItemEquipInfo> equipList = new List<ItemEquipInfo>();
-        ItemRoom packRoom = _bagModel.GetRoom(ERoom.MountEquipRoom);
+        ItemRoom packRoom = _bagModel.GetRoom(ModelConst.Room_Type_MountEquipBag);
         //获取背包里所有道具列表，并遍历，如果是坐骑装备并满足条件则添加到列表中
         List<ItemInfo> itemInfoList = packRoom.AllItems;
         for (int i = 0; i < itemInfoList.Count; i++)

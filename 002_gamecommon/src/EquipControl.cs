@@ -181,7 +181,7 @@ public class EquipControl : ControlBase
 
         MsgRequestUnDress msg = new MsgRequestUnDress();
         msg.src_item_pos = new ItemPos();
-        msg.src_item_pos.bag_type = (int)GameConst.RoomType.Equip;
+        msg.src_item_pos.bag_type = (int)ModelConst.Room_Type_EquipBag;
         msg.src_item_pos.bag_index = index;
         NetManager.SendMsg(msg);
     }
@@ -287,7 +287,7 @@ public class EquipControl : ControlBase
         int needNum = 1;//需要镶嵌宝石的个数
         List<ItemPos> itemPosList = new List<ItemPos>();//材料位置
         List<QuickBuyItem> quickBuyItemList = new List<QuickBuyItem>();
-        int _needBuyNum = BagModel.GetCostItemPos(itemId, needNum, itemPosList, ITEM_ROOM_TYPE.BAG, 0);
+        int _needBuyNum = BagModel.GetCostItemPos(itemId, needNum, itemPosList, ModelConst.Room_Type_Bag, 0);
 
         // A shortfall is only buyable if the stone has a shop entry with config. Otherwise the
         // "not enough" tip is shown and nothing is sent.
@@ -552,7 +552,7 @@ public class EquipControl : ControlBase
         for (int i = 0; i < slotList.Count; i++)
         {
             ItemPos item = new ItemPos();
-            item.bag_type = (int)GameConst.RoomType.Backpack;
+            item.bag_type = (int)ModelConst.Room_Type_Bag;
             item.bag_index = slotList[i];
             item.item_num = 1;
             list.Add(item);
@@ -597,7 +597,7 @@ public class EquipControl : ControlBase
         MsgRequestEquipJewelryAdvance msg = new MsgRequestEquipJewelryAdvance();
         msg.compose_id = composeId;
         ItemPos card = new ItemPos();
-        card.bag_type = (int)GameConst.RoomType.Equip;
+        card.bag_type = (int)ModelConst.Room_Type_EquipBag;
         card.bag_index = curSlot;
         card.item_num = 1;
         msg.src_equip = card;
@@ -606,7 +606,7 @@ public class EquipControl : ControlBase
         for (int i = 0; i < slotList.Count; i++)
         {
             ItemPos item = new ItemPos();
-            item.bag_type = (int)GameConst.RoomType.Equip;
+            item.bag_type = (int)ModelConst.Room_Type_EquipBag;
             item.bag_index = slotList[i];
             item.item_num = 1;
             list.Add(item);
@@ -616,7 +616,7 @@ public class EquipControl : ControlBase
         for (int i = 0; i < extraEquipSlot.Count; i++)
         {
             ItemPos item = new ItemPos();
-            item.bag_type = (int)GameConst.RoomType.Backpack;
+            item.bag_type = (int)ModelConst.Room_Type_Bag;
             item.bag_index = extraEquipSlot[i];
             item.item_num = 1;
             extraList.Add(item);
@@ -766,7 +766,7 @@ public class EquipControl : ControlBase
         int needNum = 1;//需要镶嵌宝石的个数
         List<ItemPos> itemPosList = new List<ItemPos>();//材料位置
         List<QuickBuyItem> quickBuyItemList = new List<QuickBuyItem>();
-        int _needBuyNum = BagModel.GetCostItemPos(itemId, needNum, itemPosList, ITEM_ROOM_TYPE.BAG, 0);
+        int _needBuyNum = BagModel.GetCostItemPos(itemId, needNum, itemPosList, ModelConst.Room_Type_Bag, 0);
 
         if (_needBuyNum > 0)
         {
@@ -846,7 +846,7 @@ public class EquipControl : ControlBase
         MsgRequestEquipChangeSex msg = new MsgRequestEquipChangeSex();
         msg.item_id = itemId;
         msg.src_item_pos = new ItemPos();
-        msg.src_item_pos.bag_type = (int)GameConst.RoomType.Backpack;
+        msg.src_item_pos.bag_type = (int)ModelConst.Room_Type_Bag;
         msg.src_item_pos.bag_index = slot;
         msg.src_item_pos.item_num = 1;
         NetManager.SendMsg(msg);

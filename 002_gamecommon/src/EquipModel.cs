@@ -55,7 +55,7 @@ public class EquipModel : ModelBase
         BagEvent be = obj as BagEvent;
         // This acts only on a full reset of the main bag. The handler then unregisters itself so
         // it runs once, and every bag equipment that passes CheckUseItem is sent to be dressed.
-        if (be.isReset && be.roomType == (int)ITEM_ROOM_TYPE.BAG)
+        if (be.isReset && be.roomType == (int)ModelConst.Room_Type_Bag)
         {
             EventManager.UnRegist(EventEnum.bagUpdate, new Action<object>(OnBagInit));
             BagModel bagModel = ModelManager.Get<BagModel>();
@@ -870,7 +870,7 @@ public class EquipModel : ModelBase
         }
         bool result = false;
         BagModel bagModel = ModelManager.Get<BagModel>();
-        ItemRoom bagRoom = bagModel.GetRoom((int)ITEM_ROOM_TYPE.BAG);
+        ItemRoom bagRoom = bagModel.GetRoom((int)ModelConst.Room_Type_Bag);
         if (bagRoom == null)
         {
             return result;

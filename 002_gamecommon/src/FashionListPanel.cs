@@ -60,7 +60,7 @@ public class FashionListPanel
         // The template is hidden before the scroller takes it as its prefab, so only cloned cells
         // show in the grid.
         _gridScroller = _scrowRectGo.AddMissingComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Horizontal;
+        _gridScroller.MoveType = UIPageViewScrollType.Horizontal;
         _gridScroller._itemPrefab = _templateGo;
         _gridScroller._grid = _gridGo.GetComponent<RectTransform>();
         _gridScroller.Init(OnScrollChange);

@@ -128,7 +128,7 @@ public class FriendListPanel
         GameObject scrollObj = _scrollRect.gameObject;
 
         _gridScroller = scrollObj.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = _itemTemplate;
         _gridScroller._grid = _gridGo.GetComponent<RectTransform>();
         _gridScroller.Init(OnScrollChange, 0, new Vector2());

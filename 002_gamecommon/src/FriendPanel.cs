@@ -95,7 +95,7 @@ public class FriendPanel : BaseFriendPanel
         _itemTempalteGo = UGUITools.Find(_go, "scrollRect/grid/itemTemplate");
 
         _gridScroller = _scrollRectGo.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = _itemTempalteGo;
         _gridScroller._grid = _scrollGridGo.GetComponent<RectTransform>();
         _gridScroller.Init(OnScrollChange, 0, Vector2.zero);

@@ -46,7 +46,7 @@ public class GambleStoragePanel : PanelBase
 		var scrollObj = _basePanel.Search("ScrollView");
 		scrollObj.RaycastEnabled();
 		_gridScroller = scrollObj.AddComponent<GridScroller>();
-		_gridScroller.MoveType = GridScroller.Movement.Vertical;
+		_gridScroller.MoveType = UIPageViewScrollType.Vertical;
 		_gridScroller._itemPrefab = scrollObj.SearchIncludeChildren("item");
 		_gridScroller._grid = scrollObj.Search<RectTransform>("grid");
 		_gridScroller.Init(OnScrollChange, (int)ConfigManager.GetConfig<ConfigConstconfig>(310001).ConstValue);

@@ -1,15 +1,9 @@
 /// <summary>
-/// Item ids and room types under the names some models use. The exp and bound-copper items are
+/// Item ids under the names some models use. The exp and bound-copper items are
 /// taken as the currency codes of BagConstant (exp and silver); no server data confirms it.
 /// </summary>
 public static class GameConst
 {
     public const int ITEM_EXP = BagConstant.Exp;
     public const int ITEM_BIND_COPPER = BagConstant.Silver;
-
-    public static class RoomType
-    {
-        public const int Equip = global::RoomType.Equip;
-        public const int Backpack = global::RoomType.Backpack;
-    }
 }

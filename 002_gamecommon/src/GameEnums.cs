@@ -371,6 +371,7 @@ public enum SkillOperateType
     Upgrade,
     Config,
     Normal,
+    Learn,
 }
 
 /// <summary>

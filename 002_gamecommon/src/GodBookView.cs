@@ -51,7 +51,7 @@ public class GodBookView : BaseSkillSubView
 		tempGo = GetGameObject("btnScroll/btnPrefab");
 		_scrowRectGo = GetGameObject("btnScroll");
 		_gridScroller = UGUITools.AddMissingComponent<GridScroller>(_scrowRectGo);
-		_gridScroller.MoveType = GridScroller.Movement.Vertical;
+		_gridScroller.MoveType = UIPageViewScrollType.Vertical;
 		_gridScroller._itemPrefab = tempGo;
 		_gridScroller._grid = GetGameObject("btnScroll/grid").GetComponent<RectTransform>();
 		_gridScroller.Init(this.OnScrollChange, 0, default(Vector2));
@@ -59,7 +59,7 @@ public class GodBookView : BaseSkillSubView
 		tempGoCon = GetGameObject("Right/content/scrollView/item");
 		_scrowRectGoCon = GetGameObject("Right/content/scrollView");
 		_gridScrollerCon = UGUITools.AddMissingComponent<GridScroller>(_scrowRectGoCon);
-		_gridScrollerCon.MoveType = GridScroller.Movement.Vertical;
+		_gridScrollerCon.MoveType = UIPageViewScrollType.Vertical;
 		_gridScrollerCon._itemPrefab = tempGoCon;
 		_gridScrollerCon._grid = GetGameObject("Right/content/scrollView/scrollGrid").GetComponent<RectTransform>();
 		_gridScrollerCon.Init(this.OnScrollConditionChange, 0, default(Vector2));

@@ -53,7 +53,7 @@ public class GraphicIdentifyPanel
         _itemTemplateGo = UGUITools.Find(_gameObject, "left/scrollView/grid/headerItem");
         _itemTemplateGo.SetActive(false);
         _gridScroller = UGUITools.AddMissingComponent<GridScroller>(_scrollRectGo);
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = _itemTemplateGo;
         _gridScroller._grid = _gridGo.GetComponent<RectTransform>();
         // The scroller creates rows from the hidden template and calls OnScrollChange with a row

@@ -10,12 +10,6 @@ using UnityEngine.UI;
 /// </summary>
 public class GridScroller : MonoBehaviour
 {
-    public enum Movement
-    {
-        Horizontal,
-        Vertical
-    }
-
     /// <summary>
     /// Same parameter list as Action&lt;Transform, int&gt;: the object and its data index.
     /// </summary>
@@ -24,7 +18,7 @@ public class GridScroller : MonoBehaviour
     public GameObject _itemPrefab;
     public RectTransform _grid;
 
-    private Movement _moveType = Movement.Vertical;
+    private UIPageViewScrollType _moveType = UIPageViewScrollType.Vertical;
     private OnNewItemBecomeVisible _onItemVisible;
     private ScrollRect _scrollRect;
     private RectTransform _viewRect;
@@ -41,15 +35,10 @@ public class GridScroller : MonoBehaviour
     private readonly List<Transform> _pool = new List<Transform>();
     private readonly Dictionary<int, Transform> _shown = new Dictionary<int, Transform>();
 
-    public Movement MoveType
+    public UIPageViewScrollType MoveType
     {
         get { return _moveType; }
         set { _moveType = value; }
-    }
-
-    public int ItemCount
-    {
-        get { return _itemCount; }
     }
 
     /// <summary>
@@ -145,8 +134,8 @@ public class GridScroller : MonoBehaviour
         _itemCount = Mathf.Max(0, count);
         if (_scrollRect != null)
         {
-            _scrollRect.horizontal = isDragable && _moveType == Movement.Horizontal;
-            _scrollRect.vertical = isDragable && _moveType == Movement.Vertical;
+            _scrollRect.horizontal = isDragable && _moveType == UIPageViewScrollType.Horizontal;
+            _scrollRect.vertical = isDragable && _moveType == UIPageViewScrollType.Vertical;
         }
         UpdateContentSize();
         if (autoSnap && !addLock)
@@ -229,12 +218,12 @@ public class GridScroller : MonoBehaviour
 
     private float CellLength()
     {
-        return _moveType == Movement.Vertical ? _cellSize.y : _cellSize.x;
+        return _moveType == UIPageViewScrollType.Vertical ? _cellSize.y : _cellSize.x;
     }
 
     private float LineStep()
     {
-        return _moveType == Movement.Vertical ? _cellSize.y + _spacing.y : _cellSize.x + _spacing.x;
+        return _moveType == UIPageViewScrollType.Vertical ? _cellSize.y + _spacing.y : _cellSize.x + _spacing.x;
     }
 
     private Vector2 ViewSize()
@@ -258,18 +247,18 @@ public class GridScroller : MonoBehaviour
     {
         if (_layout != null && _layout.constraintCount > 0)
         {
-            if (_moveType == Movement.Vertical && _layout.constraint == GridLayoutGroup.Constraint.FixedColumnCount)
+            if (_moveType == UIPageViewScrollType.Vertical && _layout.constraint == GridLayoutGroup.Constraint.FixedColumnCount)
             {
                 return _layout.constraintCount;
             }
-            if (_moveType == Movement.Horizontal && _layout.constraint == GridLayoutGroup.Constraint.FixedRowCount)
+            if (_moveType == UIPageViewScrollType.Horizontal && _layout.constraint == GridLayoutGroup.Constraint.FixedRowCount)
             {
                 return _layout.constraintCount;
             }
         }
         Vector2 view = ViewSize();
         float across, cell, gap;
-        if (_moveType == Movement.Vertical)
+        if (_moveType == UIPageViewScrollType.Vertical)
         {
             across = view.x - _padding.left - _padding.right;
             cell = _cellSize.x;
@@ -298,7 +287,7 @@ public class GridScroller : MonoBehaviour
     {
         int lines = LineCount();
         float length = lines > 0 ? lines * LineStep() - (LineStep() - CellLength()) : 0f;
-        if (_moveType == Movement.Vertical)
+        if (_moveType == UIPageViewScrollType.Vertical)
         {
             return length + _padding.top + _padding.bottom;
         }
@@ -308,7 +297,7 @@ public class GridScroller : MonoBehaviour
     private float ViewLength()
     {
         Vector2 view = ViewSize();
-        return _moveType == Movement.Vertical ? view.y : view.x;
+        return _moveType == UIPageViewScrollType.Vertical ? view.y : view.x;
     }
 
     private void UpdateContentSize()
@@ -318,7 +307,7 @@ public class GridScroller : MonoBehaviour
             return;
         }
         Vector2 size = _grid.sizeDelta;
-        if (_moveType == Movement.Vertical)
+        if (_moveType == UIPageViewScrollType.Vertical)
         {
             size.y = ContentLength();
         }
@@ -339,7 +328,7 @@ public class GridScroller : MonoBehaviour
         {
             return 0f;
         }
-        return _moveType == Movement.Vertical ? _grid.anchoredPosition.y : -_grid.anchoredPosition.x;
+        return _moveType == UIPageViewScrollType.Vertical ? _grid.anchoredPosition.y : -_grid.anchoredPosition.x;
     }
 
     private void SetScrollOffset(float offset)
@@ -351,7 +340,7 @@ public class GridScroller : MonoBehaviour
         float max = Mathf.Max(0f, ContentLength() - ViewLength());
         offset = Mathf.Clamp(offset, 0f, max);
         Vector2 pos = _grid.anchoredPosition;
-        if (_moveType == Movement.Vertical)
+        if (_moveType == UIPageViewScrollType.Vertical)
         {
             pos.y = offset;
         }
@@ -368,7 +357,7 @@ public class GridScroller : MonoBehaviour
         int line = index / capacity;
         int slot = index % capacity;
         float x, y;
-        if (_moveType == Movement.Vertical)
+        if (_moveType == UIPageViewScrollType.Vertical)
         {
             x = _padding.left + slot * (_cellSize.x + _spacing.x);
             y = _padding.top + line * (_cellSize.y + _spacing.y);
@@ -396,7 +385,7 @@ public class GridScroller : MonoBehaviour
 
         int capacity = LineCapacity();
         float step = LineStep();
-        float offset = GetScrollOffset() - (_moveType == Movement.Vertical ? _padding.top : _padding.left);
+        float offset = GetScrollOffset() - (_moveType == UIPageViewScrollType.Vertical ? _padding.top : _padding.left);
         int firstLine = step > 0f ? Mathf.Max(0, Mathf.FloorToInt(offset / step)) : 0;
         int lines = step > 0f ? Mathf.CeilToInt(ViewLength() / step) + 1 : LineCount();
         int first = firstLine * capacity;

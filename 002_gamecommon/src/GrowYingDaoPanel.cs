@@ -58,7 +58,7 @@ public class GrowYingDaoPanel
 
         GameObject scrollRect = UGUITools.Find(_go, "scrollRect");
         _gridScroller=UGUITools.AddMissingComponent<GridScroller>(scrollRect);
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab=_itemGo;
         _gridScroller._grid = _gridRT;
         _gridScroller.Init(OnScrollChange);

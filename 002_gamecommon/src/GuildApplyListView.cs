@@ -424,7 +424,7 @@ public class GuildApplyListView : BaseGuildView
     private void InitGridScroller()
     {
         _gridScroll = UGUITools.AddMissingComponent<GridScroller>(GetGameObject("contentScroll"));
-        _gridScroll.MoveType = GridScroller.Movement.Vertical;
+        _gridScroll.MoveType = UIPageViewScrollType.Vertical;
         _gridScroll._itemPrefab = _itemGo;
         _gridScroll._grid = _gridGo.GetComponent<RectTransform>();
         // Starts with zero rows; counts come from OnApplyListInfoUpdate.

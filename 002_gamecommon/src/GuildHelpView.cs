@@ -74,7 +74,7 @@ public class GuildHelpView : BaseSubView
     private void InitGridScroller()
     {
         _gridScroll = GetGameObject("contentScroll").AddMissingComponent<GridScroller>();
-        _gridScroll.MoveType = GridScroller.Movement.Vertical;
+        _gridScroll.MoveType = UIPageViewScrollType.Vertical;
         _gridScroll._itemPrefab = _itemGo;
         _gridScroll._grid = _gridGo.GetComponent<RectTransform>();
         _gridScroll.Init(OnScrollChange);

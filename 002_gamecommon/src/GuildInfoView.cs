@@ -368,7 +368,7 @@ public class GuildInfoView : BaseGuildView
     private void InitGridScroller()
     {
         _gridScroll = UGUITools.AddMissingComponent<GridScroller>(GetGameObject("contentScroll"));
-        _gridScroll.MoveType = GridScroller.Movement.Vertical;
+        _gridScroll.MoveType = UIPageViewScrollType.Vertical;
         _gridScroll._itemPrefab = _itemGo;
         _gridScroll._grid = _gridGo.GetComponent<RectTransform>();
         _gridScroll.Init(OnScrollChange);

@@ -59,7 +59,7 @@ public class GuildManorBattleDetailPanel : PanelBase
 
 			_gridScroller = sv.AddComponent<GridScroller>();
 
-			_gridScroller.MoveType = GridScroller.Movement.Vertical;
+			_gridScroller.MoveType = UIPageViewScrollType.Vertical;
 
 			_gridScroller._itemPrefab = sv.SearchIncludeChildren("item");
 

@@ -87,7 +87,7 @@ public class GuildStorageDonateOrDestroyPanel : PanelBase
         var scrollViewObj = _basePanel.Search("ScrollView");
         scrollViewObj.RaycastEnabled();
         _gridScroller = scrollViewObj.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = scrollViewObj.SearchIncludeChildren("item");
         _gridScroller._grid = scrollViewObj.Search<RectTransform>("grid");
         _gridScroller.Init(OnScrollChange);
@@ -239,7 +239,7 @@ public class GuildStorageDonateOrDestroyPanel : PanelBase
         var showItemDic = new Dictionary<Transform, FilterItem>();
         GameObject scrollViewObj = _selectRankPanel.Search("ScrollView");
         var gridScroller = scrollViewObj.AddComponent<GridScroller>();
-        gridScroller.MoveType = GridScroller.Movement.Vertical;
+        gridScroller.MoveType = UIPageViewScrollType.Vertical;
         gridScroller._itemPrefab = scrollViewObj.SearchIncludeChildren("item");
         gridScroller._grid = scrollViewObj.Search<RectTransform>("grid");
         gridScroller.Init(
@@ -285,7 +285,7 @@ public class GuildStorageDonateOrDestroyPanel : PanelBase
         Dictionary<Transform, FilterItem> showItemDic = new Dictionary<Transform, FilterItem>();
         GameObject scrollViewObj = _selectLevelPanel.Search("ScrollView");
         var gridScroller = scrollViewObj.AddComponent<GridScroller>();
-        gridScroller.MoveType = GridScroller.Movement.Vertical;
+        gridScroller.MoveType = UIPageViewScrollType.Vertical;
         gridScroller._itemPrefab = scrollViewObj.SearchIncludeChildren("item");
         gridScroller._grid = scrollViewObj.Search<RectTransform>("grid");
         gridScroller.Init(
@@ -326,7 +326,7 @@ public class GuildStorageDonateOrDestroyPanel : PanelBase
         Dictionary<Transform, FilterItem> showItemDic = new Dictionary<Transform, FilterItem>();
         GameObject scrollViewObj = _selectQualityPanel.Search("ScrollView");
         var gridScroller = scrollViewObj.AddComponent<GridScroller>();
-        gridScroller.MoveType = GridScroller.Movement.Vertical;
+        gridScroller.MoveType = UIPageViewScrollType.Vertical;
         gridScroller._itemPrefab = scrollViewObj.SearchIncludeChildren("item");
         gridScroller._grid = scrollViewObj.Search<RectTransform>("grid");
         gridScroller.Init(
@@ -415,7 +415,7 @@ public class GuildStorageDonateOrDestroyPanel : PanelBase
                         // If equip details exist they are preferred for the tip. The roomType is
                         // set so the tip treats the item as a storage item.
                         var info = vo.ItemEquipInfo ?? vo.ItemInfo;
-                        info.roomType = (int)RoomType.ROOM_TYPE_HOUSE_EXTEND;
+                        info.roomType = (int)ModelConst.Room_Type_ManorStorage;
                         ViewManager.Get<WndItemTip>()
                                 .Show(info, null, 255.0f, 153.0f);
                     };
@@ -468,11 +468,11 @@ public class GuildStorageDonateOrDestroyPanel : PanelBase
             {
                 _donateItemList.Foreach((v) =>
                 {
-                    v.roomType = (int)RoomType.ROOM_TYPE_PACK;
+                    v.roomType = (int)ModelConst.Room_Type_Bag;
                 });
             }
             _donateItemList = _bagModel
-                            .GetRoom((int) RoomType.ROOM_TYPE_PACK)
+                            .GetRoom((int) ModelConst.Room_Type_Bag)
                             .AllItems
                             .Where((v) =>
                             {
@@ -584,7 +584,7 @@ public class GuildStorageDonateOrDestroyPanel : PanelBase
         {
             _donateItemList.Foreach((v) =>
             {
-                v.roomType = (int)RoomType.ROOM_TYPE_PACK;
+                v.roomType = (int)ModelConst.Room_Type_Bag;
             });
         }
     }

@@ -55,7 +55,7 @@ public class GuildStoragePanel : PanelBase
 		goScroll.RaycastEnabled();
 
 		_gridScroller = goScroll.AddComponent<GridScroller>();
-		_gridScroller.MoveType = GridScroller.Movement.Vertical;
+		_gridScroller.MoveType = UIPageViewScrollType.Vertical;
 		_gridScroller._itemPrefab = goScroll.SearchIncludeChildren("item");
 		_gridScroller._grid = goScroll.Search<RectTransform>("grid");
 		// A fixed 120 cells is used, so the grid size does not follow the item count;
@@ -127,7 +127,7 @@ public class GuildStoragePanel : PanelBase
 		GameObject goScroll = _selectRankPanel.Search("ScrollView");
 
 		GridScroller scroller = goScroll.AddComponent<GridScroller>();
-		scroller.MoveType = GridScroller.Movement.Vertical;
+		scroller.MoveType = UIPageViewScrollType.Vertical;
 		scroller._itemPrefab = goScroll.SearchIncludeChildren("item");
 		scroller._grid = goScroll.Search<RectTransform>("grid");
 
@@ -173,7 +173,7 @@ public class GuildStoragePanel : PanelBase
 		GameObject goScroll = _selectQualityPanel.Search("ScrollView");
 
 		GridScroller scroller = goScroll.AddComponent<GridScroller>();
-		scroller.MoveType = GridScroller.Movement.Vertical;
+		scroller.MoveType = UIPageViewScrollType.Vertical;
 		scroller._itemPrefab = goScroll.SearchIncludeChildren("item");
 		scroller._grid = goScroll.Search<RectTransform>("grid");
 

@@ -25,7 +25,7 @@ public class GuildStorageRecordPanel : PanelBase
 		GameObject goScroll = _basePanel.Search("ScrollView");
 
 		_gridScroller = goScroll.AddComponent<GridScroller>();
-		_gridScroller.MoveType = GridScroller.Movement.Vertical;
+		_gridScroller.MoveType = UIPageViewScrollType.Vertical;
 		_gridScroller._itemPrefab = goScroll.SearchIncludeChildren("item");
 		_gridScroller._grid = goScroll.Search<RectTransform>("grid");
 		// Starts with 0 cells; the count is set from LogList in UpdateLogList on show and on each

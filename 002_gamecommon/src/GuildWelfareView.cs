@@ -27,7 +27,7 @@ public class GuildWelfareView : BaseGuildView
         _showItemDic = new Dictionary<UnityEngine.Transform, GuildActivityItem>();
         var scrollContent = _gameObject.Search("scrollContent");
         _gridScroller = scrollContent.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = scrollContent.SearchIncludeChildren("item");
         _gridScroller._grid = scrollContent.Search<UnityEngine.RectTransform>("grid");
         // The item prefab and grid must be assigned before Init.

@@ -85,7 +85,7 @@ public class HolyEquipView : UIHelper {
 		_rightPanel = Search(_go, "rightPanel");
 		_cellTemplate = UGUITools.Find(_rightPanel, "itemCell");
 		_goSelectGo = UGUITools.Find(_rightPanel, "select");
-		_bagView = new HolyRoomView(ItemRoom.TYPE_HOLY_ORI);
+		_bagView = new HolyRoomView(ModelConst.Room_Type_HolyBag);
 		_bagView.onHide = OnHideRoom;
 		_bagView.onClickCell = OnClickCell;
 		_bagView.onUpdateCell = OnUpdateCell;
@@ -203,7 +203,7 @@ public class HolyEquipView : UIHelper {
 		AddListener();
 		_isShow = true;
 		_go.SetActive(true);
-		_bagView.Show(ItemRoom.TYPE_HOLY_ORI);
+		_bagView.Show(ModelConst.Room_Type_HolyBag);
 		UpdateEquipView();
 	}
 

@@ -49,7 +49,7 @@ public class HolyRoomView {
 		_grid = UGUITools.GetComponent<GridLayoutGroup>(_go, "scroll/hh");
 
 		_scroller = UGUITools.AddMissingComponent<GridScroller>(_scroll.gameObject);
-		_scroller.MoveType = GridScroller.Movement.Vertical;
+		_scroller.MoveType = UIPageViewScrollType.Vertical;
 		_scroller._grid = UGUITools.GetComponent<GridLayoutGroup>(_go, "scroll/hh").transform as RectTransform;
 		_scroller._itemPrefab = cellTemplate;
 		// The scroller always shows 200 cells, whatever the room size.

@@ -6,4 +6,5 @@ public enum HunteFreeSpiritState
     None = 0,
     Waitting = 1,
     CanOpen = 2,
+    NotOpen = 3,
 }

@@ -30,7 +30,7 @@ public class HunteModel : ModelBase, IGameAcivityHandler
             // treated as not open rather than as a time already passed.
             if (freeSpiritTime == 0)
             {
-                return HunteFreeSpiritState.None;
+                return HunteFreeSpiritState.NotOpen;
             }
             // Once the server time has passed freeSpiritTime the free revive can be used; until
             // then the state is Waitting.

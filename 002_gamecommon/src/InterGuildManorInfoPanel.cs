@@ -60,7 +60,7 @@ public class InterGuildManorInfoPanel : PanelBase
         var go = _basePanel.Search("ScrollView");
         go.RaycastEnabled();
         _gridScroller = go.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = go.SearchIncludeChildren("item");
         _gridScroller._grid = go.Search<RectTransform>("grid");
         // OnScrollChange is called for each visible row with its data index; it reads _guildList

@@ -155,7 +155,7 @@ public class InterGuildManorVsPanel : PanelBase
             var goScroll = _go.Search("ScrollView");
             goScroll.RaycastEnabled();
             _gridScroller = goScroll.AddComponent<GridScroller>();
-            _gridScroller.MoveType = GridScroller.Movement.Vertical;
+            _gridScroller.MoveType = UIPageViewScrollType.Vertical;
             _gridScroller._itemPrefab = goScroll.SearchIncludeChildren("item");
             _gridScroller._grid = goScroll.Search<RectTransform>("grid");
             _gridScroller.Init(OnScrollChange);

@@ -32,7 +32,7 @@ public class InterServiceBossHitKillPanel : PanelBase {
         //控件
         GameObject scrollView = _basePanel.Search("ScrollView");
         _gridScroller = scrollView.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = scrollView.SearchIncludeChildren("item");
         _gridScroller._grid = scrollView.Search<RectTransform>("grid");
         _gridScroller.Init(OnScrollChange);

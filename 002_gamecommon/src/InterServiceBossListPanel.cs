@@ -224,7 +224,7 @@ public class InterServiceBossListPanel : PanelBase
         _scrollView = _basePanel.Search<RectTransform>("ScrollView");
         GameObject scrollObj = _basePanel.Search("ScrollView");
         _gridScroller = scrollObj.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = scrollObj.SearchIncludeChildren("item");
         _gridScroller._grid = scrollObj.Search<RectTransform>("grid");
         _gridScroller.Init(OnScrollChange, 0, Vector2.zero);

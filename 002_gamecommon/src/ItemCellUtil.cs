@@ -23,7 +23,7 @@ public static class ItemCellUtil {
         // A zero x or y means use the default position; bag-like rooms place the tip at x -458
         // instead of 0.
         float y2 = y == 0f ? 215f : y;
-        if (ItemRoom.TYPE_BAG == cell.RoomType || ItemRoom.TYPE_HOLY_ORI== cell.RoomType || ItemRoom.TYPE_SACRED_EQUIP == cell.RoomType
+        if (ModelConst.Room_Type_Bag == cell.RoomType || ModelConst.Room_Type_HolyBag== cell.RoomType || ItemRoom.TYPE_SACRED_EQUIP == cell.RoomType
             || ItemRoom.TYPE_GOD_ORI == cell.RoomType || ItemRoom.TYPE_IMMORTAL_ORI == cell.RoomType) {
             x2 = x == 0f ? -458f : x;
         }
@@ -41,14 +41,14 @@ public static class ItemCellUtil {
         }
 
         // Only the bag and warehouse can be extended; other rooms' closed slots do nothing.
-        if (ItemRoom.TYPE_BAG != cell.RoomType && ItemRoom.TYPE_WAREHOUSE != cell.RoomType) {
+        if (ModelConst.Room_Type_Bag != cell.RoomType && ModelConst.Room_Type_Storage != cell.RoomType) {
             return;
         }
         var bag = ModelManager.Get<BagModel>();
 
         int moduleid = 0;
         int curOpenPos = 0;
-        if (ItemRoom.TYPE_BAG == cell.RoomType) {
+        if (ModelConst.Room_Type_Bag == cell.RoomType) {
             moduleid = 1;
             curOpenPos = bag.Pack.ExpandSize;
         } else {
@@ -87,9 +87,9 @@ public static class ItemCellUtil {
                        return;
                    }
 
-                   if (ItemRoom.TYPE_BAG == cell.RoomType) {
+                   if (ModelConst.Room_Type_Bag == cell.RoomType) {
                        bag.ReqExtendBag();
-                   } else if (ItemRoom.TYPE_WAREHOUSE == cell.RoomType) {
+                   } else if (ModelConst.Room_Type_Storage == cell.RoomType) {
                        bag.ReqExtendWarehouse();
                    }
 

@@ -96,7 +96,7 @@ public class ItemRoomView {
         _tip = UGUITools.GetComponent<Text>(_go, "tip");
 
         _scroller = UGUITools.AddMissingComponent<GridScroller>(_scroll.gameObject);
-        _scroller.MoveType = GridScroller.Movement.Vertical;
+        _scroller.MoveType = UIPageViewScrollType.Vertical;
         _scroller._grid = UGUITools.GetComponent<GridLayoutGroup>(_go, "scroll/hh").transform as RectTransform;
         _scroller._itemPrefab = cellTemplate;
 

@@ -27,7 +27,7 @@ public class LegendRoadTaskPanel : PanelBase
 
         GameObject goScrollView = _basePanel.Search("scrollView");
         _gridScroller = goScrollView.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = goScrollView.SearchIncludeChildren("item");
         _gridScroller._grid = goScrollView.Search<RectTransform>("grid");
         _gridScroller.Init(OnScrollChange, 0, Vector2.zero);

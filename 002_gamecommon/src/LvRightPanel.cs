@@ -41,7 +41,7 @@ public class LvRightPanel
         // AddComponent runs each time this is built, so building the panel again on the same
         // object adds a second scroller.
         _gridScroller = _scrollRect.gameObject.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = _itemGo;
         _gridScroller._grid = _gridRT;
         _gridScroller.Init(OnScrollChange);

@@ -29,7 +29,7 @@ public class MailPanel : BaseFriendPanel
         _gridRT = _gridGo.GetComponent<RectTransform>();
 
         _gridScroller = _scrollRect.gameObject.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = _itemTempalteGo;
         _gridScroller._grid = _gridGo.GetComponent<RectTransform>();
         _gridScroller.Init(OnScrollChange, 0, Vector2.zero);

@@ -216,7 +216,7 @@ public class MarketListView : BaseMarketView
     private void InitGridScroller()
     {
         _gridScroll = GetGameObject("scroll").AddMissingComponent<GridScroller>();
-        _gridScroll.MoveType = GridScroller.Movement.Vertical;
+        _gridScroll.MoveType = UIPageViewScrollType.Vertical;
         _gridScroll._itemPrefab = _itemGo;
         _gridScroll._grid = GetGameObject("scroll/grid").GetComponent<RectTransform>();
         _gridScroll.Init(OnScrollChange, 0);

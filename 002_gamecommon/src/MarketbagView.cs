@@ -59,7 +59,7 @@ public class MarketbagView : BaseMarketView
     private void InitGridScroll()
     {
         _gridScroll = GetGameObject("scroll").AddMissingComponent<GridScroller>();
-        _gridScroll.MoveType = GridScroller.Movement.Horizontal;
+        _gridScroll.MoveType = UIPageViewScrollType.Horizontal;
         _gridScroll._itemPrefab = _itemGo;
         _gridScroll._grid = _gridGo.GetComponent<RectTransform>();
         _gridScroll.Init(OnScrollChange, 0);

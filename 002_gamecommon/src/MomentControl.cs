@@ -37,17 +37,17 @@ using System.IO;
 
         private void OnAmrDataReturn(string receiveData)
         {
-            if (RecordUtility.type == RecordType.Moment)
+            if (RecordUtility.type == SpecialActivityType.Moment)
             {
                 _model.recordState = SingRecordState.recorded;
-                RecordUtility.SetWebVoiceData(RecordType.Moment, receiveData);
+                RecordUtility.SetWebVoiceData(SpecialActivityType.Moment, receiveData);
                 RecordUtility.EndSaving();
             }
         }
 
         private void OnSingFileSaved(object obj)
         {
-            if (RecordUtility.type == RecordType.Moment)
+            if (RecordUtility.type == SpecialActivityType.Moment)
             {
                 _model.recordState = SingRecordState.recorded;
                 RecordUtility.EndSaving();

@@ -101,7 +101,7 @@ public class MomentListView : BaseMonmentView
 	private void InitGridScroller()
 	{
 		_gridScroll = UGUITools.AddMissingComponent<GridScroller>(GetGameObject("scroll"));
-		_gridScroll.MoveType = GridScroller.Movement.Vertical;
+		_gridScroll.MoveType = UIPageViewScrollType.Vertical;
 		_gridScroll._itemPrefab = _itemGo;
 		_gridScroll._grid = _gridGo.GetComponent<RectTransform>();
 		_gridScroll.Init(OnScrollChange);

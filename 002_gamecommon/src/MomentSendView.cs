@@ -150,7 +150,7 @@ public class MomentSendView : BaseMonmentView
         // Stopping first means a second tap restarts playback instead of overlapping two clips and
         // two timers.
         StopPlayVoice();
-        RecordUtility.PlayLocal(MomentUtil.MomentRecordPath, RecordType.Moment);
+        RecordUtility.PlayLocal(MomentUtil.MomentRecordPath, SpecialActivityType.Moment);
         SingModel.IsSingPlaying = true;
         // The timer runs once for recordTime seconds and then clears the playing flag. A non-zero
         // timeId is how StopPlayVoice knows a clip is playing.
@@ -324,7 +324,7 @@ public class MomentSendView : BaseMonmentView
         _canceler.Show(MomentUtil.MomentRecordTime, SecondUpdateHandler, TimeUpHandler);
         // Other sound is stopped so it is not picked up by the recording.
         SDK.StopSound();
-        RecordUtility.Start(MomentUtil.MomentRecordTime, RecordType.Moment);
+        RecordUtility.Start(MomentUtil.MomentRecordTime, SpecialActivityType.Moment);
         SingModel.IsSingPlaying = true;
         feu.recordState = SingRecordState.recording;
     }
@@ -421,7 +421,7 @@ public class MomentSendView : BaseMonmentView
         if (feu.recordState == SingRecordState.recorded)
         {
             _isUploading = true;
-            RecordUtility.UploadRecord(RecordType.Moment, MomentUtil.MomentRecordPath, (voiceId) =>
+            RecordUtility.UploadRecord(SpecialActivityType.Moment, MomentUtil.MomentRecordPath, (voiceId) =>
             {
                 // When photos are still to upload, the flag is cleared here; otherwise it stays
                 // set until SendMsg clears it.

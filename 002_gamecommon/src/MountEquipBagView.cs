@@ -38,7 +38,7 @@ public class MountEquipBagView : MountSubView
         GameObject go = UnityUtils.Search(gameObject, "scrollView");
         go.RaycastEnabled();
         _bagScroller = go.AddComponent<GridScroller>();
-        _bagScroller.MoveType = GridScroller.Movement.Vertical;
+        _bagScroller.MoveType = UIPageViewScrollType.Vertical;
         _bagScroller._itemPrefab = UnityUtils.SearchIncludeChildren(go, "itemCell");
         _bagScroller._grid = UnityUtils.Search<RectTransform>(go, "grid");
         _bagScroller.Init(OnScrollChange, count);

@@ -74,7 +74,7 @@ public class MountEquipEnchantingView : MountSubView
     private void UpdateEnchantAttrItem()
     {
         _curEquipGridData = _strengEquipPartItem.GetEquipData();
-        m_imgEquipIcon.SetImage(_curEquipInfo.template.Folder, _curEquipInfo.template.Icon);
+        m_imgEquipIcon.SetImage(_curEquipInfo.template.Icon, _curEquipInfo.template.Folder);
         // The inlay config is looked up by the equip's PartType, the same value that gives
         // _partIndex + 1 in the cell item.
         ConfigMountequipinlay equipInlayConfig = ConfigManager.GetConfig<ConfigMountequipinlay>((_curEquipInfo.template as ConfigItemmountequip).PartType);

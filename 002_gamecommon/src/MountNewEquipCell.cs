@@ -38,7 +38,7 @@ public class MountNewEquipCell : UIScrollItem
         _gameObject = go;
         _bagModel = ModelManager.Get<BagModel>();
         _MountEquipModel = ModelManager.Get<MountEquipModel>();
-        _bagRoom = _bagModel.GetRoom(RoomType.MOUNT_EQUIP);
+        _bagRoom = _bagModel.GetRoom(ModelConst.Room_Type_MountEquipBag);
         _nameText = UGUITools.GetComponent<Text>(go, "name");
         _iconHelper = new IconHelper(Search(gameObject, "CommonItemCell"));
         m_txtStrengLvl = UGUITools.GetComponent<Text>(go, "strengLv");

@@ -40,7 +40,7 @@ public class NotVipView
         var itemTemplateGo = GetGameObject("left/scroll/grid/itemTemplate");
         itemTemplateGo.SetActive(false);
         _gridScroller = UGUITools.AddMissingComponent<GridScroller>(scrollGo);
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = itemTemplateGo;
         _gridScroller._grid = gridGo.GetComponent<RectTransform>();
         _gridScroller.Init(OnScrollChange);

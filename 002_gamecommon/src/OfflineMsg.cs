@@ -65,7 +65,7 @@ public class OfflineMsg : ModelBase
             var cf = cs.FirstOrDefault(v => BagModel.NumOwn(v.ID) > 0);
             if (cf != null)
             {
-                var itemData = ModelManager.Get<BagModel>().GetRoom(ITEM_ROOM_TYPE.BAG).GetItemByItemID((uint)cf.ID);
+                var itemData = ModelManager.Get<BagModel>().GetRoom(ModelConst.Room_Type_Bag).GetItemByItemID((uint)cf.ID);
                 ViewManager.Get<WndQuickUseItem>().Show(itemData);
                 return;
             }

@@ -101,7 +101,7 @@ public class PetNewAttachItem
     {
         _go = go;
         _logicMain = ModelManager.Get<PetNewLogicMain>();
-        _itemRoom = ModelManager.Get<BagModel>().GetRoom(ITEM_ROOM_TYPE.BAG);
+        _itemRoom = ModelManager.Get<BagModel>().GetRoom(ModelConst.Room_Type_Bag);
         _attributeItemModel = ModelManager.Get<AttributeItemModel>();
 
         // Registered per row and removed in Dispose; OnBagUpdate checks _go because Dispose nulls

@@ -40,7 +40,7 @@ public class PetNewEquipBagView : PetNewSubView
         GameObject scrollGo = UnityUtils.Search(gameObject, "scrollView");
         scrollGo.RaycastEnabled();
         _bagScroller = scrollGo.AddComponent<GridScroller>();
-        _bagScroller.MoveType = GridScroller.Movement.Vertical;
+        _bagScroller.MoveType = UIPageViewScrollType.Vertical;
         // The scroller clones this prefab and calls OnScrollChange to bind a data index onto a
         // recycled transform.
         _bagScroller._itemPrefab = UnityUtils.SearchIncludeChildren(scrollGo, "itemCell");

@@ -78,7 +78,7 @@ public class PetNewEquipEnchantingView : PetNewSubView
     private void UpdateEnchantAttrItem()
     {
         _curEquipGridData = _strengEquipPartItem.GetEquipData();
-        m_imgEquipIcon.SetImage(_curEquipInfo.template.Folder, _curEquipInfo.template.Icon);
+        m_imgEquipIcon.SetImage(_curEquipInfo.template.Icon, _curEquipInfo.template.Folder);
         ConfigPetequipinlay petequip = ConfigManager.GetConfig<ConfigPetequipinlay>((_curEquipInfo.template as ConfigItempetequip).PartType);
         //排序
         if (_curEquipGridData.ghostlist.Count == petequip.ItemList.Count) {

@@ -87,7 +87,7 @@ public class QuickUseControl : ControlBase
         int num = BagModel.NumOwn(MarryModel.ITEM_ID_FIRE);
         if (num > 0 && SceneControl.IsInMarryScene)
         {
-            ItemInfo item = ModelManager.Get<BagModel>().GetRoom((int)RoomType.Backpack).GetItemByItemID((uint)MarryModel.ITEM_ID_FIRE);
+            ItemInfo item = ModelManager.Get<BagModel>().GetRoom((int)ModelConst.Room_Type_Bag).GetItemByItemID((uint)MarryModel.ITEM_ID_FIRE);
             AddItem(item);
             UpdateDirtyTime();
         }
@@ -178,7 +178,7 @@ public class QuickUseControl : ControlBase
             return;
         }
 
-        if ((int)RoomType.Equip != eventData.roomType && (int)RoomType.Backpack != eventData.roomType)
+        if ((int)ModelConst.Room_Type_EquipBag != eventData.roomType && (int)ModelConst.Room_Type_Bag != eventData.roomType)
         {
             return;
         }
@@ -186,7 +186,7 @@ public class QuickUseControl : ControlBase
         BagModel bag = ModelManager.Get<BagModel>();
         int i;
         //背包
-        if ((int)RoomType.Backpack == eventData.roomType)
+        if ((int)ModelConst.Room_Type_Bag == eventData.roomType)
         {
             for (i = 0; i < eventData.delList.Count; ++i)
             {
@@ -206,7 +206,7 @@ public class QuickUseControl : ControlBase
             }
         }
         //装备栏
-        else if ((int)RoomType.Equip == eventData.roomType)
+        else if ((int)ModelConst.Room_Type_EquipBag == eventData.roomType)
         {
             if (eventData.delList.Count > 0 || eventData.updateList.Count > 0)
             {
@@ -262,14 +262,14 @@ public class QuickUseControl : ControlBase
             return;
         }
 
-        if ((int)RoomType.Equip != eventData.roomType && (int)RoomType.Backpack != eventData.roomType)
+        if ((int)ModelConst.Room_Type_EquipBag != eventData.roomType && (int)ModelConst.Room_Type_Bag != eventData.roomType)
         {
             return;
         }
 
         BagModel bag = ModelManager.Get<BagModel>();
         //背包
-        if ((int)RoomType.Backpack == eventData.roomType)
+        if ((int)ModelConst.Room_Type_Bag == eventData.roomType)
         {
             for (int i = 0; i < eventData.addList.Count; ++i)
             {
@@ -414,7 +414,7 @@ public class QuickUseControl : ControlBase
     {
         // Returns true only when the item was queued. Only backpack items that pass CheckUseItem
         // are considered.
-        if (item == null || (int)RoomType.Backpack != item.roomType)
+        if (item == null || (int)ModelConst.Room_Type_Bag != item.roomType)
         {
             return false;
         }
@@ -726,7 +726,7 @@ public class QuickUseControl : ControlBase
 
         List<ItemInfo> fairlyTimeOutEquip = new List<ItemInfo>();
 
-        ItemRoom room = bag.GetRoom((int)RoomType.Backpack);
+        ItemRoom room = bag.GetRoom((int)ModelConst.Room_Type_Bag);
         List<ItemInfo> items = room.AllItems;
         // 背包中
         for (int i = 0; i < items.Count; i ++ )
@@ -740,7 +740,7 @@ public class QuickUseControl : ControlBase
                 }
             }
         }
-        room = bag.GetRoom((int)RoomType.Equip);
+        room = bag.GetRoom((int)ModelConst.Room_Type_EquipBag);
         items = room.AllItems;
         //已穿戴 
         for (int i = 0; i < items.Count; i++)

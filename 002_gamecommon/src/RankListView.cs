@@ -371,7 +371,7 @@ public class RankListView : BaseRankSubView
     void InitGridScroller()
     {
         _gridScroll = UGUITools.AddMissingComponent<GridScroller>(GetGameObject("contentScroll"));
-        _gridScroll.MoveType = GridScroller.Movement.Vertical;
+        _gridScroll.MoveType = UIPageViewScrollType.Vertical;
         _gridScroll._itemPrefab = _templateItem;
         _gridScroll._grid = _gridGo.GetComponent<RectTransform>();
         _gridScroll.Init(OnScrollChange);

@@ -38,7 +38,7 @@ public class ReceiveAwardItem
         _scrowRectGo = this.GetGameObject("topScrowView");
         _templateGo = this.GetGameObject("topScrowView/grid/CommonItemCell");
         _gridScroller = UGUITools.AddMissingComponent<GridScroller>(_scrowRectGo);
-        _gridScroller.MoveType = GridScroller.Movement.Horizontal;
+        _gridScroller.MoveType = UIPageViewScrollType.Horizontal;
         _gridScroller._itemPrefab = _templateGo;
         _gridScroller._grid = _gridGo.GetComponent<RectTransform>();
         _gridScroller.Init(OnScrollChange, 0, new Vector2());

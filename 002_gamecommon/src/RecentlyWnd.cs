@@ -29,7 +29,7 @@ public class RecentlyWnd : BaseChatTabWnd
         // The scroller is added at runtime, so its template and grid must be assigned before Init,
         // which hands it the per-row callback.
         _gridScroller = _scrollRectGo.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = _itemTemplateGo;
         _gridScroller._grid = _gridGo.GetComponent<RectTransform>();
         _gridScroller.Init(OnScrollChange);

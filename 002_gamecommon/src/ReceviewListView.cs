@@ -30,7 +30,7 @@ public class ReceviewListView : BaseItemView
         // The scroller recycles a fixed set of item objects, so OnScrollChange rebinds whichever
         // transform is handed back with the friend at the given index.
         _gridScroller = UGUITools.AddMissingComponent<GridScroller>(_scrowRectGo);
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = _templateGo;
         _gridScroller._grid = _gridGo.GetComponent<RectTransform>();
 

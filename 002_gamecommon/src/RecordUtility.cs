@@ -6,13 +6,13 @@ using UnityEngine;
 
 public class RecordUtility
 {
-    public static RecordType type = RecordType.None;
+    public static SpecialActivityType type = SpecialActivityType.None;
     /// <summary>
     /// Set from StopAndSaveRecord until EndSaving; while set, Start refuses new recordings.
     /// </summary>
     private static bool isSaving = false;
-    private static Dictionary<RecordType, string> webLocalSongStrCache = new Dictionary<RecordType, string>();
-    public static void Start(int time, RecordType newtype)
+    private static Dictionary<SpecialActivityType, string> webLocalSongStrCache = new Dictionary<SpecialActivityType, string>();
+    public static void Start(int time, SpecialActivityType newtype)
     {
         if (isSaving == true)
         {
@@ -60,7 +60,7 @@ public class RecordUtility
     /// </summary>
     /// <param name="rType"></param>
     /// <param name="filePath"></param>
-    public static void UploadRecord(RecordType rType, string filePath, Action<string> callback)
+    public static void UploadRecord(SpecialActivityType rType, string filePath, Action<string> callback)
     {
         if (!HasRecord(rType, filePath))
         {
@@ -82,7 +82,7 @@ public class RecordUtility
     /// 是否有录音文件
     /// </summary>
     /// <returns></returns>
-    public static bool HasRecord(RecordType type, string filePath)
+    public static bool HasRecord(SpecialActivityType type, string filePath)
     {
         return File.Exists(filePath);
     }
@@ -91,7 +91,7 @@ public class RecordUtility
     /// 保存缓存录音的文件名
     /// </summary>
     /// <param name="data"></param>
-    public static void SetWebVoiceData(RecordType rType, string data)
+    public static void SetWebVoiceData(SpecialActivityType rType, string data)
     {
         webLocalSongStrCache[rType] = data;
     }
@@ -100,7 +100,7 @@ public class RecordUtility
     /// 本地播放
     /// </summary>
     /// <param name="path"></param>
-    public static void PlayLocal(string path, RecordType rType)
+    public static void PlayLocal(string path, SpecialActivityType rType)
     {
         if (File.Exists(path))
         {
@@ -113,7 +113,7 @@ public class RecordUtility
     /// </summary>
     /// <param name="path"></param>
     /// <param name="type"></param>
-    public static void DeleteLocalSong(string path, RecordType type)
+    public static void DeleteLocalSong(string path, SpecialActivityType type)
     {
         if (File.Exists(path))
         {
@@ -125,17 +125,17 @@ public class RecordUtility
     /// 录音id
     /// </summary>
     /// <returns></returns>
-    private static string CreateVoiceId(byte[] data, RecordType rType)
+    private static string CreateVoiceId(byte[] data, SpecialActivityType rType)
     {
         long crc = CRC.Crc32.GetCrc32(data);
         switch (rType)
         {
-            case RecordType.Sing:
+            case SpecialActivityType.Sing:
                 // Ids look like "sing_<playerId>_<crc>", with the crc written as a decimal number.
                 return string.Format("{0}_{1}_{2}", "sing", RoleModel.PlayerId.ToString(), crc.ToString());
-            case RecordType.Beauty:
+            case SpecialActivityType.Beauty:
                 return string.Format("{0}_{1}_{2}", BeautyUtil.BeautyVoiceHead, RoleModel.PlayerId.ToString(), crc.ToString());
-            case RecordType.Moment:
+            case SpecialActivityType.Moment:
                 return string.Format("{0}_{1}_{2}", MomentUtil.MomentVoiceHead, RoleModel.PlayerId.ToString(), crc.ToString());
         }
         return string.Empty;

@@ -195,7 +195,7 @@ public class RequestBuyListPanel : BaseSubView
         Dictionary<Transform, FilterItem> showItemDic = new Dictionary<Transform, FilterItem>();
         GameObject scrollRoot = UnityUtils.Search(_selectRankPanel, "ScrollView");
         GridScroller scroller = scrollRoot.AddComponent<GridScroller>();
-        scroller.MoveType = GridScroller.Movement.Vertical;
+        scroller.MoveType = UIPageViewScrollType.Vertical;
         scroller._itemPrefab = UnityUtils.SearchIncludeChildren(scrollRoot, "item");
         scroller._grid = UnityUtils.Search<RectTransform>(scrollRoot, "grid");
         scroller.Init((trans, index) =>
@@ -233,7 +233,7 @@ public class RequestBuyListPanel : BaseSubView
         Dictionary<Transform, FilterItem> showItemDic = new Dictionary<Transform, FilterItem>();
         GameObject scrollRoot = UnityUtils.Search(_selectQualityPanel, "ScrollView");
         GridScroller scroller = scrollRoot.AddComponent<GridScroller>();
-        scroller.MoveType = GridScroller.Movement.Vertical;
+        scroller.MoveType = UIPageViewScrollType.Vertical;
         scroller._itemPrefab = UnityUtils.SearchIncludeChildren(scrollRoot, "item");
         scroller._grid = UnityUtils.Search<RectTransform>(scrollRoot, "grid");
         scroller.Init((trans, index) =>
@@ -267,7 +267,7 @@ public class RequestBuyListPanel : BaseSubView
         Dictionary<Transform, FilterItem> showItemDic = new Dictionary<Transform, FilterItem>();
         GameObject scrollRoot = UnityUtils.Search(_selectStarPanel, "ScrollView");
         GridScroller scroller = scrollRoot.AddComponent<GridScroller>();
-        scroller.MoveType = GridScroller.Movement.Vertical;
+        scroller.MoveType = UIPageViewScrollType.Vertical;
         scroller._itemPrefab = UnityUtils.SearchIncludeChildren(scrollRoot, "item");
         scroller._grid = UnityUtils.Search<RectTransform>(scrollRoot, "grid");
         scroller.Init((trans, index) =>

@@ -338,7 +338,7 @@ public class RequestBuyOperatePanel : BaseSubView
         var showItemDic = new Dictionary<Transform, FilterItem>();
         GameObject scroll = _selectQualityPanel.Search("ScrollView");
         GridScroller gridScroller = scroll.AddComponent<GridScroller>();
-        gridScroller.MoveType = GridScroller.Movement.Vertical;
+        gridScroller.MoveType = UIPageViewScrollType.Vertical;
         gridScroller._itemPrefab = scroll.SearchIncludeChildren("item");
         gridScroller._grid = scroll.Search<RectTransform>("grid");
         gridScroller.Init(delegate (Transform trans, int index)
@@ -372,7 +372,7 @@ public class RequestBuyOperatePanel : BaseSubView
         var showItemDic = new Dictionary<Transform, FilterItem>();
         GameObject scroll = _selectStarPanel.Search("ScrollView");
         GridScroller gridScroller = scroll.AddComponent<GridScroller>();
-        gridScroller.MoveType = GridScroller.Movement.Vertical;
+        gridScroller.MoveType = UIPageViewScrollType.Vertical;
         gridScroller._itemPrefab = scroll.SearchIncludeChildren("item");
         gridScroller._grid = scroll.Search<RectTransform>("grid");
         gridScroller.Init(delegate (Transform trans, int index)

@@ -75,7 +75,7 @@ public class ResourceManager
     public static void LoadAsset(string path, Action<UnityEngine.Object, string> callback = null, string assetName="")
     {
         string newPath = ParsePath(path);
-		AssetInfo ai = AssetInfo.Get(newPath);
+		AssetInfo ai = AssetInfo.Get(newPath, true);
         // HasAssets gets the raw path because it parses the path itself. On this branch the
         // callback must not be null.
         if (!HasAssets(path) && ai.GetAssetType() == AssetInfo.AssetType.itemIcon)
@@ -161,7 +161,7 @@ public class ResourceManager
     public static void AddRef(string path, bool delayUnload = false)
     {
         path = ParsePath(path);
-        AssetInfo ai = AssetInfo.Get(path);
+        AssetInfo ai = AssetInfo.Get(path, true);
         if( ai != null )
         {
             ai.AddRef();

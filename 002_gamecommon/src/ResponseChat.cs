@@ -32,19 +32,10 @@ public class ChatChannel
     public const int RecentlyChannel = 22;//最近聊天
     public const int History = 1000;
 
-    // 服务器频道枚举（MsgPushChatResponse.type、系统消息的MsgType列表）
-    public const int SYSTEM = 1;            //系统
-    public const int CHANNEL_WORLD = 2;     //世界
-    public const int CHANNEL_SCENE = 3;     //当前场景
-    public const int CHANNEL_GUILD = 4;     //帮会
-    public const int CHANNEL_TEAM = 5;      //队伍
-    public const int JUNJIAN = 6;           //组队
+    // Server channels (MsgPushChatResponse.type) that the ids above do not name.
     public const int JUNJI = 7;
     public const int GUILDBENT = 8;
     public const int GM = 9;
-    public const int CHANNEL_PRIVATE = 10;  //私聊
-    public const int ADD_SERVER_MAIN = 11;  //同时进主界面直播区
-    public const int CAMP = 18;             //国家
 
     /// <summary>
     /// Key names for channels; the world key is spelled "wordChannel" and lookups must use it as

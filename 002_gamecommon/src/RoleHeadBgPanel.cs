@@ -90,7 +90,7 @@ public class RoleHeadBgPanel
         _rightGridScroller = UGUITools.AddMissingComponent<GridScroller>(_rightScrowRectGo);
         _rightGridScroller._grid = _rightGridGo.GetComponent<RectTransform>();
         _rightGridScroller._itemPrefab = _rightItemtemplateGo;
-        _rightGridScroller.MoveType = GridScroller.Movement.Vertical;
+        _rightGridScroller.MoveType = UIPageViewScrollType.Vertical;
         // The grid and the item prefab must be assigned before Init, because the scroller builds
         // its rows from them.
         _rightGridScroller.Init(OnRightScrollChange);

@@ -1328,7 +1328,7 @@ public partial class RolePlayerBase : RoleBase
         bool isTarget = false;
         if (roleType == typeof(RolePlayerBase))
         {
-            if ((uint)protocol.game.RoleFightMode.RoleFightMode_Peace == fight_mode)
+            if (AttackStateModel.PeaceMode == fight_mode)
             {
                 // In peace mode the target matches only when its camp relation equals what the
                 // caller asks for: same-camp when checkIsSampCamp is true, other-camp when it is
@@ -1349,7 +1349,7 @@ public partial class RolePlayerBase : RoleBase
                     }
                 }
             }
-            else if ((uint)protocol.game.RoleFightMode.RoleFightMode_All == fight_mode)
+            else if (AttackStateModel.AllMode == fight_mode)
             {
                 if (checkIsSampCamp)
                 {
@@ -1368,7 +1368,7 @@ public partial class RolePlayerBase : RoleBase
                     }
                 }
             }
-            else if ((uint)protocol.game.RoleFightMode.RoleFightMode_Guild == fight_mode)
+            else if (AttackStateModel.ForceMode == fight_mode)
             {
                 // The cast gives null when the target's sync data is not a ScenePlayer; both guild
                 // branches then leave isTarget false.
@@ -1397,7 +1397,7 @@ public partial class RolePlayerBase : RoleBase
                     }
                 }
             }
-            else if ((uint)protocol.game.RoleFightMode.RoleFightMode_Revenge == fight_mode)
+            else if (AttackStateModel.EnemyMode == fight_mode)
             {
                 if (checkIsSampCamp)
                 {

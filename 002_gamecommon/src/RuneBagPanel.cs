@@ -48,7 +48,7 @@ public class RuneBagPanel
         GameObject itemTemplate = GetGameObject("scrollSkillBag/grid/item");
         itemTemplate.SetActive(false);
         _gridScroller = UGUITools.AddMissingComponent<GridScroller>(scrollBag);
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = itemTemplate;
         _gridScroller._grid = gridBag.GetComponent<RectTransform>();
         _gridScroller.Init(OnScrollChange, 0, new Vector2(0, 0));

@@ -56,7 +56,7 @@ public class RuneResolvePanel
         GameObject itemPrefab = GetGameObject("scrollSkillBag/grid/itemPrefab");
         itemPrefab.SetActive(false);
         _gridScroller = UGUITools.AddMissingComponent<GridScroller>(scrollSkillBag);
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = itemPrefab;
         _gridScroller._grid = grid.GetComponent<RectTransform>();
         // runeItemInfoList re-queries and re-sorts on every read, so this count and the index

@@ -57,7 +57,7 @@ public class RunesBagView : DailyActivityItemBase
         gridItem.SetActive(false);
         // The scroller recycles row objects; OnScrollChange binds each row to its index.
         _gridScroll = UGUITools.AddMissingComponent<GridScroller>(_scrollRectGo);
-        _gridScroll.MoveType = GridScroller.Movement.Vertical;
+        _gridScroll.MoveType = UIPageViewScrollType.Vertical;
         _gridScroll._itemPrefab = gridItem;
         _gridScroll._grid = _gridGo.GetComponent<RectTransform>();
         _gridScroll.Init(OnScrollChange, 0, Vector2.zero);

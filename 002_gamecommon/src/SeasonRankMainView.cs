@@ -75,7 +75,7 @@ public class SeasonRankMainView : BaseSubView
 		tempGo = GetGameObject("GoLeft/scrowView/template");
 		_scrowRectGo = GetGameObject("GoLeft/scrowView");
 		_gridScroller = UGUITools.AddMissingComponent<GridScroller>(_scrowRectGo);
-		_gridScroller.MoveType = GridScroller.Movement.Horizontal;
+		_gridScroller.MoveType = UIPageViewScrollType.Horizontal;
 		_gridScroller._itemPrefab = tempGo;
 		_gridScroller._grid = GetGameObject("GoLeft/scrowView/grid").GetComponent<RectTransform>();
 		_gridScroller.Init(OnScrollChange);	
@@ -86,7 +86,7 @@ public class SeasonRankMainView : BaseSubView
 		tempGoRank = GetGameObject("GoRight/GoRankList/rankScroll/item");
 		_scrowRectGoRank = GetGameObject("GoRight/GoRankList/rankScroll");
 		_gridScrollerRank = UGUITools.AddMissingComponent<GridScroller>(_scrowRectGoRank);
-		_gridScrollerRank.MoveType = GridScroller.Movement.Vertical;
+		_gridScrollerRank.MoveType = UIPageViewScrollType.Vertical;
 		_gridScrollerRank._itemPrefab = tempGoRank;
 		_gridScrollerRank._grid = GetGameObject("GoRight/GoRankList/rankScroll/grid").GetComponent<RectTransform>();
 		_gridScrollerRank.Init(OnScrollChangeRank);
@@ -102,7 +102,7 @@ public class SeasonRankMainView : BaseSubView
 		tempGoReward = GetGameObject("GoRight/GoRewardList/rankScroll/item");
 		_scrowRectGoReward = GetGameObject("GoRight/GoRewardList/rankScroll");
 		_gridScrollerReward = UGUITools.AddMissingComponent<GridScroller>(_scrowRectGoReward);
-		_gridScrollerReward.MoveType = GridScroller.Movement.Vertical;
+		_gridScrollerReward.MoveType = UIPageViewScrollType.Vertical;
 		_gridScrollerReward._itemPrefab = tempGoReward;
 		_gridScrollerReward._grid = GetGameObject("GoRight/GoRewardList/rankScroll/grid").GetComponent<RectTransform>();
 		_gridScrollerReward.Init(OnScrollChangeReward);

@@ -47,7 +47,7 @@ public class SingControl : ControlBase
 
     public static void DeleteLocalSing()
     {
-        RecordUtility.DeleteLocalSong(SingUtil.SingRecordPath, RecordType.Sing);
+        RecordUtility.DeleteLocalSong(SingUtil.SingRecordPath, SpecialActivityType.Sing);
         ModelManager.Get<SingModel>().recordState = SingRecordState.noRecord;
     }
 
@@ -208,9 +208,9 @@ public class SingControl : ControlBase
 
     private void OnAmrDataReturn(string receiveData)
     {
-        if (RecordUtility.type == RecordType.Sing)
+        if (RecordUtility.type == SpecialActivityType.Sing)
         {
-            RecordUtility.SetWebVoiceData(RecordType.Sing, receiveData);
+            RecordUtility.SetWebVoiceData(SpecialActivityType.Sing, receiveData);
             RecordUtility.EndSaving();
             _model.recordState = SingRecordState.recorded;
         }
@@ -218,7 +218,7 @@ public class SingControl : ControlBase
 
     private void OnSingFileSaved(System.Object obj)
     {
-        if (RecordUtility.type == RecordType.Sing)
+        if (RecordUtility.type == SpecialActivityType.Sing)
         {
             _model.recordState = SingRecordState.recorded;
             RecordUtility.EndSaving();

@@ -42,7 +42,7 @@ public class SingPlayView : BaseSubView
 
     bool _isLocal;
     string _localPath;
-    RecordType _type;
+    SpecialActivityType _type;
 
     protected override void InitView()
     {
@@ -62,7 +62,7 @@ public class SingPlayView : BaseSubView
 
     }
 
-    public void SetInfoLocal(string path, RecordType type, int time, System.Func<bool> checker)
+    public void SetInfoLocal(string path, SpecialActivityType type, int time, System.Func<bool> checker)
     {
         _isLocal = true;
         _localPath = path;

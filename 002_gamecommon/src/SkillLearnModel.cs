@@ -41,7 +41,7 @@ public class SkillLearnModel : ModelBase
     private ConfigConstconfig _skillUpgradeLimitCfg;
     public List<List<int>> skillUpgradeLimitList = new List<List<int>>();
 
-    public SkillOperateType skillOpreateType = SkillOperateType.Normal;
+    public SkillOperateType skillOpreateType = SkillOperateType.Learn;
 
     public int batchUpgradeSkillId;
 

@@ -92,7 +92,7 @@ public class StallNewItemView : BaseStallNewView
         Dictionary<Transform, FilterItem> showItemDic = new Dictionary<Transform, FilterItem>();
         GameObject scrollView = _selectRankPanel.Search("ScrollView");
         GridScroller gridScroller = scrollView.AddComponent<GridScroller>();
-        gridScroller.MoveType = GridScroller.Movement.Vertical;
+        gridScroller.MoveType = UIPageViewScrollType.Vertical;
         gridScroller._itemPrefab = scrollView.SearchIncludeChildren("item");
         gridScroller._grid = scrollView.Search<RectTransform>("grid");
         gridScroller.Init(
@@ -129,7 +129,7 @@ public class StallNewItemView : BaseStallNewView
         Dictionary<Transform, FilterItem> showItemDic = new Dictionary<Transform, FilterItem>();
         GameObject scrollView = _selectQualityPanel.Search("ScrollView");
         GridScroller gridScroller = scrollView.AddComponent<GridScroller>();
-        gridScroller.MoveType = GridScroller.Movement.Vertical;
+        gridScroller.MoveType = UIPageViewScrollType.Vertical;
         gridScroller._itemPrefab = scrollView.SearchIncludeChildren("item");
         gridScroller._grid = scrollView.Search<RectTransform>("grid");
         gridScroller.Init(
@@ -189,7 +189,7 @@ public class StallNewItemView : BaseStallNewView
         _itemGo = GetGameObject("itemScroll/grid/item0");
 
         _gridScroll = UGUITools.AddMissingComponent<GridScroller>(GetGameObject("itemScroll"));
-        _gridScroll.MoveType = GridScroller.Movement.Vertical;
+        _gridScroll.MoveType = UIPageViewScrollType.Vertical;
         _gridScroll._itemPrefab = _itemGo;
         _gridScroll._grid = _gridGo.GetComponent<RectTransform>();
         // Starts with zero rows; the count is set when the first list response arrives.

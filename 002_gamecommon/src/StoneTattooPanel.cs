@@ -304,7 +304,7 @@ public class StoneTattooPanel : EquipSubView
     void RefreshList(object obj = null)
     {
         _tempList.Clear();
-        var room = _bagModel.GetRoom((int)BagEnum.EBAG_TYPE.EQUIP);
+        var room = _bagModel.GetRoom((int)ModelConst.Room_Type_EquipBag);
         // Always lists all eight parts, worn or empty; the fetched item is not used.
         for (int i = 0; i < 8; i++)
         {

@@ -159,7 +159,7 @@ public class TeamMainUIMembersView : BaseSubView {
                         }
                     }
                     ChatLinkRequestInfo rInfo = new ChatLinkRequestInfo();
-                    rInfo.channel = ChatChannel.CHANNEL_TEAM;
+                    rInfo.channel = ChatChannel.Team;
                     rInfo.content = string.Format(LanguageManager.GetWord(730004), target);
                     ModelManager.Get<ChatModel>().OnMsgTeamChatRequest(rInfo);
                 }

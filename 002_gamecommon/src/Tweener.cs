@@ -39,12 +39,6 @@ public abstract class Tweener : MonoBehaviour
     private float _duration = 0f;
     private readonly List<Action> _finishedCallbacks = new List<Action>();
 
-    public float tweenFactor
-    {
-        get { return _factor; }
-        set { _factor = Mathf.Clamp01(value); }
-    }
-
     /// <summary>
     /// Factor change per second, signed by the play direction.
     /// </summary>
@@ -206,11 +200,6 @@ public abstract class Tweener : MonoBehaviour
     public void PlayForward()
     {
         Play(true);
-    }
-
-    public void PlayReverse()
-    {
-        Play(false);
     }
 
     public void Play(bool forward)

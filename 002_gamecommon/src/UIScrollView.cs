@@ -81,7 +81,7 @@ public class UIScrollView
         _scrollGridLayoutGroup.cellSize = _itemTemplateRectTransform.sizeDelta;
 
         _gridScroller = UGUITools.AddMissingComponent<GridScroller>(_root);
-        _gridScroller.MoveType = GridScroller.Movement.Horizontal;
+        _gridScroller.MoveType = UIPageViewScrollType.Horizontal;
         _gridScroller._itemPrefab = _itemTemplate;
         _gridScroller._grid = _scrollGridRectTransform;
         // Init must come last because GridScroller reads the item prefab and grid set just above.
@@ -93,11 +93,11 @@ public class UIScrollView
         _scrollDirType = (int)dir;
         if((int)dir == (int)UIScrollViewScrollType.Horizontal)
         {
-            _gridScroller.MoveType = GridScroller.Movement.Horizontal;
+            _gridScroller.MoveType = UIPageViewScrollType.Horizontal;
         }
         else
         {
-            _gridScroller.MoveType = GridScroller.Movement.Vertical;
+            _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         }
         // Only one ScrollRect axis is enabled so dragging follows the same axis as GridScroller's
         // recycling.

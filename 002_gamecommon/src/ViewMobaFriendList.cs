@@ -41,7 +41,7 @@ public class ViewMobaFriendList : UIViewBase
         // AddMissingComponent reuses a GridScroller already on "scroll", so re-init never stacks a
         // second one.
         _gridScroll = UGUITools.AddMissingComponent<GridScroller>(Find("scroll"));
-        _gridScroll.MoveType = GridScroller.Movement.Vertical;
+        _gridScroll.MoveType = UIPageViewScrollType.Vertical;
         // The prefab row is hidden in OnInit; the scroller clones it, so the template itself never
         // shows as a row.
         _gridScroll._itemPrefab = _itemGo;

@@ -109,7 +109,7 @@ public class WeaponPanel
         _rightGridScroller = _rightScrowRectGo.AddMissingComponent<GridScroller>();
         _rightGridScroller._grid = _rightGridGo.GetComponent<RectTransform>();
         _rightGridScroller._itemPrefab = _rightItemtemplateGo;
-        _rightGridScroller.MoveType = GridScroller.Movement.Vertical;
+        _rightGridScroller.MoveType = UIPageViewScrollType.Vertical;
         _rightGridScroller.Init(OnRightScrollChange);
 
         _clothGridGo = GetGameObject("left/scrollView/grid");
@@ -120,7 +120,7 @@ public class WeaponPanel
         _clothGridScroller = _clothScrowRectGo.AddMissingComponent<GridScroller>();
         _clothGridScroller._grid = _clothGridGo.GetComponent<RectTransform>();
         _clothGridScroller._itemPrefab = _clothTemplateGo;
-        _clothGridScroller.MoveType = GridScroller.Movement.Horizontal;
+        _clothGridScroller.MoveType = UIPageViewScrollType.Horizontal;
         _clothGridScroller.Init(OnClothScrollChange);
 
         _attriItemTemplateGo = GetGameObject("attripanel/lvAttri/grid/itemTemplate");

@@ -112,7 +112,7 @@ public class WhoIsKingRankPanel : PanelBase
         _showItemDic = new Dictionary<Transform, WhoIsKingRankItem>();
         var go = UnityUtils.Search(_basePanel, "ScrollView");
         _gridScroller = go.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = UnityUtils.SearchIncludeChildren(go, "item");
         _gridScroller._grid = UnityUtils.Search<RectTransform>(go, "grid");
         this._gridScroller.Init(OnScrollChange);

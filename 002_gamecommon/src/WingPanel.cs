@@ -97,7 +97,7 @@ public class WingPanel
         _rightGridScroller = _rightScrowRectGo.AddMissingComponent<GridScroller>();
         _rightGridScroller._grid = _rightGridGo.GetComponent<RectTransform>();
         _rightGridScroller._itemPrefab = _rightItemtemplateGo;
-        _rightGridScroller.MoveType = GridScroller.Movement.Vertical;
+        _rightGridScroller.MoveType = UIPageViewScrollType.Vertical;
         _rightGridScroller.Init(OnRightScrollChange);
 
         _clothGridGo = GetGameObject("left/scrollView/grid");
@@ -107,7 +107,7 @@ public class WingPanel
         _clothGridScroller = _clothScrowRectGo.AddMissingComponent<GridScroller>();
         _clothGridScroller._grid = _clothGridGo.GetComponent<RectTransform>();
         _clothGridScroller._itemPrefab = _clothTemplateGo;
-        _clothGridScroller.MoveType = GridScroller.Movement.Horizontal;
+        _clothGridScroller.MoveType = UIPageViewScrollType.Horizontal;
         _clothGridScroller.Init(OnClothScrollChange);
 
         _attriItemTemplateGo = GetGameObject("attripanel/lvAttri/grid/itemTemplate");

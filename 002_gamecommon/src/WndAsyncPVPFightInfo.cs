@@ -31,7 +31,7 @@ public class WndAsyncPVPFightInfo : WndBase
         _scrollRect = GetComponent<UnityEngine.UI.ScrollRect>("scrollRect");
         // The scroller is added at runtime, so InitUI must run only once per window instance.
         _gridScroller = _scrollRect.gameObject.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._grid = _rectTransform.FindChild("scrollRect/content") as RectTransform;
         _gridScroller._itemPrefab = _rectTransform.FindChild("scrollRect/content/goItem").gameObject;
         _gridScroller.Init(OnScrollChange, MIN_LINES);

@@ -45,7 +45,7 @@ public class WndAsyncPVPReward : WndBase
             _btnGet.SetClickEvent(OnButtonGetClickHander);
             var sv = UnityUtils.Search(gameObject, "itemScroll");
             _rewardScroller = sv.AddComponent<GridScroller>();
-            _rewardScroller.MoveType = GridScroller.Movement.Horizontal;
+            _rewardScroller.MoveType = UIPageViewScrollType.Horizontal;
             _rewardScroller._itemPrefab = UnityUtils.SearchIncludeChildren(sv, "CommonItemCell");
             _rewardScroller._grid = UnityUtils.Search<RectTransform>(sv, "grid");
             _rewardScroller.Init(OnRewardScrollChanged);
@@ -174,7 +174,7 @@ public class WndAsyncPVPReward : WndBase
         _txtBestRank = GetComponent<Text>("txtBestRank");
         var sv = UnityUtils.Search(_go, "scrollRect");
         _scroller = sv.AddComponent<GridScroller>();
-        _scroller.MoveType = GridScroller.Movement.Vertical;
+        _scroller.MoveType = UIPageViewScrollType.Vertical;
 
         _scroller._itemPrefab = UnityUtils.SearchIncludeChildren(sv, "rewardItem");
         _scroller._grid = UnityUtils.Search<RectTransform>(sv, "grid");

@@ -103,7 +103,7 @@ public class WndBeautyUpload : WndBase
         _singView = new SingPlayView();
         _singView.gameObject = GetGameObject("singView");
         // A length of 0 shows the player empty until a clip is recorded.
-        _singView.SetInfoLocal(BeautyUtil.BeautyRecordPath,RecordType.Beauty,0, Checker);
+        _singView.SetInfoLocal(BeautyUtil.BeautyRecordPath,SpecialActivityType.Beauty,0, Checker);
 
         _canceler = ViewManager.Get<WndRecordCanceler>();
 
@@ -158,7 +158,7 @@ public class WndBeautyUpload : WndBase
         _canceler.Show(15, SecondUpdateHandler, TimeUpHandler);
 
         SDK.StopSound();
-        RecordUtility.Start(15, RecordType.Beauty);
+        RecordUtility.Start(15, SpecialActivityType.Beauty);
         SingModel.IsSingPlaying = true;
         _model.recordState = SingRecordState.recording;
     }
@@ -225,7 +225,7 @@ public class WndBeautyUpload : WndBase
         }
         if (_model.recordState == SingRecordState.recorded)
         {
-            RecordUtility.DeleteLocalSong(BeautyUtil.BeautyRecordPath, RecordType.Beauty);
+            RecordUtility.DeleteLocalSong(BeautyUtil.BeautyRecordPath, SpecialActivityType.Beauty);
             _model.recordState = SingRecordState.noRecord;
         }
         else
@@ -270,7 +270,7 @@ public class WndBeautyUpload : WndBase
         // Blocks a second submit until the voice upload returns; it is cleared even when the
         // upload fails.
         _isUploading = true;
-        RecordUtility.UploadRecord(RecordType.Beauty, BeautyUtil.BeautyRecordPath, delegate(string voiceId)
+        RecordUtility.UploadRecord(SpecialActivityType.Beauty, BeautyUtil.BeautyRecordPath, delegate(string voiceId)
         {
             _isUploading = false;
 
@@ -369,7 +369,7 @@ public class WndBeautyUpload : WndBase
 
         time = 0;
         _model.recordState = SingRecordState.noRecord;
-        RecordUtility.DeleteLocalSong(BeautyUtil.BeautyRecordPath, RecordType.Beauty);
+        RecordUtility.DeleteLocalSong(BeautyUtil.BeautyRecordPath, SpecialActivityType.Beauty);
     }
 
     void OnRecordStateChange(object obj)
@@ -378,12 +378,12 @@ public class WndBeautyUpload : WndBase
         // empty.
         if (_model.recordState == SingRecordState.recorded)
         {
-            _singView.SetInfoLocal(BeautyUtil.BeautyRecordPath, RecordType.Beauty, time, Checker);
+            _singView.SetInfoLocal(BeautyUtil.BeautyRecordPath, SpecialActivityType.Beauty, time, Checker);
         }
         else
         {
             _singView.Clear();
-            _singView.SetInfoLocal(BeautyUtil.BeautyRecordPath, RecordType.Beauty, 0,Checker);
+            _singView.SetInfoLocal(BeautyUtil.BeautyRecordPath, SpecialActivityType.Beauty, 0,Checker);
         }
     }
 

@@ -182,7 +182,7 @@ public class WndBigDipperBagView : WndBase
         // The GridScroller is added here in code, so InitUI must run only once per window instance
         // or a second scroller would be added.
         _bagScroller = go.AddComponent<GridScroller>(); 
-        _bagScroller.MoveType = GridScroller.Movement.Vertical;
+        _bagScroller.MoveType = UIPageViewScrollType.Vertical;
         _bagScroller._itemPrefab = go.SearchIncludeChildren("itemCell");
         _bagScroller._grid = go.Search<RectTransform>("grid");
         // OnScrollChange binds one pooled cell to one row each time the scroller recycles it.
@@ -321,7 +321,7 @@ public class WndBigDipperBagView : WndBase
             
         GameObject goScrollView = _selectLevelPanel.Search("ScrollView");
         GridScroller iScriptS = goScrollView.AddComponent<GridScroller>();
-        iScriptS.MoveType = GridScroller.Movement.Vertical;
+        iScriptS.MoveType = UIPageViewScrollType.Vertical;
         iScriptS._itemPrefab = goScrollView.SearchIncludeChildren("item");
         iScriptS._grid = goScrollView.Search<RectTransform>("grid");
         // Cells are pooled, so one FilterItem is cached per Transform. OnClick is set again on
@@ -356,7 +356,7 @@ public class WndBigDipperBagView : WndBase
 
         GameObject goScrollView = _selectQualityPanel.Search("ScrollView");
         GridScroller iScrittS = goScrollView.AddComponent<GridScroller>();
-        iScrittS.MoveType = GridScroller.Movement.Vertical;
+        iScrittS.MoveType = UIPageViewScrollType.Vertical;
         iScrittS._itemPrefab = goScrollView.SearchIncludeChildren("item");
         iScrittS._grid = goScrollView.Search<RectTransform>("grid");
         iScrittS.Init((trans, index) =>

@@ -60,7 +60,7 @@ public class WndBossGraphBag : WndBase
         _gridGo = GetGameObject("items/typeScroll/grid");
         _scrowRectGo = GetGameObject("items/typeScroll");
         _gridScroller = UGUITools.AddMissingComponent<GridScroller>(_scrowRectGo);
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = _itemTemplateCellGo;
         _gridScroller._grid = _gridGo.GetComponent<RectTransform>();
         _gridScroller.Init(OnScrollChange, 0);
@@ -94,7 +94,7 @@ public class WndBossGraphBag : WndBase
         Dictionary<Transform, FilterItem> showItemDic = new Dictionary<Transform, FilterItem>();
         GameObject scrollView = _selectStatePanel.Search("ScrollView");
         var gridScroller = scrollView.AddComponent<GridScroller>();
-        gridScroller.MoveType = GridScroller.Movement.Vertical;
+        gridScroller.MoveType = UIPageViewScrollType.Vertical;
         gridScroller._itemPrefab = scrollView.SearchIncludeChildren("item");
         gridScroller._grid = scrollView.Search<RectTransform>("grid");
         gridScroller.Init((trans, index) =>
@@ -126,7 +126,7 @@ public class WndBossGraphBag : WndBase
         Dictionary<Transform, FilterItem> showItemDic = new Dictionary<Transform, FilterItem>();
         GameObject scrollView = _selectQualityPanel.Search("ScrollView");
         var gridScroller = scrollView.AddComponent<GridScroller>();
-        gridScroller.MoveType = GridScroller.Movement.Vertical;
+        gridScroller.MoveType = UIPageViewScrollType.Vertical;
         gridScroller._itemPrefab = scrollView.SearchIncludeChildren("item");
         gridScroller._grid = scrollView.Search<RectTransform>("grid");
         gridScroller.Init((trans, index) =>

@@ -43,7 +43,7 @@ public class WndBossGraphGroup : WndBase
         _itemTemplateGo.SetActive(false);
 
         _gridScroller = UGUITools.AddMissingComponent<GridScroller>(_scrollRectGo);
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = _itemTemplateGo;
         _gridScroller._grid = _gridGo.GetComponent<RectTransform>();
         _gridScroller.Init(OnScrollChange,_model.bossGraphGroupInfoList.Count);

@@ -22,7 +22,6 @@ public class WndChat : WndBase
     public List<Sprite> emotionPackageList = new List<Sprite>();
 
     private int _curChannel = ChatChannel.World;
-    private string _locateMsgId = string.Empty;
 
     private readonly Dictionary<int, BaseChatTabWnd> _tabViews = new Dictionary<int, BaseChatTabWnd>();
     private readonly Dictionary<int, GameObject> _tabSelected = new Dictionary<int, GameObject>();
@@ -36,14 +35,6 @@ public class WndChat : WndBase
     public int CurChannel
     {
         get { return _curChannel; }
-    }
-
-    /// <summary>
-    /// The message to show first when the window opens on its channel, or empty.
-    /// </summary>
-    public string LocateMsgId
-    {
-        get { return _locateMsgId; }
     }
 
     protected override void InitUI()
@@ -104,15 +95,13 @@ public class WndChat : WndBase
     {
         base.OnHide();
         loudSpeakerState = LoudSpeakerState.None;
-        _locateMsgId = string.Empty;
     }
 
     /// <summary>
-    /// Opens the window on channel, with msgId (when not empty) as the message to show first.
+    /// Opens the window on channel.
     /// </summary>
     public void Show(int channel, string msgId)
     {
-        _locateMsgId = msgId ?? string.Empty;
         OpenChatWnd(channel);
     }
 

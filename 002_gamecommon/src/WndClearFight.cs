@@ -150,7 +150,7 @@ public class WndClearFight : WndBase
         _gridDesPos = _gridRT.anchoredPosition3D;
         _scrowRectGo = GetGameObject("scrollRect");
         _gridScroller = UGUITools.AddMissingComponent<GridScroller>(_scrowRectGo);
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = _templateGo;
         _gridScroller._grid = _gridGo.GetComponent<RectTransform>();
         _gridScroller.Init(OnScrollChange, 0);

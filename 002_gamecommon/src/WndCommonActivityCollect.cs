@@ -37,7 +37,7 @@ public class WndCommonActivityCollect : WndBase
         GameObject itemScrollView = _go.Search("ScrollView");
         itemScrollView.RaycastEnabled();
         _gridScroller = itemScrollView.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = itemScrollView.SearchIncludeChildren("item");
         _gridScroller._grid = itemScrollView.Search<RectTransform>("grid");
 

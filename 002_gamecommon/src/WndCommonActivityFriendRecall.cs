@@ -271,7 +271,7 @@ public class WndCommonActivityFriendRecall : WndBase
 
         _gridScroller = goScroller.AddComponent<GridScroller>();
 
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
 
         _gridScroller._itemPrefab = goScroller.SearchIncludeChildren("item");
 

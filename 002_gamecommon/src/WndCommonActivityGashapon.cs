@@ -248,7 +248,7 @@ public class WndCommonActivityGashapon : WndBase
         _rightScrowRectGo = GetGameObject("rightScrowView");
         _rightTemplateGo = GetGameObject("rightScrowView/grid/itemTemplate");
         _rightGridScroller = UGUITools.AddMissingComponent<GridScroller>(_rightScrowRectGo);
-        _rightGridScroller.MoveType = GridScroller.Movement.Vertical;
+        _rightGridScroller.MoveType = UIPageViewScrollType.Vertical;
         _rightGridScroller._itemPrefab = _rightTemplateGo;
         _rightGridScroller._grid = _rightGridGo.GetComponent<UnityEngine.RectTransform>();
         _rightGridScroller.Init(OnRightScrollChange, 0, default(UnityEngine.Vector2));

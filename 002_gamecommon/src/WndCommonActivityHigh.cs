@@ -81,7 +81,7 @@ public class WndCommonActivityHigh : WndBase
         var scrollView = _go.Search("rewardScrollView");
         scrollView.RaycastEnabled();
         _rewardGridScroller = scrollView.AddComponent<GridScroller>();
-        _rewardGridScroller.MoveType = GridScroller.Movement.Vertical;
+        _rewardGridScroller.MoveType = UIPageViewScrollType.Vertical;
         _rewardGridScroller._itemPrefab = scrollView.SearchIncludeChildren("item");
         _rewardGridScroller._grid = scrollView.Search<RectTransform>("grid");
         _rewardGridScroller.Init(OnRewardScrollChange);
@@ -90,7 +90,7 @@ public class WndCommonActivityHigh : WndBase
         scrollView = _go.Search("conditionScrollView");
         scrollView.RaycastEnabled();
         _conditionGridScroller = scrollView.AddComponent<GridScroller>();
-        _conditionGridScroller.MoveType = GridScroller.Movement.Vertical;
+        _conditionGridScroller.MoveType = UIPageViewScrollType.Vertical;
         _conditionGridScroller._itemPrefab = scrollView.SearchIncludeChildren("item");
         _conditionGridScroller._grid = scrollView.Search<RectTransform>("grid");
         _conditionGridScroller.Init(OnConditionScrollChange);

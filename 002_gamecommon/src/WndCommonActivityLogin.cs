@@ -82,7 +82,7 @@ public class WndCommonActivityLogin : WndBase
         GameObject scrollView = UnityUtils.Search(_go, "ScrollView");
         scrollView.RaycastEnabled();
         _gridScroller = scrollView.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = UnityUtils.SearchIncludeChildren(scrollView, "item");
         _gridScroller._grid = UnityUtils.Search<RectTransform>(scrollView, "grid");
         _gridScroller.Init(OnScrollChange);

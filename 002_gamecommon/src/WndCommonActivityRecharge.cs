@@ -79,7 +79,7 @@ public class WndCommonActivityRecharge : WndBase
         var listObj = _go.Search("ScrollView");
         listObj.RaycastEnabled();
         _gridScroller = listObj.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = listObj.SearchIncludeChildren("item");
         _gridScroller._grid = listObj.Search<RectTransform>("grid");
         _gridScroller.Init(OnScrollChange, 0, Vector2.zero);

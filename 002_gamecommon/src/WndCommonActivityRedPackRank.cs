@@ -208,7 +208,7 @@ public class WndCommonActivityRedPackRank : WndBase
 		// Raycasts are turned on so the scroll view receives drag input.
 		scrollObj.RaycastEnabled();
 		_gridScroller = scrollObj.AddComponent<GridScroller>();
-		_gridScroller.MoveType = GridScroller.Movement.Vertical;
+		_gridScroller.MoveType = UIPageViewScrollType.Vertical;
 		_gridScroller._itemPrefab = scrollObj.SearchIncludeChildren("item");
 		_gridScroller._grid = scrollObj.Search<RectTransform>("grid");
 		_gridScroller.Init(OnScrollChange);
@@ -290,7 +290,7 @@ public class WndCommonActivityRedPackRank : WndBase
 		int commonActivityId = (int)paramlist[0];
 		//初始化界面数据
 		_isCombineService = (bool)paramlist[1];
-		// Uses the RedpackTimerPack types, not the full-server ones; First throws on a missing id.
+		// Looks in the common or the combine activity list; First throws on a missing id.
 		_curCommonActivityVo = _commonActivityModel.ActivityHelper.GetActivityList(_isCombineService ? CommonActivityTypeEnum.CombineActivity : CommonActivityTypeEnum.CommonActivity).First(v => v.Id == commonActivityId) as CommonActivityRedpackRankVo;
 
 		if (IsVisible)

@@ -47,7 +47,7 @@ public class WndCommonActivityType20Rank : WndBase
         var detailScrollView = _go.Search("ScrollView");
 
         _gridScroller = detailScrollView.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = detailScrollView.SearchIncludeChildren("item");
         _gridScroller._grid = detailScrollView.Search<RectTransform>("grid");
         _gridScroller.Init(OnScrollChange);

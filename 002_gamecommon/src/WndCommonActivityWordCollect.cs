@@ -69,7 +69,7 @@ public class WndCommonActivityWordCollect : WndBase
 
         scrollView.RaycastEnabled();
         _gridScroller = scrollView.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = scrollView.SearchIncludeChildren("item");
         _gridScroller._grid = scrollView.Search<RectTransform>("grid");
         // Row count is read from _curCommonActivityVo here, so SetParam must run before InitUI or

@@ -48,7 +48,7 @@ public class WndConfirmWithItem : WndBase
 
         GameObject itemScroll = GetGameObject("itemScroll");
         _scroller = itemScroll.AddComponent<GridScroller>();
-        _scroller.MoveType = GridScroller.Movement.Horizontal;
+        _scroller.MoveType = UIPageViewScrollType.Horizontal;
         _scroller._itemPrefab = GetGameObject("itemScroll/CommonItemCell");
         _scroller._grid = GetChildTransform("itemScroll/grid");
         _scroller.Init(OnRewardScrollChanged);

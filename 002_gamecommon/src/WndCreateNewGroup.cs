@@ -67,7 +67,7 @@ public class WndCreateNewGroup : WndBase
         _gridGo = GetGameObject("scrollRect/grid");
         _itemTemplateGo = GetGameObject("scrollRect/grid/itemTemplate");
         _gridScroller = UGUITools.AddMissingComponent<GridScroller>(_scrollRectGo);
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._grid = _gridGo.GetComponent<RectTransform>();
         _gridScroller._itemPrefab = _itemTemplateGo;
         _gridScroller.Init(OnScrollChange, 0, Vector2.zero);

@@ -65,7 +65,7 @@ public class WndDungeonRewardPopup : WndBase
 
         var scrollGo = UnityUtils.Search(_go, new string[] { "rewardScroll" });
         _rewardScroller = scrollGo.AddComponent<GridScroller>();
-        _rewardScroller.MoveType = GridScroller.Movement.Horizontal;
+        _rewardScroller.MoveType = UIPageViewScrollType.Horizontal;
         _rewardScroller._itemPrefab = UnityUtils.SearchIncludeChildren(scrollGo, new string[] { "prefab" });
         _rewardScroller._grid = UnityUtils.Search<RectTransform>(scrollGo, new string[] { "grid" });
         _rewardScroller.Init(OnScrollChange, 0, new Vector2());

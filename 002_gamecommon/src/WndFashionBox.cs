@@ -107,7 +107,7 @@ public class WndFashionBox : WndBase
         _gridGo = GetGameObject ("items/typeScroll/grid");
         _scrowRectGo = GetGameObject ("items/typeScroll");
         _gridScroller = UGUITools.AddMissingComponent<GridScroller> (_scrowRectGo);
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = _itemTemplateCellGo;
         _gridScroller._grid = _gridGo.GetComponent<RectTransform> ();
         _gridScroller.Init (OnScrollChange, 0, Vector2.zero);

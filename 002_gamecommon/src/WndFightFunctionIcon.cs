@@ -834,7 +834,7 @@ public class DamageInfoSubView : BaseSubView
         GameObject scrollView = _page.Search("ScrollView");
         scrollView.RaycastEnabled();
         _gridScroller = scrollView.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = scrollView.SearchIncludeChildren("item");
         _gridScroller._grid = scrollView.Search<RectTransform>("grid");
         _gridScroller.Init(OnScrollChange);

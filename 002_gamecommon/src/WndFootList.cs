@@ -43,7 +43,7 @@ public class WndFootList : WndBase
 
         _gridScroller = _scrollRectGo.AddMissingComponent<GridScroller>();
 
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = _templateGo;
         _gridScroller._grid = _gridGo.GetComponent<RectTransform>();
 

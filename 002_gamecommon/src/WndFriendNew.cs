@@ -477,7 +477,7 @@ public class WndFriendNew : WndBase
         _blackView = UGUITools.Find(_leftPanel, "OptionList/BlackView");
         _blackViewScrollRect = UGUITools.Find(_blackView, "ScrollRect");
         _blackViewGridScroller = _blackViewScrollRect.AddComponent<GridScroller>();
-        _blackViewGridScroller.MoveType = GridScroller.Movement.Vertical;
+        _blackViewGridScroller.MoveType = UIPageViewScrollType.Vertical;
         var grid = UGUITools.Find(_blackViewScrollRect, "Grid");
         _blackViewGridScroller._grid = grid.GetComponent<RectTransform>();
         var itemTemplate = UGUITools.Find(grid, "ItemTemplate");
@@ -576,7 +576,7 @@ public class WndFriendNew : WndBase
         _recentView = UGUITools.Find(_leftPanel, "OptionList/RecentView");
         _recentViewScrollRect = UGUITools.Find(_recentView, "ScrollRect");
         _recentViewGridScroller = _recentViewScrollRect.AddComponent<GridScroller>();
-        _recentViewGridScroller.MoveType = GridScroller.Movement.Vertical;
+        _recentViewGridScroller.MoveType = UIPageViewScrollType.Vertical;
         var grid = UGUITools.Find(_recentViewScrollRect, "Grid");
         _recentViewGridScroller._grid = grid.GetComponent<RectTransform>();
         var itemTemplate = UGUITools.Find(grid, "ItemTemplate");
@@ -803,7 +803,7 @@ public class WndFriendNew : WndBase
         _friendView = UGUITools.Find(_leftPanel, "OptionList/FriendView");
         _friendViewScrollRect = UGUITools.Find(_friendView, "ScrollRect");
         _friendViewGridScroller = _friendViewScrollRect.AddComponent<GridScroller>();
-        _friendViewGridScroller.MoveType = GridScroller.Movement.Vertical;
+        _friendViewGridScroller.MoveType = UIPageViewScrollType.Vertical;
         var grid = UGUITools.Find(_friendViewScrollRect, "Grid");
         _friendViewGridScroller._grid = grid.GetComponent<RectTransform>();
         var itemTemplate = UGUITools.Find(grid, "ItemTemplate");
@@ -818,7 +818,7 @@ public class WndFriendNew : WndBase
         _mailView = UGUITools.Find(_leftPanel, "OptionList/MailView");
         _mailViewScrollRect = UGUITools.Find(_mailView, "ScrollRect");
         _mailViewGridScroller = _mailViewScrollRect.AddComponent<GridScroller>();
-        _mailViewGridScroller.MoveType = GridScroller.Movement.Vertical;
+        _mailViewGridScroller.MoveType = UIPageViewScrollType.Vertical;
         var grid = UGUITools.Find(_mailViewScrollRect, "Grid");
         _mailViewGridScroller._grid = grid.GetComponent<RectTransform>();
         var itemTemplate = UGUITools.Find(grid, "ItemTemplate");
@@ -838,7 +838,7 @@ public class WndFriendNew : WndBase
 
         _enemyViewScrollRect = UGUITools.Find(_enemyView, "ScrollRect");
         _enemyViewGridScroller = _enemyViewScrollRect.AddComponent<GridScroller>();
-        _enemyViewGridScroller.MoveType = GridScroller.Movement.Vertical;
+        _enemyViewGridScroller.MoveType = UIPageViewScrollType.Vertical;
         var grid = UGUITools.Find(_enemyViewScrollRect, "Grid");
         _enemyViewGridScroller._grid = grid.GetComponent<RectTransform>();
         var itemTemplate = UGUITools.Find(grid, "ItemTemplate");

@@ -50,7 +50,7 @@ public class WndFunctionIcon : WndBase
     private Button _ctrBtn;
     private Image _ctrBtnIcon;
     private GraphicRaycaster _graphicRaycaster;
-    private Function1IconState _curState;
+    private TaskTeamDisplayState _curState;
     private Function2IconState _function2State;
     private Dictionary<string, GridComponent> _gridDic = new Dictionary<string, GridComponent>();
     private Dictionary<string, GameObject> _functionEffectDic = new Dictionary<string, GameObject>();
@@ -727,7 +727,7 @@ public class WndFunctionIcon : WndBase
             }
         }
 
-        _curState = Function1IconState.Display;
+        _curState = TaskTeamDisplayState.Display;
         SetGrid3Pos();
 
         OnRewardUpdate(true);
@@ -1695,12 +1695,12 @@ public class WndFunctionIcon : WndBase
         SetTweenPosition(_curState);
 
         Vector3 from = Vector3.zero, to = Vector3.zero;
-        if (_curState == Function1IconState.Display)
+        if (_curState == TaskTeamDisplayState.Display)
         {
             from = new Vector3(0.0f, 0.0f, 270.0f);
             to = new Vector3(0.0f, 0.0f, 90.0f);
         }
-        else if (_curState == Function1IconState.Hide)
+        else if (_curState == TaskTeamDisplayState.Hide)
         {
             from = new Vector3(0.0f, 0.0f, 90.0f);
             to = new Vector3(0.0f, 0.0f, 270.0f);
@@ -1722,12 +1722,12 @@ public class WndFunctionIcon : WndBase
     private void SetGrid3Pos()
     {
         int count = Grid3ActiveCount;
-        if (_curState == Function1IconState.Hide)
+        if (_curState == TaskTeamDisplayState.Hide)
         {
             _ctrBtnIcon.transform.localEulerAngles = new Vector3(0, 0, 270);
             _grid3.gameObject.transform.localPosition = _grid3OriPos + new Vector3(0, (float)(count * 85 + 10), 0);
         }
-        else if (_curState == Function1IconState.Display)
+        else if (_curState == TaskTeamDisplayState.Display)
         {
             _ctrBtnIcon.transform.localEulerAngles = new Vector3(0, 0, 90);
             _grid3.gameObject.transform.localPosition = _grid3OriPos;
@@ -1738,23 +1738,23 @@ public class WndFunctionIcon : WndBase
     /// This flips _curState, then tweens between the original and folded positions. The fold offset
     /// is counted from the icons active at the moment of the click.
     /// </summary>
-    private void SetTweenPosition(Function1IconState state)
+    private void SetTweenPosition(TaskTeamDisplayState state)
     {
         TweenPosition tp = UGUITools.GetTweenPosition(_layerOut3Go, 0.3f, () =>
         {
             _grid3.Reposition();
         });
         int count = Grid3ActiveCount;
-        if (_curState == Function1IconState.Display)
+        if (_curState == TaskTeamDisplayState.Display)
         {
-            _curState = Function1IconState.Hide;
+            _curState = TaskTeamDisplayState.Hide;
             tp.from = _grid3OriPos;
             tp.to = _grid3OriPos + new Vector3(0, (float)(count * 85 + 10), 0);
             MainUIModel.Grid3Operation = 0;
         }
-        else if (_curState == Function1IconState.Hide)
+        else if (_curState == TaskTeamDisplayState.Hide)
         {
-            _curState = Function1IconState.Display;
+            _curState = TaskTeamDisplayState.Display;
             tp.from = _grid3OriPos + new Vector3(0, (float)(count * 85 + 10), 0);
             tp.to = _grid3OriPos;
             MainUIModel.Grid3Operation = 1;

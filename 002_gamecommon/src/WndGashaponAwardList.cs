@@ -31,7 +31,7 @@ public class WndGashaponAwardList : WndBase
         _gridGo = GetGameObject("items/typeScroll/grid");
         _scrowRectGo = GetGameObject("items/typeScroll");
         _gridScroller = _scrowRectGo.AddMissingComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = _itemTemplateCellGo;
         _gridScroller._grid = _gridGo.GetComponent<RectTransform>();
         // Starts empty; the count is set in OnShow once Show has filled _itemIdList.

@@ -36,7 +36,7 @@ public class WndGetItemRecord : WndBase
         item.SetActive(false);
         GameObject scrollView = GetGameObject("recordPanel/ScrollView");
         _gridScroller = scrollView.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = item;
         _gridScroller._grid = scrollView.Search<RectTransform>("grid");
         _gridScroller.Init(OnScrollChange,0);
@@ -62,7 +62,7 @@ public class WndGetItemRecord : WndBase
     private void UpdateRecordList()
     {
 
-        // Takes the first active activity of type GashaponDraw across all lists; First throws if
+        // Takes the first active activity of type Gashapon across all lists; First throws if
         // there is none.
         _commonActivityVo = _commonActivityModel.ActivityHelper.GetActivityList(CommonActivityTypeEnum.All).First(v => v.Info.Type == (int)CommonActivityEnum.Gashapon)
             as CommonActivityGashaponVo;

@@ -196,7 +196,7 @@ public class WndGuildEliteBattleSelectLeader : WndBase
         // Items are pooled by the scroller; OnScrollChange rebinds a reused transform to a new
         // index.
         _gridScroll = GetGameObject("contentScroll").AddMissingComponent<GridScroller>();
-        _gridScroll.MoveType = GridScroller.Movement.Vertical;
+        _gridScroll.MoveType = UIPageViewScrollType.Vertical;
         _gridScroll._itemPrefab = _itemGo;
         _gridScroll._grid = _gridGo.GetComponent<RectTransform>();
         _gridScroll.Init(OnScrollChange);

@@ -39,7 +39,7 @@ public class WndGuildManorComboWinReward : WndBase {
 
         sv.RaycastEnabled();
         _gridScroller = sv.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = sv.SearchIncludeChildren("item");
         _gridScroller._grid = sv.Search<RectTransform>("grid");
         // No items are created at this point; UpdateRewards sets the count once the data has

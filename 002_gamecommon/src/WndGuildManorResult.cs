@@ -165,7 +165,7 @@ public class WndGuildManorResult : WndBase
 
             var scrollView = _basePanel.SearchIncludeChildren("ScrollView");
             _gridScroller = scrollView.AddComponent<GridScroller>();
-            _gridScroller.MoveType = GridScroller.Movement.Vertical;
+            _gridScroller.MoveType = UIPageViewScrollType.Vertical;
             _gridScroller._itemPrefab = scrollView.SearchIncludeChildren("item");
             _gridScroller._grid = scrollView.Search<RectTransform>("grid");
             _gridScroller.Init(OnScrollChange);

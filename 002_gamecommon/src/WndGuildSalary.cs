@@ -43,7 +43,7 @@ public class WndGuildSalary : WndBase
 
 		GameObject scrollView = _basePanel.Search("ScrollView");
 		_gridScroller = scrollView.AddComponent<GridScroller>();
-		_gridScroller.MoveType = GridScroller.Movement.Vertical;
+		_gridScroller.MoveType = UIPageViewScrollType.Vertical;
 		_gridScroller._itemPrefab = scrollView.SearchIncludeChildren("item");
 		_gridScroller._grid = scrollView.Search<RectTransform>("grid");
 		// The item count is read once here, so the row count stays at the list size seen when the

@@ -204,7 +204,7 @@ public class WndGuildSelectMerageGuild : WndBase
         // AddMissingComponent reuses a GridScroller already on the object, and the scroller starts
         // empty until the list arrives.
         _gridScroll = GetGameObject("contentScroll").AddMissingComponent<GridScroller>();
-        _gridScroll.MoveType = GridScroller.Movement.Vertical;
+        _gridScroll.MoveType = UIPageViewScrollType.Vertical;
         _gridScroll._itemPrefab = _itemGo;
         _gridScroll._grid = _gridGo.GetComponent<RectTransform>();
         _gridScroll.Init(OnScrollChange, 0);

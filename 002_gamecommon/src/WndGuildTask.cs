@@ -53,7 +53,7 @@ public class WndGuildTask : WndBase
         }
         var go = _basePanel.Search("ScrollView");
         _gridScroller = go.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = go.SearchIncludeChildren("item");
         _gridScroller._grid = go.Search<RectTransform>("grid");
         _gridScroller.Init(OnScrollChange, 0);

@@ -43,7 +43,7 @@ public class WndHistory : WndBase {
         // The scroller is added at runtime and recycles item transforms, so item views are cached
         // per transform rather than per index.
         _gridScroller = _scrollRectGo.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = _itemTemplateGo;
         _gridScroller._grid = _gridRT;
         _gridScroller.Init(OnScrollChange, 0, default(Vector2));

@@ -81,7 +81,7 @@ public class WndHunteCreateTeam : WndBase
         UIButton.Get(GetGameObject("hasTeam/quit"))._onClick = ClickQuitTeam;
         UIButton.Get(GetGameObject("hasTeam/call"))._onClick = ClickCall;
         _gridScroller = UGUITools.AddMissingComponent<GridScroller>(GetGameObject("scrollview"));
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = go_item;
         _gridScroller._grid = GetGameObject("scrollview/grids").GetComponent<RectTransform>();
         _gridScroller.Init(OnScrollChange);

@@ -41,7 +41,7 @@ public class WndHunteDefendList : WndBase
         itemList = new List<HunteDefendListItem>();
         itemList.Add(new HunteDefendListItem(go_item));
         _gridScroller = UGUITools.AddMissingComponent<GridScroller>(GetGameObject("scrollview"));
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = go_item;
         _gridScroller._grid = GetGameObject("scrollview/grids").GetComponent<RectTransform>();
         _gridScroller.Init(OnScrollChange);

@@ -83,7 +83,7 @@ public class WndInterGuildManorReward : WndBase
         GameObject scrollObj = UnityUtils.Search(_go, "ScrollView");
         scrollObj.RaycastEnabled();
         _gridScroller = scrollObj.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = UnityUtils.SearchIncludeChildren(scrollObj, "item");
         _gridScroller._grid = UnityUtils.Search<RectTransform>(scrollObj, "grid");
         _gridScroller.Init(OnScrollChange);

@@ -63,7 +63,7 @@ public class WndIronSmithSoulTower: WndBase
         //未解锁魂灵
         var lockGo = _go.Search("lockSoulScroll");
         _unlockSoulScroller = lockGo.AddComponent<GridScroller>();
-        _unlockSoulScroller.MoveType = GridScroller.Movement.Horizontal;
+        _unlockSoulScroller.MoveType = UIPageViewScrollType.Horizontal;
         _unlockSoulScroller._itemPrefab = lockGo.SearchIncludeChildren("prefab");
         _unlockSoulScroller._grid = lockGo.Search<RectTransform>("grid");
         _unlockSoulScroller.Init(OnUnlockSoulScrollChange);
@@ -76,7 +76,7 @@ public class WndIronSmithSoulTower: WndBase
 
         var towerGo = _go.Search("scrowView");
         _towerScroller = towerGo.AddComponent<GridScroller>();
-        _towerScroller.MoveType = GridScroller.Movement.Horizontal;
+        _towerScroller.MoveType = UIPageViewScrollType.Horizontal;
         _towerScroller._itemPrefab = towerGo.SearchIncludeChildren("itemTemplate");
         _towerScroller._grid = towerGo.Search<RectTransform>("grid");
         _towerScroller.Init(OnTowerScrollChanged, 3);

@@ -61,7 +61,7 @@ public partial class WndLegendRoad : WndBase
     {
         var scroller = _go.Search("btnPanel/leftScrollView");
         _gridScroller = scroller.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = scroller.SearchIncludeChildren("item");
         _gridScroller._grid = scroller.Search<RectTransform>("grid");
         // One scroll row per growth reward config entry; rows are recycled, so OnScrollChange is

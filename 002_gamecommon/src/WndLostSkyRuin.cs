@@ -57,14 +57,14 @@ public class WndLostSkyRuin : WndBase
         var rewardList = UnityUtils.Search(_go, "itemScroll");
 
         _rewardScroller = rewardList.AddComponent<GridScroller>();
-        _rewardScroller.MoveType = GridScroller.Movement.Horizontal;
+        _rewardScroller.MoveType = UIPageViewScrollType.Horizontal;
 
         _rewardScroller._itemPrefab = rewardList.SearchIncludeChildren("CommonItemCell");
         _rewardScroller._grid = rewardList.Search<RectTransform>("grid");
         _rewardScroller.Init(OnRewardScrollChanged);
         var starRewardList = UnityUtils.Search(_go, "starRewardScroll");
         _starRewardScroller = starRewardList.AddComponent<GridScroller>();
-        _starRewardScroller.MoveType = GridScroller.Movement.Horizontal;
+        _starRewardScroller.MoveType = UIPageViewScrollType.Horizontal;
         _starRewardScroller._itemPrefab = starRewardList.SearchIncludeChildren("item");
         _starRewardScroller._grid = starRewardList.Search<RectTransform>("grid");
         _starRewardScroller.Init(OnStarRewardScrollChanged);

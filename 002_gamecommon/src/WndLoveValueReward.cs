@@ -28,7 +28,7 @@ public class WndLoveValueReward : WndBase
 
         GameObject scroll = UnityUtils.Search(_go, "scroll");
         _rewardScroller = scroll.AddComponent<GridScroller>();
-        _rewardScroller.MoveType = GridScroller.Movement.Vertical;
+        _rewardScroller.MoveType = UIPageViewScrollType.Vertical;
         _rewardScroller._itemPrefab = UnityUtils.SearchIncludeChildren( scroll, "LoveValueItem");
         _rewardScroller._grid = UnityUtils.Search<RectTransform>(scroll, "grid");
         _rewardScroller.Init(OnRewardScrollChanged, 0, Vector2.zero);
@@ -164,7 +164,7 @@ public class LoveValueItem : BaseItemView
 
         GameObject itemScroll = UnityUtils.Search(gameObject, "itemScroll");
         _rewardScroller = itemScroll.AddComponent<GridScroller>();
-        _rewardScroller.MoveType = GridScroller.Movement.Horizontal;
+        _rewardScroller.MoveType = UIPageViewScrollType.Horizontal;
         _rewardScroller._itemPrefab = UnityUtils.SearchIncludeChildren(itemScroll, "CommonItemCell");
         _rewardScroller._grid = UnityUtils.Search<RectTransform>(itemScroll, "grid");
         _rewardScroller.Init(OnRewardScrollChanged, 0, Vector2.zero);

@@ -69,7 +69,7 @@ public class WndMarrigeBookView : WndBase
         tempGo = GetGameObject("bookTimes/scrowView/template");
         _scrowRectGo = GetGameObject("bookTimes/scrowView");
         _gridScroller = UGUITools.AddMissingComponent<GridScroller>(_scrowRectGo);
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = tempGo;
         _gridScroller._grid = GetGameObject("bookTimes/scrowView/grid").GetComponent<RectTransform>();
         _gridScroller.Init(OnScrollChange);

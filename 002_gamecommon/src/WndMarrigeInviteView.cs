@@ -463,7 +463,7 @@ public class WndMarrigeList : BaseSubView
         tempGo = GetGameObject("scrowView/template");
         _scrowRectGo = GetGameObject("scrowView");
         _gridScroller = UGUITools.AddMissingComponent<GridScroller>(_scrowRectGo);
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = tempGo;
         _gridScroller._grid = GetGameObject("scrowView/grid").GetComponent<RectTransform>();
         _gridScroller.Init(OnScrollChange, 0, Vector2.zero);

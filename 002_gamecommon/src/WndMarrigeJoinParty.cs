@@ -26,7 +26,7 @@ public class WndMarrigeJoinParty : WndBase
         child = GetGameObject("Contents/0");
         UIEventListener.Get(GetGameObject("Close"))._onClick = ClickClose;
         _gridComp = UGUITools.AddMissingComponent<GridScroller>(GetGameObject("Contents"));
-        _gridComp.MoveType = GridScroller.Movement.Vertical;
+        _gridComp.MoveType = UIPageViewScrollType.Vertical;
         _gridComp._itemPrefab = child;
         _gridComp._grid = GetGameObject("Contents/Grids").GetComponent<RectTransform>();
         _gridComp.Init(OnScrollChange, 0, Vector2.zero);

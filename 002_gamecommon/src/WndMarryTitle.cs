@@ -44,7 +44,7 @@ public class WndMarryTitle : WndBase
         tempGo = GetGameObject("GoTitleList/TitleItem");
         _scrowRectGo = GetGameObject("GoTitleList/scroll");
         _gridScroller = UGUITools.AddMissingComponent<GridScroller>(_scrowRectGo);
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         // The row in the scene itself is the scroller's template.
         _gridScroller._itemPrefab = tempGo;
         _gridScroller._grid = GetGameObject("GoTitleList/scroll/grid").GetComponent<RectTransform>();

@@ -199,7 +199,7 @@ public class NationWarServerWorldLevelPanel : PanelBase
         // 滚动条
         var scrollViewGo = _basePanel.Search("ScrollView");
         _gridScroller = scrollViewGo.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = scrollViewGo.SearchIncludeChildren("item");
         _gridScroller._grid = scrollViewGo.Search<RectTransform>("grid");
         _gridScroller.Init(OnScrollChange, 0);

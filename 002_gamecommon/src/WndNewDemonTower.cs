@@ -137,7 +137,7 @@ public class WndNewDemonTower : WndBase
       _gridOriPos = _gridRT.anchoredPosition;
       _scrowRectGo = GetGameObject("scrowView");
       _gridScroller = _scrowRectGo.AddMissingComponent<GridScroller>();
-      _gridScroller.MoveType = GridScroller.Movement.Horizontal;
+      _gridScroller.MoveType = UIPageViewScrollType.Horizontal;
       _gridScroller._itemPrefab = _templateGo;
       _gridScroller._grid = _gridGo.GetComponent<RectTransform>();
       _gridScroller.Init(OnScrollChange);

@@ -46,7 +46,7 @@ public class WndOnceNames : WndBase
         // The scroller reuses item transforms, so OnScrollChange keys views by transform and
         // builds each view only once.
         _gridScroller = _scrowRectGo.AddMissingComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = _templateGo;
         _gridScroller._grid = _gridGo.GetComponent<RectTransform>();
         _gridScroller.Init(OnScrollChange);

@@ -115,7 +115,7 @@ public class WndOpenServices : WndBase
         GameObject go = _go.Search("ScrollView");
         go.RaycastEnabled();
         _gridScroller = go.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = go.SearchIncludeChildren("item");
         _gridScroller._grid = go.Search<RectTransform>("grid");
         _gridScroller.Init(OnScrollChange);

@@ -66,7 +66,7 @@ public class WndOpenServicesRank: WndBase
         // The scroller recycles item transforms, which is why views are cached per Transform in
         // _showItemDic.
         _gridScroller = parentSrcoll.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = parentSrcoll.SearchIncludeChildren("item");
         _gridScroller._grid = parentSrcoll.Search<RectTransform>("grid");
         _gridScroller.Init(OnScrollChange);

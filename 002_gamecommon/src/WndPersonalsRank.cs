@@ -77,7 +77,7 @@ public class WndPersonalsRank : WndBase
         _scroll = _scrollRectGo.GetComponent<ScrollRect>();
         _templateGo = GetGameObject("scrollView/itemTemplate");
         _gridScroller = _scrollRectGo.AddMissingComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Horizontal;
+        _gridScroller.MoveType = UIPageViewScrollType.Horizontal;
         _gridScroller._itemPrefab = _templateGo;
         _gridScroller._grid = _gridGo.GetComponent<RectTransform>();
         _gridScroller.Init(OnScrollChange);

@@ -79,7 +79,7 @@ public class WndPetNewEquipSelect : WndBase
 
         _vipModel = ModelManager.Get<VIPModel>();
 
-        _itemRoom = bagModel.GetRoom(ITEM_ROOM_TYPE.TEMP_WAREHOUSE);
+        _itemRoom = bagModel.GetRoom(ModelConst.Room_Type_Temp);
     }
 
     protected override void InitUI()

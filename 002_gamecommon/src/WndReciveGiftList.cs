@@ -64,7 +64,7 @@ public class WndReciveGiftList : WndBase
         _itemTemplateGo = GetGameObject("scrollRect/grid/itemTemplate");
 
         _gridScroller = _scrollRect.gameObject.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = _itemTemplateGo;
         _gridScroller._grid = _gridRectTransform;
         _gridScroller.Init(OnScrollChange);

@@ -50,7 +50,7 @@ public class WndRename : WndBase
     {
         if (null != iteminfo)
         {
-            if (RoomType.BackPack != iteminfo.roomType || 12 != iteminfo.template.Type)
+            if (ModelConst.Room_Type_Bag != iteminfo.roomType || 12 != iteminfo.template.Type)
             {
                 return;
             }

@@ -177,7 +177,7 @@ public class WndRuneBag : WndBase
         _goBagView = UGUITools.Find(_go, "bagView");
         _goBagViewScrollRect = UGUITools.Find(_goBagView, "ScrollRect");
         _bagViewGridScroller = _goBagViewScrollRect.AddComponent<GridScroller>();
-        _bagViewGridScroller.MoveType = GridScroller.Movement.Vertical;
+        _bagViewGridScroller.MoveType = UIPageViewScrollType.Vertical;
         GameObject goViewViewGrid = UGUITools.Find(_goBagViewScrollRect, "Grid");
         _bagViewGridScroller._grid = goViewViewGrid.GetComponent<RectTransform>();
         GameObject itemTemplate = UGUITools.Find(goViewViewGrid, "ItemTemplate");

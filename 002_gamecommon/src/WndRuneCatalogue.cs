@@ -56,7 +56,7 @@ public class WndRuneCatalogue : WndBase {
     {
         _goCataViewScrollRect = UGUITools.Find(_go, "ScrollRect");
         _cataViewGridScroller = _goCataViewScrollRect.AddComponent<GridScroller>();
-        _cataViewGridScroller.MoveType = GridScroller.Movement.Vertical;
+        _cataViewGridScroller.MoveType = UIPageViewScrollType.Vertical;
         GameObject goCataViewGrid = UGUITools.Find(_goCataViewScrollRect, "Grid");
         _cataViewGridScroller._grid = goCataViewGrid.GetComponent<RectTransform>();
         GameObject itemTemplate = UGUITools.Find(goCataViewGrid, "ItemTemplate");

@@ -136,7 +136,7 @@ public class WndRunesResolvedDetail : WndBase
 
 
         _gridScroller = go.AddMissingComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = go3;
         _gridScroller._grid = go2.GetComponent<RectTransform>();
         _gridScroller.Init(this.OnScrollChange, 0, new Vector2(0, 0));

@@ -204,7 +204,7 @@ class WndServerList : WndBase
         _serverGroupTitleGridGo = GetGameObject("left/scrowView/grid");
         _serverGroupTitleScrollRectGo = GetGameObject("left/scrowView");
         _serverGroupTitleGridScroller = _serverGroupTitleScrollRectGo.AddComponent<GridScroller>();
-        _serverGroupTitleGridScroller.MoveType = GridScroller.Movement.Vertical;
+        _serverGroupTitleGridScroller.MoveType = UIPageViewScrollType.Vertical;
         _serverGroupTitleGridScroller._itemPrefab = _serverGroupTitleTemplate;
         _serverGroupTitleGridScroller._grid = _serverGroupTitleGridGo.GetComponent<RectTransform>();
         _serverGroupTitleGridScroller.Init(OnServerGroupTitleScrollChange, 0, Vector2.zero);

@@ -85,7 +85,7 @@ public class WndKillRecord : WndBase
         _gridGo = GetGameObject("scrowView/grid");
         _scrowRectGo = GetGameObject("scrowView");
         _gridScroller = UGUITools.AddMissingComponent<GridScroller>(_scrowRectGo);
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = _templateGo;
         _gridScroller._grid = _gridGo.GetComponent<RectTransform>();
         _gridScroller.Init(OnScrollChange, 0, default(Vector2));
@@ -318,7 +318,7 @@ public class WndGM : WndBase
         _configGMList = ConfigManager.GetConfigs<ConfigGm>();
         _gmBtnShownDic = new Dictionary<Transform, GMBtn>();
         _cmdScroller = _scrollRectRt.gameObject.AddComponent<GridScroller>();
-        _cmdScroller.MoveType = GridScroller.Movement.Vertical;
+        _cmdScroller.MoveType = UIPageViewScrollType.Vertical;
         _cmdScroller._itemPrefab = _itemPrefab;
         _cmdScroller._grid = _gridRt;
         _cmdScroller.Init(OnShowNewItemCallback, _configGMList.Count, default(Vector2));

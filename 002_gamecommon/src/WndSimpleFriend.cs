@@ -80,7 +80,7 @@ public class WndSimpleFriend : WndBase
         GameObject itemTemplate = UGUITools.Find(grid, "item");
         itemTemplate.SetActive(false);
         _gridScroller._itemPrefab = itemTemplate;
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller.Init(OnFriendViewScrollChangeHandler, 0, default(Vector2));
     }
 

@@ -98,7 +98,7 @@ public class WndSingReceiveFlower : WndBase
     private void InitGridScroller()
     {
         _gridScroll = GetGameObject("scroll").AddMissingComponent<GridScroller>();
-        _gridScroll.MoveType = GridScroller.Movement.Vertical;
+        _gridScroll.MoveType = UIPageViewScrollType.Vertical;
         _gridScroll._itemPrefab = _itemGo;
         _gridScroll._grid = _gridGo.GetComponent<RectTransform>();
         _gridScroll.Init(OnScrollChange);

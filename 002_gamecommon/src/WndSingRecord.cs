@@ -236,7 +236,7 @@ public class WndSingRecord : WndBase
             timeId = TimerManager.Regist(1, OnTimeUpdate, 100);
             // Other game audio is stopped before the microphone starts.
             SDK.StopSound();
-            RecordUtility.Start(RecordingTime, RecordType.Sing);
+            RecordUtility.Start(RecordingTime, SpecialActivityType.Sing);
             _model.recordState = SingRecordState.recording;
             SingModel.IsSingPlaying = true;
         }
@@ -249,7 +249,7 @@ public class WndSingRecord : WndBase
                 UpdateTimeText();
                 timeId = TimerManager.Regist(1, OnTimeUpdate, 100);
                 SDK.StopSound();
-                RecordUtility.Start(RecordingTime, RecordType.Sing);
+                RecordUtility.Start(RecordingTime, SpecialActivityType.Sing);
                 SingModel.IsSingPlaying = true;
                 _model.recordState = SingRecordState.recording;
             }, null, 0, 0, ConfirmTickType.Cancel);
@@ -357,7 +357,7 @@ public class WndSingRecord : WndBase
             QuickTips.ShowMsg(LanguageManager.GetWord(1000325));
             return;
         }
-        RecordUtility.PlayLocal(SingUtil.SingRecordPath, RecordType.Sing);
+        RecordUtility.PlayLocal(SingUtil.SingRecordPath, SpecialActivityType.Sing);
         _timeTxt.text = Util.FormatTime(0, TimeFormatType.Min_Sec, "{0}:{1}");
         ClearPlayTimer();
         singPlayState = SingPlayState.playing;
@@ -416,7 +416,7 @@ public class WndSingRecord : WndBase
     {
         ClearTimer();
         isUploading = true;
-        RecordUtility.UploadRecord(RecordType.Sing, SingUtil.SingRecordPath, (voiceId) =>
+        RecordUtility.UploadRecord(SpecialActivityType.Sing, SingUtil.SingRecordPath, (voiceId) =>
         {
             isUploading = false;
             if (string.IsNullOrEmpty(voiceId))

@@ -112,7 +112,7 @@ public class WndSingleChallenge : WndBase
 
         GameObject sGo = _go.Search("itemScroll");
         _rewardScroller = sGo.AddComponent<GridScroller>();
-        _rewardScroller.MoveType = GridScroller.Movement.Horizontal;
+        _rewardScroller.MoveType = UIPageViewScrollType.Horizontal;
         _rewardScroller._itemPrefab = sGo.SearchIncludeChildren("CommonItemCell");
         _rewardScroller._grid = sGo.Search<RectTransform>("grid");
 

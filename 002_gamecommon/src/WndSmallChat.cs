@@ -91,7 +91,7 @@ public class WndSmallChat : WndBase
     GameObject _webStrengthBtnGo;
     RectTransform _webStrengthRT;
     Image _webArrowImg;
-    Function1IconState _controlState = Function1IconState.Display;
+    TaskTeamDisplayState _controlState = TaskTeamDisplayState.Display;
     Image _redPoint;
     Image _openWndChatImg;
     Image _friendMsgImg;
@@ -451,11 +451,11 @@ public class WndSmallChat : WndBase
         {
             Vector3 startRot;
             Vector3 endRot;
-            if (_controlState == Function1IconState.Display)
+            if (_controlState == TaskTeamDisplayState.Display)
             {
                 startRot = new Vector3(0, 0, 180);
                 endRot = new Vector3(0, 0, 0);
-                _controlState = Function1IconState.Hide;
+                _controlState = TaskTeamDisplayState.Hide;
                 float targetXPos = webX - 452;
                 // Slides the whole window 452 units left of webX to hide the panel, or back to
                 // webX to show it. The arrow turns 180 degrees over the same 0.3 seconds.
@@ -465,7 +465,7 @@ public class WndSmallChat : WndBase
             {
                 startRot = new Vector3(0, 0, 0);
                 endRot = new Vector3(0, 0, 180);
-                _controlState = Function1IconState.Display;
+                _controlState = TaskTeamDisplayState.Display;
                 TweenUIPosition.Begin(CachedGo, 0.3f, new Vector3(webX, CachedTramsform.anchoredPosition3D.y));
             }
 
@@ -732,11 +732,11 @@ public class WndSmallChat : WndBase
         {
             // Both branches give the same result: the window shows only when the main UI state is
             // Display, whether or not in battle.
-            if (SceneControl.IsInBattleScene && GlobalDefine.MainUIState == Function2IconState.HideIconAndShowFight)
+            if (SceneControl.IsInBattleScene && (int)GlobalDefine.MainUIState == (int)TaskTeamDisplayState.Display)
             {
                 _containerRT.anchoredPosition3D = _showPos;
             }
-            else if (GlobalDefine.MainUIState == Function2IconState.HideIconAndShowFight)
+            else if ((int)GlobalDefine.MainUIState == (int)TaskTeamDisplayState.Display)
             {
                 _containerRT.anchoredPosition3D = _showPos;
             }

@@ -186,7 +186,7 @@ public class WndTeamCopy : WndBase
 	    _showItems = new Dictionary<Transform, TemplateItemCell>();
 	    var scrollView = UnityUtils.Search(_go, "itemScroll");
 	    _rewardScroller = scrollView.AddComponent<GridScroller>();
-	    _rewardScroller.MoveType = GridScroller.Movement.Horizontal;
+	    _rewardScroller.MoveType = UIPageViewScrollType.Horizontal;
 	    _rewardScroller._itemPrefab = UnityUtils.SearchIncludeChildren(scrollView, "CommonItemCell");
 	    _rewardScroller._grid = UnityUtils.Search<RectTransform>(scrollView, "grid");
 	    _rewardScroller.Init(OnRewardScrollChanged);

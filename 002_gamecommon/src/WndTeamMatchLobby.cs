@@ -116,14 +116,14 @@ public class WndTeamMatchLobby : WndBase
         //滑动组件
         var targetContainer = _go.Search("joinTeamView/taskView/scrollView");
         _targetScroller = targetContainer.AddComponent<GridScroller>();
-        _targetScroller.MoveType = GridScroller.Movement.Vertical;
+        _targetScroller.MoveType = UIPageViewScrollType.Vertical;
         _targetScroller._itemPrefab = targetContainer.SearchIncludeChildren("item");
         _targetScroller._grid = targetContainer.Search<RectTransform>("grid");
         _targetScroller.Init(OnTargetScrollChanged);
 
         var teamContainer = _go.Search("joinTeamView/teamListView/scrollView");
         _teamScroller = teamContainer.AddComponent<GridScroller>();
-        _teamScroller.MoveType = GridScroller.Movement.Vertical;
+        _teamScroller.MoveType = UIPageViewScrollType.Vertical;
         _teamScroller._itemPrefab = teamContainer.SearchIncludeChildren("item");
         _teamScroller._grid = teamContainer.Search<RectTransform>("grid");
         _teamScroller.Init(OnMatchScrollChanged);

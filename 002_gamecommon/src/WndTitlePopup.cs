@@ -97,7 +97,7 @@ public class WndTitlePopup : WndBase {
 
     private void InitGridScroller() {
         this._gridScroll = UGUITools.AddMissingComponent<GridScroller>(GetGameObject("titleTypeView/scroll"));
-        this._gridScroll.MoveType = GridScroller.Movement.Vertical;
+        this._gridScroll.MoveType = UIPageViewScrollType.Vertical;
         this._gridScroll._itemPrefab = this._itemGo;
         this._gridScroll._grid = this._gridGo.GetComponent<RectTransform>();
         this._gridScroll.Init(OnScrollChange, 0);

@@ -49,7 +49,7 @@ public class WndTransferStage :WndBase
         tempGo = GetGameObject("GoStageList/stageItem");
         _scrowRectGo = GetGameObject("GoStageList/scroll");
         _gridScroller = _scrowRectGo.AddMissingComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = tempGo;
         _gridScroller._grid = GetGameObject("GoStageList/scroll/grid").GetComponent<RectTransform>();
         _gridScroller.Init(OnScrollChange);

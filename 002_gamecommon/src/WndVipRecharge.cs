@@ -36,7 +36,7 @@ public class WndVipRecharge : WndBase
 		vipGridItemTemplateGo.SetActive(false);
 
 		_gridScroller = UGUITools.AddMissingComponent<GridScroller>(vipgridGroupGo);
-		_gridScroller.MoveType = GridScroller.Movement.Vertical;
+		_gridScroller.MoveType = UIPageViewScrollType.Vertical;
 		_gridScroller._itemPrefab = vipGridItemTemplateGo;
 		_gridScroller._grid = vipGridGo.GetComponent<RectTransform>();
 

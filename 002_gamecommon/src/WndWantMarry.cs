@@ -42,7 +42,7 @@ public class RingItem : BaseItemView
 
         GameObject grid = gameObject.Search("itemScroll");
         _rewardScroller = grid.AddComponent<GridScroller>();
-        _rewardScroller.MoveType = GridScroller.Movement.Horizontal;
+        _rewardScroller.MoveType = UIPageViewScrollType.Horizontal;
         _rewardScroller._itemPrefab = grid.SearchIncludeChildren("CommonItemCell");
         _rewardScroller._grid = grid.Search<RectTransform>("grid");
         _rewardScroller.Init(OnRewardScrollChanged);

@@ -32,7 +32,7 @@ public class WorldBossDropPanel : BRIBETEC.UI.PanelBase
 
         GameObject goScrollView = _basePanel.Search("ScrollView");
         _gridScroller = goScrollView.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = goScrollView.SearchIncludeChildren("item");
         _gridScroller._grid = goScrollView.Search<RectTransform>("grid");
         _gridScroller.Init(OnScrollChange);

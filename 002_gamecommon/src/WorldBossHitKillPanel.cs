@@ -42,7 +42,7 @@ public class WorldBossHitKillPanel : PanelBase
         _showItemDic = new Dictionary<Transform, HitKillItem>();
         var scroll = _basePanel.Search("ScrollView");
         _gridScroller = scroll.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = scroll.SearchIncludeChildren("item");
         _gridScroller._grid = scroll.Search<RectTransform>("grid"); //设置children节点为滚动视图元素的容器
         _gridScroller.Init(OnScrollChange, 0, Vector2.zero);

@@ -34,7 +34,7 @@ public class WorldBossListPanel : PanelBase
         _scrollView = _basePanel.Search<RectTransform>("ScrollView");
         var scrollRoot = _basePanel.Search("ScrollView");
         _gridScroller = scrollRoot.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = scrollRoot.SearchIncludeChildren("item");
         _gridScroller._grid = scrollRoot.Search<RectTransform>("grid");
         _gridScroller.Init(OnScrollChange);
@@ -64,7 +64,7 @@ public class WorldBossListPanel : PanelBase
     {
         var vo = _worldBossModel.BossInfoHelper.GetBossInfoVo(_worldBossModel.TargetBossId);
 
-        // World and Home types show an extra bar, so background and scroll view shrink (388 to
+        // Normal and Home types show an extra bar, so background and scroll view shrink (388 to
         // 336, 370 to 319) to leave room for it.
         var isShowBar = vo.BossType == EnumBossType.Normal || vo.BossType == EnumBossType.Home;
         var size = _imgBg.sizeDelta;

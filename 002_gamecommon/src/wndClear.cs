@@ -51,7 +51,7 @@ public class WndClear : WndBase
         tempGo = GetGameObject("GoLeft/scrowView/template");
         _scrowRectGo = GetGameObject("GoLeft/scrowView");
         _gridScroller = UGUITools.AddMissingComponent<GridScroller>(_scrowRectGo);
-        _gridScroller.MoveType = GridScroller.Movement.Horizontal;
+        _gridScroller.MoveType = UIPageViewScrollType.Horizontal;
         _gridScroller._itemPrefab = tempGo;
         _gridScroller._grid = GetGameObject("GoLeft/scrowView/grid").GetComponent<RectTransform>();
         _gridScroller.Init(OnScrollChange, 0);
@@ -67,7 +67,7 @@ public class WndClear : WndBase
         tempGoOne = GetGameObject("GoRight/scrowView/template");
         _scrowRectGoOne = GetGameObject("GoRight/scrowView");
         _gridScrollerOne = UGUITools.AddMissingComponent<GridScroller>(_scrowRectGoOne);
-        _gridScrollerOne.MoveType = GridScroller.Movement.Horizontal;
+        _gridScrollerOne.MoveType = UIPageViewScrollType.Horizontal;
         _gridScrollerOne._itemPrefab = tempGoOne;
         _gridScrollerOne._grid = GetGameObject("GoRight/scrowView/grid").GetComponent<RectTransform>();
         _gridScrollerOne.Init(OnScrollChangeOne, 0);

@@ -350,7 +350,7 @@ public class WndGuildSendGift : WndBase
     {
         _gridScroll = UGUITools.AddMissingComponent<GridScroller>(GetGameObject("contentScroll"));
 
-        _gridScroll.MoveType = GridScroller.Movement.Vertical;
+        _gridScroll.MoveType = UIPageViewScrollType.Vertical;
         _gridScroll._itemPrefab = _itemGo;
 
         _gridScroll._grid = _gridGo.GetComponent<RectTransform>();

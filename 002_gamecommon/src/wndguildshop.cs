@@ -87,7 +87,7 @@ public class WndGuildShop : WndBase
 
         GameObject scroll = _basePanel.Search("ScrollView");
         _gridScroller = scroll.AddComponent<GridScroller>();
-        _gridScroller.MoveType = GridScroller.Movement.Vertical;
+        _gridScroller.MoveType = UIPageViewScrollType.Vertical;
         _gridScroller._itemPrefab = scroll.SearchIncludeChildren("item");
         _gridScroller._grid = scroll.Search<RectTransform>("grid");
         _gridScroller.Init(OnScrollChange);

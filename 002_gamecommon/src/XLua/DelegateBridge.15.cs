@@ -269,9 +269,9 @@ namespace XLua
         }
         
         /// <summary>
-        /// Calls the script and converts the result to a GridScroller.Movement value.
+        /// Calls the script and converts the result to a UIPageViewScrollType value.
         /// </summary>
-        public GridScroller.Movement __Gen_Delegate_Imp1027(object p0)
+        public UIPageViewScrollType __Gen_Delegate_Imp1027(object p0)
         {
 			
             
@@ -291,7 +291,7 @@ namespace XLua
 			int __gen_ret = LuaAPI.lua_pcall(L, 1, 1, __gen_error);
 			if (__gen_ret != 0) luaEnv.ThrowExceptionFromError(__gen_error - 1);
 			
-            GridScroller.Movement __gen_ret_value;
+            UIPageViewScrollType __gen_ret_value;
             // Value-type results are read through Get with an out parameter instead of a cast,
             // which avoids boxing through GetObject.
             __gen_translator.Get(L, __gen_error + 1, out __gen_ret_value);
@@ -299,7 +299,7 @@ namespace XLua
             return __gen_ret_value;
         }
         
-        public void __Gen_Delegate_Imp1028(object p0, GridScroller.Movement p1)
+        public void __Gen_Delegate_Imp1028(object p0, UIPageViewScrollType p1)
         {
 			
             

@@ -52,7 +52,6 @@ namespace BRIBETEC.UI
 
         private bool _isGray;
         private bool _setNativeSize;
-        private bool _enableDispose;
 
         private Vector2 _starSize = Vector2.one;
 
@@ -65,7 +64,6 @@ namespace BRIBETEC.UI
         {
             _basePanel = gameObject;
             _setNativeSize = setNativeSize;
-            _enableDispose = enableDispose;
             //图标
             _imgIcon = UnityUtils.Search<Image>(_basePanel, "icon");
             _imgBorder = UnityUtils.SearchIncludeChildren<Image>(_basePanel, "border");
@@ -95,7 +93,6 @@ namespace BRIBETEC.UI
         {
             _basePanel = image.gameObject;
             _setNativeSize = setNativeSize;
-            _enableDispose = enableDispose;
             _imgIcon = image;
             _imgIcon.raycastTarget = raycastTarget;
             _isGray = false;
@@ -688,8 +685,6 @@ namespace BRIBETEC.UI
         protected override void OnDispose()
         {
             base.OnDispose();
-            // A helper made with enableDispose false keeps its references and objects on Dispose.
-            if (!_enableDispose) return;
             if (!string.IsNullOrEmpty(_usingBundleName))
             {
                 ResourceManager.RemoveRef(_usingBundleName);

@@ -1,5 +1,0 @@
-public enum Function1IconState
-{
-    Display,
-    Hide
-}
