@@ -47,7 +47,7 @@ public class BagTests
     [Fact]
     public void BagPlacesStacksByGridAndASyncedGridUpdatesItsStackInPlace()
     {
-        ScriptTests.Lua();
+        ScriptTests.Rows("ConfigItemconsume", "[20003] = { ID = 20003, Name = 'Potion', Type = 3, Quality = 1 }, [20002] = { ID = 20002, Name = 'Ore', Type = 2, Quality = 2 }");
         // RoleModel's sync listeners as ModelManager.Init registers them (a start torn down by another test drops them).
         (ModelManager.Get<RoleModel>() ?? new RoleModel()).Init();
         ItemRoom pack = (ModelManager.Get<BagModel>() ?? new BagModel()).Pack;
@@ -56,8 +56,8 @@ public class BagTests
         var bag = new SyncBagInventory();
         bag.initsize = 4;
         bag.baggrids = new SyncMap();
-        bag.baggrids.AddKeyValue(0, Grid(0, 20001, 5));
-        bag.baggrids.AddKeyValue(1, Grid(1, 20001, 3));
+        bag.baggrids.AddKeyValue(0, Grid(0, 20003, 5));
+        bag.baggrids.AddKeyValue(1, Grid(1, 20003, 3));
         bag.baggrids.AddKeyValue(2, Grid(2, 0, 0));
         bag.baggrids.AddKeyValue(3, Grid(3, 20002, 1));
         bag.baggrids.AddKeyValue(4, Grid(4, 20002, 9));
@@ -73,16 +73,16 @@ public class BagTests
         Assert.Equal(5, pack.GetItem(0).count);
         Assert.Equal(3, pack.GetItem(1).count);
         Assert.Null(pack.GetItem(2));
-        Assert.Equal(8, pack.NumOf(20001));
+        Assert.Equal(8, pack.NumOf(20003));
         Assert.Equal(1, pack.NumOf(20002));
 
         // The potion stack in grid 0 grows to 20; ore is put into the empty grid 2.
-        bag.SyncReadFromStream(Delta(Grid(0, 20001, 20), Grid(2, 20002, 4)));
+        bag.SyncReadFromStream(Delta(Grid(0, 20003, 20), Grid(2, 20002, 4)));
 
-        Assert.Equal(20001, pack.GetItem(0).templateId);
+        Assert.Equal(20003, pack.GetItem(0).templateId);
         Assert.Equal(20, pack.GetItem(0).count);
         Assert.Equal(4, pack.GetItem(2).count);
-        Assert.Equal(23, pack.NumOf(20001));
+        Assert.Equal(23, pack.NumOf(20003));
         Assert.Equal(5, pack.NumOf(20002));
     }
 }

@@ -30,10 +30,18 @@ public class ScriptTests
         return LuaManager.Instance;
     }
 
+    /// <summary>Adds a test's own config rows ("[id] = { ... }, ...") to the table the config lookups read.</summary>
+    internal static void Rows(string table, string rows)
+    {
+        Lua().LuaEnv.DoString("local t = ConfigManager.GetConfigs('" + table + "') for k, v in pairs({ " + rows + " }) do t[k] = v end package.loaded['Config." + table + "'] = t");
+    }
+
     [Fact]
     public void ConfigRowIsReadFromTheLuaTableLuaManagerLoaded()
     {
-        Lua();
+        Rows("ConfigMythicalcreature", @"[1001] = { ID = 1001, Name = 'Qilin', Order = 2, Quality = 4, UIScale = 1.5,
+            UIModelRotation = { 0, 180, 0 }, UIModelOffset = { 0.5, -1.25, 0 },
+            ItemCost = { { 101, 5 }, { 102, 1 } }, Effect = { { 'fx_fire', 'head' } } }");
         var row = ConfigManager.GetConfig<ConfigMythicalcreature>(1001);
 
         Assert.Equal(1001, row.ID);
