@@ -94,6 +94,9 @@ namespace UnityEngine
         {
             if (componentType == typeof(Transform)) return _transform;
             if (componentType == typeof(RectTransform) && _transform is RectTransform) return _transform;
+            // UI components require a RectTransform, which takes the plain Transform's place.
+            if ((typeof(EventSystems.UIBehaviour).IsAssignableFrom(componentType) || componentType == typeof(Canvas)) && !(_transform is RectTransform))
+                AttachComponent(new RectTransform());
             var c = (Component)Activator.CreateInstance(componentType, true);
             AttachComponent(c);
             if (c is Behaviour b) b.UpdateLifeState();
