@@ -72,6 +72,7 @@ public class ControlFacade
         new CommonActivityControl();
         new InterServiceBossControl();
         new HotUpdateExtControl();
+        new PreloadControl();
         new NationWarControl();
     }
 }

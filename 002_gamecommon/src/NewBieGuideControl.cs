@@ -51,6 +51,8 @@ public class NewBieGuideControl : ControlBase
         EventManager.Regist(EventEnum.OnTaskItemInfoRemove, OnFinishTask);
         EventManager.Regist(EventEnum.OnAddedTaskToPanelDone, OnAddedTaskToPanelDone);
         EventManager.Regist(EventEnum.onWndClose, OnWndClose);
+        EventManager.Regist(EventEnum.OnSkillDataInit, OnSkillDataInit);
+        EventManager.Regist(EventEnum.firstLoadedScene, OnFirstLoadedScene);
     }
 
     void OnAcceptTask(object obj)

@@ -1,0 +1,183 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+// Jobs 46-53 from the entered world (World): the server's message in, the model holding it, the job's request out.
+public class PastimeAndSystemJobsTests : IDisposable
+{
+    // A handler that throws is only logged as an error by the router: each test fails on one.
+    readonly System.Collections.Generic.List<string> _dispatchErrors = new System.Collections.Generic.List<string>();
+
+    void OnLog(string condition, string stack, LogType type)
+    {
+        if (condition.StartsWith("DispatchMessage Exception")) _dispatchErrors.Add(condition);
+    }
+
+    World Enter()
+    {
+        var world = new World();
+        Application.logMessageReceived += OnLog;
+        return world;
+    }
+
+    public void Dispose()
+    {
+        Application.logMessageReceived -= OnLog;
+        Assert.Empty(_dispatchErrors);
+    }
+
+    [Fact]
+    public void BeautyContestCompetitorShowsAndTheVoteGoesOut()
+    {
+        using (var world = Enter())
+        {
+            dynamic info = world.Msg("BeautyCompetitorInfo");
+            info.competitor_id = 8u;
+            info.competitor_name = "b";
+            info.vote_num = 3;
+            dynamic show = world.Msg("MsgBeautyShowCompetitorResponse");
+            show.competitor_info = info;
+            world.Reply(show);
+            dynamic model = world.Model("BeautyModel");
+            Assert.True(EngineLoop.RunUntil(() => model.competitorInfo != null, 10));
+            Assert.Equal("b", (string)model.competitorInfo.competitor_name);
+
+            model.MsgBeautyVoteRequest(8u);
+            Assert.Equal(8u, (uint)world.Read("MsgBeautyVoteRequest").competitor_id);
+            dynamic voted = world.Msg("MsgBeautyVoteResponse");
+            voted.competitor_id = 8;
+            voted.total_vote_num = 4;
+            world.Reply(voted);
+            Assert.True(EngineLoop.RunUntil(() => model.competitorInfo.vote_num == 4, 10));
+        }
+    }
+
+    [Fact]
+    public void ChessGameDataShowsAndTheMoveGoesOut()
+    {
+        using (var world = Enter())
+        {
+            dynamic player = world.Msg("ChessPlayer");
+            player.playerid = (int)World.PlayerId;
+            dynamic chess = world.Msg("ChessInfo");
+            chess.posx = 1;
+            chess.chessmen = 2;
+            dynamic data = world.Msg("MsgCheckChessResponse");
+            data.chess_uid = 5;
+            data.chess_player = player;
+            data.chess_list.Add(chess);
+            world.Reply(data);
+            dynamic model = world.Model("ChessGameModel");
+            Assert.True(EngineLoop.RunUntil(() => model.chess_uid == 5, 10));
+            Assert.Equal(2, (int)model.chess_list[0].chessmen);
+
+            model.MoveChessmenRequest(model.chess_list[0], 1, 2, 0);
+            dynamic move = world.Read("MsgMoveChessmenRequest");
+            Assert.Equal(5, (int)move.chess_uid);
+            Assert.Equal(2, (int)move.pos.posy);
+        }
+    }
+
+    [Fact]
+    public void GodBookListArrivesAndActivationGoesOut()
+    {
+        using (var world = Enter())
+        {
+            dynamic book = world.Msg("HolyBookData");
+            book.book_id = 3;
+            dynamic list = world.Msg("MsgResponseHolyBookList");
+            list.book_list.Add(book);
+            world.Reply(list);
+            dynamic model = world.Model("GodBookModel");
+            Assert.True(EngineLoop.RunUntil(() => model.bookDataDic.ContainsKey(3), 10));
+
+            model.DoMsgRequestActivateHolyBook(3);
+            Assert.Equal(3, (int)world.Read("MsgRequestActivateHolyBook").book_id);
+            dynamic activated = world.Msg("MsgResponseActivateHolyBook");
+            activated.result = 1;
+            activated.book_id = 3;
+            world.Reply(activated);
+            Assert.True(EngineLoop.RunUntil(() => model.bookDataDic[3] == 1, 10));
+        }
+    }
+
+    [Fact]
+    public void FightModeChangeGoesOutAndTheAnswerSetsIt()
+    {
+        using (var world = Enter())
+        {
+            dynamic model = world.Model("AttackStateModel");
+            model.MsgRequestChangeFightMode(2u);
+            Assert.Equal(2u, (uint)world.Read("MsgRequestChangeFightMode").fight_mode);
+            dynamic changed = world.Msg("MsgResponseChangeFightMode");
+            changed.result = 1u;
+            changed.fight_mode = 2u;
+            world.Reply(changed);
+            Assert.True(EngineLoop.RunUntil(() => model.curAttackMode == 2u, 10));
+        }
+    }
+
+    [Fact]
+    public void AchievementPointsArrive()
+    {
+        using (var world = Enter())
+        {
+            world.Read("MsgAchievementSubTypeListRequest");
+            dynamic point = world.Msg("AchievementSubTypeData");
+            point.achieve_id = 1;
+            point.achieve_point = 5;
+            dynamic points = world.Msg("MsgAchievementSubTypeListResponse");
+            points.point_list.Add(point);
+            world.Reply(points);
+            dynamic model = world.Model("AchieveModel");
+            Assert.True(EngineLoop.RunUntil(() => model.totalGotAchieve == 5, 10));
+        }
+    }
+
+    [Fact]
+    public void NewbieStateArrivesAndTheChoiceGoesOut()
+    {
+        using (var world = Enter())
+        {
+            world.Read("MsgCheckNewbieInfoRequest");
+            dynamic info = world.Msg("MsgCheckNewbieInfoResponse");
+            info.is_newbie = 1;
+            world.Reply(info);
+            dynamic model = world.Model("NewbieGuideModel");
+            Assert.True(EngineLoop.RunUntil(() => (int)model.masterState == 1, 10));
+
+            model.ReqSetNewbie(2);
+            Assert.Equal(2, (int)world.Read("MsgSetNewbieRequest").newbie);
+        }
+    }
+
+    [Fact]
+    public void EnterGamePreloadListLoads()
+    {
+        using (var world = Enter())
+        {
+            Assert.NotNull(world.Control("PreloadControl"));
+        }
+    }
+
+    [Fact]
+    public void PlayerSettingsArriveAndAChangeGoesOut()
+    {
+        using (var world = Enter())
+        {
+            world.Read("MsgRequestPlayerSettingList");
+            dynamic setting = world.Msg("PlayerSettingData");
+            setting.setting_id = 1u;
+            setting.setting_value = 1u;
+            dynamic list = world.Msg("MsgResponsePlayerSettingList");
+            list.settinglist.Add(setting);
+            world.Reply(list);
+            dynamic model = world.Model("SettingModel");
+            Assert.True(EngineLoop.RunUntil(() => (bool)world.Static("SettingModel", "IsAutoFightBack"), 10));
+
+            model.RequestModifyPlayerSettingData(1, 0);
+            dynamic modify = world.Read("MsgRequestModifyPlayerSettingData");
+            Assert.Equal(1u, (uint)modify.data.setting_id);
+        }
+    }
+}
