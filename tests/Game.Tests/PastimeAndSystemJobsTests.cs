@@ -152,11 +152,27 @@ public class PastimeAndSystemJobsTests : IDisposable
     }
 
     [Fact]
-    public void EnterGamePreloadListLoads()
+    public void EnterGamePreloadListIsLoadedAtTheStart()
     {
         using (var world = Enter())
         {
-            Assert.NotNull(world.Control("PreloadControl"));
+            // The enter-game group (scene type -2) of the preload list: its bundle was asked for.
+            var assets = (System.Collections.IDictionary)world.Type("AssetInfo")
+                .GetField("_map", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            Assert.True(assets.Contains("scenes/chuangjue/prefab/chuangjue01.ab"));
+
+            // An asset the package lacks: the download window opens and fetches it from the CDN, then it loads.
+            const string effect = "sfx/prefabs/tytx_quyuzhiyin_loop";
+            world.Type("ResourceManager").GetMethod("AddRef").Invoke(null, new object[] { effect, false });
+            GameObject loaded = null;
+            Action<UnityEngine.Object, string> load = (o, p) => loaded = o as GameObject;
+            world.Type("ResourceManager").GetMethod("LoadAsset").Invoke(null, new object[] { effect, load, "" });
+            Transform wnd = world.Shown("WndHotUpdateExt");
+            dynamic control = world.Control("HotUpdateExtControl");
+            Assert.True(EngineLoop.RunUntil(() => control.IsAllLoaded, 10));
+            world.Type("ResourceManager").GetMethod("LoadAsset").Invoke(null, new object[] { effect, load, "" });
+            Assert.True(EngineLoop.RunUntil(() => loaded != null, 10));
+            Assert.True(EngineLoop.RunUntil(() => !wnd.gameObject.activeInHierarchy, 10));
         }
     }
 
