@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -145,6 +146,8 @@ public class PastimeAndSystemJobsTests : IDisposable
             world.Reply(info);
             dynamic model = world.Model("NewbieGuideModel");
             Assert.True(EngineLoop.RunUntil(() => (int)model.masterState == 1, 10));
+            // The open guide's step is under way (it opens the selector).
+            Assert.True((bool)world.Type("NewBieGuide.NewbieGuideParagraph").GetField("isExcuting", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(model.UnFinishGuide[0]));
 
             model.ReqSetNewbie(2);
             Assert.Equal(2, (int)world.Read("MsgSetNewbieRequest").newbie);
