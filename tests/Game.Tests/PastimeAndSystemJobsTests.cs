@@ -54,28 +54,27 @@ public class PastimeAndSystemJobsTests : IDisposable
     }
 
     [Fact]
-    public void ChessGameDataShowsAndTheMoveGoesOut()
+    public void ChessMoveGoesOutAndTheAnswerHoldsTheMovedPiece()
     {
         using (var world = Enter())
         {
-            dynamic player = world.Msg("ChessPlayer");
-            player.playerid = (int)World.PlayerId;
-            dynamic chess = world.Msg("ChessInfo");
-            chess.posx = 1;
-            chess.chessmen = 2;
-            dynamic data = world.Msg("MsgCheckChessResponse");
-            data.chess_uid = 5;
-            data.chess_player = player;
-            data.chess_list.Add(chess);
-            world.Reply(data);
             dynamic model = world.Model("ChessGameModel");
-            Assert.True(EngineLoop.RunUntil(() => model.chess_uid == 5, 10));
-            Assert.Equal(2, (int)model.chess_list[0].chessmen);
-
-            model.MoveChessmenRequest(model.chess_list[0], 1, 2, 0);
+            dynamic chess = world.Msg("ChessInfo");
+            chess.chessmen = 2;
+            model.MoveChessmenRequest(chess, 1, 2, 0);
             dynamic move = world.Read("MsgMoveChessmenRequest");
-            Assert.Equal(5, (int)move.chess_uid);
+            Assert.Equal(2, (int)move.chess.chessmen);
             Assert.Equal(2, (int)move.pos.posy);
+
+            dynamic moved = world.Msg("MsgMoveChessmenResponse");
+            chess.posy = 2;
+            moved.new_chess = chess;
+            moved.red_time = 9;
+            world.Reply(moved);
+            Assert.True(EngineLoop.RunUntil(() => model.newChess != null, 10));
+            Assert.Equal(2, (int)model.newChess.posy);
+            Assert.Equal(9, (int)model.red_time);
+            Assert.False((bool)model.isCheckIng);
         }
     }
 
@@ -164,18 +163,16 @@ public class PastimeAndSystemJobsTests : IDisposable
                 .GetField("_map", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
             Assert.True(assets.Contains("scenes/chuangjue/prefab/chuangjue01.ab"));
 
-            // An asset the package lacks: the download window opens and fetches it from the CDN, then it loads.
+            // The asset the package lacks was fetched from the CDN by the in-game download on entering; it loads.
             const string effect = "sfx/prefabs/tytx_quyuzhiyin_loop";
+            dynamic control = world.Control("HotUpdateExtControl");
+            Assert.True(EngineLoop.RunUntil(() => control.IsAllLoaded, 10));
+            Assert.Equal(1, (int)control.LoadedCount);
             world.Type("ResourceManager").GetMethod("AddRef").Invoke(null, new object[] { effect, false });
             GameObject loaded = null;
             Action<UnityEngine.Object, string> load = (o, p) => loaded = o as GameObject;
             world.Type("ResourceManager").GetMethod("LoadAsset").Invoke(null, new object[] { effect, load, "" });
-            Transform wnd = world.Shown("WndHotUpdateExt");
-            dynamic control = world.Control("HotUpdateExtControl");
-            Assert.True(EngineLoop.RunUntil(() => control.IsAllLoaded, 10));
-            world.Type("ResourceManager").GetMethod("LoadAsset").Invoke(null, new object[] { effect, load, "" });
             Assert.True(EngineLoop.RunUntil(() => loaded != null, 10));
-            Assert.True(EngineLoop.RunUntil(() => !wnd.gameObject.activeInHierarchy, 10));
         }
     }
 
