@@ -1,6 +1,7 @@
 using System;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using Xunit;
 
 // Jobs 46-53 from the entered world (World): the server's message in, the model holding it, the job's request out.
@@ -12,6 +13,14 @@ public class PastimeAndSystemJobsTests : IDisposable
     void OnLog(string condition, string stack, LogType type)
     {
         if (condition.StartsWith("DispatchMessage Exception")) _dispatchErrors.Add(condition);
+    }
+
+    static Transform Find(Transform root, string name)
+    {
+        if (root.name == name) return root;
+        for (int i = 0; i < root.childCount; i++)
+            if (Find(root.GetChild(i), name) is Transform found) return found;
+        return null;
     }
 
     World Enter()
@@ -106,8 +115,11 @@ public class PastimeAndSystemJobsTests : IDisposable
     {
         using (var world = Enter())
         {
+            // The mode button of the main city's role panel opens the mode choice; "all" goes to the server.
+            UIInput.Click(world.Shown("WndRoleAndPetInfo").FindChild("attackStateObj").gameObject);
+            Transform wnd = world.Shown("WndChangeAttackState");
+            UIInput.Click(wnd.FindChild("grid/item3").gameObject);
             dynamic model = world.Model("AttackStateModel");
-            model.MsgRequestChangeFightMode(2u);
             Assert.Equal(2u, (uint)world.Read("MsgRequestChangeFightMode").fight_mode);
             dynamic changed = world.Msg("MsgResponseChangeFightMode");
             changed.result = 1u;
@@ -122,6 +134,10 @@ public class PastimeAndSystemJobsTests : IDisposable
     {
         using (var world = Enter())
         {
+            // The achievement icon of the main city opens the window, which asks for the points.
+            Transform icons = world.Shown("WndFunctionIcon");
+            UIInput.Click(Find(icons, "WndAchieve").gameObject);
+            world.Shown("WndAchieve");
             world.Read("MsgAchievementSubTypeListRequest");
             dynamic point = world.Msg("AchievementSubTypeData");
             point.achieve_id = 1;
@@ -145,10 +161,9 @@ public class PastimeAndSystemJobsTests : IDisposable
             world.Reply(info);
             dynamic model = world.Model("NewbieGuideModel");
             Assert.True(EngineLoop.RunUntil(() => (int)model.masterState == 1, 10));
-            // The open guide's step is under way (it opens the selector).
-            Assert.True((bool)world.Type("NewBieGuide.NewbieGuideParagraph").GetField("isExcuting", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(model.UnFinishGuide[0]));
-
-            model.ReqSetNewbie(2);
+            // The open guide's step opens the selector; the veteran choice goes to the server.
+            Transform selector = world.Shown("WndNewbieSelector");
+            UIInput.Click(selector.FindChild("masterBtn").gameObject);
             Assert.Equal(2, (int)world.Read("MsgSetNewbieRequest").newbie);
         }
     }
@@ -188,12 +203,19 @@ public class PastimeAndSystemJobsTests : IDisposable
             dynamic list = world.Msg("MsgResponsePlayerSettingList");
             list.settinglist.Add(setting);
             world.Reply(list);
-            dynamic model = world.Model("SettingModel");
             Assert.True(EngineLoop.RunUntil(() => (bool)world.Static("SettingModel", "IsAutoFightBack"), 10));
 
-            model.RequestModifyPlayerSettingData(1, 0);
+            // The offline panel's auto-buy check mark shows setting 5; a tap asks to turn it off.
+            setting.setting_id = 5u;
+            world.Reply(list);
+            Transform wnd = world.Open("WndSetting");
+            Transform mark = wnd.FindChild("settingPanel/goOffline/checkbox2");
+            Assert.True(mark.FindChild("checkmark").gameObject.activeSelf);
+            UIInput.Click(mark.gameObject);
+            Assert.False(mark.FindChild("checkmark").gameObject.activeSelf);
             dynamic modify = world.Read("MsgRequestModifyPlayerSettingData");
-            Assert.Equal(1u, (uint)modify.data.setting_id);
+            Assert.Equal(5u, (uint)modify.data.setting_id);
+            Assert.Equal(0u, (uint)modify.data.setting_value);
         }
     }
 }
