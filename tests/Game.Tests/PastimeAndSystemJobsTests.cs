@@ -51,8 +51,19 @@ public class PastimeAndSystemJobsTests : IDisposable
             dynamic model = world.Model("BeautyModel");
             Assert.True(EngineLoop.RunUntil(() => model.competitorInfo != null, 10));
             Assert.Equal("b", (string)model.competitorInfo.competitor_name);
+            // The competitor's window opens with the competitor's name.
+            Transform wnd = world.Shown("WndBeautyCampaign");
+            Assert.Equal("b", wnd.FindChild("txts/txt1").GetComponent<UnityEngine.UI.Text>().text);
 
-            model.MsgBeautyVoteRequest(8u);
+            // Voting is open (the server opens the vote activity); a visitor's first button votes.
+            dynamic activity = world.Msg("ActivityInfo");
+            activity.id = 83;
+            activity.open_state = 1;
+            dynamic activities = world.Msg("MsgReponsetAllActivity");
+            activities.activity_list.Add(activity);
+            world.Reply(activities);
+            Assert.True(EngineLoop.RunUntil(() => (bool)world.Type("GameActivityManager").GetMethod("IsOpen").Invoke(null, new object[] { 39 }), 10));
+            UIInput.Click(wnd.FindChild("btn0").gameObject);
             Assert.Equal(8u, (uint)world.Read("MsgBeautyVoteRequest").competitor_id);
             dynamic voted = world.Msg("MsgBeautyVoteResponse");
             voted.competitor_id = 8;
