@@ -118,6 +118,9 @@ public class PastimeAndSystemJobsTests : IDisposable
             activated.book_id = 3;
             world.Reply(activated);
             Assert.True(EngineLoop.RunUntil(() => model.bookDataDic[3] == 1, 10));
+            // The activated book's window shows its description.
+            Transform suc = world.Shown("WndGodBookSuc");
+            Assert.Equal("d", suc.FindChild("GoMask/GoDesc/textAttr").GetComponent<UnityEngine.UI.Text>().text);
         }
     }
 
