@@ -1,0 +1,235 @@
+using System;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using Xunit;
+
+// Jobs 46-53 from the entered world (World): the server's message in, the model holding it, the job's request out.
+public class PastimeAndSystemJobsTests : IDisposable
+{
+    // A handler that throws is only logged as an error by the router: each test fails on one.
+    readonly System.Collections.Generic.List<string> _dispatchErrors = new System.Collections.Generic.List<string>();
+
+    void OnLog(string condition, string stack, LogType type)
+    {
+        if (condition.StartsWith("DispatchMessage Exception")) _dispatchErrors.Add(condition);
+    }
+
+    static Transform Find(Transform root, string name)
+    {
+        if (root.name == name) return root;
+        for (int i = 0; i < root.childCount; i++)
+            if (Find(root.GetChild(i), name) is Transform found) return found;
+        return null;
+    }
+
+    World Enter()
+    {
+        var world = new World();
+        Application.logMessageReceived += OnLog;
+        return world;
+    }
+
+    public void Dispose()
+    {
+        Application.logMessageReceived -= OnLog;
+        Assert.Empty(_dispatchErrors);
+    }
+
+    [Fact]
+    public void BeautyContestCompetitorShowsAndTheVoteGoesOut()
+    {
+        using (var world = Enter())
+        {
+            dynamic info = world.Msg("BeautyCompetitorInfo");
+            info.competitor_id = 8u;
+            info.competitor_name = "b";
+            info.vote_num = 3;
+            dynamic show = world.Msg("MsgBeautyShowCompetitorResponse");
+            show.competitor_info = info;
+            world.Reply(show);
+            dynamic model = world.Model("BeautyModel");
+            Assert.True(EngineLoop.RunUntil(() => model.competitorInfo != null, 10));
+            Assert.Equal("b", (string)model.competitorInfo.competitor_name);
+            // The competitor's window opens with the competitor's name.
+            Transform wnd = world.Shown("WndBeautyCampaign");
+            Assert.Equal("b", wnd.FindChild("txts/txt1").GetComponent<UnityEngine.UI.Text>().text);
+
+            // Voting is open (the server opens the vote activity); a visitor's first button votes.
+            dynamic activity = world.Msg("ActivityInfo");
+            activity.id = 83;
+            activity.open_state = 1;
+            dynamic activities = world.Msg("MsgReponsetAllActivity");
+            activities.activity_list.Add(activity);
+            world.Reply(activities);
+            Assert.True(EngineLoop.RunUntil(() => (bool)world.Type("GameActivityManager").GetMethod("IsOpen").Invoke(null, new object[] { 39 }), 10));
+            UIInput.Click(wnd.FindChild("btn0").gameObject);
+            Assert.Equal(8u, (uint)world.Read("MsgBeautyVoteRequest").competitor_id);
+            dynamic voted = world.Msg("MsgBeautyVoteResponse");
+            voted.competitor_id = 8;
+            voted.total_vote_num = 4;
+            world.Reply(voted);
+            Assert.True(EngineLoop.RunUntil(() => model.competitorInfo.vote_num == 4, 10));
+        }
+    }
+
+    [Fact]
+    public void ChessMoveGoesOutAndTheAnswerHoldsTheMovedPiece()
+    {
+        using (var world = Enter())
+        {
+            dynamic model = world.Model("ChessGameModel");
+            dynamic chess = world.Msg("ChessInfo");
+            chess.chessmen = 2;
+            model.MoveChessmenRequest(chess, 1, 2, 0);
+            dynamic move = world.Read("MsgMoveChessmenRequest");
+            Assert.Equal(2, (int)move.chess.chessmen);
+            Assert.Equal(2, (int)move.pos.posy);
+
+            dynamic moved = world.Msg("MsgMoveChessmenResponse");
+            chess.posy = 2;
+            moved.new_chess = chess;
+            moved.red_time = 9;
+            world.Reply(moved);
+            Assert.True(EngineLoop.RunUntil(() => model.newChess != null, 10));
+            Assert.Equal(2, (int)model.newChess.posy);
+            Assert.Equal(9, (int)model.red_time);
+            Assert.False((bool)model.isCheckIng);
+        }
+    }
+
+    [Fact]
+    public void GodBookListArrivesAndActivationGoesOut()
+    {
+        using (var world = Enter())
+        {
+            dynamic book = world.Msg("HolyBookData");
+            book.book_id = 3;
+            dynamic list = world.Msg("MsgResponseHolyBookList");
+            list.book_list.Add(book);
+            world.Reply(list);
+            dynamic model = world.Model("GodBookModel");
+            Assert.True(EngineLoop.RunUntil(() => model.bookDataDic.ContainsKey(3), 10));
+
+            model.DoMsgRequestActivateHolyBook(3);
+            Assert.Equal(3, (int)world.Read("MsgRequestActivateHolyBook").book_id);
+            dynamic activated = world.Msg("MsgResponseActivateHolyBook");
+            activated.result = 1;
+            activated.book_id = 3;
+            world.Reply(activated);
+            Assert.True(EngineLoop.RunUntil(() => model.bookDataDic[3] == 1, 10));
+            // The activated book's window shows its description.
+            Transform suc = world.Shown("WndGodBookSuc");
+            Assert.Equal("d", suc.FindChild("GoMask/GoDesc/textAttr").GetComponent<UnityEngine.UI.Text>().text);
+        }
+    }
+
+    [Fact]
+    public void FightModeChangeGoesOutAndTheAnswerSetsIt()
+    {
+        using (var world = Enter())
+        {
+            // The mode button of the main city's role panel opens the mode choice; "all" goes to the server.
+            UIInput.Click(world.Shown("WndRoleAndPetInfo").FindChild("attackStateObj").gameObject);
+            Transform wnd = world.Shown("WndChangeAttackState");
+            UIInput.Click(wnd.FindChild("grid/item3").gameObject);
+            dynamic model = world.Model("AttackStateModel");
+            Assert.Equal(2u, (uint)world.Read("MsgRequestChangeFightMode").fight_mode);
+            dynamic changed = world.Msg("MsgResponseChangeFightMode");
+            changed.result = 1u;
+            changed.fight_mode = 2u;
+            world.Reply(changed);
+            Assert.True(EngineLoop.RunUntil(() => model.curAttackMode == 2u, 10));
+        }
+    }
+
+    [Fact]
+    public void AchievementPointsArrive()
+    {
+        using (var world = Enter())
+        {
+            // The achievement icon of the main city opens the window, which asks for the points.
+            Transform icons = world.Shown("WndFunctionIcon");
+            UIInput.Click(Find(icons, "WndAchieve").gameObject);
+            world.Shown("WndAchieve");
+            world.Read("MsgAchievementSubTypeListRequest");
+            dynamic point = world.Msg("AchievementSubTypeData");
+            point.achieve_id = 1;
+            point.achieve_point = 5;
+            dynamic points = world.Msg("MsgAchievementSubTypeListResponse");
+            points.point_list.Add(point);
+            world.Reply(points);
+            dynamic model = world.Model("AchieveModel");
+            Assert.True(EngineLoop.RunUntil(() => model.totalGotAchieve == 5, 10));
+        }
+    }
+
+    [Fact]
+    public void NewbieStateArrivesAndTheChoiceGoesOut()
+    {
+        using (var world = Enter())
+        {
+            world.Read("MsgCheckNewbieInfoRequest");
+            dynamic info = world.Msg("MsgCheckNewbieInfoResponse");
+            info.is_newbie = 1;
+            world.Reply(info);
+            dynamic model = world.Model("NewbieGuideModel");
+            Assert.True(EngineLoop.RunUntil(() => (int)model.masterState == 1, 10));
+            // The open guide's step opens the selector; the veteran choice goes to the server.
+            Transform selector = world.Shown("WndNewbieSelector");
+            UIInput.Click(selector.FindChild("masterBtn").gameObject);
+            Assert.Equal(2, (int)world.Read("MsgSetNewbieRequest").newbie);
+        }
+    }
+
+    [Fact]
+    public void EnterGamePreloadListIsLoadedAtTheStart()
+    {
+        using (var world = Enter())
+        {
+            // The enter-game group (scene type -2) of the preload list: its bundle was asked for.
+            var assets = (System.Collections.IDictionary)world.Type("AssetInfo")
+                .GetField("_map", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            Assert.True(assets.Contains("scenes/chuangjue/prefab/chuangjue01.ab"));
+
+            // The asset the package lacks was fetched from the CDN by the in-game download on entering; it loads.
+            const string effect = "sfx/prefabs/tytx_quyuzhiyin_loop";
+            dynamic control = world.Control("HotUpdateExtControl");
+            Assert.True(EngineLoop.RunUntil(() => control.IsAllLoaded, 10));
+            Assert.Equal(1, (int)control.LoadedCount);
+            world.Type("ResourceManager").GetMethod("AddRef").Invoke(null, new object[] { effect, false });
+            GameObject loaded = null;
+            Action<UnityEngine.Object, string> load = (o, p) => loaded = o as GameObject;
+            world.Type("ResourceManager").GetMethod("LoadAsset").Invoke(null, new object[] { effect, load, "" });
+            Assert.True(EngineLoop.RunUntil(() => loaded != null, 10));
+        }
+    }
+
+    [Fact]
+    public void PlayerSettingsArriveAndAChangeGoesOut()
+    {
+        using (var world = Enter())
+        {
+            world.Read("MsgRequestPlayerSettingList");
+            dynamic setting = world.Msg("PlayerSettingData");
+            setting.setting_id = 1u;
+            setting.setting_value = 1u;
+            dynamic list = world.Msg("MsgResponsePlayerSettingList");
+            list.settinglist.Add(setting);
+            world.Reply(list);
+            Assert.True(EngineLoop.RunUntil(() => (bool)world.Static("SettingModel", "IsAutoFightBack"), 10));
+
+            // The offline panel's auto-buy check mark shows setting 5; a tap asks to turn it off.
+            setting.setting_id = 5u;
+            world.Reply(list);
+            Transform wnd = world.Open("WndSetting");
+            Transform mark = wnd.FindChild("settingPanel/goOffline/checkbox2");
+            Assert.True(mark.FindChild("checkmark").gameObject.activeSelf);
+            UIInput.Click(mark.gameObject);
+            Assert.False(mark.FindChild("checkmark").gameObject.activeSelf);
+            dynamic modify = world.Read("MsgRequestModifyPlayerSettingData");
+            Assert.Equal(5u, (uint)modify.data.setting_id);
+            Assert.Equal(0u, (uint)modify.data.setting_value);
+        }
+    }
+}
