@@ -60,6 +60,7 @@ public class ControlFacade
         new VeinsControl();
         new RequestBuyControl();
         new RedPackageControl();
+        new ChristmasControl();
         new MatrixControl();
         new AchieveControl();
         new HWControl();
