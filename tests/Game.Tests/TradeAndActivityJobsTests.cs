@@ -1,6 +1,9 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
 using Xunit;
 
 // Jobs 27-35 from the entered world, the test playing the game server: store, stall, recharge and VIP, welfare
@@ -23,6 +26,86 @@ public class TradeAndActivityJobsTests
             if (f != null) return f.GetValue(o);
         }
         throw new MissingMemberException(o.GetType().Name, name);
+    }
+
+    /// <summary>A protobuf field: a varint, or a length-delimited body.</summary>
+    static byte[] Field(int number, object value)
+    {
+        var body = new System.IO.MemoryStream();
+        void Varint(ulong v)
+        {
+            for (; v >= 0x80; v >>= 7) body.WriteByte((byte)(v | 0x80));
+            body.WriteByte((byte)v);
+        }
+        if (value is byte[] bytes)
+        {
+            Varint((ulong)(number << 3 | 2));
+            Varint((ulong)bytes.Length);
+            body.Write(bytes, 0, bytes.Length);
+        }
+        else
+        {
+            Varint((ulong)(number << 3));
+            Varint((ulong)Convert.ToInt64(value));
+        }
+        return body.ToArray();
+    }
+
+    static byte[] Join(params byte[][] parts) => parts.SelectMany(p => p).ToArray();
+
+    /// <summary>The server's update of the self player's bag (ScenePlayer field 8 syncselfset, its field 1 bagdata, its
+    /// field 1 the grids' map as a delta): grid 0 of its one slot, then the stack put into it.</summary>
+    static void FillBag(World world, int itemid, int num)
+    {
+        byte[] grid = Join(Field(1, itemid), Field(2, num), Field(3, 0));
+        byte[] grids = Join(Field(1, 0), Field(2, 2), Field(1, 1), Field(1, 0), Field(2, Field(3, 0)), Field(1, 1), Field(1, 0), Field(2, grid));
+        dynamic updater = world.Msg("NetObjUpdater");
+        updater.uid = 1u;
+        updater.stream = Field(8, Field(1, Field(1, grids)));
+        dynamic update = world.Msg("MsgUpdateNetObj");
+        update.updaters.Add(updater);
+        world.Reply(update);
+        Until(() => (int)world.Type("BagModel").GetMethod("NumOwn").Invoke(null, new object[] { itemid, true, 0, true }) == num);
+    }
+
+    [Fact]
+    public void RequestBuyListedSellsTheOwnedItemFromTheTipWindowAndTheSoldRequestLeavesTheList()
+    {
+        using (var world = new World())
+        {
+            // The buy requests on the stall: 2 potions wanted for 30.
+            dynamic requestBuy = world.Model("RequestBuyModel");
+            dynamic wanted = world.Msg("StallWantedItem");
+            wanted.itemid = 20005;
+            wanted.num = 2;
+            wanted.price = 30;
+            wanted.key = "w";
+            dynamic list = world.Msg("MsgResponseStallWantedList");
+            list.wantedlist.Add(wanted);
+            list.page = 1;
+            list.all_page = 1;
+            world.Reply(list);
+            Until(() => requestBuy.GetRequestBuySyncList().Count == 1);
+            FillBag(world, 20005, 2);
+
+            // The tip window as the request list opens it for that request: item, count, total price and key.
+            object ui = world.Static("UIManager", "Instance");
+            ui.GetType().GetMethod("ShowWnd").MakeGenericMethod(world.Type("WndRequestBuyTip"))
+                .Invoke(ui, new object[] { new object[] { 20005, 2, 30, "w" } });
+            Transform wnd = world.Shown("WndRequestBuyTip");
+            Assert.Equal("Gem", wnd.FindChild("contentPanel/name").GetComponent<Text>().text);
+            Assert.Equal("30", wnd.FindChild("contentPanel/money/txt/money").GetComponent<Text>().text);
+
+            // Sell: the request goes out by its key and the window closes; the server's new list no longer holds it.
+            UIInput.Click(wnd.FindChild("contentPanel/sureBtn").gameObject);
+            Assert.Equal("w", world.Read("MsgRequestSellStallWantedItem").key);
+            Assert.False(world.Game.Visible(world.View("WndRequestBuyTip")));
+            dynamic refreshed = world.Msg("MsgResponseStallWantedList");
+            refreshed.page = 1;
+            refreshed.all_page = 1;
+            world.Reply(refreshed);
+            Until(() => requestBuy.GetRequestBuySyncList().Count == 0);
+        }
     }
 
     [Fact]
@@ -53,73 +136,142 @@ public class TradeAndActivityJobsTests
         }
     }
 
+    /// <summary>A listing of the player's own stall as the server sends it.</summary>
+    static dynamic Listing(World world, int state)
+    {
+        dynamic sale = world.Msg("StallSelfItemSyncObj");
+        sale.itemid = 20005;
+        sale.num = 2;
+        sale.price = 10;
+        sale.state = state;
+        sale.grid = 3;
+        sale.key = "k";
+        return sale;
+    }
+
     [Fact]
-    public void Stall()
+    public void OwnStallListingShowsInTheQuickStallWindowWhoseResaleSendsItAgain()
     {
         using (var world = new World())
         {
+            // The own stall list: a listing that has expired (state 1) lights the trading red dot.
             dynamic stall = world.Model("StallNewModel");
-            dynamic sale = world.Msg("StallSelfItemSyncObj");
-            sale.itemid = 20001;
-            sale.num = 2;
-            sale.price = 10;
-            sale.state = 1;
-            sale.grid = 3;
-            sale.key = "k";
             dynamic self = world.Msg("MsgResponseNewStallSelfList");
-            self.stalllist.Add(sale);
+            dynamic expired = Listing(world, 1);
+            self.stalllist.Add(expired);
             world.Reply(self);
             Until(() => stall.isShowRedPoint);
 
-            stall.MsgRequestNewStallOffSales(3);
-            Assert.Equal(3, world.Read("MsgRequestNewStallOffSales").grid);
+            // The listing's window, as the stall's own cell opens it: the item and its price.
+            world.Type("WndQuickStallView").GetMethod("Show").Invoke(null, new object[] { expired });
+            Transform wnd = world.Shown("WndQuickStallView");
+            Assert.Equal("Gem", wnd.FindChild("txts/name").GetComponent<Text>().text);
+            Assert.Equal("10", wnd.FindChild("txts/moneyTxt0").GetComponent<Text>().text);
+
+            // Put on sale again: the listing goes out as it is and the window closes.
+            UIInput.Click(wnd.FindChild("reSaleBtn").gameObject);
+            dynamic resale = world.Read("MsgRequestNewStallOnSales");
+            Assert.Equal(1, resale.salelist.Count);
+            Assert.Equal(20005, resale.salelist[0].itemid);
+            Assert.Equal(3, resale.salelist[0].stallgrid);
+            Assert.Equal(10, resale.salelist[0].price);
+            Assert.False(world.Game.Visible(world.View("WndQuickStallView")));
+
+            // The server's new list has it on sale (state 2): the red dot goes out.
+            dynamic onSale = world.Msg("MsgResponseNewStallSelfList");
+            onSale.stalllist.Add(Listing(world, 2));
+            world.Reply(onSale);
+            Until(() => !stall.isShowRedPoint);
         }
     }
 
     [Fact]
-    public void RechargeAndVip()
+    public void DailyRechargeWindowShowsTheReachedStageWhoseRewardIsTakenAndARechargeReachesTheSdkUnpaid()
     {
         using (var world = new World())
         {
-            dynamic vip = world.Model("VIPModel");
-            dynamic info = world.Msg("MsgResponseVip");
-            info.lv = 2;
-            info.exp = 30;
-            world.Reply(info);
-            Until(() => vip.vipLv == 2);
+            // The window asks for the day's recharge; stage 1 is reached (1 of 1) and not yet taken.
+            Transform wnd = world.Open("WndEverydayRecharge");
+            world.Read("MsgRequestDailyTotalPay");
+            dynamic stage = world.Msg("WeekDayTotalPay");
+            stage.reward_id = 1;
+            stage.complte_cnt = 1;
+            dynamic daily = world.Msg("MsgResponseDailyTotalPay");
+            daily.reward_list.Add(stage);
+            world.Reply(daily);
+            dynamic model = world.Model("EverydayRechargeModel");
+            Until(() => model.GetDailyRewardState(1) == 1);
+            GameObject get = wnd.FindChild("content/getBtn").gameObject;
+            Assert.True(get.activeSelf);
+            Assert.False(wnd.FindChild("content/rechargeBtn").gameObject.activeSelf);
 
-            vip.MsgRequestCostVipCnt(1);
-            Assert.Equal(1, world.Read("MsgRequestCostVipCnt").cnt_type);
+            // Take it: the request names the stage, and the answer marks it taken.
+            UIInput.Click(get);
+            Assert.Equal(1, world.Read("MsgRequestTakeDailyTotalPay").reward_id);
+            dynamic taken = world.Msg("MsgResponseTakeDailyTotalPay");
+            taken.reward_id = 1;
+            world.Reply(taken);
+            Until(() => model.GetDailyRewardState(1) == 2);
 
+            // A recharge of product 1 (price 6) goes to the SDK, which answers nothing: no payment reaches the game.
             int calls = AndroidJavaObject.Calls.Count;
-            world.Type("SDKPay").GetMethod("Charge").Invoke(null, new object[] { 1, 1 });
-            Assert.Contains(AndroidJavaObject.Calls.GetRange(calls, AndroidJavaObject.Calls.Count - calls), c => c.Key.EndsWith(".pay"));
+            world.Model("PayModel").SDK_Pay(1, 1);
+            var pay = AndroidJavaObject.Calls.Skip(calls).Single(c => c.Key.EndsWith(".pay"));
+            Assert.Equal("6", pay.Value[2]);
+            Assert.Equal("1", pay.Value[5]);
+            EngineLoop.Run(1);
+            dynamic payModel = world.Model("PayModel");
+            Assert.Equal(0, payModel.numFillTotal);
+
+            // The server's pay totals after a recharge it was told of: the window's progress shows the day's total.
+            Text progress = wnd.FindChild("content/progressText").GetComponent<Text>();
+            string before = progress.text;
+            dynamic totals = world.Msg("MsgResponsePayAct");
+            totals.pay_total = 6;
+            totals.today_pay = 6;
+            world.Reply(totals);
+            Until(() => payModel.numFillTotal == 6);
+            Assert.NotEqual(before, progress.text);
+            Assert.Contains("360", progress.text);
         }
     }
 
     [Fact]
-    public void WelfareSignIn()
+    public void ThreeRewardWindowListsTheTokenUsersAndPickingOneAsksThatPlayer()
     {
         using (var world = new World())
         {
-            dynamic reward = world.Model("RewardModel");
-            dynamic check = world.Msg("MsgCheckSignResponse");
-            check.month = 12;
-            check.signday = 3;
-            world.Reply(check);
-            Until(() => reward.numSignedDays == 3);
+            // The window as the bounty leader's path opens it asks who has used tokens.
+            object ui = world.Static("UIManager", "Instance");
+            ui.GetType().GetMethod("ShowWnd").MakeGenericMethod(world.Type("WndThreeReward")).Invoke(ui, new object[] { new object[0] });
+            Transform wnd = world.Shown("WndThreeReward");
+            world.Read("MsgRequestGetUseOfferToken");
 
-            reward.ReqSignin();
-            world.Read("MsgSignRequest");
-            dynamic signed = world.Msg("MsgSignResponse");
-            signed.result = 1;
-            world.Reply(signed);
-            Until(() => reward.numSignedDays == 4);
+            // Player 8 has used one: the model holds it and the window lists it.
+            dynamic user = world.Msg("PlayerUseOfferTokenInfo");
+            user.player_id = 8u;
+            user.player_name = "b";
+            user.use_cnt = 1;
+            dynamic users = world.Msg("MsgResponseGetUseOfferToken");
+            users.use_token_info_list.Add(user);
+            world.Reply(users);
+            dynamic model = world.Model("ThreeRewardModel");
+            Until(() => model.use_token_info_list != null && model.use_token_info_list.Count == 1);
+            Transform option = wnd.FindChild("grid").GetChild(0);
+            Assert.True(option.gameObject.activeSelf);
+            Assert.Equal("b", option.FindChild("text").GetComponent<Text>().text);
+
+            // Picking the player asks them to use a token, from the own player, and closes the window.
+            UIInput.Click(option.gameObject);
+            dynamic select = world.Read("MsgRequestSelectPlayer");
+            Assert.Equal(World.PlayerId, select.require_player_id);
+            Assert.Equal(8u, select.be_require_player_id);
+            Assert.False(world.Game.Visible(world.View("WndThreeReward")));
         }
     }
 
     [Fact]
-    public void DailyActivities()
+    public void DailyActivityCountsAreHeldAndTheActivityRewardIsRequested()
     {
         using (var world = new World())
         {
@@ -138,28 +290,50 @@ public class TradeAndActivityJobsTests
         }
     }
 
+    /// <summary>The server's list of common activities: each shown and running for all time.</summary>
+    static dynamic Activities(World world, params int[] ids)
+    {
+        dynamic all = world.Msg("MsgReponseCommonActivitys");
+        all.activitys = world.Msg("CommonActivitys");
+        foreach (int id in ids)
+        {
+            dynamic data = world.Msg("CommonActivityData");
+            data.uid = id;
+            data.world_lv = 1;
+            data.switch_ctrl = 1;
+            data.end_time = int.MaxValue;
+            data.tag_end_time = int.MaxValue;
+            all.activitys.activity_list.Add(data);
+        }
+        return all;
+    }
+
     [Fact]
-    public void CommonActivities()
+    public void CommonActivitiesWindowListsTheRunningActivitiesAndItsRequestRefreshesThem()
     {
         using (var world = new World())
         {
+            // Activity 1 runs: the model holds it.
             dynamic model = world.Model("CommonActivityModel");
-            dynamic data = world.Msg("CommonActivityData");
-            data.uid = 1;
-            data.world_lv = 1;
-            dynamic all = world.Msg("MsgReponseCommonActivitys");
-            all.activitys = world.Msg("CommonActivitys");
-            all.activitys.activity_list.Add(data);
-            world.Reply(all);
-            Until(() => model.ActivityHelper.GetActivityList((dynamic)Enum.ToObject(world.Type("CommonActivityTypeEnum"), 0)).Count == 1);
+            world.Reply(Activities(world, 1));
+            Until(() => model.ActivityHelper.GetShowingCommonActivityVos((dynamic)Enum.ToObject(world.Type("CommonActivityTypeEnum"), 1)).Count == 1);
 
-            world.Model("CommonActivityMsg").ReqCommonActivitysInfo();
+            // The window shows its button and the activity's own window; on showing it asks for the activities.
+            Transform wnd = world.Open("WndCommonActivity");
+            world.Shown("WndCommonActivityDouble");
+            Transform buttons = wnd.FindChild("btnLayout/grid");
+            Assert.Equal("a", buttons.FindChild("btn0/Text").GetComponent<Text>().text);
             world.Read("MsgRequestCommonActivitys");
+
+            // The answer has a second activity: the window lists it too.
+            world.Reply(Activities(world, 1, 2));
+            Until(() => buttons.FindChild("btn1") != null && buttons.FindChild("btn1").gameObject.activeSelf);
+            Assert.Equal("b", buttons.FindChild("btn1/Text").GetComponent<Text>().text);
         }
     }
 
     [Fact]
-    public void Gamble()
+    public void GambleDrawCountIsHeldAndADrawIsRequested()
     {
         using (var world = new World())
         {
@@ -178,10 +352,11 @@ public class TradeAndActivityJobsTests
     }
 
     [Fact]
-    public void Christmas()
+    public void ChristmasTreeCrossingAMilestoneOffersTheTreeWindowWhoseWateringSendsTheRequestAndGrows()
     {
         using (var world = new World())
         {
+            // The activity is open (0) with growth 150 and 3 waterings left.
             dynamic christmas = world.Model("ChristmasModel");
             dynamic check = world.Msg("MsgCheckChristmasActivityResponse");
             check.info = world.Msg("ChristmasInfo");
@@ -190,21 +365,27 @@ public class TradeAndActivityJobsTests
             world.Reply(check);
             Until(() => christmas.GrowthValue == 150);
             Assert.True(christmas.IsOpen);
-            // Crossing the first milestone (100) offers its reward.
-            Assert.Equal(150, Get(world.Control("ChristmasControl"), "_preGrowthValue"));
 
-            christmas.ReqWaterTree();
+            // Crossing the first milestone (100) offers its reward; its button opens the tree window.
+            Transform prompt = world.Shown("WndNotEnoughCommonConfirm");
+            UIInput.Click(prompt.FindChild("cancelBtn").gameObject);
+            Transform wnd = world.Shown("WndChristmas");
+            var slider = wnd.FindChild("Slider").GetComponent<Slider>();
+            Assert.Equal(150f, slider.value);
+
+            UIInput.Click(wnd.FindChild("btnOK").gameObject);
             world.Read("MsgWaterTreeRequest");
             dynamic watered = world.Msg("MsgWaterTreeResponse");
             watered.growth = 160;
             world.Reply(watered);
             Until(() => christmas.GrowthValue == 160);
             Assert.Equal(2, christmas.NumRemainWater);
+            Assert.Equal(160f, slider.value);
         }
     }
 
     [Fact]
-    public void Love()
+    public void ProposalFromAFriendOpensTheProposedWindowWhoseAcceptSendsTheAnswerAndEngages()
     {
         using (var world = new World())
         {
@@ -214,10 +395,27 @@ public class TradeAndActivityJobsTests
             world.Reply(status);
             Until(() => (int)love.Status == 1);
 
-            love.ReqReplyPropose(true, 8);
+            // Friend 8 proposes with ring 20005: the handler opens the proposed window with the vow.
+            dynamic friend = world.Msg("FriendStruct");
+            friend.playerid = 8u;
+            friend.name = "b";
+            dynamic friends = world.Msg("MsgFriendsResponse");
+            friends.friends.Add(friend);
+            world.Reply(friends);
+            dynamic proposed = world.Msg("MsgReceiveEngagedResponse");
+            proposed.propose_id = 8;
+            proposed.propose_content = "vow";
+            proposed.ring_id = 20005;
+            world.Reply(proposed);
+            Transform wnd = world.Shown("WndBeProposed");
+            Assert.Equal("vow", wnd.FindChild("InputField").GetComponent<InputField>().text);
+
+            // Accept: the answer (0 is accept on the wire) names the proposer, and the window closes.
+            UIInput.Click(wnd.FindChild("buttonOK").gameObject);
             dynamic answer = world.Read("MsgAnswerEngagedRequest");
             Assert.Equal(0, answer.is_accept);
             Assert.Equal(8, answer.propose_id);
+            Assert.False(world.Game.Visible(world.View("WndBeProposed")));
             dynamic engaged = world.Msg("MsgAnswerEngagedResponse");
             engaged.status = 3;
             engaged.engaged_info = world.Msg("EngagedInfo");
@@ -225,6 +423,7 @@ public class TradeAndActivityJobsTests
             engaged.engaged_info.receive_id = 7;
             world.Reply(engaged);
             Until(() => (int)love.Status == 3);
+            Assert.Equal(8, love.ProposePlayerID);
         }
     }
 }
