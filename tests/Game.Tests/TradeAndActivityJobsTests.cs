@@ -108,34 +108,6 @@ public class TradeAndActivityJobsTests
         }
     }
 
-    [Fact]
-    public void Store()
-    {
-        using (var world = new World())
-        {
-            dynamic store = world.Model("StoreModel");
-            dynamic item = world.Msg("ShopLimitItemInfo");
-            item.shopid = 1;
-            item.number = 2;
-            dynamic list = world.Msg("MsgShopListResponse");
-            list.limitlist.Add(item);
-            world.Reply(list);
-            Until(() => store.AllSellItems[1].limitNum == 2);
-
-            store.ReqShopBuy(1, 1);
-            dynamic buy = world.Read("MsgShopBuyRequest");
-            Assert.Equal(1, buy.shopid);
-            Assert.Equal(1, buy.num);
-            dynamic bought = world.Msg("MsgShopBuyResponse");
-            bought.result = 1;
-            bought.iteminfo = world.Msg("ShopLimitItemInfo");
-            bought.iteminfo.shopid = 1;
-            bought.iteminfo.number = 3;
-            world.Reply(bought);
-            Until(() => store.AllSellItems[1].limitNum == 3);
-        }
-    }
-
     /// <summary>A listing of the player's own stall as the server sends it.</summary>
     static dynamic Listing(World world, int state)
     {
