@@ -305,21 +305,32 @@ public class TradeAndActivityJobsTests
     }
 
     [Fact]
-    public void GambleDrawCountIsHeldAndADrawIsRequested()
+    public void GambleWindowShowsTheDrawCountAndItsDrawSendsTheRequestAndShowsTheReward()
     {
         using (var world = new World())
         {
-            dynamic gamble = world.Model("GambleModel");
+            FillBag(world, 20005, 1);
+            // The window on draw 1 asks for the day's draw count; the server's count is held and shown.
+            world.View("WndGamble").Show(1);
+            Transform wnd = world.Shown("WndGamble");
+            Assert.Equal(1, world.Read("MsgRequestPlayerDrawCnt").draw_id);
             dynamic cnt = world.Msg("MsgResponsePlayerDrawCnt");
             cnt.draw_id = 1;
             cnt.draw_cnt = 4;
             world.Reply(cnt);
+            dynamic gamble = world.Model("GambleModel");
             Until(() => gamble.GetGambleCnt(1) == 4);
+            Assert.EndsWith("4/9", wnd.FindChild("gamblePanel/point").GetComponent<Text>().text);
 
-            world.Model("GambleMsg").ReqGamble(1, 10);
+            // One draw with the key owned: the request names the draw and the times; the result opens the reward.
+            UIInput.Click(wnd.FindChild("gamblePanel/btnBuy1").gameObject);
             dynamic draw = world.Read("MsgRequestPlayerDraw");
             Assert.Equal(1, draw.draw_id);
-            Assert.Equal(10, draw.times);
+            Assert.Equal(1, draw.times);
+            dynamic result = world.Msg("MsgResponsePlayerDraw");
+            result.point = 5;
+            world.Reply(result);
+            world.Shown("WndGambleReward");
         }
     }
 
