@@ -1,8 +1,9 @@
 /// <summary>
-/// Reasons carried by MsgConnectStateChange.Reason. A TCP connect that succeeds without the
-/// player asking for it reports BaseConnector.RS_NONE, the reason TcpConnector sets on success.
+/// Reasons carried by MsgConnectStateChange.Reason. A connection the player did not close was
+/// dropped (BaseConnector.RS_OFFLINE); the connect that follows still carries that reason, since
+/// TcpConnector resets it only after the state change.
 /// </summary>
 public enum ConnectStateTypeEnum
 {
-    PASSIVE_TCP_CONNECTED = BaseConnector.RS_NONE,
+    PASSIVE_TCP_CONNECTED = BaseConnector.RS_OFFLINE,
 }

@@ -105,7 +105,7 @@ sealed class World : IDisposable
     public const uint PlayerId = 7;
     readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 0);
     public readonly Game Game;
-    public readonly TcpClient Client;
+    public TcpClient Client;
 
     public World()
     {
@@ -161,10 +161,18 @@ sealed class World : IDisposable
     /// <summary>The registered model or control of that name (ModelManager / ControlManager).</summary>
     public dynamic Model(string name) => Managed("ModelManager", name);
     public dynamic Control(string name) => Managed("ControlManager", name);
-    dynamic Managed(string manager, string name) => Type(manager).GetMethod("Get").MakeGenericMethod(Type(name)).Invoke(null, null);
+    dynamic Managed(string manager, string name) => Type(manager).GetMethod("Get", 1, System.Type.EmptyTypes).MakeGenericMethod(Type(name)).Invoke(null, null);
     public dynamic View(string name) => Game.View(name);
 
     public void Reply(object msg) => Server.Reply(Game, Client, msg);
+
+    /// <summary>Waits for the game's next connection to the test's server, which the server's part then plays.</summary>
+    public void AcceptAgain()
+    {
+        var accept = _listener.AcceptTcpClientAsync();
+        Assert.True(EngineLoop.RunUntil(() => accept.IsCompleted, 10));
+        Client = accept.Result;
+    }
 
     /// <summary>The next message of that class the game sent; the ones before it (pings, the world's own requests) are
     /// passed over.</summary>
