@@ -36,6 +36,58 @@ public class AccountAndRoleJobsTests
         throw new Xunit.Sdk.XunitException("the game did not send " + name);
     }
 
+
+    /// <summary>A varint protobuf field.</summary>
+    static byte[] Varint(int number, long value)
+    {
+        var bytes = new System.Collections.Generic.List<byte>();
+        for (ulong v = (ulong)(number << 3), i = 0; i < 2; i++, v = (ulong)value)
+        {
+            for (; v >= 0x80; v >>= 7) bytes.Add((byte)(v | 0x80));
+            bytes.Add((byte)v);
+        }
+        return bytes.ToArray();
+    }
+
+    /// <summary>A length-delimited protobuf field holding the given fields.</summary>
+    static byte[] Nested(int number, params byte[][] fields)
+    {
+        byte[] body = Cat(fields);
+        byte[] head = Varint(number, body.Length);
+        head[0] |= 2;
+        return Cat(head, body);
+    }
+
+    static byte[] Cat(params byte[][] parts)
+    {
+        var all = new System.IO.MemoryStream();
+        foreach (byte[] part in parts) all.Write(part, 0, part.Length);
+        return all.ToArray();
+    }
+
+    /// <summary>A synced map's change as the server sends it: not full, the count, then each entry added or
+    /// modified (key, value).</summary>
+    static byte[] MapChange(int number, params (int key, byte[] value)[] entries)
+    {
+        var fields = new System.Collections.Generic.List<byte[]> { Varint(1, 0), Varint(2, entries.Length) };
+        foreach (var (key, value) in entries)
+            fields.AddRange(new[] { Varint(1, 1), Varint(1, key), Nested(2, value) });
+        return Nested(number, fields.ToArray());
+    }
+
+    /// <summary>The server's change of the role's own player (synced object 1, sent again with the changed fields, which
+    /// the game reads into the object it holds and announces field by field).</summary>
+    static void UpdateSelf(World world, params byte[][] fields)
+    {
+        dynamic adder = world.Msg("NetObjAdder");
+        adder.uid = 1u;
+        adder.objtype = world.New("game_common.net_msg.ScenePlayer").MsgId;
+        adder.stream = Cat(fields);
+        dynamic update = world.Msg("MsgUpdateNetObj");
+        update.adders.Add(adder);
+        world.Reply(update);
+    }
+
     [Fact]
     public void PongsKeepTheConnectionAndSetTheServerTime()
     {
@@ -70,6 +122,100 @@ public class AccountAndRoleJobsTests
             answer.logined_server_fore_id = 5u;
             world.Reply(answer);
             Assert.True(EngineLoop.RunUntil(() => world.Model("LoginModel").loginedServerForeId == 5u, 10));
+        }
+    }
+
+    [Fact]
+    public void BagAndSell()
+    {
+        using (var world = new World())
+        {
+            // The server's bag of 4 grids, then 5 potions put into grid 0 (player: sync set 8, bag 1, size 4, grids 1).
+            UpdateSelf(world, Nested(8, Nested(1, Varint(4, 4), MapChange(1, (0, new byte[0]), (1, Varint(3, 1)), (2, Varint(3, 2)), (3, Varint(3, 3))))));
+            UpdateSelf(world, Nested(8, Nested(1, MapChange(1, (0, Cat(Varint(1, 20001), Varint(2, 5), Varint(3, 0)))))));
+            dynamic bag = world.Model("BagModel");
+            Assert.True(EngineLoop.RunUntil(() => bag.Pack.NumOf(20001) == 5, 10));
+            bag.ReqSell(bag.Pack.GetItem(0), 2);
+            dynamic sell = world.Read("MsgSellItem");
+            Assert.Equal(0, sell.index);
+            Assert.Equal(20001, sell.itemid);
+            Assert.Equal(2, sell.num);
+        }
+    }
+
+    [Fact]
+    public void MoneyAndExchange()
+    {
+        using (var world = new World())
+        {
+            // The server's change of the player's yuan bao (player 6, yuan_bao 12).
+            UpdateSelf(world, Nested(6, Varint(12, 500)));
+            Assert.True(EngineLoop.RunUntil(() => (int)world.Type("BagModel").GetMethod("NumOwn").Invoke(null, new object[] { 1, true, 0, true }) == 500, 10));
+            world.Model("SkillLearnModel").ReqMoneyExchange(2, 1, 10);
+            dynamic req = world.Read("MsgRequestMoneyExchange");
+            Assert.Equal(1, req.src_money_type);
+        }
+    }
+
+    [Fact]
+    public void TitlesAndTransfer()
+    {
+        using (var world = new World())
+        {
+            dynamic notice = world.Msg("MsgResponseGiveTitleNotice");
+            notice.title_id = 3;
+            world.Reply(notice);
+            Assert.True(EngineLoop.RunUntil(() => world.Model("TitleModel").CheckNotReadStateBy(3), 10));
+            world.Model("TitleModel").ReqUseTitle(3);
+            Assert.Equal(3, world.Read("MsgRequestUseTitle").title_id);
+            world.Reply(world.Msg("MsgResponseTransferSuccess"));
+            EngineLoop.Run(1);
+        }
+    }
+
+    [Fact]
+    public void SkillAutoCastList()
+    {
+        using (var world = new World())
+        {
+            world.Model("SkillLearnModel").MsgReqAiAutoCastSkillList();
+            world.Read("MsgReqAiAutoCastSkillList");
+            dynamic answer = world.Msg("MsgRespAiAutoCastSkillList");
+            answer.skill_tag_list.Add(4);
+            answer.flag.Add(1);
+            world.Reply(answer);
+            Assert.True(EngineLoop.RunUntil(() => world.Model("SkillLearnModel").subSkillAutoSkillFlagDic.ContainsKey(4), 10));
+        }
+    }
+
+    [Fact]
+    public void TasksGiveUpAndAccept()
+    {
+        using (var world = new World())
+        {
+            world.Model("TaskModel").RequestGiveupTask(1001);
+            world.Read("MsgRequestGiveUpTask");
+            dynamic answer = world.Msg("MsgResponseGiveUpTask");
+            answer.task_id = 1001;
+            answer.result = 1;
+            world.Reply(answer);
+            EngineLoop.Run(1);
+            world.Model("TaskModel").RequestAcceptsTask(1001);
+            Assert.Equal(1001, world.Read("MsgRequestAcceptTask").task_id);
+            world.Reply(world.Msg("MsgResponseAcceptTask"));
+            EngineLoop.Run(1);
+        }
+    }
+
+    [Fact]
+    public void RoleFightValueAndOnceNames()
+    {
+        using (var world = new World())
+        {
+            UpdateSelf(world, Nested(6, Varint(9, 1234)));
+            Assert.True(EngineLoop.RunUntil(() => world.Model("RoleModel").SelfScenePlayer.player.combat == 1234, 10));
+            world.Model("RoleModel").MsgOtherPlayerNameRequest(8);
+            Assert.Equal(8, world.Read("MsgOtherPlayerNameRequest").playerid);
         }
     }
 }

@@ -207,6 +207,9 @@ sealed class World : IDisposable
     {
         try
         {
+            // The game closes its connection first, as it does when it quits (NetManager.OnDestroy): the server's side
+            // closing then is no drop it would reconnect from.
+            Type("NetManager").GetMethod("CloseConnect").Invoke(null, new object[] { 1 });
             Client.Dispose();
             Game.Dispose();
         }
