@@ -37,25 +37,25 @@ public class AccountAndRoleJobsTests
     }
 
 
-    /// <summary>A varint protobuf field.</summary>
-    static byte[] Varint(int number, long value)
+    static byte[] Raw(ulong value)
     {
         var bytes = new System.Collections.Generic.List<byte>();
-        for (ulong v = (ulong)(number << 3), i = 0; i < 2; i++, v = (ulong)value)
-        {
-            for (; v >= 0x80; v >>= 7) bytes.Add((byte)(v | 0x80));
-            bytes.Add((byte)v);
-        }
+        for (; value >= 0x80; value >>= 7) bytes.Add((byte)(value | 0x80));
+        bytes.Add((byte)value);
         return bytes.ToArray();
     }
+
+    /// <summary>A varint protobuf field.</summary>
+    static byte[] Varint(int number, long value) => Cat(Raw((ulong)(number << 3)), Raw((ulong)value));
+
+    /// <summary>A 32-bit fixed-size protobuf field holding a float.</summary>
+    static byte[] Fixed(int number, float value) => Cat(Raw((ulong)(number << 3 | 5)), BitConverter.GetBytes(value));
 
     /// <summary>A length-delimited protobuf field holding the given fields.</summary>
     static byte[] Nested(int number, params byte[][] fields)
     {
         byte[] body = Cat(fields);
-        byte[] head = Varint(number, body.Length);
-        head[0] |= 2;
-        return Cat(head, body);
+        return Cat(Raw((ulong)(number << 3 | 2)), Raw((ulong)body.Length), body);
     }
 
     static byte[] Cat(params byte[][] parts)
@@ -216,6 +216,28 @@ public class AccountAndRoleJobsTests
             Assert.True(EngineLoop.RunUntil(() => world.Model("RoleModel").SelfScenePlayer.player.combat == 1234, 10));
             world.Model("RoleModel").MsgOtherPlayerNameRequest(8);
             Assert.Equal(8, world.Read("MsgOtherPlayerNameRequest").playerid);
+        }
+    }
+
+    [Fact]
+    public void HoldingAMoveKeyWalksTheRoleAndSendsTheMoveRequest()
+    {
+        using (var world = new World())
+        {
+            // The server's move speed for the role (player: move info 10, speed 2).
+            UpdateSelf(world, Nested(10, Fixed(1, 2f)));
+            Input.SetKey(KeyCode.W, true);
+            try
+            {
+                dynamic move = world.Read("MsgPlayerMove");
+                Assert.Equal(World.PlayerId, move.playerid);
+                Assert.Equal(99, move.mapid);
+                Assert.True(move.roads[0].z > 0);
+            }
+            finally
+            {
+                Input.SetKey(KeyCode.W, false);
+            }
         }
     }
 }

@@ -1,5 +1,5 @@
-// Stand-in for UnityEngine.Input, Touch and KeyCode: no device here, so no key is held, no
-// touch is down, and the pointer rests where it was last put.
+// Stand-in for UnityEngine.Input, Touch and KeyCode: no device here, so a key is held only while a
+// caller holds it (SetKey), no touch is down, and the pointer rests where it was last put.
 namespace UnityEngine
 {
     public enum KeyCode
@@ -23,13 +23,17 @@ namespace UnityEngine
     public static partial class Input
     {
         static Touch[] _touches = new Touch[0];
+        static readonly System.Collections.Generic.HashSet<KeyCode> _held = new System.Collections.Generic.HashSet<KeyCode>();
+
+        /// <summary>Holds a key down, or lets it go, as a player at a keyboard would.</summary>
+        public static void SetKey(KeyCode key, bool held) { if (held) _held.Add(key); else _held.Remove(key); }
 
         public static Vector3 mousePosition { get; set; }
         public static Touch[] touches { get { return (Touch[])_touches.Clone(); } }
         public static int touchCount { get { return _touches.Length; } }
         public static Touch GetTouch(int index) { return _touches[index]; }
-        public static bool anyKey { get { return false; } }
-        public static bool GetKey(KeyCode key) { return false; }
+        public static bool anyKey { get { return _held.Count > 0; } }
+        public static bool GetKey(KeyCode key) { return _held.Contains(key); }
         public static bool GetKeyDown(KeyCode key) { return false; }
         public static bool GetMouseButton(int button) { return false; }
         public static bool GetMouseButtonDown(int button) { return false; }
