@@ -240,4 +240,20 @@ public class AccountAndRoleJobsTests
             }
         }
     }
+
+    [Fact]
+    public void DyingAsksToReviveAndTheServerRevivesTheRole()
+    {
+        using (var world = new World())
+        {
+            // The server's state of the role: dead (player: fight info 11, entity state 2 = 2). The main city revives
+            // in place without asking (its map row's revival type 2).
+            UpdateSelf(world, Nested(11, Varint(2, 2)));
+            dynamic role = world.Static("RoleControl", "MainRole");
+            Assert.True(EngineLoop.RunUntil(() => (bool)role.RoleBaseData.IsDead, 10));
+            world.Read("MsgDoRevival");
+            UpdateSelf(world, Nested(11, Varint(2, 0)));
+            Assert.True(EngineLoop.RunUntil(() => !(bool)role.RoleBaseData.IsDead, 10));
+        }
+    }
 }
