@@ -127,6 +127,8 @@ sealed class World : IDisposable
         self.Write(new byte[] { 2 << 3, (byte)PlayerId }, 0, 2);
         byte[] held = Server.FullSync(scenePlayer, 3);
         self.Write(held, 0, held.Length);
+        // Its key data (sync set 8, key data 12) as a full map holding key 65 (read on entering), no value set.
+        self.Write(new byte[] { 8 << 3 | 2, 10, 12 << 3 | 2, 8, 8, 1, 16, 1, 8, 65, 18, 0 }, 0, 12);
         dynamic adder = Msg("NetObjAdder");
         adder.uid = 1u;
         adder.objtype = ((dynamic)Activator.CreateInstance(scenePlayer)).MsgId;
