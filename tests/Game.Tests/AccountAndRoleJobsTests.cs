@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
@@ -11,8 +12,8 @@ using Xunit;
 [Collection("Engine")]
 public class AccountAndRoleJobsTests
 {
-    /// <summary>Runs frames until the condition holds or the wall-clock seconds pass (the game's network timers run on
-    /// real time).</summary>
+    /// <summary>Runs frames at the frame rate until the condition holds or the wall-clock seconds pass (the game's
+    /// network timers run on real time).</summary>
     static bool RunUntilReal(Func<bool> done, float seconds)
     {
         var clock = Stopwatch.StartNew();
@@ -20,6 +21,7 @@ public class AccountAndRoleJobsTests
         {
             if (clock.Elapsed.TotalSeconds > seconds) return false;
             EngineLoop.RunFrame();
+            System.Threading.Thread.Sleep((int)(EngineLoop.FrameTime * 1000));
         }
         return true;
     }
@@ -96,12 +98,13 @@ public class AccountAndRoleJobsTests
             // The game pings every 10 s; the server's pong carries its clock.
             ReadReal(world, "MsgPingPackage", 20);
             dynamic pong = world.Msg("MsgPongPackage");
-            pong.utcsec = 2000000000;
+            int now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            pong.utcsec = now;
             pong.utcmsec = 250;
             world.Reply(pong);
             // Past 15 s since connecting, the game keeps the connection it has while pongs come.
             RunUntilReal(() => false, 6);
-            Assert.True((ulong)world.Static("ServerTime", "seconds") >= 2000000000250ul);
+            Assert.True((ulong)world.Static("ServerTime", "seconds") >= (ulong)now * 1000 + 250);
             Assert.False(world.Client.Client.Poll(0, System.Net.Sockets.SelectMode.SelectRead) && world.Client.Available == 0);
         }
     }
@@ -126,7 +129,7 @@ public class AccountAndRoleJobsTests
     }
 
     [Fact]
-    public void BagAndSell()
+    public void SellingPartOfAStackSendsTheCountChosenInTheSellWindow()
     {
         using (var world = new World())
         {
@@ -135,25 +138,53 @@ public class AccountAndRoleJobsTests
             UpdateSelf(world, Nested(8, Nested(1, MapChange(1, (0, Cat(Varint(1, 20001), Varint(2, 5), Varint(3, 0)))))));
             dynamic bag = world.Model("BagModel");
             Assert.True(EngineLoop.RunUntil(() => bag.Pack.NumOf(20001) == 5, 10));
-            bag.ReqSell(bag.Pack.GetItem(0), 2);
+
+            // The item tip's sell button opens the sell window on the item: one more, then sell.
+            world.View("WndSell").Show(bag.Pack.GetItem(0));
+            Transform wnd = world.Shown("WndSell");
+            UIInput.Click(wnd.FindChild("btnAdd").gameObject);
+            Assert.Equal("2", wnd.FindChild("count").GetComponent<Text>().text);
+            UIInput.Click(wnd.FindChild("btnOK").gameObject);
             dynamic sell = world.Read("MsgSellItem");
             Assert.Equal(0, sell.index);
             Assert.Equal(20001, sell.itemid);
             Assert.Equal(2, sell.num);
+            Assert.False(world.Game.Visible(world.View("WndSell")));
+
+            // The server's answer and the grid's new count.
+            world.Reply(world.Msg("MsgSellItem"));
+            UpdateSelf(world, Nested(8, Nested(1, MapChange(1, (0, Cat(Varint(1, 20001), Varint(2, 3), Varint(3, 0)))))));
+            Assert.True(EngineLoop.RunUntil(() => bag.Pack.NumOf(20001) == 3, 10));
         }
     }
 
     [Fact]
-    public void MoneyAndExchange()
+    public void QuickExchangeSendsTheAmountEnteredAndTheServersMoneyShows()
     {
         using (var world = new World())
         {
-            // The server's change of the player's yuan bao (player 6, yuan_bao 12).
+            // The server's yuan bao (player 6, yuan_bao 12).
             UpdateSelf(world, Nested(6, Varint(12, 500)));
-            Assert.True(EngineLoop.RunUntil(() => (int)world.Type("BagModel").GetMethod("NumOwn").Invoke(null, new object[] { 1, true, 0, true }) == 500, 10));
-            world.Model("SkillLearnModel").ReqMoneyExchange(2, 1, 10);
+            MethodInfo numOwn = world.Type("BagModel").GetMethod("NumOwn");
+            Assert.True(EngineLoop.RunUntil(() => (int)numOwn.Invoke(null, new object[] { 1, true, 0, true }) == 500, 10));
+
+            // The quick exchange of yuan bao (1) for the currency 19, as the wing stone window opens it.
+            world.View("WndQuickMoneyExchange").Show(19, new System.Collections.Generic.List<int> { 1 });
+            Transform wnd = world.Shown("WndQuickMoneyExchange");
+            Assert.Equal("500", wnd.FindChild("txts/ownNumTxt").GetComponent<Text>().text);
+            InputField input = wnd.FindChild("input").GetComponent<InputField>();
+            input.text = "50";
+            input.onEndEdit.Invoke("50");
+            Assert.Equal("50", wnd.FindChild("txts/targetNumTxt").GetComponent<Text>().text);
+            UIInput.Click(wnd.FindChild("buyBtn").gameObject);
             dynamic req = world.Read("MsgRequestMoneyExchange");
             Assert.Equal(1, req.src_money_type);
+            Assert.Equal(19, req.desc_money_type);
+            Assert.Equal(50, req.num);
+
+            world.Reply(world.Msg("MsgResponseMoneyExchange"));
+            UpdateSelf(world, Nested(6, Varint(12, 450)));
+            Assert.True(EngineLoop.RunUntil(() => (int)numOwn.Invoke(null, new object[] { 1, true, 0, true }) == 450, 10));
         }
     }
 
@@ -208,14 +239,32 @@ public class AccountAndRoleJobsTests
     }
 
     [Fact]
-    public void RoleFightValueAndOnceNames()
+    public void AnotherPlayersFormerNamesShowInTheirWindow()
     {
         using (var world = new World())
         {
+            // The server's fight value of the role (player 6, combat 9).
             UpdateSelf(world, Nested(6, Varint(9, 1234)));
             Assert.True(EngineLoop.RunUntil(() => world.Model("RoleModel").SelfScenePlayer.player.combat == 1234, 10));
+
+            // The role menu asks for another player's former names; the answer opens their window, newest first.
             world.Model("RoleModel").MsgOtherPlayerNameRequest(8);
             Assert.Equal(8, world.Read("MsgOtherPlayerNameRequest").playerid);
+            dynamic answer = world.Msg("MsgOtherPlayerNameResponse");
+            foreach (var (name, time) in new[] { ("old", 1), ("newer", 2) })
+            {
+                dynamic used = world.Msg("UseName");
+                used.name = name;
+                used.ctime = time;
+                answer.names.Add(used);
+            }
+            world.Reply(answer);
+            Transform wnd = world.Shown("WndOnceNames");
+            Transform grid = wnd.FindChild("tip0/info/scrollContent/content");
+            var shown = new System.Collections.Generic.List<string>();
+            foreach (Text text in grid.GetComponentsInChildren<Text>())
+                if (text.gameObject.activeInHierarchy) shown.Add(text.text);
+            Assert.Equal(new[] { "newer", "old" }, shown);
         }
     }
 
@@ -254,6 +303,31 @@ public class AccountAndRoleJobsTests
             world.Read("MsgDoRevival");
             UpdateSelf(world, Nested(11, Varint(2, 0)));
             Assert.True(EngineLoop.RunUntil(() => !(bool)role.RoleBaseData.IsDead, 10));
+        }
+    }
+
+    [Fact]
+    public void RenameSendsTheNameEnteredAndTheServersNameReachesTheRole()
+    {
+        using (var world = new World())
+        {
+            // The rename window as the role window opens it (no rename item: paid in yuan bao, at the price shown).
+            world.View("WndRename").Show(null);
+            Transform wnd = world.Shown("WndRename");
+            wnd.FindChild("InputField").GetComponent<InputField>().text = "b";
+            UIInput.Click(wnd.FindChild("btnOK").gameObject);
+            dynamic req = world.Read("MsgRenameRequest");
+            Assert.Equal("b", req.rename);
+            Assert.Equal(1, req.type);
+            Assert.False(world.Game.Visible(world.View("WndRename")));
+
+            // The server's answer and the role's new name (player 6, player_name 2).
+            dynamic answer = world.Msg("MsgRenameResponse");
+            answer.result = 1;
+            answer.rename = "b";
+            world.Reply(answer);
+            UpdateSelf(world, Nested(6, Cat(Raw(2 << 3 | 2), Raw(1), new[] { (byte)'b' })));
+            Assert.True(EngineLoop.RunUntil(() => world.Model("RoleModel").SelfScenePlayer.player.player_name == "b", 10));
         }
     }
 }

@@ -166,20 +166,14 @@ namespace UnityEngine
             return go;
         }
 
-        static readonly Dictionary<string, Type> _types = new Dictionary<string, Type>();
+        /// <summary>The type in the latest loaded assembly that holds it: the game's assembly the plugins layer loaded
+        /// comes after any earlier copy of it.</summary>
         public static Type FindType(string fullName)
         {
-            lock (_types)
-            {
-                if (_types.TryGetValue(fullName, out var t) && t != null) return t;
-                foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
-                {
-                    t = asm.GetType(fullName, false);
-                    if (t != null) break;
-                }
-                _types[fullName] = t;
-                return t;
-            }
+            var assemblies = AppDomain.CurrentDomain.GetAssemblies();
+            for (int i = assemblies.Length - 1; i >= 0; i--)
+                if (assemblies[i].GetType(fullName, false) is Type t) return t;
+            return null;
         }
 
         static void SetFields(object target, JsonElement fields)
