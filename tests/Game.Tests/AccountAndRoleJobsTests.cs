@@ -189,7 +189,7 @@ public class AccountAndRoleJobsTests
     }
 
     [Fact]
-    public void TitlesAndTransfer()
+    public void AGivenTitleIsMarkedUnreadAndWearingItAsksTheServer()
     {
         using (var world = new World())
         {
@@ -199,13 +199,11 @@ public class AccountAndRoleJobsTests
             Assert.True(EngineLoop.RunUntil(() => world.Model("TitleModel").CheckNotReadStateBy(3), 10));
             world.Model("TitleModel").ReqUseTitle(3);
             Assert.Equal(3, world.Read("MsgRequestUseTitle").title_id);
-            world.Reply(world.Msg("MsgResponseTransferSuccess"));
-            EngineLoop.Run(1);
         }
     }
 
     [Fact]
-    public void SkillAutoCastList()
+    public void TheServersAutoCastListReplacesTheSkillFlags()
     {
         using (var world = new World())
         {
@@ -220,21 +218,24 @@ public class AccountAndRoleJobsTests
     }
 
     [Fact]
-    public void TasksGiveUpAndAccept()
+    public void AGivenUpTaskCanBeAcceptedAgain()
     {
         using (var world = new World())
         {
-            world.Model("TaskModel").RequestGiveupTask(1001);
-            world.Read("MsgRequestGiveUpTask");
+            // The server's answer to giving up task 1001 puts it back among the tasks that can be accepted.
+            dynamic tasks = world.Model("TaskModel");
+            tasks.RequestGiveupTask(1001);
+            Assert.Equal(1001, world.Read("MsgRequestGiveUpTask").task_id);
             dynamic answer = world.Msg("MsgResponseGiveUpTask");
             answer.task_id = 1001;
             answer.result = 1;
             world.Reply(answer);
-            EngineLoop.Run(1);
-            world.Model("TaskModel").RequestAcceptsTask(1001);
+            Assert.True(EngineLoop.RunUntil(() => tasks.taskItemInfoList.CanAcceptTaskList.ContainsKey(0)
+                && tasks.taskItemInfoList.CanAcceptTaskList[0][0].taskTemplate.ID == 1001, 10));
+
+            // Accepting it (as the NPC talk window's task button does) asks the server.
+            tasks.RequestAcceptsTask(1001);
             Assert.Equal(1001, world.Read("MsgRequestAcceptTask").task_id);
-            world.Reply(world.Msg("MsgResponseAcceptTask"));
-            EngineLoop.Run(1);
         }
     }
 

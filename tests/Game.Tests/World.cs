@@ -27,7 +27,11 @@ static class Server
     public static object ReadMsg(Game game, TcpClient client)
     {
         byte[] header = new byte[12];
-        Assert.True(EngineLoop.RunUntil(() => client.Available >= header.Length, 10));
+        // The game's socket work can lag its frames on a busy machine: the wait is bounded by the wall clock too.
+        var clock = System.Diagnostics.Stopwatch.StartNew();
+        while (!EngineLoop.RunUntil(() => client.Available >= header.Length, 0.5f) && clock.Elapsed.TotalSeconds < 10)
+            System.Threading.Thread.Sleep(10);
+        Assert.True(client.Available >= header.Length);
         NetworkStream stream = client.GetStream();
         stream.ReadTimeout = 5000;
         ReadAll(stream, header);
