@@ -27,7 +27,11 @@ static class Server
     public static object ReadMsg(Game game, TcpClient client)
     {
         byte[] header = new byte[12];
-        Assert.True(EngineLoop.RunUntil(() => client.Available >= header.Length, 10));
+        // The game's socket work can lag its frames on a busy machine: the wait is bounded by the wall clock too.
+        var clock = System.Diagnostics.Stopwatch.StartNew();
+        while (!EngineLoop.RunUntil(() => client.Available >= header.Length, 0.5f) && clock.Elapsed.TotalSeconds < 10)
+            System.Threading.Thread.Sleep(10);
+        Assert.True(client.Available >= header.Length);
         NetworkStream stream = client.GetStream();
         stream.ReadTimeout = 5000;
         ReadAll(stream, header);
@@ -105,7 +109,7 @@ sealed class World : IDisposable
     public const uint PlayerId = 7;
     readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 0);
     public readonly Game Game;
-    public readonly TcpClient Client;
+    public TcpClient Client;
 
     public World()
     {
@@ -127,6 +131,8 @@ sealed class World : IDisposable
         self.Write(new byte[] { 2 << 3, (byte)PlayerId }, 0, 2);
         byte[] held = Server.FullSync(scenePlayer, 3);
         self.Write(held, 0, held.Length);
+        // Its key data (sync set 8, key data 12) as a full map holding key 65 (read on entering), no value set.
+        self.Write(new byte[] { 8 << 3 | 2, 10, 12 << 3 | 2, 8, 8, 1, 16, 1, 8, 65, 18, 0 }, 0, 12);
         dynamic adder = Msg("NetObjAdder");
         adder.uid = 1u;
         adder.objtype = ((dynamic)Activator.CreateInstance(scenePlayer)).MsgId;
@@ -166,6 +172,14 @@ sealed class World : IDisposable
 
     public void Reply(object msg) => Server.Reply(Game, Client, msg);
 
+    /// <summary>Waits for the game's next connection to the test's server, which the server's part then plays.</summary>
+    public void AcceptAgain()
+    {
+        var accept = _listener.AcceptTcpClientAsync();
+        Assert.True(EngineLoop.RunUntil(() => accept.IsCompleted, 10));
+        Client = accept.Result;
+    }
+
     /// <summary>The next message of that class the game sent; the ones before it (pings, the world's own requests) are
     /// passed over.</summary>
     public dynamic Read(string name)
@@ -200,6 +214,9 @@ sealed class World : IDisposable
     {
         try
         {
+            // The game closes its connection first, as it does when it quits (NetManager.OnDestroy): the server's side
+            // closing then is no drop it would reconnect from.
+            Type("NetManager").GetMethod("CloseConnect").Invoke(null, new object[] { 1 });
             Client.Dispose();
             Game.Dispose();
         }

@@ -1,0 +1,334 @@
+using System;
+using System.Diagnostics;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using Xunit;
+
+// The jobs of the entered world: staying connected and reconnecting, rename, the scene and moving, role info, the
+// bag, currency exchange, tasks, skills, transfer and titles. Each runs from the whole start and the entered world
+// (World), the test playing the game server.
+[Collection("Engine")]
+public class AccountAndRoleJobsTests
+{
+    /// <summary>Runs frames at the frame rate until the condition holds or the wall-clock seconds pass (the game's
+    /// network timers run on real time).</summary>
+    static bool RunUntilReal(Func<bool> done, float seconds)
+    {
+        var clock = Stopwatch.StartNew();
+        while (!done())
+        {
+            if (clock.Elapsed.TotalSeconds > seconds) return false;
+            EngineLoop.RunFrame();
+            System.Threading.Thread.Sleep((int)(EngineLoop.FrameTime * 1000));
+        }
+        return true;
+    }
+
+    /// <summary>The next message of that class the game sent within the wall-clock seconds.</summary>
+    static object ReadReal(World world, string name, float seconds)
+    {
+        var clock = Stopwatch.StartNew();
+        while (RunUntilReal(() => world.Client.Available >= 12, seconds - (float)clock.Elapsed.TotalSeconds))
+        {
+            object msg = Server.ReadMsg(world.Game, world.Client);
+            if (msg != null && msg.GetType().Name == name) return msg;
+        }
+        throw new Xunit.Sdk.XunitException("the game did not send " + name);
+    }
+
+
+    static byte[] Raw(ulong value)
+    {
+        var bytes = new System.Collections.Generic.List<byte>();
+        for (; value >= 0x80; value >>= 7) bytes.Add((byte)(value | 0x80));
+        bytes.Add((byte)value);
+        return bytes.ToArray();
+    }
+
+    /// <summary>A varint protobuf field.</summary>
+    static byte[] Varint(int number, long value) => Cat(Raw((ulong)(number << 3)), Raw((ulong)value));
+
+    /// <summary>A 32-bit fixed-size protobuf field holding a float.</summary>
+    static byte[] Fixed(int number, float value) => Cat(Raw((ulong)(number << 3 | 5)), BitConverter.GetBytes(value));
+
+    /// <summary>A length-delimited protobuf field holding the given fields.</summary>
+    static byte[] Nested(int number, params byte[][] fields)
+    {
+        byte[] body = Cat(fields);
+        return Cat(Raw((ulong)(number << 3 | 2)), Raw((ulong)body.Length), body);
+    }
+
+    static byte[] Cat(params byte[][] parts)
+    {
+        var all = new System.IO.MemoryStream();
+        foreach (byte[] part in parts) all.Write(part, 0, part.Length);
+        return all.ToArray();
+    }
+
+    /// <summary>A synced map's change as the server sends it: not full, the count, then each entry added or
+    /// modified (key, value).</summary>
+    static byte[] MapChange(int number, params (int key, byte[] value)[] entries)
+    {
+        var fields = new System.Collections.Generic.List<byte[]> { Varint(1, 0), Varint(2, entries.Length) };
+        foreach (var (key, value) in entries)
+            fields.AddRange(new[] { Varint(1, 1), Varint(1, key), Nested(2, value) });
+        return Nested(number, fields.ToArray());
+    }
+
+    /// <summary>The server's change of the role's own player (synced object 1, sent again with the changed fields, which
+    /// the game reads into the object it holds and announces field by field).</summary>
+    static void UpdateSelf(World world, params byte[][] fields)
+    {
+        dynamic adder = world.Msg("NetObjAdder");
+        adder.uid = 1u;
+        adder.objtype = world.New("game_common.net_msg.ScenePlayer").MsgId;
+        adder.stream = Cat(fields);
+        dynamic update = world.Msg("MsgUpdateNetObj");
+        update.adders.Add(adder);
+        world.Reply(update);
+    }
+
+    [Fact]
+    public void PongsKeepTheConnectionAndSetTheServerTime()
+    {
+        using (var world = new World())
+        {
+            // The game pings every 10 s; the server's pong carries its clock.
+            ReadReal(world, "MsgPingPackage", 20);
+            dynamic pong = world.Msg("MsgPongPackage");
+            int now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            pong.utcsec = now;
+            pong.utcmsec = 250;
+            world.Reply(pong);
+            // Past 15 s since connecting, the game keeps the connection it has while pongs come.
+            RunUntilReal(() => false, 6);
+            Assert.True((ulong)world.Static("ServerTime", "seconds") >= (ulong)now * 1000 + 250);
+            Assert.False(world.Client.Client.Poll(0, System.Net.Sockets.SelectMode.SelectRead) && world.Client.Available == 0);
+        }
+    }
+
+    [Fact]
+    public void ADroppedConnectionReconnectsAndLogsInAgain()
+    {
+        using (var world = new World())
+        {
+            // The server drops the connection: the game connects again to the same server and asks to log in again.
+            world.Client.Close();
+            world.AcceptAgain();
+            dynamic relogin = world.Read("MsgRelogin");
+            Assert.Equal(World.PlayerId, relogin.playerid);
+            Assert.Equal(0, relogin.state);
+
+            dynamic answer = world.Msg("MsgReloginResp");
+            answer.logined_server_fore_id = 5u;
+            world.Reply(answer);
+            Assert.True(EngineLoop.RunUntil(() => world.Model("LoginModel").loginedServerForeId == 5u, 10));
+        }
+    }
+
+    [Fact]
+    public void SellingPartOfAStackSendsTheCountChosenInTheSellWindow()
+    {
+        using (var world = new World())
+        {
+            // The server's bag of 4 grids, then 5 potions put into grid 0 (player: sync set 8, bag 1, size 4, grids 1).
+            UpdateSelf(world, Nested(8, Nested(1, Varint(4, 4), MapChange(1, (0, new byte[0]), (1, Varint(3, 1)), (2, Varint(3, 2)), (3, Varint(3, 3))))));
+            UpdateSelf(world, Nested(8, Nested(1, MapChange(1, (0, Cat(Varint(1, 20001), Varint(2, 5), Varint(3, 0)))))));
+            dynamic bag = world.Model("BagModel");
+            Assert.True(EngineLoop.RunUntil(() => bag.Pack.NumOf(20001) == 5, 10));
+
+            // The item tip's sell button opens the sell window on the item: one more, then sell.
+            world.View("WndSell").Show(bag.Pack.GetItem(0));
+            Transform wnd = world.Shown("WndSell");
+            UIInput.Click(wnd.FindChild("btnAdd").gameObject);
+            Assert.Equal("2", wnd.FindChild("count").GetComponent<Text>().text);
+            UIInput.Click(wnd.FindChild("btnOK").gameObject);
+            dynamic sell = world.Read("MsgSellItem");
+            Assert.Equal(0, sell.index);
+            Assert.Equal(20001, sell.itemid);
+            Assert.Equal(2, sell.num);
+            Assert.False(world.Game.Visible(world.View("WndSell")));
+
+            // The server's answer and the grid's new count.
+            world.Reply(world.Msg("MsgSellItem"));
+            UpdateSelf(world, Nested(8, Nested(1, MapChange(1, (0, Cat(Varint(1, 20001), Varint(2, 3), Varint(3, 0)))))));
+            Assert.True(EngineLoop.RunUntil(() => bag.Pack.NumOf(20001) == 3, 10));
+        }
+    }
+
+    [Fact]
+    public void QuickExchangeSendsTheAmountEnteredAndTheServersMoneyShows()
+    {
+        using (var world = new World())
+        {
+            // The server's yuan bao (player 6, yuan_bao 12).
+            UpdateSelf(world, Nested(6, Varint(12, 500)));
+            MethodInfo numOwn = world.Type("BagModel").GetMethod("NumOwn");
+            Assert.True(EngineLoop.RunUntil(() => (int)numOwn.Invoke(null, new object[] { 1, true, 0, true }) == 500, 10));
+
+            // The quick exchange of yuan bao (1) for the currency 19, as the wing stone window opens it.
+            world.View("WndQuickMoneyExchange").Show(19, new System.Collections.Generic.List<int> { 1 });
+            Transform wnd = world.Shown("WndQuickMoneyExchange");
+            Assert.Equal("500", wnd.FindChild("txts/ownNumTxt").GetComponent<Text>().text);
+            InputField input = wnd.FindChild("input").GetComponent<InputField>();
+            input.text = "50";
+            input.onEndEdit.Invoke("50");
+            Assert.Equal("50", wnd.FindChild("txts/targetNumTxt").GetComponent<Text>().text);
+            UIInput.Click(wnd.FindChild("buyBtn").gameObject);
+            dynamic req = world.Read("MsgRequestMoneyExchange");
+            Assert.Equal(1, req.src_money_type);
+            Assert.Equal(19, req.desc_money_type);
+            Assert.Equal(50, req.num);
+
+            world.Reply(world.Msg("MsgResponseMoneyExchange"));
+            UpdateSelf(world, Nested(6, Varint(12, 450)));
+            Assert.True(EngineLoop.RunUntil(() => (int)numOwn.Invoke(null, new object[] { 1, true, 0, true }) == 450, 10));
+        }
+    }
+
+    [Fact]
+    public void AGivenTitleIsMarkedUnreadAndWearingItAsksTheServer()
+    {
+        using (var world = new World())
+        {
+            dynamic notice = world.Msg("MsgResponseGiveTitleNotice");
+            notice.title_id = 3;
+            world.Reply(notice);
+            Assert.True(EngineLoop.RunUntil(() => world.Model("TitleModel").CheckNotReadStateBy(3), 10));
+            world.Model("TitleModel").ReqUseTitle(3);
+            Assert.Equal(3, world.Read("MsgRequestUseTitle").title_id);
+        }
+    }
+
+    [Fact]
+    public void TheServersAutoCastListReplacesTheSkillFlags()
+    {
+        using (var world = new World())
+        {
+            world.Model("SkillLearnModel").MsgReqAiAutoCastSkillList();
+            world.Read("MsgReqAiAutoCastSkillList");
+            dynamic answer = world.Msg("MsgRespAiAutoCastSkillList");
+            answer.skill_tag_list.Add(4);
+            answer.flag.Add(1);
+            world.Reply(answer);
+            Assert.True(EngineLoop.RunUntil(() => world.Model("SkillLearnModel").subSkillAutoSkillFlagDic.ContainsKey(4), 10));
+        }
+    }
+
+    [Fact]
+    public void AGivenUpTaskCanBeAcceptedAgain()
+    {
+        using (var world = new World())
+        {
+            // The server's answer to giving up task 1001 puts it back among the tasks that can be accepted.
+            dynamic tasks = world.Model("TaskModel");
+            tasks.RequestGiveupTask(1001);
+            Assert.Equal(1001, world.Read("MsgRequestGiveUpTask").task_id);
+            dynamic answer = world.Msg("MsgResponseGiveUpTask");
+            answer.task_id = 1001;
+            answer.result = 1;
+            world.Reply(answer);
+            Assert.True(EngineLoop.RunUntil(() => tasks.taskItemInfoList.CanAcceptTaskList.ContainsKey(0)
+                && tasks.taskItemInfoList.CanAcceptTaskList[0][0].taskTemplate.ID == 1001, 10));
+
+            // Accepting it (as the NPC talk window's task button does) asks the server.
+            tasks.RequestAcceptsTask(1001);
+            Assert.Equal(1001, world.Read("MsgRequestAcceptTask").task_id);
+        }
+    }
+
+    [Fact]
+    public void AnotherPlayersFormerNamesShowInTheirWindow()
+    {
+        using (var world = new World())
+        {
+            // The server's fight value of the role (player 6, combat 9).
+            UpdateSelf(world, Nested(6, Varint(9, 1234)));
+            Assert.True(EngineLoop.RunUntil(() => world.Model("RoleModel").SelfScenePlayer.player.combat == 1234, 10));
+
+            // The role menu asks for another player's former names; the answer opens their window, newest first.
+            world.Model("RoleModel").MsgOtherPlayerNameRequest(8);
+            Assert.Equal(8, world.Read("MsgOtherPlayerNameRequest").playerid);
+            dynamic answer = world.Msg("MsgOtherPlayerNameResponse");
+            foreach (var (name, time) in new[] { ("old", 1), ("newer", 2) })
+            {
+                dynamic used = world.Msg("UseName");
+                used.name = name;
+                used.ctime = time;
+                answer.names.Add(used);
+            }
+            world.Reply(answer);
+            Transform wnd = world.Shown("WndOnceNames");
+            Transform grid = wnd.FindChild("tip0/info/scrollContent/content");
+            var shown = new System.Collections.Generic.List<string>();
+            foreach (Text text in grid.GetComponentsInChildren<Text>())
+                if (text.gameObject.activeInHierarchy) shown.Add(text.text);
+            Assert.Equal(new[] { "newer", "old" }, shown);
+        }
+    }
+
+    [Fact]
+    public void HoldingAMoveKeyWalksTheRoleAndSendsTheMoveRequest()
+    {
+        using (var world = new World())
+        {
+            // The server's move speed for the role (player: move info 10, speed 2).
+            UpdateSelf(world, Nested(10, Fixed(1, 2f)));
+            Input.SetKey(KeyCode.W, true);
+            try
+            {
+                dynamic move = world.Read("MsgPlayerMove");
+                Assert.Equal(World.PlayerId, move.playerid);
+                Assert.Equal(99, move.mapid);
+                Assert.True(move.roads[0].z > 0);
+            }
+            finally
+            {
+                Input.SetKey(KeyCode.W, false);
+            }
+        }
+    }
+
+    [Fact]
+    public void DyingAsksToReviveAndTheServerRevivesTheRole()
+    {
+        using (var world = new World())
+        {
+            // The server's state of the role: dead (player: fight info 11, entity state 2 = 2). The main city revives
+            // in place without asking (its map row's revival type 2).
+            UpdateSelf(world, Nested(11, Varint(2, 2)));
+            dynamic role = world.Static("RoleControl", "MainRole");
+            Assert.True(EngineLoop.RunUntil(() => (bool)role.RoleBaseData.IsDead, 10));
+            world.Read("MsgDoRevival");
+            UpdateSelf(world, Nested(11, Varint(2, 0)));
+            Assert.True(EngineLoop.RunUntil(() => !(bool)role.RoleBaseData.IsDead, 10));
+        }
+    }
+
+    [Fact]
+    public void RenameSendsTheNameEnteredAndTheServersNameReachesTheRole()
+    {
+        using (var world = new World())
+        {
+            // The rename window as the role window opens it (no rename item: paid in yuan bao, at the price shown).
+            world.View("WndRename").Show(null);
+            Transform wnd = world.Shown("WndRename");
+            wnd.FindChild("InputField").GetComponent<InputField>().text = "b";
+            UIInput.Click(wnd.FindChild("btnOK").gameObject);
+            dynamic req = world.Read("MsgRenameRequest");
+            Assert.Equal("b", req.rename);
+            Assert.Equal(1, req.type);
+            Assert.False(world.Game.Visible(world.View("WndRename")));
+
+            // The server's answer and the role's new name (player 6, player_name 2).
+            dynamic answer = world.Msg("MsgRenameResponse");
+            answer.result = 1;
+            answer.rename = "b";
+            world.Reply(answer);
+            UpdateSelf(world, Nested(6, Cat(Raw(2 << 3 | 2), Raw(1), new[] { (byte)'b' })));
+            Assert.True(EngineLoop.RunUntil(() => world.Model("RoleModel").SelfScenePlayer.player.player_name == "b", 10));
+        }
+    }
+}
