@@ -32,15 +32,15 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         dynamic entry = _world.Msg("RankingListInfo");
         entry.playerid = 8u;
         entry.position = 3;
-        entry.name = "a";
+        entry.name = "Ann";
         entry.value = 100.0;
         answer.playerlistinfo.Add(entry);
         _world.Reply(answer);
         dynamic rank = _world.Model("RankModel");
         Assert.True(EngineLoop.RunUntil(() => rank.rankDataDic[19].Count == 1, 10));
-        Assert.Equal("a", rank.rankDataDic[19][0].data.name);
+        // The list's row shows the entry's name.
         Transform grid = wnd.FindChild("rankView/contentScroll/grid");
-        Assert.True(EngineLoop.RunUntil(() => grid.childCount > 0 && grid.GetChild(0).gameObject.activeSelf, 10));
+        Assert.True(EngineLoop.RunUntil(() => grid.GetComponentsInChildren<Text>().Any(t => t.text.Contains(">Ann<")), 10));
     }
 
     [Fact]
