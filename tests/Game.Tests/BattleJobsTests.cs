@@ -175,6 +175,7 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         dynamic quiz = _world.Control("AnswerControl");
         Assert.True(EngineLoop.RunUntil(() => wnd.FindChild("title").GetComponent<Text>().text == "q", 10));
         Assert.Equal(5, quiz.curquestionid);
+        Assert.Equal("1/20", wnd.FindChild("progress").GetComponent<Text>().text);
 
         // The puzzle's one option, which is its answer.
         Transform grid = wnd.FindChild("grid");
@@ -185,13 +186,14 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         Assert.Equal(5, submit.question_id);
         Assert.Equal(0, submit.option_id);
 
-        // Right; the next question is puzzle 5 again.
+        // Right; the next question is puzzle 5 again, which the window shows a second later.
         dynamic result = _world.Msg("MsgAnswerResponse");
         result.result = 1;
         result.question_id = 5;
         _world.Reply(result);
         Assert.True(EngineLoop.RunUntil(() => quiz.curquestionindex == 1, 10));
         Assert.Equal(1, quiz.numright);
+        Assert.True(EngineLoop.RunUntil(() => wnd.FindChild("progress").GetComponent<Text>().text == "2/20", 10));
     }
 
     [Fact]
