@@ -80,6 +80,7 @@ public class AnswerControl : ControlBase
         _wnd = ViewManager.Get<WndAnswer>();
         SDK.Regist(SDKEnum.OnActivityPause, OnActivityPause);
         SDK.Regist(SDKEnum.OnActivityResume, OnActivityResume);
+        EventManager.Regist(EventEnum.selfPlayerCreated, OnSelfCreate);
         MsgRouter.instance.AddMsgListener<MsgCheckAnswerResponse>(OnMsgCheckAnswerResponse);
         MsgRouter.instance.AddMsgListener<MsgAnswerResponse>(OnMsgAnswerResponse);
         MsgRouter.instance.AddMsgListener<game_common.net_msg.MsgAnswerHelp>(MsgAnswerHelp);
