@@ -32,15 +32,15 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         dynamic entry = _world.Msg("RankingListInfo");
         entry.playerid = 8u;
         entry.position = 3;
-        entry.name = "a";
+        entry.name = "Ann";
         entry.value = 100.0;
         answer.playerlistinfo.Add(entry);
         _world.Reply(answer);
         dynamic rank = _world.Model("RankModel");
         Assert.True(EngineLoop.RunUntil(() => rank.rankDataDic[19].Count == 1, 10));
-        Assert.Equal("a", rank.rankDataDic[19][0].data.name);
+        // The list's row shows the entry's name.
         Transform grid = wnd.FindChild("rankView/contentScroll/grid");
-        Assert.True(EngineLoop.RunUntil(() => grid.childCount > 0 && grid.GetChild(0).gameObject.activeSelf, 10));
+        Assert.True(EngineLoop.RunUntil(() => grid.GetComponentsInChildren<Text>().Any(t => t.text.Contains(">Ann<")), 10));
     }
 
     [Fact]
@@ -175,6 +175,7 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         dynamic quiz = _world.Control("AnswerControl");
         Assert.True(EngineLoop.RunUntil(() => wnd.FindChild("title").GetComponent<Text>().text == "q", 10));
         Assert.Equal(5, quiz.curquestionid);
+        Assert.Equal("1/20", wnd.FindChild("progress").GetComponent<Text>().text);
 
         // The puzzle's one option, which is its answer.
         Transform grid = wnd.FindChild("grid");
@@ -185,13 +186,14 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         Assert.Equal(5, submit.question_id);
         Assert.Equal(0, submit.option_id);
 
-        // Right; the next question is puzzle 5 again.
+        // Right; the next question is puzzle 5 again, which the window shows a second later.
         dynamic result = _world.Msg("MsgAnswerResponse");
         result.result = 1;
         result.question_id = 5;
         _world.Reply(result);
         Assert.True(EngineLoop.RunUntil(() => quiz.curquestionindex == 1, 10));
         Assert.Equal(1, quiz.numright);
+        Assert.True(EngineLoop.RunUntil(() => wnd.FindChild("progress").GetComponent<Text>().text == "2/20", 10));
     }
 
     [Fact]
