@@ -99,7 +99,7 @@ public class PastimeAndSystemJobsTests : IDisposable
     }
 
     [Fact]
-    public void GodBookListArrivesAndActivationGoesOut()
+    public void GodBookListArrivesAndTheActivationAnswerOpensTheBooksWindow()
     {
         using (var world = Enter())
         {
@@ -144,7 +144,7 @@ public class PastimeAndSystemJobsTests : IDisposable
     }
 
     [Fact]
-    public void AchievementPointsArrive()
+    public void AchievementIconOpensTheWindowWhoseRequestBringsThePoints()
     {
         using (var world = Enter())
         {
@@ -183,13 +183,13 @@ public class PastimeAndSystemJobsTests : IDisposable
     }
 
     [Fact]
-    public void EnterGamePreloadListIsLoadedAtTheStart()
+    public void EnterGamePreloadListIsAskedForAndTheLackingAssetIsDownloaded()
     {
         using (var world = Enter())
         {
             // The enter-game group (scene type -2) of the preload list: its bundle was asked for.
             var assets = (System.Collections.IDictionary)world.Type("AssetInfo")
-                .GetField("_map", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+                .GetField("_map", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             Assert.True(assets.Contains("scenes/chuangjue/prefab/chuangjue01.ab"));
 
             // The asset the package lacks was fetched from the CDN by the in-game download on entering; it loads.
@@ -206,22 +206,22 @@ public class PastimeAndSystemJobsTests : IDisposable
     }
 
     [Fact]
-    public void PlayerSettingsArriveAndAChangeGoesOut()
+    public void PlayerSettingsShowInTheSettingWindowAndAChangeGoesOut()
     {
         using (var world = Enter())
         {
+            // The server's settings: setting 5 (buy offline time automatically) on.
             world.Read("MsgRequestPlayerSettingList");
             dynamic setting = world.Msg("PlayerSettingData");
-            setting.setting_id = 1u;
+            setting.setting_id = 5u;
             setting.setting_value = 1u;
             dynamic list = world.Msg("MsgResponsePlayerSettingList");
             list.settinglist.Add(setting);
             world.Reply(list);
-            Assert.True(EngineLoop.RunUntil(() => (bool)world.Static("SettingModel", "IsAutoFightBack"), 10));
+            MethodInfo isAuto = world.Type("SettingModel").GetMethod("IsPlayerSettingAuto");
+            Assert.True(EngineLoop.RunUntil(() => (bool)isAuto.Invoke(null, new[] { Enum.ToObject(world.Type("SettingKey"), 5) }), 10));
 
-            // The offline panel's auto-buy check mark shows setting 5; a tap asks to turn it off.
-            setting.setting_id = 5u;
-            world.Reply(list);
+            // The offline panel's auto-buy check mark shows it; a tap asks to turn it off.
             Transform wnd = world.Open("WndSetting");
             Transform mark = wnd.FindChild("settingPanel/goOffline/checkbox2");
             Assert.True(mark.FindChild("checkmark").gameObject.activeSelf);
