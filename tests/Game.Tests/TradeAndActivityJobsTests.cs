@@ -6,9 +6,10 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 27-35 from the entered world, the test playing the game server: store, stall, recharge and VIP, welfare
-// rewards, daily activities, common activities, lotteries, festivals and love. Each test: the server's message in
-// and the model holding it, the job's window showing it, the window's request out and the server's answer taken in.
+// Jobs 27-35 from the entered world, the test playing the game server: request-buy, stall, daily recharge and the
+// SDK recharge, three-reward, daily activities, common activities, lottery, Christmas and proposal. Each test: the
+// server's message in and the model holding it, the job's window showing it, the window's request out and the
+// server's answer taken in (the daily activities test stops at the model and its request).
 [Collection("Engine")]
 public class TradeAndActivityJobsTests
 {
@@ -247,6 +248,7 @@ public class TradeAndActivityJobsTests
     {
         using (var world = new World())
         {
+            // The day's activity counts: activity 1 done twice.
             dynamic daily = world.Model("DailyActivitesModel");
             dynamic cnt = world.Msg("ActivityCnt");
             cnt.activity_id = 1;
@@ -257,6 +259,7 @@ public class TradeAndActivityJobsTests
             Until(() => ((System.Collections.ICollection)Get(daily, "_activityListCnts")).Count == 1);
             Assert.Equal(2, world.Type("DailyActivitesModel").GetMethod("GetActivityCnt").Invoke(daily, new[] { Enum.ToObject(world.Type("ActivityCntId"), 1) }));
 
+            // The reward chest of point 1, as the activity window's chest asks for it.
             daily.RequetGetReward(1);
             Assert.Equal(1, world.Read("MsgRequestRecDailyActivityReward").point_id);
         }
