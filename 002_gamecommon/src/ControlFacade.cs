@@ -73,6 +73,7 @@ public class ControlFacade
         new CommonActivityControl();
         new InterServiceBossControl();
         new HotUpdateExtControl();
+        new PreloadControl();
         new NationWarControl();
     }
 }
