@@ -72,6 +72,7 @@ public class ViewFacade
         new WndLackOfItem();
 
         new WndFriendNew();
+        new WndFriend();
         new WndSimpleFriend();
         new WndMomentOption();
         new WndMomentComment();
