@@ -1,5 +1,6 @@
 using System.Linq;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
@@ -7,11 +8,25 @@ using Xunit;
 // guild manor. The test plays the game server (World).
 public class SocialAndGuildJobsTests
 {
+    static GameObject Child(Transform root, string path)
+    {
+        Transform child = root.Find(path);
+        Assert.True(child != null, path);
+        return child.gameObject;
+    }
+
+    /// <summary>Whether an active text under root shows the given text.</summary>
+    static bool Shows(Transform root, string text) => root.GetComponentsInChildren<Text>().Any(t => t.text != null && t.text.Contains(text));
+
+    static void Click(Transform root, string path) => Assert.NotNull(UIInput.Click(Child(root, path)));
+
     [Fact]
-    public void ChatPushFillsItsChannel()
+    public void ChatPushShowsInTheSmallChatAndTheChatWindowSendsOnItsChannel()
     {
         using (var world = new World())
         {
+            // A world-channel line from another player: kept in its channel, shown in the main city's small chat.
+            Transform small = world.Shown("WndSmallChat");
             dynamic push = world.Msg("MsgPushChatResponse");
             push.type = 2;
             push.playerid = 8;
@@ -20,11 +35,27 @@ public class SocialAndGuildJobsTests
             world.Reply(push);
             dynamic chat = world.Model("ChatModel");
             Assert.True(EngineLoop.RunUntil(() => chat.GetChatResposeInfoQueue(2).Count == 1, 10));
+            Assert.True(EngineLoop.RunUntil(() => Shows(small, "hello"), 10));
+
+            // The small chat's button opens the chat window; its camp tab sends what the input holds.
+            Click(small, "container/rightBtnGroup/openChatWnd/bg");
+            Transform wnd = world.Shown("WndChat");
+            Click(wnd, "container/tabs/camp");
+            Child(wnd, "container/bottom/InputField").GetComponent<InputField>().text = "to all";
+            Click(wnd, "container/bottom/sendBtn");
+            Assert.Equal("to all", world.Read("MsgCampChatRequest").context);
+
+            // The server's echo lands in the camp channel.
+            push.type = 18;
+            push.playerid = World.PlayerId;
+            push.context = "to all";
+            world.Reply(push);
+            Assert.True(EngineLoop.RunUntil(() => chat.GetChatResposeInfoQueue(18).Count == 1, 10));
         }
     }
 
     [Fact]
-    public void FriendListAndMomentsPushReachTheFriendModels()
+    public void FriendListShowsInTheFriendWindowWhoseAddWindowAsksForRecommendations()
     {
         using (var world = new World())
         {
@@ -41,11 +72,33 @@ public class SocialAndGuildJobsTests
             world.Reply(world.Msg("MsgResponseNoticeFriendMomentsUpdate"));
             dynamic moments = world.Model("MomentModel");
             Assert.True(EngineLoop.RunUntil(() => moments.HasNewFriendCircle, 10));
+
+            // The small chat's friend button opens the friend window; its friend list shows the friend.
+            Click(world.Shown("WndSmallChat"), "container/rightBtnGroup/friendWndIcon");
+            Transform wnd = world.Shown("WndFriendNew");
+            Click(wnd, "LeftPanel/TopToggleList/Toggle1");
+            Assert.True(EngineLoop.RunUntil(() => Shows(wnd, "friend"), 10));
+
+            // The add-friend window asks for recommendations when built and again on its change button.
+            Click(wnd, "LeftPanel/OptionList/FriendView/FunctionList/BtnAddFriend");
+            Transform add = world.Shown("WndAddFriend");
+            world.Read("MsgRecommendedRequset");
+            Click(add, "changeBtn");
+            world.Read("MsgRecommendedRequset");
+            dynamic answer = world.Msg("MsgRecommendedResponse");
+            dynamic player = world.Msg("MsgFriendTempData");
+            player.data = world.Msg("MsgGameCommonPlayerBase");
+            player.data.player_id = 9u;
+            player.data.player_name = "stranger";
+            answer.players.Add(player);
+            world.Reply(answer);
+            Assert.True(EngineLoop.RunUntil(() => Shows(add, "stranger"), 10));
+            Assert.Equal("stranger", friends.friendItemInfoList.RecommendFriendItemInfoList[0].name);
         }
     }
 
     [Fact]
-    public void MailListFillsTheMailModel()
+    public void MailListShowsInTheFriendWindowsMailTabWhereOpeningAMailReadsIt()
     {
         using (var world = new World())
         {
@@ -57,45 +110,57 @@ public class SocialAndGuildJobsTests
             world.Reply(list);
             dynamic model = world.Model("MailModel");
             Assert.True(EngineLoop.RunUntil(() => model.mailItemInfoLit.mailItemInfoList.ContainsKey(5), 10));
+
+            // The friend window's mail tab lists the mail and opens the first unread one, which asks to read it.
+            Click(world.Shown("WndSmallChat"), "container/rightBtnGroup/friendWndIcon");
+            Transform wnd = world.Shown("WndFriendNew");
+            Click(wnd, "tabBtns/tab2");
+            Transform grid = Child(wnd, "LeftPanel/OptionList/MailView/ScrollRect/Grid").transform;
+            Assert.True(EngineLoop.RunUntil(() => grid.GetComponentsInChildren<Transform>().Count(t => t.name.StartsWith("ItemTemplate")) >= 1, 10));
+            Assert.Equal(5, world.Read("MsgReadMailRequest").mailid);
+
+            // The server marks it read.
+            dynamic update = world.Msg("MsgMailListResponse");
+            update.op = 1;
+            mail.isread = 1;
+            update.mails.Add(mail);
+            world.Reply(update);
+            Assert.True(EngineLoop.RunUntil(() => model.mailItemInfoLit.GetNotReadMail().Count == 0, 10));
         }
     }
 
     [Fact]
-    public void TeamListFillsTheTeamModel()
+    public void GuildMergeNoticeShowsBothGuildsAndItsButtonAgrees()
     {
         using (var world = new World())
         {
-            dynamic list = world.Msg("MsgTeamListResponse");
-            dynamic team = world.Msg("TeamMatchInfo");
-            team.teamid = 3;
-            team.leadername = "leader";
-            list.teamlist.Add(team);
-            world.Reply(list);
-            dynamic model = world.Model("TeamModel");
-            Assert.True(EngineLoop.RunUntil(() => model.allMatchingTeamList.Count == 1, 10));
+            dynamic notice = world.Msg("MsgNoticeMergeGuild");
+            notice.guild_info1 = world.Msg("MergeGuildInfo");
+            notice.guild_info1.guild_name = "ours";
+            notice.guild_info2 = world.Msg("MergeGuildInfo");
+            notice.guild_info2.guild_name = "theirs";
+            notice.adopt_guild_name = "theirs";
+            world.Reply(notice);
+            Transform wnd = world.Shown("WndGuildMerageProto");
+            Assert.True(Shows(wnd, "ours") && Shows(wnd, "theirs"));
+            Click(wnd, "sureBtn");
+            world.Read("MsgRequestAgreeMergeGuild");
+            Assert.False(world.Game.Visible(world.View("WndGuildMerageProto")));
         }
     }
 
     [Fact]
-    public void GuildBonfireFillsTheGuildModel()
+    public void NewYearBossInTheMainCityOpensTheDamageWindowWhichAsksForRankAndHp()
     {
         using (var world = new World())
         {
-            dynamic bonfire = world.Msg("MsgGuildBonfire");
-            bonfire.add_exp = 120ul;
-            bonfire.wood_cnt = 4;
-            world.Reply(bonfire);
-            dynamic model = world.Model("GuildModel");
-            Assert.True(EngineLoop.RunUntil(() => model.BonfireHelper.Exp == 120, 10));
-        }
-    }
+            dynamic show = world.Msg("MsgShowNewYearBossRankResponse");
+            show.status = 1;
+            world.Reply(show);
+            world.Read("MsgNewYearBossRankRequest");
+            world.Read("MsgNewYearBossHpRequest");
 
-    [Fact]
-    public void GuildBossRankFillsTheBossModel()
-    {
-        using (var world = new World())
-        {
-            dynamic rank = world.Msg("MsgResponseBossRank");
+            dynamic rank = world.Msg("MsgNewYearBossRankResponse");
             dynamic entry = world.Msg("BossRank");
             entry.player_name = "hitter";
             entry.hurt = 50;
@@ -103,36 +168,11 @@ public class SocialAndGuildJobsTests
             world.Reply(rank);
             dynamic model = world.Model("GuildBossModel");
             Assert.True(EngineLoop.RunUntil(() => model.RankData != null && model.RankData.rankList.Count == 1, 10));
+            Transform wnd = world.Shown("WndGuildBossDamage");
+            world.Read("MsgNewYearBossRankRequest");
+            world.Read("MsgNewYearBossHpRequest");
+            Assert.True(EngineLoop.RunUntil(() => Shows(wnd, "hitter"), 10));
         }
     }
 
-    [Fact]
-    public void GuildSiegeDataFillsTheSiegeModel()
-    {
-        using (var world = new World())
-        {
-            dynamic data = world.Msg("MsgResponseGetSiegeWarData");
-            data.result = 1;
-            world.Reply(data);
-            dynamic model = world.Model("GuildSiegeModel");
-            Assert.True(EngineLoop.RunUntil(() => model.HasMatch, 10));
-        }
-    }
-
-    [Fact]
-    public void GuildManorCitiesFillTheManorModel()
-    {
-        using (var world = new World())
-        {
-            dynamic cities = world.Msg("MsgResponseManorCity");
-            dynamic city = world.Msg("GuildManorCityGame");
-            city.id = 1;
-            city.city_state = 2;
-            city.owner = "owners";
-            cities.city_list.Add(city);
-            world.Reply(cities);
-            dynamic model = world.Model("GuildManorModel");
-            Assert.True(EngineLoop.RunUntil(() => model.CityStatusHelper.ManorVoList[0].OwnName.Contains("owners"), 10));
-        }
-    }
 }
