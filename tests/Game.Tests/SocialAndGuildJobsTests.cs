@@ -130,6 +130,30 @@ public class SocialAndGuildJobsTests
     }
 
     [Fact]
+    public void TeamMatchLobbyAsksForTeamsShowsThemAndItsCreateButtonAsksForATeam()
+    {
+        using (var world = new World())
+        {
+            // The lobby asks for the teams of its target; the server's list fills the model and the lobby.
+            Transform wnd = world.Open("WndTeamMatchLobby");
+            world.Read("MsgRequestMatchTeamList");
+            dynamic list = world.Msg("MsgResponseMatchTeamList");
+            dynamic team = world.Msg("TeamMatchInfo");
+            team.teamid = 3;
+            team.curnum = 1;
+            team.leadername = "leader";
+            list.teamlist.Add(team);
+            world.Reply(list);
+            dynamic model = world.Model("TeamModel");
+            Assert.True(EngineLoop.RunUntil(() => model._matchList.Count == 1, 10));
+            Assert.True(EngineLoop.RunUntil(() => Shows(wnd, "leader"), 10));
+
+            Click(wnd, "joinTeamView/createTeamBtn");
+            world.Read("MsgCreateTeamRequest");
+        }
+    }
+
+    [Fact]
     public void GuildMergeNoticeShowsBothGuildsAndItsButtonAgrees()
     {
         using (var world = new World())
@@ -175,4 +199,41 @@ public class SocialAndGuildJobsTests
         }
     }
 
+    [Fact]
+    public void GuildSiegeDataOpensTheSiegeWindow()
+    {
+        using (var world = new World())
+        {
+            dynamic data = world.Msg("MsgResponseGetSiegeWarData");
+            data.result = 1;
+            data.req_type = 1;
+            data.self_guild_siege_war_data = world.Msg("GuildSiegeWarData");
+            data.self_guild_siege_war_data.guild_name = "ours";
+            data.oppose_guild_siege_war_data = world.Msg("GuildSiegeWarData");
+            data.oppose_guild_siege_war_data.guild_name = "theirs";
+            world.Reply(data);
+            dynamic model = world.Model("GuildSiegeModel");
+            Assert.True(EngineLoop.RunUntil(() => model.HasMatch, 10));
+            Transform wnd = world.Shown("WndGuildSiege");
+            Assert.True(EngineLoop.RunUntil(() => Shows(wnd, "ours"), 10));
+        }
+    }
+
+    [Fact]
+    public void GuildManorCitiesFillTheManorModel()
+    {
+        using (var world = new World())
+        {
+            // The manor windows need more of their prefabs and config than the package holds: the model part alone.
+            dynamic cities = world.Msg("MsgResponseManorCity");
+            dynamic city = world.Msg("GuildManorCityGame");
+            city.id = 1;
+            city.city_state = 2;
+            city.owner = "owners";
+            cities.city_list.Add(city);
+            world.Reply(cities);
+            dynamic model = world.Model("GuildManorModel");
+            Assert.True(EngineLoop.RunUntil(() => model.CityStatusHelper.ManorVoList[0].OwnName.Contains("owners"), 10));
+        }
+    }
 }
