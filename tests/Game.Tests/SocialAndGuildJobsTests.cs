@@ -200,7 +200,7 @@ public class SocialAndGuildJobsTests
     }
 
     [Fact]
-    public void GuildSiegeDataOpensTheSiegeWindow()
+    public void GuildSiegeDataOpensTheSiegeWindowWhoseChallengeAttacksATerritory()
     {
         using (var world = new World())
         {
@@ -211,11 +211,23 @@ public class SocialAndGuildJobsTests
             data.self_guild_siege_war_data.guild_name = "ours";
             data.oppose_guild_siege_war_data = world.Msg("GuildSiegeWarData");
             data.oppose_guild_siege_war_data.guild_name = "theirs";
+            dynamic territory = world.Msg("GuildTerritoryData");
+            territory.territory_id = 4;
+            territory.occupier_name = "keeper";
+            data.self_guild_siege_war_data.territorys.Add(territory);
+            data.oppose_guild_siege_war_data.territorys.Add(territory);
             world.Reply(data);
             dynamic model = world.Model("GuildSiegeModel");
             Assert.True(EngineLoop.RunUntil(() => model.HasMatch, 10));
             Transform wnd = world.Shown("WndGuildSiege");
             Assert.True(EngineLoop.RunUntil(() => Shows(wnd, "ours"), 10));
+
+            // A territory's room opens its challenge buttons; the one-star challenge attacks it.
+            Click(wnd, "Mid/Scroll/Content/Rooms/btn_room1");
+            Click(wnd, "Bottom/Operate/infos_enemy/btns/btn_1");
+            dynamic attack = world.Read("MsgRequestAttackGuildTerritory");
+            Assert.Equal(4, attack.territory_id);
+            Assert.Equal(1, attack.star_num);
         }
     }
 
