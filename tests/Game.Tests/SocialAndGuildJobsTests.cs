@@ -148,6 +148,9 @@ public class SocialAndGuildJobsTests
             Assert.True(EngineLoop.RunUntil(() => model._matchList.Count == 1, 10));
             Assert.True(EngineLoop.RunUntil(() => Shows(wnd, "leader"), 10));
 
+            // The button's caption, which its handler goes by, is set from the model each frame.
+            Text caption = Child(wnd, "joinTeamView/createTeamBtn/Text").GetComponent<Text>();
+            Assert.True(EngineLoop.RunUntil(() => caption.text != "", 10));
             Click(wnd, "joinTeamView/createTeamBtn");
             world.Read("MsgCreateTeamRequest");
         }
