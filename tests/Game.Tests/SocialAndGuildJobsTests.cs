@@ -126,6 +126,9 @@ public class SocialAndGuildJobsTests
             update.mails.Add(mail);
             world.Reply(update);
             Assert.True(EngineLoop.RunUntil(() => model.mailItemInfoLit.GetNotReadMail().Count == 0, 10));
+            // Its row in the list shows it read.
+            Transform row = grid.Cast<Transform>().First(t => t.gameObject.activeSelf);
+            Assert.True(row.Find("hasReadMailIcon").gameObject.activeSelf);
         }
     }
 
