@@ -385,6 +385,21 @@ public class PartnerModel : ModelBase {
 
     #region listen
 
+    public override void Init()
+    {
+        base.Init();
+        _control = ControlManager.Get<PartnerEquipControl>();
+        MsgRouter.instance.AddMsgListener<MsgResponseComposeAttendantEquip>(OnMsgResponseComposeAttendantEquip);
+        MsgRouter.instance.AddMsgListener<MsgResponseRefreshAttendantEquip>(OnMsgResponseRefreshAttendantEquip);
+        MsgRouter.instance.AddMsgListener<MsgResponseAttendantEquipRefreshReplace>(OnMsgResponseAttendantEquipRefreshReplace);
+        MsgRouter.instance.AddMsgListener<MsgResponseAttendantEquipInlayStone>(OnMsgResponseAttendantEquipInlayStone);
+        MsgRouter.instance.AddMsgListener<MsgResponseBatchComposeAttendantEquip>(OnMsgResponseBatchComposeAttendantEquip);
+        MsgRouter.instance.AddMsgListener<MsgRespSetAttendantFightState>(MsgRespSetAttendantFightStateHander);
+        MsgRouter.instance.AddMsgListener<MsgRespUnlockAttendant>(MsgRespUnlockAttendantHander);
+        MsgRouter.instance.AddMsgListener<MsgRespSetAttendantFormationPos>(MsgRespSetAttendantFormationPosHander);
+        EventManager.Regist(EventEnum.selfPlayerCreated, OnSelfPlayerCreated);
+    }
+
     void OnSelfPlayerCreated(object obj)
     {
         lastLv = RoleControl.SelfData._level;

@@ -161,7 +161,7 @@ sealed class World : IDisposable
     /// <summary>The registered model or control of that name (ModelManager / ControlManager).</summary>
     public dynamic Model(string name) => Managed("ModelManager", name);
     public dynamic Control(string name) => Managed("ControlManager", name);
-    dynamic Managed(string manager, string name) => Type(manager).GetMethod("Get").MakeGenericMethod(Type(name)).Invoke(null, null);
+    dynamic Managed(string manager, string name) => Type(manager).GetMethod("Get", System.Type.EmptyTypes).MakeGenericMethod(Type(name)).Invoke(null, null);
     public dynamic View(string name) => Game.View(name);
 
     public void Reply(object msg) => Server.Reply(Game, Client, msg);

@@ -1,0 +1,208 @@
+using System;
+using System.IO;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+/// <summary>Jobs 16-25 from the entered world: equipment, refine, gems, holy gear, pets, mount gear, partners and
+/// formation, wings and fashion, runes, growth systems. The test plays the game server.</summary>
+public class GearAndGrowthJobsTests
+{
+    [Fact]
+    public void ItemRefineGridsArriveAndOneKeyGetSendsTheExtractRequest()
+    {
+        using (var world = new World())
+        {
+            // The refinery's state: item 5 with one grid done.
+            dynamic check = world.Msg("MsgCheckRefineryResponse");
+            dynamic item = world.Msg("MsgRefineryList");
+            item.item_id = 5;
+            dynamic grid = world.Msg("RefineryGrid");
+            grid.index = 0;
+            grid.state = 3;
+            item.grid_list.Add(grid);
+            check.refine_info.Add(item);
+            world.Reply(check);
+            dynamic model = world.Model("RefineModel");
+            Assert.True(EngineLoop.RunUntil(() => model.numDone == 1, 10));
+
+            // One-key get asks for every done grid; the answer empties it.
+            model.ReqGet();
+            world.Read("MsgExtractAllRequest");
+            dynamic answer = world.Msg("MsgExtractAllResponse");
+            answer.result = 1;
+            dynamic change = world.Msg("MsgRefineryList");
+            change.item_id = 5;
+            dynamic emptied = world.Msg("RefineryGrid");
+            emptied.index = 0;
+            emptied.state = 1;
+            change.grid_list.Add(emptied);
+            answer.changegrid.Add(change);
+            world.Reply(answer);
+            Assert.True(EngineLoop.RunUntil(() => model.numDone == 0, 10));
+        }
+    }
+
+    [Fact]
+    public void PetEquipGridsArriveAndAttachGhostSendsTheGrid()
+    {
+        using (var world = new World())
+        {
+            dynamic list = world.Msg("MsgRespPetEquipGridList");
+            dynamic grid = world.Msg("PetEquipGridData");
+            grid.equip_grid = 2;
+            grid.strength_lv = 4;
+            list.gridlist.Add(grid);
+            world.Reply(list);
+            dynamic model = world.Model("PetEquipModel");
+            Assert.True(EngineLoop.RunUntil(() => model.GetPetEquipGridData().Count == 1, 10));
+            Assert.Equal(4, model.GetPetEquipGridData()[0].strength_lv);
+
+            model.OnMsgRequestPetEquipAttachGhost(2u, 1);
+            dynamic request = world.Read("MsgRequestPetEquipAttachGhost");
+            Assert.Equal(2u, request.equip_grid);
+            Assert.Equal(1, request.grid_index);
+        }
+    }
+
+    [Fact]
+    public void MountEquipGridsArriveAndStrengthenSendsTheGrid()
+    {
+        using (var world = new World())
+        {
+            dynamic list = world.Msg("MsgRespMountEquipGridList");
+            dynamic grid = world.Msg("MountEquipGridData");
+            grid.equip_grid = 3;
+            grid.strength_lv = 6;
+            list.gridlist.Add(grid);
+            world.Reply(list);
+            dynamic model = world.Model("MountEquipModel");
+            Assert.True(EngineLoop.RunUntil(() => model.GetMountEquipGridData().Count == 1, 10));
+            Assert.Equal(6, model.GetMountEquipGridData()[0].strength_lv);
+
+            model.OnMsgRequestMountEquipStrengthHole(3u);
+            Assert.Equal(3u, world.Read("MsgRequestMountEquipStrengthHole").equip_grid);
+        }
+    }
+
+    [Fact]
+    public void PartnerEquipRecastAnswerReachesTheControlAndFormationIdTheTeam()
+    {
+        using (var world = new World())
+        {
+            // The recast request and its answer, which the partner model now hears.
+            world.Model("PartnerModel").ReqRecast(1, 2, 0);
+            dynamic request = world.Read("MsgRequestComposeAttendantEquip");
+            Assert.Equal(1, request.attendant_id);
+            Assert.Equal(2, request.pos);
+            dynamic answer = world.Msg("MsgResponseComposeAttendantEquip");
+            answer.result = 1;
+            answer.equip_uid = 9;
+            world.Reply(answer);
+            dynamic control = world.Control("PartnerEquipControl");
+            Assert.True(EngineLoop.RunUntil(() => control.RecastUID == 9, 10));
+
+            // The team's formation.
+            dynamic formation = world.Msg("MsgFormationIdResponse");
+            formation.formation_id = 4;
+            world.Reply(formation);
+            dynamic team = world.Model("TeamModel");
+            Assert.True(EngineLoop.RunUntil(() => team.formationId == 4, 10));
+            world.Model("FormationModel").ReqMsgTeamSetFormationRequest(4);
+            Assert.Equal(4, world.Read("MsgRequestSetFormation").formation_id);
+        }
+    }
+
+    [Fact]
+    public void RuneScoreArrivesInTheSyncAndDecomposeSendsTheRunes()
+    {
+        using (var world = new World())
+        {
+            Sync(world, "player.rune_data.rune_score", 50);
+            dynamic model = world.Model("RuneModel");
+            Assert.True(EngineLoop.RunUntil(() => model.runeScore == 50, 10));
+
+            var runes = new System.Collections.Generic.List<int> { 3, 4 };
+            model.MsgRequestDecomposeRune(runes);
+            Assert.Equal(runes, world.Read("MsgRequestDecomposeRune").decompose_list);
+        }
+    }
+
+    [Fact]
+    public void MagicWeaponInfoArrivesAndIsAskedFor()
+    {
+        using (var world = new World())
+        {
+            // Asked for once the own player exists.
+            world.Read("MsgReqTrumpInfo");
+            dynamic info = world.Msg("MsgRespTrumpInfo");
+            info.lv = 3;
+            info.exp = 10;
+            info.trump_id = 2;
+            world.Reply(info);
+            dynamic model = world.Model("MagicWeaponModel");
+            Assert.True(EngineLoop.RunUntil(() => model.GetLevel() == 3, 10));
+            Assert.Equal(10, model.GetExp());
+            Assert.Equal(2, model.GetMagicWeaponId());
+
+            world.Control("MagicWeaponControl").RequestMagicWeaponInfo();
+            world.Read("MsgReqTrumpInfo");
+        }
+    }
+
+    [Fact]
+    public void WingScoreArrivesInTheSyncAndUsingAWingSendsIt()
+    {
+        using (var world = new World())
+        {
+            Sync(world, "player.wing_data.wing_score", 120);
+            dynamic model = world.Model("WingModel");
+            Assert.True(EngineLoop.RunUntil(() => model.WingScore == 120, 10));
+
+            world.Control("WingControl").RequestUsingWing(5);
+            Assert.Equal(5, world.Read("MsgRequestUsingWing").wing_id);
+        }
+    }
+
+    /// <summary>A change to the own player's synced object, as the server sends it: the object added again under its
+    /// uid with the one field at that path (names of the ScenePlayer's fields, dot-separated) set to the value.</summary>
+    static void Sync(World world, string path, int value)
+    {
+        Type type = world.Type("game_common.net_msg.ScenePlayer");
+        dynamic adder = world.Msg("NetObjAdder");
+        adder.uid = 1u;
+        adder.objtype = ((dynamic)Activator.CreateInstance(type)).MsgId;
+        adder.stream = Field(type, path.Split('.'), 0, value);
+        dynamic update = world.Msg("MsgUpdateNetObj");
+        update.adders.Add(adder);
+        world.Reply(update);
+    }
+
+    static byte[] Field(Type type, string[] names, int at, int value)
+    {
+        FieldInfo field = type.GetField(names[at]);
+        object member = Array.Find(field.GetCustomAttributes(false), a => a.GetType().Name == "ProtoMemberAttribute");
+        uint tag = (uint)(int)member.GetType().GetProperty("Tag").GetValue(member);
+        var stream = new MemoryStream();
+        if (at == names.Length - 1)
+        {
+            Varint(stream, tag << 3);
+            Varint(stream, (uint)value);
+        }
+        else
+        {
+            byte[] inner = Field(field.FieldType, names, at + 1, value);
+            Varint(stream, tag << 3 | 2);
+            Varint(stream, (uint)inner.Length);
+            stream.Write(inner, 0, inner.Length);
+        }
+        return stream.ToArray();
+    }
+
+    static void Varint(Stream stream, uint value)
+    {
+        for (; value >= 0x80; value >>= 7)
+            stream.WriteByte((byte)(value | 0x80));
+        stream.WriteByte((byte)value);
+    }
+}
