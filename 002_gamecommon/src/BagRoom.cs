@@ -685,7 +685,7 @@ public class ItemRoom
     {
         BagGrid grid = value as BagGrid;
         if (grid.itemid <= 0 || grid.num <= 0) return;
-        SetDirty(BagEvent.Add, grid.index);
+        AddItem(ItemInfo.Get(grid));
     }
 
     void OnUpdate(object key, object value)

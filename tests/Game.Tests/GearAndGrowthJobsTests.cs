@@ -164,9 +164,80 @@ public class GearAndGrowthJobsTests
         }
     }
 
+    [Fact]
+    public void EquipInTheBagAndDisassembleSendsItsIdAndGrid()
+    {
+        using (var world = new World())
+        {
+            // An equip (config row 30001) in grid 2 of the bag.
+            BagGrid(world, 2, 30001, 1);
+            dynamic pack = world.Model("BagModel").Pack;
+            Assert.True(EngineLoop.RunUntil(() => pack.GetItem(2) != null, 10));
+            dynamic equip = pack.GetItem(2);
+            Assert.Equal("ItemEquipInfo", ((object)equip).GetType().Name);
+
+            world.Control("EquipControl").RequestDisassEquip((uint)equip.templateId, (uint)equip.slot);
+            dynamic request = world.Read("MsgRequestDisassEquip");
+            Assert.Equal(30001u, request.item_id);
+            Assert.Equal(2u, request.bag_grid);
+        }
+    }
+
+    [Fact]
+    public void StoneInTheBagAndInlaySendsItsGrid()
+    {
+        using (var world = new World())
+        {
+            // Two stones (config row 40001) in grid 1 of the bag.
+            BagGrid(world, 1, 40001, 2);
+            dynamic pack = world.Model("BagModel").Pack;
+            Assert.True(EngineLoop.RunUntil(() => pack.NumOf(40001) == 2, 10));
+
+            // Inlaid into hole 0 of the equip part 3: one stone from grid 1.
+            world.Control("EquipControl").ReqInlayStone(3, 0, 40001);
+            dynamic request = world.Read("MsgRequestInlayStone");
+            Assert.Equal(3, request.equip_grid);
+            Assert.Equal(0, request.hole_index);
+            Assert.Equal(1, request.cost_item_pos.Count);
+            Assert.Equal(1, request.cost_item_pos[0].bag_index);
+            Assert.Equal(1, request.cost_item_pos[0].item_num);
+        }
+    }
+
+    [Fact]
+    public void GodMarkBoxLevelArrivesInTheSyncAndHolySuitChangeIsSent()
+    {
+        using (var world = new World())
+        {
+            dynamic model = world.Model("GodMarkModel");
+            Sync(world, "player.shenyin_data.box_lv", 3);
+            Assert.True(EngineLoop.RunUntil(() => model.GetShenYinSynamicData().box_lv == 3, 10));
+
+            world.Control("HolyEquipControl").RequestChangeHolySuit(3);
+            Assert.Equal(3, world.Read("MsgRequestChangeHolySuit").holy_id);
+        }
+    }
+
+    /// <summary>The bag's size and one grid, as the server syncs them into the own player's bag.</summary>
+    static void BagGrid(World world, int index, int itemid, int num)
+    {
+        Sync(world, "syncselfset.bagdata.initsize", 10);
+        dynamic grid = world.Msg("BagGrid");
+        grid.index = index;
+        grid.itemid = itemid;
+        grid.num = num;
+        var body = (MemoryStream)world.Type("ProtoBuf.Net.MsgSerializer").GetMethod("Serialize").Invoke(null, new object[] { grid });
+        // A sync map's delta: not full (1: false), one entry (2: 1), added (1: true), its key (1) and value (2).
+        var map = new MemoryStream();
+        map.Write(new byte[] { 1 << 3, 0, 2 << 3, 1, 1 << 3, 1, 1 << 3, (byte)index, 2 << 3 | 2, (byte)body.Length }, 0, 10);
+        body.WriteTo(map);
+        Sync(world, "syncselfset.bagdata.baggrids", map.ToArray());
+    }
+
     /// <summary>A change to the own player's synced object, as the server sends it: the object added again under its
-    /// uid with the one field at that path (names of the ScenePlayer's fields, dot-separated) set to the value.</summary>
-    static void Sync(World world, string path, int value)
+    /// uid with the one field at that path (names of the ScenePlayer's fields, dot-separated) set to the value (a number, or
+    /// a message's bytes).</summary>
+    static void Sync(World world, string path, object value)
     {
         Type type = world.Type("game_common.net_msg.ScenePlayer");
         dynamic adder = world.Msg("NetObjAdder");
@@ -178,20 +249,20 @@ public class GearAndGrowthJobsTests
         world.Reply(update);
     }
 
-    static byte[] Field(Type type, string[] names, int at, int value)
+    static byte[] Field(Type type, string[] names, int at, object value)
     {
         FieldInfo field = type.GetField(names[at]);
         object member = Array.Find(field.GetCustomAttributes(false), a => a.GetType().Name == "ProtoMemberAttribute");
         uint tag = (uint)(int)member.GetType().GetProperty("Tag").GetValue(member);
         var stream = new MemoryStream();
-        if (at == names.Length - 1)
+        if (value is int number && at == names.Length - 1)
         {
             Varint(stream, tag << 3);
-            Varint(stream, (uint)value);
+            Varint(stream, (uint)number);
         }
         else
         {
-            byte[] inner = Field(field.FieldType, names, at + 1, value);
+            byte[] inner = at == names.Length - 1 ? (byte[])value : Field(field.FieldType, names, at + 1, value);
             Varint(stream, tag << 3 | 2);
             Varint(stream, (uint)inner.Length);
             stream.Write(inner, 0, inner.Length);
