@@ -62,6 +62,15 @@ public class GearAndGrowthJobsTests
             dynamic request = world.Read("MsgRequestPetEquipAttachGhost");
             Assert.Equal(2u, request.equip_grid);
             Assert.Equal(1, request.grid_index);
+
+            // The grid as it stands after the inlay.
+            dynamic update = world.Msg("MsgRespUpdatePetEquipGrid");
+            update.grid_data = world.Msg("PetEquipGridData");
+            update.grid_data.equip_grid = 2;
+            update.grid_data.strength_lv = 4;
+            update.grid_data.ghostlist.Add(world.Msg("PetEquipGridGhost"));
+            world.Reply(update);
+            Assert.True(EngineLoop.RunUntil(() => model.GetPetEquipGridData()[0].ghostlist.Count == 1, 10));
         }
     }
 
@@ -82,6 +91,14 @@ public class GearAndGrowthJobsTests
 
             model.OnMsgRequestMountEquipStrengthHole(3u);
             Assert.Equal(3u, world.Read("MsgRequestMountEquipStrengthHole").equip_grid);
+
+            // The grid as it stands after the strengthening.
+            dynamic update = world.Msg("MsgRespUpdateMountEquipGrid");
+            update.grid_data = world.Msg("MountEquipGridData");
+            update.grid_data.equip_grid = 3;
+            update.grid_data.strength_lv = 7;
+            world.Reply(update);
+            Assert.True(EngineLoop.RunUntil(() => model.GetMountEquipGridData()[0].strength_lv == 7, 10));
         }
     }
 
@@ -114,17 +131,26 @@ public class GearAndGrowthJobsTests
     }
 
     [Fact]
-    public void RuneScoreArrivesInTheSyncAndDecomposeSendsTheRunes()
+    public void RunesArriveInTheSyncAndDecomposeSendsThem()
     {
         using (var world = new World())
         {
+            // Rune uid 3 (rune 12) and the rune score.
+            dynamic rune = world.Msg("RuneStruct");
+            rune.rune_id = 12;
+            rune.level = 1;
+            Sync(world, "player.rune_data.runedatalist", Entry(world, 3, rune));
             Sync(world, "player.rune_data.rune_score", 50);
             dynamic model = world.Model("RuneModel");
             Assert.True(EngineLoop.RunUntil(() => model.runeScore == 50, 10));
+            Assert.Equal(12, model.getRuneItemInfoDic[3].runeInfo.rune_id);
 
-            var runes = new System.Collections.Generic.List<int> { 3, 4 };
+            var runes = new System.Collections.Generic.List<int> { 3 };
             model.MsgRequestDecomposeRune(runes);
             Assert.Equal(runes, world.Read("MsgRequestDecomposeRune").decompose_list);
+            // The server takes the rune away.
+            Sync(world, "player.rune_data.runedatalist", new byte[] { 1 << 3, 0, 2 << 3, 1, 1 << 3, 0, 1 << 3, 3 });
+            Assert.True(EngineLoop.RunUntil(() => model.getRuneItemInfoDic.Count == 0, 10));
         }
     }
 
@@ -226,12 +252,18 @@ public class GearAndGrowthJobsTests
         grid.index = index;
         grid.itemid = itemid;
         grid.num = num;
-        var body = (MemoryStream)world.Type("ProtoBuf.Net.MsgSerializer").GetMethod("Serialize").Invoke(null, new object[] { grid });
-        // A sync map's delta: not full (1: false), one entry (2: 1), added (1: true), its key (1) and value (2).
+        Sync(world, "syncselfset.bagdata.baggrids", Entry(world, index, grid));
+    }
+
+    /// <summary>A sync map's delta of one entry added: not full (1: false), one entry (2: 1), added (1: true), its key (1)
+    /// and its value's bytes (2).</summary>
+    static byte[] Entry(World world, int key, object value)
+    {
+        var body = (MemoryStream)world.Type("ProtoBuf.Net.MsgSerializer").GetMethod("Serialize").Invoke(null, new[] { value });
         var map = new MemoryStream();
-        map.Write(new byte[] { 1 << 3, 0, 2 << 3, 1, 1 << 3, 1, 1 << 3, (byte)index, 2 << 3 | 2, (byte)body.Length }, 0, 10);
+        map.Write(new byte[] { 1 << 3, 0, 2 << 3, 1, 1 << 3, 1, 1 << 3, (byte)key, 2 << 3 | 2, (byte)body.Length }, 0, 10);
         body.WriteTo(map);
-        Sync(world, "syncselfset.bagdata.baggrids", map.ToArray());
+        return map.ToArray();
     }
 
     /// <summary>A change to the own player's synced object, as the server sends it: the object added again under its
