@@ -155,7 +155,7 @@ public class GearAndGrowthJobsTests
     }
 
     [Fact]
-    public void MagicWeaponInfoArrivesAndIsAskedFor()
+    public void MagicWeaponAndArtifactInfoArriveAndAreAskedFor()
     {
         using (var world = new World())
         {
@@ -173,6 +173,23 @@ public class GearAndGrowthJobsTests
 
             world.Control("MagicWeaponControl").RequestMagicWeaponInfo();
             world.Read("MsgReqTrumpInfo");
+
+            // The artifact: its tier and fight value, then one property raised.
+            dynamic artifact = world.Msg("MsgGodWeaponInfoResponse");
+            artifact.lv = 2;
+            artifact.score = 300;
+            world.Reply(artifact);
+            dynamic artifactModel = world.Model("ArtifactModel");
+            Assert.True(EngineLoop.RunUntil(() => artifactModel.CurArtifactSection == 2, 10));
+            Assert.Equal(300, artifactModel.CurFightValue);
+            world.Control("ArtifactControl").RequestArtifactUpProp(1);
+            Assert.Equal(1, world.Read("MsgGodWeaponPropUpRequest").type);
+            dynamic raised = world.Msg("MsgGodWeaponPropUpResponse");
+            raised.type = 1;
+            raised.lv = 1;
+            raised.score = 350;
+            world.Reply(raised);
+            Assert.True(EngineLoop.RunUntil(() => artifactModel.CurFightValue == 350, 10));
         }
     }
 
