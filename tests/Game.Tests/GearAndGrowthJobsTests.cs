@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
 using Xunit;
 
 /// <summary>Jobs 16-25 from the entered world: equipment, refine, gems, holy gear, pets, mount gear, partners and
@@ -26,8 +28,13 @@ public class GearAndGrowthJobsTests
             dynamic model = world.Model("RefineModel");
             Assert.True(EngineLoop.RunUntil(() => model.numDone == 1, 10));
 
-            // One-key get asks for every done grid; the answer empties it.
-            model.ReqGet();
+            // The window opens from its main city icon and shows the spirit power owned.
+            UIInput.Click(Icon(world, "WndItemRefine"));
+            Transform wnd = world.Shown("WndItemRefine");
+            Assert.Equal("0", wnd.FindChild("keng/value").GetComponent<Text>().text);
+
+            // One-key get asks for every done grid; the answer empties it and the window tells so.
+            UIInput.Click(wnd.FindChild("btnOnekeyGet").gameObject);
             world.Read("MsgExtractAllRequest");
             dynamic answer = world.Msg("MsgExtractAllResponse");
             answer.result = 1;
@@ -40,6 +47,7 @@ public class GearAndGrowthJobsTests
             answer.changegrid.Add(change);
             world.Reply(answer);
             Assert.True(EngineLoop.RunUntil(() => model.numDone == 0, 10));
+            Tip(world, 1001270);
         }
     }
 
@@ -259,6 +267,23 @@ public class GearAndGrowthJobsTests
             world.Control("HolyEquipControl").RequestChangeHolySuit(3);
             Assert.Equal(3, world.Read("MsgRequestChangeHolySuit").holy_id);
         }
+    }
+
+    /// <summary>The main city's function icon of that window (built from its ConfigMainui row).</summary>
+    static GameObject Icon(World world, string module)
+    {
+        Transform icons = world.Shown("WndFunctionIcon");
+        Transform icon = null;
+        Assert.True(EngineLoop.RunUntil(() => (icon = icons.FindChild("WndFunction1Icon/grid/" + module)) != null, 10), module);
+        return icon.gameObject;
+    }
+
+    /// <summary>Runs frames until the quick tips show the text of that language row.</summary>
+    static void Tip(World world, int word)
+    {
+        var text = (string)world.Type("LanguageManager").GetMethod("GetWord", new[] { typeof(int) }).Invoke(null, new object[] { word });
+        Transform tips = world.Shown("QuickTips");
+        Assert.True(EngineLoop.RunUntil(() => Array.Exists(tips.GetComponentsInChildren<Text>(), t => t.text == text), 10), text);
     }
 
     /// <summary>The bag's size and one grid, as the server syncs them into the own player's bag.</summary>

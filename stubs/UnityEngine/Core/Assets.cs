@@ -172,12 +172,13 @@ namespace UnityEngine
             lock (_types)
             {
                 if (_types.TryGetValue(fullName, out var t) && t != null) return t;
-                foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
-                {
-                    t = asm.GetType(fullName, false);
-                    if (t != null) break;
-                }
-                _types[fullName] = t;
+                // The latest loaded assembly first: a game type comes from the copy the plugins layer loaded last.
+                var assemblies = AppDomain.CurrentDomain.GetAssemblies();
+                for (int i = assemblies.Length - 1; i >= 0 && t == null; i--)
+                    t = assemblies[i].GetType(fullName, false);
+                // Engine types stay cached; a game type is looked up again, as each start loads the game anew.
+                if (t == null || !t.Assembly.IsDynamic && t.Assembly.Location != "")
+                    _types[fullName] = t;
                 return t;
             }
         }
