@@ -167,7 +167,10 @@ public class GearAndGrowthJobsTests
     {
         using (var world = new World())
         {
-            // Asked for once the own player exists.
+            // Asked for once the own player exists, and again when the shape window opens from its main city icon.
+            world.Read("MsgReqTrumpInfo");
+            UIInput.Click(Icon(world, "WndShape"));
+            world.Shown("WndShape");
             world.Read("MsgReqTrumpInfo");
             dynamic info = world.Msg("MsgRespTrumpInfo");
             info.lv = 3;
@@ -178,9 +181,6 @@ public class GearAndGrowthJobsTests
             Assert.True(EngineLoop.RunUntil(() => model.GetLevel() == 3, 10));
             Assert.Equal(10, model.GetExp());
             Assert.Equal(2, model.GetMagicWeaponId());
-
-            world.Control("MagicWeaponControl").RequestMagicWeaponInfo();
-            world.Read("MsgReqTrumpInfo");
 
             // The artifact: its tier and fight value, then one property raised.
             dynamic artifact = world.Msg("MsgGodWeaponInfoResponse");
@@ -209,6 +209,10 @@ public class GearAndGrowthJobsTests
             Sync(world, "player.wing_data.wing_score", 120);
             dynamic model = world.Model("WingModel");
             Assert.True(EngineLoop.RunUntil(() => model.WingScore == 120, 10));
+
+            // The shape window opens from its main city icon on the wing tab.
+            UIInput.Click(Icon(world, "WndShape"));
+            Assert.True(world.Shown("WndShape").FindChild("wingPanel").gameObject.activeSelf);
 
             world.Control("WingControl").RequestUsingWing(5);
             Assert.Equal(5, world.Read("MsgRequestUsingWing").wing_id);
