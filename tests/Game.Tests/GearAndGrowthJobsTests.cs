@@ -153,9 +153,12 @@ public class GearAndGrowthJobsTests
             Assert.True(EngineLoop.RunUntil(() => model.runeScore == 50, 10));
             Assert.Equal(12, model.getRuneItemInfoDic[3].runeInfo.rune_id);
 
-            var runes = new System.Collections.Generic.List<int> { 3 };
-            model.MsgRequestDecomposeRune(runes);
-            Assert.Equal(runes, world.Read("MsgRequestDecomposeRune").decompose_list);
+            // The batch decompose window (as the rune bag opens it) selects the lowest qualities; its button sends
+            // those runes.
+            Transform wnd = world.Open("WndRunesResolved");
+            Assert.True(wnd.FindChild("grid/item1/itemcontent/Sel").gameObject.activeSelf);
+            UIInput.Click(wnd.FindChild("btnresolved").gameObject);
+            Assert.Equal(new System.Collections.Generic.List<int> { 3 }, world.Read("MsgRequestDecomposeRune").decompose_list);
             // The server takes the rune away.
             Sync(world, "player.rune_data.runedatalist", new byte[] { 1 << 3, 0, 2 << 3, 1, 1 << 3, 0, 1 << 3, 3 });
             Assert.True(EngineLoop.RunUntil(() => model.getRuneItemInfoDic.Count == 0, 10));
