@@ -234,10 +234,24 @@ public class GearAndGrowthJobsTests
             dynamic equip = pack.GetItem(2);
             Assert.Equal("ItemEquipInfo", ((object)equip).GetType().Name);
 
-            world.Control("EquipControl").RequestDisassEquip((uint)equip.templateId, (uint)equip.slot);
+            // The item tip's disassemble entry opens the window with the equip's id and grid; it lists what the equip
+            // gives back.
+            object ui = world.Static("UIManager", "Instance");
+            Array.Find(ui.GetType().GetMethods(), m => m.Name == "ShowWnd" && m.IsGenericMethod).MakeGenericMethod(world.Type("WndDisassemEquip"))
+                .Invoke(ui, new object[] { new object[] { (int)equip.templateId, (int)equip.slot } });
+            Transform wnd = world.Shown("WndDisassemEquip");
+            Transform rewards = wnd.FindChild("scroll/scrollGrid");
+            Assert.True(EngineLoop.RunUntil(() => rewards.childCount == 1 && rewards.GetChild(0).gameObject.activeSelf, 10));
+
+            // Its confirm button sends the equip's id and grid; the answer is told.
+            UIInput.Click(wnd.FindChild("sureBtn").gameObject);
             dynamic request = world.Read("MsgRequestDisassEquip");
             Assert.Equal(30001u, request.item_id);
             Assert.Equal(2u, request.bag_grid);
+            dynamic answer = world.Msg("MsgResponseDisassEquip");
+            answer.result = 1;
+            world.Reply(answer);
+            Tip(world, 1000742);
         }
     }
 
