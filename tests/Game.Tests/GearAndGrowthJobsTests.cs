@@ -273,6 +273,10 @@ public class GearAndGrowthJobsTests
             Assert.Equal(1, request.cost_item_pos.Count);
             Assert.Equal(1, request.cost_item_pos[0].bag_index);
             Assert.Equal(1, request.cost_item_pos[0].item_num);
+            dynamic answer = world.Msg("MsgResponseInlayStone");
+            answer.result = 1;
+            world.Reply(answer);
+            Tip(world, 1000733);
         }
     }
 
