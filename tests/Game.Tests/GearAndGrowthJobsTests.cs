@@ -1,0 +1,378 @@
+using System;
+using System.IO;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using Xunit;
+
+/// <summary>Jobs 16-25 from the entered world: equipment, refine, gems, holy gear, pets, mount gear, partners and
+/// formation, wings and fashion, runes, growth systems. The test plays the game server.</summary>
+public class GearAndGrowthJobsTests
+{
+    [Fact]
+    public void ItemRefineGridsArriveAndOneKeyGetSendsTheExtractRequest()
+    {
+        using (var world = new World())
+        {
+            // The refinery's state: item 5 with one grid done.
+            dynamic check = world.Msg("MsgCheckRefineryResponse");
+            dynamic item = world.Msg("MsgRefineryList");
+            item.item_id = 5;
+            dynamic grid = world.Msg("RefineryGrid");
+            grid.index = 0;
+            grid.state = 3;
+            item.grid_list.Add(grid);
+            check.refine_info.Add(item);
+            world.Reply(check);
+            dynamic model = world.Model("RefineModel");
+            Assert.True(EngineLoop.RunUntil(() => model.numDone == 1, 10));
+
+            // The window opens from its main city icon and shows the spirit power owned.
+            UIInput.Click(Icon(world, "WndItemRefine"));
+            Transform wnd = world.Shown("WndItemRefine");
+            Assert.Equal("0", wnd.FindChild("keng/value").GetComponent<Text>().text);
+
+            // One-key get asks for every done grid; the answer empties it and the window tells so.
+            UIInput.Click(wnd.FindChild("btnOnekeyGet").gameObject);
+            world.Read("MsgExtractAllRequest");
+            dynamic answer = world.Msg("MsgExtractAllResponse");
+            answer.result = 1;
+            dynamic change = world.Msg("MsgRefineryList");
+            change.item_id = 5;
+            dynamic emptied = world.Msg("RefineryGrid");
+            emptied.index = 0;
+            emptied.state = 1;
+            change.grid_list.Add(emptied);
+            answer.changegrid.Add(change);
+            world.Reply(answer);
+            Assert.True(EngineLoop.RunUntil(() => model.numDone == 0, 10));
+            Tip(world, 1001270);
+        }
+    }
+
+    [Fact]
+    public void PetEquipGridsArriveAndAttachGhostSendsTheGrid()
+    {
+        using (var world = new World())
+        {
+            dynamic list = world.Msg("MsgRespPetEquipGridList");
+            dynamic grid = world.Msg("PetEquipGridData");
+            grid.equip_grid = 2;
+            grid.strength_lv = 4;
+            list.gridlist.Add(grid);
+            world.Reply(list);
+            dynamic model = world.Model("PetEquipModel");
+            Assert.True(EngineLoop.RunUntil(() => model.GetPetEquipGridData().Count == 1, 10));
+            Assert.Equal(4, model.GetPetEquipGridData()[0].strength_lv);
+
+            model.OnMsgRequestPetEquipAttachGhost(2u, 1);
+            dynamic request = world.Read("MsgRequestPetEquipAttachGhost");
+            Assert.Equal(2u, request.equip_grid);
+            Assert.Equal(1, request.grid_index);
+
+            // The grid as it stands after the inlay.
+            dynamic update = world.Msg("MsgRespUpdatePetEquipGrid");
+            update.grid_data = world.Msg("PetEquipGridData");
+            update.grid_data.equip_grid = 2;
+            update.grid_data.strength_lv = 4;
+            update.grid_data.ghostlist.Add(world.Msg("PetEquipGridGhost"));
+            world.Reply(update);
+            Assert.True(EngineLoop.RunUntil(() => model.GetPetEquipGridData()[0].ghostlist.Count == 1, 10));
+        }
+    }
+
+    [Fact]
+    public void MountEquipGridsArriveAndStrengthenSendsTheGrid()
+    {
+        using (var world = new World())
+        {
+            dynamic list = world.Msg("MsgRespMountEquipGridList");
+            dynamic grid = world.Msg("MountEquipGridData");
+            grid.equip_grid = 3;
+            grid.strength_lv = 6;
+            list.gridlist.Add(grid);
+            world.Reply(list);
+            dynamic model = world.Model("MountEquipModel");
+            Assert.True(EngineLoop.RunUntil(() => model.GetMountEquipGridData().Count == 1, 10));
+            Assert.Equal(6, model.GetMountEquipGridData()[0].strength_lv);
+
+            model.OnMsgRequestMountEquipStrengthHole(3u);
+            Assert.Equal(3u, world.Read("MsgRequestMountEquipStrengthHole").equip_grid);
+
+            // The grid as it stands after the strengthening.
+            dynamic update = world.Msg("MsgRespUpdateMountEquipGrid");
+            update.grid_data = world.Msg("MountEquipGridData");
+            update.grid_data.equip_grid = 3;
+            update.grid_data.strength_lv = 7;
+            world.Reply(update);
+            Assert.True(EngineLoop.RunUntil(() => model.GetMountEquipGridData()[0].strength_lv == 7, 10));
+        }
+    }
+
+    [Fact]
+    public void PartnerEquipRecastAnswerReachesTheControlAndFormationIdTheTeam()
+    {
+        using (var world = new World())
+        {
+            // The recast request and its answer, which the partner model now hears.
+            world.Model("PartnerModel").ReqRecast(1, 2, 0);
+            dynamic request = world.Read("MsgRequestComposeAttendantEquip");
+            Assert.Equal(1, request.attendant_id);
+            Assert.Equal(2, request.pos);
+            dynamic answer = world.Msg("MsgResponseComposeAttendantEquip");
+            answer.result = 1;
+            answer.equip_uid = 9;
+            world.Reply(answer);
+            dynamic control = world.Control("PartnerEquipControl");
+            Assert.True(EngineLoop.RunUntil(() => control.RecastUID == 9, 10));
+
+            // The team's formation.
+            dynamic formation = world.Msg("MsgFormationIdResponse");
+            formation.formation_id = 4;
+            world.Reply(formation);
+            dynamic team = world.Model("TeamModel");
+            Assert.True(EngineLoop.RunUntil(() => team.formationId == 4, 10));
+            world.Model("FormationModel").ReqMsgTeamSetFormationRequest(4);
+            Assert.Equal(4, world.Read("MsgRequestSetFormation").formation_id);
+        }
+    }
+
+    [Fact]
+    public void RunesArriveInTheSyncAndDecomposeSendsThem()
+    {
+        using (var world = new World())
+        {
+            // Rune uid 3 (rune 12) and the rune score.
+            dynamic rune = world.Msg("RuneStruct");
+            rune.rune_id = 12;
+            rune.level = 1;
+            Sync(world, "player.rune_data.runedatalist", Entry(world, 3, rune));
+            Sync(world, "player.rune_data.rune_score", 50);
+            dynamic model = world.Model("RuneModel");
+            Assert.True(EngineLoop.RunUntil(() => model.runeScore == 50, 10));
+            Assert.Equal(12, model.getRuneItemInfoDic[3].runeInfo.rune_id);
+
+            // The batch decompose window (as the rune bag opens it) selects the lowest qualities; its button sends
+            // those runes.
+            Transform wnd = world.Open("WndRunesResolved");
+            Assert.True(wnd.FindChild("grid/item1/itemcontent/Sel").gameObject.activeSelf);
+            UIInput.Click(wnd.FindChild("btnresolved").gameObject);
+            Assert.Equal(new System.Collections.Generic.List<int> { 3 }, world.Read("MsgRequestDecomposeRune").decompose_list);
+            // The server takes the rune away.
+            Sync(world, "player.rune_data.runedatalist", new byte[] { 1 << 3, 0, 2 << 3, 1, 1 << 3, 0, 1 << 3, 3 });
+            Assert.True(EngineLoop.RunUntil(() => model.getRuneItemInfoDic.Count == 0, 10));
+        }
+    }
+
+    [Fact]
+    public void MagicWeaponAndArtifactInfoArriveAndAreAskedFor()
+    {
+        using (var world = new World())
+        {
+            // Asked for once the own player exists, and again when the shape window opens from its main city icon.
+            world.Read("MsgReqTrumpInfo");
+            UIInput.Click(Icon(world, "WndShape"));
+            world.Shown("WndShape");
+            world.Read("MsgReqTrumpInfo");
+            dynamic info = world.Msg("MsgRespTrumpInfo");
+            info.lv = 3;
+            info.exp = 10;
+            info.trump_id = 2;
+            world.Reply(info);
+            dynamic model = world.Model("MagicWeaponModel");
+            Assert.True(EngineLoop.RunUntil(() => model.GetLevel() == 3, 10));
+            Assert.Equal(10, model.GetExp());
+            Assert.Equal(2, model.GetMagicWeaponId());
+
+            // The artifact: its tier and fight value, then one property raised.
+            dynamic artifact = world.Msg("MsgGodWeaponInfoResponse");
+            artifact.lv = 2;
+            artifact.score = 300;
+            world.Reply(artifact);
+            dynamic artifactModel = world.Model("ArtifactModel");
+            Assert.True(EngineLoop.RunUntil(() => artifactModel.CurArtifactSection == 2, 10));
+            Assert.Equal(300, artifactModel.CurFightValue);
+            world.Control("ArtifactControl").RequestArtifactUpProp(1);
+            Assert.Equal(1, world.Read("MsgGodWeaponPropUpRequest").type);
+            dynamic raised = world.Msg("MsgGodWeaponPropUpResponse");
+            raised.type = 1;
+            raised.lv = 1;
+            raised.score = 350;
+            world.Reply(raised);
+            Assert.True(EngineLoop.RunUntil(() => artifactModel.CurFightValue == 350, 10));
+        }
+    }
+
+    [Fact]
+    public void WingScoreArrivesInTheSyncAndUsingAWingSendsIt()
+    {
+        using (var world = new World())
+        {
+            Sync(world, "player.wing_data.wing_score", 120);
+            dynamic model = world.Model("WingModel");
+            Assert.True(EngineLoop.RunUntil(() => model.WingScore == 120, 10));
+
+            // The shape window opens from its main city icon on the wing tab.
+            UIInput.Click(Icon(world, "WndShape"));
+            Assert.True(world.Shown("WndShape").FindChild("wingPanel").gameObject.activeSelf);
+
+            world.Control("WingControl").RequestUsingWing(5);
+            Assert.Equal(5, world.Read("MsgRequestUsingWing").wing_id);
+        }
+    }
+
+    [Fact]
+    public void EquipInTheBagAndDisassembleSendsItsIdAndGrid()
+    {
+        using (var world = new World())
+        {
+            // An equip (config row 30001) in grid 2 of the bag.
+            BagGrid(world, 2, 30001, 1);
+            dynamic pack = world.Model("BagModel").Pack;
+            Assert.True(EngineLoop.RunUntil(() => pack.GetItem(2) != null, 10));
+            dynamic equip = pack.GetItem(2);
+            Assert.Equal("ItemEquipInfo", ((object)equip).GetType().Name);
+
+            // The item tip's disassemble entry opens the window with the equip's id and grid; it lists what the equip
+            // gives back.
+            object ui = world.Static("UIManager", "Instance");
+            Array.Find(ui.GetType().GetMethods(), m => m.Name == "ShowWnd" && m.IsGenericMethod).MakeGenericMethod(world.Type("WndDisassemEquip"))
+                .Invoke(ui, new object[] { new object[] { (int)equip.templateId, (int)equip.slot } });
+            Transform wnd = world.Shown("WndDisassemEquip");
+            Transform rewards = wnd.FindChild("scroll/scrollGrid");
+            Assert.True(EngineLoop.RunUntil(() => rewards.childCount == 1 && rewards.GetChild(0).gameObject.activeSelf, 10));
+
+            // Its confirm button sends the equip's id and grid; the answer is told.
+            UIInput.Click(wnd.FindChild("sureBtn").gameObject);
+            dynamic request = world.Read("MsgRequestDisassEquip");
+            Assert.Equal(30001u, request.item_id);
+            Assert.Equal(2u, request.bag_grid);
+            dynamic answer = world.Msg("MsgResponseDisassEquip");
+            answer.result = 1;
+            world.Reply(answer);
+            Tip(world, 1000742);
+        }
+    }
+
+    [Fact]
+    public void StoneInTheBagAndInlaySendsItsGrid()
+    {
+        using (var world = new World())
+        {
+            // Two stones (config row 40001) in grid 1 of the bag.
+            BagGrid(world, 1, 40001, 2);
+            dynamic pack = world.Model("BagModel").Pack;
+            Assert.True(EngineLoop.RunUntil(() => pack.NumOf(40001) == 2, 10));
+
+            // Inlaid into hole 0 of the equip part 3: one stone from grid 1.
+            world.Control("EquipControl").ReqInlayStone(3, 0, 40001);
+            dynamic request = world.Read("MsgRequestInlayStone");
+            Assert.Equal(3, request.equip_grid);
+            Assert.Equal(0, request.hole_index);
+            Assert.Equal(1, request.cost_item_pos.Count);
+            Assert.Equal(1, request.cost_item_pos[0].bag_index);
+            Assert.Equal(1, request.cost_item_pos[0].item_num);
+            dynamic answer = world.Msg("MsgResponseInlayStone");
+            answer.result = 1;
+            world.Reply(answer);
+            Tip(world, 1000733);
+        }
+    }
+
+    [Fact]
+    public void GodMarkBoxLevelArrivesInTheSyncAndHolySuitChangeIsSent()
+    {
+        using (var world = new World())
+        {
+            dynamic model = world.Model("GodMarkModel");
+            Sync(world, "player.shenyin_data.box_lv", 3);
+            Assert.True(EngineLoop.RunUntil(() => model.GetShenYinSynamicData().box_lv == 3, 10));
+
+            world.Control("HolyEquipControl").RequestChangeHolySuit(3);
+            Assert.Equal(3, world.Read("MsgRequestChangeHolySuit").holy_id);
+        }
+    }
+
+    /// <summary>The main city's function icon of that window (built from its ConfigMainui row).</summary>
+    static GameObject Icon(World world, string module)
+    {
+        Transform icons = world.Shown("WndFunctionIcon");
+        Transform icon = null;
+        Assert.True(EngineLoop.RunUntil(() => (icon = icons.FindChild("WndFunction1Icon/grid/" + module)) != null, 10), module);
+        return icon.gameObject;
+    }
+
+    /// <summary>Runs frames until the quick tips show the text of that language row.</summary>
+    static void Tip(World world, int word)
+    {
+        var text = (string)world.Type("LanguageManager").GetMethod("GetWord", new[] { typeof(int) }).Invoke(null, new object[] { word });
+        Transform tips = world.Shown("QuickTips");
+        Assert.True(EngineLoop.RunUntil(() => Array.Exists(tips.GetComponentsInChildren<Text>(), t => t.text == text), 10), text);
+    }
+
+    /// <summary>The bag's size and one grid, as the server syncs them into the own player's bag.</summary>
+    static void BagGrid(World world, int index, int itemid, int num)
+    {
+        Sync(world, "syncselfset.bagdata.initsize", 10);
+        dynamic grid = world.Msg("BagGrid");
+        grid.index = index;
+        grid.itemid = itemid;
+        grid.num = num;
+        Sync(world, "syncselfset.bagdata.baggrids", Entry(world, index, grid));
+    }
+
+    /// <summary>A sync map's delta of one entry added: not full (1: false), one entry (2: 1), added (1: true), its key (1)
+    /// and its value's bytes (2).</summary>
+    static byte[] Entry(World world, int key, object value)
+    {
+        var body = (MemoryStream)world.Type("ProtoBuf.Net.MsgSerializer").GetMethod("Serialize").Invoke(null, new[] { value });
+        var map = new MemoryStream();
+        map.Write(new byte[] { 1 << 3, 0, 2 << 3, 1, 1 << 3, 1, 1 << 3, (byte)key, 2 << 3 | 2, (byte)body.Length }, 0, 10);
+        body.WriteTo(map);
+        return map.ToArray();
+    }
+
+    /// <summary>A change to the own player's synced object, as the server sends it: the object added again under its
+    /// uid with the one field at that path (names of the ScenePlayer's fields, dot-separated) set to the value (a number, or
+    /// a message's bytes).</summary>
+    static void Sync(World world, string path, object value)
+    {
+        Type type = world.Type("game_common.net_msg.ScenePlayer");
+        dynamic adder = world.Msg("NetObjAdder");
+        adder.uid = 1u;
+        adder.objtype = ((dynamic)Activator.CreateInstance(type)).MsgId;
+        adder.stream = Field(type, path.Split('.'), 0, value);
+        dynamic update = world.Msg("MsgUpdateNetObj");
+        update.adders.Add(adder);
+        world.Reply(update);
+    }
+
+    static byte[] Field(Type type, string[] names, int at, object value)
+    {
+        FieldInfo field = type.GetField(names[at]);
+        object member = Array.Find(field.GetCustomAttributes(false), a => a.GetType().Name == "ProtoMemberAttribute");
+        uint tag = (uint)(int)member.GetType().GetProperty("Tag").GetValue(member);
+        var stream = new MemoryStream();
+        if (value is int number && at == names.Length - 1)
+        {
+            Varint(stream, tag << 3);
+            Varint(stream, (uint)number);
+        }
+        else
+        {
+            byte[] inner = at == names.Length - 1 ? (byte[])value : Field(field.FieldType, names, at + 1, value);
+            Varint(stream, tag << 3 | 2);
+            Varint(stream, (uint)inner.Length);
+            stream.Write(inner, 0, inner.Length);
+        }
+        return stream.ToArray();
+    }
+
+    static void Varint(Stream stream, uint value)
+    {
+        for (; value >= 0x80; value >>= 7)
+            stream.WriteByte((byte)(value | 0x80));
+        stream.WriteByte((byte)value);
+    }
+}
