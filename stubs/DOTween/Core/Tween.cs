@@ -73,7 +73,7 @@ namespace DG.Tweening
                     if (_loops >= 0 && _completedLoops >= _loops)
                     {
                         onComplete?.Invoke();
-                        if (_autoKill) { Kill(); return false; }
+                        if (_autoKill) { KillTween(false); return false; }
                         _playing = false;
                         return true;
                     }
@@ -89,7 +89,7 @@ namespace DG.Tweening
             return false;
         }
 
-        public void Kill(bool complete = false)
+        internal void KillTween(bool complete)
         {
             if (!_active) return;
             if (complete) { Apply(1f, false); _completedLoops = Math.Max(_loops, 1); onComplete?.Invoke(); }
@@ -103,7 +103,7 @@ namespace DG.Tweening
             _completedLoops = _loops < 0 ? _completedLoops + 1 : _loops;
             Apply(1f, _loopType == LoopType.Yoyo && _completedLoops % 2 == 0);
             onComplete?.Invoke();
-            if (_autoKill) Kill(); else _playing = false;
+            if (_autoKill) KillTween(false); else _playing = false;
         }
         public void Pause() => _playing = false;
         public void Play() => _playing = true;
@@ -184,15 +184,21 @@ namespace DG.Tweening
         {
             int n = 0;
             foreach (var t in _tweens.ToArray())
-                if (t._active && (Equals(t.target, targetOrId) || Equals(t.id, targetOrId))) { t.Kill(complete); n++; }
+                if (t._active && (Equals(t.target, targetOrId) || Equals(t.id, targetOrId))) { t.KillTween(complete); n++; }
             return n;
         }
         public static int KillAll(bool complete = false)
         {
             int n = 0;
-            foreach (var t in _tweens.ToArray()) if (t._active) { t.Kill(complete); n++; }
+            foreach (var t in _tweens.ToArray()) if (t._active) { t.KillTween(complete); n++; }
             return n;
         }
+    }
+
+    public static class TweenExtensions
+    {
+        /// <summary>As the library's: a null tween is passed over.</summary>
+        public static void Kill(this Tween t, bool complete = false) { if (t != null) t.KillTween(complete); }
     }
 
     public static partial class TweenSettingsExtensions
