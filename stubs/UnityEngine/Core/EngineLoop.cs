@@ -140,19 +140,19 @@ namespace UnityEngine
 
     public static partial class Time
     {
-        static float _time, _delta;
+        static float _time, _unscaledTime, _delta;
         static int _frames;
         static readonly System.Diagnostics.Stopwatch _clock = System.Diagnostics.Stopwatch.StartNew();
 
-        internal static void Reset() { _time = 0; _delta = 0; _frames = 0; }
-        internal static void Advance(float dt) { _delta = dt; _time += dt * timeScale; _frames++; }
+        internal static void Reset() { _time = 0; _unscaledTime = 0; _delta = 0; _frames = 0; }
+        internal static void Advance(float dt) { _delta = dt; _time += dt * timeScale; _unscaledTime += dt; _frames++; }
 
         public static float timeScale = 1f;
         public static float deltaTime => _delta * timeScale;
         public static float unscaledDeltaTime => _delta;
         public static float smoothDeltaTime => deltaTime;
         public static float time => _time;
-        public static float unscaledTime => _time;
+        public static float unscaledTime => _unscaledTime;
         public static float timeSinceLevelLoad => _time;
         public static float realtimeSinceStartup => (float)_clock.Elapsed.TotalSeconds;
         public static int frameCount => _frames;

@@ -32,7 +32,7 @@ namespace UnityEngine
 
     public partial class AudioSource : Behaviour
     {
-        float m_StartedAt = -1f;
+        float m_StartedAt = -1f, m_PausedAt = -1f;
         public AudioClip clip { get; set; }
         public float volume { get; set; } = 1f;
         public float pitch { get; set; } = 1f;
@@ -45,12 +45,13 @@ namespace UnityEngine
 
         /// <summary>Playing from Play until the clip's length has passed (for ever when looping).</summary>
         public bool isPlaying => m_StartedAt >= 0 && clip != null && isActiveAndEnabled && (loop || Time.time - m_StartedAt < clip.length);
-        public float time { get => m_StartedAt < 0 ? 0 : Time.time - m_StartedAt; set => m_StartedAt = Time.time - value; }
+        public float time { get => m_StartedAt < 0 ? Math.Max(m_PausedAt, 0f) : Time.time - m_StartedAt; set => m_StartedAt = Time.time - value; }
 
-        public void Play() { if (isActiveAndEnabled) m_StartedAt = Time.time; }
+        /// <summary>Plays from the start, or on from where Pause left the clip.</summary>
+        public void Play() { if (isActiveAndEnabled) { m_StartedAt = Time.time - Math.Max(m_PausedAt, 0f); m_PausedAt = -1f; } }
         public void Play(ulong delay) => Play();
-        public void Stop() { m_StartedAt = -1f; }
-        public void Pause() { m_StartedAt = -1f; }
+        public void Stop() { m_StartedAt = -1f; m_PausedAt = -1f; }
+        public void Pause() { if (m_StartedAt >= 0) { m_PausedAt = Time.time - m_StartedAt; m_StartedAt = -1f; } }
         public void PlayOneShot(AudioClip clip) { }
         public void PlayOneShot(AudioClip clip, float volumeScale) { }
     }

@@ -1,6 +1,6 @@
 // Stand-in for the UnityEngine.UI layout parts (LayoutGroup and its horizontal/vertical/grid kinds,
-// LayoutElement, ContentSizeFitter, RectOffset, LayoutRebuilder): they hold their settings; the
-// children are placed only where the game asks for a rebuild.
+// LayoutElement, ContentSizeFitter, RectOffset, LayoutRebuilder): they hold their settings; nothing
+// places the children, and a rebuild the game asks for does nothing.
 using System;
 using System.Collections.Generic;
 using UnityEngine.EventSystems;
