@@ -131,8 +131,15 @@ sealed class World : IDisposable
         self.Write(new byte[] { 2 << 3, (byte)PlayerId }, 0, 2);
         byte[] held = Server.FullSync(scenePlayer, 3);
         self.Write(held, 0, held.Length);
-        // Its key data (sync set 8, key data 12) as a full map holding key 65 (read on entering), no value set.
-        self.Write(new byte[] { 8 << 3 | 2, 10, 12 << 3 | 2, 8, 8, 1, 16, 1, 8, 65, 18, 0 }, 0, 12);
+        // Its key data (sync set 8, key data 12) as a full map holding, with no value set, key 65 (read on entering)
+        // and the keys the windows read on opening.
+        byte[] keys = { 65, 35, 50, 13, 9, 53, 31, 51, 52, 54 };
+        var keyData = new MemoryStream();
+        keyData.Write(new byte[] { 8, 1, 16, (byte)keys.Length }, 0, 4);
+        foreach (byte key in keys)
+            keyData.Write(new byte[] { 8, key, 18, 0 }, 0, 4);
+        self.Write(new byte[] { 8 << 3 | 2, (byte)(keyData.Length + 2), 12 << 3 | 2, (byte)keyData.Length }, 0, 4);
+        keyData.WriteTo(self);
         dynamic adder = Msg("NetObjAdder");
         adder.uid = 1u;
         adder.objtype = ((dynamic)Activator.CreateInstance(scenePlayer)).MsgId;
