@@ -39,56 +39,31 @@ public class AccountAndRoleJobsTests
     }
 
 
-    static byte[] Raw(ulong value)
-    {
-        var bytes = new System.Collections.Generic.List<byte>();
-        for (; value >= 0x80; value >>= 7) bytes.Add((byte)(value | 0x80));
-        bytes.Add((byte)value);
-        return bytes.ToArray();
-    }
-
-    /// <summary>A varint protobuf field.</summary>
-    static byte[] Varint(int number, long value) => Cat(Raw((ulong)(number << 3)), Raw((ulong)value));
-
     /// <summary>A 32-bit fixed-size protobuf field holding a float.</summary>
-    static byte[] Fixed(int number, float value) => Cat(Raw((ulong)(number << 3 | 5)), BitConverter.GetBytes(value));
+    static byte[] Fixed(int number, float value)
+    {
+        var field = new System.IO.MemoryStream();
+        Server.WriteVarint(field, (ulong)(number << 3 | 5));
+        field.Write(BitConverter.GetBytes(value), 0, 4);
+        return field.ToArray();
+    }
 
     /// <summary>A length-delimited protobuf field holding the given fields.</summary>
-    static byte[] Nested(int number, params byte[][] fields)
-    {
-        byte[] body = Cat(fields);
-        return Cat(Raw((ulong)(number << 3 | 2)), Raw((ulong)body.Length), body);
-    }
-
-    static byte[] Cat(params byte[][] parts)
-    {
-        var all = new System.IO.MemoryStream();
-        foreach (byte[] part in parts) all.Write(part, 0, part.Length);
-        return all.ToArray();
-    }
+    static byte[] Nested(int number, params byte[][] fields) => Server.Field(number, Server.Cat(fields));
 
     /// <summary>A synced map's change as the server sends it: not full, the count, then each entry added or
     /// modified (key, value).</summary>
     static byte[] MapChange(int number, params (int key, byte[] value)[] entries)
     {
-        var fields = new System.Collections.Generic.List<byte[]> { Varint(1, 0), Varint(2, entries.Length) };
+        var fields = new System.Collections.Generic.List<byte[]> { Server.Field(1, 0), Server.Field(2, entries.Length) };
         foreach (var (key, value) in entries)
-            fields.AddRange(new[] { Varint(1, 1), Varint(1, key), Nested(2, value) });
+            fields.AddRange(new[] { Server.Field(1, 1), Server.Field(1, key), Nested(2, value) });
         return Nested(number, fields.ToArray());
     }
 
     /// <summary>The server's change of the role's own player (synced object 1, sent again with the changed fields, which
     /// the game reads into the object it holds and announces field by field).</summary>
-    static void UpdateSelf(World world, params byte[][] fields)
-    {
-        dynamic adder = world.Msg("NetObjAdder");
-        adder.uid = 1u;
-        adder.objtype = world.New("game_common.net_msg.ScenePlayer").MsgId;
-        adder.stream = Cat(fields);
-        dynamic update = world.Msg("MsgUpdateNetObj");
-        update.adders.Add(adder);
-        world.Reply(update);
-    }
+    static void UpdateSelf(World world, params byte[][] fields) => world.SyncSelf(Server.Cat(fields));
 
     [Fact]
     public void PongsKeepTheConnectionAndSetTheServerTime()
@@ -134,8 +109,8 @@ public class AccountAndRoleJobsTests
         using (var world = new World())
         {
             // The server's bag of 4 grids, then 5 potions put into grid 0 (player: sync set 8, bag 1, size 4, grids 1).
-            UpdateSelf(world, Nested(8, Nested(1, Varint(4, 4), MapChange(1, (0, new byte[0]), (1, Varint(3, 1)), (2, Varint(3, 2)), (3, Varint(3, 3))))));
-            UpdateSelf(world, Nested(8, Nested(1, MapChange(1, (0, Cat(Varint(1, 20001), Varint(2, 5), Varint(3, 0)))))));
+            UpdateSelf(world, Nested(8, Nested(1, Server.Field(4, 4), MapChange(1, (0, new byte[0]), (1, Server.Field(3, 1)), (2, Server.Field(3, 2)), (3, Server.Field(3, 3))))));
+            UpdateSelf(world, Nested(8, Nested(1, MapChange(1, (0, Server.Cat(Server.Field(1, 20001), Server.Field(2, 5), Server.Field(3, 0)))))));
             dynamic bag = world.Model("BagModel");
             Assert.True(EngineLoop.RunUntil(() => bag.Pack.NumOf(20001) == 5, 10));
 
@@ -153,7 +128,7 @@ public class AccountAndRoleJobsTests
 
             // The server's answer and the grid's new count.
             world.Reply(world.Msg("MsgSellItem"));
-            UpdateSelf(world, Nested(8, Nested(1, MapChange(1, (0, Cat(Varint(1, 20001), Varint(2, 3), Varint(3, 0)))))));
+            UpdateSelf(world, Nested(8, Nested(1, MapChange(1, (0, Server.Cat(Server.Field(1, 20001), Server.Field(2, 3), Server.Field(3, 0)))))));
             Assert.True(EngineLoop.RunUntil(() => bag.Pack.NumOf(20001) == 3, 10));
         }
     }
@@ -164,7 +139,7 @@ public class AccountAndRoleJobsTests
         using (var world = new World())
         {
             // The server's yuan bao (player 6, yuan_bao 12).
-            UpdateSelf(world, Nested(6, Varint(12, 500)));
+            UpdateSelf(world, Nested(6, Server.Field(12, 500)));
             MethodInfo numOwn = world.Type("BagModel").GetMethod("NumOwn");
             Assert.True(EngineLoop.RunUntil(() => (int)numOwn.Invoke(null, new object[] { 1, true, 0, true }) == 500, 10));
 
@@ -183,7 +158,7 @@ public class AccountAndRoleJobsTests
             Assert.Equal(50, req.num);
 
             world.Reply(world.Msg("MsgResponseMoneyExchange"));
-            UpdateSelf(world, Nested(6, Varint(12, 450)));
+            UpdateSelf(world, Nested(6, Server.Field(12, 450)));
             Assert.True(EngineLoop.RunUntil(() => (int)numOwn.Invoke(null, new object[] { 1, true, 0, true }) == 450, 10));
         }
     }
@@ -245,7 +220,7 @@ public class AccountAndRoleJobsTests
         using (var world = new World())
         {
             // The server's fight value of the role (player 6, combat 9).
-            UpdateSelf(world, Nested(6, Varint(9, 1234)));
+            UpdateSelf(world, Nested(6, Server.Field(9, 1234)));
             Assert.True(EngineLoop.RunUntil(() => world.Model("RoleModel").SelfScenePlayer.player.combat == 1234, 10));
 
             // The role menu asks for another player's former names; the answer opens their window, newest first.
@@ -298,11 +273,11 @@ public class AccountAndRoleJobsTests
         {
             // The server's state of the role: dead (player: fight info 11, entity state 2 = 2). The main city revives
             // in place without asking (its map row's revival type 2).
-            UpdateSelf(world, Nested(11, Varint(2, 2)));
+            UpdateSelf(world, Nested(11, Server.Field(2, 2)));
             dynamic role = world.Static("RoleControl", "MainRole");
             Assert.True(EngineLoop.RunUntil(() => (bool)role.RoleBaseData.IsDead, 10));
             world.Read("MsgDoRevival");
-            UpdateSelf(world, Nested(11, Varint(2, 0)));
+            UpdateSelf(world, Nested(11, Server.Field(2, 0)));
             Assert.True(EngineLoop.RunUntil(() => !(bool)role.RoleBaseData.IsDead, 10));
         }
     }
@@ -327,7 +302,7 @@ public class AccountAndRoleJobsTests
             answer.result = 1;
             answer.rename = "b";
             world.Reply(answer);
-            UpdateSelf(world, Nested(6, Cat(Raw(2 << 3 | 2), Raw(1), new[] { (byte)'b' })));
+            UpdateSelf(world, Nested(6, Server.Field(2, new[] { (byte)'b' })));
             Assert.True(EngineLoop.RunUntil(() => world.Model("RoleModel").SelfScenePlayer.player.player_name == "b", 10));
         }
     }

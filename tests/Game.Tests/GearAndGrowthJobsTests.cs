@@ -337,16 +337,7 @@ public class GearAndGrowthJobsTests
     /// uid with the one field at that path (names of the ScenePlayer's fields, dot-separated) set to the value (a number, or
     /// a message's bytes).</summary>
     static void Sync(World world, string path, object value)
-    {
-        Type type = world.Type("game_common.net_msg.ScenePlayer");
-        dynamic adder = world.Msg("NetObjAdder");
-        adder.uid = 1u;
-        adder.objtype = ((dynamic)Activator.CreateInstance(type)).MsgId;
-        adder.stream = Field(type, path.Split('.'), 0, value);
-        dynamic update = world.Msg("MsgUpdateNetObj");
-        update.adders.Add(adder);
-        world.Reply(update);
-    }
+        => world.SyncSelf(Field(world.Type("game_common.net_msg.ScenePlayer"), path.Split('.'), 0, value));
 
     static byte[] Field(Type type, string[] names, int at, object value)
     {
@@ -356,23 +347,16 @@ public class GearAndGrowthJobsTests
         var stream = new MemoryStream();
         if (value is int number && at == names.Length - 1)
         {
-            Varint(stream, tag << 3);
-            Varint(stream, (uint)number);
+            Server.WriteVarint(stream, tag << 3);
+            Server.WriteVarint(stream, (uint)number);
         }
         else
         {
             byte[] inner = at == names.Length - 1 ? (byte[])value : Field(field.FieldType, names, at + 1, value);
-            Varint(stream, tag << 3 | 2);
-            Varint(stream, (uint)inner.Length);
+            Server.WriteVarint(stream, tag << 3 | 2);
+            Server.WriteVarint(stream, (uint)inner.Length);
             stream.Write(inner, 0, inner.Length);
         }
         return stream.ToArray();
-    }
-
-    static void Varint(Stream stream, uint value)
-    {
-        for (; value >= 0x80; value >>= 7)
-            stream.WriteByte((byte)(value | 0x80));
-        stream.WriteByte((byte)value);
     }
 }

@@ -29,40 +29,15 @@ public class TradeAndActivityJobsTests
         throw new MissingMemberException(o.GetType().Name, name);
     }
 
-    /// <summary>A protobuf field: a varint, or a length-delimited body.</summary>
-    static byte[] Field(int number, object value)
-    {
-        var body = new System.IO.MemoryStream();
-        void Varint(ulong v)
-        {
-            for (; v >= 0x80; v >>= 7) body.WriteByte((byte)(v | 0x80));
-            body.WriteByte((byte)v);
-        }
-        if (value is byte[] bytes)
-        {
-            Varint((ulong)(number << 3 | 2));
-            Varint((ulong)bytes.Length);
-            body.Write(bytes, 0, bytes.Length);
-        }
-        else
-        {
-            Varint((ulong)(number << 3));
-            Varint((ulong)Convert.ToInt64(value));
-        }
-        return body.ToArray();
-    }
-
-    static byte[] Join(params byte[][] parts) => parts.SelectMany(p => p).ToArray();
-
     /// <summary>The server's update of the self player's bag (ScenePlayer field 8 syncselfset, its field 1 bagdata, its
     /// field 1 the grids' map as a delta): grid 0 of its one slot, then the stack put into it.</summary>
     static void FillBag(World world, int itemid, int num)
     {
-        byte[] grid = Join(Field(1, itemid), Field(2, num), Field(3, 0));
-        byte[] grids = Join(Field(1, 0), Field(2, 2), Field(1, 1), Field(1, 0), Field(2, Field(3, 0)), Field(1, 1), Field(1, 0), Field(2, grid));
+        byte[] grid = Server.Cat(Server.Field(1, itemid), Server.Field(2, num), Server.Field(3, 0));
+        byte[] grids = Server.Cat(Server.Field(1, 0), Server.Field(2, 2), Server.Field(1, 1), Server.Field(1, 0), Server.Field(2, Server.Field(3, 0)), Server.Field(1, 1), Server.Field(1, 0), Server.Field(2, grid));
         dynamic updater = world.Msg("NetObjUpdater");
         updater.uid = 1u;
-        updater.stream = Field(8, Field(1, Field(1, grids)));
+        updater.stream = Server.Field(8, Server.Field(1, Server.Field(1, grids)));
         dynamic update = world.Msg("MsgUpdateNetObj");
         update.updaters.Add(updater);
         world.Reply(update);

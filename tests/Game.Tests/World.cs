@@ -74,6 +74,27 @@ static class Server
         return body.ToArray();
     }
 
+    /// <summary>A protobuf field: a varint (a number), or length-delimited (bytes).</summary>
+    public static byte[] Field(int number, object value)
+    {
+        var body = new MemoryStream();
+        if (value is byte[] bytes)
+            WriteField(body, number, bytes);
+        else
+        {
+            WriteVarint(body, (ulong)(number << 3));
+            WriteVarint(body, (ulong)Convert.ToInt64(value));
+        }
+        return body.ToArray();
+    }
+
+    public static byte[] Cat(params byte[][] parts)
+    {
+        var all = new MemoryStream();
+        foreach (byte[] part in parts) all.Write(part, 0, part.Length);
+        return all.ToArray();
+    }
+
     /// <summary>A length-delimited protobuf field.</summary>
     static void WriteField(Stream stream, int number, byte[] value)
     {
@@ -82,7 +103,7 @@ static class Server
         stream.Write(value, 0, value.Length);
     }
 
-    static void WriteVarint(Stream stream, uint value)
+    public static void WriteVarint(Stream stream, ulong value)
     {
         for (; value >= 0x80; value >>= 7)
             stream.WriteByte((byte)(value | 0x80));
@@ -140,13 +161,7 @@ sealed class World : IDisposable
             keyData.Write(new byte[] { 8, key, 18, 0 }, 0, 4);
         self.Write(new byte[] { 8 << 3 | 2, (byte)(keyData.Length + 2), 12 << 3 | 2, (byte)keyData.Length }, 0, 4);
         keyData.WriteTo(self);
-        dynamic adder = Msg("NetObjAdder");
-        adder.uid = 1u;
-        adder.objtype = ((dynamic)Activator.CreateInstance(scenePlayer)).MsgId;
-        adder.stream = self.ToArray();
-        dynamic update = Msg("MsgUpdateNetObj");
-        update.adders.Add(adder);
-        Reply(update);
+        SyncSelf(self.ToArray());
         Assert.True(EngineLoop.RunUntil(() => Static("RoleControl", "MainRole") != null, 10));
 
         // The map to enter: map 99, whose stage the package holds.
@@ -178,6 +193,19 @@ sealed class World : IDisposable
     public dynamic View(string name) => Game.View(name);
 
     public void Reply(object msg) => Server.Reply(Game, Client, msg);
+
+    /// <summary>The role's own player (synced object 1) sent as the server adds it, holding the given fields; sent again,
+    /// the game reads the fields into the object it holds and announces them field by field.</summary>
+    public void SyncSelf(byte[] fields)
+    {
+        dynamic adder = Msg("NetObjAdder");
+        adder.uid = 1u;
+        adder.objtype = New("game_common.net_msg.ScenePlayer").MsgId;
+        adder.stream = fields;
+        dynamic update = Msg("MsgUpdateNetObj");
+        update.adders.Add(adder);
+        Reply(update);
+    }
 
     /// <summary>Waits for the game's next connection to the test's server, which the server's part then plays.</summary>
     public void AcceptAgain()
