@@ -104,17 +104,16 @@ public class EveryWindowTests
                 foreach (object wnd in windows)
                 {
                     current = wnd.GetType().Name;
-                    var setVisible = (Action<bool>)Delegate.CreateDelegate(typeof(Action<bool>), wnd, wnd.GetType().GetProperty("IsVisible").GetSetMethod());
                     try
                     {
                         if (recipes.TryGetValue(current, out Action<World> show))
                             show(world);
                         else
-                            setVisible(true);
+                            World.SetVisible(wnd, true);
                         if (!EngineLoop.RunUntil(() => world.Game.Visible(wnd) && world.Game.Go(wnd) != null && world.Game.Go(wnd).activeInHierarchy, 3))
                             notOpened.Add(current);
                         EngineLoop.Run(0.2f);
-                        setVisible(false);
+                        World.SetVisible(wnd, false);
                         EngineLoop.Run(0.1f);
                     }
                     catch (Exception e)

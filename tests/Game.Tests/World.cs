@@ -232,10 +232,13 @@ sealed class World : IDisposable
     /// error log walks the stack and fails on a reflection or dynamic frame, which has no declaring type.</summary>
     public Transform Open(string name)
     {
-        object wnd = View(name);
-        ((Action<bool>)Delegate.CreateDelegate(typeof(Action<bool>), wnd, wnd.GetType().GetProperty("IsVisible").GetSetMethod()))(true);
+        SetVisible(View(name), true);
         return Shown(name);
     }
+
+    /// <summary>Sets the window visible or hidden, as the game's callers do, through a delegate (see <see cref="Open"/>).</summary>
+    public static void SetVisible(object wnd, bool visible)
+        => ((Action<bool>)Delegate.CreateDelegate(typeof(Action<bool>), wnd, wnd.GetType().GetProperty("IsVisible").GetSetMethod()))(visible);
 
     /// <summary>Runs frames until the window is visible with its prefab active in the hierarchy; returns its root.</summary>
     public Transform Shown(string name)
