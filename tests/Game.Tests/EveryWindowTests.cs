@@ -14,11 +14,25 @@ static partial class WindowRecipes
         var recipes = new Dictionary<string, Action<World>>();
         Add_wa(recipes);
         Add_wb(recipes);
+        Add_wc(recipes);
+        Add_wd(recipes);
+        Add_we(recipes);
+        Add_wf(recipes);
+        Add_wg(recipes);
+        Add_wh(recipes);
+        Add_wi(recipes);
         return recipes;
     }
 
     static partial void Add_wa(Dictionary<string, Action<World>> recipes);
     static partial void Add_wb(Dictionary<string, Action<World>> recipes);
+    static partial void Add_wc(Dictionary<string, Action<World>> recipes);
+    static partial void Add_wd(Dictionary<string, Action<World>> recipes);
+    static partial void Add_we(Dictionary<string, Action<World>> recipes);
+    static partial void Add_wf(Dictionary<string, Action<World>> recipes);
+    static partial void Add_wg(Dictionary<string, Action<World>> recipes);
+    static partial void Add_wh(Dictionary<string, Action<World>> recipes);
+    static partial void Add_wi(Dictionary<string, Action<World>> recipes);
 }
 
 [Collection("Engine")]
