@@ -190,6 +190,12 @@ public class SocialAndGuildJobsTests
             world.Read("MsgNewYearBossRankRequest");
             world.Read("MsgNewYearBossHpRequest");
 
+            // The boss's hp and time left, then the rank.
+            dynamic hp = world.Msg("MsgNewYearBossHpResponse");
+            hp.cur_hp = 5000;
+            hp.total_hp = 5000;
+            hp.limit_time = 60;
+            world.Reply(hp);
             dynamic rank = world.Msg("MsgNewYearBossRankResponse");
             dynamic entry = world.Msg("BossRank");
             entry.player_name = "hitter";
@@ -202,6 +208,10 @@ public class SocialAndGuildJobsTests
             world.Read("MsgNewYearBossRankRequest");
             world.Read("MsgNewYearBossHpRequest");
             Assert.True(EngineLoop.RunUntil(() => Shows(wnd, "hitter"), 10));
+            // The answer to the window's hp request shows in it.
+            hp.cur_hp = 4321;
+            world.Reply(hp);
+            Assert.True(EngineLoop.RunUntil(() => Shows(wnd, "4321"), 10));
         }
     }
 

@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using UnityEngine;
+using Xunit;
+
+static partial class WindowRecipes
+{
+    // How the game's callers show these windows (window class name → what to do before/instead of setting visible).
+    static partial void Add_we(Dictionary<string, Action<World>> r)
+    {
+        // The guild window's buttons (activity, bonfire, buildings, gifts): the player is in a guild.
+        foreach (string wnd in new[] { "WndGuildActivation", "WndGuildBonfire", "WndGuildBuilding", "WndGuildGiftCheck" })
+            r[wnd] = w => { JoinGuild(w); Show(w, wnd); };
+        // GuildBossModel: the server shows the new-year boss; the panel opens on the rank that answers its request,
+        // the boss's hp and time left known.
+        r["WndGuildBossDamage"] = w =>
+        {
+            dynamic show = w.Msg("MsgShowNewYearBossRankResponse");
+            show.status = 1;
+            w.Reply(show);
+            dynamic hp = w.Msg("MsgNewYearBossHpResponse");
+            hp.limit_time = 60;
+            w.Reply(hp);
+            w.Reply(w.Msg("MsgNewYearBossRankResponse"));
+        };
+        // The member list's row: the member's menu, shown once the server's details of that player arrive.
+        r["WndGuildBtnMenu"] = w =>
+        {
+            JoinGuild(w);
+            dynamic member = w.Model("GuildModel").GetAllMembers()[0];
+            w.Type("WndGuildBtnMenu").GetMethod("ShowMenuList").Invoke(null, new object[] { member, w.Type("GuildUtil").GetMethod("GetMenuBtns").Invoke(null, new object[] { member }), 0f, 0f });
+            dynamic other = w.Msg("MsgOtherPlayerDataResponse");
+            other.data = w.Msg("MsgGameCommonPlayerBase");
+            other.data.player_id = World.PlayerId;
+            w.Reply(other);
+        };
+        // GuildEliteBattleModel, on the broadcast report: the own team's key, the reports by team, the drops, the
+        // fight count and whether time ran out.
+        r["WndGuildEliteAward"] = w =>
+        {
+            var reports = Activator.CreateInstance(typeof(Dictionary<,>).MakeGenericType(typeof(string), typeof(List<>).MakeGenericType(w.Type("game_common.net_msg.EliteRaceReportInfo"))));
+            ((System.Collections.IDictionary)reports).Add("team", Activator.CreateInstance(typeof(List<>).MakeGenericType(w.Type("game_common.net_msg.EliteRaceReportInfo"))));
+            var drops = Activator.CreateInstance(typeof(List<>).MakeGenericType(w.Type("game_common.net_msg.SEliteRaceDropItemInfo")));
+            Call(w, "WndGuildEliteAward", "ConfigParams", new object[] { "team", reports, drops, 0, false });
+            Show(w, "WndGuildEliteAward");
+        };
+    }
+
+    /// <summary>The player in a guild, as the server tells it: the own player's guild id and name (Player fields 16
+    /// and 17, ScenePlayer field 6), then the guild's data answering the guild window's request, the player its
+    /// leader (place 1).</summary>
+    public static void JoinGuild(World w)
+    {
+        dynamic guild = w.Model("GuildModel");
+        if (guild.IsInGuildByData())
+            return;
+        w.SyncSelf(Server.Field(6, Server.Cat(Server.Field(16, 5), Server.Field(17, Encoding.UTF8.GetBytes("guild")))));
+        dynamic data = w.Msg("MsgResponseGetGuildData");
+        data.sync_guild_data = w.Msg("SyncGuildData");
+        data.sync_guild_data.guild_id = 5;
+        data.sync_guild_data.guild_name = "guild";
+        data.sync_guild_data.guild_level = 1;
+        data.sync_guild_data.mem_size = 1;
+        data.sync_guild_data.self_mem_data = w.Msg("GuildMemberData");
+        data.sync_guild_data.self_mem_data.player_id = World.PlayerId;
+        data.sync_guild_data.self_mem_data.guild_place = 1;
+        data.sync_guild_data.self_mem_data.level = 1;
+        w.Reply(data);
+        // The member list the guild's data makes the game ask for: the player alone.
+        dynamic members = w.Msg("MsgResponseGetGuildMemList");
+        dynamic self = w.Msg("SyncGuildMemData");
+        self.player_id = World.PlayerId;
+        self.name = "self";
+        self.level = 1;
+        self.guild_place = 1;
+        members.sync_mems.Add(self);
+        w.Reply(members);
+        Assert.True(EngineLoop.RunUntil(() => guild.IsInGuildByData() && guild.IsInGuildByGuildId() && guild.GetAllMembers().Count == 1, 10));
+    }
+}
