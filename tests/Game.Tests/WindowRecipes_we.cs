@@ -10,8 +10,16 @@ static partial class WindowRecipes
     static partial void Add_we(Dictionary<string, Action<World>> r)
     {
         // The guild window's buttons (activity, bonfire, buildings, gifts): the player is in a guild.
-        foreach (string wnd in new[] { "WndGuildActivation", "WndGuildBonfire", "WndGuildBuilding", "WndGuildGiftCheck" })
+        foreach (string wnd in new[] { "WndGuild", "WndGuildActivation", "WndGuildBonfire", "WndGuildBuilding", "WndGuildGiftCheck", "WndGuildSendGift" })
             r[wnd] = w => { JoinGuild(w); Show(w, wnd); };
+        // GuildMerageModel, on the server's merge notice: both guilds.
+        r["WndGuildMerageProto"] = w =>
+        {
+            dynamic notice = w.Msg("MsgNoticeMergeGuild");
+            notice.guild_info1 = w.Msg("MergeGuildInfo");
+            notice.guild_info2 = w.Msg("MergeGuildInfo");
+            w.Reply(notice);
+        };
         // GuildBossModel: the server shows the new-year boss; the panel opens on the rank that answers its request,
         // the boss's hp and time left known.
         r["WndGuildBossDamage"] = w =>
