@@ -160,10 +160,45 @@ public class SocialAndGuildJobsTests
     }
 
     [Fact]
-    public void GuildMergeNoticeShowsBothGuildsAndItsButtonAgrees()
+    public void GuildWindowOpensFromTheMainCityShowsTheGuildUpgradesABuildingAndTheMergeNoticeAgrees()
     {
         using (var world = new World())
         {
+            // In a guild (its data and members from the server), the main city's guild icon opens the guild window,
+            // which asks for the guild's data; the answer shows in its info tab.
+            WindowRecipes.JoinGuild(world);
+            Transform icons = world.Shown("WndFunctionIcon");
+            Transform icon = null;
+            Assert.True(EngineLoop.RunUntil(() => (icon = icons.Find("WndFunction1Icon/grid/WndGuild")) != null, 10));
+            Assert.NotNull(UIInput.Click(icon.gameObject));
+            Transform wnd = world.Shown("WndGuild");
+            world.Read("MsgRequestGetGuildData");
+            dynamic data = world.Msg("MsgResponseGetGuildData");
+            data.sync_guild_data = world.Msg("SyncGuildData");
+            data.sync_guild_data.guild_id = 5;
+            data.sync_guild_data.guild_name = "dragons";
+            data.sync_guild_data.guild_level = 1;
+            data.sync_guild_data.mem_size = 1;
+            world.Reply(data);
+            Assert.True(EngineLoop.RunUntil(() => Shows(wnd, "dragons"), 10));
+            Assert.Equal("dragons", world.Model("GuildModel").selfGuildData.guild_name);
+
+            // The upgrade tab's building button opens the buildings; upgrading the selected (main) one, confirmed,
+            // asks the server, whose answer brings the guild's new funds into the window.
+            Click(wnd, "guildInfoView/clubUpgradeBtn");
+            Click(wnd, "guildInfoView/clubUpgradeView/buildingBtn");
+            Transform buildings = world.Shown("WndGuildBuilding");
+            Click(buildings, "btnUpgrade");
+            Click(world.Shown("WndCommonConfirm"), "btnOk");
+            Assert.Equal(1, world.Read("MsgRequestUpgradeGuildRoom").room_type);
+            dynamic upgraded = world.Msg("MsgResponseUpgradeGuildRoom");
+            upgraded.result = 1;
+            upgraded.room_type = 1;
+            upgraded.sync_guild_data = data.sync_guild_data;
+            upgraded.sync_guild_data.guild_money = 1234;
+            world.Reply(upgraded);
+            Assert.True(EngineLoop.RunUntil(() => Shows(buildings, "1,234"), 10));
+
             dynamic notice = world.Msg("MsgNoticeMergeGuild");
             notice.guild_info1 = world.Msg("MergeGuildInfo");
             notice.guild_info1.guild_name = "ours";
@@ -171,9 +206,10 @@ public class SocialAndGuildJobsTests
             notice.guild_info2.guild_name = "theirs";
             notice.adopt_guild_name = "theirs";
             world.Reply(notice);
-            Transform wnd = world.Shown("WndGuildMerageProto");
-            Assert.True(Shows(wnd, "ours") && Shows(wnd, "theirs"));
-            Click(wnd, "sureBtn");
+            // A merge notice shows both guilds; its button agrees.
+            Transform merge = world.Shown("WndGuildMerageProto");
+            Assert.True(Shows(merge, "ours") && Shows(merge, "theirs"));
+            Click(merge, "sureBtn");
             world.Read("MsgRequestAgreeMergeGuild");
             Assert.False(world.Game.Visible(world.View("WndGuildMerageProto")));
         }
