@@ -60,7 +60,7 @@ public class EveryWindowTests
             "WndGetItemRecord", "WndGetNewItem", "WndGodSealBox", "WndGodSoldierEquip", "WndGuideII", "WndMultiRollView",
             "WndSyncPvpFight", "WndSyncPvpSmallMap", "WndBeautySelectImage", "WndDionysia", "WndOpenServices",
             "WndGuildManor", "WndGuildManorComboWinReward",
-            "WndGuildManorInfo", "WndGuildManorResult", "WndGuildManorTemple", "WndGuildManorTempleComboWinEndTip",
+            "WndGuildManorResult", "WndGuildManorTemple", "WndGuildManorTempleComboWinEndTip",
             "WndGuildPopUp", "WndGuildSalary", "WndGuildShop",
             "WndGuildTask", "WndHeadIconFashion", "WndHolyEquipSuit", "WndHotUpdateExtProgress",
             "WndHunteMoraleProgressBar", "WndHunteProcess", "WndHunteRecordView", "WndHunteReward",

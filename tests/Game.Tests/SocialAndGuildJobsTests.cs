@@ -284,11 +284,17 @@ public class SocialAndGuildJobsTests
     }
 
     [Fact]
-    public void GuildManorCitiesFillTheManorModel()
+    public void GuildManorWindowAsksForTheCitiesShowsTheirOwnersAndItsEnterButtonAsksToEnter()
     {
         using (var world = new World())
         {
-            // The manor windows need more of their prefabs and config than the package holds: the model part alone.
+            // The guild battle's activity link opens the manor window, which asks for the cities; the server's cities
+            // fill the model and show in the window.
+            var toDo = (System.Func<string, string>)System.Delegate.CreateDelegate(typeof(System.Func<string, string>),
+                world.Type("GotoDoSomethingUtil").GetMethod("ToDo"));
+            toDo("GuildActivity:10005");
+            Transform wnd = world.Shown("WndGuildManorInfo");
+            world.Read("MsgRequestManorCity");
             dynamic cities = world.Msg("MsgResponseManorCity");
             dynamic city = world.Msg("GuildManorCityGame");
             city.id = 1;
@@ -298,6 +304,11 @@ public class SocialAndGuildJobsTests
             world.Reply(cities);
             dynamic model = world.Model("GuildManorModel");
             Assert.True(EngineLoop.RunUntil(() => model.CityStatusHelper.ManorVoList[0].OwnName.Contains("owners"), 10));
+            Assert.True(EngineLoop.RunUntil(() => Shows(wnd, "owners"), 10));
+
+            // While the manor battle gets ready, the enter button asks to enter the manor's scene.
+            Click(wnd, "btnEnter");
+            world.Read("MsgRequestEnterManorScene");
         }
     }
 }
