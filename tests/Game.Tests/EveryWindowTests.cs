@@ -57,13 +57,11 @@ public class EveryWindowTests
             "WndDetaiWallet", "WndDoubleRestAnswer", "WndEquip", "WndFairlyTimeOut", "WndFashion",
             "WndFashionBox", "WndFightFunctionIcon", "WndFightValue", "WndFindFault", "WndFormation",
             "WndFormationLevUp", "WndFriend", "WndGainWay", "WndGambleBuyTip", "WndGambleReward", "WndGetAchieve",
-            "WndGetItemRecord", "WndGetNewItem", "WndGodSealBox", "WndGodSoldierEquip", "WndGuideII", "WndGuild",
-            "WndGuildActivation", "WndGuildBattleRecordView", "WndGuildBonfire", "WndGuildBossDamage", "WndMultiRollView",
+            "WndGetItemRecord", "WndGetNewItem", "WndGodSealBox", "WndGodSoldierEquip", "WndGuideII", "WndMultiRollView",
             "WndSyncPvpFight", "WndSyncPvpSmallMap", "WndBeautySelectImage", "WndDionysia", "WndOpenServices",
-            "WndGuildBtnMenu", "WndGuildBuilding", "WndGuildEliteAward",
-            "WndGuildEliteBattle", "WndGuildGiftCheck", "WndGuildManor", "WndGuildManorComboWinReward",
-            "WndGuildManorInfo", "WndGuildManorResult", "WndGuildManorTemple", "WndGuildManorTempleComboWinEndTip",
-            "WndGuildMerageProto", "WndGuildPopUp", "WndGuildSalary", "WndGuildSendGift", "WndGuildShop",
+            "WndGuildManor", "WndGuildManorComboWinReward",
+            "WndGuildManorResult", "WndGuildManorTemple", "WndGuildManorTempleComboWinEndTip",
+            "WndGuildPopUp", "WndGuildSalary", "WndGuildShop",
             "WndGuildTask", "WndHeadIconFashion", "WndHolyEquipSuit", "WndHotUpdateExtProgress",
             "WndHunteMoraleProgressBar", "WndHunteProcess", "WndHunteRecordView", "WndHunteReward",
             "WndInterGuildManor", "WndInterGuildManorQuickEntrance", "WndInterGuildManorReward",
@@ -118,6 +116,17 @@ public class EveryWindowTests
                 foreach (object wnd in windows)
                 {
                     current = wnd.GetType().Name;
+                    // The server answers the game's pings (15 s without an answer drops the connection), leaving
+                    // its clock where the game has it.
+                    while (world.Client.Available > 0)
+                        if (Server.ReadMsg(world.Game, world.Client)?.GetType().Name == "MsgPingPackage")
+                        {
+                            ulong now = (ulong)world.Static("ServerTime", "seconds");
+                            dynamic pong = world.Msg("MsgPongPackage");
+                            pong.utcsec = (int)(now / 1000);
+                            pong.utcmsec = (int)(now % 1000);
+                            world.Reply(pong);
+                        }
                     try
                     {
                         if (recipes.TryGetValue(current, out Action<World> show))

@@ -160,10 +160,45 @@ public class SocialAndGuildJobsTests
     }
 
     [Fact]
-    public void GuildMergeNoticeShowsBothGuildsAndItsButtonAgrees()
+    public void GuildWindowOpensFromTheMainCityShowsTheGuildUpgradesABuildingAndTheMergeNoticeAgrees()
     {
         using (var world = new World())
         {
+            // In a guild (its data and members from the server), the main city's guild icon opens the guild window,
+            // which asks for the guild's data; the answer shows in its info tab.
+            WindowRecipes.JoinGuild(world);
+            Transform icons = world.Shown("WndFunctionIcon");
+            Transform icon = null;
+            Assert.True(EngineLoop.RunUntil(() => (icon = icons.Find("WndFunction1Icon/grid/WndGuild")) != null, 10));
+            Assert.NotNull(UIInput.Click(icon.gameObject));
+            Transform wnd = world.Shown("WndGuild");
+            world.Read("MsgRequestGetGuildData");
+            dynamic data = world.Msg("MsgResponseGetGuildData");
+            data.sync_guild_data = world.Msg("SyncGuildData");
+            data.sync_guild_data.guild_id = 5;
+            data.sync_guild_data.guild_name = "dragons";
+            data.sync_guild_data.guild_level = 1;
+            data.sync_guild_data.mem_size = 1;
+            world.Reply(data);
+            Assert.True(EngineLoop.RunUntil(() => Shows(wnd, "dragons"), 10));
+            Assert.Equal("dragons", world.Model("GuildModel").selfGuildData.guild_name);
+
+            // The upgrade tab's building button opens the buildings; upgrading the selected (main) one, confirmed,
+            // asks the server, whose answer brings the guild's new funds into the window.
+            Click(wnd, "guildInfoView/clubUpgradeBtn");
+            Click(wnd, "guildInfoView/clubUpgradeView/buildingBtn");
+            Transform buildings = world.Shown("WndGuildBuilding");
+            Click(buildings, "btnUpgrade");
+            Click(world.Shown("WndCommonConfirm"), "btnOk");
+            Assert.Equal(1, world.Read("MsgRequestUpgradeGuildRoom").room_type);
+            dynamic upgraded = world.Msg("MsgResponseUpgradeGuildRoom");
+            upgraded.result = 1;
+            upgraded.room_type = 1;
+            upgraded.sync_guild_data = data.sync_guild_data;
+            upgraded.sync_guild_data.guild_money = 1234;
+            world.Reply(upgraded);
+            Assert.True(EngineLoop.RunUntil(() => Shows(buildings, "1,234"), 10));
+
             dynamic notice = world.Msg("MsgNoticeMergeGuild");
             notice.guild_info1 = world.Msg("MergeGuildInfo");
             notice.guild_info1.guild_name = "ours";
@@ -171,9 +206,10 @@ public class SocialAndGuildJobsTests
             notice.guild_info2.guild_name = "theirs";
             notice.adopt_guild_name = "theirs";
             world.Reply(notice);
-            Transform wnd = world.Shown("WndGuildMerageProto");
-            Assert.True(Shows(wnd, "ours") && Shows(wnd, "theirs"));
-            Click(wnd, "sureBtn");
+            // A merge notice shows both guilds; its button agrees.
+            Transform merge = world.Shown("WndGuildMerageProto");
+            Assert.True(Shows(merge, "ours") && Shows(merge, "theirs"));
+            Click(merge, "sureBtn");
             world.Read("MsgRequestAgreeMergeGuild");
             Assert.False(world.Game.Visible(world.View("WndGuildMerageProto")));
         }
@@ -190,6 +226,12 @@ public class SocialAndGuildJobsTests
             world.Read("MsgNewYearBossRankRequest");
             world.Read("MsgNewYearBossHpRequest");
 
+            // The boss's hp and time left, then the rank.
+            dynamic hp = world.Msg("MsgNewYearBossHpResponse");
+            hp.cur_hp = 5000;
+            hp.total_hp = 5000;
+            hp.limit_time = 60;
+            world.Reply(hp);
             dynamic rank = world.Msg("MsgNewYearBossRankResponse");
             dynamic entry = world.Msg("BossRank");
             entry.player_name = "hitter";
@@ -202,6 +244,10 @@ public class SocialAndGuildJobsTests
             world.Read("MsgNewYearBossRankRequest");
             world.Read("MsgNewYearBossHpRequest");
             Assert.True(EngineLoop.RunUntil(() => Shows(wnd, "hitter"), 10));
+            // The answer to the window's hp request shows in it.
+            hp.cur_hp = 4321;
+            world.Reply(hp);
+            Assert.True(EngineLoop.RunUntil(() => Shows(wnd, "4321"), 10));
         }
     }
 
@@ -238,11 +284,17 @@ public class SocialAndGuildJobsTests
     }
 
     [Fact]
-    public void GuildManorCitiesFillTheManorModel()
+    public void GuildManorWindowAsksForTheCitiesShowsTheirOwnersAndItsEnterButtonAsksToEnter()
     {
         using (var world = new World())
         {
-            // The manor windows need more of their prefabs and config than the package holds: the model part alone.
+            // The guild battle's activity link opens the manor window, which asks for the cities; the server's cities
+            // fill the model and show in the window.
+            var toDo = (System.Func<string, string>)System.Delegate.CreateDelegate(typeof(System.Func<string, string>),
+                world.Type("GotoDoSomethingUtil").GetMethod("ToDo"));
+            toDo("GuildActivity:10005");
+            Transform wnd = world.Shown("WndGuildManorInfo");
+            world.Read("MsgRequestManorCity");
             dynamic cities = world.Msg("MsgResponseManorCity");
             dynamic city = world.Msg("GuildManorCityGame");
             city.id = 1;
@@ -252,6 +304,11 @@ public class SocialAndGuildJobsTests
             world.Reply(cities);
             dynamic model = world.Model("GuildManorModel");
             Assert.True(EngineLoop.RunUntil(() => model.CityStatusHelper.ManorVoList[0].OwnName.Contains("owners"), 10));
+            Assert.True(EngineLoop.RunUntil(() => Shows(wnd, "owners"), 10));
+
+            // While the manor battle gets ready, the enter button asks to enter the manor's scene.
+            Click(wnd, "btnEnter");
+            world.Read("MsgRequestEnterManorScene");
         }
     }
 }
