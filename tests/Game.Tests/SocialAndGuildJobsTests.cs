@@ -51,8 +51,54 @@ public class SocialAndGuildJobsTests
             push.context = "to all";
             world.Reply(push);
             Assert.True(EngineLoop.RunUntil(() => chat.GetChatResposeInfoQueue(18).Count == 1, 10));
+
+            // With a big loudspeaker in the bag (sync set 8, bag 1: size 1, grid 0), the loudspeaker button of the
+            // friend window's chat with a friend opens the loudspeaker window, which shouts what its input holds.
+            world.SyncSelf(Nested(8, Nested(1, Server.Field(4, 1), Grid0())));
+            world.SyncSelf(Nested(8, Nested(1, Grid0(Server.Field(1, 502002), Server.Field(2, 1), Server.Field(3, 0)))));
+            Assert.True(EngineLoop.RunUntil(() => world.Model("BagModel").Pack.NumOf(502002) == 1, 10));
+            dynamic list = world.Msg("MsgFriendsResponse");
+            dynamic friend = world.Msg("FriendStruct");
+            friend.playerid = 8u;
+            friend.name = "other";
+            list.friends.Add(friend);
+            world.Reply(list);
+            Click(small, "container/rightBtnGroup/friendWndIcon");
+            Transform friends = world.Shown("WndFriendNew");
+            Click(friends, "LeftPanel/TopToggleList/Toggle1");
+            Transform grid = Child(friends, "LeftPanel/OptionList/FriendView/ScrollRect/Grid").transform;
+            Assert.True(EngineLoop.RunUntil(() => grid.Cast<Transform>().Any(t => t.gameObject.activeSelf && Shows(t, "other")), 10));
+            Assert.NotNull(UIInput.Click(grid.Cast<Transform>().First(t => t.gameObject.activeSelf && Shows(t, "other")).gameObject));
+            Click(friends, "RightPanel/ChatView/inputGo/bigLoudSpeakerBtn");
+            Transform speaker = world.Shown("WndLoudSpeakerSend");
+            Child(speaker, "inputText").GetComponent<InputField>().text = "shout";
+            Click(speaker, "sendBtn");
+            Assert.Equal("shout", world.Read("MsgBigLoudspeakerChatRequest").context);
+            // The server's shout lands in the loudspeaker channel.
+            push.type = 16;
+            push.context = "shout";
+            world.Reply(push);
+            Assert.True(EngineLoop.RunUntil(() => chat.GetChatResposeInfoQueue(16).Count == 1, 10));
+
+            // The chat's report bar opens the report window on the friend; a reason and the words report him.
+            Click(friends, "RightPanel/ChatView/chatSrcollView/reportWarm/txtReport");
+            Transform report = world.Shown("WndReportII");
+            Assert.NotNull(UIInput.Click(Child(report, "grid").transform.Cast<Transform>().First(t => t.gameObject.activeSelf).Find("checkBox1").gameObject));
+            Child(report, "InputField").GetComponent<InputField>().text = "spam in the chat";
+            Click(report, "sureBtn");
+            dynamic accuse = world.Read("MsgRequestReportPlayer");
+            Assert.Equal(8, accuse.player_id);
+            Assert.Equal(1, accuse.reason_type);
+            Assert.Equal("spam in the chat", accuse.reason_content);
+            Assert.True(chat.reportTime.ContainsKey(8));
         }
     }
+
+    static byte[] Nested(int number, params byte[][] fields) => Server.Field(number, Server.Cat(fields));
+
+    /// <summary>The bag's grids (a synced map) changed at grid 0: not full, one entry, added, key 0, its fields.</summary>
+    static byte[] Grid0(params byte[][] fields)
+        => Nested(1, Server.Field(1, 0), Server.Field(2, 1), Server.Field(1, 1), Server.Field(1, 0), Nested(2, fields));
 
     [Fact]
     public void FriendListShowsInTheFriendWindowWhoseAddWindowAsksForRecommendations()
@@ -133,12 +179,18 @@ public class SocialAndGuildJobsTests
     }
 
     [Fact]
-    public void TeamMatchLobbyAsksForTeamsShowsThemAndItsCreateButtonAsksForATeam()
+    public void TheTeamWindowsLobbyShowsTheTeamsAndCreatesOneThatTheTeamWindowShows()
     {
         using (var world = new World())
         {
-            // The lobby asks for the teams of its target; the server's list fills the model and the lobby.
-            Transform wnd = world.Open("WndTeamMatchLobby");
+            // The main city's team tab, with no team, opens the team window, whose second tab is the lobby; the
+            // lobby asks for the teams of its target; the server's list fills the model and the lobby.
+            Transform taskTeam = world.Shown("WndTaskTeam");
+            Click(taskTeam, "toggleGroup/team");
+            Click(taskTeam, "TeamMainUIMembersView/noTeamView");
+            Transform panel = world.Shown("WndTeamPanel");
+            Click(panel, "CommonTabBtns/btn2");
+            Transform wnd = world.Shown("WndTeamMatchLobby");
             world.Read("MsgRequestMatchTeamList");
             dynamic list = world.Msg("MsgResponseMatchTeamList");
             dynamic team = world.Msg("TeamMatchInfo");
@@ -154,8 +206,26 @@ public class SocialAndGuildJobsTests
             // The button's caption, which its handler goes by, is set from the model each frame.
             Text caption = Child(wnd, "joinTeamView/createTeamBtn/Text").GetComponent<Text>();
             Assert.True(EngineLoop.RunUntil(() => caption.text != "", 10));
+            string create = caption.text;
             Click(wnd, "joinTeamView/createTeamBtn");
             world.Read("MsgCreateTeamRequest");
+
+            // The server's team, led by the player: the model holds it, the button turns to leaving, and the team
+            // window's first tab shows the player in the team.
+            dynamic info = world.Msg("MsgTeamInfoResponse");
+            info.team = world.Msg("TeamInfo");
+            info.team.teamid = 4;
+            info.team.leaderid = (int)World.PlayerId;
+            dynamic me = world.Msg("TeamPlayer");
+            me.playerid = World.PlayerId;
+            me.name = "myself";
+            info.team.playerlist.Add(me);
+            world.Reply(info);
+            Assert.True(EngineLoop.RunUntil(() => model.teamId == 4 && model.IsCaptain, 10));
+            Assert.True(EngineLoop.RunUntil(() => caption.text != create, 10));
+            Click(wnd, "CommonTabBtns/btn1");
+            panel = world.Shown("WndTeamPanel");
+            Assert.True(EngineLoop.RunUntil(() => Shows(Child(panel, "teamView").transform, "myself"), 10));
         }
     }
 
