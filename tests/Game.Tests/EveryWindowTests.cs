@@ -56,7 +56,7 @@ public class EveryWindowTests
             "WndCommonWithItem", "WndCreateRoleII", "WndCreateRoleTemp", "WndDailyActivites", "WndDailyBackTip",
             "WndDetaiWallet", "WndDoubleRestAnswer", "WndEquip", "WndFairlyTimeOut", "WndFashion",
             "WndFashionBox", "WndFightFunctionIcon", "WndFightValue", "WndFindFault", "WndFormation",
-            "WndFormationLevUp", "WndFriend", "WndGainWay", "WndGambleBuyTip", "WndGambleReward", "WndGetAchieve",
+            "WndFormationLevUp", "WndGainWay", "WndGambleBuyTip", "WndGambleReward", "WndGetAchieve",
             "WndGetItemRecord", "WndGetNewItem", "WndGodSealBox", "WndGodSoldierEquip", "WndGuideII", "WndGuild",
             "WndGuildActivation", "WndGuildBattleRecordView", "WndGuildBonfire", "WndGuildBossDamage", "WndMultiRollView",
             "WndSyncPvpFight", "WndSyncPvpSmallMap", "WndBeautySelectImage", "WndDionysia", "WndOpenServices",
