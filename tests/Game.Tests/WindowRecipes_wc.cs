@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+
+static partial class WindowRecipes
+{
+    // How the game's callers show these windows (window class name → what to do before/instead of setting visible).
+    static partial void Add_wc(Dictionary<string, Action<World>> r)
+    {
+        // BagModel, on the server's added items: each item queued; the window opens itself on its next update.
+        r["WndGetNewItem"] = w => Call_wc(w, "WndGetNewItem", "AddItem", 20001, 1.0, 0);
+        // The pet's life event (a percentage): under 20 the warning frame opens.
+        r["WndWarnHp"] = w => Send_wc(w, "OnChangeMyPetLife", 10f);
+        // RoleSelf, on the player's combat field: the old and new fight value, once the quiet time after the first
+        // scene has passed (the server's part answers the game's pings meanwhile, as it keeps the connection).
+        r["WndFightValue"] = w =>
+        {
+            FieldInfo quiet = w.Type("WndFightValue").GetField("_forbinTime", BindingFlags.NonPublic | BindingFlags.Instance);
+            while ((float)quiet.GetValue(w.View("WndFightValue")) > Time.realtimeSinceStartup)
+            {
+                EngineLoop.RunFrame();
+                System.Threading.Thread.Sleep(20);
+                if (w.Client.Available >= 12 && Server.ReadMsg(w.Game, w.Client)?.GetType().Name == "MsgPingPackage")
+                {
+                    dynamic pong = w.Msg("MsgPongPackage");
+                    pong.utcsec = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+                    w.Reply(pong);
+                }
+            }
+            Send_wc(w, "SelfFightValueChange", new object[] { 1, 2 });
+        };
+        // WndMail, FriendChatView and the other menus: the data, the buttons and the place.
+        r["WndButtonsMenu"] = w =>
+        {
+            dynamic buttons = Activator.CreateInstance(typeof(List<>).MakeGenericType(w.Type("MenuBtnInfo")));
+            buttons.Add(w.New("MenuBtnInfo"));
+            w.View("WndButtonsMenu").Show(null, buttons, 0f, 0f, false, false, null);
+        };
+        // FriendModel, on the server's received gifts: the gift event opens the quick icon.
+        r["WndQuickIcon"] = w =>
+        {
+            dynamic gifts = w.Msg("MsgRecevieGiftResponse");
+            dynamic gift = w.Msg("RecevieGift");
+            gift.itemid = 20001;
+            gifts.gifts.Add(gift);
+            w.Reply(gifts);
+        };
+        // WndSetting, WndQuickUseItem and the item tip's menu: the item to use.
+        r["WndBatchUse"] = w => w.View("WndBatchUse").Show(Item_wc(w), null);
+        // EquipView, StoreItemInfoView: the item whose ways to get it show.
+        r["WndGainWay"] = w => w.View("WndGainWay").Show(Item_wc(w));
+        // PopupUseItemDeployHandler: the virtual item's id.
+        r["WndCommonWithItem"] = w => w.View("WndCommonWithItem").Show(1, (dynamic)Enum.ToObject(w.Type("DisplayItemType"), 0), null);
+        // TransferView: the luck round and the place chosen.
+        r["WndTransferTip"] = w => w.View("WndTransferTip").Show((dynamic)Enum.ToObject(w.Type("TransferTipType"), 0), 1, 1);
+        // DailyActivityItem: the daily activity's row and the clear type.
+        r["WndClear"] = w => w.View("WndClear").Show((dynamic)Config_wc(w, "ConfigDailyactivites", 3), 0);
+        // BagModel, short of silver: the silver exchange.
+        r["WndMoneyChange"] = w => w.View("WndMoneyChange").Show((dynamic)Enum.ToObject(w.Type("MoneyChangeTabIndex"), 1), (dynamic)Enum.ToObject(w.Type("MoneyChangeType"), 1));
+        // The wing stone window: the currency wanted and the ones it may be exchanged from.
+        r["WndQuickMoneyExchange"] = w => w.View("WndQuickMoneyExchange").Show(19, new List<int> { 1 });
+        // The item tip's sell button: the bag's item (the server's bag of one grid holding item 20001).
+        r["WndSell"] = w =>
+        {
+            dynamic bag = w.Model("BagModel");
+            w.SyncSelf(Server.Field(8, Server.Field(1, Server.Cat(Server.Field(4, 1), Server.Field(1, Server.Cat(Server.Field(1, 0), Server.Field(2, 1),
+                Server.Field(1, 1), Server.Field(1, 0), Server.Field(2, Server.Cat(Server.Field(1, 20001), Server.Field(2, 1)))))))));
+            EngineLoop.RunUntil(() => bag.Pack.NumOf(20001) == 1, 10);
+            w.View("WndSell").Show(bag.Pack.GetItem(0));
+        };
+        // The chat, team and friend lists: the player clicked, with the other player's info the caller has.
+        r["WndRoleListMenu"] = w =>
+        {
+            dynamic data = w.New("RoleListMenuInfo");
+            data.playerId = 8u;
+            dynamic info = w.New("OtherPlayerInfo");
+            info.playerId = 8u;
+            w.Type("WndRoleListMenu").GetMethod("ShowMenu", new[] { w.Type("DisplayMenuType"), w.Type("RoleListMenuInfo"), w.Type("OtherPlayerInfo") })
+                .Invoke(null, new object[] { Enum.ToObject(w.Type("DisplayMenuType"), 1), data, info });
+        };
+        // The item tips' arrows: the items to page through and the one to start at.
+        r["WndItemCommonUse"] = w => w.View("WndItemCommonUse").ShowForTempleteId(new List<int> { 20001 }, 0);
+    }
+
+    /// <summary>An item's info as the bag makes it from a grid (item 20001, one).</summary>
+    static dynamic Item_wc(World w)
+    {
+        dynamic grid = w.Msg("BagGrid");
+        grid.itemid = 20001;
+        grid.num = 1;
+        return Activator.CreateInstance(w.Type("ItemInfo"), (object)grid);
+    }
+
+    /// <summary>The config row of that table and id.</summary>
+    static object Config_wc(World w, string table, int id)
+        => w.Type("ConfigManager").GetMethod("GetConfig", new[] { typeof(string), typeof(int) }).Invoke(null, new object[] { table, id });
+
+    /// <summary>The game's event of that name, sent with its argument (through EventManager.Send's id form).</summary>
+    static void Send_wc(World w, string evt, object arg)
+    {
+        MethodInfo send = w.Type("EventManager").GetMethod("Send", new[] { typeof(int), typeof(object) });
+        ((Action<int, object>)Delegate.CreateDelegate(typeof(Action<int, object>), send))(Convert.ToInt32(Enum.Parse(w.Type("EventEnum"), evt)), arg);
+    }
+
+    /// <summary>Calls the window's method of that name taking these argument types, through a delegate.</summary>
+    static void Call_wc<T1, T2, T3>(World w, string wnd, string method, T1 a, T2 b, T3 c)
+    {
+        object v = w.View(wnd);
+        ((Action<T1, T2, T3>)Delegate.CreateDelegate(typeof(Action<T1, T2, T3>), v, v.GetType().GetMethod(method, new[] { typeof(T1), typeof(T2), typeof(T3) })))(a, b, c);
+    }
+}
