@@ -324,7 +324,7 @@ public class GearAndGrowthJobsTests
 
     /// <summary>A sync map's delta of one entry added: not full (1: false), one entry (2: 1), added (1: true), its key (1)
     /// and its value's bytes (2).</summary>
-    static byte[] Entry(World world, int key, object value)
+    internal static byte[] Entry(World world, int key, object value)
     {
         var body = (MemoryStream)world.Type("ProtoBuf.Net.MsgSerializer").GetMethod("Serialize").Invoke(null, new[] { value });
         var map = new MemoryStream();
@@ -336,7 +336,7 @@ public class GearAndGrowthJobsTests
     /// <summary>A change to the own player's synced object, as the server sends it: the object added again under its
     /// uid with the one field at that path (names of the ScenePlayer's fields, dot-separated) set to the value (a number, or
     /// a message's bytes).</summary>
-    static void Sync(World world, string path, object value)
+    internal static void Sync(World world, string path, object value)
         => world.SyncSelf(Field(world.Type("game_common.net_msg.ScenePlayer"), path.Split('.'), 0, value));
 
     static byte[] Field(Type type, string[] names, int at, object value)
