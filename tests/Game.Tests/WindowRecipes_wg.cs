@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+
+static partial class WindowRecipes
+{
+    // How the game's callers show these windows (window class name → what to do before/instead of setting visible).
+    static partial void Add_wg(Dictionary<string, Action<World>> r)
+    {
+        // The request-buy list: the request's item, count, total price and key.
+        r["WndRequestBuyTip"] = w => ShowThroughUi(w, "WndRequestBuyTip", 20005, 2, 30, "w");
+        // The own stall's cell: its listing.
+        r["WndQuickStallView"] = w => { dynamic sale = w.Msg("StallSelfItemSyncObj"); sale.itemid = 20005; sale.num = 1; w.Type("WndQuickStallView").GetMethod("Show").Invoke(null, new object[] { sale }); };
+        // The stall's buy view: the listing to buy and its sub type.
+        r["WndStallBuyConfirm"] = w => { dynamic sale = w.Msg("StallItemSyncObj"); sale.itemid = 20005; sale.num = 1; w.View("WndStallBuyConfirm").Show(sale, 1); };
+        // WndGamble, short of keys: the draw and the keys lacking.
+        r["WndGambleBuyTip"] = w => w.View("WndGambleBuyTip").Show(1, 1);
+        // WndGamble, on the draw's result: the key, the keys spent, the items won and the points.
+        r["WndGambleReward"] = w => w.View("WndGambleReward").Show(20005, 1, (dynamic)Activator.CreateInstance(typeof(List<>).MakeGenericType(w.Type("game_common.net_msg.item"))), 0);
+        // QuickUseControl, an expired timed equipment: the item.
+        r["WndFairlyTimeOut"] = w => ShowThroughUi(w, "WndFairlyTimeOut", Item(w, "ItemEquipInfo", 30001));
+        // ItemUseUtil, a currency box: its template's reward strings (cost currency#old#new first) and the item.
+        r["WndMoneyOpenBox"] = w => ShowThroughUi(w, "WndMoneyOpenBox", new List<string> { "1#0#0", "20005#1" }, Item(w, "ItemInfo", 20005));
+        // ItemUseUtil, a box to choose from: its template's reward strings and the item.
+        r["WndSelectOpenBox"] = w => ShowThroughUi(w, "WndSelectOpenBox", new List<string> { "20005_1_0" }, Item(w, "ItemInfo", 20005));
+        // OfflineMsg, once the offline data has come: shown on entering.
+        r["WndOfflineResult"] = w =>
+        {
+            w.Reply(w.Msg("MsgResponseOfflineData"));
+            dynamic offline = w.Model("OfflineModel");
+            UnityEngine.EngineLoop.RunUntil(() => offline.OfflineRewardList != null, 5);
+            ShowThroughUi(w, "WndOfflineResult");
+        };
+        // WndOpenServices and the rank activities: the rank's id.
+        r["WndOpenServicesRank"] = w => w.View("WndOpenServicesRank").Show(1);
+        // The main city's activity button: the running activities, as the server sends them first.
+        r["WndCommonActivity"] = w =>
+        {
+            SendCommonActivities(w, 1);
+            w.View("WndCommonActivity").Show(false);
+        };
+    }
+
+    /// <summary>The server's list of common activities, each shown and running for all time, with the merged-service
+    /// activity 3 beside them; the model holds them once it has come.</summary>
+    static void SendCommonActivities(World w, int id)
+    {
+        w.Reply(CommonActivities(w, id, 3));
+        dynamic model = w.Model("CommonActivityModel");
+        UnityEngine.EngineLoop.RunUntil(() => { foreach (dynamic vo in model.ActivityHelper.GetActivityList()) if (vo.Id == id) return true; return false; }, 5);
+    }
+
+    static dynamic CommonActivities(World w, params int[] ids)
+    {
+        dynamic all = w.Msg("MsgReponseCommonActivitys");
+        all.activitys = w.Msg("CommonActivitys");
+        foreach (int id in ids)
+        {
+            dynamic data = w.Msg("CommonActivityData");
+            data.uid = id;
+            data.world_lv = 1;
+            data.switch_ctrl = 1;
+            data.end_time = int.MaxValue;
+            data.tag_end_time = int.MaxValue;
+            all.activitys.activity_list.Add(data);
+        }
+        return all;
+    }
+
+    /// <summary>An item as the bag holds it: one of that id in a bag cell.</summary>
+    static object Item(World w, string type, int itemid)
+    {
+        dynamic grid = w.Msg("BagGrid");
+        grid.itemid = itemid;
+        grid.num = 1;
+        return Activator.CreateInstance(w.Type(type), (object)grid);
+    }
+
+    /// <summary>UIManager.Instance.ShowWnd of that window with the caller's arguments, through a delegate.</summary>
+    static void ShowThroughUi(World w, string wnd, params object[] args)
+    {
+        object ui = w.Static("UIManager", "Instance");
+        MethodInfo show = ui.GetType().GetMethod("ShowWnd").MakeGenericMethod(w.Type(wnd));
+        ((Func<object[], object>)Delegate.CreateDelegate(typeof(Func<object[], object>), ui, show))(args);
+    }
+}
