@@ -9,7 +9,7 @@ using Xunit;
 // Jobs 27-35 from the entered world, the test playing the game server: request-buy, stall, daily recharge and the
 // SDK recharge, three-reward, daily activities, common activities, lottery, Christmas and proposal. Each test: the
 // server's message in and the model holding it, the job's window showing it, the window's request out and the
-// server's answer taken in (the daily activities test stops at the model and its request).
+// server's answer taken in (the daily activities test stops at the calendar's request).
 [Collection("Engine")]
 public class TradeAndActivityJobsTests
 {
@@ -84,6 +84,42 @@ public class TradeAndActivityJobsTests
         }
     }
 
+    [Fact]
+    public void StoreOpensOnTheServersLimitedOffersAndItsBuySendsTheOfferAndTheAnswerTakesItOff()
+    {
+        using (var world = new World())
+        {
+            FillBag(world, 20005, 1);
+            // The store as the main city's icon opens it asks for the limited offers; offer 1 runs for an hour.
+            Transform wnd = world.Open("WndStore");
+            world.Read("MsgRequestMysteryShopList");
+            dynamic offer = world.Msg("MysteryShopItem");
+            offer.shop_id = 1;
+            offer.end_time = (uint)((int)world.Type("Util").GetMethod("GetServerTime").Invoke(null, null) + 3600);
+            dynamic offers = world.Msg("MsgResponseMysteryShopList");
+            offers.shop_list.Add(offer);
+            world.Reply(offers);
+            dynamic store = world.Model("StoreModel");
+            Until(() => store.GetMysteryShopList().Count == 1);
+            Transform grid = wnd.FindChild("limitPanel/scrollView/scrollGrid");
+            Until(() => grid.childCount > 0 && grid.GetChild(0).gameObject.activeSelf);
+            Transform row = grid.GetChild(0);
+            Assert.Contains("Gem", row.FindChild("name").GetComponent<Text>().text);
+            Assert.Equal("1", row.FindChild("curText").GetComponent<Text>().text);
+
+            // Buy: one of the offer, paid with the owned item; the server's new list no longer holds it.
+            UIInput.Click(row.FindChild("buyBtn").gameObject);
+            dynamic buy = world.Read("MsgShopBuyRequest");
+            Assert.Equal(1, buy.shopid);
+            Assert.Equal(1, buy.num);
+            dynamic bought = world.Msg("MsgShopBuyResponse");
+            bought.result = 1;
+            world.Reply(bought);
+            world.Reply(world.Msg("MsgResponseMysteryShopList"));
+            Until(() => store.GetMysteryShopList().Count == 0 && !row.gameObject.activeSelf);
+        }
+    }
+
     /// <summary>A listing of the player's own stall as the server sends it.</summary>
     static dynamic Listing(World world, int state)
     {
@@ -131,6 +167,19 @@ public class TradeAndActivityJobsTests
             world.Reply(onSale);
             Until(() => !stall.isShowRedPoint);
         }
+    }
+
+    /// <summary>The server's VIP data: level 1 until the given time, with that many uses of buy-times row 2 bought.</summary>
+    static dynamic Vip(World world, int endTime, int bought)
+    {
+        dynamic vip = world.Msg("MsgResponseVip");
+        vip.lv = 1;
+        vip.end_time = endTime;
+        dynamic used = world.Msg("VipCostCnt");
+        used.cnt_type = 2;
+        used.cnt = bought;
+        vip.cnt_list.Add(used);
+        return vip;
     }
 
     [Fact]
@@ -181,6 +230,27 @@ public class TradeAndActivityJobsTests
             Until(() => payModel.numFillTotal == 6);
             Assert.NotEqual(before, progress.text);
             Assert.Contains("360", progress.text);
+
+            // The server's VIP data: level 1 for an hour, no extra use of buy-times row 2 bought yet.
+            dynamic vip = world.Model("VIPModel");
+            int now = (int)world.Type("Util").GetMethod("GetServerTime").Invoke(null, null);
+            world.Reply(Vip(world, now + 3600, 0));
+            Until(() => vip.vipLv == 1 && vip.isVip);
+            // The buy-times window as the activities' buy buttons open it: level 1 allows one more use.
+            object row = world.Type("ConfigManager").GetMethod("GetConfig", new[] { typeof(string), typeof(int) }).Invoke(null, new object[] { "ConfigVipbuytimes", 2 });
+            world.View("WndVipBuyActiveCount").Show((dynamic)row);
+            Transform buyTimes = world.Shown("WndVipBuyActiveCount");
+            Text count = buyTimes.FindChild("grid/first/txtBuyCount").GetComponent<Text>();
+            Assert.Equal("1/1", count.text);
+            UIInput.Click(buyTimes.FindChild("buyBtn").gameObject);
+            Assert.Equal(2, world.Read("MsgRequestCostVipCnt").cnt_type);
+            // The server's VIP data now counts the use bought, and its answer refreshes the window.
+            world.Reply(Vip(world, now + 3600, 1));
+            dynamic cost = world.Msg("MsgResponseCostVipCnt");
+            cost.cnt_type = 2;
+            cost.cnt = 1;
+            world.Reply(cost);
+            Until(() => count.text == "0/1");
         }
     }
 
@@ -215,11 +285,34 @@ public class TradeAndActivityJobsTests
             Assert.Equal(World.PlayerId, select.require_player_id);
             Assert.Equal(8u, select.be_require_player_id);
             Assert.False(world.Game.Visible(world.View("WndThreeReward")));
+
+            // The welfare window as the main city's icon opens it, on its sign-in tab, asks for the month's sign-in;
+            // the server's answer: month 1, nothing signed yet, so day 1 may be signed.
+            Transform welfare = world.Open("WndReward");
+            world.Read("MsgCheckSignRequest");
+            dynamic sign = world.Msg("MsgCheckSignResponse");
+            sign.month = 1;
+            world.Reply(sign);
+            dynamic rewards = world.Model("RewardModel");
+            Until(() => rewards.GetSignStatus(1) == 1);
+            Transform day1 = welfare.FindChild("ViewSignIn/scroll/grid/0");
+            Text signed = welfare.FindChild("ViewSignIn/Slider/Text").GetComponent<Text>();
+            Assert.True(day1.gameObject.activeSelf);
+            Assert.Equal("0", signed.text);
+
+            // Signing day 1 sends the sign-in; the answer counts it signed, in the model and the window.
+            UIInput.Click(day1.gameObject);
+            world.Read("MsgSignRequest");
+            dynamic signedIn = world.Msg("MsgSignResponse");
+            signedIn.result = 1;
+            world.Reply(signedIn);
+            Until(() => rewards.GetSignStatus(1) == 2 && signed.text == "1");
+            Assert.True(day1.FindChild("gotIcon").gameObject.activeSelf);
         }
     }
 
     [Fact]
-    public void DailyActivityCountsAreHeldAndTheActivityRewardIsRequested()
+    public void DailyActivityCountsAreHeldAndShownInTheCalendarWhoseChestRequestsTheReward()
     {
         using (var world = new World())
         {
@@ -234,8 +327,21 @@ public class TradeAndActivityJobsTests
             Until(() => ((System.Collections.ICollection)Get(daily, "_activityListCnts")).Count == 1);
             Assert.Equal(2, world.Type("DailyActivitesModel").GetMethod("GetActivityCnt").Invoke(daily, new[] { Enum.ToObject(world.Type("ActivityCntId"), 1) }));
 
-            // The reward chest of point 1, as the activity window's chest asks for it.
-            daily.RequetGetReward(1);
+            // The own player's update: two team copies done today (Player field 26 in ScenePlayer field 6).
+            dynamic updater = world.Msg("NetObjUpdater");
+            updater.uid = 1u;
+            updater.stream = Server.Field(6, Server.Field(26, 2));
+            dynamic update = world.Msg("MsgUpdateNetObj");
+            update.updaters.Add(updater);
+            world.Reply(update);
+            Until(() => (int)world.Model("RoleModel").SelfScenePlayer.player.teampve_count == 2);
+
+            // The calendar as the main city's icon opens it lists the team copy (activity 3) with its count.
+            Transform wnd = world.Open("WndDailyActivites");
+            Assert.Equal("2/3", wnd.FindChild("scrollView/inviteGrid/item_3/texts/lblType").GetComponent<Text>().text);
+
+            // The reward chest of point 1, clicked, asks for its reward.
+            UIInput.Click(wnd.FindChild("ConReward/rewardLayout/reward1").gameObject);
             Assert.Equal(1, world.Read("MsgRequestRecDailyActivityReward").point_id);
         }
     }
