@@ -43,10 +43,10 @@ public class EveryWindowTests
     // their callers' data. They are left out until each opens cleanly.
     static readonly HashSet<string> NotYetClean = new HashSet<string>
     {
-            "WndAchieve", "WndAnswerHelp", "WndArtifactFinger", "WndArtifactGet", "WndArtifactPreview",
-            "WndAsyncPVPSkip", "WndBag", "WndBatchUse", "WndBattleWaiting", "WndBeautyCampaign",
+            "WndAchieve", "WndArtifactFinger", "WndArtifactGet", "WndArtifactPreview",
+            "WndBag", "WndBatchUse", "WndBattleWaiting", "WndBeautyCampaign",
             "WndBeautyUpload", "WndShape", "WndBigDipperBagView", "WndBigDipperView", "WndBossGraphDetail",
-            "WndButtonsMenu", "WndBuyLoudSpeakerDetailInfo", "WndChaoticTip", "WndChatBubbleFashion", "WndChessGame",
+            "WndButtonsMenu", "WndBuyLoudSpeakerDetailInfo", "WndChatBubbleFashion", "WndChessGame",
             "WndChessGameMathIng", "WndClear", "WndClothFashion", "WndColoring", "WndCommonActivity",
             "WndCommonActivityCollect", "WndCommonActivityFriendRecall", "WndCommonActivityGashapon",
             "WndCommonActivityHigh", "WndCommonActivityLimitedTimeOffer", "WndCommonActivityLogin",
@@ -59,19 +59,19 @@ public class EveryWindowTests
             "WndFormationLevUp", "WndFriend", "WndGainWay", "WndGambleBuyTip", "WndGambleReward", "WndGetAchieve",
             "WndGetItemRecord", "WndGetNewItem", "WndGodSealBox", "WndGodSoldierEquip", "WndGuideII", "WndGuild",
             "WndGuildActivation", "WndGuildBattleRecordView", "WndGuildBonfire", "WndGuildBossDamage", "WndMultiRollView",
-            "WndSyncPvpFight", "WndSyncPvpSmallMap", "WndBeautySelectImage", "WndDionysia", "WndOpenServices",
+            "WndBeautySelectImage", "WndDionysia", "WndOpenServices",
             "WndGuildBtnMenu", "WndGuildBuilding", "WndGuildEliteAward",
             "WndGuildEliteBattle", "WndGuildGiftCheck", "WndGuildManor", "WndGuildManorComboWinReward",
             "WndGuildManorInfo", "WndGuildManorResult", "WndGuildManorTemple", "WndGuildManorTempleComboWinEndTip",
             "WndGuildMerageProto", "WndGuildPopUp", "WndGuildSalary", "WndGuildSendGift", "WndGuildShop",
             "WndGuildTask", "WndHeadIconFashion", "WndHolyEquipSuit", "WndHotUpdateExtProgress",
-            "WndHunteMoraleProgressBar", "WndHunteProcess", "WndHunteRecordView", "WndHunteReward",
+            "WndHunteProcess", "WndHunteReward",
             "WndInterGuildManor", "WndInterGuildManorQuickEntrance", "WndInterGuildManorReward",
-            "WndInterServiceBoss", "WndItemCommonUse", "WndLegendRoad", "WndMail", "WndMarrigeBookView",
+            "WndInterServiceBoss", "WndItemCommonUse", "WndMail", "WndMarrigeBookView",
             "WndMarrigeEnterView", "WndMarrigeFunctionIcon", "WndMarryBlessReward", "WndMarryLove",
-            "WndMarryMainView", "WndMarrySuc", "WndMarryTitle", "WndMasterBudo", "WndMasterBudoInfo",
+            "WndMarryMainView", "WndMarrySuc", "WndMarryTitle", "WndMasterBudoInfo",
             "WndMasterBudoLoading", "WndMobaAchievement", "WndMobaEntrance", "WndMobaFight", "WndMobaPrepare",
-            "WndMobaSmallMap", "WndMoneyChange", "WndMoneyOpenBox", "WndMountEquipEnchantingOperate",
+            "WndMoneyChange", "WndMoneyOpenBox", "WndMountEquipEnchantingOperate",
             "WndMountEquipEnchantingUpgrade", "WndNationWar", "WndNewDemonTower",
             "WndNewbieGuide", "WndNpcTalk", "WndOffline", "WndOfflineResult",
             "WndOpenServicesRank", "WndOperateNotice", "WndPersonalsDeclaration", "WndPetNew", "WndPetNewChange",
@@ -82,12 +82,12 @@ public class EveryWindowTests
             "WndSelectMultiPlayerView", "WndSelectOpenBox", "WndSell", "WndSendGift", "WndShanHaiZhi",
             "WndShipHelpForFriendView", "WndShipMain", "WndSingBuyFlower", "WndSingCampaign",
             "WndSingReceiveFlower", "WndSingSchedule", "WndSkillLearn", "WndSmallMap", "WndSmallRuneTip",
-            "WndStallBuyConfirm", "WndStoneOperate", "WndStoneUpgrade", "WndStore", "WndSyncPvpMain",
-            "WndSyncPvpResult", "WndTaskTalk", "WndTeamConfirm", "WndTeamCopy", "WndTeamPanel", "WndTeamPveResultV2",
+            "WndStallBuyConfirm", "WndStoneOperate", "WndStoneUpgrade", "WndStore",
+            "WndTaskTalk", "WndTeamConfirm", "WndTeamPanel",
             "WndTeamPveWaiting", "WndTeamTarget", "WndTitle", "WndTransaction", "WndTransferStage", "WndTransferTip",
             "WndUseVigor", "WndVipBuyActiveCount", "WndVipCustomerService", "WndVipCustomerServiceIcon",
-            "WndWantMarry", "WndWarnHp", "WndWeaponFashion", "WndWelcome", "WndWhoIsKingInfo", "WndWhoIsKingResult",
-            "WndWingFashion", "WndWorldBoss", "WndWorldBossHomeRelive", "WndWorldBossRelive", "WndWorldBossRoll"
+            "WndWantMarry", "WndWarnHp", "WndWeaponFashion", "WndWelcome", "WndWhoIsKingInfo",
+            "WndWingFashion", "WndWorldBoss", "WndWorldBossHomeRelive", "WndWorldBossRoll"
     };
 
     // Every window ViewFacade builds, shown from the entered world the way its callers show it, loads its prefab and
