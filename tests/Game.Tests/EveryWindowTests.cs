@@ -44,7 +44,7 @@ public class EveryWindowTests
     static readonly HashSet<string> NotYetClean = new HashSet<string>
     {
             "WndAchieve", "WndArtifactFinger", "WndArtifactGet", "WndArtifactPreview",
-            "WndBag", "WndBatchUse", "WndBattleWaiting", "WndBeautyCampaign",
+            "WndBag", "WndBatchUse", "WndBeautyCampaign",
             "WndBeautyUpload", "WndShape", "WndBigDipperBagView", "WndBigDipperView", "WndBossGraphDetail",
             "WndButtonsMenu", "WndBuyLoudSpeakerDetailInfo", "WndChatBubbleFashion", "WndChessGame",
             "WndChessGameMathIng", "WndClear", "WndClothFashion", "WndColoring", "WndCommonActivity",
@@ -58,7 +58,7 @@ public class EveryWindowTests
             "WndFashionBox", "WndFightFunctionIcon", "WndFightValue", "WndFindFault", "WndFormation",
             "WndFormationLevUp", "WndFriend", "WndGainWay", "WndGambleBuyTip", "WndGambleReward", "WndGetAchieve",
             "WndGetItemRecord", "WndGetNewItem", "WndGodSealBox", "WndGodSoldierEquip", "WndGuideII", "WndGuild",
-            "WndGuildActivation", "WndGuildBattleRecordView", "WndGuildBonfire", "WndGuildBossDamage", "WndMultiRollView",
+            "WndGuildActivation", "WndGuildBattleRecordView", "WndGuildBonfire", "WndGuildBossDamage",
             "WndBeautySelectImage", "WndDionysia", "WndOpenServices",
             "WndGuildBtnMenu", "WndGuildBuilding", "WndGuildEliteAward",
             "WndGuildEliteBattle", "WndGuildGiftCheck", "WndGuildManor", "WndGuildManorComboWinReward",
@@ -70,7 +70,7 @@ public class EveryWindowTests
             "WndInterServiceBoss", "WndItemCommonUse", "WndMail", "WndMarrigeBookView",
             "WndMarrigeEnterView", "WndMarrigeFunctionIcon", "WndMarryBlessReward", "WndMarryLove",
             "WndMarryMainView", "WndMarrySuc", "WndMarryTitle", "WndMasterBudoInfo",
-            "WndMasterBudoLoading", "WndMobaAchievement", "WndMobaEntrance", "WndMobaFight", "WndMobaPrepare",
+            "WndMasterBudoLoading", "WndMobaAchievement", "WndMobaFight", "WndMobaPrepare",
             "WndMoneyChange", "WndMoneyOpenBox", "WndMountEquipEnchantingOperate",
             "WndMountEquipEnchantingUpgrade", "WndNationWar", "WndNewDemonTower",
             "WndNewbieGuide", "WndNpcTalk", "WndOffline", "WndOfflineResult",
@@ -86,8 +86,8 @@ public class EveryWindowTests
             "WndTaskTalk", "WndTeamConfirm", "WndTeamPanel",
             "WndTeamPveWaiting", "WndTeamTarget", "WndTitle", "WndTransaction", "WndTransferStage", "WndTransferTip",
             "WndUseVigor", "WndVipBuyActiveCount", "WndVipCustomerService", "WndVipCustomerServiceIcon",
-            "WndWantMarry", "WndWarnHp", "WndWeaponFashion", "WndWelcome", "WndWhoIsKingInfo",
-            "WndWingFashion", "WndWorldBoss", "WndWorldBossHomeRelive", "WndWorldBossRoll"
+            "WndWantMarry", "WndWarnHp", "WndWeaponFashion", "WndWelcome",
+            "WndWingFashion", "WndWorldBoss"
     };
 
     // Every window ViewFacade builds, shown from the entered world the way its callers show it, loads its prefab and

@@ -41,6 +41,47 @@ static partial class WindowRecipes
         };
         // WorldBossMsg, once the player's death in the boss fight arrives: the handler shows the window.
         r["WndWorldBossRelive"] = w => w.Reply(w.Msg("MsgWorldBossPlayerDead"));
+        // WhoIsKingMsg, once the battle's start time arrives while it is ahead: the handler shows the waiting window.
+        r["WndBattleWaiting"] = w =>
+        {
+            dynamic time = w.Msg("MsgRespKingBattleTime");
+            time.time = ServerTime(w) + 600;
+            w.Reply(time);
+        };
+        // AsgardModel, once the player's death at the boss arrives: the handler shows the window with the relive time.
+        r["WndWorldBossHomeRelive"] = w =>
+        {
+            dynamic dead = w.Msg("MsgResponseAsgardBossDead");
+            dead.relive_time = ServerTime(w) + 600;
+            w.Reply(dead);
+        };
+        // WorldBossMsg, once the roll's start arrives: the handler stores the items and shows the window.
+        r["WndWorldBossRoll"] = w =>
+        {
+            dynamic roll = w.Msg("MsgWorldBossRollStart");
+            roll.roll_uid = 1u;
+            roll.items.Add(20001u);
+            w.Reply(roll);
+        };
+        // DungeonModel, once a new roll's broadcast arrives: the event shows the window with the roll.
+        r["WndMultiRollView"] = w =>
+        {
+            dynamic rolls = w.Msg("MsgBrocastStartNewRoll");
+            dynamic roll = w.Msg("NewRollInfo");
+            roll.roll_uid = "1";
+            roll.item_id = 20001;
+            rolls.roll_list.Add(roll);
+            w.Reply(rolls);
+        };
+        // WndRoleListMenu: the other player's id, career, level and name; the window opens when the player's MOBA
+        // record the request asks for arrives.
+        r["WndMobaAchievement"] = w =>
+        {
+            w.View("WndMobaAchievement").Show(8u, 1, 1, "b");
+            dynamic info = w.Msg("MsgResponseMobaPlayerInfo");
+            info.player_id = 8;
+            w.Reply(info);
+        };
         // ItemUseUtil, the copy's deploy: the copy's daily activity id.
         r["WndTeamCopy"] = w => Call(w, "WndTeamCopy", "Show", 3);
         // WhoIsKingMsg, once the fight's result arrives: the handler shows the window with it.
@@ -51,4 +92,6 @@ static partial class WindowRecipes
             w.Reply(result);
         };
     }
+
+    static int ServerTime(World w) => (int)w.Type("Util").GetMethod("GetServerTime").Invoke(null, null);
 }
