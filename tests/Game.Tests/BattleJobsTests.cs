@@ -250,5 +250,60 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         Assert.Equal("40", wnd.FindChild("selfInfo/point").GetComponent<Text>().text);
     }
 
+    [Fact]
+    public void MasterBudoMatchMapShowsTheContestWhoseInfoWindowClaimsTheWonReward()
+    {
+        // The server moves the player to the contest's match map (144): the scene change shows the contest window,
+        // which asks for the contest state.
+        EnterMap(144);
+        try
+        {
+            Transform wnd = _world.Shown("WndMasterBudo");
+            _world.Read("MsgRequestContestState");
+            dynamic state = _world.Msg("MsgResponseContestState");
+            state.win_cnt = 1;
+            state.left_change = 2;
+            _world.Reply(state);
+            dynamic budo = _world.Model("MasterBudoModel");
+            Assert.True(EngineLoop.RunUntil(() => budo.BattleInfoHelper.PersonalWinTimes == 1, 10));
+
+            // Its button opens the info window, whose first reward (one win) is now to be claimed.
+            UIInput.Click(wnd.FindChild("button").gameObject);
+            Transform info = _world.Shown("WndMasterBudoInfo");
+            Transform reward = info.FindChild("playerPanel/reward1");
+            Assert.True(EngineLoop.RunUntil(() => reward.FindChild("redpoint") != null && reward.FindChild("redpoint").gameObject.activeSelf, 10));
+            UIInput.Click(reward.gameObject);
+            dynamic claim = _world.Read("MsgRequestContestReward");
+            Assert.Equal(1, claim.index);
+
+            dynamic took = _world.Msg("MsgResponseContestReward");
+            took.index = 1;
+            _world.Reply(took);
+            Assert.True(EngineLoop.RunUntil(() => budo.BattleInfoHelper.IsRewardTook(1), 10));
+            Assert.True(EngineLoop.RunUntil(() => !reward.FindChild("redpoint").gameObject.activeSelf, 10));
+        }
+        finally
+        {
+            EnterMap(99);
+        }
+    }
+
+    /// <summary>The server moves the player to that map (its config names the main city's stage), and the stage loads.</summary>
+    void EnterMap(int mapId)
+    {
+        dynamic map = _world.Msg("MsgMapUrl");
+        map.playerid = World.PlayerId;
+        map.mapid = mapId;
+        map.sceneid = 1u;
+        map.pos = _world.Msg("Point3");
+        _world.Reply(map);
+        var stage = _world.Type("SceneBase").GetField("_goScene", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+        Assert.True(EngineLoop.RunUntil(() =>
+        {
+            object scene = _world.Static("SceneControl", "CurScene");
+            return scene != null && ((dynamic)scene).SceneId == mapId && stage.GetValue(scene) != null;
+        }, 10));
+    }
+
     string Word(int id) => (string)_world.Type("LanguageManager").GetMethod("GetWord", new[] { typeof(int) }).Invoke(null, new object[] { id });
 }
