@@ -43,7 +43,7 @@ public class EveryWindowTests
     // their callers' data. They are left out until each opens cleanly.
     static readonly HashSet<string> NotYetClean = new HashSet<string>
     {
-            "WndAchieve", "WndAnswerHelp", "WndArtifactFinger", "WndArtifactGet", "WndArtifactPreview",
+            "WndAnswerHelp", "WndArtifactFinger", "WndArtifactGet", "WndArtifactPreview",
             "WndAsyncPVPSkip", "WndBag", "WndBatchUse", "WndBattleWaiting", "WndBeautyCampaign",
             "WndBeautyUpload", "WndShape", "WndBigDipperBagView", "WndBigDipperView", "WndBossGraphDetail",
             "WndButtonsMenu", "WndBuyLoudSpeakerDetailInfo", "WndChaoticTip", "WndChatBubbleFashion", "WndChessGame",
@@ -56,7 +56,7 @@ public class EveryWindowTests
             "WndCommonWithItem", "WndCreateRoleII", "WndCreateRoleTemp", "WndDailyActivites", "WndDailyBackTip",
             "WndDetaiWallet", "WndEquip", "WndFairlyTimeOut", "WndFashion",
             "WndFashionBox", "WndFightFunctionIcon", "WndFightValue", "WndFindFault", "WndFormation",
-            "WndFormationLevUp", "WndFriend", "WndGainWay", "WndGambleBuyTip", "WndGambleReward", "WndGetAchieve",
+            "WndFormationLevUp", "WndFriend", "WndGainWay", "WndGambleBuyTip", "WndGambleReward",
             "WndGetItemRecord", "WndGetNewItem", "WndGodSealBox", "WndGodSoldierEquip", "WndGuideII", "WndGuild",
             "WndGuildActivation", "WndGuildBattleRecordView", "WndGuildBonfire", "WndGuildBossDamage", "WndMultiRollView",
             "WndSyncPvpFight", "WndSyncPvpSmallMap", "WndBeautySelectImage", "WndDionysia", "WndOpenServices",
@@ -80,7 +80,7 @@ public class EveryWindowTests
             "WndRelive", "WndRequestBuyTip", "WndReward", "WndRole", "WndRoleHeadBgFashion",
             "WndRoleListMenu", "WndRuneCatalogue", "WndRunesTips", "WndSeasonRank", "WndSecretAreaRollView",
             "WndSelectMultiPlayerView", "WndSelectOpenBox", "WndSell", "WndSendGift", "WndShanHaiZhi",
-            "WndShipHelpForFriendView", "WndShipMain", "WndSingBuyFlower", "WndSingCampaign",
+            "WndShipHelpForFriendView", "WndSingBuyFlower", "WndSingCampaign",
             "WndSingSchedule", "WndSkillLearn", "WndSmallMap", "WndSmallRuneTip",
             "WndStallBuyConfirm", "WndStoneOperate", "WndStoneUpgrade", "WndStore", "WndSyncPvpMain",
             "WndSyncPvpResult", "WndTaskTalk", "WndTeamConfirm", "WndTeamCopy", "WndTeamPanel", "WndTeamPveResultV2",

@@ -99,6 +99,32 @@ public class PastimeAndSystemJobsTests : IDisposable
     }
 
     [Fact]
+    public void ShipEscortBoatOpensTheWindowWhoseStartGoesOutAndTheLoadingBoatTurnsIt()
+    {
+        using (var world = Enter())
+        {
+            // The escort NPC asks for the own boat to open the window: the server's boat, not yet loading, opens it at
+            // the start page.
+            world.Reply(WindowRecipes.Boat(world, 0, 2));
+            dynamic model = world.Model("ShipModel");
+            Transform wnd = world.Shown("WndShipMain");
+            Assert.True((bool)model.IsMyShip);
+            Assert.True(wnd.FindChild("page1").gameObject.activeSelf);
+            UIInput.Click(wnd.FindChild("page1/btn_start").gameObject);
+            world.Read("MsgRequestStartLoadBoat");
+
+            // The boat loading until a minute on: the window turns to the loading page, which counts down to the start.
+            dynamic loading = WindowRecipes.Boat(world, 1, 1);
+            loading.boatdata.endtime = (int)world.Type("Util").GetMethod("GetServerTime").Invoke(null, null) + 60;
+            world.Reply(loading);
+            Assert.True(EngineLoop.RunUntil(() => wnd.FindChild("page2").gameObject.activeSelf, 10));
+            Assert.Equal(1, (int)model.playerBoatData.playerstate);
+            Assert.False(wnd.FindChild("page1").gameObject.activeSelf);
+            Assert.NotEqual("", wnd.FindChild("page2/txt_startoff_time").GetComponent<UnityEngine.UI.Text>().text);
+        }
+    }
+
+    [Fact]
     public void GodBookListArrivesAndTheActivationAnswerOpensTheBooksWindow()
     {
         using (var world = Enter())
@@ -151,7 +177,7 @@ public class PastimeAndSystemJobsTests : IDisposable
             // The achievement icon of the main city opens the window, which asks for the points.
             Transform icons = world.Shown("WndFunctionIcon");
             UIInput.Click(Find(icons, "WndAchieve").gameObject);
-            world.Shown("WndAchieve");
+            Transform wnd = world.Shown("WndAchieve");
             world.Read("MsgAchievementSubTypeListRequest");
             dynamic point = world.Msg("AchievementSubTypeData");
             point.achieve_id = 1;
@@ -161,6 +187,8 @@ public class PastimeAndSystemJobsTests : IDisposable
             world.Reply(points);
             dynamic model = world.Model("AchieveModel");
             Assert.True(EngineLoop.RunUntil(() => model.totalGotAchieve == 5, 10));
+            // The bar of achievement 1's type shows the points got against the type's total.
+            Assert.Equal("5/10", wnd.FindChild("rightPanel/infoView/goBarAchieve/txtRate0").GetComponent<UnityEngine.UI.Text>().text);
         }
     }
 

@@ -11,7 +11,24 @@ static partial class WindowRecipes
         r["WndVipCustomerService"] = w => { VipTiers(w); Show(w, "WndVipCustomerService"); };
         r["WndVipCustomerServiceIcon"] = w => { VipTiers(w); Show(w, "WndVipCustomerServiceIcon"); };
         // RestModel, on the server's question of the double rest quiz: the question's event opens the window.
+        // AchieveModel, when an achievement task is done: the tip names the task.
+        r["WndGetAchieve"] = w => { object m = w.Model("AchieveModel"); ((Action<int>)Delegate.CreateDelegate(typeof(Action<int>), m, "ShowAchieveTip"))(1002); };
+        // ShipModel, on the own boat's list asked for to open (the escort NPC, the daily activity): the window opens.
+        r["WndShipMain"] = w => w.Reply(Boat(w, 0, 2));
         r["WndDoubleRestAnswer"] = w => { dynamic q = w.Msg("MsgResponseRestAnswerInfo"); q.question_id = 1; q.index_id = 1; w.Reply(q); };
+    }
+
+    /// <summary>The server's list of the own boat: its state (0 start, 1 loading) and the request's operation (2 opens).</summary>
+    public static dynamic Boat(World w, int state, int optype)
+    {
+        dynamic boat = w.Msg("SyncPlayerBoatData");
+        boat.playerid = World.PlayerId;
+        boat.playerstate = state;
+        dynamic list = w.Msg("MsgResponseBoatList");
+        list.result = 1;
+        list.optype = optype;
+        list.boatdata = boat;
+        return list;
     }
 
     static void VipTiers(World w)
