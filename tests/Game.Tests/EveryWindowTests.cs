@@ -78,7 +78,7 @@ public class EveryWindowTests
             "WndPetNewEquipEnchantingOperate", "WndPetNewEquipEnchantingUpgrade", "WndPhotoShow",
             "WndPreviewNextTerm", "WndPuzzle", "WndQuickIcon", "WndQuickMoneyExchange", "WndQuickStallView",
             "WndRelive", "WndRequestBuyTip", "WndReward", "WndRole", "WndRoleHeadBgFashion",
-            "WndRoleListMenu", "WndRuneCatalogue", "WndRunesTips", "WndSeasonRank", "WndSecretAreaRollView",
+            "WndRoleListMenu", "WndRuneCatalogue", "WndRunesTips", "WndSeasonRank",
             "WndSelectMultiPlayerView", "WndSelectOpenBox", "WndSell", "WndSendGift", "WndShanHaiZhi",
             "WndShipHelpForFriendView", "WndSingBuyFlower", "WndSingCampaign",
             "WndSingSchedule", "WndSkillLearn", "WndSmallMap", "WndSmallRuneTip",

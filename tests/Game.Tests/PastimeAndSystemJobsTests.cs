@@ -120,7 +120,48 @@ public class PastimeAndSystemJobsTests : IDisposable
             Assert.True(EngineLoop.RunUntil(() => wnd.FindChild("page2").gameObject.activeSelf, 10));
             Assert.Equal(1, (int)model.playerBoatData.playerstate);
             Assert.False(wnd.FindChild("page1").gameObject.activeSelf);
-            Assert.NotEqual("", wnd.FindChild("page2/txt_startoff_time").GetComponent<UnityEngine.UI.Text>().text);
+            Assert.Matches("^0:(1:0|0:5[0-9])$", wnd.FindChild("page2/txt_startoff_time").GetComponent<UnityEngine.UI.Text>().text);
+        }
+    }
+
+    [Fact]
+    public void SecretAreaRollShowsTheDropAndTheTeamAndTheRollGoesOut()
+    {
+        using (var world = Enter())
+        {
+            // The own team, the player its captain.
+            dynamic self = world.Msg("TeamPlayer");
+            self.playerid = World.PlayerId;
+            self.name = "s";
+            dynamic team = world.Msg("TeamInfo");
+            team.teamid = 1;
+            team.playerlist.Add(self);
+            dynamic info = world.Msg("MsgTeamInfoResponse");
+            info.team = team;
+            world.Reply(info);
+            dynamic teams = world.Model("TeamModel");
+            Assert.True(EngineLoop.RunUntil(() => teams.GetCaptainId() == World.PlayerId, 10));
+
+            // The secret area's box dropped an item to roll for: the roll window opens with the team's players.
+            dynamic drop = world.Msg("SActivityDropItemInfo");
+            drop.item_id = 20001;
+            drop.item_num = 1;
+            dynamic roll = world.Msg("MsgBroadcastRollDice");
+            roll.drop_item_list.Add(drop);
+            world.Reply(roll);
+            Transform wnd = world.Shown("WndSecretAreaRollView");
+            Assert.Equal("s", wnd.FindChild("Players/item_0/Name").GetComponent<UnityEngine.UI.Text>().text);
+            UIInput.Click(wnd.FindChild("Confirm").gameObject);
+            world.Read("MsgRequestRollDice");
+
+            // The team's dice: the captain's 9 shows as 4 and the captain's 5.
+            dynamic dice = world.Msg("TeamerDiceData");
+            dice.playerid = World.PlayerId;
+            dice.dice_num = 9;
+            dynamic dices = world.Msg("MsgBrocastTeamDiceResponse");
+            dices.dice_list.Add(dice);
+            world.Reply(dices);
+            Assert.True(EngineLoop.RunUntil(() => wnd.FindChild("Players/item_0/Score").GetComponent<UnityEngine.UI.Text>().text.StartsWith("4"), 10));
         }
     }
 

@@ -15,6 +15,22 @@ static partial class WindowRecipes
         r["WndGetAchieve"] = w => { object m = w.Model("AchieveModel"); ((Action<int>)Delegate.CreateDelegate(typeof(Action<int>), m, "ShowAchieveTip"))(1002); };
         // ShipModel, on the own boat's list asked for to open (the escort NPC, the daily activity): the window opens.
         r["WndShipMain"] = w => w.Reply(Boat(w, 0, 2));
+        // SecretAreaModel, on the roll the server broadcasts for a box's drop: the team's players roll for it.
+        r["WndSecretAreaRollView"] = w =>
+        {
+            dynamic self = w.Msg("TeamPlayer");
+            self.playerid = World.PlayerId;
+            dynamic team = w.Msg("MsgTeamInfoResponse");
+            team.team = w.Msg("TeamInfo");
+            team.team.teamid = 1;
+            team.team.playerlist.Add(self);
+            w.Reply(team);
+            dynamic drop = w.Msg("SActivityDropItemInfo");
+            drop.item_id = 20001;
+            dynamic roll = w.Msg("MsgBroadcastRollDice");
+            roll.drop_item_list.Add(drop);
+            w.Reply(roll);
+        };
         r["WndDoubleRestAnswer"] = w => { dynamic q = w.Msg("MsgResponseRestAnswerInfo"); q.question_id = 1; q.index_id = 1; w.Reply(q); };
     }
 
