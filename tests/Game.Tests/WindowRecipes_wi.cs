@@ -31,6 +31,23 @@ static partial class WindowRecipes
             roll.drop_item_list.Add(drop);
             w.Reply(roll);
         };
+        // ShipLoadView, a long press on the help button of the own loading boat: the boat's items to ask friends' help for.
+        r["WndShipHelpForFriendView"] = w =>
+        {
+            w.Reply(Boat(w, 1, 1));
+            dynamic ship = w.Model("ShipModel");
+            EngineLoop.RunUntil(() => ship.playerBoatData != null, 10);
+            Show(w, "WndShipHelpForFriendView");
+        };
+        // ViewDailyBackItem, the give-back button of a daily activity's row: the row's missed rounds.
+        r["WndDailyBackTip"] = w =>
+        {
+            dynamic row = w.New("DailyBackItemData");
+            row.activityid = 3;
+            row.backTime = 1;
+            object v = w.View("WndDailyBackTip"), data = row;
+            v.GetType().GetMethod("Show").Invoke(v, new[] { data });
+        };
         r["WndDoubleRestAnswer"] = w => { dynamic q = w.Msg("MsgResponseRestAnswerInfo"); q.question_id = 1; q.index_id = 1; w.Reply(q); };
     }
 
