@@ -48,6 +48,8 @@ static partial class WindowRecipes
             object v = w.View("WndDailyBackTip"), data = row;
             v.GetType().GetMethod("Show").Invoke(v, new[] { data });
         };
+        // WndSingNpcTalk, the singing contest NPC's schedule choice.
+        r["WndSingSchedule"] = w => { object v = w.View("WndSingSchedule"); ((Action)Delegate.CreateDelegate(typeof(Action), v, "ShowSing"))(); };
         r["WndDoubleRestAnswer"] = w => { dynamic q = w.Msg("MsgResponseRestAnswerInfo"); q.question_id = 1; q.index_id = 1; w.Reply(q); };
     }
 
