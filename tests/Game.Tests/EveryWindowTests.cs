@@ -79,7 +79,7 @@ public class EveryWindowTests
             "WndPreviewNextTerm", "WndQuickIcon", "WndQuickMoneyExchange", "WndQuickStallView",
             "WndRelive", "WndRequestBuyTip", "WndReward", "WndRole", "WndRoleHeadBgFashion",
             "WndRoleListMenu", "WndRuneCatalogue", "WndRunesTips", "WndSeasonRank",
-            "WndSelectMultiPlayerView", "WndSelectOpenBox", "WndSell", "WndSendGift", "WndShanHaiZhi",
+            "WndSelectMultiPlayerView", "WndSelectOpenBox", "WndSell", "WndSendGift",
             "WndSingCampaign",
             "WndSkillLearn", "WndSmallMap", "WndSmallRuneTip",
             "WndStallBuyConfirm", "WndStoneOperate", "WndStoneUpgrade", "WndStore", "WndSyncPvpMain",
