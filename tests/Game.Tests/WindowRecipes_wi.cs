@@ -50,6 +50,10 @@ static partial class WindowRecipes
         };
         // WndSingNpcTalk, the singing contest NPC's schedule choice.
         r["WndSingSchedule"] = w => { object v = w.View("WndSingSchedule"); ((Action)Delegate.CreateDelegate(typeof(Action), v, "ShowSing"))(); };
+        // FindFaultDeployHandler, the task's spot-the-difference step: the task (none held here, so the first picture) and the picture.
+        r["WndFindFault"] = w => Call(w, "WndFindFault", "Show", 0, 1);
+        // OperateNoticeManager, on reaching a level that has a pay guide notice: the level.
+        r["WndOperateNotice"] = w => { Call(w, "WndOperateNotice", "ConfigParams", new object[] { 999 }); Show(w, "WndOperateNotice"); };
         r["WndDoubleRestAnswer"] = w => { dynamic q = w.Msg("MsgResponseRestAnswerInfo"); q.question_id = 1; q.index_id = 1; w.Reply(q); };
     }
 
