@@ -43,30 +43,26 @@ public class EveryWindowTests
     // their callers' data. They are left out until each opens cleanly.
     static readonly HashSet<string> NotYetClean = new HashSet<string>
     {
-            "WndAchieve", "WndArtifactFinger", "WndArtifactGet", "WndArtifactPreview", "WndBag", "WndBeautyCampaign",
+            "WndArtifactFinger", "WndArtifactGet", "WndArtifactPreview", "WndBag", "WndBeautyCampaign",
             "WndBeautySelectImage", "WndBeautyUpload", "WndBigDipperBagView", "WndBigDipperView",
-            "WndBossGraphDetail", "WndChessGame", "WndChessGameMathIng", "WndClothFashion", "WndColoring",
-            "WndCommonActivityCollect", "WndCommonActivityFriendRecall", "WndCommonActivityGashapon",
-            "WndCommonActivityHigh", "WndCommonActivityLimitedTimeOffer", "WndCommonActivityLogin",
-            "WndCommonActivityNewYear", "WndCommonActivityRank", "WndCommonActivityRecharge",
-            "WndCommonActivityRedPack", "WndCommonActivityRedPackRank", "WndCommonActivityType20",
-            "WndCommonActivityType20InBattle", "WndCommonActivityType20Rank", "WndCommonActivityWordCollect",
-            "WndCreateRoleII", "WndCreateRoleTemp", "WndDailyBackTip", "WndDetaiWallet", "WndDionysia",
-            "WndDoubleRestAnswer", "WndEquip", "WndFashion", "WndFindFault", "WndGetAchieve", "WndGetItemRecord",
-            "WndGodSealBox", "WndGodSoldierEquip", "WndGuideII", "WndGuildManor", "WndGuildManorComboWinReward",
-            "WndGuildManorResult", "WndGuildManorTemple", "WndGuildManorTempleComboWinEndTip", "WndGuildPopUp",
-            "WndGuildSalary", "WndGuildShop", "WndGuildTask", "WndHotUpdateExtProgress", "WndHunteProcess",
-            "WndHunteReward", "WndInterGuildManor", "WndInterGuildManorQuickEntrance", "WndInterGuildManorReward",
+            "WndBossGraphDetail", "WndClothFashion", "WndColoring", "WndCommonActivityCollect",
+            "WndCommonActivityFriendRecall", "WndCommonActivityGashapon", "WndCommonActivityHigh",
+            "WndCommonActivityLimitedTimeOffer", "WndCommonActivityLogin", "WndCommonActivityNewYear",
+            "WndCommonActivityRank", "WndCommonActivityRecharge", "WndCommonActivityRedPack",
+            "WndCommonActivityRedPackRank", "WndCommonActivityType20", "WndCommonActivityType20InBattle",
+            "WndCommonActivityType20Rank", "WndCommonActivityWordCollect", "WndCreateRoleII", "WndCreateRoleTemp",
+            "WndDetaiWallet", "WndDionysia", "WndEquip", "WndFashion", "WndGetItemRecord", "WndGodSealBox",
+            "WndGodSoldierEquip", "WndGuideII", "WndGuildManor", "WndGuildManorComboWinReward", "WndGuildManorResult",
+            "WndGuildManorTemple", "WndGuildManorTempleComboWinEndTip", "WndGuildPopUp", "WndGuildSalary",
+            "WndGuildShop", "WndGuildTask", "WndHotUpdateExtProgress", "WndHunteProcess", "WndHunteReward",
+            "WndInterGuildManor", "WndInterGuildManorQuickEntrance", "WndInterGuildManorReward",
             "WndInterServiceBoss", "WndMarrigeBookView", "WndMarrigeEnterView", "WndMarrigeFunctionIcon",
             "WndMarryBlessReward", "WndMarryLove", "WndMarryMainView", "WndMarrySuc", "WndMarryTitle",
             "WndMasterBudoInfo", "WndMasterBudoLoading", "WndMobaAchievement", "WndMobaFight", "WndMobaPrepare",
-            "WndMoneyChange", "WndNationWar", "WndNewDemonTower", "WndNewbieGuide", "WndNpcTalk", "WndOperateNotice",
-            "WndPetNew", "WndPetNewChange", "WndPopNotice", "WndPreviewNextTerm", "WndPuzzle", "WndRareAnimalsNum",
-            "WndRole", "WndRoleListMenu", "WndSeasonRank", "WndSecretAreaRollView", "WndShanHaiZhi",
-            "WndShipHelpForFriendView", "WndShipMain", "WndSingBuyFlower", "WndSingCampaign", "WndSingReceiveFlower",
-            "WndSingSchedule", "WndSkillLearn", "WndTaskTalk", "WndTeamConfirm", "WndTeamPanel", "WndTeamPveWaiting",
-            "WndTitle", "WndTransaction", "WndVipCustomerService", "WndVipCustomerServiceIcon", "WndWantMarry",
-            "WndWeaponFashion", "WndWingFashion", "WndWorldBoss"
+            "WndMoneyChange", "WndNationWar", "WndNewDemonTower", "WndNewbieGuide", "WndNpcTalk", "WndPetNew",
+            "WndPetNewChange", "WndPreviewNextTerm", "WndRole", "WndRoleListMenu", "WndSeasonRank", "WndSingCampaign",
+            "WndSkillLearn", "WndTaskTalk", "WndTeamConfirm", "WndTeamPanel", "WndTeamPveWaiting", "WndTitle",
+            "WndTransaction", "WndWantMarry", "WndWeaponFashion", "WndWingFashion", "WndWorldBoss"
     };
 
     // Every window ViewFacade builds, shown from the entered world the way its callers show it, loads its prefab and
@@ -110,6 +106,17 @@ public class EveryWindowTests
                         }
                     try
                     {
+                        // The server's part answers the game's heartbeat with the game's own server time: a long run
+                        // on a busy machine is no dropped connection.
+                        while (world.Client.Available > 0)
+                            if (Server.ReadMsg(world.Game, world.Client) is object sent && sent.GetType().Name == "MsgPingPackage")
+                            {
+                                dynamic pong = world.Msg("MsgPongPackage");
+                                ulong now = (ulong)world.Static("ServerTime", "seconds");
+                                pong.utcsec = (int)(now / 1000);
+                                pong.utcmsec = (int)(now % 1000);
+                                world.Reply(pong);
+                            }
                         if (recipes.TryGetValue(current, out Action<World> show))
                             show(world);
                         else

@@ -99,6 +99,73 @@ public class PastimeAndSystemJobsTests : IDisposable
     }
 
     [Fact]
+    public void ShipEscortBoatOpensTheWindowWhoseStartGoesOutAndTheLoadingBoatTurnsIt()
+    {
+        using (var world = Enter())
+        {
+            // The escort NPC asks for the own boat to open the window: the server's boat, not yet loading, opens it at
+            // the start page.
+            world.Reply(WindowRecipes.Boat(world, 0, 2));
+            dynamic model = world.Model("ShipModel");
+            Transform wnd = world.Shown("WndShipMain");
+            Assert.True((bool)model.IsMyShip);
+            Assert.True(wnd.FindChild("page1").gameObject.activeSelf);
+            UIInput.Click(wnd.FindChild("page1/btn_start").gameObject);
+            world.Read("MsgRequestStartLoadBoat");
+
+            // The boat loading until a minute on: the window turns to the loading page, which counts down to the start.
+            dynamic loading = WindowRecipes.Boat(world, 1, 1);
+            loading.boatdata.endtime = (int)world.Type("Util").GetMethod("GetServerTime").Invoke(null, null) + 60;
+            world.Reply(loading);
+            Assert.True(EngineLoop.RunUntil(() => wnd.FindChild("page2").gameObject.activeSelf, 10));
+            Assert.Equal(1, (int)model.playerBoatData.playerstate);
+            Assert.False(wnd.FindChild("page1").gameObject.activeSelf);
+            Assert.Matches("^0:(1:0|0:5[0-9])$", wnd.FindChild("page2/txt_startoff_time").GetComponent<UnityEngine.UI.Text>().text);
+        }
+    }
+
+    [Fact]
+    public void SecretAreaRollShowsTheDropAndTheTeamAndTheRollGoesOut()
+    {
+        using (var world = Enter())
+        {
+            // The own team, the player its captain.
+            dynamic self = world.Msg("TeamPlayer");
+            self.playerid = World.PlayerId;
+            self.name = "s";
+            dynamic team = world.Msg("TeamInfo");
+            team.teamid = 1;
+            team.playerlist.Add(self);
+            dynamic info = world.Msg("MsgTeamInfoResponse");
+            info.team = team;
+            world.Reply(info);
+            dynamic teams = world.Model("TeamModel");
+            Assert.True(EngineLoop.RunUntil(() => teams.GetCaptainId() == World.PlayerId, 10));
+
+            // The secret area's box dropped an item to roll for: the roll window opens with the team's players.
+            dynamic drop = world.Msg("SActivityDropItemInfo");
+            drop.item_id = 20001;
+            drop.item_num = 1;
+            dynamic roll = world.Msg("MsgBroadcastRollDice");
+            roll.drop_item_list.Add(drop);
+            world.Reply(roll);
+            Transform wnd = world.Shown("WndSecretAreaRollView");
+            Assert.Equal("s", wnd.FindChild("Players/item_0/Name").GetComponent<UnityEngine.UI.Text>().text);
+            UIInput.Click(wnd.FindChild("Confirm").gameObject);
+            world.Read("MsgRequestRollDice");
+
+            // The team's dice: the captain's 9 shows as 4 and the captain's 5.
+            dynamic dice = world.Msg("TeamerDiceData");
+            dice.playerid = World.PlayerId;
+            dice.dice_num = 9;
+            dynamic dices = world.Msg("MsgBrocastTeamDiceResponse");
+            dices.dice_list.Add(dice);
+            world.Reply(dices);
+            Assert.True(EngineLoop.RunUntil(() => wnd.FindChild("Players/item_0/Score").GetComponent<UnityEngine.UI.Text>().text.StartsWith("4"), 10));
+        }
+    }
+
+    [Fact]
     public void GodBookListArrivesAndTheActivationAnswerOpensTheBooksWindow()
     {
         using (var world = Enter())
@@ -151,7 +218,7 @@ public class PastimeAndSystemJobsTests : IDisposable
             // The achievement icon of the main city opens the window, which asks for the points.
             Transform icons = world.Shown("WndFunctionIcon");
             UIInput.Click(Find(icons, "WndAchieve").gameObject);
-            world.Shown("WndAchieve");
+            Transform wnd = world.Shown("WndAchieve");
             world.Read("MsgAchievementSubTypeListRequest");
             dynamic point = world.Msg("AchievementSubTypeData");
             point.achieve_id = 1;
@@ -161,6 +228,8 @@ public class PastimeAndSystemJobsTests : IDisposable
             world.Reply(points);
             dynamic model = world.Model("AchieveModel");
             Assert.True(EngineLoop.RunUntil(() => model.totalGotAchieve == 5, 10));
+            // The bar of achievement 1's type shows the points got against the type's total.
+            Assert.Equal("5/10", wnd.FindChild("rightPanel/infoView/goBarAchieve/txtRate0").GetComponent<UnityEngine.UI.Text>().text);
         }
     }
 

@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+static partial class WindowRecipes
+{
+    // How the game's callers show these windows (window class name → what to do before/instead of setting visible).
+    static partial void Add_wi(Dictionary<string, Action<World>> r)
+    {
+        // CustomerServiceModel, on the server's customer service tiers: the icon and the window show the player's tier.
+        r["WndVipCustomerService"] = w => { VipTiers(w); Show(w, "WndVipCustomerService"); };
+        r["WndVipCustomerServiceIcon"] = w => { VipTiers(w); Show(w, "WndVipCustomerServiceIcon"); };
+        // RestModel, on the server's question of the double rest quiz: the question's event opens the window.
+        // AchieveModel, when an achievement task is done: the tip names the task.
+        r["WndGetAchieve"] = w => { object m = w.Model("AchieveModel"); ((Action<int>)Delegate.CreateDelegate(typeof(Action<int>), m, "ShowAchieveTip"))(1002); };
+        // ShipModel, on the own boat's list asked for to open (the escort NPC, the daily activity): the window opens.
+        r["WndShipMain"] = w => w.Reply(Boat(w, 0, 2));
+        // SecretAreaModel, on the roll the server broadcasts for a box's drop: the team's players roll for it.
+        r["WndSecretAreaRollView"] = w =>
+        {
+            dynamic self = w.Msg("TeamPlayer");
+            self.playerid = World.PlayerId;
+            dynamic team = w.Msg("MsgTeamInfoResponse");
+            team.team = w.Msg("TeamInfo");
+            team.team.teamid = 1;
+            team.team.playerlist.Add(self);
+            w.Reply(team);
+            dynamic drop = w.Msg("SActivityDropItemInfo");
+            drop.item_id = 20001;
+            dynamic roll = w.Msg("MsgBroadcastRollDice");
+            roll.drop_item_list.Add(drop);
+            w.Reply(roll);
+        };
+        // ShipLoadView, a long press on the help button of the own loading boat: the boat's items to ask friends' help for.
+        r["WndShipHelpForFriendView"] = w =>
+        {
+            w.Reply(Boat(w, 1, 1));
+            dynamic ship = w.Model("ShipModel");
+            EngineLoop.RunUntil(() => ship.playerBoatData != null, 10);
+            Show(w, "WndShipHelpForFriendView");
+        };
+        // ViewDailyBackItem, the give-back button of a daily activity's row: the row's missed rounds.
+        r["WndDailyBackTip"] = w =>
+        {
+            dynamic row = w.New("DailyBackItemData");
+            row.activityid = 3;
+            row.backTime = 1;
+            object v = w.View("WndDailyBackTip"), data = row;
+            v.GetType().GetMethod("Show").Invoke(v, new[] { data });
+        };
+        // WndSingNpcTalk, the singing contest NPC's schedule choice.
+        r["WndSingSchedule"] = w => { object v = w.View("WndSingSchedule"); ((Action)Delegate.CreateDelegate(typeof(Action), v, "ShowSing"))(); };
+        // FindFaultDeployHandler, the task's spot-the-difference step: the task (none held here, so the first picture) and the picture.
+        r["WndFindFault"] = w => Call(w, "WndFindFault", "Show", 0, 1);
+        // OperateNoticeManager, on reaching a level that has a pay guide notice: the level.
+        r["WndOperateNotice"] = w => { Call(w, "WndOperateNotice", "ConfigParams", new object[] { 999 }); Show(w, "WndOperateNotice"); };
+        r["WndDoubleRestAnswer"] = w => { dynamic q = w.Msg("MsgResponseRestAnswerInfo"); q.question_id = 1; q.index_id = 1; w.Reply(q); };
+    }
+
+    /// <summary>The server's list of the own boat: its state (0 start, 1 loading) and the request's operation (2 opens).</summary>
+    public static dynamic Boat(World w, int state, int optype)
+    {
+        dynamic boat = w.Msg("SyncPlayerBoatData");
+        boat.playerid = World.PlayerId;
+        boat.playerstate = state;
+        dynamic list = w.Msg("MsgResponseBoatList");
+        list.result = 1;
+        list.optype = optype;
+        list.boatdata = boat;
+        return list;
+    }
+
+    static void VipTiers(World w)
+    {
+        dynamic tier = w.Msg("CustomerVipData");
+        dynamic tiers = w.Msg("MsgResponseCustomerVipData");
+        tiers.vip_data.Add(tier);
+        w.Reply(tiers);
+        dynamic model = w.Model("CustomerServiceModel");
+        EngineLoop.RunUntil(() => model.GetCurTotalPayWeChatQRCodeInfo() != null, 10);
+    }
+}
