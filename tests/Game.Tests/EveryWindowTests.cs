@@ -106,17 +106,6 @@ public class EveryWindowTests
                         }
                     try
                     {
-                        // The server's part answers the game's heartbeat with the game's own server time: a long run
-                        // on a busy machine is no dropped connection.
-                        while (world.Client.Available > 0)
-                            if (Server.ReadMsg(world.Game, world.Client) is object sent && sent.GetType().Name == "MsgPingPackage")
-                            {
-                                dynamic pong = world.Msg("MsgPongPackage");
-                                ulong now = (ulong)world.Static("ServerTime", "seconds");
-                                pong.utcsec = (int)(now / 1000);
-                                pong.utcmsec = (int)(now % 1000);
-                                world.Reply(pong);
-                            }
                         if (recipes.TryGetValue(current, out Action<World> show))
                             show(world);
                         else
