@@ -10,7 +10,6 @@ static partial class WindowRecipes
         // CustomerServiceModel, on the server's customer service tiers: the icon and the window show the player's tier.
         r["WndVipCustomerService"] = w => { VipTiers(w); Show(w, "WndVipCustomerService"); };
         r["WndVipCustomerServiceIcon"] = w => { VipTiers(w); Show(w, "WndVipCustomerServiceIcon"); };
-        // RestModel, on the server's question of the double rest quiz: the question's event opens the window.
         // AchieveModel, when an achievement task is done: the tip names the task.
         r["WndGetAchieve"] = w => { object m = w.Model("AchieveModel"); ((Action<int>)Delegate.CreateDelegate(typeof(Action<int>), m, "ShowAchieveTip"))(1002); };
         // ShipModel, on the own boat's list asked for to open (the escort NPC, the daily activity): the window opens.
@@ -54,6 +53,7 @@ static partial class WindowRecipes
         r["WndFindFault"] = w => Call(w, "WndFindFault", "Show", 0, 1);
         // OperateNoticeManager, on reaching a level that has a pay guide notice: the level.
         r["WndOperateNotice"] = w => { Call(w, "WndOperateNotice", "ConfigParams", new object[] { 999 }); Show(w, "WndOperateNotice"); };
+        // RestModel, on the server's question of the double rest quiz: the question's event opens the window.
         r["WndDoubleRestAnswer"] = w => { dynamic q = w.Msg("MsgResponseRestAnswerInfo"); q.question_id = 1; q.index_id = 1; w.Reply(q); };
     }
 
