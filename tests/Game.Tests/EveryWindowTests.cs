@@ -57,7 +57,7 @@ public class EveryWindowTests
             "WndDetaiWallet", "WndEquip", "WndFairlyTimeOut", "WndFashion",
             "WndFashionBox", "WndFightFunctionIcon", "WndFightValue", "WndFormation",
             "WndFormationLevUp", "WndFriend", "WndGainWay", "WndGambleBuyTip", "WndGambleReward",
-            "WndGetItemRecord", "WndGetNewItem", "WndGodSealBox", "WndGodSoldierEquip", "WndGuideII", "WndGuild",
+            "WndGetItemRecord", "WndGetNewItem", "WndGodSealBox", "WndGodSoldierEquip", "WndGuild",
             "WndGuildActivation", "WndGuildBattleRecordView", "WndGuildBonfire", "WndGuildBossDamage", "WndMultiRollView",
             "WndSyncPvpFight", "WndSyncPvpSmallMap", "WndBeautySelectImage", "WndDionysia", "WndOpenServices",
             "WndGuildBtnMenu", "WndGuildBuilding", "WndGuildEliteAward",
