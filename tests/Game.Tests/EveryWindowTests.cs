@@ -52,7 +52,7 @@ public class EveryWindowTests
             "WndCommonActivityRedPackRank", "WndCommonActivityType20", "WndCommonActivityType20InBattle",
             "WndCommonActivityType20Rank", "WndCommonActivityWordCollect", "WndCreateRoleII", "WndCreateRoleTemp",
             "WndDetaiWallet", "WndDionysia", "WndEquip", "WndFashion", "WndGetItemRecord", "WndGodSealBox",
-            "WndGodSoldierEquip", "WndGuideII", "WndGuildManor", "WndGuildManorComboWinReward", "WndGuildManorResult",
+            "WndGodSoldierEquip", "WndGuildManor", "WndGuildManorComboWinReward", "WndGuildManorResult",
             "WndGuildManorTemple", "WndGuildManorTempleComboWinEndTip", "WndGuildPopUp", "WndGuildSalary",
             "WndGuildShop", "WndGuildTask", "WndHotUpdateExtProgress", "WndHunteProcess", "WndHunteReward",
             "WndInterGuildManor", "WndInterGuildManorQuickEntrance", "WndInterGuildManorReward",
