@@ -79,6 +79,25 @@ static partial class WindowRecipes
             w.Type("WndRoleListMenu").GetMethod("ShowMenu", new[] { w.Type("DisplayMenuType"), w.Type("RoleListMenuInfo"), w.Type("OtherPlayerInfo") })
                 .Invoke(null, new object[] { Enum.ToObject(w.Type("DisplayMenuType"), 1), data, info });
         };
+        // The main city's role head: the role's fashions as the server syncs them (player 6, fashion data 85: in use 1,
+        // its list 2 holding fashion 1, the first of the career's), then the window set visible.
+        r["WndRole"] = w =>
+        {
+            w.SyncSelf(Server.Field(6, Server.Field(85, Server.Cat(Server.Field(1, 1), Server.Field(2, Server.Cat(Server.Field(1, 0),
+                Server.Field(2, 1), Server.Field(1, 1), Server.Field(1, 1), Server.Field(2, Server.Field(1, 1))))))));
+            EngineLoop.Run(0.5f);
+            Show(w, "WndRole");
+        };
+        // DeployEventManager: the talk's section ids, once the server has sent the role's life (final fight attributes 7,
+        // max hp 2, a double), which the main city's head shows again when the talk closes.
+        r["WndTaskTalk"] = w =>
+        {
+            w.SyncSelf(Server.Field(7, Server.Cat(new byte[] { 2 << 3 | 1 }, BitConverter.GetBytes(100.0))));
+            EngineLoop.Run(0.5f);
+            Call(w, "WndTaskTalk", "ShowDialogById", 0, "1");
+        };
+        // TaskNpcTalk: the NPC and the talk's buttons (none here).
+        r["WndNpcTalk"] = w => w.View("WndNpcTalk").ShowNpcTalkByNpcID(1701, (dynamic)Activator.CreateInstance(typeof(List<>).MakeGenericType(w.Type("TalkData"))), false, "", true);
         // The item tips' arrows: the items to page through and the one to start at.
         r["WndItemCommonUse"] = w => w.View("WndItemCommonUse").ShowForTempleteId(new List<int> { 20001 }, 0);
     }
