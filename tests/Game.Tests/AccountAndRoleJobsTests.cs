@@ -160,6 +160,24 @@ public class AccountAndRoleJobsTests
             world.Reply(world.Msg("MsgResponseMoneyExchange"));
             UpdateSelf(world, Nested(6, Server.Field(12, 450)));
             Assert.True(EngineLoop.RunUntil(() => (int)numOwn.Invoke(null, new object[] { 1, true, 0, true }) == 450, 10));
+
+            // Short of silver, the bag opens the money change window on the silver exchange: its offer (shop row 2),
+            // confirmed, asks the server to buy it; the server's answer and the yuan bao left show in the window.
+            world.View("WndMoneyChange").Show((dynamic)Enum.ToObject(world.Type("MoneyChangeTabIndex"), 1), (dynamic)Enum.ToObject(world.Type("MoneyChangeType"), 1));
+            Transform change = world.Shown("WndMoneyChange");
+            Assert.Equal("450", change.FindChild("changePanel/txts/moneyTxt").GetComponent<Text>().text);
+            foreach (Transform item in change.FindChild("changePanel/grid"))
+                if (item.gameObject.activeSelf)
+                    UIInput.Click(item.gameObject);
+            UIInput.Click(world.Shown("WndCommonConfirm").FindChild("btnOk").gameObject);
+            dynamic buy = world.Read("MsgShopBuyRequest");
+            Assert.Equal(2, buy.shopid);
+            Assert.Equal(1, buy.num);
+            dynamic bought = world.Msg("MsgShopBuyResponse");
+            bought.result = 1;
+            world.Reply(bought);
+            UpdateSelf(world, Nested(6, Server.Field(12, 440)));
+            Assert.True(EngineLoop.RunUntil(() => change.FindChild("changePanel/txts/moneyTxt").GetComponent<Text>().text == "440", 10));
         }
     }
 
@@ -169,11 +187,25 @@ public class AccountAndRoleJobsTests
         using (var world = new World())
         {
             dynamic notice = world.Msg("MsgResponseGiveTitleNotice");
-            notice.title_id = 3;
+            notice.title_id = 1;
             world.Reply(notice);
-            Assert.True(EngineLoop.RunUntil(() => world.Model("TitleModel").CheckNotReadStateBy(3), 10));
-            world.Model("TitleModel").ReqUseTitle(3);
-            Assert.Equal(3, world.Read("MsgRequestUseTitle").title_id);
+            Assert.True(EngineLoop.RunUntil(() => world.Model("TitleModel").CheckNotReadStateBy(1), 10));
+
+            // The role's titles as the server syncs them (player 6, title data 51, its list 2: title 1, finished).
+            UpdateSelf(world, Nested(6, Nested(51, MapChange(2, (1, Server.Cat(Server.Field(1, 1), Server.Field(4, 1)))))));
+            // The role window's title button opens the title window on the first title got; wearing it asks the server.
+            Transform wnd = world.Open("WndTitle");
+            UIInput.Click(wnd.FindChild("preview/btnWear").gameObject);
+            Assert.Equal(1, world.Read("MsgRequestUseTitle").title_id);
+
+            // The server's answer: the title in use (title data's using id 1); opened again, the window offers to take
+            // it off.
+            UpdateSelf(world, Nested(6, Nested(51, Server.Field(1, 1))));
+            Assert.True(EngineLoop.RunUntil(() => world.Model("TitleModel").UsingTitle != null, 10));
+            World.SetVisible(world.View("WndTitle"), false);
+            wnd = world.Open("WndTitle");
+            Assert.True(wnd.FindChild("preview/btnUnwear").gameObject.activeSelf);
+            Assert.False(wnd.FindChild("preview/btnWear").gameObject.activeSelf);
         }
     }
 
@@ -222,6 +254,13 @@ public class AccountAndRoleJobsTests
             // The server's fight value of the role (player 6, combat 9).
             UpdateSelf(world, Nested(6, Server.Field(9, 1234)));
             Assert.True(EngineLoop.RunUntil(() => world.Model("RoleModel").SelfScenePlayer.player.combat == 1234, 10));
+
+            // The main city's role head opens the role window, which shows it (the role's fashion in use, 1, as the
+            // server syncs it: player 6, fashion data 85, its list 2).
+            UpdateSelf(world, Nested(6, Nested(85, Server.Field(1, 1), MapChange(2, (1, Server.Field(1, 1))))));
+            UIInput.Click(world.Game.Go(world.View("WndRoleAndPetInfo")).transform.FindChild("roleInfo/headIconBg0").gameObject);
+            Transform role = world.Shown("WndRole");
+            Assert.Equal("1234", role.FindChild("right/attribute/FightValue/fightValueText").GetComponent<Text>().text);
 
             // The role menu asks for another player's former names; the answer opens their window, newest first.
             world.Model("RoleModel").MsgOtherPlayerNameRequest(8);
