@@ -214,7 +214,8 @@ public class AccountAndRoleJobsTests
     {
         using (var world = new World())
         {
-            world.Model("SkillLearnModel").MsgReqAiAutoCastSkillList();
+            // The main city's skill button opens the skill window, which asks for the auto-cast list.
+            world.Open("WndSkillLearn");
             world.Read("MsgReqAiAutoCastSkillList");
             dynamic answer = world.Msg("MsgRespAiAutoCastSkillList");
             answer.skill_tag_list.Add(4);
@@ -302,6 +303,15 @@ public class AccountAndRoleJobsTests
             {
                 Input.SetKey(KeyCode.W, false);
             }
+
+            // The main city's map name opens its small map (map 99's row gives it one); the small map's switch opens the
+            // big map for a role of level 3 and up (player 6, level 7).
+            UpdateSelf(world, Nested(6, Server.Field(7, 3)));
+            Assert.True(EngineLoop.RunUntil(() => (int)((dynamic)world.Static("RoleControl", "MainRole")).RoleBaseData._level == 3, 10));
+            UIInput.Click(world.Shown("WndSmallMapIcon").FindChild("container/txtMapName").gameObject);
+            UIInput.Click(world.Shown("WndSmallMap").FindChild("imgMap/btnChange").gameObject);
+            world.Shown("WndBigMap");
+            Assert.False(world.Game.Visible(world.View("WndSmallMap")));
         }
     }
 

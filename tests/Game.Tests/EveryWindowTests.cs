@@ -81,7 +81,7 @@ public class EveryWindowTests
             "WndRuneCatalogue", "WndRunesTips", "WndSeasonRank", "WndSecretAreaRollView",
             "WndSelectMultiPlayerView", "WndSelectOpenBox", "WndSendGift", "WndShanHaiZhi",
             "WndShipHelpForFriendView", "WndShipMain", "WndSingBuyFlower", "WndSingCampaign",
-            "WndSingReceiveFlower", "WndSingSchedule", "WndSkillLearn", "WndSmallRuneTip",
+            "WndSingReceiveFlower", "WndSingSchedule", "WndSmallRuneTip",
             "WndStallBuyConfirm", "WndStoneOperate", "WndStoneUpgrade", "WndStore", "WndSyncPvpMain",
             "WndSyncPvpResult", "WndTeamConfirm", "WndTeamCopy", "WndTeamPanel", "WndTeamPveResultV2",
             "WndTeamPveWaiting", "WndTeamTarget", "WndTransaction",
