@@ -59,10 +59,10 @@ public class EveryWindowTests
             "WndInterServiceBoss", "WndMarrigeBookView", "WndMarrigeEnterView", "WndMarrigeFunctionIcon",
             "WndMarryBlessReward", "WndMarryLove", "WndMarryMainView", "WndMarrySuc", "WndMarryTitle",
             "WndMasterBudoInfo", "WndMasterBudoLoading", "WndMobaAchievement", "WndMobaFight", "WndMobaPrepare",
-            "WndMoneyChange", "WndNationWar", "WndNewDemonTower", "WndNewbieGuide", "WndNpcTalk", "WndPetNew",
-            "WndPetNewChange", "WndPreviewNextTerm", "WndRole", "WndRoleListMenu", "WndSeasonRank", "WndSingCampaign",
-            "WndSkillLearn", "WndTaskTalk", "WndTeamConfirm", "WndTeamPanel", "WndTeamPveWaiting", "WndTitle",
-            "WndTransaction", "WndWantMarry", "WndWeaponFashion", "WndWingFashion", "WndWorldBoss"
+            "WndNationWar", "WndNewDemonTower", "WndNewbieGuide", "WndPetNew", "WndPetNewChange",
+            "WndPreviewNextTerm", "WndSeasonRank", "WndSingCampaign", "WndTeamConfirm", "WndTeamPanel",
+            "WndTeamPveWaiting", "WndTransaction", "WndWantMarry", "WndWeaponFashion", "WndWingFashion",
+            "WndWorldBoss"
     };
 
     // Every window ViewFacade builds, shown from the entered world the way its callers show it, loads its prefab and
