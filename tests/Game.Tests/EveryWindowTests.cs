@@ -115,11 +115,22 @@ public class EveryWindowTests
                 windows.Sort((a, b) => string.CompareOrdinal(a.GetType().Name, b.GetType().Name));
                 Dictionary<string, Action<World>> recipes = WindowRecipes.All();
                 var notOpened = new List<string>();
+                // Before each window the server answers the pings the game sent with a pong carrying the game's own
+                // clock: a long run would otherwise pass the game's 15 s timeout.
+                dynamic pong = world.Msg("MsgPongPackage");
                 foreach (object wnd in windows)
                 {
                     current = wnd.GetType().Name;
                     try
                     {
+                        while (world.Client.Available > 0)
+                            if (Server.ReadMsg(world.Game, world.Client)?.GetType().Name == "MsgPingPackage")
+                            {
+                                ulong clock = (ulong)world.Static("ServerTime", "seconds");
+                                pong.utcsec = (int)(clock / 1000);
+                                pong.utcmsec = (int)(clock % 1000);
+                                world.Reply(pong);
+                            }
                         if (recipes.TryGetValue(current, out Action<World> show))
                             show(world);
                         else
