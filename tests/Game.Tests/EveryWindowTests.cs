@@ -67,9 +67,9 @@ public class EveryWindowTests
             "WndGuildTask", "WndHeadIconFashion", "WndHolyEquipSuit", "WndHotUpdateExtProgress",
             "WndHunteMoraleProgressBar", "WndHunteProcess", "WndHunteRecordView", "WndHunteReward",
             "WndInterGuildManor", "WndInterGuildManorQuickEntrance", "WndInterGuildManorReward",
-            "WndInterServiceBoss", "WndItemCommonUse", "WndLegendRoad", "WndMarrigeBookView",
-            "WndMarrigeEnterView", "WndMarrigeFunctionIcon", "WndMarryBlessReward", "WndMarryLove",
-            "WndMarryMainView", "WndMarrySuc", "WndMarryTitle", "WndMasterBudo", "WndMasterBudoInfo",
+            "WndInterServiceBoss", "WndItemCommonUse", "WndLegendRoad",
+            "WndMarryLove",
+            "WndMarryMainView", "WndMarrySuc", "WndMasterBudo", "WndMasterBudoInfo",
             "WndMasterBudoLoading", "WndMobaAchievement", "WndMobaEntrance", "WndMobaFight", "WndMobaPrepare",
             "WndMobaSmallMap", "WndMoneyChange", "WndMoneyOpenBox", "WndMountEquipEnchantingOperate",
             "WndMountEquipEnchantingUpgrade", "WndNationWar", "WndNewDemonTower",
@@ -86,7 +86,7 @@ public class EveryWindowTests
             "WndSyncPvpResult", "WndTaskTalk", "WndTeamConfirm", "WndTeamCopy", "WndTeamPanel", "WndTeamPveResultV2",
             "WndTeamPveWaiting", "WndTitle", "WndTransaction", "WndTransferStage", "WndTransferTip",
             "WndUseVigor", "WndVipBuyActiveCount", "WndVipCustomerService", "WndVipCustomerServiceIcon",
-            "WndWantMarry", "WndWarnHp", "WndWeaponFashion", "WndWelcome", "WndWhoIsKingInfo", "WndWhoIsKingResult",
+            "WndWarnHp", "WndWeaponFashion", "WndWelcome", "WndWhoIsKingInfo", "WndWhoIsKingResult",
             "WndWingFashion", "WndWorldBoss", "WndWorldBossHomeRelive", "WndWorldBossRelive", "WndWorldBossRoll"
     };
 

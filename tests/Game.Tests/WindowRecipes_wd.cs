@@ -23,5 +23,15 @@ static partial class WindowRecipes
             players.Add((dynamic)w.Static("RoleControl", "MainRole"));
             w.View("WndSelectMultiPlayerView").ShowView(players);
         };
+        // MarryMainModel, once the server's fruit rewards are in: the rewards gathered.
+        r["WndMarryBlessReward"] = w =>
+        {
+            dynamic fruit = w.Msg("FruitItem");
+            fruit.item_id = 20001;
+            fruit.num = 1;
+            dynamic fruits = Activator.CreateInstance(typeof(List<>).MakeGenericType(fruit.GetType()));
+            fruits.Add(fruit);
+            w.View("WndMarryBlessReward").Show(fruits);
+        };
     }
 }
