@@ -33,5 +33,34 @@ static partial class WindowRecipes
             fruits.Add(fruit);
             w.View("WndMarryBlessReward").Show(fruits);
         };
+        // MarryModel, on the lover's proposal: the receiver's form, which names the lover.
+        r["WndMarryLove"] = w => Engaged(w, "WndMarryLove", () => w.View("WndMarryLove").Show((dynamic)Enum.ToObject(w.Type("OpenMarryLoveType"), 1)));
+        // LoveControl, MarryModel: shown on the engagement, with the lover's head.
+        r["WndMarrySuc"] = w => Engaged(w, "WndMarrySuc", () => Show(w, "WndMarrySuc"));
+    }
+
+    /// <summary>Shows the window while the player is engaged: the server's friend list holding player 8, then the
+    /// player's marriage status, engaged on his proposal; once it shows, single again with no friends.</summary>
+    static void Engaged(World w, string wnd, Action show)
+    {
+        dynamic friends = w.Msg("MsgFriendsResponse");
+        dynamic friend = w.Msg("FriendStruct");
+        friend.playerid = 8u;
+        friends.friends.Add(friend);
+        w.Reply(friends);
+        dynamic status = w.Msg("MsgCheckMarriageStatusResponse");
+        status.status = 2;
+        status.engaged_info = w.Msg("EngagedInfo");
+        status.engaged_info.propose_id = 8;
+        status.engaged_info.receive_id = (int)World.PlayerId;
+        w.Reply(status);
+        UnityEngine.EngineLoop.RunUntil(() => w.Model("LoveModel").LoverID == 8 && w.Model("FriendModel").friendItemInfoList.GetFriendItemInfoById(8u) != null, 10);
+        show();
+        w.Shown(wnd);
+        status.status = 1;
+        w.Reply(status);
+        friends.friends.Clear();
+        w.Reply(friends);
+        UnityEngine.EngineLoop.RunUntil(() => w.Model("LoveModel").LoverID == 0 && w.Model("FriendModel").friendItemInfoList.GetFriendItemInfoById(8u) == null, 10);
     }
 }
