@@ -56,13 +56,11 @@ public class EveryWindowTests
             "WndGuildManorTemple", "WndGuildManorTempleComboWinEndTip", "WndGuildPopUp", "WndGuildSalary",
             "WndGuildShop", "WndGuildTask", "WndHotUpdateExtProgress", "WndHunteProcess", "WndHunteReward",
             "WndInterGuildManor", "WndInterGuildManorQuickEntrance", "WndInterGuildManorReward",
-            "WndInterServiceBoss", "WndMarrigeBookView", "WndMarrigeEnterView", "WndMarrigeFunctionIcon",
-            "WndMarryBlessReward", "WndMarryLove", "WndMarryMainView", "WndMarrySuc", "WndMarryTitle",
-            "WndMasterBudoInfo", "WndMasterBudoLoading", "WndMobaAchievement", "WndMobaFight", "WndMobaPrepare",
-            "WndNationWar", "WndNewDemonTower", "WndNewbieGuide", "WndPetNew", "WndPetNewChange",
-            "WndPreviewNextTerm", "WndSeasonRank", "WndSingCampaign", "WndTeamConfirm", "WndTeamPanel",
-            "WndTeamPveWaiting", "WndTransaction", "WndWantMarry", "WndWeaponFashion", "WndWingFashion",
-            "WndWorldBoss"
+            "WndInterServiceBoss", "WndMarryMainView", "WndMasterBudoInfo", "WndMasterBudoLoading",
+            "WndMobaAchievement", "WndMobaFight", "WndMobaPrepare", "WndNationWar", "WndNewDemonTower",
+            "WndNewbieGuide", "WndPetNew", "WndPetNewChange", "WndPreviewNextTerm", "WndSeasonRank",
+            "WndSingCampaign", "WndTeamConfirm", "WndTeamPanel", "WndTeamPveWaiting", "WndTransaction",
+            "WndWeaponFashion", "WndWingFashion", "WndWorldBoss"
     };
 
     // Every window ViewFacade builds, shown from the entered world the way its callers show it, loads its prefab and
@@ -90,6 +88,9 @@ public class EveryWindowTests
                 windows.Sort((a, b) => string.CompareOrdinal(a.GetType().Name, b.GetType().Name));
                 Dictionary<string, Action<World>> recipes = WindowRecipes.All();
                 var notOpened = new List<string>();
+                // Before each window the server answers the pings the game sent with a pong carrying the game's own
+                // clock: a long run would otherwise pass the game's 15 s timeout.
+                dynamic pong = world.Msg("MsgPongPackage");
                 foreach (object wnd in windows)
                 {
                     current = wnd.GetType().Name;
@@ -106,6 +107,14 @@ public class EveryWindowTests
                         }
                     try
                     {
+                        while (world.Client.Available > 0)
+                            if (Server.ReadMsg(world.Game, world.Client)?.GetType().Name == "MsgPingPackage")
+                            {
+                                ulong clock = (ulong)world.Static("ServerTime", "seconds");
+                                pong.utcsec = (int)(clock / 1000);
+                                pong.utcmsec = (int)(clock % 1000);
+                                world.Reply(pong);
+                            }
                         if (recipes.TryGetValue(current, out Action<World> show))
                             show(world);
                         else
