@@ -10,8 +10,19 @@ static partial class WindowRecipes
     static partial void Add_we(Dictionary<string, Action<World>> r)
     {
         // The guild window's buttons (activity, bonfire, buildings, gifts): the player is in a guild.
-        foreach (string wnd in new[] { "WndGuild", "WndGuildActivation", "WndGuildBonfire", "WndGuildBuilding", "WndGuildGiftCheck", "WndGuildSendGift" })
+        foreach (string wnd in new[] { "WndGuild", "WndGuildActivation", "WndGuildBonfire", "WndGuildBuilding", "WndGuildGiftCheck", "WndGuildSendGift", "WndGuildSalary", "WndGuildShop" })
             r[wnd] = w => { JoinGuild(w); Show(w, wnd); };
+        // The guild window's task button, the day's activity counts known (the guild's daily task, 41).
+        r["WndGuildTask"] = w =>
+        {
+            JoinGuild(w);
+            dynamic cnt = w.Msg("ActivityCnt");
+            cnt.activity_id = 41;
+            dynamic cnts = w.Msg("MsgResponseActivityCnt");
+            cnts.activity_cnt_list.Add(cnt);
+            w.Reply(cnts);
+            Show(w, "WndGuildTask");
+        };
         // GuildMerageModel, on the server's merge notice: both guilds.
         r["WndGuildMerageProto"] = w =>
         {
