@@ -284,6 +284,40 @@ public class SocialAndGuildJobsTests
     }
 
     [Fact]
+    public void GuildEliteBattleLeadersShowAndPickingAMemberSetsATeamLeader()
+    {
+        using (var world = new World())
+        {
+            // In a guild, the elite battle's NPC opens the battle data on its leaders' tab, which asks for the leaders;
+            // the server's list (no leader set yet) shows the two teams.
+            WindowRecipes.JoinGuild(world);
+            object data = world.View("WndGuildEliteBattleData");
+            ((System.Action<int>)System.Delegate.CreateDelegate(typeof(System.Action<int>), data, data.GetType().GetMethod("ShowDataTab")))(3);
+            Transform wnd = world.Shown("WndGuildEliteBattleData");
+            world.Read("MsgRequestEliteRaceTeamLeaderSetList");
+            world.Reply(world.Msg("MsgResponseEliteRaceTeamLeaderSetList"));
+            Transform grid = Child(wnd, "txts4/content/grid1").transform;
+            Transform team = null;
+            Assert.True(EngineLoop.RunUntil(() => (team = grid.Cast<Transform>().FirstOrDefault(t => t.gameObject.activeSelf)) != null, 10));
+
+            // A team's button lists the members; picking one asks to make that member the team's leader, and the
+            // server's yes shows the leader in the team's row.
+            Click(team, "Button");
+            Transform select = world.Shown("WndGuildEliteBattleSelectLeader");
+            Transform member = null;
+            Transform members = Child(select, "contentScroll/grid").transform;
+            Assert.True(EngineLoop.RunUntil(() => (member = members.Cast<Transform>().FirstOrDefault(t => t.gameObject.activeSelf)) != null, 10));
+            Assert.NotNull(UIInput.Click(member.gameObject));
+            dynamic set = world.Read("MsgRequestSetEliteRaceTeamLeader");
+            Assert.Equal(World.PlayerId, set.player_id);
+            dynamic answer = world.Msg("MsgResponseSetEliteRaceTeamLeader");
+            answer.result = 1;
+            world.Reply(answer);
+            Assert.True(EngineLoop.RunUntil(() => Child(team, "txt1").GetComponent<Text>().text == "self", 10));
+        }
+    }
+
+    [Fact]
     public void GuildManorWindowAsksForTheCitiesShowsTheirOwnersAndItsEnterButtonAsksToEnter()
     {
         using (var world = new World())
