@@ -52,15 +52,13 @@ public class EveryWindowTests
             "WndCommonActivityRedPackRank", "WndCommonActivityType20", "WndCommonActivityType20InBattle",
             "WndCommonActivityType20Rank", "WndCommonActivityWordCollect", "WndCreateRoleII", "WndCreateRoleTemp",
             "WndDetaiWallet", "WndDionysia", "WndEquip", "WndFashion", "WndGetItemRecord", "WndGodSealBox",
-            "WndGodSoldierEquip", "WndGuildManor", "WndGuildManorComboWinReward", "WndGuildManorResult",
-            "WndGuildManorTemple", "WndGuildManorTempleComboWinEndTip", "WndGuildPopUp", "WndGuildSalary",
-            "WndGuildShop", "WndGuildTask", "WndHotUpdateExtProgress", "WndHunteProcess", "WndHunteReward",
-            "WndInterGuildManor", "WndInterGuildManorQuickEntrance", "WndInterGuildManorReward",
-            "WndInterServiceBoss", "WndMarryMainView", "WndMasterBudoInfo", "WndMasterBudoLoading",
-            "WndMobaAchievement", "WndMobaFight", "WndMobaPrepare", "WndNationWar", "WndNewDemonTower",
-            "WndNewbieGuide", "WndPetNew", "WndPetNewChange", "WndPreviewNextTerm", "WndSeasonRank",
-            "WndSingCampaign", "WndTeamConfirm", "WndTeamPanel", "WndTeamPveWaiting", "WndTransaction",
-            "WndWeaponFashion", "WndWingFashion", "WndWorldBoss"
+            "WndGodSoldierEquip", "WndGuildManor", "WndGuildManorResult", "WndGuildManorTemple",
+            "WndHotUpdateExtProgress", "WndHunteProcess", "WndHunteReward", "WndInterGuildManor",
+            "WndInterGuildManorReward", "WndInterServiceBoss", "WndMarryMainView", "WndMasterBudoInfo",
+            "WndMasterBudoLoading", "WndMobaAchievement", "WndMobaFight", "WndMobaPrepare", "WndNationWar",
+            "WndNewDemonTower", "WndNewbieGuide", "WndPetNew", "WndPetNewChange", "WndPreviewNextTerm",
+            "WndSeasonRank", "WndSingCampaign", "WndTeamConfirm", "WndTeamPanel", "WndTeamPveWaiting",
+            "WndTransaction", "WndWeaponFashion", "WndWingFashion", "WndWorldBoss"
     };
 
     // Every window ViewFacade builds, shown from the entered world the way its callers show it, loads its prefab and
