@@ -115,9 +115,19 @@ public class EveryWindowTests
                 windows.Sort((a, b) => string.CompareOrdinal(a.GetType().Name, b.GetType().Name));
                 Dictionary<string, Action<World>> recipes = WindowRecipes.All();
                 var notOpened = new List<string>();
+                var heartbeat = System.Diagnostics.Stopwatch.StartNew();
                 foreach (object wnd in windows)
                 {
                     current = wnd.GetType().Name;
+                    // The server answers the game's heartbeat (every ping interval, with its clock), so the run's length
+                    // in wall-clock time is no drop.
+                    if (heartbeat.Elapsed.TotalSeconds >= 8)
+                    {
+                        dynamic pong = world.Msg("MsgPongPackage");
+                        pong.utcsec = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+                        world.Reply(pong);
+                        heartbeat.Restart();
+                    }
                     try
                     {
                         if (recipes.TryGetValue(current, out Action<World> show))
