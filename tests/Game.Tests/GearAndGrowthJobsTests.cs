@@ -252,8 +252,30 @@ public class GearAndGrowthJobsTests
             answer.result = 1;
             world.Reply(answer);
             Tip(world, 1000742);
+
+            // Worn on part 1 (slot 0), strengthen level 0: the equip window opens from its main city icon on the
+            // strengthen tab, which shows the slot's level; its button asks to strengthen the selected slot.
+            Sync(world, "syncselfset.equipbagdata.initsize", 8);
+            dynamic worn = world.Msg("BagGrid");
+            worn.itemid = 30001;
+            worn.num = 1;
+            Sync(world, "syncselfset.equipbagdata.baggrids", Entry(world, 0, worn));
+            Sync(world, "syncselfset.equip_sync_data.equipgriddata", Entry(world, 0, world.Msg("EquipGridData")));
+            UIInput.Click(Icon(world, "WndEquip"));
+            Transform strengPanel = world.Shown("WndEquip").FindChild("ViewForge/strengPanel");
+            Assert.True(EngineLoop.RunUntil(() => StrengLevels(strengPanel).Contains("+0"), 10));
+            UIInput.Click(strengPanel.FindChild("rightPanel/needPanel/strengBtn").gameObject);
+            Assert.Equal(0u, world.Read("MsgRequestStrengthEquipHole").equip_grid);
+            // The slot as it stands after the strengthening.
+            dynamic strengthened = world.Msg("EquipGridData");
+            strengthened.strength_level = 1u;
+            Sync(world, "syncselfset.equip_sync_data.equipgriddata", Entry(world, 0, strengthened));
+            Assert.True(EngineLoop.RunUntil(() => StrengLevels(strengPanel).Contains("+1"), 10));
         }
     }
+
+    static System.Collections.Generic.List<string> StrengLevels(Transform panel)
+        => new System.Collections.Generic.List<Text>(panel.FindChild("leftPanel/equipCellParent").GetComponentsInChildren<Text>()).ConvertAll(t => t.text);
 
     [Fact]
     public void StoneInTheBagAndInlaySendsItsGrid()
