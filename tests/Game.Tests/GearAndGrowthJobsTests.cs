@@ -287,8 +287,13 @@ public class GearAndGrowthJobsTests
             dynamic pack = world.Model("BagModel").Pack;
             Assert.True(EngineLoop.RunUntil(() => pack.NumOf(40001) == 2, 10));
 
-            // Inlaid into hole 0 of the equip part 3: one stone from grid 1.
-            world.Control("EquipControl").ReqInlayStone(3, 0, 40001);
+            // The gem window, as the equip window's hole 0 of part 3 opens it, lists the stone; picking it inlays one
+            // stone from grid 1.
+            WindowRecipes.ShowWnd(world, "WndStoneOperate", 1, 3, 0, 1);
+            Transform grid = world.Shown("WndStoneOperate").FindChild("scroll/scrollGrid");
+            Assert.True(EngineLoop.RunUntil(() => grid.childCount == 1 && grid.GetChild(0).gameObject.activeSelf, 10));
+            Assert.Contains("2", Array.ConvertAll(grid.GetChild(0).GetComponentsInChildren<Text>(), t => t.text));
+            UIInput.Click(grid.GetChild(0).gameObject);
             dynamic request = world.Read("MsgRequestInlayStone");
             Assert.Equal(3, request.equip_grid);
             Assert.Equal(0, request.hole_index);
