@@ -127,14 +127,24 @@ public class GearAndGrowthJobsTests
             dynamic control = world.Control("PartnerEquipControl");
             Assert.True(EngineLoop.RunUntil(() => control.RecastUID == 9, 10));
 
-            // The team's formation.
+            // Formation 1, opened, as the player's sync brings it; the formation window (as the team panel's formation
+            // button switches to it) selects it, and its use button sets it for the team.
+            dynamic held = world.Msg("FormaitonStruct");
+            held.formation_id = 1;
+            held.level = 1;
+            held.isopen = 1;
+            Sync(world, "player.formation_data.formationlist", Entry(world, 1, held));
+            dynamic formations = ((dynamic)world.Static("RoleControl", "SelfData")).SyncData.player.formation_data.formationlist;
+            Assert.True(EngineLoop.RunUntil(() => formations.GetValue(1) != null, 10));
+            Transform wnd = world.Open("WndFormation");
+            Assert.True(world.View("WndFormation").typeSelectItem.isOpen);
+            UIInput.Click(wnd.FindChild("useBtn").gameObject);
+            Assert.Equal(1, world.Read("MsgRequestSetFormation").formation_id);
             dynamic formation = world.Msg("MsgFormationIdResponse");
-            formation.formation_id = 4;
+            formation.formation_id = 1;
             world.Reply(formation);
             dynamic team = world.Model("TeamModel");
-            Assert.True(EngineLoop.RunUntil(() => team.formationId == 4, 10));
-            world.Model("FormationModel").ReqMsgTeamSetFormationRequest(4);
-            Assert.Equal(4, world.Read("MsgRequestSetFormation").formation_id);
+            Assert.True(EngineLoop.RunUntil(() => team.formationId == 1, 10));
         }
     }
 
