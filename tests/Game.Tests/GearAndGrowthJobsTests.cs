@@ -66,7 +66,13 @@ public class GearAndGrowthJobsTests
             Assert.True(EngineLoop.RunUntil(() => model.GetPetEquipGridData().Count == 1, 10));
             Assert.Equal(4, model.GetPetEquipGridData()[0].strength_lv);
 
-            model.OnMsgRequestPetEquipAttachGhost(2u, 1);
+            // The gem window, as the pet equipment's hole 1 of grid 2 opens it, lists the gem (20001) in the bag;
+            // picking it asks to inlay it there.
+            BagGrid(world, 1, 20001, 1);
+            WindowRecipes.ShowWnd(world, "WndPetNewEquipEnchantingOperate", 2, 1);
+            Transform gems = world.Shown("WndPetNewEquipEnchantingOperate").FindChild("scroll/scrollGrid");
+            Assert.True(EngineLoop.RunUntil(() => gems.childCount == 1 && gems.GetChild(0).gameObject.activeSelf, 10));
+            UIInput.Click(gems.GetChild(0).gameObject);
             dynamic request = world.Read("MsgRequestPetEquipAttachGhost");
             Assert.Equal(2u, request.equip_grid);
             Assert.Equal(1, request.grid_index);
@@ -83,7 +89,7 @@ public class GearAndGrowthJobsTests
     }
 
     [Fact]
-    public void MountEquipGridsArriveAndStrengthenSendsTheGrid()
+    public void MountEquipGridsArriveAndTheGemWindowSendsTheInlay()
     {
         using (var world = new World())
         {
@@ -97,16 +103,25 @@ public class GearAndGrowthJobsTests
             Assert.True(EngineLoop.RunUntil(() => model.GetMountEquipGridData().Count == 1, 10));
             Assert.Equal(6, model.GetMountEquipGridData()[0].strength_lv);
 
-            model.OnMsgRequestMountEquipStrengthHole(3u);
-            Assert.Equal(3u, world.Read("MsgRequestMountEquipStrengthHole").equip_grid);
+            // The gem window, as the mount equipment's hole 0 of grid 3 opens it, lists the gem (20001) in the bag;
+            // picking it asks to inlay it there.
+            BagGrid(world, 1, 20001, 1);
+            WindowRecipes.ShowWnd(world, "WndMountEquipEnchantingOperate", 3, 0);
+            Transform gems = world.Shown("WndMountEquipEnchantingOperate").FindChild("scroll/scrollGrid");
+            Assert.True(EngineLoop.RunUntil(() => gems.childCount == 1 && gems.GetChild(0).gameObject.activeSelf, 10));
+            UIInput.Click(gems.GetChild(0).gameObject);
+            dynamic request = world.Read("MsgRequestMountEquipAttachGhost");
+            Assert.Equal(3u, request.equip_grid);
+            Assert.Equal(0, request.grid_index);
 
-            // The grid as it stands after the strengthening.
+            // The grid as it stands after the inlay.
             dynamic update = world.Msg("MsgRespUpdateMountEquipGrid");
             update.grid_data = world.Msg("MountEquipGridData");
             update.grid_data.equip_grid = 3;
-            update.grid_data.strength_lv = 7;
+            update.grid_data.strength_lv = 6;
+            update.grid_data.ghostlist.Add(world.Msg("MountEquipGridGhost"));
             world.Reply(update);
-            Assert.True(EngineLoop.RunUntil(() => model.GetMountEquipGridData()[0].strength_lv == 7, 10));
+            Assert.True(EngineLoop.RunUntil(() => model.GetMountEquipGridData()[0].ghostlist.Count == 1, 10));
         }
     }
 
