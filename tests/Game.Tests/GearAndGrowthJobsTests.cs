@@ -66,7 +66,13 @@ public class GearAndGrowthJobsTests
             Assert.True(EngineLoop.RunUntil(() => model.GetPetEquipGridData().Count == 1, 10));
             Assert.Equal(4, model.GetPetEquipGridData()[0].strength_lv);
 
-            model.OnMsgRequestPetEquipAttachGhost(2u, 1);
+            // The gem window, as the pet equipment's hole 1 of grid 2 opens it, lists the gem (20001) in the bag;
+            // picking it asks to inlay it there.
+            BagGrid(world, 1, 20001, 1);
+            WindowRecipes.ShowWnd(world, "WndPetNewEquipEnchantingOperate", 2, 1);
+            Transform gems = world.Shown("WndPetNewEquipEnchantingOperate").FindChild("scroll/scrollGrid");
+            Assert.True(EngineLoop.RunUntil(() => gems.childCount == 1 && gems.GetChild(0).gameObject.activeSelf, 10));
+            UIInput.Click(gems.GetChild(0).gameObject);
             dynamic request = world.Read("MsgRequestPetEquipAttachGhost");
             Assert.Equal(2u, request.equip_grid);
             Assert.Equal(1, request.grid_index);
@@ -83,7 +89,7 @@ public class GearAndGrowthJobsTests
     }
 
     [Fact]
-    public void MountEquipGridsArriveAndStrengthenSendsTheGrid()
+    public void MountEquipGridsArriveAndTheGemWindowSendsTheInlay()
     {
         using (var world = new World())
         {
@@ -97,16 +103,25 @@ public class GearAndGrowthJobsTests
             Assert.True(EngineLoop.RunUntil(() => model.GetMountEquipGridData().Count == 1, 10));
             Assert.Equal(6, model.GetMountEquipGridData()[0].strength_lv);
 
-            model.OnMsgRequestMountEquipStrengthHole(3u);
-            Assert.Equal(3u, world.Read("MsgRequestMountEquipStrengthHole").equip_grid);
+            // The gem window, as the mount equipment's hole 0 of grid 3 opens it, lists the gem (20001) in the bag;
+            // picking it asks to inlay it there.
+            BagGrid(world, 1, 20001, 1);
+            WindowRecipes.ShowWnd(world, "WndMountEquipEnchantingOperate", 3, 0);
+            Transform gems = world.Shown("WndMountEquipEnchantingOperate").FindChild("scroll/scrollGrid");
+            Assert.True(EngineLoop.RunUntil(() => gems.childCount == 1 && gems.GetChild(0).gameObject.activeSelf, 10));
+            UIInput.Click(gems.GetChild(0).gameObject);
+            dynamic request = world.Read("MsgRequestMountEquipAttachGhost");
+            Assert.Equal(3u, request.equip_grid);
+            Assert.Equal(0, request.grid_index);
 
-            // The grid as it stands after the strengthening.
+            // The grid as it stands after the inlay.
             dynamic update = world.Msg("MsgRespUpdateMountEquipGrid");
             update.grid_data = world.Msg("MountEquipGridData");
             update.grid_data.equip_grid = 3;
-            update.grid_data.strength_lv = 7;
+            update.grid_data.strength_lv = 6;
+            update.grid_data.ghostlist.Add(world.Msg("MountEquipGridGhost"));
             world.Reply(update);
-            Assert.True(EngineLoop.RunUntil(() => model.GetMountEquipGridData()[0].strength_lv == 7, 10));
+            Assert.True(EngineLoop.RunUntil(() => model.GetMountEquipGridData()[0].ghostlist.Count == 1, 10));
         }
     }
 
@@ -127,14 +142,24 @@ public class GearAndGrowthJobsTests
             dynamic control = world.Control("PartnerEquipControl");
             Assert.True(EngineLoop.RunUntil(() => control.RecastUID == 9, 10));
 
-            // The team's formation.
+            // Formation 1, opened, as the player's sync brings it; the formation window (as the team panel's formation
+            // button switches to it) selects it, and its use button sets it for the team.
+            dynamic held = world.Msg("FormaitonStruct");
+            held.formation_id = 1;
+            held.level = 1;
+            held.isopen = 1;
+            Sync(world, "player.formation_data.formationlist", Entry(world, 1, held));
+            dynamic formations = ((dynamic)world.Static("RoleControl", "SelfData")).SyncData.player.formation_data.formationlist;
+            Assert.True(EngineLoop.RunUntil(() => formations.GetValue(1) != null, 10));
+            Transform wnd = world.Open("WndFormation");
+            Assert.True(world.View("WndFormation").typeSelectItem.isOpen);
+            UIInput.Click(wnd.FindChild("useBtn").gameObject);
+            Assert.Equal(1, world.Read("MsgRequestSetFormation").formation_id);
             dynamic formation = world.Msg("MsgFormationIdResponse");
-            formation.formation_id = 4;
+            formation.formation_id = 1;
             world.Reply(formation);
             dynamic team = world.Model("TeamModel");
-            Assert.True(EngineLoop.RunUntil(() => team.formationId == 4, 10));
-            world.Model("FormationModel").ReqMsgTeamSetFormationRequest(4);
-            Assert.Equal(4, world.Read("MsgRequestSetFormation").formation_id);
+            Assert.True(EngineLoop.RunUntil(() => team.formationId == 1, 10));
         }
     }
 
@@ -252,8 +277,30 @@ public class GearAndGrowthJobsTests
             answer.result = 1;
             world.Reply(answer);
             Tip(world, 1000742);
+
+            // Worn on part 1 (slot 0), strengthen level 0: the equip window opens from its main city icon on the
+            // strengthen tab, which shows the slot's level; its button asks to strengthen the selected slot.
+            Sync(world, "syncselfset.equipbagdata.initsize", 8);
+            dynamic worn = world.Msg("BagGrid");
+            worn.itemid = 30001;
+            worn.num = 1;
+            Sync(world, "syncselfset.equipbagdata.baggrids", Entry(world, 0, worn));
+            Sync(world, "syncselfset.equip_sync_data.equipgriddata", Entry(world, 0, world.Msg("EquipGridData")));
+            UIInput.Click(Icon(world, "WndEquip"));
+            Transform strengPanel = world.Shown("WndEquip").FindChild("ViewForge/strengPanel");
+            Assert.True(EngineLoop.RunUntil(() => StrengLevels(strengPanel).Contains("+0"), 10));
+            UIInput.Click(strengPanel.FindChild("rightPanel/needPanel/strengBtn").gameObject);
+            Assert.Equal(0u, world.Read("MsgRequestStrengthEquipHole").equip_grid);
+            // The slot as it stands after the strengthening.
+            dynamic strengthened = world.Msg("EquipGridData");
+            strengthened.strength_level = 1u;
+            Sync(world, "syncselfset.equip_sync_data.equipgriddata", Entry(world, 0, strengthened));
+            Assert.True(EngineLoop.RunUntil(() => StrengLevels(strengPanel).Contains("+1"), 10));
         }
     }
+
+    static System.Collections.Generic.List<string> StrengLevels(Transform panel)
+        => new System.Collections.Generic.List<Text>(panel.FindChild("leftPanel/equipCellParent").GetComponentsInChildren<Text>()).ConvertAll(t => t.text);
 
     [Fact]
     public void StoneInTheBagAndInlaySendsItsGrid()
@@ -265,8 +312,13 @@ public class GearAndGrowthJobsTests
             dynamic pack = world.Model("BagModel").Pack;
             Assert.True(EngineLoop.RunUntil(() => pack.NumOf(40001) == 2, 10));
 
-            // Inlaid into hole 0 of the equip part 3: one stone from grid 1.
-            world.Control("EquipControl").ReqInlayStone(3, 0, 40001);
+            // The gem window, as the equip window's hole 0 of part 3 opens it, lists the stone; picking it inlays one
+            // stone from grid 1.
+            WindowRecipes.ShowWnd(world, "WndStoneOperate", 1, 3, 0, 1);
+            Transform grid = world.Shown("WndStoneOperate").FindChild("scroll/scrollGrid");
+            Assert.True(EngineLoop.RunUntil(() => grid.childCount == 1 && grid.GetChild(0).gameObject.activeSelf, 10));
+            Assert.Contains("2", Array.ConvertAll(grid.GetChild(0).GetComponentsInChildren<Text>(), t => t.text));
+            UIInput.Click(grid.GetChild(0).gameObject);
             dynamic request = world.Read("MsgRequestInlayStone");
             Assert.Equal(3, request.equip_grid);
             Assert.Equal(0, request.hole_index);
