@@ -132,6 +132,23 @@ sealed class World : IDisposable
     public readonly Game Game;
     public TcpClient Client;
 
+    // The server answers the game's pings: a pong every 5 s of the wall clock (the game's timeout runs on it), carrying
+    // the game's own server clock, so a long test keeps its connection and its clock.
+    static World _current;
+    readonly System.Diagnostics.Stopwatch _sincePong = System.Diagnostics.Stopwatch.StartNew();
+    static World() => EngineLoop.AddUpdateHook(() => _current?.Pong());
+
+    void Pong()
+    {
+        if (_sincePong.Elapsed.TotalSeconds < 5 || Client == null || !Client.Connected) return;
+        _sincePong.Restart();
+        dynamic pong = Msg("MsgPongPackage");
+        ulong now = (ulong)Static("ServerTime", "seconds");
+        pong.utcsec = (int)(now / 1000);
+        pong.utcmsec = (int)(now % 1000);
+        Reply(pong);
+    }
+
     public World()
     {
         _listener.Start();
@@ -173,6 +190,7 @@ sealed class World : IDisposable
         Reply(map);
         FieldInfo stage = Type("SceneBase").GetField("_goScene", BindingFlags.NonPublic | BindingFlags.Instance);
         Assert.True(EngineLoop.RunUntil(() => Static("SceneControl", "CurScene") is object scene && stage.GetValue(scene) != null, 10));
+        _current = this;
     }
 
     public Type Type(string name) => Game.Assembly.GetType(name, true);
@@ -250,6 +268,7 @@ sealed class World : IDisposable
 
     public void Dispose()
     {
+        _current = null;
         try
         {
             // The game closes its connection first, as it does when it quits (NetManager.OnDestroy): the server's side
