@@ -39,6 +39,11 @@ static partial class WindowRecipes
             SendCommonActivities(w, 1);
             w.View("WndCommonActivity").Show(false);
         };
+        // WndCommonActivity, on the activity's button: its id, not merged-service.
+        r["WndCommonActivityCollect"] = w => ShowCommonActivity(w, "WndCommonActivityCollect", 5);
+        r["WndCommonActivityLogin"] = w => ShowCommonActivity(w, "WndCommonActivityLogin", 6);
+        r["WndCommonActivityRecharge"] = w => ShowCommonActivity(w, "WndCommonActivityRecharge", 4);
+        r["WndCommonActivityRank"] = w => ShowCommonActivity(w, "WndCommonActivityRank", 14);
     }
 
     /// <summary>The server's list of common activities, each shown and running for all time, with the merged-service
@@ -48,6 +53,13 @@ static partial class WindowRecipes
         w.Reply(CommonActivities(w, id, 3));
         dynamic model = w.Model("CommonActivityModel");
         UnityEngine.EngineLoop.RunUntil(() => { foreach (dynamic vo in model.ActivityHelper.GetActivityList()) if (vo.Id == id) return true; return false; }, 5);
+    }
+
+    /// <summary>The activity's window as WndCommonActivity shows it for the activity the server sent.</summary>
+    static void ShowCommonActivity(World w, string wnd, int id)
+    {
+        SendCommonActivities(w, id);
+        Call(w, wnd, "ConfigParams", new object[] { id, false });
     }
 
     static dynamic CommonActivities(World w, params int[] ids)
