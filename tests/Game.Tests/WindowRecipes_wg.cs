@@ -44,6 +44,19 @@ static partial class WindowRecipes
         r["WndCommonActivityLogin"] = w => ShowCommonActivity(w, "WndCommonActivityLogin", 6);
         r["WndCommonActivityRecharge"] = w => ShowCommonActivity(w, "WndCommonActivityRecharge", 4);
         r["WndCommonActivityRank"] = w => ShowCommonActivity(w, "WndCommonActivityRank", 14);
+        r["WndCommonActivityRedPack"] = w => ShowCommonActivity(w, "WndCommonActivityRedPack", 8);
+        r["WndCommonActivityWordCollect"] = w => ShowCommonActivity(w, "WndCommonActivityWordCollect", 7);
+        r["WndCommonActivityLimitedTimeOffer"] = w => ShowCommonActivity(w, "WndCommonActivityLimitedTimeOffer", 13);
+        r["WndCommonActivityHigh"] = w => ShowCommonActivity(w, "WndCommonActivityHigh", 17);
+        r["WndCommonActivityType20"] = w => ShowCommonActivity(w, "WndCommonActivityType20", 20);
+        // WndCommonActivityType20's rank button: the activity.
+        r["WndCommonActivityType20Rank"] = w =>
+        {
+            SendCommonActivities(w, 20);
+            dynamic model = w.Model("CommonActivityModel");
+            foreach (dynamic vo in model.ActivityHelper.GetActivityList())
+                if (vo.Id == 20) w.View("WndCommonActivityType20Rank").Show(vo);
+        };
     }
 
     /// <summary>The server's list of common activities, each shown and running for all time, with the merged-service
