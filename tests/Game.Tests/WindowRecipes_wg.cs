@@ -49,6 +49,10 @@ static partial class WindowRecipes
         r["WndCommonActivityLimitedTimeOffer"] = w => ShowCommonActivity(w, "WndCommonActivityLimitedTimeOffer", 13);
         r["WndCommonActivityHigh"] = w => ShowCommonActivity(w, "WndCommonActivityHigh", 17);
         r["WndCommonActivityType20"] = w => ShowCommonActivity(w, "WndCommonActivityType20", 20);
+        r["WndCommonActivityFriendRecall"] = w => ShowCommonActivity(w, "WndCommonActivityFriendRecall", 19);
+        r["WndCommonActivityGashapon"] = w => ShowCommonActivity(w, "WndCommonActivityGashapon", 18);
+        // WndCommonActivityGashapon's record button, with the gashapon activity running.
+        r["WndGetItemRecord"] = w => { SendCommonActivities(w, 18); ShowThroughUi(w, "WndGetItemRecord"); };
         // WndCommonActivityType20's rank button: the activity.
         r["WndCommonActivityType20Rank"] = w =>
         {
