@@ -45,20 +45,16 @@ public class EveryWindowTests
     {
             "WndArtifactFinger", "WndArtifactGet", "WndArtifactPreview", "WndBag", "WndBeautyCampaign",
             "WndBeautySelectImage", "WndBeautyUpload", "WndBigDipperBagView", "WndBigDipperView",
-            "WndBossGraphDetail", "WndClothFashion", "WndColoring", "WndCommonActivityCollect",
-            "WndCommonActivityFriendRecall", "WndCommonActivityGashapon", "WndCommonActivityHigh",
-            "WndCommonActivityLimitedTimeOffer", "WndCommonActivityLogin", "WndCommonActivityNewYear",
-            "WndCommonActivityRank", "WndCommonActivityRecharge", "WndCommonActivityRedPack",
-            "WndCommonActivityRedPackRank", "WndCommonActivityType20", "WndCommonActivityType20InBattle",
-            "WndCommonActivityType20Rank", "WndCommonActivityWordCollect", "WndCreateRoleII", "WndCreateRoleTemp",
-            "WndDetaiWallet", "WndDionysia", "WndEquip", "WndFashion", "WndGetItemRecord", "WndGodSealBox",
-            "WndGodSoldierEquip", "WndGuildManor", "WndGuildManorResult", "WndGuildManorTemple",
-            "WndHotUpdateExtProgress", "WndHunteProcess", "WndHunteReward", "WndInterGuildManor",
-            "WndInterGuildManorReward", "WndInterServiceBoss", "WndMarryMainView", "WndMasterBudoInfo",
-            "WndMasterBudoLoading", "WndMobaAchievement", "WndMobaFight", "WndMobaPrepare", "WndNationWar",
-            "WndNewDemonTower", "WndNewbieGuide", "WndPetNew", "WndPetNewChange", "WndPreviewNextTerm",
-            "WndSeasonRank", "WndSingCampaign", "WndTeamConfirm", "WndTeamPanel", "WndTeamPveWaiting",
-            "WndTransaction", "WndWeaponFashion", "WndWingFashion", "WndWorldBoss"
+            "WndBossGraphDetail", "WndClothFashion", "WndColoring", "WndCommonActivityNewYear",
+            "WndCommonActivityRedPackRank", "WndCommonActivityType20InBattle", "WndCreateRoleII", "WndCreateRoleTemp",
+            "WndDetaiWallet", "WndDionysia", "WndEquip", "WndFashion", "WndGodSealBox", "WndGodSoldierEquip",
+            "WndGuildManor", "WndGuildManorResult", "WndGuildManorTemple", "WndHotUpdateExtProgress",
+            "WndHunteProcess", "WndHunteReward", "WndInterGuildManor", "WndInterGuildManorReward",
+            "WndInterServiceBoss", "WndMarryMainView", "WndMasterBudoInfo", "WndMasterBudoLoading",
+            "WndMobaAchievement", "WndMobaFight", "WndMobaPrepare", "WndNationWar", "WndNewDemonTower",
+            "WndNewbieGuide", "WndPetNew", "WndPetNewChange", "WndPreviewNextTerm", "WndSeasonRank",
+            "WndSingCampaign", "WndTeamConfirm", "WndTeamPanel", "WndTeamPveWaiting", "WndTransaction",
+            "WndWeaponFashion", "WndWingFashion", "WndWorldBoss"
     };
 
     // Every window ViewFacade builds, shown from the entered world the way its callers show it, loads its prefab and
