@@ -288,6 +288,79 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         }
     }
 
+    [Fact]
+    public void WhoIsKingMatchMapShowsTheArenaWhoseInfoWindowAsksForTheRanksAndShowsThem()
+    {
+        // The server moves the player to the arena's match map (the map the config names): the scene change shows the
+        // arena window, which asks for the player's battle info.
+        EnterMap((int)_world.Static("SceneConst", "Scene_WhoIsKing_Match"));
+        try
+        {
+            Transform wnd = _world.Shown("WndWhoIsKing");
+            _world.Read("MsgReqKingBattleInfo");
+            dynamic info = _world.Msg("MsgRespKingBattleInfo");
+            info.point = 30;
+            info.rank = 2;
+            info.times = 3;
+            _world.Reply(info);
+            dynamic king = _world.Model("WhoIsKingModel");
+            Assert.True(EngineLoop.RunUntil(() => king.BattleInfoVo.Point == 30, 10));
+            Assert.Equal("0/3", wnd.FindChild("base/info3").GetComponent<Text>().text);
+
+            // Its info button opens the info window, whose rank tab asks for the ranks; the own row shows the points.
+            UIInput.Click(wnd.FindChild("base/btnInfo").gameObject);
+            Transform infoWnd = _world.Shown("WndWhoIsKingInfo");
+            UIInput.Click(infoWnd.FindChild("btn2").gameObject);
+            _world.Read("MsgReqKingBattleRank");
+            Assert.Equal("30", infoWnd.FindChild("rankPanel/selfInfo/point").GetComponent<Text>().text);
+            dynamic ranks = _world.Msg("MsgKingBattleRank");
+            dynamic entry = _world.Msg("KingBattleBaseRank");
+            entry.id = 8u;
+            entry.rank = 4;
+            entry.name = "Ann";
+            entry.value = 50;
+            ranks.ranks.Add(entry);
+            _world.Reply(ranks);
+            Transform grid = infoWnd.FindChild("rankPanel/ScrollView/grid");
+            Assert.True(EngineLoop.RunUntil(() => grid.GetComponentsInChildren<Text>().Any(t => t.text == "Ann"), 10));
+        }
+        finally
+        {
+            EnterMap(99);
+        }
+    }
+
+    [Fact]
+    public void HuntMapShowsTheMoraleBarWhichTheSceneInfoFillsAndAWonHuntAsksForTheScoreList()
+    {
+        // The server moves the player to the hunt's hall (map 139): the city's windows there show the camp's morale
+        // (under the windows earlier tests left open).
+        EnterMap(139);
+        try
+        {
+            object barWnd = _world.View("WndHunteMoraleProgressBar");
+            Assert.True(EngineLoop.RunUntil(() => _world.Game.Visible(barWnd) && _world.Game.Go(barWnd) != null, 10));
+            Transform bar = _world.Game.Go(barWnd).transform;
+            dynamic scene = _world.Msg("MsgSyncHuntWarSceneInfo");
+            scene.blue_morale = 250;
+            scene.win_camp = 11;
+            _world.Reply(scene);
+            dynamic hunt = _world.Model("HunteModel");
+            Assert.True(EngineLoop.RunUntil(() => hunt.sceneInfo != null && hunt.sceneInfo.blue_morale == 250, 10));
+            // Half of the full morale (500), the player's camp being blue.
+            Assert.Equal(0.5f, bar.FindChild("Slider").GetComponent<Slider>().value);
+
+            // A camp has won: the game asks for the players' score list.
+            _world.Read("MsgRequestGetHuntWarCampPlayerScoreTopList");
+            _world.Reply(_world.Msg("MsgResponseGetHuntWarCampPlayerScoreTopList"));
+            Assert.True(EngineLoop.RunUntil(() => hunt.playerScoreTopList != null, 10));
+        }
+        finally
+        {
+            EnterMap(99);
+        }
+    }
+
     /// <summary>The server moves the player to that map (its config names the main city's stage), and the stage loads.</summary>
     void EnterMap(int mapId)
     {

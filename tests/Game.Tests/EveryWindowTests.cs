@@ -69,7 +69,7 @@ public class EveryWindowTests
             "WndInterGuildManor", "WndInterGuildManorQuickEntrance", "WndInterGuildManorReward",
             "WndInterServiceBoss", "WndItemCommonUse", "WndMail", "WndMarrigeBookView",
             "WndMarrigeEnterView", "WndMarrigeFunctionIcon", "WndMarryBlessReward", "WndMarryLove",
-            "WndMarryMainView", "WndMarrySuc", "WndMarryTitle", "WndMasterBudoInfo",
+            "WndMarryMainView", "WndMarrySuc", "WndMarryTitle",
             "WndMasterBudoLoading", "WndMobaAchievement", "WndMobaFight", "WndMobaPrepare",
             "WndMoneyChange", "WndMoneyOpenBox", "WndMountEquipEnchantingOperate",
             "WndMountEquipEnchantingUpgrade", "WndNationWar", "WndNewDemonTower",
