@@ -361,6 +361,52 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         }
     }
 
+    [Fact]
+    public void AsgardFloorMapShowsTheDungeonWindowWhoseButtonClaimsTheFloorReward()
+    {
+        // The server moves the player to the dungeon's first floor (the map its config names): the scene's load shows the
+        // dungeon window.
+        EnterMap(146);
+        try
+        {
+            Transform wnd = _world.Shown("WndAsgardView");
+            dynamic asgard = _world.Model("AsgardModel");
+            Assert.Equal(1, asgard.CurrentFloor);
+            UIInput.Click(wnd.FindChild("MonsterPanel/btnNext").gameObject);
+            dynamic take = _world.Read("MsgRequestTakeRewardAsgard");
+            Assert.Equal(1, take.floor);
+
+            // The floor's reward: the model holds it and the reward popup shows.
+            dynamic reward = _world.Msg("MsgResponseTakeRewardAsgard");
+            reward.floor = 1;
+            dynamic item = _world.Msg("DungeonItemInfo");
+            reward.items.Add(item);
+            _world.Reply(reward);
+            Assert.True(EngineLoop.RunUntil(() => asgard.RewardList.Count == 1, 10));
+            _world.Shown("WndDungeonRewardPopup");
+        }
+        finally
+        {
+            EnterMap(99);
+        }
+    }
+
+    [Fact]
+    public void LostSkyRuinCopyPageOpensTheRuinWindowWhichAsksForTheRuinsAndHoldsTheClaimedRewards()
+    {
+        // LostSkyRuinModel shows the copy window at the ruin's page (23), whose config opens the ruin window; it asks
+        // for the ruins.
+        object copy = _world.View("WndCopy");
+        ((Action<int>)Delegate.CreateDelegate(typeof(Action<int>), copy, copy.GetType().GetMethod("Show", new[] { typeof(int) })))(23);
+        _world.Shown("WndLostSkyRuin");
+        _world.Read("MsgRequestLostRuin");
+        dynamic answer = _world.Msg("MsgResponseLostRuin");
+        answer.reward_id.Add(1);
+        _world.Reply(answer);
+        dynamic ruin = _world.Model("LostSkyRuinModel");
+        Assert.True(EngineLoop.RunUntil(() => ruin.CheckRewardHasGot(1), 10));
+    }
+
     /// <summary>The server moves the player to that map (its config names the main city's stage), and the stage loads.</summary>
     void EnterMap(int mapId)
     {
