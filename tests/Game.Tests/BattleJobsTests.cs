@@ -407,6 +407,32 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         Assert.True(EngineLoop.RunUntil(() => ruin.CheckRewardHasGot(1), 10));
     }
 
+    [Fact]
+    public void BigDipperWindowsAddButtonBuysABattleSlotWhichTheSyncedCountShows()
+    {
+        // The constellation window selects its first constellation; its add button opens the purchase popup, whose
+        // confirm asks for one more battle slot.
+        Transform wnd = _world.Open("WndBigDipperView");
+        UIInput.Click(wnd.FindChild("equipview/btnAdd").gameObject);
+        Transform popup = _world.Shown("WndBigDipperExtendPopup");
+        UIInput.Click(popup.FindChild("btnSure").gameObject);
+        _world.Read("MsgRequestAddFightNum");
+
+        // The server raises the own player's slot count (player 6, star equip 97, fight_num 3): the model holds it (the
+        // first count it takes in silence) and the window shows it when opened again.
+        dynamic update = _world.Msg("MsgUpdateNetObj");
+        dynamic updater = _world.Msg("NetObjUpdater");
+        updater.uid = 1u;
+        updater.stream = Server.Field(6, Server.Field(97, Server.Field(3, 1)));
+        update.updaters.Add(updater);
+        _world.Reply(update);
+        dynamic dipper = _world.Model("BigDipperModel");
+        Assert.True(EngineLoop.RunUntil(() => dipper.BattleNum == 1, 10));
+        World.SetVisible(_world.View("WndBigDipperView"), false);
+        wnd = _world.Open("WndBigDipperView");
+        Assert.Contains("0/1", wnd.FindChild("equipview/btnHelp/text").GetComponent<Text>().text);
+    }
+
     /// <summary>The server moves the player to that map (its config names the main city's stage), and the stage loads.</summary>
     void EnterMap(int mapId)
     {

@@ -45,7 +45,7 @@ public class EveryWindowTests
     {
             "WndAchieve", "WndArtifactFinger", "WndArtifactGet", "WndArtifactPreview",
             "WndBag", "WndBatchUse", "WndBeautyCampaign",
-            "WndBeautyUpload", "WndShape", "WndBigDipperBagView", "WndBigDipperView", "WndBossGraphDetail",
+            "WndBeautyUpload", "WndShape", "WndBossGraphDetail",
             "WndButtonsMenu", "WndBuyLoudSpeakerDetailInfo", "WndChatBubbleFashion", "WndChessGame",
             "WndChessGameMathIng", "WndClear", "WndClothFashion", "WndColoring", "WndCommonActivity",
             "WndCommonActivityCollect", "WndCommonActivityFriendRecall", "WndCommonActivityGashapon",

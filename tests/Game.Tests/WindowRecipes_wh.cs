@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using UnityEngine.EventSystems;
 
 static partial class WindowRecipes
 {
@@ -81,6 +82,15 @@ static partial class WindowRecipes
             dynamic info = w.Msg("MsgResponseMobaPlayerInfo");
             info.player_id = 8;
             Serve(w, info);
+        };
+        // BigDipperSubEquipView's bag button, on the constellation window, which selects its first constellation.
+        r["WndBigDipperBagView"] = w =>
+        {
+            object view = w.View("WndBigDipperView");
+            World.SetVisible(view, true);
+            EngineLoop.RunUntil(() => w.Game.Go(view) != null && w.Game.Go(view).activeInHierarchy, 3);
+            UIInput.Click(w.Game.Go(view).transform.FindChild("equipview/btnBag").gameObject);
+            World.SetVisible(view, false);
         };
         // ItemUseUtil, the copy's deploy: the copy's daily activity id.
         r["WndTeamCopy"] = w => Call(w, "WndTeamCopy", "Show", 3);
