@@ -72,7 +72,7 @@ public class EveryWindowTests
             "WndMarryMainView", "WndMarrySuc", "WndMarryTitle",
             "WndMasterBudoLoading", "WndMobaAchievement", "WndMobaFight", "WndMobaPrepare",
             "WndMoneyChange", "WndMoneyOpenBox", "WndMountEquipEnchantingOperate",
-            "WndMountEquipEnchantingUpgrade", "WndNationWar", "WndNewDemonTower",
+            "WndMountEquipEnchantingUpgrade", "WndNationWar",
             "WndNewbieGuide", "WndNpcTalk", "WndOffline", "WndOfflineResult",
             "WndOpenServicesRank", "WndOperateNotice", "WndPersonalsDeclaration", "WndPetNew", "WndPetNewChange",
             "WndPetNewEquipEnchantingOperate", "WndPetNewEquipEnchantingUpgrade", "WndPhotoShow", "WndPopNotice",
