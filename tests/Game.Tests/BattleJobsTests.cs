@@ -288,6 +288,151 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         }
     }
 
+    [Fact]
+    public void WhoIsKingMatchMapShowsTheArenaWhoseInfoWindowAsksForTheRanksAndShowsThem()
+    {
+        // The server moves the player to the arena's match map (the map the config names): the scene change shows the
+        // arena window, which asks for the player's battle info.
+        EnterMap((int)_world.Static("SceneConst", "Scene_WhoIsKing_Match"));
+        try
+        {
+            Transform wnd = _world.Shown("WndWhoIsKing");
+            _world.Read("MsgReqKingBattleInfo");
+            dynamic info = _world.Msg("MsgRespKingBattleInfo");
+            info.point = 30;
+            info.rank = 2;
+            info.times = 3;
+            _world.Reply(info);
+            dynamic king = _world.Model("WhoIsKingModel");
+            Assert.True(EngineLoop.RunUntil(() => king.BattleInfoVo.Point == 30, 10));
+            Assert.Equal("0/3", wnd.FindChild("base/info3").GetComponent<Text>().text);
+
+            // Its info button opens the info window, whose rank tab asks for the ranks; the own row shows the points.
+            UIInput.Click(wnd.FindChild("base/btnInfo").gameObject);
+            Transform infoWnd = _world.Shown("WndWhoIsKingInfo");
+            UIInput.Click(infoWnd.FindChild("btn2").gameObject);
+            _world.Read("MsgReqKingBattleRank");
+            Assert.Equal("30", infoWnd.FindChild("rankPanel/selfInfo/point").GetComponent<Text>().text);
+            dynamic ranks = _world.Msg("MsgKingBattleRank");
+            dynamic entry = _world.Msg("KingBattleBaseRank");
+            entry.id = 8u;
+            entry.rank = 4;
+            entry.name = "Ann";
+            entry.value = 50;
+            ranks.ranks.Add(entry);
+            _world.Reply(ranks);
+            Transform grid = infoWnd.FindChild("rankPanel/ScrollView/grid");
+            Assert.True(EngineLoop.RunUntil(() => grid.GetComponentsInChildren<Text>().Any(t => t.text == "Ann"), 10));
+        }
+        finally
+        {
+            EnterMap(99);
+        }
+    }
+
+    [Fact]
+    public void HuntMapShowsTheMoraleBarWhichTheSceneInfoFillsAndAWonHuntAsksForTheScoreList()
+    {
+        // The server moves the player to the hunt's hall (map 139): the city's windows there show the camp's morale
+        // (under the windows earlier tests left open).
+        EnterMap(139);
+        try
+        {
+            object barWnd = _world.View("WndHunteMoraleProgressBar");
+            Assert.True(EngineLoop.RunUntil(() => _world.Game.Visible(barWnd) && _world.Game.Go(barWnd) != null, 10));
+            Transform bar = _world.Game.Go(barWnd).transform;
+            dynamic scene = _world.Msg("MsgSyncHuntWarSceneInfo");
+            scene.blue_morale = 250;
+            scene.win_camp = 11;
+            _world.Reply(scene);
+            dynamic hunt = _world.Model("HunteModel");
+            Assert.True(EngineLoop.RunUntil(() => hunt.sceneInfo != null && hunt.sceneInfo.blue_morale == 250, 10));
+            // Half of the full morale (500), the player's camp being blue.
+            Assert.Equal(0.5f, bar.FindChild("Slider").GetComponent<Slider>().value);
+
+            // A camp has won: the game asks for the players' score list.
+            _world.Read("MsgRequestGetHuntWarCampPlayerScoreTopList");
+            _world.Reply(_world.Msg("MsgResponseGetHuntWarCampPlayerScoreTopList"));
+            Assert.True(EngineLoop.RunUntil(() => hunt.playerScoreTopList != null, 10));
+        }
+        finally
+        {
+            EnterMap(99);
+        }
+    }
+
+    [Fact]
+    public void AsgardFloorMapShowsTheDungeonWindowWhoseButtonClaimsTheFloorReward()
+    {
+        // The server moves the player to the dungeon's first floor (the map its config names): the scene's load shows the
+        // dungeon window.
+        EnterMap(146);
+        try
+        {
+            Transform wnd = _world.Shown("WndAsgardView");
+            dynamic asgard = _world.Model("AsgardModel");
+            Assert.Equal(1, asgard.CurrentFloor);
+            UIInput.Click(wnd.FindChild("MonsterPanel/btnNext").gameObject);
+            dynamic take = _world.Read("MsgRequestTakeRewardAsgard");
+            Assert.Equal(1, take.floor);
+
+            // The floor's reward: the model holds it and the reward popup shows.
+            dynamic reward = _world.Msg("MsgResponseTakeRewardAsgard");
+            reward.floor = 1;
+            dynamic item = _world.Msg("DungeonItemInfo");
+            reward.items.Add(item);
+            _world.Reply(reward);
+            Assert.True(EngineLoop.RunUntil(() => asgard.RewardList.Count == 1, 10));
+            _world.Shown("WndDungeonRewardPopup");
+        }
+        finally
+        {
+            EnterMap(99);
+        }
+    }
+
+    [Fact]
+    public void LostSkyRuinCopyPageOpensTheRuinWindowWhichAsksForTheRuinsAndHoldsTheClaimedRewards()
+    {
+        // LostSkyRuinModel shows the copy window at the ruin's page (23), whose config opens the ruin window; it asks
+        // for the ruins.
+        object copy = _world.View("WndCopy");
+        ((Action<int>)Delegate.CreateDelegate(typeof(Action<int>), copy, copy.GetType().GetMethod("Show", new[] { typeof(int) })))(23);
+        _world.Shown("WndLostSkyRuin");
+        _world.Read("MsgRequestLostRuin");
+        dynamic answer = _world.Msg("MsgResponseLostRuin");
+        answer.reward_id.Add(1);
+        _world.Reply(answer);
+        dynamic ruin = _world.Model("LostSkyRuinModel");
+        Assert.True(EngineLoop.RunUntil(() => ruin.CheckRewardHasGot(1), 10));
+    }
+
+    [Fact]
+    public void BigDipperWindowsAddButtonBuysABattleSlotWhichTheSyncedCountShows()
+    {
+        // The constellation window selects its first constellation; its add button opens the purchase popup, whose
+        // confirm asks for one more battle slot.
+        Transform wnd = _world.Open("WndBigDipperView");
+        UIInput.Click(wnd.FindChild("equipview/btnAdd").gameObject);
+        Transform popup = _world.Shown("WndBigDipperExtendPopup");
+        UIInput.Click(popup.FindChild("btnSure").gameObject);
+        _world.Read("MsgRequestAddFightNum");
+
+        // The server raises the own player's slot count (player 6, star equip 97, fight_num 3): the model holds it (the
+        // first count it takes in silence) and the window shows it when opened again.
+        dynamic update = _world.Msg("MsgUpdateNetObj");
+        dynamic updater = _world.Msg("NetObjUpdater");
+        updater.uid = 1u;
+        updater.stream = Server.Field(6, Server.Field(97, Server.Field(3, 1)));
+        update.updaters.Add(updater);
+        _world.Reply(update);
+        dynamic dipper = _world.Model("BigDipperModel");
+        Assert.True(EngineLoop.RunUntil(() => dipper.BattleNum == 1, 10));
+        World.SetVisible(_world.View("WndBigDipperView"), false);
+        wnd = _world.Open("WndBigDipperView");
+        Assert.Contains("0/1", wnd.FindChild("equipview/btnHelp/text").GetComponent<Text>().text);
+    }
+
     /// <summary>The server moves the player to that map (its config names the main city's stage), and the stage loads.</summary>
     void EnterMap(int mapId)
     {

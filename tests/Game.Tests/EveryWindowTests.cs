@@ -44,17 +44,16 @@ public class EveryWindowTests
     static readonly HashSet<string> NotYetClean = new HashSet<string>
     {
             "WndArtifactFinger", "WndArtifactGet", "WndArtifactPreview", "WndBag", "WndBeautyCampaign",
-            "WndBeautySelectImage", "WndBeautyUpload", "WndBigDipperBagView", "WndBigDipperView",
-            "WndBossGraphDetail", "WndClothFashion", "WndColoring", "WndCommonActivityNewYear",
-            "WndCommonActivityRedPackRank", "WndCommonActivityType20InBattle", "WndCreateRoleII", "WndCreateRoleTemp",
-            "WndDetaiWallet", "WndDionysia", "WndEquip", "WndFashion", "WndGodSealBox", "WndGodSoldierEquip",
-            "WndGuildManor", "WndGuildManorResult", "WndGuildManorTemple", "WndHotUpdateExtProgress",
-            "WndHunteProcess", "WndHunteReward", "WndInterGuildManor", "WndInterGuildManorReward",
-            "WndInterServiceBoss", "WndMarryMainView", "WndMasterBudoInfo", "WndMasterBudoLoading",
-            "WndMobaAchievement", "WndMobaFight", "WndMobaPrepare", "WndNationWar", "WndNewDemonTower",
-            "WndNewbieGuide", "WndPetNew", "WndPetNewChange", "WndPreviewNextTerm", "WndSeasonRank",
-            "WndSingCampaign", "WndTeamConfirm", "WndTeamPanel", "WndTeamPveWaiting", "WndTransaction",
-            "WndWeaponFashion", "WndWingFashion", "WndWorldBoss"
+            "WndBeautySelectImage", "WndBeautyUpload", "WndBossGraphDetail", "WndClothFashion", "WndColoring",
+            "WndCommonActivityNewYear", "WndCommonActivityRedPackRank", "WndCommonActivityType20InBattle",
+            "WndCreateRoleII", "WndCreateRoleTemp", "WndDetaiWallet", "WndDionysia", "WndEquip", "WndFashion",
+            "WndGodSealBox", "WndGodSoldierEquip", "WndGuildManor", "WndGuildManorResult", "WndGuildManorTemple",
+            "WndHotUpdateExtProgress", "WndHunteProcess", "WndHunteReward", "WndInterGuildManor",
+            "WndInterGuildManorReward", "WndInterServiceBoss", "WndMarryMainView", "WndMasterBudoLoading",
+            "WndMobaAchievement", "WndMobaFight", "WndMobaPrepare", "WndNationWar", "WndNewbieGuide", "WndPetNew",
+            "WndPetNewChange", "WndPreviewNextTerm", "WndSeasonRank", "WndSingCampaign", "WndTeamConfirm",
+            "WndTeamPanel", "WndTeamPveWaiting", "WndTransaction", "WndWeaponFashion", "WndWingFashion",
+            "WndWorldBoss"
     };
 
     // Every window ViewFacade builds, shown from the entered world the way its callers show it, loads its prefab and
