@@ -84,17 +84,6 @@ public class EveryWindowTests
                 foreach (object wnd in windows)
                 {
                     current = wnd.GetType().Name;
-                    // The server answers the game's pings (15 s without an answer drops the connection), leaving
-                    // its clock where the game has it.
-                    while (world.Client.Available > 0)
-                        if (Server.ReadMsg(world.Game, world.Client)?.GetType().Name == "MsgPingPackage")
-                        {
-                            ulong now = (ulong)world.Static("ServerTime", "seconds");
-                            dynamic pong = world.Msg("MsgPongPackage");
-                            pong.utcsec = (int)(now / 1000);
-                            pong.utcmsec = (int)(now % 1000);
-                            world.Reply(pong);
-                        }
                     try
                     {
                         if (recipes.TryGetValue(current, out Action<World> show))

@@ -28,7 +28,7 @@ static partial class WindowRecipes
             end.playerlist.Add(self);
             end.win = 3;
             end.selfaward = w.Msg("PVPPlayerAward");
-            Serve(w, end);
+            w.Reply(end);
             dynamic pvp = w.Model("SyncPvpModel");
             EngineLoop.RunUntil(() => pvp.pvpEndInfo != null, 5);
             Show(w, "WndSyncPvpResult");
@@ -38,23 +38,23 @@ static partial class WindowRecipes
         {
             dynamic result = w.Msg("TeamPveResultResponse");
             result.result = 1;
-            Serve(w, result);
+            w.Reply(result);
         };
         // WorldBossMsg, once the player's death in the boss fight arrives: the handler shows the window.
-        r["WndWorldBossRelive"] = w => Serve(w, w.Msg("MsgWorldBossPlayerDead"));
+        r["WndWorldBossRelive"] = w => w.Reply(w.Msg("MsgWorldBossPlayerDead"));
         // WhoIsKingMsg, once the battle's start time arrives while it is ahead: the handler shows the waiting window.
         r["WndBattleWaiting"] = w =>
         {
             dynamic time = w.Msg("MsgRespKingBattleTime");
             time.time = ServerTime(w) + 600;
-            Serve(w, time);
+            w.Reply(time);
         };
         // AsgardModel, once the player's death at the boss arrives: the handler shows the window with the relive time.
         r["WndWorldBossHomeRelive"] = w =>
         {
             dynamic dead = w.Msg("MsgResponseAsgardBossDead");
             dead.relive_time = ServerTime(w) + 600;
-            Serve(w, dead);
+            w.Reply(dead);
         };
         // WorldBossMsg, once the roll's start arrives: the handler stores the items and shows the window.
         r["WndWorldBossRoll"] = w =>
@@ -62,7 +62,7 @@ static partial class WindowRecipes
             dynamic roll = w.Msg("MsgWorldBossRollStart");
             roll.roll_uid = 1u;
             roll.items.Add(20001u);
-            Serve(w, roll);
+            w.Reply(roll);
         };
         // DungeonModel, once a new roll's broadcast arrives: the event shows the window with the roll.
         r["WndMultiRollView"] = w =>
@@ -72,7 +72,7 @@ static partial class WindowRecipes
             roll.roll_uid = "1";
             roll.item_id = 20001;
             rolls.roll_list.Add(roll);
-            Serve(w, rolls);
+            w.Reply(rolls);
         };
         // WndRoleListMenu: the other player's id, career, level and name; the window opens when the player's MOBA
         // record the request asks for arrives.
@@ -81,7 +81,7 @@ static partial class WindowRecipes
             w.View("WndMobaAchievement").Show(8u, 1, 1, "b");
             dynamic info = w.Msg("MsgResponseMobaPlayerInfo");
             info.player_id = 8;
-            Serve(w, info);
+            w.Reply(info);
         };
         // BigDipperSubEquipView's bag button, on the constellation window, which selects its first constellation.
         r["WndBigDipperBagView"] = w =>
@@ -99,16 +99,8 @@ static partial class WindowRecipes
         {
             dynamic result = w.Msg("MsgKingBattleFightResult");
             result.result = 1;
-            Serve(w, result);
+            w.Reply(result);
         };
-    }
-
-    // The server's message, after the pong that answers the game's heartbeat: opening every window outlasts the game's
-    // pong timeout (15 seconds), past which it drops the connection the message comes over.
-    static void Serve(World w, object msg)
-    {
-        w.Reply(w.Msg("MsgPongPackage"));
-        w.Reply(msg);
     }
 
     static int ServerTime(World w) => (int)w.Type("Util").GetMethod("GetServerTime").Invoke(null, null);

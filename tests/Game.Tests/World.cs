@@ -132,16 +132,20 @@ sealed class World : IDisposable
     public readonly Game Game;
     public TcpClient Client;
 
-    // The server answers the game's pings: a pong every 5 s of the wall clock (the game's timeout runs on it), carrying
-    // the game's own server clock, so a long test keeps its connection and its clock.
+    // The server answers each ping the game sends (one every 10 s of the wall clock; 15 s without a pong drops the
+    // connection) with a pong carrying the game's own server clock, so a long test keeps its connection and its clock.
     static World _current;
-    readonly System.Diagnostics.Stopwatch _sincePong = System.Diagnostics.Stopwatch.StartNew();
+    float _answered;
     static World() => EngineLoop.AddUpdateHook(() => _current?.Pong());
 
     void Pong()
     {
-        if (_sincePong.Elapsed.TotalSeconds < 5 || Client == null || !Client.Connected) return;
-        _sincePong.Restart();
+        object net = Static("NetManager", "_instance");
+        const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+        float ping = (float)Type("NetManager").GetField("_lastPingTime", flags).GetValue(net);
+        if (Client == null || !Client.Connected || ping <= (float)Type("NetManager").GetField("_lastPongTime", flags).GetValue(net) || ping == _answered)
+            return;
+        _answered = ping;
         dynamic pong = Msg("MsgPongPackage");
         ulong now = (ulong)Static("ServerTime", "seconds");
         pong.utcsec = (int)(now / 1000);
