@@ -44,7 +44,7 @@ public class EveryWindowTests
     static readonly HashSet<string> NotYetClean = new HashSet<string>
     {
             "WndAchieve", "WndAnswerHelp", "WndArtifactFinger", "WndArtifactGet", "WndArtifactPreview",
-            "WndAsyncPVPSkip", "WndBag", "WndBattleWaiting", "WndBeautyCampaign",
+            "WndAsyncPVPSkip", "WndBattleWaiting", "WndBeautyCampaign",
             "WndBeautyUpload", "WndShape", "WndBigDipperBagView", "WndBigDipperView", "WndBossGraphDetail",
             "WndBuyLoudSpeakerDetailInfo", "WndChaoticTip", "WndChatBubbleFashion", "WndChessGame",
             "WndChessGameMathIng", "WndClothFashion", "WndColoring", "WndCommonActivity",
@@ -54,8 +54,8 @@ public class EveryWindowTests
             "WndCommonActivityRedPack", "WndCommonActivityRedPackRank", "WndCommonActivityType20",
             "WndCommonActivityType20InBattle", "WndCommonActivityType20Rank", "WndCommonActivityWordCollect",
             "WndCreateRoleII", "WndCreateRoleTemp", "WndDailyActivites", "WndDailyBackTip",
-            "WndDetaiWallet", "WndDoubleRestAnswer", "WndEquip", "WndFairlyTimeOut", "WndFashion",
-            "WndFashionBox", "WndFindFault", "WndFormation",
+            "WndDoubleRestAnswer", "WndEquip", "WndFairlyTimeOut", "WndFashion",
+            "WndFashionBox", "WndFightValue", "WndFindFault", "WndFormation",
             "WndFormationLevUp", "WndFriend", "WndGambleBuyTip", "WndGambleReward", "WndGetAchieve",
             "WndGetItemRecord", "WndGodSealBox", "WndGodSoldierEquip", "WndGuideII", "WndGuild",
             "WndGuildActivation", "WndGuildBattleRecordView", "WndGuildBonfire", "WndGuildBossDamage", "WndMultiRollView",

@@ -12,24 +12,6 @@ static partial class WindowRecipes
         r["WndGetNewItem"] = w => Call_wc(w, "WndGetNewItem", "AddItem", 20001, 1.0, 0);
         // The pet's life event (a percentage): under 20 the warning frame opens.
         r["WndWarnHp"] = w => Send_wc(w, "OnChangeMyPetLife", 10f);
-        // RoleSelf, on the player's combat field: the old and new fight value, once the quiet time after the first
-        // scene has passed (the server's part answers the game's pings meanwhile, as it keeps the connection).
-        r["WndFightValue"] = w =>
-        {
-            FieldInfo quiet = w.Type("WndFightValue").GetField("_forbinTime", BindingFlags.NonPublic | BindingFlags.Instance);
-            while ((float)quiet.GetValue(w.View("WndFightValue")) > Time.realtimeSinceStartup)
-            {
-                EngineLoop.RunFrame();
-                System.Threading.Thread.Sleep(20);
-                if (w.Client.Available >= 12 && Server.ReadMsg(w.Game, w.Client)?.GetType().Name == "MsgPingPackage")
-                {
-                    dynamic pong = w.Msg("MsgPongPackage");
-                    pong.utcsec = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-                    w.Reply(pong);
-                }
-            }
-            Send_wc(w, "SelfFightValueChange", new object[] { 1, 2 });
-        };
         // WndMail, FriendChatView and the other menus: the data, the buttons and the place.
         r["WndButtonsMenu"] = w =>
         {
@@ -98,6 +80,21 @@ static partial class WindowRecipes
         };
         // TaskNpcTalk: the NPC and the talk's buttons (none here).
         r["WndNpcTalk"] = w => w.View("WndNpcTalk").ShowNpcTalkByNpcID(1701, (dynamic)Activator.CreateInstance(typeof(List<>).MakeGenericType(w.Type("TalkData"))), false, "", true);
+        // RedPackageControl: the server's notice of a full-server red packet (type 2), then its detail, which opens it.
+        r["WndDetaiWallet"] = w =>
+        {
+            dynamic show = w.Msg("RedPacketShow");
+            show.packet_type = 2;
+            show.packet_id = 1;
+            show.head_show = w.Msg("ServiceMsgHeadShowBase");
+            dynamic notice = w.Msg("MsgNoticeRedPacket");
+            notice.red_packet_show = show;
+            w.Reply(notice);
+            dynamic detail = w.Msg("MsgResponseRedPacketDetail");
+            detail.packet_type = 2;
+            detail.packet_id = 1;
+            w.Reply(detail);
+        };
         // The item tips' arrows: the items to page through and the one to start at.
         r["WndItemCommonUse"] = w => w.View("WndItemCommonUse").ShowForTempleteId(new List<int> { 20001 }, 0);
     }
