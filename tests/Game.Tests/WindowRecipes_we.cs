@@ -21,6 +21,9 @@ static partial class WindowRecipes
             dynamic cnts = w.Msg("MsgResponseActivityCnt");
             cnts.activity_cnt_list.Add(cnt);
             w.Reply(cnts);
+            object daily = w.Model("DailyActivitesModel");
+            var held = daily.GetType().GetField("_activityListCnts", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            Assert.True(EngineLoop.RunUntil(() => ((System.Collections.IList)held.GetValue(daily)).Count == 1, 10));
             Show(w, "WndGuildTask");
         };
         // GuildMerageModel, on the server's merge notice: both guilds.
