@@ -47,12 +47,12 @@ public class EveryWindowTests
             "WndBeautyUpload", "WndBossGraphDetail", "WndClothFashion", "WndColoring", "WndCommonActivityNewYear",
             "WndCommonActivityRedPackRank", "WndCommonActivityType20InBattle", "WndCreateRoleII", "WndCreateRoleTemp",
             "WndDionysia", "WndEquip", "WndFashion", "WndGodSealBox", "WndGodSoldierEquip", "WndGuildManor",
-            "WndGuildManorResult", "WndGuildManorTemple", "WndHotUpdateExtProgress", "WndHunteProcess",
-            "WndHunteReward", "WndInterGuildManor", "WndInterGuildManorReward", "WndInterServiceBoss",
-            "WndMarryMainView", "WndMasterBudoLoading", "WndMobaAchievement", "WndMobaFight", "WndMobaPrepare",
-            "WndNationWar", "WndNewbieGuide", "WndPetNew", "WndPetNewChange", "WndPreviewNextTerm", "WndSeasonRank",
-            "WndSingCampaign", "WndTeamConfirm", "WndTeamPanel", "WndTeamPveWaiting", "WndTransaction",
-            "WndWeaponFashion", "WndWingFashion", "WndWorldBoss"
+            "WndGuildManorResult", "WndHotUpdateExtProgress", "WndHunteProcess", "WndHunteReward",
+            "WndInterGuildManorReward", "WndInterServiceBoss", "WndMarryMainView", "WndMasterBudoLoading",
+            "WndMobaAchievement", "WndMobaFight", "WndMobaPrepare", "WndNationWar", "WndNewbieGuide", "WndPetNew",
+            "WndPetNewChange", "WndPreviewNextTerm", "WndSeasonRank", "WndSingCampaign", "WndTeamConfirm",
+            "WndTeamPanel", "WndTeamPveWaiting", "WndTransaction", "WndWeaponFashion", "WndWingFashion",
+            "WndWorldBoss"
     };
 
     // Every window ViewFacade builds, shown from the entered world the way its callers show it, loads its prefab and
