@@ -69,6 +69,8 @@ public class GearAndGrowthJobsTests
             // The gem window, as the pet equipment's hole 1 of grid 2 opens it, lists the gem (20001) in the bag;
             // picking it asks to inlay it there.
             BagGrid(world, 1, 20001, 1);
+            dynamic pack = world.Model("BagModel").Pack;
+            Assert.True(EngineLoop.RunUntil(() => pack.NumOf(20001) == 1, 10));
             WindowRecipes.ShowWnd(world, "WndPetNewEquipEnchantingOperate", 2, 1);
             Transform gems = world.Shown("WndPetNewEquipEnchantingOperate").FindChild("scroll/scrollGrid");
             Assert.True(EngineLoop.RunUntil(() => gems.childCount == 1 && gems.GetChild(0).gameObject.activeSelf, 10));
@@ -106,6 +108,8 @@ public class GearAndGrowthJobsTests
             // The gem window, as the mount equipment's hole 0 of grid 3 opens it, lists the gem (20001) in the bag;
             // picking it asks to inlay it there.
             BagGrid(world, 1, 20001, 1);
+            dynamic pack = world.Model("BagModel").Pack;
+            Assert.True(EngineLoop.RunUntil(() => pack.NumOf(20001) == 1, 10));
             WindowRecipes.ShowWnd(world, "WndMountEquipEnchantingOperate", 3, 0);
             Transform gems = world.Shown("WndMountEquipEnchantingOperate").FindChild("scroll/scrollGrid");
             Assert.True(EngineLoop.RunUntil(() => gems.childCount == 1 && gems.GetChild(0).gameObject.activeSelf, 10));
@@ -341,8 +345,25 @@ public class GearAndGrowthJobsTests
             Sync(world, "player.shenyin_data.box_lv", 3);
             Assert.True(EngineLoop.RunUntil(() => model.GetShenYinSynamicData().box_lv == 3, 10));
 
-            world.Control("HolyEquipControl").RequestChangeHolySuit(3);
-            Assert.Equal(3, world.Read("MsgRequestChangeHolySuit").holy_id);
+            // A full set of ten holy equips (60001) worn: the suit window, as the holy equipment view's suit button opens
+            // it, shows suit 1, whose appearance button asks for it; the synced answer marks it in use.
+            Sync(world, "syncselfset.holy_equip_bag.initsize", 10);
+            for (int part = 0; part < 10; part++)
+            {
+                dynamic holy = world.Msg("BagGrid");
+                holy.index = part;
+                holy.itemid = 60001;
+                holy.num = 1;
+                Sync(world, "syncselfset.holy_equip_bag.baggrids", Entry(world, part, holy));
+            }
+            dynamic bag = world.Model("BagModel");
+            Assert.True(EngineLoop.RunUntil(() => bag.HolyEquip.GetItem(9) != null, 10));
+            WindowRecipes.ShowWnd(world, "WndHolyEquipSuit");
+            Transform active = world.Shown("WndHolyEquipSuit").FindChild("leftPanel/activeBox");
+            UIInput.Click(active.gameObject);
+            Assert.Equal(1, world.Read("MsgRequestChangeHolySuit").holy_id);
+            Sync(world, "holy_id", 1);
+            Assert.True(EngineLoop.RunUntil(() => active.FindChild("select").gameObject.activeSelf, 10));
         }
     }
 
