@@ -18,11 +18,11 @@ static partial class WindowRecipes
         // WndGamble, on the draw's result: the key, the keys spent, the items won and the points.
         r["WndGambleReward"] = w => w.View("WndGambleReward").Show(20005, 1, (dynamic)Activator.CreateInstance(typeof(List<>).MakeGenericType(w.Type("game_common.net_msg.item"))), 0);
         // QuickUseControl, an expired timed equipment: the item.
-        r["WndFairlyTimeOut"] = w => ShowThroughUi(w, "WndFairlyTimeOut", Item(w, "ItemEquipInfo", 30001));
+        r["WndFairlyTimeOut"] = w => ShowThroughUi(w, "WndFairlyTimeOut", ItemInCell(w, "ItemEquipInfo", 30001));
         // ItemUseUtil, a currency box: its template's reward strings (cost currency#old#new first) and the item.
-        r["WndMoneyOpenBox"] = w => ShowThroughUi(w, "WndMoneyOpenBox", new List<string> { "1#0#0", "20005#1" }, Item(w, "ItemInfo", 20005));
+        r["WndMoneyOpenBox"] = w => ShowThroughUi(w, "WndMoneyOpenBox", new List<string> { "1#0#0", "20005#1" }, ItemInCell(w, "ItemInfo", 20005));
         // ItemUseUtil, a box to choose from: its template's reward strings and the item.
-        r["WndSelectOpenBox"] = w => ShowThroughUi(w, "WndSelectOpenBox", new List<string> { "20005_1_0" }, Item(w, "ItemInfo", 20005));
+        r["WndSelectOpenBox"] = w => ShowThroughUi(w, "WndSelectOpenBox", new List<string> { "20005_1_0" }, ItemInCell(w, "ItemInfo", 20005));
         // OfflineMsg, once the offline data has come: shown on entering.
         r["WndOfflineResult"] = w =>
         {
@@ -67,7 +67,7 @@ static partial class WindowRecipes
     /// activity 3 beside them; the model holds them once it has come.</summary>
     static void SendCommonActivities(World w, int id)
     {
-        w.Reply(CommonActivities(w, id, 3));
+        w.Reply(CommonActivityList(w, id, 3));
         dynamic model = w.Model("CommonActivityModel");
         UnityEngine.EngineLoop.RunUntil(() => { foreach (dynamic vo in model.ActivityHelper.GetActivityList()) if (vo.Id == id) return true; return false; }, 5);
     }
@@ -79,7 +79,7 @@ static partial class WindowRecipes
         Call(w, wnd, "ConfigParams", new object[] { id, false });
     }
 
-    static dynamic CommonActivities(World w, params int[] ids)
+    static dynamic CommonActivityList(World w, params int[] ids)
     {
         dynamic all = w.Msg("MsgReponseCommonActivitys");
         all.activitys = w.Msg("CommonActivitys");
@@ -97,7 +97,7 @@ static partial class WindowRecipes
     }
 
     /// <summary>An item as the bag holds it: one of that id in a bag cell.</summary>
-    static object Item(World w, string type, int itemid)
+    static object ItemInCell(World w, string type, int itemid)
     {
         dynamic grid = w.Msg("BagGrid");
         grid.itemid = itemid;
