@@ -46,13 +46,13 @@ public class EveryWindowTests
             "WndArtifactFinger", "WndArtifactGet", "WndArtifactPreview", "WndBeautyCampaign", "WndBeautySelectImage",
             "WndBeautyUpload", "WndBossGraphDetail", "WndClothFashion", "WndColoring", "WndCommonActivityNewYear",
             "WndCommonActivityRedPackRank", "WndCommonActivityType20InBattle", "WndCreateRoleII", "WndCreateRoleTemp",
-            "WndDionysia", "WndEquip", "WndFashion", "WndGodSealBox", "WndGodSoldierEquip", "WndGuildManor",
-            "WndGuildManorResult", "WndHotUpdateExtProgress", "WndHunteProcess", "WndHunteReward",
-            "WndInterGuildManorReward", "WndInterServiceBoss", "WndMarryMainView", "WndMasterBudoLoading",
-            "WndMobaAchievement", "WndMobaFight", "WndMobaPrepare", "WndNationWar", "WndNewbieGuide", "WndPetNew",
-            "WndPetNewChange", "WndPreviewNextTerm", "WndSeasonRank", "WndSingCampaign", "WndTeamConfirm",
-            "WndTeamPanel", "WndTeamPveWaiting", "WndTransaction", "WndWeaponFashion", "WndWingFashion",
-            "WndWorldBoss"
+            "WndDionysia", "WndEquip", "WndFashion", "WndFightValue", "WndGodSealBox", "WndGodSoldierEquip",
+            "WndGuildManor", "WndGuildManorResult", "WndHotUpdateExtProgress", "WndHunteProcess", "WndHunteReward",
+            "WndInterGuildManorQuickEntrance", "WndInterGuildManorReward", "WndInterServiceBoss", "WndMarryMainView",
+            "WndMasterBudoLoading", "WndMobaAchievement", "WndMobaFight", "WndMobaPrepare", "WndNationWar",
+            "WndNewbieGuide", "WndPetNew", "WndPetNewChange", "WndPreviewNextTerm", "WndSeasonRank",
+            "WndSingCampaign", "WndTeamConfirm", "WndTeamPanel", "WndTeamPveWaiting", "WndTransaction",
+            "WndWeaponFashion", "WndWingFashion", "WndWorldBoss"
     };
 
     // Every window ViewFacade builds, shown from the entered world the way its callers show it, loads its prefab and
