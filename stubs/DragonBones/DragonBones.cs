@@ -5,18 +5,10 @@ namespace DragonBones
     /// <summary>A slot of an armature shown through Unity objects.</summary>
     public class UnitySlot
     {
-        public string name;
     }
 
     /// <summary>The clock that animatables read their time from.</summary>
     public class WorldClock
     {
-        public float time;
-        public float timeScale = 1f;
-
-        public void AdvanceTime(float passedTime)
-        {
-            time += passedTime * timeScale;
-        }
     }
 }

@@ -9,16 +9,6 @@ namespace XLua
         public LuaCallCSharpAttribute() { }
         public LuaCallCSharpAttribute(object flag) { }
     }
-
-    [AttributeUsage(AttributeTargets.Delegate | AttributeTargets.Interface | AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Class)]
-    public partial class CSharpCallLuaAttribute : Attribute { }
-
-    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Method)]
-    public partial class HotfixAttribute : Attribute
-    {
-        public HotfixAttribute() { }
-        public HotfixAttribute(object flag) { }
-    }
 }
 
 namespace XLua.CSObjectWrap

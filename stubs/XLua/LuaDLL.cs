@@ -31,7 +31,6 @@ namespace XLua.LuaDLL
     {
         const string LIB = "lua54";
         public const int LUA_REGISTRYINDEX = -1001000;
-        public const int LUA_MULTRET = -1;
         const int LUA_RIDX_MAINTHREAD = 1;
 
         // Registry keys of the helpers each state carries (see LuaEnv).
@@ -80,17 +79,12 @@ namespace XLua.LuaDLL
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] internal static extern int luaL_ref(IntPtr L, int t);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] internal static extern void luaL_unref(IntPtr L, int t, int r);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern int luaL_loadbufferx(IntPtr L, byte[] buff, UIntPtr sz, string name, string mode);
-        [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] internal static extern int luaL_newmetatable(IntPtr L, string tname);
-        [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] internal static extern int lua_gc(IntPtr L, int what, int data);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] internal static extern IntPtr lua_topointer(IntPtr L, int idx);
         #endregion
-
-        internal static int lua_upvalueindex(int i) => LUA_REGISTRYINDEX - i;
 
         // ---- stack ----
         public static void lua_pop(IntPtr L, int n) => lua_settop(L, -n - 1);
         internal static void lua_remove(IntPtr L, int idx) { lua_rotate(L, idx, -1); lua_pop(L, 1); }
-        internal static void lua_insert(IntPtr L, int idx) => lua_rotate(L, idx, 1);
 
         // ---- types ----
         public static LuaTypes lua_type(IntPtr L, int idx) => (LuaTypes)lua_type_raw(L, idx);

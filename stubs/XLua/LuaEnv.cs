@@ -250,12 +250,6 @@ return H
                 LuaAPI.lua_unref(rawL, reference);
         }
 
-        public void GC()
-        {
-            Tick();
-            LuaAPI.lua_gc(rawL, 2, 0);   // LUA_GCCOLLECT
-        }
-
         public void Dispose()
         {
             if (rawL == IntPtr.Zero) return;

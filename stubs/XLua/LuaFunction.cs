@@ -38,27 +38,6 @@ namespace XLua
             return results;
         }
 
-        public object[] Call(params object[] args)
-        {
-            return Call(args, null);
-        }
-
-        public T Cast<T>()
-        {
-            return (T)(object)ToDelegate(typeof(T));
-        }
-
-        public void Action<T>(T a)
-        {
-            Call(new object[] { a }, null);
-        }
-
-        public TResult Func<T, TResult>(T a)
-        {
-            object[] r = Call(new object[] { a }, new[] { typeof(TResult) });
-            return r[0] == null ? default(TResult) : (TResult)r[0];
-        }
-
         /// <summary>A delegate of delegateType that calls this function and converts its first result.</summary>
         internal Delegate ToDelegate(Type delegateType)
         {

@@ -1,7 +1,6 @@
 // Stand-in for the XLua runtime's LuaTable: a Lua table held by reference in a real Lua state (KeraLua).
 // Reads and writes go through protected calls, so an erring metamethod becomes a LuaException.
 using System;
-using System.Collections.Generic;
 using LuaAPI = XLua.LuaDLL.Lua;
 
 namespace XLua
@@ -34,11 +33,6 @@ namespace XLua
             return Cast<TValue>(v);
         }
 
-        public void Get<TKey, TValue>(TKey key, out TValue value)
-        {
-            value = Get<TKey, TValue>(key);
-        }
-
         public T Get<T>(string key)
         {
             return Get<string, T>(key);
@@ -53,18 +47,6 @@ namespace XLua
             luaEnv.translator.PushAny(L, value);
             if (LuaAPI.xlua_psettable(L, -3) != 0) Raise(L, oldTop);
             LuaAPI.lua_settop(L, oldTop);
-        }
-
-        public bool ContainsKey<TKey>(TKey key)
-        {
-            IntPtr L = luaEnv.rawL;
-            int oldTop = LuaAPI.lua_gettop(L);
-            push(L);
-            luaEnv.translator.PushAny(L, key);
-            LuaAPI.lua_rawget(L, -2);
-            bool has = !LuaAPI.lua_isnil(L, -1);
-            LuaAPI.lua_settop(L, oldTop);
-            return has;
         }
 
         /// <summary>Walks a dotted path ("a.b.c") from this table; a missing step gives default(T).</summary>
@@ -119,48 +101,6 @@ namespace XLua
                 LuaAPI.lua_pop(L, 1);
                 return n;
             }
-        }
-
-        /// <summary>Calls action for every pair whose key and value convert to TKey and TValue.</summary>
-        public void ForEach<TKey, TValue>(Action<TKey, TValue> action)
-        {
-            IntPtr L = luaEnv.rawL;
-            int oldTop = LuaAPI.lua_gettop(L);
-            var pairs = new List<KeyValuePair<TKey, TValue>>();
-            push(L);
-            LuaAPI.lua_pushnil(L);
-            while (LuaAPI.lua_next(L, -2) != 0)
-            {
-                object k = luaEnv.translator.GetObject(L, -2, typeof(TKey));
-                if (k is TKey)
-                {
-                    object v = luaEnv.translator.GetObject(L, -1, typeof(TValue));
-                    if (v is TValue || v == null && default(TValue) == null)
-                        pairs.Add(new KeyValuePair<TKey, TValue>((TKey)k, Cast<TValue>(v)));
-                }
-                LuaAPI.lua_pop(L, 1);
-            }
-            LuaAPI.lua_settop(L, oldTop);
-            foreach (var pair in pairs) action(pair.Key, pair.Value);
-        }
-
-        /// <summary>The table as T: a delegate, list, dictionary, bridged interface or plain class.</summary>
-        public T Cast<T>()
-        {
-            IntPtr L = luaEnv.rawL;
-            push(L);
-            object v = luaEnv.translator.GetObject(L, -1, typeof(T));
-            LuaAPI.lua_pop(L, 1);
-            return Cast<T>(v);
-        }
-
-        public void SetMetaTable(LuaTable metaTable)
-        {
-            IntPtr L = luaEnv.rawL;
-            push(L);
-            metaTable.push(L);
-            LuaAPI.lua_setmetatable(L, -2);
-            LuaAPI.lua_pop(L, 1);
         }
 
         public override string ToString()

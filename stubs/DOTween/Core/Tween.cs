@@ -9,7 +9,6 @@ using UnityEngine;
 namespace DG.Tweening
 {
     public delegate void TweenCallback();
-    public delegate void TweenCallback<in T>(T value);
     public delegate T DOGetter<out T>();
     public delegate void DOSetter<in T>(T pNewValue);
 
@@ -34,12 +33,6 @@ namespace DG.Tweening
         public object target;
         public object id;
         public TweenCallback onComplete, onUpdate, onKill, onStart, onStepComplete;
-
-        public bool IsActive() => _active;
-        public bool IsPlaying() => _active && _playing;
-        public bool IsComplete() => _completedLoops >= _loops && _loops >= 0;
-        public float Duration(bool includeLoops = true) => includeLoops && _loops > 1 ? _duration * _loops : _duration;
-        public float Elapsed(bool includeLoops = true) => _elapsed;
 
         /// <summary>Moves the tween to the given loop position (0..1 of one loop) and applies it.</summary>
         internal abstract void Apply(float position, bool backwards);
@@ -96,17 +89,6 @@ namespace DG.Tweening
             _active = false;
             onKill?.Invoke();
         }
-        public void Complete()
-        {
-            if (!_active) return;
-            if (!_started) { _started = true; Startup(); }
-            _completedLoops = _loops < 0 ? _completedLoops + 1 : _loops;
-            Apply(1f, _loopType == LoopType.Yoyo && _completedLoops % 2 == 0);
-            onComplete?.Invoke();
-            if (_autoKill) KillTween(false); else _playing = false;
-        }
-        public void Pause() => _playing = false;
-        public void Play() => _playing = true;
     }
 
     /// <summary>A tween of one value from a start (read by the getter when the tween starts) to an end.</summary>
@@ -163,21 +145,6 @@ namespace DG.Tweening
             float start = 0;
             return Add(new Tweener(() => start = getter(), p => setter(start + (endValue - start) * p)) { _duration = duration });
         }
-        public static Tweener To(DOGetter<Vector2> getter, DOSetter<Vector2> setter, Vector2 endValue, float duration)
-        {
-            Vector2 start = default;
-            return Add(new Tweener(() => start = getter(), p => setter(start + (endValue - start) * p)) { _duration = duration });
-        }
-        public static Tweener To(DOGetter<Vector3> getter, DOSetter<Vector3> setter, Vector3 endValue, float duration)
-        {
-            Vector3 start = default;
-            return Add(new Tweener(() => start = getter(), p => setter(start + (endValue - start) * p)) { _duration = duration });
-        }
-        public static Tweener To(DOGetter<Color> getter, DOSetter<Color> setter, Color endValue, float duration)
-        {
-            Color start = default;
-            return Add(new Tweener(() => start = getter(), p => setter(start + (endValue - start) * p)) { _duration = duration });
-        }
 
         /// <summary>Kills the tweens whose target or id is the given object; returns how many.</summary>
         public static int Kill(object targetOrId, bool complete = false)
@@ -185,12 +152,6 @@ namespace DG.Tweening
             int n = 0;
             foreach (var t in _tweens.ToArray())
                 if (t._active && (Equals(t.target, targetOrId) || Equals(t.id, targetOrId))) { t.KillTween(complete); n++; }
-            return n;
-        }
-        public static int KillAll(bool complete = false)
-        {
-            int n = 0;
-            foreach (var t in _tweens.ToArray()) if (t._active) { t.KillTween(complete); n++; }
             return n;
         }
     }
@@ -204,17 +165,7 @@ namespace DG.Tweening
     public static partial class TweenSettingsExtensions
     {
         public static T OnComplete<T>(this T t, TweenCallback action) where T : Tween { t.onComplete = action; return t; }
-        public static T OnUpdate<T>(this T t, TweenCallback action) where T : Tween { t.onUpdate = action; return t; }
-        public static T OnKill<T>(this T t, TweenCallback action) where T : Tween { t.onKill = action; return t; }
-        public static T OnStart<T>(this T t, TweenCallback action) where T : Tween { t.onStart = action; return t; }
         public static T SetEase<T>(this T t, Ease ease) where T : Tween { t._ease = ease; return t; }
-        public static T SetDelay<T>(this T t, float delay) where T : Tween { t._delay = delay; return t; }
-        public static T SetLoops<T>(this T t, int loops) where T : Tween { t._loops = loops == 0 ? 1 : loops; return t; }
-        public static T SetLoops<T>(this T t, int loops, LoopType loopType) where T : Tween { t._loops = loops == 0 ? 1 : loops; t._loopType = loopType; return t; }
-        public static T SetAutoKill<T>(this T t, bool autoKillOnCompletion = true) where T : Tween { t._autoKill = autoKillOnCompletion; return t; }
-        public static T SetTarget<T>(this T t, object target) where T : Tween { t.target = target; return t; }
-        public static T SetId<T>(this T t, object id) where T : Tween { t.id = id; return t; }
-        public static T SetUpdate<T>(this T t, bool isIndependentUpdate) where T : Tween { t._ignoreTimeScale = isIndependentUpdate; return t; }
     }
 
     /// <summary>The standard easing curves, position 0..1 → eased 0..1.</summary>

@@ -28,11 +28,8 @@ namespace UnityEngine
         }
         public void Call(string methodName, params object[] args) => Record(methodName, args);
         public T CallStatic<T>(string methodName, params object[] args) => Call<T>(methodName, args);
-        public void CallStatic(string methodName, params object[] args) => Record(methodName, args);
         public T Get<T>(string fieldName) => Answer<T>(_path + "." + fieldName);
         public T GetStatic<T>(string fieldName) => Answer<T>(_path + "." + fieldName);
-        public void Set<T>(string fieldName, T val) { EngineSettings.Device[_path + "." + fieldName] = val; }
-        public void SetStatic<T>(string fieldName, T val) { EngineSettings.Device[_path + "." + fieldName] = val; }
         public void Dispose() { }
 
         void Record(string methodName, object[] args)

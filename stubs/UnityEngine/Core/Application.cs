@@ -30,18 +30,12 @@ namespace UnityEngine
 
         public static RuntimePlatform platform => EngineSettings.Platform;
         public static bool isEditor => EngineSettings.IsEditor;
-        public static bool isMobilePlatform => platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer;
-        public static bool isPlaying => true;
         public static string persistentDataPath => EngineSettings.PersistentDataPath;
         public static string streamingAssetsPath => EngineSettings.StreamingAssetsPath;
         public static string dataPath => EngineSettings.DataPath;
-        public static string temporaryCachePath => EngineSettings.TemporaryCachePath;
         public static string bundleIdentifier => EngineSettings.BundleIdentifier;
-        public static string identifier => EngineSettings.BundleIdentifier;
-        public static string version => EngineSettings.Version;
         public static int targetFrameRate { get; set; } = 30;
         public static bool runInBackground { get; set; }
-        public static NetworkReachability internetReachability => NetworkReachability.ReachableViaLocalAreaNetwork;
 
         public static void OpenURL(string url) => Debug.Log("Application.OpenURL: " + url);
         public static void Quit()
@@ -62,7 +56,6 @@ namespace UnityEngine
         static int? _w, _h;
         public static int width => _w ?? EngineSettings.ScreenWidth;
         public static int height => _h ?? EngineSettings.ScreenHeight;
-        public static float dpi => 160f;
         public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
         public static bool fullScreen { get; set; } = true;
         public static void SetResolution(int width, int height, bool fullscreen) { _w = width; _h = height; fullScreen = fullscreen; }
@@ -71,12 +64,8 @@ namespace UnityEngine
     public static partial class SystemInfo
     {
         public static string deviceUniqueIdentifier => "device-0000";
-        public static string deviceModel => "stand-in device";
-        public static string deviceName => "stand-in";
         public static string operatingSystem => Environment.OSVersion.ToString();
         public static int systemMemorySize => 4096;
-        public static int graphicsMemorySize => 1024;
-        public static int processorCount => Environment.ProcessorCount;
     }
 
     public enum FullScreenMovieControlMode { Full = 0, Minimal = 1, CancelOnInput = 2, Hidden = 3 }
@@ -89,6 +78,5 @@ namespace UnityEngine
             Debug.Log("Handheld.PlayFullScreenMovie: " + path);
             return true;
         }
-        public static void Vibrate() { }
     }
 }

@@ -102,8 +102,6 @@ namespace UnityEngine
             if (!_loaded.TryGetValue(key, out var o)) _loaded[key] = o = PlainAssets.ReadAsset(key, _assets[key]);
             return type.IsInstanceOfType(o) ? o : null;
         }
-        public bool Contains(string name) => FindKey(name) != null;
-        public string[] GetAllAssetNames() => new List<string>(_assets.Keys).ToArray();
         public Object[] LoadAllAssets()
         {
             var r = new List<Object>();

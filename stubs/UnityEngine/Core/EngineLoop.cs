@@ -79,8 +79,6 @@ namespace UnityEngine
             => _invokes.Add(new InvokeEntry { Target = target, Method = method, At = at, Repeat = repeat });
         internal static void CancelInvoke(MonoBehaviour target, string method)
             => _invokes.RemoveAll(e => e.Target == (object)target && (method == null || e.Method == method));
-        internal static bool IsInvoking(MonoBehaviour target, string method)
-            => _invokes.Exists(e => e.Target == (object)target && e.Method == method);
 
         /// <summary>Runs one frame.</summary>
         public static void RunFrame()
@@ -150,12 +148,9 @@ namespace UnityEngine
         public static float timeScale = 1f;
         public static float deltaTime => _delta * timeScale;
         public static float unscaledDeltaTime => _delta;
-        public static float smoothDeltaTime => deltaTime;
         public static float time => _time;
         public static float unscaledTime => _unscaledTime;
-        public static float timeSinceLevelLoad => _time;
         public static float realtimeSinceStartup => (float)_clock.Elapsed.TotalSeconds;
         public static int frameCount => _frames;
-        public static float fixedDeltaTime { get; set; } = 0.02f;
     }
 }

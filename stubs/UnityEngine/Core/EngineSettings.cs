@@ -22,7 +22,6 @@ namespace UnityEngine
         public static RuntimePlatform Platform = RuntimePlatform.Android;
         public static bool IsEditor;
         public static string BundleIdentifier = "com.example.game";
-        public static string Version = "1.0";
         public static int ScreenWidth = 1280, ScreenHeight = 720;
 
         /// <summary>Echo Debug output to the console.</summary>

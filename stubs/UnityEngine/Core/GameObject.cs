@@ -20,10 +20,6 @@ namespace UnityEngine
 
         public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, false, true) { }
-        public GameObject(string name, params Type[] components) : this(name, false, true)
-        {
-            foreach (var t in components) AddComponent(t);
-        }
 
         internal GameObject(string name, bool rect, bool inScene)
         {
@@ -46,7 +42,6 @@ namespace UnityEngine
                 return true;
             }
         }
-        public bool isStatic { get; set; }
 
         internal static IEnumerable<GameObject> SceneObjects() => _scene.ToArray();
         internal static void ClearScene()
@@ -120,12 +115,6 @@ namespace UnityEngine
             foreach (var c in _components) if (!c._destroyed && c is T x) r.Add(x);
             return r.ToArray();
         }
-        public Component[] GetComponents(Type type)
-        {
-            var r = new List<Component>();
-            foreach (var c in _components) if (!c._destroyed && type.IsInstanceOfType(c)) r.Add(c);
-            return r.ToArray();
-        }
         public T GetComponentInChildren<T>() => GetComponentInChildren<T>(false);
         public T GetComponentInChildren<T>(bool includeInactive)
         {
@@ -182,14 +171,6 @@ namespace UnityEngine
             foreach (var go in _scene) if (!go._destroyed && go.name == name && go.activeInHierarchy) return go;
             return null;
         }
-
-        public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
-        public static GameObject FindGameObjectWithTag(string tag)
-        {
-            foreach (var go in _scene) if (!go._destroyed && go.tag == tag && go.activeInHierarchy) return go;
-            return null;
-        }
-        public bool CompareTag(string tag) => this.tag == tag;
 
         internal void DestroyHierarchy()
         {

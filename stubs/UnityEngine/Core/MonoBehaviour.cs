@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's MonoBehaviour and coroutines: StartCoroutine/StopCoroutine, the yield
+// Stand-in for the Unity engine's MonoBehaviour and coroutines: StartCoroutine/StopAllCoroutines, the yield
 // instructions (null, WaitForSeconds, WaitForEndOfFrame, nested IEnumerator, Coroutine, WWW and other
 // CustomYieldInstructions), Invoke. EngineLoop drives them frame by frame.
 using System;
@@ -24,37 +24,16 @@ namespace UnityEngine
             co.Step(false);
             return co;
         }
-        public Coroutine StartCoroutine(string methodName) => StartCoroutine(methodName, null);
-        public Coroutine StartCoroutine(string methodName, object value)
-        {
-            var m = EngineLoop.FindMethod(GetType(), methodName);
-            if (m == null) { Debug.LogError("Coroutine '" + methodName + "' couldn't be started!"); return null; }
-            var r = m.Invoke(this, m.GetParameters().Length == 0 ? null : new[] { value }) as IEnumerator;
-            return r == null ? null : StartCoroutine(r);
-        }
 
         bool isActiveAndEnabledOrAwakening => _gameObject != null && _gameObject.activeInHierarchy && !_destroyed;
 
-        public void StopCoroutine(Coroutine routine) { routine?.Stop(); }
-        public void StopCoroutine(IEnumerator routine)
-        {
-            foreach (var c in _coroutines.ToArray()) if (c.Root == routine) c.Stop();
-        }
-        public void StopCoroutine(string methodName)
-        {
-            foreach (var c in _coroutines.ToArray()) if (c.MethodName == methodName) c.Stop();
-        }
         public void StopAllCoroutines() { foreach (var c in _coroutines.ToArray()) c.Stop(); }
         internal void StopCoroutinesOnDisable() { if (_gameObject == null || !_gameObject.activeInHierarchy) StopAllCoroutines(); }
 
         public void Invoke(string methodName, float time) => InvokeRepeating(methodName, time, -1f);
         public void InvokeRepeating(string methodName, float time, float repeatRate)
             => EngineLoop.AddInvoke(this, methodName, Time.time + time, repeatRate);
-        public void CancelInvoke() => EngineLoop.CancelInvoke(this, null);
         public void CancelInvoke(string methodName) => EngineLoop.CancelInvoke(this, methodName);
-        public bool IsInvoking(string methodName) => EngineLoop.IsInvoking(this, methodName);
-
-        public static void print(object message) => Debug.Log(message);
     }
 
     public partial class YieldInstruction
@@ -106,8 +85,6 @@ namespace UnityEngine
             Done = true;
             _owner._coroutines.Remove(this);
         }
-
-        internal bool WaitsForEndOfFrame => _endOfFrame;
 
         /// <summary>Resumes the coroutine if what it waits for has come; endOfFrame tells which phase runs.</summary>
         internal void Step(bool endOfFramePhase)

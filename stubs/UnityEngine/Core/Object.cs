@@ -20,7 +20,6 @@ namespace UnityEngine
             set { if (this is Component c && c.gameObject != null) c.gameObject.name = value; else _name = value; }
         }
 
-        public int GetInstanceID() => _id;
         public override int GetHashCode() => _id;
         public override bool Equals(object other) => other is Object o ? this == o : other == null && !IsAlive(this);
         public override string ToString() => name + " (" + GetType().FullName + ")";
@@ -54,23 +53,6 @@ namespace UnityEngine
         }
 
         public static T Instantiate<T>(T original) where T : Object => (T)Instantiate((Object)original);
-        public static T Instantiate<T>(T original, Transform parent) where T : Object => Instantiate(original, parent, false);
-        public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object
-            => (T)Instantiate((Object)original, parent, worldPositionStays);
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
-        {
-            var r = Instantiate(original);
-            var t = r is GameObject g ? g.transform : (r as Component)?.transform;
-            if (t != null) { t.position = position; t.rotation = rotation; }
-            return r;
-        }
-        public static Object Instantiate(Object original, Transform parent, bool worldPositionStays)
-        {
-            var r = Instantiate(original);
-            var t = r is GameObject g ? g.transform : (r as Component)?.transform;
-            t?.SetParent(parent, worldPositionStays);
-            return r;
-        }
 
         public static Object Instantiate(Object original)
         {
@@ -170,12 +152,6 @@ namespace UnityEngine
             return false;
         }
 
-        public static T FindObjectOfType<T>() where T : Object => (T)FindObjectOfType(typeof(T));
-        public static Object FindObjectOfType(Type type)
-        {
-            foreach (var o in FindObjectsOfType(type)) return o;
-            return null;
-        }
         public static T[] FindObjectsOfType<T>() where T : Object => Array.ConvertAll(FindObjectsOfType(typeof(T)), o => (T)o);
         public static Object[] FindObjectsOfType(Type type)
         {

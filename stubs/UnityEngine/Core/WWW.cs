@@ -24,26 +24,20 @@ namespace UnityEngine
         Dictionary<string, string> _responseHeaders = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
         public WWW(string url) : this(url, null, null) { }
-        public WWW(string url, byte[] postData) : this(url, postData, null) { }
         public WWW(string url, byte[] postData, Dictionary<string, string> headers)
         {
             InitWWW(url, postData, headers);
         }
 
-        public string url => _url;
         public bool isDone => _done;
         public float progress => _done ? 1f : 0f;
         public string error => _done ? _error : null;
         public byte[] bytes => _done && _error == null ? _bytes : Array.Empty<byte>();
         public string text => _done && _error == null ? PlainAssets.DecodeText(_bytes) : "";
-        public Dictionary<string, string> responseHeaders => _responseHeaders;
         public AssetBundle assetBundle => _bundle ?? (_bundle = _done && _error == null ? AssetBundle.LoadFromMemory(_bytes, _url) : null);
         // A download never arrives in the frame that started it: a coroutine yielding it resumes a frame later at the earliest.
         public override bool keepWaiting => !_done || Time.frameCount == _startFrame;
         public void Dispose() { }
-
-        public static string EscapeURL(string s) => Uri.EscapeDataString(s);
-        public static string UnEscapeURL(string s) => Uri.UnescapeDataString(s);
 
         /// <summary>Applies EngineSettings.UrlMap: the longest matching prefix is replaced.</summary>
         public static string MapUrl(string url)

@@ -7,14 +7,10 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
     public enum AnimatorCullingMode { AlwaysAnimate = 0, CullUpdateTransforms = 1, CullCompletely = 2 }
-    public enum WrapMode { Once = 1, Loop = 2, PingPong = 4, Default = 0, ClampForever = 8, Clamp = 1 }
 
     public partial class AnimationClip : Object
     {
         public float length { get; set; }
-        public float frameRate { get; set; } = 60f;
-        public WrapMode wrapMode { get; set; }
-        public AnimationEvent[] events { get; set; } = new AnimationEvent[0];
     }
 
     public partial class RuntimeAnimatorController : Object
@@ -24,12 +20,7 @@ namespace UnityEngine
 
     public sealed partial class AnimationEvent
     {
-        public string functionName { get; set; }
         public string stringParameter { get; set; }
-        public float floatParameter { get; set; }
-        public int intParameter { get; set; }
-        public Object objectReferenceParameter { get; set; }
-        public float time { get; set; }
     }
 
     public partial class Animator : Behaviour
@@ -40,9 +31,6 @@ namespace UnityEngine
         /// <summary>The state last sent to by Play/CrossFade.</summary>
         public string currentStateName { get; private set; }
 
-        public void Play(string stateName) => Play(stateName, -1, 0f);
-        public void Play(string stateName, int layer) => Play(stateName, layer, 0f);
-        public void Play(string stateName, int layer, float normalizedTime) { currentStateName = stateName; }
         public void CrossFade(string stateName, float transitionDuration) => CrossFade(stateName, transitionDuration, -1);
         public void CrossFade(string stateName, float transitionDuration, int layer) { currentStateName = stateName; }
     }
@@ -50,7 +38,6 @@ namespace UnityEngine
     public partial struct Keyframe
     {
         public float time, value, inTangent, outTangent;
-        public Keyframe(float time, float value) { this.time = time; this.value = value; inTangent = outTangent = 0; }
         public Keyframe(float time, float value, float inTangent, float outTangent) { this.time = time; this.value = value; this.inTangent = inTangent; this.outTangent = outTangent; }
     }
 
@@ -60,7 +47,6 @@ namespace UnityEngine
         public Keyframe[] keys = new Keyframe[0];
         public AnimationCurve() { }
         public AnimationCurve(params Keyframe[] keys) { this.keys = keys ?? new Keyframe[0]; }
-        public int length => keys.Length;
 
         /// <summary>The value at time: a cubic Hermite segment between the keys around it (their value
         /// and tangents), held flat before the first key and after the last.</summary>

@@ -5,7 +5,6 @@ namespace UnityEngine
 {
     public partial class AsyncOperation : YieldInstruction
     {
-        public bool isDone => true;
         public float progress => 1f;
     }
 
@@ -17,7 +16,6 @@ namespace UnityEngine
     public partial class AssetBundleRequest : AsyncOperation
     {
         public Object[] allAssets { get; internal set; } = new Object[0];
-        public Object asset => allAssets.Length > 0 ? allAssets[0] : null;
     }
 
     public partial class AssetBundle

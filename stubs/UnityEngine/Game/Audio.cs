@@ -1,6 +1,5 @@
-// Stand-in for the Unity engine's audio (AudioSource, AudioClip, AudioListener, Microphone): the
-// components hold their settings and play state; no sound is made and no microphone is present.
-using System;
+// Stand-in for the Unity engine's audio (AudioSource, AudioClip, Microphone): the
+// components hold their settings; no sound is made and no microphone is present.
 
 namespace UnityEngine
 {
@@ -32,10 +31,8 @@ namespace UnityEngine
 
     public partial class AudioSource : Behaviour
     {
-        float m_StartedAt = -1f, m_PausedAt = -1f;
         public AudioClip clip { get; set; }
         public float volume { get; set; } = 1f;
-        public float pitch { get; set; } = 1f;
         public bool mute { get; set; }
         public bool loop { get; set; }
         public bool playOnAwake { get; set; } = true;
@@ -43,23 +40,9 @@ namespace UnityEngine
         public float minDistance { get; set; } = 1f;
         public float maxDistance { get; set; } = 500f;
 
-        /// <summary>Playing from Play until the clip's length has passed (for ever when looping).</summary>
-        public bool isPlaying => m_StartedAt >= 0 && clip != null && isActiveAndEnabled && (loop || Time.time - m_StartedAt < clip.length);
-        public float time { get => m_StartedAt < 0 ? Math.Max(m_PausedAt, 0f) : Time.time - m_StartedAt; set => m_StartedAt = Time.time - value; }
-
-        /// <summary>Plays from the start, or on from where Pause left the clip.</summary>
-        public void Play() { if (isActiveAndEnabled) { m_StartedAt = Time.time - Math.Max(m_PausedAt, 0f); m_PausedAt = -1f; } }
-        public void Play(ulong delay) => Play();
-        public void Stop() { m_StartedAt = -1f; m_PausedAt = -1f; }
-        public void Pause() { if (m_StartedAt >= 0) { m_PausedAt = Time.time - m_StartedAt; m_StartedAt = -1f; } }
+        public void Play() { }
+        public void Stop() { }
         public void PlayOneShot(AudioClip clip) { }
-        public void PlayOneShot(AudioClip clip, float volumeScale) { }
-    }
-
-    public sealed partial class AudioListener : Behaviour
-    {
-        public static float volume { get; set; } = 1f;
-        public static bool pause { get; set; }
     }
 
     public sealed partial class Microphone

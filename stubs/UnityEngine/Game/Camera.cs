@@ -44,8 +44,6 @@ namespace UnityEngine
                 return null;
             }
         }
-        public static Camera[] allCameras => s_All.FindAll(c => c.isActiveAndEnabled).ToArray();
-        public static int allCamerasCount => allCameras.Length;
 
         public Camera() { s_All.Add(this); }
         public void Render() { }
@@ -85,9 +83,7 @@ namespace UnityEngine
             var v = WorldToViewportPoint(p);
             return new Vector3(v.x * pixelWidth, v.y * pixelHeight, v.z);
         }
-        public Vector3 ScreenToWorldPoint(Vector3 p) => ViewportToWorldPoint(ScreenToViewportPoint(p));
         public Vector3 ScreenToViewportPoint(Vector3 p) => new Vector3(pixelWidth > 0 ? p.x / pixelWidth : 0, pixelHeight > 0 ? p.y / pixelHeight : 0, p.z);
-        public Vector3 ViewportToScreenPoint(Vector3 v) => new Vector3(v.x * pixelWidth, v.y * pixelHeight, v.z);
 
         public Ray ViewportPointToRay(Vector3 v)
         {

@@ -14,22 +14,18 @@ namespace UnityEngine
     {
         public HideFlags hideFlags { get; set; }
         [Obsolete] public static void DestroyObject(Object obj) => Destroy(obj);
-        [Obsolete] public static void DestroyObject(Object obj, float t) => Destroy(obj, t);
         public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) => DestroyImmediate(obj);
     }
 
     public partial class GameObject
     {
         public void GetComponents<T>(List<T> results) { results.Clear(); results.AddRange(GetComponents<T>()); }
-        public void GetComponentsInChildren<T>(List<T> results) => GetComponentsInChildren(false, results);
         public void GetComponentsInChildren<T>(bool includeInactive, List<T> result) { result.Clear(); result.AddRange(GetComponentsInChildren<T>(includeInactive)); }
     }
 
     public partial class Component
     {
-        public void GetComponents<T>(List<T> results) => gameObject.GetComponents(results);
         public void GetComponentsInChildren<T>(List<T> results) => gameObject.GetComponentsInChildren(false, results);
-        public void GetComponentsInChildren<T>(bool includeInactive, List<T> result) => gameObject.GetComponentsInChildren(includeInactive, result);
     }
 
     public partial class Transform
@@ -89,7 +85,6 @@ namespace UnityEngine
 
     public partial struct Quaternion
     {
-        public void SetLookRotation(Vector3 view) => this = LookRotation(view);
         public void SetLookRotation(Vector3 view, Vector3 up) => this = LookRotation(view, up);
     }
 

@@ -1,9 +1,8 @@
 // Stand-in for UnityEngine.EventSystems: event data, the handler interfaces, ExecuteEvents (finds the
-// components of an object that handle an event and calls them), EventTrigger, raycasters. Nothing is
+// components of an object that handle an event and calls them), raycasters. Nothing is
 // hit-tested on screen: the player raises pointer events on a chosen object through UIInput.
 using System;
 using System.Collections.Generic;
-using UnityEngine.Events;
 
 namespace UnityEngine.EventSystems
 {
@@ -18,24 +17,13 @@ namespace UnityEngine.EventSystems
     public interface IDragHandler : IEventSystemHandler { void OnDrag(PointerEventData eventData); }
     public interface IEndDragHandler : IEventSystemHandler { void OnEndDrag(PointerEventData eventData); }
     public interface IDropHandler : IEventSystemHandler { void OnDrop(PointerEventData eventData); }
-    public interface IScrollHandler : IEventSystemHandler { void OnScroll(PointerEventData eventData); }
     public interface ISelectHandler : IEventSystemHandler { void OnSelect(BaseEventData eventData); }
     public interface IDeselectHandler : IEventSystemHandler { void OnDeselect(BaseEventData eventData); }
-    public interface ISubmitHandler : IEventSystemHandler { void OnSubmit(BaseEventData eventData); }
 
     public partial class BaseEventData
     {
         readonly EventSystem m_EventSystem;
-        bool m_Used;
         public BaseEventData(EventSystem eventSystem) { m_EventSystem = eventSystem; }
-        public bool used => m_Used;
-        public void Use() { m_Used = true; }
-        public void Reset() { m_Used = false; }
-        public GameObject selectedObject
-        {
-            get => m_EventSystem != null ? m_EventSystem.currentSelectedGameObject : null;
-            set { if (m_EventSystem != null) m_EventSystem.SetSelectedGameObject(value, this); }
-        }
     }
 
     public partial struct RaycastResult
@@ -43,14 +31,11 @@ namespace UnityEngine.EventSystems
         public GameObject gameObject;
         public float distance;
         public int depth;
-        public Vector3 worldPosition;
         public Vector2 screenPosition;
         public BaseRaycaster module;
         public int index;
         public int sortingLayer;
         public int sortingOrder;
-        public bool isValid => gameObject != null;
-        public void Clear() { this = default; }
     }
 
     public partial class PointerEventData : BaseEventData
@@ -66,17 +51,13 @@ namespace UnityEngine.EventSystems
         public RaycastResult pointerCurrentRaycast { get; set; }
         public RaycastResult pointerPressRaycast { get; set; }
         public bool eligibleForClick { get; set; }
-        public int pointerId { get; set; }
         public Vector2 position { get; set; }
         public Vector2 delta { get; set; }
         public Vector2 pressPosition { get; set; }
-        public Vector2 scrollDelta { get; set; }
         public float clickTime { get; set; }
         public int clickCount { get; set; }
         public bool dragging { get; set; }
         public InputButton button { get; set; }
-        public Camera pressEventCamera => null;
-        public Camera enterEventCamera => null;
     }
 
     public static partial class ExecuteEvents
@@ -99,10 +80,8 @@ namespace UnityEngine.EventSystems
         public static EventFunction<IDragHandler> dragHandler { get; } = (h, d) => h.OnDrag(ValidateEventData<PointerEventData>(d));
         public static EventFunction<IEndDragHandler> endDragHandler { get; } = (h, d) => h.OnEndDrag(ValidateEventData<PointerEventData>(d));
         public static EventFunction<IDropHandler> dropHandler { get; } = (h, d) => h.OnDrop(ValidateEventData<PointerEventData>(d));
-        public static EventFunction<IScrollHandler> scrollHandler { get; } = (h, d) => h.OnScroll(ValidateEventData<PointerEventData>(d));
         public static EventFunction<ISelectHandler> selectHandler { get; } = (h, d) => h.OnSelect(d);
         public static EventFunction<IDeselectHandler> deselectHandler { get; } = (h, d) => h.OnDeselect(d);
-        public static EventFunction<ISubmitHandler> submitHandler { get; } = (h, d) => h.OnSubmit(d);
 
         /// <summary>The components of target that handle T (behaviours only while active and enabled).</summary>
         static List<T> Handlers<T>(GameObject target) where T : IEventSystemHandler
@@ -152,7 +131,6 @@ namespace UnityEngine.EventSystems
     public partial class EventSystem
     {
         GameObject m_CurrentSelected;
-        public GameObject currentSelectedGameObject => m_CurrentSelected;
 
         public void SetSelectedGameObject(GameObject selected) => SetSelectedGameObject(selected, new BaseEventData(this));
         public void SetSelectedGameObject(GameObject selected, BaseEventData pointer)
@@ -168,45 +146,6 @@ namespace UnityEngine.EventSystems
     {
         public abstract void Raycast(PointerEventData eventData, List<RaycastResult> resultAppendList);
         public virtual Camera eventCamera => null;
-    }
-
-    [Serializable]
-    public enum EventTriggerType
-    {
-        PointerEnter = 0, PointerExit = 1, PointerDown = 2, PointerUp = 3, PointerClick = 4, Drag = 5, Drop = 6,
-        Scroll = 7, UpdateSelected = 8, Select = 9, Deselect = 10, Move = 11, InitializePotentialDrag = 12,
-        BeginDrag = 13, EndDrag = 14, Submit = 15, Cancel = 16,
-    }
-
-    /// <summary>Passes each pointer event it receives to the entries registered for that event type.</summary>
-    public partial class EventTrigger : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler, IPointerDownHandler,
-        IPointerUpHandler, IPointerClickHandler, IBeginDragHandler, IDragHandler, IEndDragHandler, IDropHandler
-    {
-        [Serializable] public partial class TriggerEvent : UnityEvent<BaseEventData> { }
-        [Serializable] public partial class Entry
-        {
-            public EventTriggerType eventID = EventTriggerType.PointerClick;
-            public TriggerEvent callback = new TriggerEvent();
-        }
-
-        [SerializeField] List<Entry> m_Delegates;
-        public List<Entry> triggers { get => m_Delegates ?? (m_Delegates = new List<Entry>()); set => m_Delegates = value; }
-
-        void Execute(EventTriggerType id, BaseEventData eventData)
-        {
-            foreach (var e in triggers.ToArray())
-                if (e.eventID == id && e.callback != null) e.callback.Invoke(eventData);
-        }
-
-        public virtual void OnPointerEnter(PointerEventData eventData) => Execute(EventTriggerType.PointerEnter, eventData);
-        public virtual void OnPointerExit(PointerEventData eventData) => Execute(EventTriggerType.PointerExit, eventData);
-        public virtual void OnPointerDown(PointerEventData eventData) => Execute(EventTriggerType.PointerDown, eventData);
-        public virtual void OnPointerUp(PointerEventData eventData) => Execute(EventTriggerType.PointerUp, eventData);
-        public virtual void OnPointerClick(PointerEventData eventData) => Execute(EventTriggerType.PointerClick, eventData);
-        public virtual void OnBeginDrag(PointerEventData eventData) => Execute(EventTriggerType.BeginDrag, eventData);
-        public virtual void OnDrag(PointerEventData eventData) => Execute(EventTriggerType.Drag, eventData);
-        public virtual void OnEndDrag(PointerEventData eventData) => Execute(EventTriggerType.EndDrag, eventData);
-        public virtual void OnDrop(PointerEventData eventData) => Execute(EventTriggerType.Drop, eventData);
     }
 
     /// <summary>

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's rendering assets and components (Shader, Material, Texture,
-// Texture2D, RenderTexture, Sprite, Font, Mesh, Renderer and its kinds, ParticleSystem): plain
+// Texture2D, RenderTexture, Sprite, Font, Mesh, Renderer and its kinds): plain
 // holders of what the game sets and reads; nothing is drawn.
 using System;
 using System.Collections.Generic;
@@ -8,13 +8,10 @@ namespace UnityEngine
 {
     public enum TextureFormat { Alpha8 = 1, ARGB4444 = 2, RGB24 = 3, RGBA32 = 4, ARGB32 = 5, RGB565 = 7, ETC_RGB4 = 34 }
     public enum RenderTextureFormat { ARGB32 = 0, Depth = 1, ARGBHalf = 2, Default = 7 }
-    public enum FilterMode { Point, Bilinear, Trilinear }
-    public enum TextureWrapMode { Repeat, Clamp }
 
     public sealed partial class Shader : Object
     {
         static readonly Dictionary<string, Shader> s_Shaders = new Dictionary<string, Shader>();
-        static readonly Dictionary<string, int> s_Ids = new Dictionary<string, int>();
 
         /// <summary>Shaders are known by name; every name finds one (nothing compiles them).</summary>
         public static Shader Find(string name)
@@ -23,10 +20,6 @@ namespace UnityEngine
             if (!s_Shaders.TryGetValue(name, out var s)) s_Shaders[name] = s = new Shader { name = name };
             return s;
         }
-        public static int PropertyToID(string name)
-        {
-            lock (s_Ids) { if (!s_Ids.TryGetValue(name, out var id)) s_Ids[name] = id = s_Ids.Count + 1; return id; }
-        }
     }
 
     public partial class Material : Object
@@ -34,11 +27,6 @@ namespace UnityEngine
         readonly Dictionary<string, object> m_Props = new Dictionary<string, object>();
 
         public Material(Shader shader) { this.shader = shader; name = shader != null ? shader.name : ""; }
-        public Material(Material source)
-        {
-            shader = source.shader; name = source.name; renderQueue = source.renderQueue;
-            foreach (var kv in source.m_Props) m_Props[kv.Key] = kv.Value;
-        }
 
         public Shader shader { get; set; }
         public int renderQueue { get; set; } = -1;
@@ -49,7 +37,6 @@ namespace UnityEngine
         public void SetFloat(string name, float value) => m_Props[name] = value;
         public float GetFloat(string name) => m_Props.TryGetValue(name, out var v) && v is float f ? f : 0f;
         public void SetInt(string name, int value) => m_Props[name] = (float)value;
-        public int GetInt(string name) => (int)GetFloat(name);
         public void SetColor(string name, Color value) => m_Props[name] = value;
         public Color GetColor(string name) => m_Props.TryGetValue(name, out var v) && v is Color c ? c : Color.white;
         public void SetVector(string name, Vector4 value) => m_Props[name] = value;
@@ -62,8 +49,6 @@ namespace UnityEngine
     {
         public virtual int width { get; set; }
         public virtual int height { get; set; }
-        public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
-        public TextureWrapMode wrapMode { get; set; }
     }
 
     public sealed partial class Texture2D : Texture
@@ -108,7 +93,6 @@ namespace UnityEngine
                     SetPixel(destX + i, destY + j, new Color(0, 0, 0, 1));
         }
         public void Apply() { }
-        public void Apply(bool updateMipmaps) { }
         public bool Resize(int width, int height) { this.width = width; this.height = height; m_Pixels = new Color[width * height]; return true; }
 
         /// <summary>Takes PNG file bytes (8-bit grey, RGB or RGBA, not interlaced) with their pixels, or a
@@ -133,7 +117,6 @@ namespace UnityEngine
         public byte[] EncodeToPNG() => PngCodec.Encode(this);
         /// <summary>No JPEG encoder here: the image is written as PNG, which LoadImage reads back.</summary>
         public byte[] EncodeToJPG() => PngCodec.Encode(this);
-        public byte[] EncodeToJPG(int quality) => PngCodec.Encode(this);
     }
 
     /// <summary>PNG reading and writing for Texture2D (zlib through System.IO.Compression).</summary>
@@ -237,12 +220,9 @@ namespace UnityEngine
         public RenderTexture(int width, int height, int depth, RenderTextureFormat format) : this(width, height, depth) { this.format = format; }
         public int depth { get; set; }
         public RenderTextureFormat format { get; set; }
-        public static RenderTexture active { get; set; }
-        public static RenderTexture GetTemporary(int width, int height) => new RenderTexture(width, height, 0);
         public static RenderTexture GetTemporary(int width, int height, int depthBuffer) => new RenderTexture(width, height, depthBuffer);
         public static RenderTexture GetTemporary(int width, int height, int depthBuffer, RenderTextureFormat format) => new RenderTexture(width, height, depthBuffer, format);
         public static void ReleaseTemporary(RenderTexture temp) { temp?.Release(); }
-        public bool Create() => true;
         public void Release() { }
     }
 
@@ -251,7 +231,6 @@ namespace UnityEngine
         public Texture2D texture { get; private set; }
         public Rect rect { get; private set; }
         public Vector2 pivot { get; private set; }
-        public Vector4 border { get; private set; }
         public float pixelsPerUnit { get; private set; } = 100f;
 
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => Create(texture, rect, pivot, 100f);
@@ -262,7 +241,6 @@ namespace UnityEngine
     public sealed partial class Font : Object
     {
         public Font() { }
-        public Font(string name) { this.name = name; }
         public Material material { get; set; }
         public int fontSize { get; set; }
     }
@@ -274,10 +252,7 @@ namespace UnityEngine
         public Vector2[] uv { get; set; } = new Vector2[0];
         public Color[] colors { get; set; } = new Color[0];
         public Vector3[] normals { get; set; } = new Vector3[0];
-        public int vertexCount => vertices.Length;
         public void Clear() { vertices = new Vector3[0]; triangles = new int[0]; uv = new Vector2[0]; colors = new Color[0]; normals = new Vector3[0]; }
-        public void RecalculateNormals() { }
-        public void RecalculateBounds() { }
 
         /// <summary>This mesh becomes the meshes of the instances one after another (their vertices and
         /// triangles joined, indices moved along).</summary>
@@ -298,14 +273,11 @@ namespace UnityEngine
     public partial class Renderer : Component
     {
         Material[] m_Materials = new Material[0];
-        public bool enabled { get; set; } = true;
         public Material[] sharedMaterials { get => m_Materials; set => m_Materials = value ?? new Material[0]; }
         public Material sharedMaterial { get => m_Materials.Length > 0 ? m_Materials[0] : null; set { if (m_Materials.Length == 0) m_Materials = new Material[1]; m_Materials[0] = value; } }
         public Material[] materials { get => m_Materials; set => sharedMaterials = value; }
         public Material material { get => sharedMaterial; set => sharedMaterial = value; }
         public int sortingOrder { get; set; }
-        public string sortingLayerName { get; set; } = "Default";
-        public bool isVisible => enabled && gameObject.activeInHierarchy;
     }
 
     public partial class MeshRenderer : Renderer { }
@@ -326,7 +298,6 @@ namespace UnityEngine
     {
         public int index;
         public int size;
-        public FontStyle style;
         public int advance { get; set; }
     }
 
@@ -375,6 +346,5 @@ namespace UnityEngine
     public partial class SkinnedMeshRenderer
     {
         public Transform rootBone { get; set; }
-        public Transform[] bones { get; set; } = new Transform[0];
     }
 }

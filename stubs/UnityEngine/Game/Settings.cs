@@ -43,17 +43,14 @@ namespace UnityEngine
     public partial struct CombineInstance
     {
         public Mesh mesh { get; set; }
-        public int subMeshIndex { get; set; }
     }
 
     public static partial class Random
     {
         static System.Random s_Rng = new System.Random();
-        public static void InitState(int seed) { s_Rng = new System.Random(seed); }
         public static float value => (float)s_Rng.NextDouble();
         public static int Range(int min, int max) => max <= min ? min : s_Rng.Next(min, max);
         public static float Range(float min, float max) => min + (float)s_Rng.NextDouble() * (max - min);
-        [Obsolete] public static float RandomRange(float min, float max) => Range(min, max);
         [Obsolete] public static int RandomRange(int min, int max) => Range(min, max);
     }
 }
@@ -69,7 +66,6 @@ namespace UnityEngine.UI
         public bool richText { get; set; } = true;
         public TextAnchor alignment { get; set; }
         public float lineSpacing { get; set; } = 1f;
-        public static FontData defaultFontData => new FontData();
     }
 
     public partial class Graphic

@@ -18,9 +18,7 @@ namespace UnityEngine
         public float scaleFactor;
         public FontStyle fontStyle;
         public TextAnchor textAnchor;
-        public bool alignByGeometry;
         public bool resizeTextForBestFit;
-        public int resizeTextMinSize, resizeTextMaxSize;
         public bool updateBounds;
         public VerticalWrapMode verticalOverflow;
         public HorizontalWrapMode horizontalOverflow;
@@ -30,7 +28,7 @@ namespace UnityEngine
     }
 
     public partial struct UICharInfo { public Vector2 cursorPos; public float charWidth; }
-    public partial struct UILineInfo { public int startCharIdx; public int height; public float topY; public float leading; }
+    public partial struct UILineInfo { public int startCharIdx; public int height; public float topY; }
 
     public sealed partial class TextGenerator
     {
@@ -40,20 +38,13 @@ namespace UnityEngine
         float m_Width, m_Height;
 
         public TextGenerator() { }
-        public TextGenerator(int initialCapacity) { }
 
         public IList<UIVertex> verts => m_Verts;
         public IList<UICharInfo> characters => m_Chars;
         public IList<UILineInfo> lines => m_Lines;
         public int vertexCount => m_Verts.Count;
-        public int characterCount => m_Chars.Count;
-        public int characterCountVisible => m_Chars.Count;
         public int lineCount => m_Lines.Count;
-        public Rect rectExtents => new Rect(0, -m_Height, m_Width, m_Height);
 
-        public UIVertex[] GetVerticesArray() => m_Verts.ToArray();
-        public UICharInfo[] GetCharactersArray() => m_Chars.ToArray();
-        public UILineInfo[] GetLinesArray() => m_Lines.ToArray();
         public void Invalidate() { m_Verts.Clear(); m_Chars.Clear(); m_Lines.Clear(); m_Width = m_Height = 0; }
 
         static float CharWidth(char c, int size) => c >= 0x2E80 ? size : size * 0.5f;

@@ -1,5 +1,5 @@
 // Stand-in for the UnityEngine.UI graphics and canvas parts (Graphic, Text, Image, RawImage,
-// CanvasRenderer, Canvas, CanvasGroup, CanvasScaler, GraphicRaycaster, Mask, RectMask2D): they hold
+// CanvasRenderer, Canvas, CanvasGroup, CanvasScaler, GraphicRaycaster, Mask): they hold
 // what the game sets and reads; nothing is drawn.
 using System;
 using System.Collections.Generic;
@@ -16,26 +16,18 @@ namespace UnityEngine
     public sealed partial class CanvasRenderer : Component
     {
         float m_Alpha = 1f;
-        Color m_Color = Color.white;
-        public float GetAlpha() => m_Alpha;
         public void SetAlpha(float alpha) => m_Alpha = alpha;
-        public Color GetColor() => m_Color;
-        public void SetColor(Color color) => m_Color = color;
         public bool cull { get; set; }
     }
 
     public partial class Canvas
     {
         public RenderMode renderMode { get; set; }
-        public Camera worldCamera { get; set; }
         public int sortingOrder { get; set; }
-        public string sortingLayerName { get; set; } = "Default";
         public int sortingLayerID { get; set; }
         public bool overrideSorting { get; set; }
         public bool pixelPerfect { get; set; }
-        public float planeDistance { get; set; } = 100f;
         public float scaleFactor { get; set; } = 1f;
-        public bool isRootCanvas => rootCanvas == this;
         public Canvas rootCanvas
         {
             get
@@ -45,7 +37,6 @@ namespace UnityEngine
                 return root;
             }
         }
-        public static void ForceUpdateCanvases() { }
     }
 
     public sealed partial class CanvasGroup : Behaviour
@@ -80,7 +71,6 @@ namespace UnityEngine.UI
         static Material s_Default;
         public virtual Material defaultMaterial => defaultGraphicMaterial;
         public virtual Material material { get => m_Material != null ? m_Material : defaultMaterial; set => m_Material = value; }
-        public virtual Material materialForRendering => material;
         public virtual Texture mainTexture => null;
 
         public virtual void SetAllDirty() { SetLayoutDirty(); SetVerticesDirty(); SetMaterialDirty(); }
@@ -119,7 +109,6 @@ namespace UnityEngine.UI
         }
 
         public virtual void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale) => canvasRenderer.SetAlpha(alpha);
-        public virtual void CrossFadeColor(Color targetColor, float duration, bool ignoreTimeScale, bool useAlpha) => canvasRenderer.SetColor(targetColor);
     }
 
     public enum CanvasUpdate { Prelayout, Layout, PostLayout, PreRender, LatePreRender, MaxUpdateValue }
@@ -151,7 +140,6 @@ namespace UnityEngine.UI
 
     public partial class MaskableGraphic
     {
-        public bool maskable { get; set; } = true;
     }
 
     public partial class Text
@@ -162,10 +150,7 @@ namespace UnityEngine.UI
         public TextAnchor alignment { get; set; }
         public bool supportRichText { get; set; } = true;
         public bool resizeTextForBestFit { get; set; }
-        public int resizeTextMinSize { get; set; } = 10;
-        public int resizeTextMaxSize { get; set; } = 40;
         public float lineSpacing { get; set; } = 1f;
-        public bool alignByGeometry { get; set; }
         public HorizontalWrapMode horizontalOverflow { get; set; }
         public VerticalWrapMode verticalOverflow { get; set; }
         public override Texture mainTexture => m_Font != null ? m_Font.material?.mainTexture : null;
@@ -210,24 +195,13 @@ namespace UnityEngine.UI
     public partial class Image
     {
         public enum Type { Simple, Sliced, Tiled, Filled }
-        public enum FillMethod { Horizontal, Vertical, Radial90, Radial180, Radial360 }
-        public enum OriginHorizontal { Left, Right }
-        public enum OriginVertical { Bottom, Top }
-        public enum Origin90 { BottomLeft, TopLeft, TopRight, BottomRight }
-        public enum Origin180 { Bottom, Left, Top, Right }
-        public enum Origin360 { Bottom, Right, Top, Left }
 
         [SerializeField] Sprite m_Sprite;
         [NonSerialized] Sprite m_OverrideSprite;
         public Sprite sprite { get => m_Sprite; set { m_Sprite = value; } }
         public Sprite overrideSprite { get => m_OverrideSprite != null ? m_OverrideSprite : m_Sprite; set => m_OverrideSprite = value; }
         public Type type { get; set; }
-        public FillMethod fillMethod { get; set; } = FillMethod.Radial360;
-        public int fillOrigin { get; set; }
-        public bool fillClockwise { get; set; } = true;
-        public bool fillCenter { get; set; } = true;
         public bool preserveAspect { get; set; }
-        public float alphaHitTestMinimumThreshold { get; set; }
         public override Texture mainTexture => overrideSprite != null ? overrideSprite.texture : null;
 
         /// <summary>Sizes the object to its sprite's pixel size.</summary>
@@ -260,33 +234,15 @@ namespace UnityEngine.UI
     public partial class Mask : UIBehaviour
     {
         public bool showMaskGraphic { get; set; } = true;
-        public Graphic graphic => GetComponent<Graphic>();
-        public RectTransform rectTransform => transform as RectTransform;
-    }
-
-    public partial class RectMask2D : UIBehaviour
-    {
-        public RectTransform rectTransform => transform as RectTransform;
     }
 
     public partial class CanvasScaler : UIBehaviour
     {
-        public enum ScaleMode { ConstantPixelSize, ScaleWithScreenSize, ConstantPhysicalSize }
-        public enum ScreenMatchMode { MatchWidthOrHeight, Expand, Shrink }
-
-        public ScaleMode uiScaleMode { get; set; }
-        public ScreenMatchMode screenMatchMode { get; set; }
-        public Vector2 referenceResolution { get; set; } = new Vector2(800, 600);
-        public float matchWidthOrHeight { get; set; }
-        public float scaleFactor { get; set; } = 1f;
-        public float referencePixelsPerUnit { get; set; } = 100f;
     }
 
     public partial class GraphicRaycaster : BaseRaycaster
     {
-        public enum BlockingObjects { None, TwoD, ThreeD, All }
         public bool ignoreReversedGraphics { get; set; } = true;
-        public BlockingObjects blockingObjects { get; set; }
 
         /// <summary>No screen here: nothing is under a screen position.</summary>
         public override void Raycast(PointerEventData eventData, List<RaycastResult> resultAppendList) { }

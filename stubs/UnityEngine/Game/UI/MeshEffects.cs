@@ -13,7 +13,7 @@ namespace UnityEngine
         public Vector3 normal;
         public Vector4 tangent;
         public Color32 color;
-        public Vector2 uv0, uv1, uv2, uv3;
+        public Vector2 uv0, uv1;
         public static UIVertex simpleVert = new UIVertex
         {
             position = Vector3.zero, normal = Vector3.back, tangent = new Vector4(1, 0, 0, -1),
@@ -31,13 +31,11 @@ namespace UnityEngine.UI
 
         public VertexHelper() { }
         public int currentVertCount => m_Verts.Count;
-        public int currentIndexCount => m_Indices.Count;
         public void Clear() { m_Verts.Clear(); m_Indices.Clear(); }
         public void Dispose() => Clear();
 
         public void PopulateUIVertex(ref UIVertex vertex, int i) => vertex = m_Verts[i];
         public void SetUIVertex(UIVertex vertex, int i) => m_Verts[i] = vertex;
-        public void AddVert(UIVertex v) => m_Verts.Add(v);
         public void AddVert(Vector3 position, Color32 color, Vector2 uv0)
         {
             var v = UIVertex.simpleVert; v.position = position; v.color = color; v.uv0 = uv0; m_Verts.Add(v);

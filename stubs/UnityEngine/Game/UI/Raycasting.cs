@@ -36,7 +36,6 @@ namespace UnityEngine
 
         public static bool RectangleContainsScreenPoint(RectTransform rect, Vector2 screenPoint, Camera cam)
             => rect != null && ScreenPointToLocalPointInRectangle(rect, screenPoint, cam, out var local) && rect.rect.Contains(local);
-        public static bool RectangleContainsScreenPoint(RectTransform rect, Vector2 screenPoint) => RectangleContainsScreenPoint(rect, screenPoint, null);
 
         public static Vector2 WorldToScreenPoint(Camera cam, Vector3 worldPoint)
             => cam == null ? new Vector2(worldPoint.x, worldPoint.y) : (Vector2)cam.WorldToScreenPoint(worldPoint);
@@ -47,8 +46,6 @@ namespace UnityEngine.EventSystems
 {
     public partial class EventSystem
     {
-        /// <summary>No pointer rests on the screen here: it is over no UI object.</summary>
-        public bool IsPointerOverGameObject() => false;
         public bool IsPointerOverGameObject(int pointerId) => false;
     }
 }
@@ -78,7 +75,6 @@ namespace UnityEngine.UI
     public partial class Image
     {
         public virtual float preferredWidth => overrideSprite != null ? overrideSprite.rect.width : 0f;
-        public virtual float preferredHeight => overrideSprite != null ? overrideSprite.rect.height : 0f;
     }
 }
 

@@ -1,5 +1,5 @@
 // Stand-in for the UnityEngine.UI controls (Selectable, Button, Toggle, ToggleGroup, Slider, Scrollbar,
-// InputField, Dropdown, ScrollRect): each holds its state and fires its events the way the game relies
+// InputField, ScrollRect): each holds its state and fires its events the way the game relies
 // on; pointer events raised through EventSystems.UIInput reach them. Nothing renders.
 using System;
 using System.Collections.Generic;
@@ -60,7 +60,7 @@ namespace UnityEngine.UI
         public virtual void OnDeselect(BaseEventData eventData) { }
     }
 
-    public partial class Button : IPointerClickHandler, ISubmitHandler
+    public partial class Button : IPointerClickHandler
     {
         void Press()
         {
@@ -72,15 +72,12 @@ namespace UnityEngine.UI
             if (eventData.button != PointerEventData.InputButton.Left) return;
             Press();
         }
-        public virtual void OnSubmit(BaseEventData eventData) => Press();
     }
 
-    public partial class Toggle : Selectable, IPointerClickHandler, ISubmitHandler
+    public partial class Toggle : Selectable, IPointerClickHandler
     {
-        public enum ToggleTransition { None, Fade }
         [Serializable] public partial class ToggleEvent : UnityEvent<bool> { }
 
-        public ToggleTransition toggleTransition = ToggleTransition.Fade;
         public Graphic graphic;
         [SerializeField] ToggleGroup m_Group;
         [SerializeField] bool m_IsOn;
@@ -140,7 +137,6 @@ namespace UnityEngine.UI
             if (eventData.button != PointerEventData.InputButton.Left) return;
             InternalToggle();
         }
-        public virtual void OnSubmit(BaseEventData eventData) => InternalToggle();
     }
 
     public partial class ToggleGroup : UIBehaviour
@@ -166,7 +162,6 @@ namespace UnityEngine.UI
         }
 
         public bool AnyTogglesOn() => m_Toggles.Exists(t => t.isOn);
-        public IEnumerable<Toggle> ActiveToggles() => m_Toggles.FindAll(t => t.isOn);
 
         public void SetAllTogglesOff()
         {
@@ -184,19 +179,13 @@ namespace UnityEngine.UI
 
     public partial class Scrollbar : Selectable
     {
-        public enum Direction { LeftToRight, RightToLeft, BottomToTop, TopToBottom }
         [Serializable] public partial class ScrollEvent : UnityEvent<float> { }
 
         [SerializeField] float m_Value, m_Size = 0.2f;
         [SerializeField] int m_NumberOfSteps;
-        [SerializeField] Direction m_Direction;
         [NonSerialized] ScrollEvent m_OnValueChanged = new ScrollEvent();
 
-        public RectTransform handleRect;
-        public Direction direction { get => m_Direction; set => m_Direction = value; }
-        public ScrollEvent onValueChanged { get => m_OnValueChanged; set => m_OnValueChanged = value; }
         public float size { get => m_Size; set => m_Size = Mathf.Clamp01(value); }
-        public int numberOfSteps { get => m_NumberOfSteps; set { m_NumberOfSteps = value; Set(m_Value); } }
         public float value
         {
             get
@@ -216,15 +205,12 @@ namespace UnityEngine.UI
         }
     }
 
-    public partial class InputField : Selectable, ISubmitHandler
+    public partial class InputField : Selectable
     {
         public enum ContentType { Standard, Autocorrected, IntegerNumber, DecimalNumber, Alphanumeric, Name, EmailAddress, Password, Pin, Custom }
-        public enum InputType { Standard, AutoCorrect, Password }
         public enum LineType { SingleLine, MultiLineSubmit, MultiLineNewline }
-        public enum CharacterValidation { None, Integer, Decimal, Alphanumeric, Name, EmailAddress }
         [Serializable] public partial class SubmitEvent : UnityEvent<string> { }
         [Serializable] public partial class OnChangeEvent : UnityEvent<string> { }
-        public delegate char OnValidateInput(string text, int charIndex, char addedChar);
 
         [SerializeField] Text m_TextComponent;
         [SerializeField] Graphic m_Placeholder;
@@ -232,8 +218,6 @@ namespace UnityEngine.UI
         [SerializeField] int m_CharacterLimit;
         [SerializeField] ContentType m_ContentType;
         [SerializeField] LineType m_LineType;
-        [SerializeField] InputType m_InputType;
-        [SerializeField] bool m_ReadOnly;
         [NonSerialized] OnChangeEvent m_OnValueChanged = new OnChangeEvent();
         [NonSerialized] SubmitEvent m_OnEndEdit = new SubmitEvent();
         [NonSerialized] bool m_Focused;
@@ -243,11 +227,7 @@ namespace UnityEngine.UI
         public OnChangeEvent onValueChanged { get => m_OnValueChanged; set => m_OnValueChanged = value; }
         public OnChangeEvent onValueChange { get => m_OnValueChanged; set => m_OnValueChanged = value; }
         public SubmitEvent onEndEdit { get => m_OnEndEdit; set => m_OnEndEdit = value; }
-        public OnValidateInput onValidateInput { get; set; }
-        public ContentType contentType { get => m_ContentType; set => m_ContentType = value; }
         public LineType lineType { get => m_LineType; set => m_LineType = value; }
-        public InputType inputType { get => m_InputType; set => m_InputType = value; }
-        public bool readOnly { get => m_ReadOnly; set => m_ReadOnly = value; }
         public bool multiLine => m_LineType != LineType.SingleLine;
         public bool isFocused => m_Focused;
         public int caretPosition { get; set; }
@@ -293,52 +273,6 @@ namespace UnityEngine.UI
 
         public override void OnSelect(BaseEventData eventData) { base.OnSelect(eventData); ActivateInputField(); }
         public override void OnDeselect(BaseEventData eventData) { DeactivateInputField(); base.OnDeselect(eventData); }
-        public virtual void OnSubmit(BaseEventData eventData) { if (IsActive() && IsInteractable()) { m_Focused = true; DeactivateInputField(); } }
-    }
-
-    public partial class Dropdown : Selectable, IPointerClickHandler
-    {
-        [Serializable] public partial class OptionData
-        {
-            public string text; public Sprite image;
-            public OptionData() { }
-            public OptionData(string text) { this.text = text; }
-            public OptionData(Sprite image) { this.image = image; }
-            public OptionData(string text, Sprite image) { this.text = text; this.image = image; }
-        }
-        [Serializable] public partial class DropdownEvent : UnityEvent<int> { }
-
-        [SerializeField] List<OptionData> m_Options = new List<OptionData>();
-        [SerializeField] int m_Value;
-        public Text captionText;
-        public Image captionImage;
-        public DropdownEvent onValueChanged = new DropdownEvent();
-
-        public List<OptionData> options { get => m_Options; set { m_Options = value; RefreshShownValue(); } }
-        public int value
-        {
-            get => m_Value;
-            set
-            {
-                if (m_Options.Count == 0) return;
-                int v = Mathf.Clamp(value, 0, m_Options.Count - 1);
-                if (v == m_Value) return;
-                m_Value = v;
-                RefreshShownValue();
-                onValueChanged.Invoke(m_Value);
-            }
-        }
-
-        public void RefreshShownValue()
-        {
-            var d = m_Options.Count > 0 && m_Value < m_Options.Count ? m_Options[Mathf.Clamp(m_Value, 0, m_Options.Count - 1)] : null;
-            if (captionText != null) captionText.text = d != null ? d.text ?? "" : "";
-            if (captionImage != null) { captionImage.sprite = d?.image; captionImage.enabled = d?.image != null; }
-        }
-        public void AddOptions(List<OptionData> options) { m_Options.AddRange(options); RefreshShownValue(); }
-        public void AddOptions(List<string> options) { foreach (var s in options) m_Options.Add(new OptionData(s)); RefreshShownValue(); }
-        public void ClearOptions() { m_Options.Clear(); m_Value = 0; RefreshShownValue(); }
-        public virtual void OnPointerClick(PointerEventData eventData) { }
     }
 
     /// <summary>
@@ -346,16 +280,15 @@ namespace UnityEngine.UI
     /// offset over the part of it that does not fit (0 = left/bottom, 1 = right/top), with the content
     /// anchored at the viewport's top left.
     /// </summary>
-    public partial class ScrollRect : UIBehaviour, IInitializePotentialDragHandler, IBeginDragHandler, IDragHandler, IEndDragHandler, IScrollHandler
+    public partial class ScrollRect : UIBehaviour, IInitializePotentialDragHandler, IBeginDragHandler, IDragHandler, IEndDragHandler
     {
         public enum MovementType { Unrestricted, Elastic, Clamped }
-        public enum ScrollbarVisibility { Permanent, AutoHide, AutoHideAndExpandViewport }
         [Serializable] public partial class ScrollRectEvent : UnityEvent<Vector2> { }
 
         [SerializeField] RectTransform m_Content, m_Viewport;
         [SerializeField] bool m_Horizontal = true, m_Vertical = true, m_Inertia = true;
         [SerializeField] MovementType m_MovementType = MovementType.Elastic;
-        [SerializeField] float m_Elasticity = 0.1f, m_DecelerationRate = 0.135f, m_ScrollSensitivity = 1f;
+        [SerializeField] float m_DecelerationRate = 0.135f;
         [SerializeField] Scrollbar m_HorizontalScrollbar, m_VerticalScrollbar;
         [NonSerialized] ScrollRectEvent m_OnValueChanged = new ScrollRectEvent();
         [NonSerialized] Vector2 m_Velocity;
@@ -366,12 +299,6 @@ namespace UnityEngine.UI
         public bool horizontal { get => m_Horizontal; set => m_Horizontal = value; }
         public bool vertical { get => m_Vertical; set => m_Vertical = value; }
         public bool inertia { get => m_Inertia; set => m_Inertia = value; }
-        public MovementType movementType { get => m_MovementType; set => m_MovementType = value; }
-        public float elasticity { get => m_Elasticity; set => m_Elasticity = value; }
-        public float decelerationRate { get => m_DecelerationRate; set => m_DecelerationRate = value; }
-        public float scrollSensitivity { get => m_ScrollSensitivity; set => m_ScrollSensitivity = value; }
-        public Scrollbar horizontalScrollbar { get => m_HorizontalScrollbar; set => m_HorizontalScrollbar = value; }
-        public Scrollbar verticalScrollbar { get => m_VerticalScrollbar; set => m_VerticalScrollbar = value; }
         public ScrollRectEvent onValueChanged { get => m_OnValueChanged; set => m_OnValueChanged = value; }
         public Vector2 velocity { get => m_Velocity; set => m_Velocity = value; }
 
@@ -452,13 +379,6 @@ namespace UnityEngine.UI
         {
             m_Dragging = false;
             if (!m_Inertia) m_Velocity = Vector2.zero;
-        }
-        public virtual void OnScroll(PointerEventData data)
-        {
-            if (m_Content == null) return;
-            var d = data.scrollDelta; d.y *= -1;
-            if (m_Vertical && !m_Horizontal) { if (Math.Abs(d.x) > Math.Abs(d.y)) d.y = d.x; d.x = 0; }
-            SetContentAnchoredPosition(Clamp(m_Content.anchoredPosition + d * m_ScrollSensitivity));
         }
 
         /// <summary>After a drag the content glides on with its velocity, slowing by decelerationRate.</summary>
