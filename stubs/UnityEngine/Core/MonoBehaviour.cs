@@ -63,8 +63,6 @@ namespace UnityEngine
     {
         readonly MonoBehaviour _owner;
         readonly Stack<IEnumerator> _stack = new Stack<IEnumerator>();
-        internal readonly IEnumerator Root;
-        internal string MethodName;
         internal bool Done;
         float _resumeAt = -1f;
         bool _endOfFrame;
@@ -73,10 +71,7 @@ namespace UnityEngine
 
         internal Coroutine(MonoBehaviour owner, IEnumerator routine)
         {
-            _owner = owner; Root = routine; _stack.Push(routine);
-            MethodName = routine.GetType().Name;
-            int lt = MethodName.IndexOf('<'), gt = MethodName.IndexOf('>');
-            if (lt >= 0 && gt > lt) MethodName = MethodName.Substring(lt + 1, gt - lt - 1);
+            _owner = owner; _stack.Push(routine);
         }
 
         internal void Stop()

@@ -22,8 +22,7 @@ namespace UnityEngine.EventSystems
 
     public partial class BaseEventData
     {
-        readonly EventSystem m_EventSystem;
-        public BaseEventData(EventSystem eventSystem) { m_EventSystem = eventSystem; }
+        public BaseEventData(EventSystem eventSystem) { }
     }
 
     public partial struct RaycastResult

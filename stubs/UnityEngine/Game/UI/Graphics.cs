@@ -15,8 +15,7 @@ namespace UnityEngine
 
     public sealed partial class CanvasRenderer : Component
     {
-        float m_Alpha = 1f;
-        public void SetAlpha(float alpha) => m_Alpha = alpha;
+        public void SetAlpha(float alpha) { }
         public bool cull { get; set; }
     }
 
