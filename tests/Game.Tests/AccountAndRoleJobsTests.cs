@@ -210,6 +210,28 @@ public class AccountAndRoleJobsTests
     }
 
     [Fact]
+    public void LightingATransferNodeAsksTheServerAndItsAnswerLightsIt()
+    {
+        using (var world = new World())
+        {
+            // The transfer view's first luck eye opens the tip on tier four, round one, node one; lighting it asks the
+            // server for that node.
+            world.View("WndTransferTip").Show((dynamic)Enum.ToObject(world.Type("TransferTipType"), 0), 1, 1);
+            Transform wnd = world.Shown("WndTransferTip");
+            UIInput.Click(wnd.FindChild("tip0/info/btnLight").gameObject);
+            Assert.Equal(1u, world.Read("MsgRequestTransferLight").light_id);
+
+            // The server's answer: the node lit in the role's transfer data (player 6, career transfer 99, light ids 4),
+            // then the success that closes the tip.
+            UpdateSelf(world, Nested(6, Nested(99, Server.Field(4, 1))));
+            Assert.True(EngineLoop.RunUntil(() => world.Model("TransferModel").IsLighted(1), 10));
+            Assert.True(world.Game.Visible(world.View("WndTransferTip")));
+            world.Reply(world.Msg("MsgResponseTransferLight"));
+            Assert.True(EngineLoop.RunUntil(() => !world.Game.Visible(world.View("WndTransferTip")), 10));
+        }
+    }
+
+    [Fact]
     public void TheServersAutoCastListReplacesTheSkillFlags()
     {
         using (var world = new World())
