@@ -139,7 +139,7 @@ public class WndCommonActivityGashapon : WndBase
     float _topCellAccelertV;
     float _topCellSlowdownV;
 
-    CenterAnimationStage _centerAnimaionState;
+    CenterAnimationStage _centerAnimaionState = CenterAnimationStage.Steady;
 
     bool _buyShopSucNeedAutoSendGashaponMsg;
 

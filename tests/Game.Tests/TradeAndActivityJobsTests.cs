@@ -389,6 +389,39 @@ public class TradeAndActivityJobsTests
     }
 
     [Fact]
+    public void GashaponActivityWindowDrawSendsTheRequestAndTheAnswerShowsTheReward()
+    {
+        using (var world = new World())
+        {
+            FillBag(world, 20005, 1);
+            // The gashapon activity runs: the activities window shows its own window.
+            dynamic model = world.Model("CommonActivityModel");
+            world.Reply(Activities(world, 18));
+            Until(() => model.ActivityHelper.GetShowingCommonActivityVos((dynamic)Enum.ToObject(world.Type("CommonActivityTypeEnum"), 1)).Count == 1);
+            world.Open("WndCommonActivity");
+            Transform wnd = world.Shown("WndCommonActivityGashapon");
+
+            // Skip the reels, one draw with the coin owned: the request names the activity and the single draw.
+            UIInput.Click(wnd.FindChild("checkBox").gameObject);
+            UIInput.Click(wnd.FindChild("btnToubi").gameObject);
+            dynamic draw = world.Read("MsgRequestActivityGashaponDraw");
+            Assert.Equal(18, draw.activity_id);
+            Assert.Equal(0, draw.draw_type);
+
+            // The answer's three columns and reward: the reward window opens.
+            dynamic result = world.Msg("MsgResponseActivityGashaponDraw");
+            result.activity_id = 18;
+            result.items.AddRange(new[] { 20005, 20005, 20005 });
+            dynamic reward = world.Msg("ActivityItemInfo");
+            reward.item_id = 20005;
+            reward.num = 1;
+            result.rewards.Add(reward);
+            world.Reply(result);
+            world.Shown("WndDisplayAward");
+        }
+    }
+
+    [Fact]
     public void GambleWindowShowsTheDrawCountAndItsDrawSendsTheRequestAndShowsTheReward()
     {
         using (var world = new World())
