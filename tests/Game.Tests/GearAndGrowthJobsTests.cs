@@ -71,7 +71,7 @@ public class GearAndGrowthJobsTests
             BagGrid(world, 1, 20001, 1);
             dynamic pack = world.Model("BagModel").Pack;
             Assert.True(EngineLoop.RunUntil(() => pack.NumOf(20001) == 1, 10));
-            WindowRecipes.ShowWnd(world, "WndPetNewEquipEnchantingOperate", 2, 1);
+            WindowRecipes.ShowThroughUi(world, "WndPetNewEquipEnchantingOperate", 2, 1);
             Transform gems = world.Shown("WndPetNewEquipEnchantingOperate").FindChild("scroll/scrollGrid");
             Assert.True(EngineLoop.RunUntil(() => gems.childCount == 1 && gems.GetChild(0).gameObject.activeSelf, 10));
             UIInput.Click(gems.GetChild(0).gameObject);
@@ -110,7 +110,7 @@ public class GearAndGrowthJobsTests
             BagGrid(world, 1, 20001, 1);
             dynamic pack = world.Model("BagModel").Pack;
             Assert.True(EngineLoop.RunUntil(() => pack.NumOf(20001) == 1, 10));
-            WindowRecipes.ShowWnd(world, "WndMountEquipEnchantingOperate", 3, 0);
+            WindowRecipes.ShowThroughUi(world, "WndMountEquipEnchantingOperate", 3, 0);
             Transform gems = world.Shown("WndMountEquipEnchantingOperate").FindChild("scroll/scrollGrid");
             Assert.True(EngineLoop.RunUntil(() => gems.childCount == 1 && gems.GetChild(0).gameObject.activeSelf, 10));
             UIInput.Click(gems.GetChild(0).gameObject);
@@ -318,7 +318,7 @@ public class GearAndGrowthJobsTests
 
             // The gem window, as the equip window's hole 0 of part 3 opens it, lists the stone; picking it inlays one
             // stone from grid 1.
-            WindowRecipes.ShowWnd(world, "WndStoneOperate", 1, 3, 0, 1);
+            WindowRecipes.ShowThroughUi(world, "WndStoneOperate", 1, 3, 0, 1);
             Transform grid = world.Shown("WndStoneOperate").FindChild("scroll/scrollGrid");
             Assert.True(EngineLoop.RunUntil(() => grid.childCount == 1 && grid.GetChild(0).gameObject.activeSelf, 10));
             Assert.Contains("2", Array.ConvertAll(grid.GetChild(0).GetComponentsInChildren<Text>(), t => t.text));
@@ -358,7 +358,7 @@ public class GearAndGrowthJobsTests
             }
             dynamic bag = world.Model("BagModel");
             Assert.True(EngineLoop.RunUntil(() => bag.HolyEquip.GetItem(9) != null, 10));
-            WindowRecipes.ShowWnd(world, "WndHolyEquipSuit");
+            WindowRecipes.ShowThroughUi(world, "WndHolyEquipSuit");
             Transform active = world.Shown("WndHolyEquipSuit").FindChild("leftPanel/activeBox");
             UIInput.Click(active.gameObject);
             Assert.Equal(1, world.Read("MsgRequestChangeHolySuit").holy_id);

@@ -29,15 +29,15 @@ static partial class WindowRecipes
             w.Reply(gifts);
         };
         // WndSetting, WndQuickUseItem and the item tip's menu: the item to use.
-        r["WndBatchUse"] = w => w.View("WndBatchUse").Show(Item_wc(w), null);
+        r["WndBatchUse"] = w => w.View("WndBatchUse").Show((dynamic)ItemInCell(w, "ItemInfo", 20001), null);
         // EquipView, StoreItemInfoView: the item whose ways to get it show.
-        r["WndGainWay"] = w => w.View("WndGainWay").Show(Item_wc(w));
+        r["WndGainWay"] = w => w.View("WndGainWay").Show((dynamic)ItemInCell(w, "ItemInfo", 20001));
         // PopupUseItemDeployHandler: the virtual item's id.
         r["WndCommonWithItem"] = w => w.View("WndCommonWithItem").Show(1, (dynamic)Enum.ToObject(w.Type("DisplayItemType"), 0), null);
         // TransferView: the luck round and the place chosen.
         r["WndTransferTip"] = w => w.View("WndTransferTip").Show((dynamic)Enum.ToObject(w.Type("TransferTipType"), 0), 1, 1);
         // DailyActivityItem: the daily activity's row and the clear type.
-        r["WndClear"] = w => w.View("WndClear").Show((dynamic)Config_wc(w, "ConfigDailyactivites", 3), 0);
+        r["WndClear"] = w => w.View("WndClear").Show(Config(w, "ConfigDailyactivites", 3), 0);
         // BagModel, short of silver: the silver exchange.
         r["WndMoneyChange"] = w => w.View("WndMoneyChange").Show((dynamic)Enum.ToObject(w.Type("MoneyChangeTabIndex"), 1), (dynamic)Enum.ToObject(w.Type("MoneyChangeType"), 1));
         // The wing stone window: the currency wanted and the ones it may be exchanged from.
@@ -98,19 +98,6 @@ static partial class WindowRecipes
         // The item tips' arrows: the items to page through and the one to start at.
         r["WndItemCommonUse"] = w => w.View("WndItemCommonUse").ShowForTempleteId(new List<int> { 20001 }, 0);
     }
-
-    /// <summary>An item's info as the bag makes it from a grid (item 20001, one).</summary>
-    static dynamic Item_wc(World w)
-    {
-        dynamic grid = w.Msg("BagGrid");
-        grid.itemid = 20001;
-        grid.num = 1;
-        return Activator.CreateInstance(w.Type("ItemInfo"), (object)grid);
-    }
-
-    /// <summary>The config row of that table and id.</summary>
-    static object Config_wc(World w, string table, int id)
-        => w.Type("ConfigManager").GetMethod("GetConfig", new[] { typeof(string), typeof(int) }).Invoke(null, new object[] { table, id });
 
     /// <summary>The game's event of that name, sent with its argument (through EventManager.Send's id form).</summary>
     static void Send_wc(World w, string evt, object arg)

@@ -12,15 +12,15 @@ static partial class WindowRecipes
         // RuneCatalogueItemView: the rune's config row and the pointer's place.
         r["WndSmallRuneTip"] = w => w.View("WndSmallRuneTip").Show(Config(w, "ConfigRune", 12), Vector2.zero);
         // Inlay_StoneItem: a gem (system 1) for hole 0 of equip part 3, to inlay (1).
-        r["WndStoneOperate"] = w => ShowWnd(w, "WndStoneOperate", 1, 3, 0, 1);
+        r["WndStoneOperate"] = w => ShowThroughUi(w, "WndStoneOperate", 1, 3, 0, 1);
         // Inlay_StoneItem: a gem (system 1) and the inlaid stone (gem 40001 in hole 0).
-        r["WndStoneUpgrade"] = w => { dynamic stone = w.Msg("StoneInfo"); stone.item_id = 40001; ShowWnd(w, "WndStoneUpgrade", 1, stone); };
+        r["WndStoneUpgrade"] = w => { dynamic stone = w.Msg("StoneInfo"); stone.item_id = 40001; ShowThroughUi(w, "WndStoneUpgrade", 1, stone); };
         // MountEquipEnchantingView's add button with no gem in the bag (part -1), and its gem icon (the grid's ghost).
-        r["WndMountEquipEnchantingOperate"] = w => ShowWnd(w, "WndMountEquipEnchantingOperate", -1, 0);
-        r["WndMountEquipEnchantingUpgrade"] = w => { dynamic ghost = w.Msg("MountEquipGridGhost"); ghost.item_id = 20001; ShowWnd(w, "WndMountEquipEnchantingUpgrade", 0, ghost); };
+        r["WndMountEquipEnchantingOperate"] = w => ShowThroughUi(w, "WndMountEquipEnchantingOperate", -1, 0);
+        r["WndMountEquipEnchantingUpgrade"] = w => { dynamic ghost = w.Msg("MountEquipGridGhost"); ghost.item_id = 20001; ShowThroughUi(w, "WndMountEquipEnchantingUpgrade", 0, ghost); };
         // PetNewEquipEnchantingCell: the same for the pet's equipment.
-        r["WndPetNewEquipEnchantingOperate"] = w => ShowWnd(w, "WndPetNewEquipEnchantingOperate", -1, 0);
-        r["WndPetNewEquipEnchantingUpgrade"] = w => { dynamic ghost = w.Msg("PetEquipGridGhost"); ghost.item_id = 20001; ShowWnd(w, "WndPetNewEquipEnchantingUpgrade", 0, ghost); };
+        r["WndPetNewEquipEnchantingOperate"] = w => ShowThroughUi(w, "WndPetNewEquipEnchantingOperate", -1, 0);
+        r["WndPetNewEquipEnchantingUpgrade"] = w => { dynamic ghost = w.Msg("PetEquipGridGhost"); ghost.item_id = 20001; ShowThroughUi(w, "WndPetNewEquipEnchantingUpgrade", 0, ghost); };
         // WndFormation's level-up button: the formation (1) the player holds.
         r["WndFormationLevUp"] = w =>
         {
@@ -42,13 +42,6 @@ static partial class WindowRecipes
         dynamic model = w.Model("RuneModel");
         EngineLoop.RunUntil(() => model.getRuneItemInfoDic.ContainsKey(3), 10);
         return model.getRuneItemInfoDic[3];
-    }
-
-    /// <summary>UIManager.ShowWnd&lt;T&gt;(params), as the game's callers open these windows with their data.</summary>
-    internal static void ShowWnd(World w, string wnd, params object[] args)
-    {
-        object ui = w.Static("UIManager", "Instance");
-        Array.Find(ui.GetType().GetMethods(), m => m.Name == "ShowWnd" && m.IsGenericMethod).MakeGenericMethod(w.Type(wnd)).Invoke(ui, new object[] { args });
     }
 
     static dynamic Config(World w, string table, int id)

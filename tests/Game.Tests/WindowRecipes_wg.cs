@@ -106,7 +106,7 @@ static partial class WindowRecipes
     }
 
     /// <summary>UIManager.Instance.ShowWnd of that window with the caller's arguments, through a delegate.</summary>
-    static void ShowThroughUi(World w, string wnd, params object[] args)
+    internal static void ShowThroughUi(World w, string wnd, params object[] args)
     {
         object ui = w.Static("UIManager", "Instance");
         MethodInfo show = ui.GetType().GetMethod("ShowWnd").MakeGenericMethod(w.Type(wnd));

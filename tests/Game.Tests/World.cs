@@ -136,14 +136,14 @@ sealed class World : IDisposable
     // connection) with a pong carrying the game's own server clock, so a long test keeps its connection and its clock.
     static World _current;
     float _answered;
+    FieldInfo _lastPingTime, _lastPongTime;
     static World() => EngineLoop.AddUpdateHook(() => _current?.Pong());
 
     void Pong()
     {
         object net = Static("NetManager", "_instance");
-        const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
-        float ping = (float)Type("NetManager").GetField("_lastPingTime", flags).GetValue(net);
-        if (Client == null || !Client.Connected || ping <= (float)Type("NetManager").GetField("_lastPongTime", flags).GetValue(net) || ping == _answered)
+        float ping = (float)_lastPingTime.GetValue(net);
+        if (Client == null || !Client.Connected || ping <= (float)_lastPongTime.GetValue(net) || ping == _answered)
             return;
         _answered = ping;
         dynamic pong = Msg("MsgPongPackage");
@@ -194,6 +194,8 @@ sealed class World : IDisposable
         Reply(map);
         FieldInfo stage = Type("SceneBase").GetField("_goScene", BindingFlags.NonPublic | BindingFlags.Instance);
         Assert.True(EngineLoop.RunUntil(() => Static("SceneControl", "CurScene") is object scene && stage.GetValue(scene) != null, 10));
+        _lastPingTime = Type("NetManager").GetField("_lastPingTime", BindingFlags.NonPublic | BindingFlags.Instance);
+        _lastPongTime = Type("NetManager").GetField("_lastPongTime", BindingFlags.NonPublic | BindingFlags.Instance);
         _current = this;
     }
 
