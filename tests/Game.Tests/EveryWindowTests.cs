@@ -21,6 +21,7 @@ static partial class WindowRecipes
         Add_wg(recipes);
         Add_wh(recipes);
         Add_wi(recipes);
+        Add_wj(recipes);
         return recipes;
     }
 
@@ -33,6 +34,7 @@ static partial class WindowRecipes
     static partial void Add_wg(Dictionary<string, Action<World>> recipes);
     static partial void Add_wh(Dictionary<string, Action<World>> recipes);
     static partial void Add_wi(Dictionary<string, Action<World>> recipes);
+    static partial void Add_wj(Dictionary<string, Action<World>> recipes);
 }
 
 [Collection("Engine")]
