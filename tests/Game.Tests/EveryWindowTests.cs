@@ -48,7 +48,7 @@ public class EveryWindowTests
             "WndArtifactFinger", "WndArtifactGet", "WndArtifactPreview", "WndBeautyCampaign", "WndBeautySelectImage",
             "WndBeautyUpload", "WndBossGraphDetail", "WndClothFashion", "WndColoring", "WndCommonActivityNewYear",
             "WndCommonActivityRedPackRank", "WndCommonActivityType20InBattle", "WndCreateRoleII", "WndCreateRoleTemp",
-            "WndDionysia", "WndEquip", "WndFashion", "WndFightValue", "WndGodSealBox", "WndGodSoldierEquip",
+            "WndDionysia", "WndEquip", "WndFashion", "WndGodSealBox", "WndGodSoldierEquip",
             "WndGuildManor", "WndGuildManorResult", "WndHotUpdateExtProgress", "WndHunteProcess", "WndHunteReward",
             "WndInterGuildManorQuickEntrance", "WndInterGuildManorReward", "WndInterServiceBoss", "WndMarryMainView",
             "WndMasterBudoLoading", "WndMobaAchievement", "WndMobaFight", "WndMobaPrepare", "WndNationWar",

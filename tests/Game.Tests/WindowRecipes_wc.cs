@@ -9,7 +9,15 @@ static partial class WindowRecipes
     static partial void Add_wc(Dictionary<string, Action<World>> r)
     {
         // BagModel, on the server's added items: each item queued; the window opens itself on its next update.
-        r["WndGetNewItem"] = w => Call_wc(w, "WndGetNewItem", "AddItem", 20001, 1.0, 0);
+        r["WndGetNewItem"] = w =>
+        {
+            dynamic added = w.Msg("MsgAddItemRep");
+            dynamic item = w.Msg("MsgItemInfo");
+            item.itemid = 20001;
+            item.num = 1.0;
+            added.items.Add(item);
+            w.Reply(added);
+        };
         // The pet's life event (a percentage): under 20 the warning frame opens.
         r["WndWarnHp"] = w => Send_wc(w, "OnChangeMyPetLife", 10f);
         // WndMail, FriendChatView and the other menus: the data, the buttons and the place.
@@ -95,6 +103,18 @@ static partial class WindowRecipes
             detail.packet_id = 1;
             w.Reply(detail);
         };
+        // RoleSelf, on the server's raised fight value (player 6, combat 9): the first rise opens it, once 10 s of the wall
+        // clock have passed since the first scene loaded (the game's frames run on meanwhile).
+        r["WndFightValue"] = w =>
+        {
+            FieldInfo forbid = w.Type("WndFightValue").GetField("_forbinTime", BindingFlags.NonPublic | BindingFlags.Instance);
+            while (Time.realtimeSinceStartup <= (float)forbid.GetValue(w.View("WndFightValue")))
+            {
+                EngineLoop.RunFrame();
+                System.Threading.Thread.Sleep((int)(EngineLoop.FrameTime * 1000));
+            }
+            w.SyncSelf(Server.Field(6, Server.Field(9, 1234)));
+        };
         // The item tips' arrows: the items to page through and the one to start at.
         r["WndItemCommonUse"] = w => w.View("WndItemCommonUse").ShowForTempleteId(new List<int> { 20001 }, 0);
     }
@@ -104,12 +124,5 @@ static partial class WindowRecipes
     {
         MethodInfo send = w.Type("EventManager").GetMethod("Send", new[] { typeof(int), typeof(object) });
         ((Action<int, object>)Delegate.CreateDelegate(typeof(Action<int, object>), send))(Convert.ToInt32(Enum.Parse(w.Type("EventEnum"), evt)), arg);
-    }
-
-    /// <summary>Calls the window's method of that name taking these argument types, through a delegate.</summary>
-    static void Call_wc<T1, T2, T3>(World w, string wnd, string method, T1 a, T2 b, T3 c)
-    {
-        object v = w.View(wnd);
-        ((Action<T1, T2, T3>)Delegate.CreateDelegate(typeof(Action<T1, T2, T3>), v, v.GetType().GetMethod(method, new[] { typeof(T1), typeof(T2), typeof(T3) })))(a, b, c);
     }
 }
