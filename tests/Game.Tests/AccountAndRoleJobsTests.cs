@@ -26,19 +26,6 @@ public class AccountAndRoleJobsTests
         return true;
     }
 
-    /// <summary>The next message of that class the game sent within the wall-clock seconds.</summary>
-    static object ReadReal(World world, string name, float seconds)
-    {
-        var clock = Stopwatch.StartNew();
-        while (RunUntilReal(() => world.Client.Available >= 12, seconds - (float)clock.Elapsed.TotalSeconds))
-        {
-            object msg = Server.ReadMsg(world.Game, world.Client);
-            if (msg != null && msg.GetType().Name == name) return msg;
-        }
-        throw new Xunit.Sdk.XunitException("the game did not send " + name);
-    }
-
-
     /// <summary>A 32-bit fixed-size protobuf field holding a float.</summary>
     static byte[] Fixed(int number, float value)
     {
@@ -71,7 +58,7 @@ public class AccountAndRoleJobsTests
         using (var world = new World())
         {
             // The game pings every 10 s; the server's pong carries its clock.
-            ReadReal(world, "MsgPingPackage", 20);
+            world.Read("MsgPingPackage");
             dynamic pong = world.Msg("MsgPongPackage");
             int now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
             pong.utcsec = now;
@@ -228,6 +215,36 @@ public class AccountAndRoleJobsTests
             Assert.True(world.Game.Visible(world.View("WndTransferTip")));
             world.Reply(world.Msg("MsgResponseTransferLight"));
             Assert.True(EngineLoop.RunUntil(() => !world.Game.Visible(world.View("WndTransferTip")), 10));
+        }
+    }
+
+    [Fact]
+    public void TheTransferTabsOneClickTransferAsksTheServerAndItsAnswerShows()
+    {
+        using (var world = new World())
+        {
+            // The role's transfer as the server syncs it (player 6, career transfer 99: tier 1, stage 1).
+            UpdateSelf(world, Nested(6, Nested(99, Server.Field(1, 1), Server.Field(2, 1))));
+            Assert.True(EngineLoop.RunUntil(() => world.Model("TransferModel").TransferLevel == 1, 10));
+
+            // The main city's role head opens the role window (the role's fashion in use, as the server syncs it); its
+            // transfer tab's one-click transfer, confirmed, asks the server.
+            UpdateSelf(world, Nested(6, Nested(85, Server.Field(1, 1), MapChange(2, (1, Server.Field(1, 1))))));
+            UIInput.Click(world.Game.Go(world.View("WndRoleAndPetInfo")).transform.FindChild("roleInfo/headIconBg0").gameObject);
+            Transform role = world.Shown("WndRole");
+            UIInput.Click(role.FindChild("tabBtns/tab5").gameObject);
+            Assert.True(role.FindChild("goTransfer").gameObject.activeInHierarchy);
+            UIInput.Click(role.FindChild("goTransfer/GoBtns/btnBuy").gameObject);
+            UIInput.Click(world.Shown("WndCommonConfirm").FindChild("btnOk").gameObject);
+            world.Read("MsgRequestSpendTransfer");
+
+            // The server's answer: the success, whose effect the tab shows, and the tier done (state 3), which the tab
+            // shows as transferred in place of its buttons.
+            world.Reply(world.Msg("MsgResponseTransferSuccess"));
+            UpdateSelf(world, Nested(6, Nested(99, Server.Field(3, 3))));
+            Assert.True(EngineLoop.RunUntil(() => role.FindChild("goTransfer/right/imgTransfered").gameObject.activeSelf, 10));
+            Assert.False(role.FindChild("goTransfer/GoBtns").gameObject.activeSelf);
+            Assert.True(role.FindChild("goTransfer/GoEffect").gameObject.activeSelf);
         }
     }
 
