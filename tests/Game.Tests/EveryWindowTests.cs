@@ -52,8 +52,8 @@ public class EveryWindowTests
             "WndGuildManor", "WndGuildManorResult", "WndHotUpdateExtProgress", "WndHunteProcess", "WndHunteReward",
             "WndInterGuildManorQuickEntrance", "WndInterGuildManorReward", "WndInterServiceBoss", "WndMarryMainView",
             "WndMasterBudoLoading", "WndMobaAchievement", "WndMobaFight", "WndMobaPrepare", "WndNationWar",
-            "WndNewbieGuide", "WndPetNew", "WndPetNewChange", "WndPreviewNextTerm", "WndSeasonRank",
-            "WndSingCampaign", "WndTeamConfirm", "WndTeamPanel", "WndTeamPveWaiting", "WndTransaction",
+            "WndNewbieGuide", "WndPetNew", "WndPetNewChange", "WndSeasonRank",
+            "WndSingCampaign", "WndTeamConfirm", "WndTransaction",
             "WndWeaponFashion", "WndWingFashion", "WndWorldBoss"
     };
 

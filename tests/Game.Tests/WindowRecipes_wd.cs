@@ -37,6 +37,33 @@ static partial class WindowRecipes
         r["WndMarryLove"] = w => Engaged(w, "WndMarryLove", () => w.View("WndMarryLove").Show((dynamic)Enum.ToObject(w.Type("OpenMarryLoveType"), 1)));
         // LoveControl, MarryModel: shown on the engagement, with the lover's head.
         r["WndMarrySuc"] = w => Engaged(w, "WndMarrySuc", () => Show(w, "WndMarrySuc"));
+        // TeamPveWaitingModel, on the server's entry notice to a team of two: both waiting; once it shows, no team.
+        r["WndTeamPveWaiting"] = w =>
+        {
+            dynamic info = w.Msg("MsgTeamInfoResponse");
+            info.team = w.Msg("TeamInfo");
+            info.team.teamid = 4;
+            info.team.leaderid = (int)World.PlayerId;
+            dynamic notice = w.Msg("NoticeEnterResponse");
+            notice.isinit = 1;
+            foreach (uint id in new[] { World.PlayerId, 8u })
+            {
+                dynamic member = w.Msg("TeamPlayer");
+                member.playerid = id;
+                info.team.playerlist.Add(member);
+                dynamic player = w.Msg("NoticePlayer");
+                player.playerid = id;
+                notice.playerlist.Add(player);
+            }
+            w.Reply(info);
+            UnityEngine.EngineLoop.RunUntil(() => w.Model("TeamModel").teamId == 4, 10);
+            w.Reply(notice);
+            w.Shown("WndTeamPveWaiting");
+            w.Reply(w.Msg("MsgTeamInfoResponse"));
+            UnityEngine.EngineLoop.RunUntil(() => w.Model("TeamModel").teamId == 0, 10);
+        };
+        // WndCommonActivityLimitedTimeOffer's preview button, with the offer running: the next term and the activity.
+        r["WndPreviewNextTerm"] = w => { SendCommonActivities(w, 13); Call(w, "WndPreviewNextTerm", "ConfigParams", new object[] { new List<int> { 2, 13 }, false }); };
     }
 
     /// <summary>Shows the window while the player is engaged: the server's friend list holding player 8, then the
