@@ -20,7 +20,7 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
     public BattleJobsTests(EnteredWorld fixture) => _world = fixture.World;
 
     [Fact]
-    public void RankWindowAsksForTheDefaultListAndShowsItsEntries()
+    public void RankWindowAsksForTheDefaultListAndShowsItsEntriesAndTheSeasonRankWindowShowsTheSeasonsList()
     {
         // The window opens on list 19, the one the package's rank config holds.
         Transform wnd = _world.Open("WndRankList");
@@ -41,6 +41,28 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         // The list's row shows the entry's name.
         Transform grid = wnd.FindChild("rankView/contentScroll/grid");
         Assert.True(EngineLoop.RunUntil(() => grid.GetComponentsInChildren<Text>().Any(t => t.text.Contains(">Ann<")), 10));
+
+        // An activity's go-to command opens the season rank window on its third tab, the season rank the config
+        // shows after the arena and inheritance tabs; it asks for that rank's list, which the model holds.
+        ((Func<string, string>)Delegate.CreateDelegate(typeof(Func<string, string>), _world.Type("GotoDoSomethingUtil").GetMethod("ToDo")))("OpenWnd:WndSeasonRank,3");
+        Transform season = _world.Shown("WndSeasonRank");
+        Assert.Equal(39, _world.Read("MsgGetSeasonRankList").rank_id);
+        dynamic list = _world.Msg("MsgSeasonRankList");
+        list.rank_id = 39;
+        dynamic player = _world.Msg("SeasonPlayerRankData");
+        player.playerid = 8u;
+        player.name = "Bob";
+        player.value = 7;
+        list.rank.Add(player);
+        list.self = _world.Msg("SeasonPlayerRankData");
+        _world.Reply(list);
+        dynamic seasonRank = _world.Model("SeasonRankModel");
+        Assert.True(EngineLoop.RunUntil(() => seasonRank.RankList.Count == 1, 10));
+        // Its change button turns from the rewards to the ranking, whose row shows the entry.
+        Assert.NotNull(UIInput.Click(season.Find("GoMain/GoRight/btnChange").gameObject));
+        Transform rows = season.Find("GoMain/GoRight/GoRankList/rankScroll/grid");
+        Assert.True(EngineLoop.RunUntil(() => rows.GetComponentsInChildren<Text>().Any(t => t.text.Contains("Bob")), 10));
+        World.SetVisible(_world.View("WndSeasonRank"), false);
     }
 
     [Fact]

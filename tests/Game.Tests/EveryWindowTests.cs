@@ -52,7 +52,7 @@ public class EveryWindowTests
             "WndGuildManor", "WndGuildManorResult", "WndHotUpdateExtProgress", "WndHunteProcess", "WndHunteReward",
             "WndInterGuildManorQuickEntrance", "WndInterGuildManorReward", "WndInterServiceBoss", "WndMarryMainView",
             "WndMasterBudoLoading", "WndMobaAchievement", "WndMobaFight", "WndMobaPrepare", "WndNationWar",
-            "WndNewbieGuide", "WndPetNew", "WndPetNewChange", "WndSeasonRank",
+            "WndNewbieGuide", "WndPetNew", "WndPetNewChange",
             "WndSingCampaign", "WndTeamConfirm", "WndTransaction",
             "WndWeaponFashion", "WndWingFashion", "WndWorldBoss"
     };
