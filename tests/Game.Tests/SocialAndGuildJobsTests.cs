@@ -34,8 +34,8 @@ public class SocialAndGuildJobsTests
             push.context = "hello";
             world.Reply(push);
             dynamic chat = world.Model("ChatModel");
-            Assert.True(EngineLoop.RunUntil(() => chat.GetChatResposeInfoQueue(2).Count == 1, 10));
-            Assert.True(EngineLoop.RunUntil(() => Shows(small, "hello"), 10));
+            Assert.True(Until(() => chat.GetChatResposeInfoQueue(2).Count == 1));
+            Assert.True(Until(() => Shows(small, "hello")));
 
             // The small chat's button opens the chat window; its camp tab sends what the input holds.
             Click(small, "container/rightBtnGroup/openChatWnd/bg");
@@ -50,13 +50,13 @@ public class SocialAndGuildJobsTests
             push.playerid = World.PlayerId;
             push.context = "to all";
             world.Reply(push);
-            Assert.True(EngineLoop.RunUntil(() => chat.GetChatResposeInfoQueue(18).Count == 1, 10));
+            Assert.True(Until(() => chat.GetChatResposeInfoQueue(18).Count == 1));
 
             // With a big loudspeaker in the bag (sync set 8, bag 1: size 1, grid 0), the loudspeaker button of the
             // friend window's chat with a friend opens the loudspeaker window, which shouts what its input holds.
             world.SyncSelf(Nested(8, Nested(1, Server.Field(4, 1), Grid0())));
             world.SyncSelf(Nested(8, Nested(1, Grid0(Server.Field(1, 502002), Server.Field(2, 1), Server.Field(3, 0)))));
-            Assert.True(EngineLoop.RunUntil(() => world.Model("BagModel").Pack.NumOf(502002) == 1, 10));
+            Assert.True(Until(() => world.Model("BagModel").Pack.NumOf(502002) == 1));
             dynamic list = world.Msg("MsgFriendsResponse");
             dynamic friend = world.Msg("FriendStruct");
             friend.playerid = 8u;
@@ -67,7 +67,7 @@ public class SocialAndGuildJobsTests
             Transform friends = world.Shown("WndFriendNew");
             Click(friends, "LeftPanel/TopToggleList/Toggle1");
             Transform grid = Child(friends, "LeftPanel/OptionList/FriendView/ScrollRect/Grid").transform;
-            Assert.True(EngineLoop.RunUntil(() => grid.Cast<Transform>().Any(t => t.gameObject.activeSelf && Shows(t, "other")), 10));
+            Assert.True(Until(() => grid.Cast<Transform>().Any(t => t.gameObject.activeSelf && Shows(t, "other"))));
             Assert.NotNull(UIInput.Click(grid.Cast<Transform>().First(t => t.gameObject.activeSelf && Shows(t, "other")).gameObject));
             Click(friends, "RightPanel/ChatView/inputGo/bigLoudSpeakerBtn");
             Transform speaker = world.Shown("WndLoudSpeakerSend");
@@ -78,7 +78,7 @@ public class SocialAndGuildJobsTests
             push.type = 16;
             push.context = "shout";
             world.Reply(push);
-            Assert.True(EngineLoop.RunUntil(() => chat.GetChatResposeInfoQueue(16).Count == 1, 10));
+            Assert.True(Until(() => chat.GetChatResposeInfoQueue(16).Count == 1));
 
             // The chat's report bar opens the report window on the friend; a reason and the words report him.
             Click(friends, "RightPanel/ChatView/chatSrcollView/reportWarm/txtReport");
@@ -92,6 +92,17 @@ public class SocialAndGuildJobsTests
             Assert.Equal("spam in the chat", accuse.reason_content);
             Assert.True(chat.reportTime.ContainsKey(8));
         }
+    }
+
+    /// <summary>Runs frames until the condition holds. The server's bytes reach the game's socket on the wall clock, which
+    /// a busy machine can hold back past the frames' simulated seconds: the wait is bounded by the wall clock too.</summary>
+    static bool Until(System.Func<bool> done)
+    {
+        var clock = System.Diagnostics.Stopwatch.StartNew();
+        while (!EngineLoop.RunUntil(done, 0.5f))
+            if (clock.Elapsed.TotalSeconds > 10)
+                return false;
+        return true;
     }
 
     static byte[] Nested(int number, params byte[][] fields) => Server.Field(number, Server.Cat(fields));
@@ -112,18 +123,31 @@ public class SocialAndGuildJobsTests
             list.friends.Add(friend);
             world.Reply(list);
             dynamic friends = world.Model("FriendModel");
-            Assert.True(EngineLoop.RunUntil(() => friends.friendItemInfoList.SortedFriendItemInfoList.Count == 1, 10));
+            Assert.True(Until(() => friends.friendItemInfoList.SortedFriendItemInfoList.Count == 1));
 
             // A friend's new moment while the moments view is closed raises the friend-circle dot.
             world.Reply(world.Msg("MsgResponseNoticeFriendMomentsUpdate"));
             dynamic moments = world.Model("MomentModel");
-            Assert.True(EngineLoop.RunUntil(() => moments.HasNewFriendCircle, 10));
+            Assert.True(Until(() => moments.HasNewFriendCircle));
+
+            // The function icon's module opens the moments window on the friend circle, which clears the dot; a
+            // notices push while it shows puts the count on its notices button.
+            object ui = world.Static("UIManager", "Instance");
+            ((System.Action<string>)System.Delegate.CreateDelegate(typeof(System.Action<string>), ui, ui.GetType().GetMethod("OpenWndByID")))("WndFriend");
+            Transform circle = world.Shown("WndFriend");
+            Assert.True(Until(() => !moments.HasNewFriendCircle));
+            dynamic notices = world.Msg("MsgResponseNoticeMomentsUpdate");
+            notices.num = 3u;
+            world.Reply(notices);
+            Assert.True(Until(() => Child(circle, "buttons/btn1/tipIcon").activeSelf));
+            Assert.Equal("3", Child(circle, "buttons/btn1/tipIcon/num").GetComponent<Text>().text);
+            World.SetVisible(world.View("WndFriend"), false);
 
             // The small chat's friend button opens the friend window; its friend list shows the friend.
             Click(world.Shown("WndSmallChat"), "container/rightBtnGroup/friendWndIcon");
             Transform wnd = world.Shown("WndFriendNew");
             Click(wnd, "LeftPanel/TopToggleList/Toggle1");
-            Assert.True(EngineLoop.RunUntil(() => Shows(wnd, "friend"), 10));
+            Assert.True(Until(() => Shows(wnd, "friend")));
 
             // The add-friend window asks for recommendations when built and again on its change button.
             Click(wnd, "LeftPanel/OptionList/FriendView/FunctionList/BtnAddFriend");
@@ -138,7 +162,7 @@ public class SocialAndGuildJobsTests
             player.data.player_name = "stranger";
             answer.players.Add(player);
             world.Reply(answer);
-            Assert.True(EngineLoop.RunUntil(() => Shows(add, "stranger"), 10));
+            Assert.True(Until(() => Shows(add, "stranger")));
             Assert.Equal("stranger", friends.friendItemInfoList.RecommendFriendItemInfoList[0].name);
         }
     }
@@ -155,14 +179,14 @@ public class SocialAndGuildJobsTests
             list.mails.Add(mail);
             world.Reply(list);
             dynamic model = world.Model("MailModel");
-            Assert.True(EngineLoop.RunUntil(() => model.mailItemInfoLit.mailItemInfoList.ContainsKey(5), 10));
+            Assert.True(Until(() => model.mailItemInfoLit.mailItemInfoList.ContainsKey(5)));
 
             // The friend window's mail tab lists the mail and opens the first unread one, which asks to read it.
             Click(world.Shown("WndSmallChat"), "container/rightBtnGroup/friendWndIcon");
             Transform wnd = world.Shown("WndFriendNew");
             Click(wnd, "tabBtns/tab2");
             Transform grid = Child(wnd, "LeftPanel/OptionList/MailView/ScrollRect/Grid").transform;
-            Assert.True(EngineLoop.RunUntil(() => grid.GetComponentsInChildren<Transform>().Count(t => t.name.StartsWith("ItemTemplate")) >= 1, 10));
+            Assert.True(Until(() => grid.GetComponentsInChildren<Transform>().Count(t => t.name.StartsWith("ItemTemplate")) >= 1));
             Assert.Equal(5, world.Read("MsgReadMailRequest").mailid);
 
             // The server marks it read.
@@ -171,7 +195,7 @@ public class SocialAndGuildJobsTests
             mail.isread = 1;
             update.mails.Add(mail);
             world.Reply(update);
-            Assert.True(EngineLoop.RunUntil(() => model.mailItemInfoLit.GetNotReadMail().Count == 0, 10));
+            Assert.True(Until(() => model.mailItemInfoLit.GetNotReadMail().Count == 0));
             // Its row in the list shows it read.
             Transform row = grid.Cast<Transform>().First(t => t.gameObject.activeSelf);
             Assert.True(row.Find("hasReadMailIcon").gameObject.activeSelf);
@@ -198,14 +222,15 @@ public class SocialAndGuildJobsTests
             team.curnum = 1;
             team.leadername = "leader";
             list.teamlist.Add(team);
+            list.target_id = 1u;
             world.Reply(list);
             dynamic model = world.Model("TeamModel");
-            Assert.True(EngineLoop.RunUntil(() => model._matchList.Count == 1, 10));
-            Assert.True(EngineLoop.RunUntil(() => Shows(wnd, "leader"), 10));
+            Assert.True(Until(() => model._matchList.Count == 1));
+            Assert.True(Until(() => Shows(wnd, "leader")));
 
             // The button's caption, which its handler goes by, is set from the model each frame.
             Text caption = Child(wnd, "joinTeamView/createTeamBtn/Text").GetComponent<Text>();
-            Assert.True(EngineLoop.RunUntil(() => caption.text != "", 10));
+            Assert.True(Until(() => caption.text != ""));
             string create = caption.text;
             Click(wnd, "joinTeamView/createTeamBtn");
             world.Read("MsgCreateTeamRequest");
@@ -221,11 +246,26 @@ public class SocialAndGuildJobsTests
             me.name = "myself";
             info.team.playerlist.Add(me);
             world.Reply(info);
-            Assert.True(EngineLoop.RunUntil(() => model.teamId == 4 && model.IsCaptain, 10));
-            Assert.True(EngineLoop.RunUntil(() => caption.text != create, 10));
+            Assert.True(Until(() => model.teamId == 4 && model.IsCaptain));
+            Assert.True(Until(() => caption.text != create));
+
+            // The match button asks to match the team for the lobby's target; the server's team state puts the team
+            // in matching, the button turns to leaving the match and then asks to cancel it.
+            Text matchCaption = Child(wnd, "joinTeamView/autoMatchBtn/Text").GetComponent<Text>();
+            string match = matchCaption.text;
+            Click(wnd, "joinTeamView/autoMatchBtn");
+            Assert.Equal(1, world.Read("MsgTeamAutoMatchRequest").targetid);
+            dynamic state = world.Msg("MsgUpdateTeamState");
+            state.teamstate = 1;
+            state.targetid = 1;
+            world.Reply(state);
+            Assert.True(Until(() => model.IsMatching(1)));
+            Assert.True(Until(() => matchCaption.text != match));
+            Click(wnd, "joinTeamView/autoMatchBtn");
+            world.Read("MsgCancelTeamMatchRequest");
             Click(wnd, "CommonTabBtns/btn1");
             panel = world.Shown("WndTeamPanel");
-            Assert.True(EngineLoop.RunUntil(() => Shows(Child(panel, "teamView").transform, "myself"), 10));
+            Assert.True(Until(() => Shows(Child(panel, "teamView").transform, "myself")));
         }
     }
 
