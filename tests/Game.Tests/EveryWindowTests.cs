@@ -50,7 +50,7 @@ public class EveryWindowTests
             "WndCommonActivityRedPackRank", "WndCommonActivityType20InBattle", "WndCreateRoleII", "WndCreateRoleTemp",
             "WndDionysia", "WndEquip", "WndFashion", "WndFightValue", "WndGodSealBox", "WndGodSoldierEquip",
             "WndGuildManor", "WndGuildManorResult", "WndHotUpdateExtProgress", "WndHunteProcess", "WndHunteReward",
-            "WndInterGuildManorQuickEntrance", "WndInterGuildManorReward", "WndInterServiceBoss", "WndMarryMainView",
+            "WndInterGuildManorQuickEntrance", "WndInterGuildManorReward", "WndInterServiceBoss",
             "WndMasterBudoLoading", "WndMobaAchievement", "WndMobaFight", "WndMobaPrepare", "WndNationWar",
             "WndNewbieGuide", "WndPetNew", "WndPetNewChange",
             "WndSingCampaign", "WndTeamConfirm", "WndTransaction",

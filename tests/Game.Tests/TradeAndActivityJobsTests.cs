@@ -485,7 +485,7 @@ public class TradeAndActivityJobsTests
     }
 
     [Fact]
-    public void ProposalFromAFriendOpensTheProposedWindowWhoseAcceptSendsTheAnswerAndEngages()
+    public void ProposalFromAFriendOpensTheProposedWindowWhoseAcceptSendsTheAnswerAndEngagesAndTheMarriageWindowShowsTheLover()
     {
         using (var world = new World())
         {
@@ -524,6 +524,19 @@ public class TradeAndActivityJobsTests
             world.Reply(engaged);
             Until(() => (int)love.Status == 3);
             Assert.Equal(8, love.ProposePlayerID);
+
+            // The main city's marriage icon opens the marriage main window, which asks for the marriage's data; the
+            // server's answer shows the lover by name beside the player.
+            object ui = world.Static("UIManager", "Instance");
+            ((Action<string>)Delegate.CreateDelegate(typeof(Action<string>), ui, ui.GetType().GetMethod("OpenWndByID")))("WndMarryMainView");
+            Transform marry = world.Shown("WndMarryMainView");
+            world.Read("MsgRequestMarryInfo");
+            dynamic info = world.Msg("MsgResponseMarryInfo");
+            info.marry_time = 1u;
+            world.Reply(info);
+            Until(() => world.Model("MarryMainModel").marryMainData != null);
+            Until(() => marry.FindChild("GoMainView").GetComponentsInChildren<Text>().Any(t => t.text == "b"));
+            World.SetVisible(world.View("WndMarryMainView"), false);
         }
     }
 }
