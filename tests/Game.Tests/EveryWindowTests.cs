@@ -50,10 +50,10 @@ public class EveryWindowTests
             "WndCommonActivityRedPackRank", "WndCommonActivityType20InBattle", "WndCreateRoleII", "WndCreateRoleTemp",
             "WndDionysia", "WndEquip", "WndFashion", "WndGodSealBox", "WndGodSoldierEquip",
             "WndGuildManor", "WndGuildManorResult", "WndHotUpdateExtProgress", "WndHunteProcess", "WndHunteReward",
-            "WndInterGuildManorQuickEntrance", "WndInterGuildManorReward", "WndInterServiceBoss", "WndMarryMainView",
+            "WndInterGuildManorQuickEntrance", "WndInterGuildManorReward", "WndInterServiceBoss",
             "WndMasterBudoLoading", "WndMobaAchievement", "WndMobaFight", "WndMobaPrepare", "WndNationWar",
-            "WndNewbieGuide", "WndPetNew", "WndPetNewChange", "WndPreviewNextTerm", "WndSeasonRank",
-            "WndSingCampaign", "WndTeamConfirm", "WndTeamPanel", "WndTeamPveWaiting", "WndTransaction",
+            "WndNewbieGuide", "WndPetNew", "WndPetNewChange",
+            "WndSingCampaign", "WndTeamConfirm", "WndTransaction",
             "WndWeaponFashion", "WndWingFashion", "WndWorldBoss"
     };
 
