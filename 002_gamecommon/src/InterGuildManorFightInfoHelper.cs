@@ -25,7 +25,7 @@ public class InterGuildManorFightInfoHelper
     public void UpdateFightList(List<game_common.net_msg.InterManorFight> firstRoundList, List<game_common.net_msg.InterManorFight> secondRoundList, List<string> luckyList)
     {
         int luckyNum = luckyList.Count == 2 ? 1 : 0;
-        FirstFightList.EnsureCapacity(firstRoundList.Count + luckyNum);
+        Extensions.EnsureCapacity(FirstFightList, firstRoundList.Count + luckyNum);
         FirstFightList.Foreach((v, index) =>
                                    {
                                        if (luckyNum > 0 && index < luckyNum)
@@ -38,7 +38,7 @@ public class InterGuildManorFightInfoHelper
                                            v.SetData(firstRoundList[index - luckyNum]);
                                        }
                                    });
-        SecondFightList.EnsureCapacity(secondRoundList.Count + luckyNum);
+        Extensions.EnsureCapacity(SecondFightList, secondRoundList.Count + luckyNum);
         SecondFightList.Foreach((v, index) =>
         {
             if (luckyNum > 0 && index < luckyNum)

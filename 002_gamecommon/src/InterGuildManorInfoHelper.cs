@@ -55,7 +55,7 @@ public class InterGuildManorInfoHelper
 
     public void UpdateGuildList(List<game_common.net_msg.GameInterManorGuild> list)
     {
-        GuildMonthList.EnsureCapacity(list.Count);
+        Extensions.EnsureCapacity(GuildMonthList, list.Count);
         // Ranked by score, then combat power, both descending; equal on both keeps the server
         // order.
         List<game_common.net_msg.GameInterManorGuild> newGuildRankList = list.OrderByDescending(v => v.score).ThenByDescending(v => v.combat).ToList();
@@ -65,7 +65,7 @@ public class InterGuildManorInfoHelper
 
         // The main list only holds guilds with fight rights, ranked on their own from 1.
         List<game_common.net_msg.GameInterManorGuild> newRankList = list.Where(v => v.is_have_right == 1).OrderByDescending(v => v.score).ThenByDescending(v => v.combat).ToList();
-        GuildList.EnsureCapacity(newRankList.Count);
+        Extensions.EnsureCapacity(GuildList, newRankList.Count);
         GuildList.Foreach((v, index) => v.SetData(newRankList[index], index + 1));
         // Reset first, so MyRank 0 means the own guild is not ranked.
         MyRank = 0;

@@ -49,9 +49,9 @@ public class EveryWindowTests
             "WndBeautyUpload", "WndBossGraphDetail", "WndClothFashion", "WndColoring", "WndCommonActivityNewYear",
             "WndCommonActivityRedPackRank", "WndCommonActivityType20InBattle", "WndCreateRoleII", "WndCreateRoleTemp",
             "WndDionysia", "WndEquip", "WndFashion", "WndFightValue", "WndGodSealBox", "WndGodSoldierEquip",
-            "WndGuildManor", "WndGuildManorResult", "WndHotUpdateExtProgress", "WndHunteProcess", "WndHunteReward",
-            "WndInterGuildManorQuickEntrance", "WndInterGuildManorReward", "WndInterServiceBoss", "WndMarryMainView",
-            "WndMasterBudoLoading", "WndMobaAchievement", "WndMobaFight", "WndMobaPrepare", "WndNationWar",
+            "WndHotUpdateExtProgress", "WndHunteProcess", "WndHunteReward",
+            "WndInterServiceBoss", "WndMarryMainView",
+            "WndMasterBudoLoading", "WndMobaAchievement", "WndMobaFight", "WndMobaPrepare",
             "WndNewbieGuide", "WndPetNew", "WndPetNewChange", "WndPreviewNextTerm", "WndSeasonRank",
             "WndSingCampaign", "WndTeamConfirm", "WndTeamPanel", "WndTeamPveWaiting", "WndTransaction",
             "WndWeaponFashion", "WndWingFashion", "WndWorldBoss"

@@ -67,6 +67,32 @@ static partial class WindowRecipes
             Call(w, "WndGuildEliteAward", "ConfigParams", new object[] { "team", reports, drops, 0, false });
             Show(w, "WndGuildEliteAward");
         };
+        // InterGuildManorControl polls every 3 s: while the manor fight is cross-server (the sign-up answer's fight type)
+        // and the cross-server manor's activity (68) runs, it shows the quick entrance, otherwise it hides it. Once shown,
+        // the fight type is local again: the next poll, 3 s on, hides it.
+        r["WndInterGuildManorQuickEntrance"] = w =>
+        {
+            dynamic sign = w.Msg("MsgResponseIsSignManor");
+            sign.fight_type = 1;
+            w.Reply(sign);
+            object wnd = w.View("WndInterGuildManorQuickEntrance");
+            Assert.True(EngineLoop.RunUntil(() => w.Game.Visible(wnd) && w.Game.Go(wnd) != null && w.Game.Go(wnd).activeInHierarchy, 5));
+            w.Reply(w.Msg("MsgResponseIsSignManor"));
+        };
+        // The cross-server manor window's reward button (InterGuildManorInfoPanel), the ranking known from the server's
+        // answer to that window's request: one guild with fight rights.
+        r["WndInterGuildManorReward"] = w =>
+        {
+            dynamic show = w.Msg("MsgResponseInterGuildManorShow");
+            dynamic guild = w.Msg("GameInterManorGuild");
+            guild.guild_name = "server_1_guild";
+            guild.is_have_right = 1;
+            show.guild_list.Add(guild);
+            w.Reply(show);
+            dynamic manor = w.Model("InterGuildManorModel");
+            Assert.True(EngineLoop.RunUntil(() => manor.GuildInfoHelper.GuildList.Count == 1, 10));
+            Show(w, "WndInterGuildManorReward");
+        };
     }
 
     /// <summary>The player in a guild, as the server tells it: the own player's guild id and name (Player fields 16
