@@ -234,7 +234,7 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
     }
 
     [Fact]
-    public void NationWarRankWindowAsksForTheScoreRankAndShowsTheOwnEntry()
+    public void NationWarRankWindowShowsTheOwnEntryAndTheMapsCityAsksToEnter()
     {
         Transform wnd = _world.Open("WndNationWarRank");
         _world.Read("MsgRequestNationWarScoreRank");
@@ -248,6 +248,29 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         dynamic war = _world.Model("NationWarModel");
         Assert.True(EngineLoop.RunUntil(() => war.RankHelper.ScoreRankList.Count == 1, 10));
         Assert.Equal("40", wnd.FindChild("selfInfo/point").GetComponent<Text>().text);
+        World.SetVisible(_world.View("WndNationWarRank"), false);
+
+        // The cross-server window's nation war page (InterNationWarHookPanel) shows the war's map, which asks for the
+        // cities; the server's city shows its owner, and the city's enter button asks to enter it.
+        WindowRecipes.ShowThroughUi(_world, "WndNationWar");
+        Transform map = _world.Shown("WndNationWar");
+        _world.Read("MsgRequestNationWarShow");
+        dynamic cities = _world.Msg("MsgResponseNationWarShow");
+        dynamic city = _world.Msg("NationWarCityState");
+        city.city_id = 1;
+        city.org_fore_id = 1;
+        city.own_fore_id = 1;
+        cities.city_list.Add(city);
+        _world.Reply(cities);
+        // The city is the player's own server's: the model and the map name it so.
+        Assert.True(EngineLoop.RunUntil(() => war.CityHelper.CityList[0].OwnServiceId == 1, 10));
+        string owner = war.CityHelper.CityList[0].OwnServiceName;
+        Assert.True(EngineLoop.RunUntil(() => owner != "" && map.FindChild("cityPanel/city1/serverName").GetComponent<Text>().text == owner, 10));
+        UIInput.Click(map.FindChild("cityPanel/city1/icon").gameObject);
+        Assert.True(EngineLoop.RunUntil(() => map.FindChild("detailsPanel").gameObject.activeSelf, 10));
+        UIInput.Click(map.FindChild("detailsPanel/btnEnter").gameObject);
+        Assert.Equal(1, _world.Read("MsgRequestEnterNationWarCity").city_id);
+        World.SetVisible(_world.View("WndNationWar"), false);
     }
 
     [Fact]

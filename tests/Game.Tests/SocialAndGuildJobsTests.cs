@@ -388,7 +388,7 @@ public class SocialAndGuildJobsTests
     }
 
     [Fact]
-    public void GuildManorWindowAsksForTheCitiesShowsTheirOwnersAndItsEnterButtonAsksToEnter()
+    public void GuildManorWindowShowsTheCitiesAndItsEnterButtonLeadsToTheBattleMapWhoseResultLeaves()
     {
         using (var world = new World())
         {
@@ -413,6 +413,27 @@ public class SocialAndGuildJobsTests
             // While the manor battle gets ready, the enter button asks to enter the manor's scene.
             Click(wnd, "btnEnter");
             world.Read("MsgRequestEnterManorScene");
+
+            // The server answers by moving the player to the manor's battle map (the one its dungeon names): the manor
+            // window shows there and asks for the fight.
+            dynamic map = world.Msg("MsgMapUrl");
+            map.playerid = World.PlayerId;
+            map.mapid = 2011;
+            map.sceneid = 1u;
+            map.pos = world.Msg("Point3");
+            world.Reply(map);
+            world.Shown("WndGuildManor");
+            world.Read("MsgRequestManorFight");
+
+            // The fight is over: the manor window gives way to the result, whose leave button asks to leave.
+            dynamic over = world.Msg("MsgNoticeFightOver");
+            over.is_win = 1;
+            world.Reply(over);
+            Transform result = world.Shown("WndGuildManorResult");
+            Assert.True(model.MobaHelper.IsWin);
+            Assert.False(world.Game.Visible(world.View("WndGuildManor")));
+            Click(result, "btnLeave");
+            world.Read("MsgRequestLeaveDungeon");
         }
     }
 }
