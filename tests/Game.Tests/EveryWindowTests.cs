@@ -48,13 +48,10 @@ public class EveryWindowTests
             "WndArtifactFinger", "WndArtifactGet", "WndArtifactPreview", "WndBeautyCampaign", "WndBeautySelectImage",
             "WndBeautyUpload", "WndBossGraphDetail", "WndClothFashion", "WndColoring", "WndCommonActivityNewYear",
             "WndCommonActivityRedPackRank", "WndCommonActivityType20InBattle", "WndCreateRoleII", "WndCreateRoleTemp",
-            "WndDionysia", "WndEquip", "WndFashion", "WndGodSealBox", "WndGodSoldierEquip",
-            "WndGuildManor", "WndGuildManorResult", "WndHotUpdateExtProgress", "WndHunteProcess", "WndHunteReward",
-            "WndInterGuildManorQuickEntrance", "WndInterGuildManorReward", "WndInterServiceBoss",
-            "WndMasterBudoLoading", "WndMobaAchievement", "WndMobaFight", "WndMobaPrepare", "WndNationWar",
-            "WndNewbieGuide", "WndPetNew", "WndPetNewChange",
-            "WndSingCampaign", "WndTeamConfirm", "WndTransaction",
-            "WndWeaponFashion", "WndWingFashion", "WndWorldBoss"
+            "WndDionysia", "WndEquip", "WndFashion", "WndGodSealBox", "WndGodSoldierEquip", "WndHotUpdateExtProgress",
+            "WndHunteProcess", "WndHunteReward", "WndInterServiceBoss", "WndMasterBudoLoading", "WndMobaAchievement",
+            "WndMobaFight", "WndMobaPrepare", "WndNewbieGuide", "WndPetNew", "WndPetNewChange", "WndSingCampaign",
+            "WndTeamConfirm", "WndTransaction", "WndWeaponFashion", "WndWingFashion", "WndWorldBoss"
     };
 
     // Every window ViewFacade builds, shown from the entered world the way its callers show it, loads its prefab and
