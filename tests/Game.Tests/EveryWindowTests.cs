@@ -46,15 +46,15 @@ public class EveryWindowTests
     static readonly HashSet<string> NotYetClean = new HashSet<string>
     {
             "WndArtifactFinger", "WndArtifactGet", "WndArtifactPreview", "WndBeautyCampaign", "WndBeautySelectImage",
-            "WndBeautyUpload", "WndBossGraphDetail", "WndClothFashion", "WndColoring", "WndCommonActivityNewYear",
+            "WndBeautyUpload", "WndBossGraphDetail", "WndCommonActivityNewYear",
             "WndCommonActivityRedPackRank", "WndCommonActivityType20InBattle", "WndCreateRoleII", "WndCreateRoleTemp",
-            "WndDionysia", "WndEquip", "WndFashion", "WndFightValue", "WndGodSealBox", "WndGodSoldierEquip",
+            "WndDionysia", "WndFightValue", "WndGodSealBox",
             "WndGuildManor", "WndGuildManorResult", "WndHotUpdateExtProgress", "WndHunteProcess", "WndHunteReward",
             "WndInterGuildManorQuickEntrance", "WndInterGuildManorReward", "WndInterServiceBoss", "WndMarryMainView",
             "WndMasterBudoLoading", "WndMobaAchievement", "WndMobaFight", "WndMobaPrepare", "WndNationWar",
             "WndNewbieGuide", "WndPetNew", "WndPetNewChange", "WndPreviewNextTerm", "WndSeasonRank",
             "WndSingCampaign", "WndTeamConfirm", "WndTeamPanel", "WndTeamPveWaiting", "WndTransaction",
-            "WndWeaponFashion", "WndWingFashion", "WndWorldBoss"
+            "WndWorldBoss"
     };
 
     // Every window ViewFacade builds, shown from the entered world the way its callers show it, loads its prefab and

@@ -21,6 +21,13 @@ static partial class WindowRecipes
         // PetNewEquipEnchantingCell: the same for the pet's equipment.
         r["WndPetNewEquipEnchantingOperate"] = w => ShowThroughUi(w, "WndPetNewEquipEnchantingOperate", -1, 0);
         r["WndPetNewEquipEnchantingUpgrade"] = w => { dynamic ghost = w.Msg("PetEquipGridGhost"); ghost.item_id = 20001; ShowThroughUi(w, "WndPetNewEquipEnchantingUpgrade", 0, ghost); };
+        // The main city's equipment icon, once the server's sync holds the worn parts' grids (part 1's here).
+        r["WndEquip"] = w =>
+        {
+            GearAndGrowthJobsTests.Sync(w, "syncselfset.equip_sync_data.equipgriddata", GearAndGrowthJobsTests.Entry(w, 0, w.Msg("EquipGridData")));
+            EngineLoop.Run(0.5f);
+            Show(w, "WndEquip");
+        };
         // WndFormation's level-up button: the formation (1) the player holds.
         r["WndFormationLevUp"] = w =>
         {
