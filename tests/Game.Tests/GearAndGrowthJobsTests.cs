@@ -234,7 +234,7 @@ public class GearAndGrowthJobsTests
     }
 
     [Fact]
-    public void WingScoreArrivesInTheSyncAndUsingAWingSendsIt()
+    public void WingScoreAndWingFashionArriveInTheSyncAndTheFashionWindowPutsTheWingOn()
     {
         using (var world = new World())
         {
@@ -248,8 +248,43 @@ public class GearAndGrowthJobsTests
 
             world.Control("WingControl").RequestUsingWing(5);
             Assert.Equal(5, world.Read("MsgRequestUsingWing").wing_id);
+
+            // The role at level 150, where the wing fashions open; its fashion in use (1) and wing fashion 1 owned with its one
+            // colour (1) unlocked, as the server syncs the fashion data.
+            Sync(world, "player.level", 150);
+            Sync(world, "player.fashion_data.using_fashion_id", 1);
+            Sync(world, "player.fashion_data.fashionlist", Added(1, Server.Field(1, 1)));
+            Sync(world, "player.fashion_data.wingfashions", Added(1, Server.Cat(Server.Field(1, 1), Server.Field(2, Added(1, 1)))));
+            dynamic fashion = world.Model("FashionModel");
+            Assert.True(EngineLoop.RunUntil(() => fashion.CheckWingColorHasUnlock(1), 10));
+
+            // The shape window closed, the main city's role head opens the role window, whose fashion button opens the fashion
+            // window; its wing tab (once it has opened on its clothes tab) shows the wing owned with every colour, nothing to pay.
+            World.SetVisible(world.View("WndShape"), false);
+            UIInput.Click(world.Game.Go(world.View("WndRoleAndPetInfo")).transform.FindChild("roleInfo/headIconBg0").gameObject);
+            UIInput.Click(world.Shown("WndRole").FindChild("left/btnOpenFashion").gameObject);
+            Transform tabs = world.Shown("WndFashion").FindChild("tabBtns");
+            world.Shown("WndClothFashion");
+            UIInput.Click(tabs.FindChild("btn3").gameObject);
+            Transform wing = world.Shown("WndWingFashion").FindChild("wing");
+            Assert.False(wing.FindChild("attripanel/cost").gameObject.activeSelf);
+            Transform rows = wing.FindChild("right/scrollView/grid");
+            Transform worn = rows.GetChild(rows.childCount - 1).FindChild("container/imgHadEquip");
+            Assert.False(worn.gameObject.activeSelf);
+
+            // Its put-on button asks for the wing in its colour; the synced answer marks the wing worn in its row.
+            UIInput.Click(wing.FindChild("switchClothBtn").gameObject);
+            dynamic request = world.Read("MsgRequestUseWingFashion");
+            Assert.Equal(1, request.wing_fashion_id);
+            Assert.Equal(1, request.color_id);
+            Sync(world, "player.fashion_data.using_wing_fashion_id", 1);
+            Assert.True(EngineLoop.RunUntil(() => fashion.curUsingWingFashionId == 1 && worn.gameObject.activeSelf, 10));
         }
     }
+
+    /// <summary>A sync map's delta of one entry added under that key: its value a number or a message's bytes.</summary>
+    static byte[] Added(int key, object value)
+        => Server.Cat(Server.Field(1, 0), Server.Field(2, 1), Server.Field(1, 1), Server.Field(1, key), Server.Field(2, value));
 
     [Fact]
     public void EquipInTheBagAndDisassembleSendsItsIdAndGrid()
