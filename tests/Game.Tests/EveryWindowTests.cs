@@ -46,12 +46,11 @@ public class EveryWindowTests
     static readonly HashSet<string> NotYetClean = new HashSet<string>
     {
             "WndArtifactFinger", "WndArtifactGet", "WndArtifactPreview", "WndBeautyCampaign", "WndBeautySelectImage",
-            "WndBeautyUpload", "WndBossGraphDetail", "WndClothFashion", "WndColoring", "WndCommonActivityNewYear",
-            "WndCommonActivityRedPackRank", "WndCommonActivityType20InBattle", "WndCreateRoleII", "WndCreateRoleTemp",
-            "WndDionysia", "WndEquip", "WndFashion", "WndGodSealBox", "WndGodSoldierEquip", "WndHotUpdateExtProgress",
-            "WndHunteProcess", "WndHunteReward", "WndInterServiceBoss", "WndMasterBudoLoading", "WndMobaAchievement",
-            "WndMobaFight", "WndMobaPrepare", "WndNewbieGuide", "WndPetNew", "WndPetNewChange", "WndSingCampaign",
-            "WndTeamConfirm", "WndTransaction", "WndWeaponFashion", "WndWingFashion", "WndWorldBoss"
+            "WndBeautyUpload", "WndBossGraphDetail", "WndCommonActivityNewYear", "WndCommonActivityRedPackRank",
+            "WndCommonActivityType20InBattle", "WndCreateRoleII", "WndCreateRoleTemp", "WndDionysia", "WndGodSealBox",
+            "WndHotUpdateExtProgress", "WndHunteProcess", "WndHunteReward", "WndInterServiceBoss",
+            "WndMasterBudoLoading", "WndMobaAchievement", "WndMobaFight", "WndMobaPrepare", "WndNewbieGuide",
+            "WndPetNew", "WndPetNewChange", "WndSingCampaign", "WndTeamConfirm", "WndTransaction", "WndWorldBoss"
     };
 
     // Every window ViewFacade builds, shown from the entered world the way its callers show it, loads its prefab and
