@@ -85,6 +85,9 @@ public class EveryWindowTests
                 foreach (object wnd in windows)
                 {
                     current = wnd.GetType().Name;
+                    var before = new List<object>();
+                    foreach (object view in windows)
+                        if (world.Game.Visible(view)) before.Add(view);
                     try
                     {
                         if (recipes.TryGetValue(current, out Action<World> show))
@@ -95,6 +98,11 @@ public class EveryWindowTests
                             notOpened.Add(current);
                         EngineLoop.Run(0.2f);
                         World.SetVisible(wnd, false);
+                        EngineLoop.Run(0.1f);
+                        // A window that hiding this one shows again (the one it was opened from) is closed as the player
+                        // would, so its background does not hide the main interface from the windows after it.
+                        foreach (object view in windows)
+                            if (world.Game.Visible(view) && !before.Contains(view)) World.SetVisible(view, false);
                         EngineLoop.Run(0.1f);
                     }
                     catch (Exception e)
