@@ -87,6 +87,21 @@ public class GearAndGrowthJobsTests
             update.grid_data.ghostlist.Add(world.Msg("PetEquipGridGhost"));
             world.Reply(update);
             Assert.True(EngineLoop.RunUntil(() => model.GetPetEquipGridData()[0].ghostlist.Count == 1, 10));
+
+            // The pet as the player's sync brings it (fight 500, shown); the pet window opens from its main city icon and
+            // shows it; its show toggle asks to hide the pet, and the server's answer sets the toggle's tick.
+            Sync(world, "player.pet_sync_data.fight", 500);
+            Sync(world, "player.pet_sync_data.is_show", 1);
+            dynamic pet = world.Model("PetNewLogicMain").petInfo;
+            Assert.True(EngineLoop.RunUntil(() => pet.fightPoint == 500 && pet.isShow, 10));
+            UIInput.Click(Icon(world, "WndPetNew"));
+            Transform display = world.Shown("WndPetNew").FindChild("petPanel/petDisplay");
+            Assert.Equal("500", display.FindChild("quality/data").GetComponent<Text>().text);
+            Assert.False(display.FindChild("isHide/sure").gameObject.activeSelf);
+            UIInput.Click(display.FindChild("isHide").gameObject);
+            Assert.Equal(0, world.Read("MsgRequestHandleShow").is_show);
+            Sync(world, "player.pet_sync_data.is_show", 0);
+            Assert.True(EngineLoop.RunUntil(() => display.FindChild("isHide/sure").gameObject.activeSelf, 10));
         }
     }
 
@@ -214,22 +229,30 @@ public class GearAndGrowthJobsTests
             Assert.Equal(10, model.GetExp());
             Assert.Equal(2, model.GetMagicWeaponId());
 
-            // The artifact: its tier and fight value, then one property raised.
+            // The artifact tab of the shape window asks for the artifact; its tier, fight value and one property at level
+            // 0 arrive and show; the upgrade button raises that property, and the answer's fight value shows.
+            UIInput.Click(world.Shown("WndShape").FindChild("toggles/Toggle2").gameObject);
+            world.Read("MsgGodWeaponRequestInfo");
             dynamic artifact = world.Msg("MsgGodWeaponInfoResponse");
-            artifact.lv = 2;
+            artifact.lv = 1;
             artifact.score = 300;
+            dynamic prop = world.Msg("PropertyData");
+            prop.type = 1;
+            artifact.props.Add(prop);
             world.Reply(artifact);
             dynamic artifactModel = world.Model("ArtifactModel");
-            Assert.True(EngineLoop.RunUntil(() => artifactModel.CurArtifactSection == 2, 10));
-            Assert.Equal(300, artifactModel.CurFightValue);
-            world.Control("ArtifactControl").RequestArtifactUpProp(1);
+            Assert.True(EngineLoop.RunUntil(() => artifactModel.CurArtifactSection == 1, 10));
+            Transform right = world.Shown("WndShape").FindChild("artifactPanel/rightPanel");
+            Text power = right.FindChild("fightPanel/power").GetComponent<Text>();
+            Assert.True(EngineLoop.RunUntil(() => power.text == "300", 10));
+            UIInput.Click(right.FindChild("operPanel/upGradeBtn").gameObject);
             Assert.Equal(1, world.Read("MsgGodWeaponPropUpRequest").type);
             dynamic raised = world.Msg("MsgGodWeaponPropUpResponse");
             raised.type = 1;
             raised.lv = 1;
             raised.score = 350;
             world.Reply(raised);
-            Assert.True(EngineLoop.RunUntil(() => artifactModel.CurFightValue == 350, 10));
+            Assert.True(EngineLoop.RunUntil(() => power.text == "350" && artifactModel.CurFightValue == 350, 10));
         }
     }
 
