@@ -253,6 +253,28 @@ public class GearAndGrowthJobsTests
             raised.score = 350;
             world.Reply(raised);
             Assert.True(EngineLoop.RunUntil(() => power.text == "350" && artifactModel.CurFightValue == 350, 10));
+
+            // The role's realm (state 1) and fashion in use (1) as the player's sync brings them; the role window, opened
+            // from the main city's role head, shows the realm's fight value on its realm tab; its upgrade button asks to
+            // improve it, and the answer and the synced next state show that one's.
+            UIInput.Click(world.Shown("WndShape").FindChild("closeBtn").gameObject);
+            Sync(world, "player.fashion_data", Server.Cat(Server.Field(1, 1), Server.Field(2, Server.Cat(Server.Field(1, 0),
+                Server.Field(2, 1), Server.Field(1, 1), Server.Field(1, 1), Server.Field(2, Server.Field(1, 1))))));
+            Sync(world, "player.state_id", 1);
+            dynamic state = world.Model("AbilityStateModel");
+            Assert.True(EngineLoop.RunUntil(() => state.AbilityStateId == 1, 10));
+            UIInput.Click(world.Game.Go(world.View("WndRoleAndPetInfo")).transform.FindChild("roleInfo/headIconBg0").gameObject);
+            Transform role = world.Shown("WndRole");
+            UIInput.Click(role.FindChild("tabBtns/tab2").gameObject);
+            Text statePower = role.FindChild("abilityState/leftPanel/power").GetComponent<Text>();
+            Assert.True(EngineLoop.RunUntil(() => statePower.text == "10", 10));
+            UIInput.Click(role.FindChild("abilityState/rightPanel/upgradePanel/upgradeBtn").gameObject);
+            world.Read("MsgRequestImproveState");
+            dynamic improved = world.Msg("MsgResponseImproveState");
+            improved.state_id = 2;
+            world.Reply(improved);
+            Sync(world, "player.state_id", 2);
+            Assert.True(EngineLoop.RunUntil(() => statePower.text == "20", 10));
         }
     }
 
