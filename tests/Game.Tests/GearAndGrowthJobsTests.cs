@@ -275,6 +275,23 @@ public class GearAndGrowthJobsTests
             world.Reply(improved);
             Sync(world, "player.state_id", 2);
             Assert.True(EngineLoop.RunUntil(() => statePower.text == "20", 10));
+
+            // The role's veins (meridian 1) as the player's sync brings them show their cost on the veins tab; its upgrade
+            // button asks to open the next one, and the answer and the synced meridian 2 show that one's cost.
+            Sync(world, "player.meridian_id", 1);
+            dynamic veins = world.Model("VeinsModel");
+            Assert.True(EngineLoop.RunUntil(() => veins.VeinsId == 1, 10));
+            UIInput.Click(role.FindChild("tabBtns/tab3").gameObject);
+            Text veinsCost = role.FindChild("veinsPanel/rightPanel/upgradePanel/needText").GetComponent<Text>();
+            Assert.True(EngineLoop.RunUntil(() => veinsCost.text == "0", 10));
+            UIInput.Click(role.FindChild("veinsPanel/rightPanel/upgradePanel/upgradeBtn").gameObject);
+            world.Read("MsgActivateNextMeridianRequest");
+            dynamic meridian = world.Msg("MsgActivateNextMeridianResponse");
+            meridian.result = 1u;
+            meridian.meridian_id = 2u;
+            world.Reply(meridian);
+            Sync(world, "player.meridian_id", 2);
+            Assert.True(EngineLoop.RunUntil(() => veinsCost.text == "5", 10));
         }
     }
 
