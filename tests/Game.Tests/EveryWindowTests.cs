@@ -45,12 +45,12 @@ public class EveryWindowTests
     // their callers' data. They are left out until each opens cleanly.
     static readonly HashSet<string> NotYetClean = new HashSet<string>
     {
-            "WndArtifactFinger", "WndArtifactGet", "WndArtifactPreview", "WndBeautyCampaign", "WndBeautySelectImage",
-            "WndBeautyUpload", "WndBossGraphDetail", "WndCommonActivityNewYear", "WndCommonActivityRedPackRank",
-            "WndCommonActivityType20InBattle", "WndCreateRoleII", "WndCreateRoleTemp", "WndDionysia", "WndGodSealBox",
-            "WndHotUpdateExtProgress", "WndHunteProcess", "WndHunteReward", "WndInterServiceBoss",
-            "WndMasterBudoLoading", "WndMobaAchievement", "WndMobaFight", "WndMobaPrepare", "WndNewbieGuide",
-            "WndPetNew", "WndPetNewChange", "WndSingCampaign", "WndTeamConfirm", "WndTransaction", "WndWorldBoss"
+            "WndBeautyCampaign", "WndBeautySelectImage", "WndBeautyUpload", "WndBossGraphDetail",
+            "WndCommonActivityNewYear", "WndCommonActivityRedPackRank", "WndCommonActivityType20InBattle",
+            "WndCreateRoleII", "WndCreateRoleTemp", "WndDionysia", "WndGodSealBox", "WndHotUpdateExtProgress",
+            "WndHunteProcess", "WndHunteReward", "WndInterServiceBoss", "WndMasterBudoLoading", "WndMobaAchievement",
+            "WndMobaFight", "WndMobaPrepare", "WndNewbieGuide", "WndSingCampaign", "WndTeamConfirm", "WndTransaction",
+            "WndWorldBoss"
     };
 
     // Every window ViewFacade builds, shown from the entered world the way its callers show it, loads its prefab and
@@ -81,6 +81,9 @@ public class EveryWindowTests
                 foreach (object wnd in windows)
                 {
                     current = wnd.GetType().Name;
+                    var before = new List<object>();
+                    foreach (object view in windows)
+                        if (world.Game.Visible(view)) before.Add(view);
                     try
                     {
                         if (recipes.TryGetValue(current, out Action<World> show))
@@ -91,6 +94,11 @@ public class EveryWindowTests
                             notOpened.Add(current);
                         EngineLoop.Run(0.2f);
                         World.SetVisible(wnd, false);
+                        EngineLoop.Run(0.1f);
+                        // A window that hiding this one shows again (the one it was opened from) is closed as the player
+                        // would, so its background does not hide the main interface from the windows after it.
+                        foreach (object view in windows)
+                            if (world.Game.Visible(view) && !before.Contains(view)) World.SetVisible(view, false);
                         EngineLoop.Run(0.1f);
                     }
                     catch (Exception e)
