@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
@@ -14,20 +13,6 @@ using Xunit;
 public class TradeAndActivityJobsTests
 {
     static void Until(Func<bool> done) => Assert.True(EngineLoop.RunUntil(done, 10));
-
-    /// <summary>A field or property of a game object, public or not.</summary>
-    static object Get(object o, string name)
-    {
-        const BindingFlags flags = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-        for (Type t = o.GetType(); t != null; t = t.BaseType)
-        {
-            PropertyInfo p = t.GetProperty(name, flags | BindingFlags.DeclaredOnly);
-            if (p != null) return p.GetValue(o);
-            FieldInfo f = t.GetField(name, flags | BindingFlags.DeclaredOnly);
-            if (f != null) return f.GetValue(o);
-        }
-        throw new MissingMemberException(o.GetType().Name, name);
-    }
 
     /// <summary>The server's update of the self player's bag (ScenePlayer field 8 syncselfset, its field 1 bagdata, its
     /// field 1 the grids' map as a delta): grid 0 of its one slot, then the stack put into it.</summary>
@@ -318,13 +303,16 @@ public class TradeAndActivityJobsTests
         {
             // The day's activity counts: activity 1 done twice.
             dynamic daily = world.Model("DailyActivitesModel");
+            bool counted = false;
+            world.Type("EventManager").GetMethod("Regist", new[] { typeof(int), typeof(Action<object>) })
+                .Invoke(null, new object[] { (int)Enum.Parse(world.Type("EventEnum"), "OnActivityCntUpdate"), (Action<object>)(_ => counted = true) });
             dynamic cnt = world.Msg("ActivityCnt");
             cnt.activity_id = 1;
             cnt.cnt = 2;
             dynamic cnts = world.Msg("MsgResponseActivityCnt");
             cnts.activity_cnt_list.Add(cnt);
             world.Reply(cnts);
-            Until(() => ((System.Collections.ICollection)Get(daily, "_activityListCnts")).Count == 1);
+            Until(() => counted);
             Assert.Equal(2, world.Type("DailyActivitesModel").GetMethod("GetActivityCnt").Invoke(daily, new[] { Enum.ToObject(world.Type("ActivityCntId"), 1) }));
 
             // The own player's update: two team copies done today (Player field 26 in ScenePlayer field 6).
@@ -422,7 +410,7 @@ public class TradeAndActivityJobsTests
     }
 
     [Fact]
-    public void GambleWindowShowsTheDrawCountAndItsDrawSendsTheRequestAndShowsTheReward()
+    public void GambleAndGodSealBoxWindowsShowTheCountsAndTheirDrawsSendTheRequestsAndShowTheRewards()
     {
         using (var world = new World())
         {
@@ -448,6 +436,29 @@ public class TradeAndActivityJobsTests
             result.point = 5;
             world.Reply(result);
             world.Shown("WndGambleReward");
+
+            // The server's update of the own player's resources: one low box key (resource 36, Player field 80 in
+            // ScenePlayer field 6). The god-seal box window (opened from the god mark module) shows it.
+            dynamic updater = world.Msg("NetObjUpdater");
+            updater.uid = 1u;
+            updater.stream = Server.Field(6, Server.Field(80, Server.Cat(Server.Field(1, 36), Server.Field(2, 1))));
+            dynamic update = world.Msg("MsgUpdateNetObj");
+            update.updaters.Add(updater);
+            world.Reply(update);
+            Until(() => world.Model("BagModel").OwnMoney(36) == 1);
+            Transform box = world.Open("WndGodSealBox");
+            Assert.Equal("x1", box.FindChild("boxObj/box1/bottom/keyNum").GetComponent<Text>().text);
+
+            // Open one low box, not doubled; the answer's box experience shows in the reward window.
+            UIInput.Click(box.FindChild("boxObj/box1/bottom/buttonOpenOne").gameObject);
+            dynamic open = world.Read("MsgRequestOpenShenYinBox");
+            Assert.Equal(1, open.box_type);
+            Assert.Equal(1, open.open_num);
+            Assert.Equal(0, open.is_double);
+            dynamic opened = world.Msg("MsgResponseOpenShenYinBox");
+            opened.box_exp = 7;
+            world.Reply(opened);
+            Assert.Equal("7", world.Shown("WndGodSealBoxReward").FindChild("exp").GetComponent<Text>().text);
         }
     }
 
