@@ -46,11 +46,10 @@ public class EveryWindowTests
     static readonly HashSet<string> NotYetClean = new HashSet<string>
     {
             "WndBeautyCampaign", "WndBeautySelectImage", "WndBeautyUpload", "WndBossGraphDetail",
-            "WndCommonActivityNewYear", "WndCommonActivityRedPackRank", "WndCommonActivityType20InBattle",
-            "WndCreateRoleII", "WndCreateRoleTemp", "WndDionysia", "WndGodSealBox", "WndHotUpdateExtProgress",
-            "WndHunteProcess", "WndHunteReward", "WndInterServiceBoss", "WndMasterBudoLoading", "WndMobaAchievement",
-            "WndMobaFight", "WndMobaPrepare", "WndNewbieGuide", "WndSingCampaign", "WndTeamConfirm", "WndTransaction",
-            "WndWorldBoss"
+            "WndCommonActivityNewYear", "WndCommonActivityType20InBattle", "WndCreateRoleII", "WndCreateRoleTemp",
+            "WndDionysia", "WndHotUpdateExtProgress", "WndHunteProcess", "WndHunteReward", "WndInterServiceBoss",
+            "WndMasterBudoLoading", "WndMobaAchievement", "WndMobaFight", "WndMobaPrepare", "WndNewbieGuide",
+            "WndSingCampaign", "WndTeamConfirm", "WndTransaction", "WndWorldBoss"
     };
 
     // Every window ViewFacade builds, shown from the entered world the way its callers show it, loads its prefab and
