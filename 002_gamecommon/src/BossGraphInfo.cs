@@ -83,7 +83,7 @@ public class BossGraphInfo
         int lv = RoleControl.MainRole.RoleBaseData._level;
 
         //检查碎片数量
-        bool enougthFragment = ItemUtil.ItemsEnougth(_bossBookCfg.demand_item, 15);
+        bool enougthFragment = ItemUtil.ItemsEnougth(_bossBookCfg.demand_item, ModelConst.Room_Type_HandbookBag);
 
         if (lv >= _bossBookCfg.open_lv)
         {

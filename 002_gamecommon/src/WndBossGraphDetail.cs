@@ -180,7 +180,7 @@ public class WndBossGraphDetail : WndBase
                 }
                 cell.templateId = cost[0];
                 cell.needItemCount = cost[1];
-                cell.SetTextContent(15);
+                cell.SetTextContent(ModelConst.Room_Type_HandbookBag);
             }
             for (int i = costCount; i < _itemCellList.Count; i++)
             {
