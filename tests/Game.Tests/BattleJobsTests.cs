@@ -71,7 +71,7 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
     }
 
     [Fact]
-    public void MobaMatchingStateShowsTheMainWindowWhoseButtonCancelsTheMatch()
+    public void MobaStatesShowTheMatchAndPrepareWindowsWhoseButtonsCancelAndConfirm()
     {
         // The own team, the player its leader; then the matching state, whose handler shows the main window.
         dynamic team = _world.Msg("MsgBroadcastMobaFightTeamerList");
@@ -94,6 +94,34 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         state.moba_state = 1;
         _world.Reply(state);
         Assert.True(EngineLoop.RunUntil(() => !_world.Game.Visible(_world.View("WndMobaMain")), 10));
+
+        // Matched: the team to confirm, then the prepare state, whose handler shows the prepare window with the team.
+        dynamic ready = _world.Msg("MsgResponseMobaReadyToFightData");
+        self.name = "Ann";
+        ready.team_list.Add(self);
+        _world.Reply(ready);
+        state = _world.Msg("MsgResponsePlayerMobaState");
+        state.moba_state = 4;
+        _world.Reply(state);
+        Transform prepare = _world.Shown("WndMobaPrepare");
+        Assert.Equal("Ann", moba.SelfData.name);
+        Transform row = prepare.FindChild("viewteam/grid").GetChild(0);
+        Assert.Equal("Ann", row.FindChild("txtname").GetComponent<Text>().text);
+        Assert.False(row.FindChild("selectborder").gameObject.activeSelf);
+
+        // Its button confirms the fight; the server's answer marks the player confirmed.
+        UIInput.Click(prepare.FindChild("btnOK").gameObject);
+        _world.Read("MsgRequestMobaConfirmFight");
+        dynamic confirmed = _world.Msg("MsgResponseMobaReadyToFightDataUpdate");
+        self.comfirm_fight = 1;
+        confirmed.player_data = self;
+        _world.Reply(confirmed);
+        Assert.True(EngineLoop.RunUntil(() => moba.SelfData.comfirm_fight == 1, 10));
+        Assert.True(row.FindChild("selectborder").gameObject.activeSelf);
+        state = _world.Msg("MsgResponsePlayerMobaState");
+        state.moba_state = 1;
+        _world.Reply(state);
+        Assert.True(EngineLoop.RunUntil(() => !_world.Game.Visible(_world.View("WndMobaPrepare")), 10));
     }
 
     [Fact]
@@ -145,9 +173,13 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
     }
 
     [Fact]
-    public void WorldBossWindowsPersonalTabAsksForTheBossInfoAndShowsTheRewardTimes()
+    public void BossWindowsAskForTheBossInfoAndShowTheRewardTimes()
     {
-        Transform wnd = _world.Open("WndWorldBoss");
+        // The pet equipment enchanting window, short of its material, shows the world boss window at its first tab;
+        // its personal tab asks for the personal boss info.
+        object worldBoss = _world.View("WndWorldBoss");
+        ((Action<int, int>)Delegate.CreateDelegate(typeof(Action<int, int>), worldBoss, worldBoss.GetType().GetMethod("Show", new[] { typeof(int), typeof(int) })))(0, 0);
+        Transform wnd = _world.Shown("WndWorldBoss");
         UIInput.Click(wnd.FindChild("btnList/btn2").gameObject);
         _world.Read("MsgReqPersonBossInfo");
 
@@ -159,6 +191,21 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         Assert.True(EngineLoop.RunUntil(() => boss.BossInfoHelper.LeftPersonRewardTimes == boss.BossInfoHelper.MaxPersonalBossRewardTimes - 3, 10));
         Assert.Equal(boss.BossInfoHelper.LeftPersonRewardTimes + "/" + boss.BossInfoHelper.MaxPersonalBossRewardTimes,
             wnd.GetComponentsInChildren<Text>(true).First(t => t.name == "chanceInfo").text);
+        World.SetVisible(worldBoss, false);
+
+        // The constellation bag's get-way button shows the cross-server boss window, whose boss tab asks for the bosses;
+        // the times bought add to the chances left.
+        WindowRecipes.ShowThroughUi(_world, "WndInterServiceBoss");
+        wnd = _world.Shown("WndInterServiceBoss");
+        _world.Read("MsgReqInterServiceBossInfo");
+        dynamic info = _world.Msg("MsgInterServiceBossInfo");
+        info.buy_times = 2;
+        _world.Reply(info);
+        dynamic interBoss = _world.Model("InterServiceBossModel");
+        Assert.True(EngineLoop.RunUntil(() => interBoss.BossInfoHelper.RewardBuyTimes == 2, 10));
+        int max = interBoss.BossInfoHelper.MaxRewardTimes;
+        Assert.True(EngineLoop.RunUntil(() => wnd.FindChild("bossInfoPanel/bossInfo/bottomPanel/chanceInfo").GetComponent<Text>().text == (max + 2) + "/" + max, 10));
+        World.SetVisible(_world.View("WndInterServiceBoss"), false);
     }
 
     [Fact]

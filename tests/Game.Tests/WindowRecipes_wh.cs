@@ -94,6 +94,20 @@ static partial class WindowRecipes
         };
         // ItemUseUtil, the copy's deploy: the copy's daily activity id.
         r["WndTeamCopy"] = w => Call(w, "WndTeamCopy", "Show", 3);
+        // MasterBudoControl, loading the contest's battle scene once the match notice has named both fighters (their
+        // model ids): the loading window shows them.
+        r["WndMasterBudoLoading"] = w =>
+        {
+            dynamic fight = w.Msg("MsgNoticeContestFight");
+            fight.fight_a = Fighter(w);
+            fight.fight_b = Fighter(w);
+            w.Reply(fight);
+            dynamic budo = w.Model("MasterBudoModel");
+            EngineLoop.RunUntil(() => budo.BattleInfoHelper.MatchWhiteVo.ModelId != 0, 5);
+            ShowThroughUi(w, "WndMasterBudoLoading");
+        };
+        // BossGraphPanel, a boss's card clicked: the model's illustration of that boss.
+        r["WndBossGraphDetail"] = w => w.View("WndBossGraphDetail").Show(w.Model("ShanHaiZhiModel").GetBossGraphInfoById(1));
         // WhoIsKingMsg, once the fight's result arrives: the handler shows the window with it.
         r["WndWhoIsKingResult"] = w =>
         {
@@ -101,6 +115,15 @@ static partial class WindowRecipes
             result.result = 1;
             w.Reply(result);
         };
+    }
+
+    static dynamic Fighter(World w)
+    {
+        dynamic side = w.Msg("MsgContestFightShow");
+        side.base_show = w.Msg("MsgHeadShowBase");
+        side.base_show.model_id = 1;
+        side.max_hp = 1;
+        return side;
     }
 
     static int ServerTime(World w) => (int)w.Type("Util").GetMethod("GetServerTime").Invoke(null, null);
