@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
@@ -122,6 +123,32 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         state.moba_state = 1;
         _world.Reply(state);
         Assert.True(EngineLoop.RunUntil(() => !_world.Game.Visible(_world.View("WndMobaPrepare")), 10));
+
+        // The pop-ups earlier jobs left open are closed, as the player closes them: while one is up, its background hides
+        // the scene's windows. The server then moves the player to the battle's map: the scene's fight window shows,
+        // whose view button asks for the players' battle info; the answer shows in the battle info window.
+        foreach (object view in ((System.Collections.IDictionary)_world.Type("ViewManager").GetField("_map", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Values)
+            if (_world.Type("WndBase").IsInstanceOfType(view) && _world.Game.Visible(view) && ((dynamic)view).wndType.ToString() == "NeedBg")
+                World.SetVisible(view, false);
+        EnterMap((int)_world.Static("SceneConst", "Scene_Moba_5v5"));
+        try
+        {
+            Transform fight = _world.Shown("WndMobaFight");
+            UIInput.Click(fight.FindChild("Top/Info/Btn_ViewBattle").gameObject);
+            _world.Read("MsgRequestMobaBattlePlayerSceneInfo");
+            dynamic info = _world.Msg("MsgResponseMobaBattlePlayerSceneInfo");
+            dynamic player = _world.Msg("MobaBattlePlayerSceneInfo");
+            player.player_id = (int)World.PlayerId;
+            player.kill_num = 4;
+            info.player_scene_info_list.Add(player);
+            _world.Reply(info);
+            Transform realTime = _world.Shown("WndMobaRealTime");
+            Assert.Equal("4", realTime.FindChild("num1").GetComponent<Text>().text);
+        }
+        finally
+        {
+            EnterMap(99);
+        }
     }
 
     [Fact]
@@ -378,7 +405,7 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
     }
 
     [Fact]
-    public void HuntMapShowsTheMoraleBarWhichTheSceneInfoFillsAndAWonHuntAsksForTheScoreList()
+    public void HuntMapShowsTheMoraleBarAndTheDefenceProgressAndAWonHuntAsksForTheScoreList()
     {
         // The server moves the player to the hunt's hall (map 139): the city's windows there show the camp's morale
         // (under the windows earlier tests left open).
@@ -401,6 +428,14 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
             _world.Read("MsgRequestGetHuntWarCampPlayerScoreTopList");
             _world.Reply(_world.Msg("MsgResponseGetHuntWarCampPlayerScoreTopList"));
             Assert.True(EngineLoop.RunUntil(() => hunt.playerScoreTopList != null, 10));
+
+            // The server puts the own player on defence (its field 27): the progress window shows with its leave button;
+            // back to normal, it hides.
+            HuntState(1);
+            Transform process = _world.Shown("WndHunteProcess");
+            Assert.True(process.FindChild("button2").gameObject.activeSelf);
+            HuntState(0);
+            Assert.True(EngineLoop.RunUntil(() => !_world.Game.Visible(_world.View("WndHunteProcess")), 10));
         }
         finally
         {
@@ -480,6 +515,17 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         Assert.Contains("0/1", wnd.FindChild("equipview/btnHelp/text").GetComponent<Text>().text);
     }
 
+    /// <summary>The server sets the own player's hunt state (its field 27).</summary>
+    void HuntState(int state)
+    {
+        dynamic update = _world.Msg("MsgUpdateNetObj");
+        dynamic updater = _world.Msg("NetObjUpdater");
+        updater.uid = 1u;
+        updater.stream = Server.Field(27, state);
+        update.updaters.Add(updater);
+        _world.Reply(update);
+    }
+
     /// <summary>The server moves the player to that map (its config names the main city's stage), and the stage loads.</summary>
     void EnterMap(int mapId)
     {
@@ -489,7 +535,7 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         map.sceneid = 1u;
         map.pos = _world.Msg("Point3");
         _world.Reply(map);
-        var stage = _world.Type("SceneBase").GetField("_goScene", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+        var stage = _world.Type("SceneBase").GetField("_goScene", BindingFlags.NonPublic | BindingFlags.Instance);
         Assert.True(EngineLoop.RunUntil(() =>
         {
             object scene = _world.Static("SceneControl", "CurScene");
