@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
@@ -93,7 +94,7 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
     }
 
     [Fact]
-    public void MobaMatchingStateShowsTheMainWindowWhoseButtonCancelsTheMatch()
+    public void MobaStatesShowTheMatchAndPrepareWindowsWhoseButtonsCancelAndConfirm()
     {
         // The own team, the player its leader; then the matching state, whose handler shows the main window.
         dynamic team = _world.Msg("MsgBroadcastMobaFightTeamerList");
@@ -116,6 +117,60 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         state.moba_state = 1;
         _world.Reply(state);
         Assert.True(EngineLoop.RunUntil(() => !_world.Game.Visible(_world.View("WndMobaMain")), 10));
+
+        // Matched: the team to confirm, then the prepare state, whose handler shows the prepare window with the team.
+        dynamic ready = _world.Msg("MsgResponseMobaReadyToFightData");
+        self.name = "Ann";
+        ready.team_list.Add(self);
+        _world.Reply(ready);
+        state = _world.Msg("MsgResponsePlayerMobaState");
+        state.moba_state = 4;
+        _world.Reply(state);
+        Transform prepare = _world.Shown("WndMobaPrepare");
+        Assert.Equal("Ann", moba.SelfData.name);
+        Transform row = prepare.FindChild("viewteam/grid").GetChild(0);
+        Assert.Equal("Ann", row.FindChild("txtname").GetComponent<Text>().text);
+        Assert.False(row.FindChild("selectborder").gameObject.activeSelf);
+
+        // Its button confirms the fight; the server's answer marks the player confirmed.
+        UIInput.Click(prepare.FindChild("btnOK").gameObject);
+        _world.Read("MsgRequestMobaConfirmFight");
+        dynamic confirmed = _world.Msg("MsgResponseMobaReadyToFightDataUpdate");
+        self.comfirm_fight = 1;
+        confirmed.player_data = self;
+        _world.Reply(confirmed);
+        Assert.True(EngineLoop.RunUntil(() => moba.SelfData.comfirm_fight == 1, 10));
+        Assert.True(row.FindChild("selectborder").gameObject.activeSelf);
+        state = _world.Msg("MsgResponsePlayerMobaState");
+        state.moba_state = 1;
+        _world.Reply(state);
+        Assert.True(EngineLoop.RunUntil(() => !_world.Game.Visible(_world.View("WndMobaPrepare")), 10));
+
+        // The pop-ups earlier jobs left open are closed, as the player closes them: while one is up, its background hides
+        // the scene's windows. The server then moves the player to the battle's map: the scene's fight window shows,
+        // whose view button asks for the players' battle info; the answer shows in the battle info window.
+        foreach (object view in ((System.Collections.IDictionary)_world.Type("ViewManager").GetField("_map", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Values)
+            if (_world.Type("WndBase").IsInstanceOfType(view) && _world.Game.Visible(view) && ((dynamic)view).wndType.ToString() == "NeedBg")
+                World.SetVisible(view, false);
+        EnterMap((int)_world.Static("SceneConst", "Scene_Moba_5v5"));
+        try
+        {
+            Transform fight = _world.Shown("WndMobaFight");
+            UIInput.Click(fight.FindChild("Top/Info/Btn_ViewBattle").gameObject);
+            _world.Read("MsgRequestMobaBattlePlayerSceneInfo");
+            dynamic info = _world.Msg("MsgResponseMobaBattlePlayerSceneInfo");
+            dynamic player = _world.Msg("MobaBattlePlayerSceneInfo");
+            player.player_id = (int)World.PlayerId;
+            player.kill_num = 4;
+            info.player_scene_info_list.Add(player);
+            _world.Reply(info);
+            Transform realTime = _world.Shown("WndMobaRealTime");
+            Assert.Equal("4", realTime.FindChild("num1").GetComponent<Text>().text);
+        }
+        finally
+        {
+            EnterMap(99);
+        }
     }
 
     [Fact]
@@ -167,9 +222,13 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
     }
 
     [Fact]
-    public void WorldBossWindowsPersonalTabAsksForTheBossInfoAndShowsTheRewardTimes()
+    public void BossWindowsAskForTheBossInfoAndShowTheRewardTimes()
     {
-        Transform wnd = _world.Open("WndWorldBoss");
+        // The pet equipment enchanting window, short of its material, shows the world boss window at its first tab;
+        // its personal tab asks for the personal boss info.
+        object worldBoss = _world.View("WndWorldBoss");
+        ((Action<int, int>)Delegate.CreateDelegate(typeof(Action<int, int>), worldBoss, worldBoss.GetType().GetMethod("Show", new[] { typeof(int), typeof(int) })))(0, 0);
+        Transform wnd = _world.Shown("WndWorldBoss");
         UIInput.Click(wnd.FindChild("btnList/btn2").gameObject);
         _world.Read("MsgReqPersonBossInfo");
 
@@ -181,6 +240,21 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         Assert.True(EngineLoop.RunUntil(() => boss.BossInfoHelper.LeftPersonRewardTimes == boss.BossInfoHelper.MaxPersonalBossRewardTimes - 3, 10));
         Assert.Equal(boss.BossInfoHelper.LeftPersonRewardTimes + "/" + boss.BossInfoHelper.MaxPersonalBossRewardTimes,
             wnd.GetComponentsInChildren<Text>(true).First(t => t.name == "chanceInfo").text);
+        World.SetVisible(worldBoss, false);
+
+        // The constellation bag's get-way button shows the cross-server boss window, whose boss tab asks for the bosses;
+        // the times bought add to the chances left.
+        WindowRecipes.ShowThroughUi(_world, "WndInterServiceBoss");
+        wnd = _world.Shown("WndInterServiceBoss");
+        _world.Read("MsgReqInterServiceBossInfo");
+        dynamic info = _world.Msg("MsgInterServiceBossInfo");
+        info.buy_times = 2;
+        _world.Reply(info);
+        dynamic interBoss = _world.Model("InterServiceBossModel");
+        Assert.True(EngineLoop.RunUntil(() => interBoss.BossInfoHelper.RewardBuyTimes == 2, 10));
+        int max = interBoss.BossInfoHelper.MaxRewardTimes;
+        Assert.True(EngineLoop.RunUntil(() => wnd.FindChild("bossInfoPanel/bossInfo/bottomPanel/chanceInfo").GetComponent<Text>().text == (max + 2) + "/" + max, 10));
+        World.SetVisible(_world.View("WndInterServiceBoss"), false);
     }
 
     [Fact]
@@ -376,7 +450,7 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
     }
 
     [Fact]
-    public void HuntMapShowsTheMoraleBarWhichTheSceneInfoFillsAndAWonHuntAsksForTheScoreList()
+    public void HuntMapShowsTheMoraleBarAndTheDefenceProgressAndAWonHuntAsksForTheScoreList()
     {
         // The server moves the player to the hunt's hall (map 139): the city's windows there show the camp's morale
         // (under the windows earlier tests left open).
@@ -399,6 +473,14 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
             _world.Read("MsgRequestGetHuntWarCampPlayerScoreTopList");
             _world.Reply(_world.Msg("MsgResponseGetHuntWarCampPlayerScoreTopList"));
             Assert.True(EngineLoop.RunUntil(() => hunt.playerScoreTopList != null, 10));
+
+            // The server puts the own player on defence (its field 27): the progress window shows with its leave button;
+            // back to normal, it hides.
+            HuntState(1);
+            Transform process = _world.Shown("WndHunteProcess");
+            Assert.True(process.FindChild("button2").gameObject.activeSelf);
+            HuntState(0);
+            Assert.True(EngineLoop.RunUntil(() => !_world.Game.Visible(_world.View("WndHunteProcess")), 10));
         }
         finally
         {
@@ -478,6 +560,17 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         Assert.Contains("0/1", wnd.FindChild("equipview/btnHelp/text").GetComponent<Text>().text);
     }
 
+    /// <summary>The server sets the own player's hunt state (its field 27).</summary>
+    void HuntState(int state)
+    {
+        dynamic update = _world.Msg("MsgUpdateNetObj");
+        dynamic updater = _world.Msg("NetObjUpdater");
+        updater.uid = 1u;
+        updater.stream = Server.Field(27, state);
+        update.updaters.Add(updater);
+        _world.Reply(update);
+    }
+
     /// <summary>The server moves the player to that map (its config names the main city's stage), and the stage loads.</summary>
     void EnterMap(int mapId)
     {
@@ -487,7 +580,7 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         map.sceneid = 1u;
         map.pos = _world.Msg("Point3");
         _world.Reply(map);
-        var stage = _world.Type("SceneBase").GetField("_goScene", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+        var stage = _world.Type("SceneBase").GetField("_goScene", BindingFlags.NonPublic | BindingFlags.Instance);
         Assert.True(EngineLoop.RunUntil(() =>
         {
             object scene = _world.Static("SceneControl", "CurScene");

@@ -45,11 +45,10 @@ public class EveryWindowTests
     // their callers' data. They are left out until each opens cleanly.
     static readonly HashSet<string> NotYetClean = new HashSet<string>
     {
-            "WndBeautyCampaign", "WndBeautySelectImage", "WndBeautyUpload", "WndBossGraphDetail",
-            "WndCommonActivityNewYear", "WndCommonActivityType20InBattle", "WndCreateRoleII", "WndCreateRoleTemp",
-            "WndDionysia", "WndHotUpdateExtProgress", "WndHunteProcess", "WndHunteReward", "WndInterServiceBoss",
-            "WndMasterBudoLoading", "WndMobaAchievement", "WndMobaFight", "WndMobaPrepare", "WndNewbieGuide",
-            "WndSingCampaign", "WndTeamConfirm", "WndTransaction", "WndWorldBoss"
+            "WndBeautyCampaign", "WndBeautySelectImage", "WndBeautyUpload", "WndCommonActivityNewYear",
+            "WndCommonActivityType20InBattle", "WndCreateRoleII", "WndCreateRoleTemp", "WndDionysia",
+            "WndHotUpdateExtProgress", "WndHunteProcess", "WndHunteReward", "WndMobaFight", "WndNewbieGuide",
+            "WndSingCampaign", "WndTeamConfirm", "WndTransaction"
     };
 
     // Every window ViewFacade builds, shown from the entered world the way its callers show it, loads its prefab and
