@@ -47,6 +47,12 @@ static partial class WindowRecipes
             object v = w.View("WndDailyBackTip"), data = row;
             v.GetType().GetMethod("Show").Invoke(v, new[] { data });
         };
+        // SingModel, on the server's competitor asked for from the contest list or the NPC: the competitor's window opens.
+        r["WndSingCampaign"] = w => { KeyData(w, 32, 0); w.Reply(SingCompetitor(w, 8, "s")); };
+        // BeautyModel, on the server's competitor asked for from the contest list or the NPC: the competitor's window opens.
+        r["WndBeautyCampaign"] = w => w.Reply(BeautyCompetitor(w, 8, "b"));
+        // NewbieGuideModel, on the server's newbie state: the open guide's second step points at the selector's button.
+        r["WndNewbieGuide"] = w => { dynamic info = w.Msg("MsgCheckNewbieInfoResponse"); info.is_newbie = 1; w.Reply(info); };
         // WndSingNpcTalk, the singing contest NPC's schedule choice.
         r["WndSingSchedule"] = w => { object v = w.View("WndSingSchedule"); ((Action)Delegate.CreateDelegate(typeof(Action), v, "ShowSing"))(); };
         // FindFaultDeployHandler, the task's spot-the-difference step: the task (none held here, so the first picture) and the picture.
@@ -69,6 +75,34 @@ static partial class WindowRecipes
         list.boatdata = boat;
         return list;
     }
+
+    /// <summary>The server's singing contest competitor (one song of 5 s), as the competitor's window asks for it.</summary>
+    public static dynamic SingCompetitor(World w, uint id, string name)
+    {
+        dynamic info = w.Msg("CompetitorInfo");
+        info.competitor_id = id;
+        info.competitor_name = name;
+        info.voice_details.Add(5);
+        dynamic show = w.Msg("MsgShowCompetitorResponse");
+        show.competitor_info = info;
+        return show;
+    }
+
+    /// <summary>The server's beauty contest competitor, as the competitor's window asks for it.</summary>
+    public static dynamic BeautyCompetitor(World w, uint id, string name)
+    {
+        dynamic info = w.Msg("BeautyCompetitorInfo");
+        info.competitor_id = id;
+        info.competitor_name = name;
+        dynamic show = w.Msg("MsgBeautyShowCompetitorResponse");
+        show.competitor_info = info;
+        return show;
+    }
+
+    /// <summary>One entry of the own player's key data (sync set 8, key data 12), added to those it holds.</summary>
+    public static void KeyData(World w, uint key, int value)
+        => w.SyncSelf(Server.Field(8, Server.Field(12, Server.Cat(Server.Field(1, 1), Server.Field(2, 1), Server.Field(1, key),
+            Server.Field(2, value == 0 ? new byte[0] : Server.Field(1, value))))));
 
     static void VipTiers(World w)
     {
