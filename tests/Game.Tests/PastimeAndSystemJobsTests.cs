@@ -74,6 +74,62 @@ public class PastimeAndSystemJobsTests : IDisposable
     }
 
     [Fact]
+    public void SingContestNpcListsTheCompetitorsWhoseWindowSendsTheVote()
+    {
+        using (var world = Enter())
+        {
+            // The contest's sign-up and vote activities are open (templates 76, 77); one vote is left.
+            dynamic activities = world.Msg("MsgReponsetAllActivity");
+            foreach (int id in new[] { 76, 77 })
+            {
+                dynamic activity = world.Msg("ActivityInfo");
+                activity.id = id;
+                activity.open_state = 1;
+                activities.activity_list.Add(activity);
+            }
+            world.Reply(activities);
+            WindowRecipes.KeyData(world, 32, 1);
+            Assert.True(EngineLoop.RunUntil(() => (bool)world.Type("GameActivityManager").GetMethod("IsOpen").Invoke(null, new object[] { 36 }), 10));
+
+            // The contest NPC's menu opens its talk window for the singing contest; its list button opens the list,
+            // which asks for the count and then the page of competitors.
+            world.Type("LogicNpcTalk").GetMethod("TalkFunLogic").Invoke(null, new object[] { "OpenWnd", new[] { "OpenWnd", "WndSingNpcTalk,0" }, "", null, 0u, null, 0 });
+            UIInput.Click(world.Shown("WndSingNpcTalk").FindChild("Panel/btnGrid/btn1").gameObject);
+            Transform list = world.Shown("WndSingList");
+            dynamic count = world.Read("MsgShowCompetitorListTotalNumRequest");
+            dynamic total = world.Msg("MsgShowCompetitorListTotalNumResponse");
+            total.type = count.type;
+            total.version = count.version;
+            total.total_num = 1u;
+            world.Reply(total);
+            world.Read("MsgShowCompetitorListRequest");
+            dynamic page = world.Msg("MsgShowCompetitorListResponse");
+            page.type = count.type;
+            page.version = count.version;
+            page.competitor_info_list.Add(WindowRecipes.SingCompetitor(world, 8, "s").competitor_info);
+            world.Reply(page);
+            Assert.True(EngineLoop.RunUntil(() => list.FindChild("txts/nameTxt").GetComponent<UnityEngine.UI.Text>().text == "s", 10));
+
+            // The selected competitor's button asks for the competitor, whose window opens; its vote goes out and the
+            // answer's count shows.
+            UIInput.Click(list.FindChild("btn1").gameObject);
+            Assert.Equal(8u, (uint)world.Read("MsgShowCompetitorRequest").competitor_id);
+            dynamic shown = WindowRecipes.SingCompetitor(world, 8, "s");
+            shown.competitor_info.vote_num = 3;
+            world.Reply(shown);
+            Transform wnd = world.Shown("WndSingCampaign");
+            Assert.Equal("3", wnd.FindChild("txts/txt4").GetComponent<UnityEngine.UI.Text>().text);
+            UIInput.Click(wnd.FindChild("btn1").gameObject);
+            Assert.Equal(8u, (uint)world.Read("MsgVoteRequest").competitor_id);
+            dynamic voted = world.Msg("MsgVoteResponse");
+            voted.competitor_id = 8;
+            voted.total_vote_num = 4;
+            world.Reply(voted);
+            Assert.True(EngineLoop.RunUntil(() => wnd.FindChild("txts/txt4").GetComponent<UnityEngine.UI.Text>().text == "4", 10));
+        }
+    }
+
+    [Fact]
     public void ChessMoveGoesOutAndTheAnswerHoldsTheMovedPiece()
     {
         using (var world = Enter())
@@ -244,10 +300,20 @@ public class PastimeAndSystemJobsTests : IDisposable
             world.Reply(info);
             dynamic model = world.Model("NewbieGuideModel");
             Assert.True(EngineLoop.RunUntil(() => (int)model.masterState == 1, 10));
-            // The open guide's step opens the selector; the veteran choice goes to the server.
+            // The open guide's first step opens the selector, its second shows the guide window over a copy of the
+            // selector's veteran button; tapping the copy makes the choice, which goes to the server, and finishes
+            // the step, which is reported.
             Transform selector = world.Shown("WndNewbieSelector");
-            UIInput.Click(selector.FindChild("masterBtn").gameObject);
+            Transform guide = world.Shown("WndNewbieGuide");
+            Transform copy = Find(guide, "masterBtn");
+            UIInput.Click(copy.gameObject);
             Assert.Equal(2, (int)world.Read("MsgSetNewbieRequest").newbie);
+            dynamic step = world.Read("MsgUpdateNewbieInfoRequest");
+            Assert.Equal(1, (int)step.step_key);
+            Assert.Equal(2, (int)step.step);
+            Assert.Equal(2, (int)model.masterState);
+            Assert.True((bool)model.CheckGuideIsFinish(1));
+            Assert.False((bool)world.Game.Visible(world.View("WndNewbieGuide")));
         }
     }
 
