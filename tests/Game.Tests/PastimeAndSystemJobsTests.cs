@@ -41,21 +41,7 @@ public class PastimeAndSystemJobsTests : IDisposable
     {
         using (var world = Enter())
         {
-            dynamic info = world.Msg("BeautyCompetitorInfo");
-            info.competitor_id = 8u;
-            info.competitor_name = "b";
-            info.vote_num = 3;
-            dynamic show = world.Msg("MsgBeautyShowCompetitorResponse");
-            show.competitor_info = info;
-            world.Reply(show);
-            dynamic model = world.Model("BeautyModel");
-            Assert.True(EngineLoop.RunUntil(() => model.competitorInfo != null, 10));
-            Assert.Equal("b", (string)model.competitorInfo.competitor_name);
-            // The competitor's window opens with the competitor's name.
-            Transform wnd = world.Shown("WndBeautyCampaign");
-            Assert.Equal("b", wnd.FindChild("txts/txt1").GetComponent<UnityEngine.UI.Text>().text);
-
-            // Voting is open (the server opens the vote activity); a visitor's first button votes.
+            // Voting is open (the server opens the vote activity).
             dynamic activity = world.Msg("ActivityInfo");
             activity.id = 83;
             activity.open_state = 1;
@@ -63,6 +49,43 @@ public class PastimeAndSystemJobsTests : IDisposable
             activities.activity_list.Add(activity);
             world.Reply(activities);
             Assert.True(EngineLoop.RunUntil(() => (bool)world.Type("GameActivityManager").GetMethod("IsOpen").Invoke(null, new object[] { 39 }), 10));
+
+            // The contest NPC's menu opens its talk window for the beauty contest; its list button opens the
+            // competitors' list, which asks for the count and then the page of competitors.
+            world.Type("LogicNpcTalk").GetMethod("TalkFunLogic").Invoke(null, new object[] { "OpenWnd", new[] { "OpenWnd", "WndSingNpcTalk,1" }, "", null, 0u, null, 0 });
+            UIInput.Click(world.Shown("WndSingNpcTalk").FindChild("Panel/btnGrid/btn1").gameObject);
+            Transform list = world.Shown("WndBeautyList");
+            dynamic count = world.Read("MsgBeautyShowCompetitorListTotalNumRequest");
+            dynamic total = world.Msg("MsgBeautyShowCompetitorListTotalNumResponse");
+            total.type = count.type;
+            total.version = count.version;
+            total.total_num = 1;
+            world.Reply(total);
+            world.Read("MsgBeautyShowCompetitorListRequest");
+            dynamic page = world.Msg("MsgBeautyShowCompetitorListResponse");
+            page.type = count.type;
+            page.version = count.version;
+            page.competitor_info_list.Add(WindowRecipes.BeautyCompetitor(world, 8, "b").competitor_info);
+            world.Reply(page);
+            Transform grid = list.FindChild("athletePanel/contentScroll/grid");
+            Assert.True(EngineLoop.RunUntil(() => grid.childCount > 1 && grid.GetChild(1).gameObject.activeSelf, 10));
+            UIInput.Click(grid.GetChild(1).gameObject);
+            Assert.Equal("b", list.FindChild("athletePanel/nameText").GetComponent<UnityEngine.UI.Text>().text);
+
+            // The tapped competitor's declaration button asks for the competitor; the server's competitor reaches
+            // the model and its window opens with the competitor's name.
+            UIInput.Click(list.FindChild("athletePanel/declareBtn").gameObject);
+            Assert.Equal(8u, (uint)world.Read("MsgBeautyShowCompetitorRequest").competitor_id);
+            dynamic show = WindowRecipes.BeautyCompetitor(world, 8, "b");
+            show.competitor_info.vote_num = 3;
+            world.Reply(show);
+            dynamic model = world.Model("BeautyModel");
+            Assert.True(EngineLoop.RunUntil(() => model.competitorInfo != null, 10));
+            Assert.Equal("b", (string)model.competitorInfo.competitor_name);
+            Transform wnd = world.Shown("WndBeautyCampaign");
+            Assert.Equal("b", wnd.FindChild("txts/txt1").GetComponent<UnityEngine.UI.Text>().text);
+
+            // A visitor's first button votes; the answer's count reaches the competitor.
             UIInput.Click(wnd.FindChild("btn0").gameObject);
             Assert.Equal(8u, (uint)world.Read("MsgBeautyVoteRequest").competitor_id);
             dynamic voted = world.Msg("MsgBeautyVoteResponse");
