@@ -3,14 +3,14 @@
 //
 // The plain format:
 //   Prefab (a GameObject asset):
-//     {"name":"WndX", "active":true,
+//     {"name":"WndX", "active":true, "layer":0,
 //      "components":[{"type":"UnityEngine.UI.Text", "fields":{"text":"hi"}}, ...],
 //      "children":[ {prefab}, ... ]}
 //     "type" is a full type name looked up in every loaded assembly (the game's MonoBehaviours too);
 //     "fields" are set by reflection on public or [SerializeField] fields/properties (strings, numbers,
-//     bools, enums by name or number; an array as a JSON array, an object a field refers to as a JSON object
+//     bools, enums by name or number, a Vector3 as [x, y, z]; an array as a JSON array, an object a field refers to as a JSON object
 //     of its own fields). Every object gets a RectTransform; don't list it. "active"
-//     defaults to true.
+//     defaults to true, "layer" to 0.
 //   Asset bundle file (*.ab, and extensionless bundles such as "filelist"):
 //     {"assets":{"<name>":{"text":"..."} | {"bytes":"<base64>"} | {"prefab":{...}} | {"clip":{"samples":n}}, ...}}
 //     Asset names match case-insensitively (also by the last path part without extension).
@@ -149,6 +149,7 @@ namespace UnityEngine
         {
             var go = new GameObject(e.TryGetProperty("name", out var n) ? n.GetString() : "GameObject", true, inScene: false);
             if (e.TryGetProperty("active", out var a)) go._activeSelf = a.GetBoolean();
+            if (e.TryGetProperty("layer", out var l)) go.layer = l.GetInt32();
             if (parent != null) go.transform.AttachTo(parent);
             if (e.TryGetProperty("components", out var comps))
                 foreach (var c in comps.EnumerateArray())
@@ -201,6 +202,7 @@ namespace UnityEngine
             if (t == typeof(bool)) return v.GetBoolean();
             if (t.IsEnum) return v.ValueKind == JsonValueKind.String ? Enum.Parse(t, v.GetString(), true) : Enum.ToObject(t, v.GetInt64());
             if (t.IsPrimitive) return System.Convert.ChangeType(v.GetDouble(), t, CultureInfo.InvariantCulture);
+            if (t == typeof(Vector3)) return new Vector3(v[0].GetSingle(), v[1].GetSingle(), v[2].GetSingle());
             if (t.IsArray && v.ValueKind == JsonValueKind.Array)
             {
                 var items = new List<JsonElement>(v.EnumerateArray());

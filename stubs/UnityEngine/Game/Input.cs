@@ -1,5 +1,5 @@
-// Stand-in for UnityEngine.Input, Touch and KeyCode: no device here, so a key is held only while a
-// caller holds it (SetKey), no touch is down, and the pointer rests where it was last put.
+// Stand-in for UnityEngine.Input, Touch and KeyCode: no device here, so a key or a mouse button is held only while a
+// caller holds it (SetKey, SetMouseButton), no touch is down, and the pointer rests where it was last put.
 namespace UnityEngine
 {
     public enum KeyCode
@@ -28,6 +28,11 @@ namespace UnityEngine
         /// <summary>Holds a key down, or lets it go, as a player at a keyboard would.</summary>
         public static void SetKey(KeyCode key, bool held) { if (held) _held.Add(key); else _held.Remove(key); }
 
+        static readonly System.Collections.Generic.Dictionary<int, (bool held, int frame)> _buttons = new System.Collections.Generic.Dictionary<int, (bool, int)>();
+
+        /// <summary>Presses a mouse button, or lets it go, as a player would: the next frame sees it go down (or up).</summary>
+        public static void SetMouseButton(int button, bool held) => _buttons[button] = (held, Time.frameCount + 1);
+
         public static Vector3 mousePosition { get; set; }
         public static Touch[] touches { get { return (Touch[])_touches.Clone(); } }
         public static int touchCount { get { return _touches.Length; } }
@@ -35,9 +40,9 @@ namespace UnityEngine
         public static bool anyKey { get { return _held.Count > 0; } }
         public static bool GetKey(KeyCode key) { return _held.Contains(key); }
         public static bool GetKeyDown(KeyCode key) { return false; }
-        public static bool GetMouseButton(int button) { return false; }
-        public static bool GetMouseButtonDown(int button) { return false; }
-        public static bool GetMouseButtonUp(int button) { return false; }
+        public static bool GetMouseButton(int button) { return _buttons.TryGetValue(button, out var b) && b.held; }
+        public static bool GetMouseButtonDown(int button) { return _buttons.TryGetValue(button, out var b) && b.held && b.frame == Time.frameCount; }
+        public static bool GetMouseButtonUp(int button) { return _buttons.TryGetValue(button, out var b) && !b.held && b.frame == Time.frameCount; }
         public static float GetAxis(string axisName) { return 0f; }
     }
 }

@@ -16,9 +16,9 @@ namespace UnityEngine
 
     public partial struct LayerMask
     {
-        static readonly string[] s_Names = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI" };
+        static readonly string[] s_Names = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI", "", "", "Terrain" };
 
-        /// <summary>The built-in layers by name; a name no layer has gives -1.</summary>
+        /// <summary>The built-in layers and the project's ground layer (Terrain, 8) by name; a name no layer has gives -1.</summary>
         public static int NameToLayer(string layerName) => Array.IndexOf(s_Names, layerName) is int i && i >= 0 && layerName != "" ? i : -1;
     }
 
