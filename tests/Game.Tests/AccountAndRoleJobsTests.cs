@@ -330,6 +330,20 @@ public class AccountAndRoleJobsTests
         {
             // The server's move speed for the role (player: move info 10, speed 2).
             UpdateSelf(world, Nested(10, Fixed(1, 2f)));
+            dynamic self = world.Static("RoleControl", "MainRole");
+            Assert.True(EngineLoop.RunUntil(() => self.RoleBaseData.SyncData.moveinfo.move_speed == 2f, 10));
+
+            // With tap-to-walk on (the setting window's check box), a tap on the ground ahead walks the role there: the
+            // main camera's ray hits the stage's ground ahead, the way there ends on the map's walkable cell (z 0.5), and
+            // the move requests carry the role's way.
+            world.Type("SettingModel").GetProperty("IsClickRun").SetValue(null, true);
+            Input.mousePosition = new Vector3(Screen.width / 2f, Screen.height * 0.75f, 0);
+            Input.SetMouseButton(0, true);
+            EngineLoop.RunFrame();
+            Input.SetMouseButton(0, false);
+            dynamic tap = world.Read("MsgPlayerMove");
+            Assert.True(tap.roads[0].z > 0 && tap.roads[0].z <= 0.5f);
+            Assert.True(EngineLoop.RunUntil(() => self.GetPos().z == 0.5f, 10));
             Input.SetKey(KeyCode.W, true);
             try
             {
