@@ -30,6 +30,8 @@ namespace UnityEngine
 
         static readonly System.Collections.Generic.Dictionary<int, (bool held, int frame)> _buttons = new System.Collections.Generic.Dictionary<int, (bool, int)>();
 
+        static Input() { EngineLoop.OnReset += () => _buttons.Clear(); }
+
         /// <summary>Presses a mouse button, or lets it go, as a player would: the next frame sees it go down (or up).</summary>
         public static void SetMouseButton(int button, bool held) => _buttons[button] = (held, Time.frameCount + 1);
 
