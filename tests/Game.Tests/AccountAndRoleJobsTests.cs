@@ -26,6 +26,20 @@ public class AccountAndRoleJobsTests
         return true;
     }
 
+    /// <summary>The next message of that class the game sent within the wall-clock seconds (World.Read gives each message
+    /// 10 s; the first ping comes 10 s of the wall clock after connecting).</summary>
+    static object ReadReal(World world, string name, float seconds)
+    {
+        var clock = Stopwatch.StartNew();
+        while (RunUntilReal(() => world.Client.Available >= 12, seconds - (float)clock.Elapsed.TotalSeconds))
+        {
+            object msg = Server.ReadMsg(world.Game, world.Client);
+            if (msg != null && msg.GetType().Name == name) return msg;
+        }
+        throw new Xunit.Sdk.XunitException("the game did not send " + name);
+    }
+
+
     /// <summary>A 32-bit fixed-size protobuf field holding a float.</summary>
     static byte[] Fixed(int number, float value)
     {
@@ -58,7 +72,7 @@ public class AccountAndRoleJobsTests
         using (var world = new World())
         {
             // The game pings every 10 s; the server's pong carries its clock.
-            world.Read("MsgPingPackage");
+            ReadReal(world, "MsgPingPackage", 20);
             dynamic pong = world.Msg("MsgPongPackage");
             int now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
             pong.utcsec = now;
