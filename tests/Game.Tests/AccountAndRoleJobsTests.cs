@@ -26,6 +26,20 @@ public class AccountAndRoleJobsTests
         return true;
     }
 
+    /// <summary>The next message of that class the game sent within the wall-clock seconds (World.Read gives each message
+    /// 10 s; the first ping comes 10 s of the wall clock after connecting).</summary>
+    static object ReadReal(World world, string name, float seconds)
+    {
+        var clock = Stopwatch.StartNew();
+        while (RunUntilReal(() => world.Client.Available >= 12, seconds - (float)clock.Elapsed.TotalSeconds))
+        {
+            object msg = Server.ReadMsg(world.Game, world.Client);
+            if (msg != null && msg.GetType().Name == name) return msg;
+        }
+        throw new Xunit.Sdk.XunitException("the game did not send " + name);
+    }
+
+
     /// <summary>A 32-bit fixed-size protobuf field holding a float.</summary>
     static byte[] Fixed(int number, float value)
     {
@@ -58,7 +72,7 @@ public class AccountAndRoleJobsTests
         using (var world = new World())
         {
             // The game pings every 10 s; the server's pong carries its clock.
-            world.Read("MsgPingPackage");
+            ReadReal(world, "MsgPingPackage", 20);
             dynamic pong = world.Msg("MsgPongPackage");
             int now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
             pong.utcsec = now;
@@ -330,6 +344,20 @@ public class AccountAndRoleJobsTests
         {
             // The server's move speed for the role (player: move info 10, speed 2).
             UpdateSelf(world, Nested(10, Fixed(1, 2f)));
+            dynamic self = world.Static("RoleControl", "MainRole");
+            Assert.True(EngineLoop.RunUntil(() => self.RoleBaseData.SyncData.moveinfo.move_speed == 2f, 10));
+
+            // With tap-to-walk on (the setting window's check box), a tap on the ground ahead walks the role there: the
+            // main camera's ray hits the stage's ground ahead, the way there ends on the map's walkable cell (z 0.5), and
+            // the move requests carry the role's way.
+            world.Type("SettingModel").GetProperty("IsClickRun").SetValue(null, true);
+            Input.mousePosition = new Vector3(Screen.width / 2f, Screen.height * 0.75f, 0);
+            Input.SetMouseButton(0, true);
+            EngineLoop.RunFrame();
+            Input.SetMouseButton(0, false);
+            dynamic tap = world.Read("MsgPlayerMove");
+            Assert.True(tap.roads[0].z > 0 && tap.roads[0].z <= 0.5f);
+            Assert.True(EngineLoop.RunUntil(() => self.GetPos().z == 0.5f, 10));
             Input.SetKey(KeyCode.W, true);
             try
             {
