@@ -106,6 +106,8 @@ static partial class WindowRecipes
             EngineLoop.RunUntil(() => budo.BattleInfoHelper.MatchWhiteVo.ModelId != 0, 5);
             ShowThroughUi(w, "WndMasterBudoLoading");
         };
+        // ItemUseUtil's deploy and the enchanting windows' get-way buttons: the tab and sub tab.
+        r["WndWorldBoss"] = w => Call(w, "WndWorldBoss", "Show", 0, 0);
         // BossGraphPanel, a boss's card clicked: the model's illustration of that boss.
         r["WndBossGraphDetail"] = w => w.View("WndBossGraphDetail").Show(w.Model("ShanHaiZhiModel").GetBossGraphInfoById(1));
         // WhoIsKingMsg, once the fight's result arrives: the handler shows the window with it.
