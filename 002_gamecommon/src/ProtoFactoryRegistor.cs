@@ -334,6 +334,8 @@ public class ProtoFactoryRegistor
 		
 		game_common.net_msg.MeridianMsg_register.Register();
 		
+		game_common.net_msg.MatrixMsg_register.Register();
+		
 		game_common.net_msg.LevelUpMsg_register.Register();
 		
 		game_common.net_msg.LevelUpSysMsg_register.Register();
