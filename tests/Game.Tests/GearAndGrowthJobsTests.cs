@@ -254,6 +254,21 @@ public class GearAndGrowthJobsTests
             world.Reply(raised);
             Assert.True(EngineLoop.RunUntil(() => power.text == "350" && artifactModel.CurFightValue == 350, 10));
 
+            // The matrix (formation 1 at level 1) as the player's sync brings it shows its level on the shape window's
+            // matrix tab; its upgrade button asks to raise it, and the synced level 2 shows.
+            Sync(world, "player.matrix.matrix_id", 1);
+            Sync(world, "player.matrix.level", 1);
+            dynamic matrix = world.Model("MatrixModel");
+            Assert.True(EngineLoop.RunUntil(() => matrix.MaxtrixId == 1 && matrix.MatrixLevel == 1, 10));
+            UIInput.Click(world.Shown("WndShape").FindChild("toggles/Toggle3").gameObject);
+            Transform upgrade = world.Shown("WndShape").FindChild("matrixPanel/rightPanel/upgradePanel");
+            Text matrixLevel = upgrade.FindChild("levels/subLevel").GetComponent<Text>();
+            Assert.True(EngineLoop.RunUntil(() => matrixLevel.text == "1", 10));
+            UIInput.Click(upgrade.FindChild("onceBtn").gameObject);
+            world.Read("MsgRequestMatrixUpLevel");
+            Sync(world, "player.matrix.level", 2);
+            Assert.True(EngineLoop.RunUntil(() => matrixLevel.text == "2", 10));
+
             // The role's realm (state 1) and fashion in use (1) as the player's sync brings them; the role window, opened
             // from the main city's role head, shows the realm's fight value on its realm tab; its upgrade button asks to
             // improve it, and the answer and the synced next state show that one's.
