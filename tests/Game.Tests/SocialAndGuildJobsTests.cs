@@ -388,7 +388,7 @@ public class SocialAndGuildJobsTests
     }
 
     [Fact]
-    public void GuildManorWindowShowsTheCitiesAndItsEnterButtonLeadsToTheBattleMapWhoseResultLeaves()
+    public void GuildManorWindowShowsTheCitiesItsEnterLeadsToTheBattleMapWhoseResultLeavesAndTheCrossServerManorShowsItsPairings()
     {
         using (var world = new World())
         {
@@ -434,6 +434,31 @@ public class SocialAndGuildJobsTests
             Assert.False(world.Game.Visible(world.View("WndGuildManor")));
             Click(result, "btnLeave");
             world.Read("MsgRequestLeaveDungeon");
+            map.mapid = 99;
+            world.Reply(map);
+            Assert.True(EngineLoop.RunUntil(() => !world.Game.Visible(world.View("WndGuildManorResult")), 10));
+
+            // The cross-server manor: while the manor fight is cross-server (the sign-up answer) and its activity runs,
+            // the main city shows its quick entrance. The cross-server window's manor page (InterGuildManorHookPanel), in
+            // the battle phase, asks for the pairings; the server's pairing shows and the fight button asks to enter.
+            dynamic sign = world.Msg("MsgResponseIsSignManor");
+            sign.fight_type = 1;
+            world.Reply(sign);
+            world.Shown("WndInterGuildManorQuickEntrance");
+            WindowRecipes.ShowThroughUi(world, "WndInterGuildManor");
+            Transform inter = world.Shown("WndInterGuildManor");
+            world.Read("MsgRequestFightShow");
+            dynamic pairs = world.Msg("MsgResponseFightShow");
+            dynamic pair = world.Msg("InterManorFight");
+            pair.guild_a = "server_1_blues";
+            pair.guild_b = "server_2_reds";
+            pairs.first_round.Add(pair);
+            world.Reply(pairs);
+            dynamic interManor = world.Model("InterGuildManorModel");
+            Assert.True(EngineLoop.RunUntil(() => interManor.FightInfoHelper.FirstFightList.Count == 1, 10));
+            Assert.True(EngineLoop.RunUntil(() => Shows(inter, "reds"), 10));
+            Click(inter, "fightInfoPanel/btnFight");
+            world.Read("MsgRequestEnterManorScene");
         }
     }
 }
