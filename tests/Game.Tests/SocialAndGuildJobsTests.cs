@@ -286,7 +286,7 @@ public class SocialAndGuildJobsTests
     }
 
     [Fact]
-    public void NewYearBossInTheMainCityOpensTheDamageWindowWhichAsksForRankAndHp()
+    public void NewYearBossInTheMainCityOpensTheDamageWindowWhichAsksForRankAndHpAndTheLeagueShowsItsPairings()
     {
         using (var world = new World())
         {
@@ -318,11 +318,29 @@ public class SocialAndGuildJobsTests
             hp.cur_hp = 4321;
             world.Reply(hp);
             Assert.True(EngineLoop.RunUntil(() => Shows(wnd, "4321"), 10));
+
+            // The guild league: its NPC's introduction opens the league's window, which asks for the pairings; the
+            // server's pairing shows and the window's enter button asks to enter the league's scene.
+            world.Type("LogicNpcTalk").GetMethod("TalkFunLogic").Invoke(null, new object[] { "GuildBattleIntroduce", new[] { "GuildBattleIntroduce" }, "", null, 0u, null, 0 });
+            Transform league = world.Shown("WndGuildBattleRankList");
+            world.Read("MsgRequestGuildCptSidesData");
+            dynamic sides = world.Msg("MsgResponseGuildCptSidesData");
+            sides.last_guild_cpt_sides_list = world.Msg("GuildCptSidesDataList");
+            sides.cur_guild_cpt_sides_list = world.Msg("GuildCptSidesDataList");
+            dynamic side = world.Msg("GuildCptSidesData");
+            side.blue_guild_name = "blues";
+            side.red_guild_name = "reds";
+            sides.cur_guild_cpt_sides_list.datas.Add(side);
+            world.Reply(sides);
+            Assert.True(EngineLoop.RunUntil(() => world.Model("GuildBattleModel").VsData != null, 10));
+            Assert.True(EngineLoop.RunUntil(() => Shows(league, "blues") && Shows(league, "reds"), 10));
+            Click(league, "Page_1/btn_enter");
+            world.Read("MsgRequestEnterGuildCptPublicScene");
         }
     }
 
     [Fact]
-    public void GuildSiegeDataOpensTheSiegeWindowWhoseChallengeAttacksATerritory()
+    public void GuildSiegeDataOpensTheSiegeWindowWhoseChallengeAttacksATerritoryAndTheWantedNpcAcceptsATask()
     {
         using (var world = new World())
         {
@@ -350,6 +368,14 @@ public class SocialAndGuildJobsTests
             dynamic attack = world.Read("MsgRequestAttackGuildTerritory");
             Assert.Equal(4, attack.territory_id);
             Assert.Equal(1, attack.star_num);
+
+            // Wanted: the wanted NPC's start asks to accept a wanted task; the server's yes makes the wanted task the one
+            // the player's task list works on.
+            world.Type("LogicNpcTalk").GetMethod("TalkFunLogic").Invoke(null, new object[] { "StartGuildWanted", new[] { "StartGuildWanted" }, "", null, 0u, null, 0 });
+            world.Read("MsgRequestGuildRewardAccept");
+            world.Reply(world.Msg("MsgResponseGuildRewardAccept"));
+            object wanted = System.Enum.Parse(world.Type("TaskType"), "TASK_TYPE_GUILD_WANTED_TASK");
+            Assert.True(EngineLoop.RunUntil(() => world.Model("TaskModel").taskItemInfoList.curOperationTaskType == (int)wanted, 10));
         }
     }
 
