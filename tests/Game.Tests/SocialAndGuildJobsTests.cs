@@ -326,7 +326,7 @@ public class SocialAndGuildJobsTests
     }
 
     [Fact]
-    public void NewYearBossInTheMainCityOpensTheDamageWindowWhichAsksForRankAndHp()
+    public void NewYearBossInTheMainCityOpensTheDamageWindowWhichAsksForRankAndHpAndTheLeagueShowsItsPairings()
     {
         using (var world = new World())
         {
@@ -358,11 +358,29 @@ public class SocialAndGuildJobsTests
             hp.cur_hp = 4321;
             world.Reply(hp);
             Assert.True(EngineLoop.RunUntil(() => Shows(wnd, "4321"), 10));
+
+            // The guild league: its NPC's introduction opens the league's window, which asks for the pairings; the
+            // server's pairing shows and the window's enter button asks to enter the league's scene.
+            world.Type("LogicNpcTalk").GetMethod("TalkFunLogic").Invoke(null, new object[] { "GuildBattleIntroduce", new[] { "GuildBattleIntroduce" }, "", null, 0u, null, 0 });
+            Transform league = world.Shown("WndGuildBattleRankList");
+            world.Read("MsgRequestGuildCptSidesData");
+            dynamic sides = world.Msg("MsgResponseGuildCptSidesData");
+            sides.last_guild_cpt_sides_list = world.Msg("GuildCptSidesDataList");
+            sides.cur_guild_cpt_sides_list = world.Msg("GuildCptSidesDataList");
+            dynamic side = world.Msg("GuildCptSidesData");
+            side.blue_guild_name = "blues";
+            side.red_guild_name = "reds";
+            sides.cur_guild_cpt_sides_list.datas.Add(side);
+            world.Reply(sides);
+            Assert.True(EngineLoop.RunUntil(() => world.Model("GuildBattleModel").VsData != null, 10));
+            Assert.True(EngineLoop.RunUntil(() => Shows(league, "blues") && Shows(league, "reds"), 10));
+            Click(league, "Page_1/btn_enter");
+            world.Read("MsgRequestEnterGuildCptPublicScene");
         }
     }
 
     [Fact]
-    public void GuildSiegeDataOpensTheSiegeWindowWhoseChallengeAttacksATerritory()
+    public void GuildSiegeDataOpensTheSiegeWindowWhoseChallengeAttacksATerritoryAndTheWantedNpcAcceptsATask()
     {
         using (var world = new World())
         {
@@ -390,6 +408,14 @@ public class SocialAndGuildJobsTests
             dynamic attack = world.Read("MsgRequestAttackGuildTerritory");
             Assert.Equal(4, attack.territory_id);
             Assert.Equal(1, attack.star_num);
+
+            // Wanted: the wanted NPC's start asks to accept a wanted task; the server's yes makes the wanted task the one
+            // the player's task list works on.
+            world.Type("LogicNpcTalk").GetMethod("TalkFunLogic").Invoke(null, new object[] { "StartGuildWanted", new[] { "StartGuildWanted" }, "", null, 0u, null, 0 });
+            world.Read("MsgRequestGuildRewardAccept");
+            world.Reply(world.Msg("MsgResponseGuildRewardAccept"));
+            object wanted = System.Enum.Parse(world.Type("TaskType"), "TASK_TYPE_GUILD_WANTED_TASK");
+            Assert.True(EngineLoop.RunUntil(() => world.Model("TaskModel").taskItemInfoList.curOperationTaskType == (int)wanted, 10));
         }
     }
 
@@ -428,7 +454,7 @@ public class SocialAndGuildJobsTests
     }
 
     [Fact]
-    public void GuildManorWindowShowsTheCitiesAndItsEnterButtonLeadsToTheBattleMapWhoseResultLeaves()
+    public void GuildManorWindowShowsTheCitiesItsEnterLeadsToTheBattleMapWhoseResultLeavesAndTheCrossServerManorShowsItsPairings()
     {
         using (var world = new World())
         {
@@ -474,6 +500,31 @@ public class SocialAndGuildJobsTests
             Assert.False(world.Game.Visible(world.View("WndGuildManor")));
             Click(result, "btnLeave");
             world.Read("MsgRequestLeaveDungeon");
+            map.mapid = 99;
+            world.Reply(map);
+            Assert.True(EngineLoop.RunUntil(() => !world.Game.Visible(world.View("WndGuildManorResult")), 10));
+
+            // The cross-server manor: while the manor fight is cross-server (the sign-up answer) and its activity runs,
+            // the main city shows its quick entrance. The cross-server window's manor page (InterGuildManorHookPanel), in
+            // the battle phase, asks for the pairings; the server's pairing shows and the fight button asks to enter.
+            dynamic sign = world.Msg("MsgResponseIsSignManor");
+            sign.fight_type = 1;
+            world.Reply(sign);
+            world.Shown("WndInterGuildManorQuickEntrance");
+            WindowRecipes.ShowThroughUi(world, "WndInterGuildManor");
+            Transform inter = world.Shown("WndInterGuildManor");
+            world.Read("MsgRequestFightShow");
+            dynamic pairs = world.Msg("MsgResponseFightShow");
+            dynamic pair = world.Msg("InterManorFight");
+            pair.guild_a = "server_1_blues";
+            pair.guild_b = "server_2_reds";
+            pairs.first_round.Add(pair);
+            world.Reply(pairs);
+            dynamic interManor = world.Model("InterGuildManorModel");
+            Assert.True(EngineLoop.RunUntil(() => interManor.FightInfoHelper.FirstFightList.Count == 1, 10));
+            Assert.True(EngineLoop.RunUntil(() => Shows(inter, "reds"), 10));
+            Click(inter, "fightInfoPanel/btnFight");
+            world.Read("MsgRequestEnterManorScene");
         }
     }
 }
