@@ -379,8 +379,10 @@ public class PastimeAndSystemJobsTests : IDisposable
             MethodInfo isAuto = world.Type("SettingModel").GetMethod("IsPlayerSettingAuto");
             Assert.True(EngineLoop.RunUntil(() => (bool)isAuto.Invoke(null, new[] { Enum.ToObject(world.Type("SettingKey"), 5) }), 10));
 
-            // The offline panel's auto-buy check mark shows it; a tap asks to turn it off.
-            Transform wnd = world.Open("WndSetting");
+            // The main city's setting icon opens the window; the offline panel's auto-buy check mark shows it; a tap asks
+            // to turn it off.
+            UIInput.Click(Find(world.Shown("WndFunctionIcon"), "WndSetting").gameObject);
+            Transform wnd = world.Shown("WndSetting");
             Transform mark = wnd.FindChild("settingPanel/goOffline/checkbox2");
             Assert.True(mark.FindChild("checkmark").gameObject.activeSelf);
             UIInput.Click(mark.gameObject);
@@ -388,6 +390,11 @@ public class PastimeAndSystemJobsTests : IDisposable
             dynamic modify = world.Read("MsgRequestModifyPlayerSettingData");
             Assert.Equal(5u, (uint)modify.data.setting_id);
             Assert.Equal(0u, (uint)modify.data.setting_value);
+
+            // The server's list after the change holds it off.
+            setting.setting_value = 0u;
+            world.Reply(list);
+            Assert.True(EngineLoop.RunUntil(() => !(bool)isAuto.Invoke(null, new[] { Enum.ToObject(world.Type("SettingKey"), 5) }), 10));
         }
     }
 }
