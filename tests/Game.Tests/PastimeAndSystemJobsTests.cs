@@ -276,7 +276,8 @@ public class PastimeAndSystemJobsTests : IDisposable
         using (var world = Enter())
         {
             // The mode button of the main city's role panel opens the mode choice; "all" goes to the server.
-            UIInput.Click(world.Shown("WndRoleAndPetInfo").FindChild("attackStateObj").gameObject);
+            Transform panel = world.Shown("WndRoleAndPetInfo");
+            UIInput.Click(panel.FindChild("attackStateObj").gameObject);
             Transform wnd = world.Shown("WndChangeAttackState");
             UIInput.Click(wnd.FindChild("grid/item3").gameObject);
             dynamic model = world.Model("AttackStateModel");
@@ -286,6 +287,10 @@ public class PastimeAndSystemJobsTests : IDisposable
             changed.fight_mode = 2u;
             world.Reply(changed);
             Assert.True(EngineLoop.RunUntil(() => model.curAttackMode == 2u, 10));
+            // The server's own player then holds the mode: the role panel's mode button names it.
+            GearAndGrowthJobsTests.Sync(world, "player.fight_mode", 2);
+            var names = (System.Collections.Generic.List<string>)world.Type("AttackStateModel").GetField("attackNameList").GetValue(null);
+            Assert.True(EngineLoop.RunUntil(() => panel.FindChild("attackStateObj/txtFightState").GetComponent<UnityEngine.UI.Text>().text == names[2], 10));
         }
     }
 
