@@ -257,7 +257,13 @@ public class PastimeAndSystemJobsTests : IDisposable
             dynamic model = world.Model("GodBookModel");
             Assert.True(EngineLoop.RunUntil(() => model.bookDataDic.ContainsKey(3), 10));
 
-            model.DoMsgRequestActivateHolyBook(3);
+            // The skill window's god book tab lists the books; book 3's row chosen, its get button asks to activate it.
+            Transform skills = world.Open("WndSkillLearn");
+            UIInput.Click(skills.FindChild("buttons/btn2").gameObject);
+            Transform rows = skills.FindChild("goGodBook/btnScroll/grid");
+            Assert.True(EngineLoop.RunUntil(() => rows.childCount == 2, 10));
+            UIInput.Click(rows.GetChild(1).gameObject);
+            UIInput.Click(skills.FindChild("goGodBook/Right/btnGet").gameObject);
             Assert.Equal(3, (int)world.Read("MsgRequestActivateHolyBook").book_id);
             dynamic activated = world.Msg("MsgResponseActivateHolyBook");
             activated.result = 1;
