@@ -257,7 +257,13 @@ public class PastimeAndSystemJobsTests : IDisposable
             dynamic model = world.Model("GodBookModel");
             Assert.True(EngineLoop.RunUntil(() => model.bookDataDic.ContainsKey(3), 10));
 
-            model.DoMsgRequestActivateHolyBook(3);
+            // The skill window's god book tab lists the books; book 3's row chosen, its get button asks to activate it.
+            Transform skills = world.Open("WndSkillLearn");
+            UIInput.Click(skills.FindChild("buttons/btn2").gameObject);
+            Transform rows = skills.FindChild("goGodBook/btnScroll/grid");
+            Assert.True(EngineLoop.RunUntil(() => rows.childCount == 2, 10));
+            UIInput.Click(rows.GetChild(1).gameObject);
+            UIInput.Click(skills.FindChild("goGodBook/Right/btnGet").gameObject);
             Assert.Equal(3, (int)world.Read("MsgRequestActivateHolyBook").book_id);
             dynamic activated = world.Msg("MsgResponseActivateHolyBook");
             activated.result = 1;
@@ -276,7 +282,8 @@ public class PastimeAndSystemJobsTests : IDisposable
         using (var world = Enter())
         {
             // The mode button of the main city's role panel opens the mode choice; "all" goes to the server.
-            UIInput.Click(world.Shown("WndRoleAndPetInfo").FindChild("attackStateObj").gameObject);
+            Transform panel = world.Shown("WndRoleAndPetInfo");
+            UIInput.Click(panel.FindChild("attackStateObj").gameObject);
             Transform wnd = world.Shown("WndChangeAttackState");
             UIInput.Click(wnd.FindChild("grid/item3").gameObject);
             dynamic model = world.Model("AttackStateModel");
@@ -286,6 +293,10 @@ public class PastimeAndSystemJobsTests : IDisposable
             changed.fight_mode = 2u;
             world.Reply(changed);
             Assert.True(EngineLoop.RunUntil(() => model.curAttackMode == 2u, 10));
+            // The server's own player then holds the mode: the role panel's mode button names it.
+            GearAndGrowthJobsTests.Sync(world, "player.fight_mode", 2);
+            var names = (System.Collections.Generic.List<string>)world.Type("AttackStateModel").GetField("attackNameList").GetValue(null);
+            Assert.True(EngineLoop.RunUntil(() => panel.FindChild("attackStateObj/txtFightState").GetComponent<UnityEngine.UI.Text>().text == names[2], 10));
         }
     }
 
@@ -379,8 +390,10 @@ public class PastimeAndSystemJobsTests : IDisposable
             MethodInfo isAuto = world.Type("SettingModel").GetMethod("IsPlayerSettingAuto");
             Assert.True(EngineLoop.RunUntil(() => (bool)isAuto.Invoke(null, new[] { Enum.ToObject(world.Type("SettingKey"), 5) }), 10));
 
-            // The offline panel's auto-buy check mark shows it; a tap asks to turn it off.
-            Transform wnd = world.Open("WndSetting");
+            // The main city's setting icon opens the window; the offline panel's auto-buy check mark shows it; a tap asks
+            // to turn it off.
+            UIInput.Click(Find(world.Shown("WndFunctionIcon"), "WndSetting").gameObject);
+            Transform wnd = world.Shown("WndSetting");
             Transform mark = wnd.FindChild("settingPanel/goOffline/checkbox2");
             Assert.True(mark.FindChild("checkmark").gameObject.activeSelf);
             UIInput.Click(mark.gameObject);
@@ -388,6 +401,11 @@ public class PastimeAndSystemJobsTests : IDisposable
             dynamic modify = world.Read("MsgRequestModifyPlayerSettingData");
             Assert.Equal(5u, (uint)modify.data.setting_id);
             Assert.Equal(0u, (uint)modify.data.setting_value);
+
+            // The server's list after the change holds it off.
+            setting.setting_value = 0u;
+            world.Reply(list);
+            Assert.True(EngineLoop.RunUntil(() => !(bool)isAuto.Invoke(null, new[] { Enum.ToObject(world.Type("SettingKey"), 5) }), 10));
         }
     }
 }
