@@ -46,6 +46,7 @@ static partial class WindowRecipes
         r["WndCommonActivityRank"] = w => ShowCommonActivity(w, "WndCommonActivityRank", 14);
         r["WndCommonActivityRedPack"] = w => ShowCommonActivity(w, "WndCommonActivityRedPack", 8);
         r["WndCommonActivityRedPackRank"] = w => ShowCommonActivity(w, "WndCommonActivityRedPackRank", 9);
+        r["WndCommonActivityNewYear"] = w => ShowCommonActivity(w, "WndCommonActivityNewYear", 10);
         r["WndCommonActivityWordCollect"] = w => ShowCommonActivity(w, "WndCommonActivityWordCollect", 7);
         r["WndCommonActivityLimitedTimeOffer"] = w => ShowCommonActivity(w, "WndCommonActivityLimitedTimeOffer", 13);
         r["WndCommonActivityHigh"] = w => ShowCommonActivity(w, "WndCommonActivityHigh", 17);
