@@ -119,7 +119,7 @@ public class TradeAndActivityJobsTests
     }
 
     [Fact]
-    public void OwnStallListingShowsInTheQuickStallWindowWhoseResaleSendsItAgain()
+    public void OwnStallListingShowsInTheQuickStallWindowWhoseResaleSendsItAgainAndTheMarketsListingIsBought()
     {
         using (var world = new World())
         {
@@ -151,6 +151,57 @@ public class TradeAndActivityJobsTests
             onSale.stalllist.Add(Listing(world, 2));
             world.Reply(onSale);
             Until(() => !stall.isShowRedPoint);
+
+            // The trading window as the main city's button opens it: the market asks for the kinds on sale in its
+            // first sub type (101); the server has one kind (10101), which shows.
+            Transform trade = world.Open("WndTransaction");
+            Assert.Equal(101, world.Read("MsgRequestNewStallTypeList").type);
+            dynamic kind = world.Msg("StallTypeData");
+            kind.subtype = 10101;
+            kind.num = 1;
+            dynamic kinds = world.Msg("MsgResponseNewStallTypeList");
+            kinds.type = 101;
+            kinds.type_list.Add(kind);
+            world.Reply(kinds);
+            Transform itemType = trade.FindChild("stallNewView/stallNewBuyView/rightPanel/itemType");
+            Transform kindGrid = itemType.FindChild("itemTypeScroll/grid");
+            Until(() => kindGrid.Cast<Transform>().Any(c => c.gameObject.activeSelf));
+
+            // The kind, clicked, asks for its listings; the server's one listing shows with its item and price.
+            UIInput.Click(kindGrid.Cast<Transform>().First(c => c.gameObject.activeSelf).gameObject);
+            dynamic ask = world.Read("MsgRequestNewStallList");
+            Assert.Equal(10101, ask.subtype);
+            Assert.Equal(1, ask.page);
+            dynamic offer = world.Msg("StallItemSyncObj");
+            offer.itemid = 20005;
+            offer.num = 1;
+            offer.price = 10;
+            offer.key = "s";
+            dynamic offers = world.Msg("MsgResponseNewStallList");
+            offers.subtype = 10101;
+            offers.page = 1;
+            offers.all_page = 1;
+            offers.stalllist.Add(offer);
+            world.Reply(offers);
+            Transform cells = itemType.FindChild("itemView/itemScroll/grid");
+            Until(() => cells.Cast<Transform>().Any(c => c.gameObject.activeSelf));
+            Transform cell = cells.Cast<Transform>().First(c => c.gameObject.activeSelf);
+            Assert.Equal("Gem", cell.FindChild("infoGo/name").GetComponent<Text>().text);
+            Assert.Equal("10", cell.FindChild("infoGo/price").GetComponent<Text>().text);
+
+            // Buy the selected listing: the request names its key, price and count; the answer takes it off the list.
+            UIInput.Click(cell.gameObject);
+            UIInput.Click(itemType.FindChild("itemView/buyBtn").gameObject);
+            dynamic buy = world.Read("MsgRequestNewBuyStallItem");
+            Assert.Equal("s", buy.itemkey);
+            Assert.Equal(10, buy.buyprice);
+            Assert.Equal(10101, buy.subtype);
+            Assert.Equal(1, buy.num);
+            dynamic bought = world.Msg("MsgResponseNewBuyStallItem");
+            bought.result = 1;
+            bought.key = "s";
+            world.Reply(bought);
+            Until(() => !cell.gameObject.activeSelf);
         }
     }
 
