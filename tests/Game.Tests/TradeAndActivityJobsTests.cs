@@ -5,10 +5,10 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 27-35 from the entered world, the test playing the game server: request-buy, stall, daily recharge and the
+// Jobs 27-35 from the entered world, the test playing the game server: request-buy, stall and market, daily recharge and the
 // SDK recharge, three-reward, daily activities, common activities, lottery, Christmas and proposal. Each test: the
 // server's message in and the model holding it, the job's window showing it, the window's request out and the
-// server's answer taken in (the daily activities test stops at the calendar's request).
+// server's answer taken in.
 [Collection("Engine")]
 public class TradeAndActivityJobsTests
 {
@@ -348,7 +348,7 @@ public class TradeAndActivityJobsTests
     }
 
     [Fact]
-    public void DailyActivityCountsAreHeldAndShownInTheCalendarWhoseChestRequestsTheReward()
+    public void DailyActivityCountsAreHeldAndShownInTheCalendarWhoseChestRequestsTheRewardAndShowsItTaken()
     {
         using (var world = new World())
         {
@@ -380,8 +380,21 @@ public class TradeAndActivityJobsTests
             Assert.Equal("2/3", wnd.FindChild("scrollView/inviteGrid/item_3/texts/lblType").GetComponent<Text>().text);
 
             // The reward chest of point 1, clicked, asks for its reward.
-            UIInput.Click(wnd.FindChild("ConReward/rewardLayout/reward1").gameObject);
+            Transform chest = wnd.FindChild("ConReward/rewardLayout/reward1");
+            GameObject got = chest.GetComponentsInChildren<Transform>(true).First(t => t.name == "get").gameObject;
+            Assert.False(got.activeSelf);
+            UIInput.Click(chest.gameObject);
             Assert.Equal(1, world.Read("MsgRequestRecDailyActivityReward").point_id);
+
+            // The server grants it in the own player's update: the taken chests' flags (activity map key 66 in
+            // SyncSelfSet field 10, ScenePlayer field 8) with point 1's bit set; the chest shows taken.
+            dynamic flags = world.Msg("NetObjUpdater");
+            flags.uid = 1u;
+            flags.stream = Server.Field(8, Server.Field(10, Server.Cat(Server.Field(1, 0), Server.Field(2, 1), Server.Field(1, 1), Server.Field(1, 66), Server.Field(2, 2))));
+            dynamic granted = world.Msg("MsgUpdateNetObj");
+            granted.updaters.Add(flags);
+            world.Reply(granted);
+            Until(() => got.activeSelf);
         }
     }
 
