@@ -474,7 +474,7 @@ public class TradeAndActivityJobsTests
     }
 
     [Fact]
-    public void GambleAndGodSealBoxWindowsShowTheCountsAndTheirDrawsSendTheRequestsAndShowTheRewards()
+    public void GambleGodSealBoxAndOpenServerWindowsShowTheServersDataAndTheirRequestsAnswersShowInThem()
     {
         using (var world = new World())
         {
@@ -523,6 +523,29 @@ public class TradeAndActivityJobsTests
             opened.box_exp = 7;
             world.Reply(opened);
             Assert.Equal("7", world.Shown("WndGodSealBoxReward").FindChild("exp").GetComponent<Text>().text);
+
+            // The own player's open-server activity map (Player field 93): stage 1's reward, with its status.
+            void OpenServerStage(int status)
+            {
+                byte[] stage = Server.Cat(Server.Field(1, 1), Server.Field(2, status));
+                dynamic stageUpdater = world.Msg("NetObjUpdater");
+                stageUpdater.uid = 1u;
+                stageUpdater.stream = Server.Field(6, Server.Field(93, Server.Cat(Server.Field(1, 0), Server.Field(2, 1), Server.Field(1, 1), Server.Field(1, 1), Server.Field(2, stage))));
+                dynamic stageUpdate = world.Msg("MsgUpdateNetObj");
+                stageUpdate.updaters.Add(stageUpdater);
+                world.Reply(stageUpdate);
+            }
+            // The reward may be taken (1): the open-server window, as the main city's icon opens it, offers it.
+            OpenServerStage(1);
+            Transform openServices = world.Open("WndOpenServices");
+            Transform rewards = openServices.FindChild("ScrollView/grid");
+            Until(() => rewards.Cast<Transform>().Any(c => c.gameObject.activeSelf && c.FindChild("btnGet").gameObject.activeSelf));
+            Transform reward = rewards.Cast<Transform>().First(c => c.gameObject.activeSelf);
+            UIInput.Click(reward.FindChild("btnGet").gameObject);
+            Assert.Equal(1, world.Read("MsgRequestTakeOpenServerActivityReward").id);
+            // The server's answer marks it taken (2): the window shows it taken.
+            OpenServerStage(2);
+            Until(() => reward.FindChild("took").gameObject.activeSelf && !reward.FindChild("btnGet").gameObject.activeSelf);
         }
     }
 
