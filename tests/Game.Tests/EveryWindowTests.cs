@@ -45,9 +45,8 @@ public class EveryWindowTests
     // their callers' data. They are left out until each opens cleanly.
     static readonly HashSet<string> NotYetClean = new HashSet<string>
     {
-            "WndCommonActivityNewYear", "WndCommonActivityType20InBattle", "WndCreateRoleII", "WndCreateRoleTemp",
-            "WndDionysia", "WndHotUpdateExtProgress", "WndHunteProcess", "WndHunteReward", "WndMobaFight",
-            "WndTeamConfirm", "WndTransaction"
+            "WndCommonActivityType20InBattle", "WndCreateRoleII", "WndCreateRoleTemp", "WndHotUpdateExtProgress",
+            "WndHunteProcess", "WndHunteReward", "WndMobaFight", "WndTeamConfirm"
     };
 
     // Every window ViewFacade builds, shown from the entered world the way its callers show it, loads its prefab and

@@ -5,10 +5,10 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 27-35 from the entered world, the test playing the game server: request-buy, stall, daily recharge and the
+// Jobs 27-35 from the entered world, the test playing the game server: request-buy, stall and market, daily recharge and the
 // SDK recharge, three-reward, daily activities, common activities, lottery, Christmas and proposal. Each test: the
 // server's message in and the model holding it, the job's window showing it, the window's request out and the
-// server's answer taken in (the daily activities test stops at the calendar's request).
+// server's answer taken in.
 [Collection("Engine")]
 public class TradeAndActivityJobsTests
 {
@@ -119,7 +119,7 @@ public class TradeAndActivityJobsTests
     }
 
     [Fact]
-    public void OwnStallListingShowsInTheQuickStallWindowWhoseResaleSendsItAgain()
+    public void OwnStallListingShowsInTheQuickStallWindowWhoseResaleSendsItAgainAndTheMarketsListingIsBought()
     {
         using (var world = new World())
         {
@@ -151,6 +151,57 @@ public class TradeAndActivityJobsTests
             onSale.stalllist.Add(Listing(world, 2));
             world.Reply(onSale);
             Until(() => !stall.isShowRedPoint);
+
+            // The trading window as the main city's button opens it: the market asks for the kinds on sale in its
+            // first sub type (101); the server has one kind (10101), which shows.
+            Transform trade = world.Open("WndTransaction");
+            Assert.Equal(101, world.Read("MsgRequestNewStallTypeList").type);
+            dynamic kind = world.Msg("StallTypeData");
+            kind.subtype = 10101;
+            kind.num = 1;
+            dynamic kinds = world.Msg("MsgResponseNewStallTypeList");
+            kinds.type = 101;
+            kinds.type_list.Add(kind);
+            world.Reply(kinds);
+            Transform itemType = trade.FindChild("stallNewView/stallNewBuyView/rightPanel/itemType");
+            Transform kindGrid = itemType.FindChild("itemTypeScroll/grid");
+            Until(() => kindGrid.Cast<Transform>().Any(c => c.gameObject.activeSelf));
+
+            // The kind, clicked, asks for its listings; the server's one listing shows with its item and price.
+            UIInput.Click(kindGrid.Cast<Transform>().First(c => c.gameObject.activeSelf).gameObject);
+            dynamic ask = world.Read("MsgRequestNewStallList");
+            Assert.Equal(10101, ask.subtype);
+            Assert.Equal(1, ask.page);
+            dynamic offer = world.Msg("StallItemSyncObj");
+            offer.itemid = 20005;
+            offer.num = 1;
+            offer.price = 10;
+            offer.key = "s";
+            dynamic offers = world.Msg("MsgResponseNewStallList");
+            offers.subtype = 10101;
+            offers.page = 1;
+            offers.all_page = 1;
+            offers.stalllist.Add(offer);
+            world.Reply(offers);
+            Transform cells = itemType.FindChild("itemView/itemScroll/grid");
+            Until(() => cells.Cast<Transform>().Any(c => c.gameObject.activeSelf));
+            Transform cell = cells.Cast<Transform>().First(c => c.gameObject.activeSelf);
+            Assert.Equal("Gem", cell.FindChild("infoGo/name").GetComponent<Text>().text);
+            Assert.Equal("10", cell.FindChild("infoGo/price").GetComponent<Text>().text);
+
+            // Buy the selected listing: the request names its key, price and count; the answer takes it off the list.
+            UIInput.Click(cell.gameObject);
+            UIInput.Click(itemType.FindChild("itemView/buyBtn").gameObject);
+            dynamic buy = world.Read("MsgRequestNewBuyStallItem");
+            Assert.Equal("s", buy.itemkey);
+            Assert.Equal(10, buy.buyprice);
+            Assert.Equal(10101, buy.subtype);
+            Assert.Equal(1, buy.num);
+            dynamic bought = world.Msg("MsgResponseNewBuyStallItem");
+            bought.result = 1;
+            bought.key = "s";
+            world.Reply(bought);
+            Until(() => !cell.gameObject.activeSelf);
         }
     }
 
@@ -297,7 +348,7 @@ public class TradeAndActivityJobsTests
     }
 
     [Fact]
-    public void DailyActivityCountsAreHeldAndShownInTheCalendarWhoseChestRequestsTheReward()
+    public void DailyActivityCountsAreHeldAndShownInTheCalendarWhoseChestRequestsTheRewardAndShowsItTaken()
     {
         using (var world = new World())
         {
@@ -329,8 +380,21 @@ public class TradeAndActivityJobsTests
             Assert.Equal("2/3", wnd.FindChild("scrollView/inviteGrid/item_3/texts/lblType").GetComponent<Text>().text);
 
             // The reward chest of point 1, clicked, asks for its reward.
-            UIInput.Click(wnd.FindChild("ConReward/rewardLayout/reward1").gameObject);
+            Transform chest = wnd.FindChild("ConReward/rewardLayout/reward1");
+            GameObject got = chest.GetComponentsInChildren<Transform>(true).First(t => t.name == "get").gameObject;
+            Assert.False(got.activeSelf);
+            UIInput.Click(chest.gameObject);
             Assert.Equal(1, world.Read("MsgRequestRecDailyActivityReward").point_id);
+
+            // The server grants it in the own player's update: the taken chests' flags (activity map key 66 in
+            // SyncSelfSet field 10, ScenePlayer field 8) with point 1's bit set; the chest shows taken.
+            dynamic flags = world.Msg("NetObjUpdater");
+            flags.uid = 1u;
+            flags.stream = Server.Field(8, Server.Field(10, Server.Cat(Server.Field(1, 0), Server.Field(2, 1), Server.Field(1, 1), Server.Field(1, 66), Server.Field(2, 2))));
+            dynamic granted = world.Msg("MsgUpdateNetObj");
+            granted.updaters.Add(flags);
+            world.Reply(granted);
+            Until(() => got.activeSelf);
         }
     }
 
@@ -410,7 +474,7 @@ public class TradeAndActivityJobsTests
     }
 
     [Fact]
-    public void GambleAndGodSealBoxWindowsShowTheCountsAndTheirDrawsSendTheRequestsAndShowTheRewards()
+    public void GambleGodSealBoxAndOpenServerWindowsShowTheServersDataAndTheirRequestsAnswersShowInThem()
     {
         using (var world = new World())
         {
@@ -459,6 +523,29 @@ public class TradeAndActivityJobsTests
             opened.box_exp = 7;
             world.Reply(opened);
             Assert.Equal("7", world.Shown("WndGodSealBoxReward").FindChild("exp").GetComponent<Text>().text);
+
+            // The own player's open-server activity map (Player field 93): stage 1's reward, with its status.
+            void OpenServerStage(int status)
+            {
+                byte[] stage = Server.Cat(Server.Field(1, 1), Server.Field(2, status));
+                dynamic stageUpdater = world.Msg("NetObjUpdater");
+                stageUpdater.uid = 1u;
+                stageUpdater.stream = Server.Field(6, Server.Field(93, Server.Cat(Server.Field(1, 0), Server.Field(2, 1), Server.Field(1, 1), Server.Field(1, 1), Server.Field(2, stage))));
+                dynamic stageUpdate = world.Msg("MsgUpdateNetObj");
+                stageUpdate.updaters.Add(stageUpdater);
+                world.Reply(stageUpdate);
+            }
+            // The reward may be taken (1): the open-server window, as the main city's icon opens it, offers it.
+            OpenServerStage(1);
+            Transform openServices = world.Open("WndOpenServices");
+            Transform rewards = openServices.FindChild("ScrollView/grid");
+            Until(() => rewards.Cast<Transform>().Any(c => c.gameObject.activeSelf && c.FindChild("btnGet").gameObject.activeSelf));
+            Transform reward = rewards.Cast<Transform>().First(c => c.gameObject.activeSelf);
+            UIInput.Click(reward.FindChild("btnGet").gameObject);
+            Assert.Equal(1, world.Read("MsgRequestTakeOpenServerActivityReward").id);
+            // The server's answer marks it taken (2): the window shows it taken.
+            OpenServerStage(2);
+            Until(() => reward.FindChild("took").gameObject.activeSelf && !reward.FindChild("btnGet").gameObject.activeSelf);
         }
     }
 
