@@ -121,7 +121,7 @@ public class GuildStorageHelper
     {
         // The loop runs over ItemList.Count, so this sizing step must come first or later cells
         // would be skipped or indexed past cellList.
-        ItemList.EnsureCapacity(cellList.Count + 1);
+        Extensions.EnsureCapacity(ItemList, cellList.Count + 1);
         OriginalItemList.Clear();
         for (var i = 0; i < ItemList.Count; i++)
         {
@@ -139,7 +139,7 @@ public class GuildStorageHelper
 
     public void UpdateLogList(List<GuildStoreLog> logList)
     {
-        LogList.EnsureCapacity(logList.Count);
+        Extensions.EnsureCapacity(LogList, logList.Count);
         // Each existing log entry i is refreshed from logList[index], so LogList must be at least
         // as long as logList.
         LogList.Foreach((v, index) => { v.Update(logList[index]); });

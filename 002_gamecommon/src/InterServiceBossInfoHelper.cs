@@ -165,7 +165,7 @@ public class InterServiceBossInfoHelper
         // Newest drops first, so index 0 holds the latest entry.
         list = list.OrderByDescending(v => v.time).ToList();
         int count = list.Count;
-        DropHistoryList.EnsureCapacity(count);
+        Extensions.EnsureCapacity(DropHistoryList, count);
         for (int i = 0; i < count; i++)
         {
             var vo = BossInfoList.First(v => v.Id == list[i].boss_id);

@@ -129,7 +129,7 @@ public class InterServiceBossInfoVo
         var killCount = list.Count;
         // EnsureCapacity is assumed to grow the list to at least killCount entries before they are
         // indexed. Entries past killCount keep their old data and are never cleared.
-        HitKillHistoryList.EnsureCapacity(killCount);
+        Extensions.EnsureCapacity(HitKillHistoryList, killCount);
         for (var i = 0; i < killCount; i++)
         {
             HitKillHistoryList[i].Update(list[i]);
@@ -319,7 +319,7 @@ public class InterServiceStatueHelper
         var infoOrderedList = list.OrderBy(v => v.type).ToList();
         _statueFloorMap.Clear();
         _statueDungeonMap.Clear();
-        StatueList.EnsureCapacity(infoOrderedList.Count);
+        Extensions.EnsureCapacity(StatueList, infoOrderedList.Count);
         StatueList.Foreach((v, index) => v.Update(infoOrderedList[index]));
         // Floors run from 1 up to the highest layer. Max throws on an empty StatueList.
         for (var i = 0; i < StatueList.Max(v => v.Info.layer); i++)

@@ -67,7 +67,7 @@ public class MasterBudoRankHelper
         var ranks = RankList[type];
         // EnsureCapacity on a List only reserves space, so the indexer below needs the list to
         // already hold list.Count entries.
-        ranks.EnsureCapacity(list.Count);
+        Extensions.EnsureCapacity(ranks, list.Count);
         for (var i = 0; i < list.Count; i++)
         {
             ranks[i].Update(list[i]);
@@ -92,7 +92,7 @@ public class MasterBudoRankHelper
     public void UpdatePersonalRankList(int type, List<InterContestPlayerWin> list)
     {
         var ranks = RankList[type];
-        ranks.EnsureCapacity(list.Count);
+        Extensions.EnsureCapacity(ranks, list.Count);
         for (var i = 0; i < list.Count; i++)
         {
             ranks[i].Update(list[i]);
@@ -342,7 +342,7 @@ public class MasterBudoBattleInfoHelper
 
     public void UpdateBattleWatchList(List<ContestFight> list)
     {
-        BattleWatchList.EnsureCapacity(list.Count);
+        Extensions.EnsureCapacity(BattleWatchList, list.Count);
         for (var i = 0; i < list.Count; i++)
         {
             var info = list[i];

@@ -349,7 +349,7 @@ public class WorldBossInfoHelper
 		var count = list.Count;
 		// Entries are updated in place by index, so the list must hold at least count entries
 		// before the loop.
-		DropHistoryList.EnsureCapacity(count);
+		Extensions.EnsureCapacity(DropHistoryList, count);
 		for (var i = 0; i < count; i++) {
 			var name = BossInfoList.First((WorldBossInfoVo v) => {
 				return v.Id == list[i].boss_id;

@@ -290,7 +290,7 @@ public class WorldBossInfoVo
         list = list.OrderByDescending(v => v.time).ToList();
 
         int length = list.Count;
-        HitKillHistoryList.EnsureCapacity(length);
+        Extensions.EnsureCapacity(HitKillHistoryList, length);
         for (int i = 0; i < length; i++)
         {
             HitKillHistoryList[i].Update(list[i]);
