@@ -45,7 +45,7 @@ public class EveryWindowTests
     // their callers' data. They are left out until each opens cleanly.
     static readonly HashSet<string> NotYetClean = new HashSet<string>
     {
-            "WndCommonActivityType20InBattle", "WndCreateRoleII", "WndCreateRoleTemp", "WndHotUpdateExtProgress",
+            "WndCommonActivityType20InBattle", "WndCreateRoleII", "WndCreateRoleTemp",
             "WndHunteProcess", "WndHunteReward", "WndMobaFight", "WndTeamConfirm"
     };
 
@@ -66,6 +66,10 @@ public class EveryWindowTests
             Application.logMessageReceived += onLog;
             try
             {
+                // The in-game download the entered world started runs to its end and its window closes itself, as the
+                // game's does; the download windows are then shown the way their callers show them.
+                dynamic download = world.Control("HotUpdateExtControl");
+                Assert.True(EngineLoop.RunUntil(() => download.IsAllLoaded && !world.Game.Visible(world.View("WndHotUpdateExt")), 10));
                 var map = (IDictionary)world.Type("ViewManager").GetField("_map", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
                 var windows = new List<object>();
                 foreach (object view in map.Values)

@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Text;
 using UnityEngine;
 
 static partial class WindowRecipes
@@ -61,6 +64,40 @@ static partial class WindowRecipes
         r["WndOperateNotice"] = w => { Call(w, "WndOperateNotice", "ConfigParams", new object[] { 999 }); Show(w, "WndOperateNotice"); };
         // RestModel, on the server's question of the double rest quiz: the question's event opens the window.
         r["WndDoubleRestAnswer"] = w => { dynamic q = w.Msg("MsgResponseRestAnswerInfo"); q.question_id = 1; q.index_id = 1; w.Reply(q); };
+        // HotUpdateExtControl, on loading an asset the package lacks (loadLackAsset): the window shows and the download
+        // starts; the player's pause holds it, so the window shows its progress until hidden.
+        r["WndHotUpdateExt"] = w =>
+        {
+            object c = LackAgain(w);
+            ((Action<object>)Delegate.CreateDelegate(typeof(Action<object>), c, "OnLoadLackAsset"))("sfx/prefabs/tytx_quyuzhiyin_loop");
+            ((Action<bool>)Delegate.CreateDelegate(typeof(Action<bool>), c, "SetCanLoad"))(false);
+        };
+        // HotUpdateExtControl, when the own role is made with files left to download: the progress bar shows and the
+        // download starts; held as above.
+        r["WndHotUpdateExtProgress"] = w =>
+        {
+            object c = LackAgain(w);
+            ((Action<object>)Delegate.CreateDelegate(typeof(Action<object>), c, "OnMainRoleCreate"))(null);
+            ((Action<bool>)Delegate.CreateDelegate(typeof(Action<bool>), c, "SetCanLoad"))(false);
+        };
+    }
+
+    /// <summary>The in-game download control as on entering, before its download ran: the one file the package lacks
+    /// (the list it saved once downloaded, filelistext) is left to download again, none loaded, the download not started.</summary>
+    public static object LackAgain(World w)
+    {
+        object c = w.Control("HotUpdateExtControl");
+        Func<string, FieldInfo> f = name => c.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+        if (!(bool)f("_isAllLoaded").GetValue(c)) return c;
+        string saved = File.ReadAllText((string)w.Static("Define", "PERSISTENT_DATA_PATH") + "filelistext");
+        f("_needLoadedFileInfoList").SetValue(c, w.Type("StringUtil").GetMethod("Str2FileInfoList", new[] { typeof(string) }).Invoke(null, new object[] { saved }));
+        f("_loadingFilelistItemMap").SetValue(c, Activator.CreateInstance(f("_loadingFilelistItemMap").FieldType));
+        f("_sbFilielistExt").SetValue(c, new StringBuilder());
+        f("_w3Stack").SetValue(c, new Stack<WWW>());
+        f("_loadedCount").SetValue(c, 0);
+        f("_loadedBytes").SetValue(c, 0);
+        f("_isAllLoaded").SetValue(c, false);
+        return c;
     }
 
     /// <summary>The server's list of the own boat: its state (0 start, 1 loading) and the request's operation (2 opens).</summary>
