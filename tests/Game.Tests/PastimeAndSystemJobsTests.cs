@@ -371,6 +371,23 @@ public class PastimeAndSystemJobsTests : IDisposable
             Action<UnityEngine.Object, string> load = (o, p) => loaded = o as GameObject;
             world.Type("ResourceManager").GetMethod("LoadAsset").Invoke(null, new object[] { effect, load, "" });
             Assert.True(EngineLoop.RunUntil(() => loaded != null, 10));
+
+            // While a download runs, the control shows the main interface's progress bar (on the own role made with a file
+            // left); held, it shows 0%; its tap opens the detailed window, whose button resumes it; at its end both close.
+            object lacking = WindowRecipes.LackAgain(world);
+            ((Action<object>)Delegate.CreateDelegate(typeof(Action<object>), lacking, "OnMainRoleCreate"))(null);
+            Assert.True((bool)control.IsLoading);
+            control.SetCanLoad(false);
+            Transform bar = world.Shown("WndHotUpdateExtProgress");
+            Assert.Equal("0%", bar.FindChild("txtProgress").GetComponent<UnityEngine.UI.Text>().text);
+            UIInput.Click(bar.FindChild("imgBg").gameObject);
+            Transform detail = world.Shown("WndHotUpdateExt");
+            Assert.Equal("继续下载", detail.FindChild("btnLoading/Text").GetComponent<UnityEngine.UI.Text>().text);
+            UIInput.Click(detail.FindChild("btnLoading").gameObject);
+            Assert.True((bool)control.IsLoading);
+            Assert.True(EngineLoop.RunUntil(() => control.IsAllLoaded, 10));
+            Assert.Equal(1, (int)control.LoadedCount);
+            Assert.True(EngineLoop.RunUntil(() => !world.Game.Visible(world.View("WndHotUpdateExtProgress")) && !world.Game.Visible(world.View("WndHotUpdateExt")), 5));
         }
     }
 
