@@ -439,15 +439,26 @@ public class GearAndGrowthJobsTests
             dynamic pack = world.Model("BagModel").Pack;
             Assert.True(EngineLoop.RunUntil(() => pack.NumOf(40001) == 2, 10));
 
-            // The gem window, as the equip window's hole 0 of part 3 opens it, lists the stone; picking it inlays one
-            // stone from grid 1.
-            WindowRecipes.ShowThroughUi(world, "WndStoneOperate", 1, 3, 0, 1);
+            // Worn on part 1 (slot 0): the equip window's gem tab selects it; its empty hole 0 opens the gem window, which
+            // lists the stone; picking it inlays one stone from grid 1.
+            Sync(world, "syncselfset.equipbagdata.initsize", 8);
+            dynamic worn = world.Msg("BagGrid");
+            worn.itemid = 30001;
+            worn.num = 1;
+            Sync(world, "syncselfset.equipbagdata.baggrids", Entry(world, 0, worn));
+            Sync(world, "syncselfset.equip_sync_data.equipgriddata", Entry(world, 0, world.Msg("EquipGridData")));
+            UIInput.Click(Icon(world, "WndEquip"));
+            Transform equipWnd = world.Shown("WndEquip");
+            UIInput.Click(equipWnd.FindChild("toggles/tab1").gameObject);
+            Transform hole = equipWnd.FindChild("ViewStone/stoneInlayPanel/rightPanel/items/item1");
+            Assert.True(EngineLoop.RunUntil(() => hole.FindChild("add").gameObject.activeSelf, 10));
+            UIInput.Click(hole.FindChild("add").gameObject);
             Transform grid = world.Shown("WndStoneOperate").FindChild("scroll/scrollGrid");
             Assert.True(EngineLoop.RunUntil(() => grid.childCount == 1 && grid.GetChild(0).gameObject.activeSelf, 10));
             Assert.Contains("2", Array.ConvertAll(grid.GetChild(0).GetComponentsInChildren<Text>(), t => t.text));
             UIInput.Click(grid.GetChild(0).gameObject);
             dynamic request = world.Read("MsgRequestInlayStone");
-            Assert.Equal(3, request.equip_grid);
+            Assert.Equal(0, request.equip_grid);
             Assert.Equal(0, request.hole_index);
             Assert.Equal(1, request.cost_item_pos.Count);
             Assert.Equal(1, request.cost_item_pos[0].bag_index);
@@ -456,6 +467,16 @@ public class GearAndGrowthJobsTests
             answer.result = 1;
             world.Reply(answer);
             Tip(world, 1000733);
+            // The slot as it stands after the inlay: the hole holds the stone, so it offers no add button.
+            dynamic stone = world.Msg("StoneInfo");
+            stone.item_id = 40001;
+            var inlaid = new MemoryStream();
+            Server.WriteVarint(inlaid, 3 << 3 | 2);
+            byte[] stones = Entry(world, 0, stone);
+            Server.WriteVarint(inlaid, (uint)stones.Length);
+            inlaid.Write(stones, 0, stones.Length);
+            Sync(world, "syncselfset.equip_sync_data.equipgriddata", Entry(world, 0, inlaid.ToArray()));
+            Assert.True(EngineLoop.RunUntil(() => !hole.FindChild("add").gameObject.activeSelf && !hole.FindChild("lockImg").gameObject.activeSelf, 10));
         }
     }
 
@@ -522,10 +543,10 @@ public class GearAndGrowthJobsTests
     /// and its value's bytes (2).</summary>
     internal static byte[] Entry(World world, int key, object value)
     {
-        var body = (MemoryStream)world.Type("ProtoBuf.Net.MsgSerializer").GetMethod("Serialize").Invoke(null, new[] { value });
+        var body = value as byte[] ?? ((MemoryStream)world.Type("ProtoBuf.Net.MsgSerializer").GetMethod("Serialize").Invoke(null, new[] { value })).ToArray();
         var map = new MemoryStream();
         map.Write(new byte[] { 1 << 3, 0, 2 << 3, 1, 1 << 3, 1, 1 << 3, (byte)key, 2 << 3 | 2, (byte)body.Length }, 0, 10);
-        body.WriteTo(map);
+        map.Write(body, 0, body.Length);
         return map.ToArray();
     }
 
