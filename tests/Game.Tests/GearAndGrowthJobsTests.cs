@@ -120,12 +120,21 @@ public class GearAndGrowthJobsTests
             Assert.True(EngineLoop.RunUntil(() => model.GetMountEquipGridData().Count == 1, 10));
             Assert.Equal(6, model.GetMountEquipGridData()[0].strength_lv);
 
-            // The gem window, as the mount equipment's hole 0 of grid 3 opens it, lists the gem (20001) in the bag;
-            // picking it asks to inlay it there.
+            // A mount equip (70001, part 4) worn in grid 3 and a gem (20001) in the bag: the mount equipment window, as an
+            // item's use opens it on its enchant tab, selects the part; its empty hole 0 opens the gem window, which lists
+            // the gem; picking it asks to inlay it there.
+            Sync(world, "syncselfset.mount_equip_bag.initsize", 4);
+            dynamic worn = world.Msg("BagGrid");
+            worn.itemid = 70001;
+            worn.num = 1;
+            Sync(world, "syncselfset.mount_equip_bag.baggrids", Entry(world, 3, worn));
             BagGrid(world, 1, 20001, 1);
             dynamic pack = world.Model("BagModel").Pack;
             Assert.True(EngineLoop.RunUntil(() => pack.NumOf(20001) == 1, 10));
-            WindowRecipes.ShowThroughUi(world, "WndMountEquipEnchantingOperate", 3, 0);
+            WindowRecipes.ShowThroughUi(world, "WndMountEquip", 2);
+            Transform hole = world.Shown("WndMountEquip").FindChild("enchantingView/rightPanel/item0/add");
+            Assert.True(EngineLoop.RunUntil(() => hole.gameObject.activeInHierarchy, 10));
+            UIInput.Click(hole.gameObject);
             Transform gems = world.Shown("WndMountEquipEnchantingOperate").FindChild("scroll/scrollGrid");
             Assert.True(EngineLoop.RunUntil(() => gems.childCount == 1 && gems.GetChild(0).gameObject.activeSelf, 10));
             UIInput.Click(gems.GetChild(0).gameObject);
@@ -138,9 +147,14 @@ public class GearAndGrowthJobsTests
             update.grid_data = world.Msg("MountEquipGridData");
             update.grid_data.equip_grid = 3;
             update.grid_data.strength_lv = 6;
-            update.grid_data.ghostlist.Add(world.Msg("MountEquipGridGhost"));
+            dynamic ghost = world.Msg("MountEquipGridGhost");
+            ghost.item_id = 20001;
+            ghost.lv = 1;
+            update.grid_data.ghostlist.Add(ghost);
             world.Reply(update);
-            Assert.True(EngineLoop.RunUntil(() => model.GetMountEquipGridData()[0].ghostlist.Count == 1, 10));
+            Assert.True(EngineLoop.RunUntil(() => model.GetMountEquipGridData()[0].ghostlist[0].lv == 1, 10));
+            // The hole now holds the gem: it offers no add button.
+            Assert.True(EngineLoop.RunUntil(() => !hole.gameObject.activeSelf, 10));
         }
     }
 
