@@ -120,12 +120,21 @@ public class GearAndGrowthJobsTests
             Assert.True(EngineLoop.RunUntil(() => model.GetMountEquipGridData().Count == 1, 10));
             Assert.Equal(6, model.GetMountEquipGridData()[0].strength_lv);
 
-            // The gem window, as the mount equipment's hole 0 of grid 3 opens it, lists the gem (20001) in the bag;
-            // picking it asks to inlay it there.
+            // A mount equip (70001, part 4) worn in grid 3 and a gem (20001) in the bag: the mount equipment window, as an
+            // item's use opens it on its enchant tab, selects the part; its empty hole 0 opens the gem window, which lists
+            // the gem; picking it asks to inlay it there.
+            Sync(world, "syncselfset.mount_equip_bag.initsize", 4);
+            dynamic worn = world.Msg("BagGrid");
+            worn.itemid = 70001;
+            worn.num = 1;
+            Sync(world, "syncselfset.mount_equip_bag.baggrids", Entry(world, 3, worn));
             BagGrid(world, 1, 20001, 1);
             dynamic pack = world.Model("BagModel").Pack;
             Assert.True(EngineLoop.RunUntil(() => pack.NumOf(20001) == 1, 10));
-            WindowRecipes.ShowThroughUi(world, "WndMountEquipEnchantingOperate", 3, 0);
+            WindowRecipes.ShowThroughUi(world, "WndMountEquip", 2);
+            Transform hole = world.Shown("WndMountEquip").FindChild("enchantingView/rightPanel/item0/add");
+            Assert.True(EngineLoop.RunUntil(() => hole.gameObject.activeInHierarchy, 10));
+            UIInput.Click(hole.gameObject);
             Transform gems = world.Shown("WndMountEquipEnchantingOperate").FindChild("scroll/scrollGrid");
             Assert.True(EngineLoop.RunUntil(() => gems.childCount == 1 && gems.GetChild(0).gameObject.activeSelf, 10));
             UIInput.Click(gems.GetChild(0).gameObject);
@@ -138,9 +147,14 @@ public class GearAndGrowthJobsTests
             update.grid_data = world.Msg("MountEquipGridData");
             update.grid_data.equip_grid = 3;
             update.grid_data.strength_lv = 6;
-            update.grid_data.ghostlist.Add(world.Msg("MountEquipGridGhost"));
+            dynamic ghost = world.Msg("MountEquipGridGhost");
+            ghost.item_id = 20001;
+            ghost.lv = 1;
+            update.grid_data.ghostlist.Add(ghost);
             world.Reply(update);
-            Assert.True(EngineLoop.RunUntil(() => model.GetMountEquipGridData()[0].ghostlist.Count == 1, 10));
+            Assert.True(EngineLoop.RunUntil(() => model.GetMountEquipGridData()[0].ghostlist[0].lv == 1, 10));
+            // The hole now holds the gem: it offers no add button.
+            Assert.True(EngineLoop.RunUntil(() => !hole.gameObject.activeSelf, 10));
         }
     }
 
@@ -439,15 +453,26 @@ public class GearAndGrowthJobsTests
             dynamic pack = world.Model("BagModel").Pack;
             Assert.True(EngineLoop.RunUntil(() => pack.NumOf(40001) == 2, 10));
 
-            // The gem window, as the equip window's hole 0 of part 3 opens it, lists the stone; picking it inlays one
-            // stone from grid 1.
-            WindowRecipes.ShowThroughUi(world, "WndStoneOperate", 1, 3, 0, 1);
+            // Worn on part 1 (slot 0): the equip window's gem tab selects it; its empty hole 0 opens the gem window, which
+            // lists the stone; picking it inlays one stone from grid 1.
+            Sync(world, "syncselfset.equipbagdata.initsize", 8);
+            dynamic worn = world.Msg("BagGrid");
+            worn.itemid = 30001;
+            worn.num = 1;
+            Sync(world, "syncselfset.equipbagdata.baggrids", Entry(world, 0, worn));
+            Sync(world, "syncselfset.equip_sync_data.equipgriddata", Entry(world, 0, world.Msg("EquipGridData")));
+            UIInput.Click(Icon(world, "WndEquip"));
+            Transform equipWnd = world.Shown("WndEquip");
+            UIInput.Click(equipWnd.FindChild("toggles/tab1").gameObject);
+            Transform hole = equipWnd.FindChild("ViewStone/stoneInlayPanel/rightPanel/items/item1");
+            Assert.True(EngineLoop.RunUntil(() => hole.FindChild("add").gameObject.activeSelf, 10));
+            UIInput.Click(hole.FindChild("add").gameObject);
             Transform grid = world.Shown("WndStoneOperate").FindChild("scroll/scrollGrid");
             Assert.True(EngineLoop.RunUntil(() => grid.childCount == 1 && grid.GetChild(0).gameObject.activeSelf, 10));
             Assert.Contains("2", Array.ConvertAll(grid.GetChild(0).GetComponentsInChildren<Text>(), t => t.text));
             UIInput.Click(grid.GetChild(0).gameObject);
             dynamic request = world.Read("MsgRequestInlayStone");
-            Assert.Equal(3, request.equip_grid);
+            Assert.Equal(0, request.equip_grid);
             Assert.Equal(0, request.hole_index);
             Assert.Equal(1, request.cost_item_pos.Count);
             Assert.Equal(1, request.cost_item_pos[0].bag_index);
@@ -456,6 +481,16 @@ public class GearAndGrowthJobsTests
             answer.result = 1;
             world.Reply(answer);
             Tip(world, 1000733);
+            // The slot as it stands after the inlay: the hole holds the stone, so it offers no add button.
+            dynamic stone = world.Msg("StoneInfo");
+            stone.item_id = 40001;
+            var inlaid = new MemoryStream();
+            Server.WriteVarint(inlaid, 3 << 3 | 2);
+            byte[] stones = Entry(world, 0, stone);
+            Server.WriteVarint(inlaid, (uint)stones.Length);
+            inlaid.Write(stones, 0, stones.Length);
+            Sync(world, "syncselfset.equip_sync_data.equipgriddata", Entry(world, 0, inlaid.ToArray()));
+            Assert.True(EngineLoop.RunUntil(() => !hole.FindChild("add").gameObject.activeSelf && !hole.FindChild("lockImg").gameObject.activeSelf, 10));
         }
     }
 
@@ -522,10 +557,10 @@ public class GearAndGrowthJobsTests
     /// and its value's bytes (2).</summary>
     internal static byte[] Entry(World world, int key, object value)
     {
-        var body = (MemoryStream)world.Type("ProtoBuf.Net.MsgSerializer").GetMethod("Serialize").Invoke(null, new[] { value });
+        var body = value as byte[] ?? ((MemoryStream)world.Type("ProtoBuf.Net.MsgSerializer").GetMethod("Serialize").Invoke(null, new[] { value })).ToArray();
         var map = new MemoryStream();
         map.Write(new byte[] { 1 << 3, 0, 2 << 3, 1, 1 << 3, 1, 1 << 3, (byte)key, 2 << 3 | 2, (byte)body.Length }, 0, 10);
-        body.WriteTo(map);
+        map.Write(body, 0, body.Length);
         return map.ToArray();
     }
 
