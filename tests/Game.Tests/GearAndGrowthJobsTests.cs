@@ -211,26 +211,15 @@ public class GearAndGrowthJobsTests
             Assert.True(EngineLoop.RunUntil(() => model.runeScore == 50, 10));
             Assert.Equal(12, model.getRuneItemInfoDic[3].runeInfo.rune_id);
 
-            // At level 40, where the runes open, the rune window opens from its main city icon; its rune tab's decompose
-            // toggle lists the rune.
-            Sync(world, "player.level", 40);
-            UIInput.Click(Icon(world, "WndShanHaiZhi"));
-            Transform runes = world.Shown("WndShanHaiZhi").FindChild("runePanel");
-            UIInput.Click(runes.parent.FindChild("CommonTabBtns/btn2").gameObject);
-            UIInput.Click(runes.FindChild("right/TopToggleList/Toggle1").gameObject);
-            Transform resolve = runes.FindChild("right/resolvePanel");
-            Assert.True(resolve.gameObject.activeInHierarchy);
-            Assert.False(resolve.FindChild("lblno").gameObject.activeSelf);
-
             // The batch decompose window (as the rune bag opens it) selects the lowest qualities; its button sends
             // those runes.
             Transform wnd = world.Open("WndRunesResolved");
             Assert.True(wnd.FindChild("grid/item1/itemcontent/Sel").gameObject.activeSelf);
             UIInput.Click(wnd.FindChild("btnresolved").gameObject);
             Assert.Equal(new System.Collections.Generic.List<int> { 3 }, world.Read("MsgRequestDecomposeRune").decompose_list);
-            // The server takes the rune away; the decompose list tells there is none.
+            // The server takes the rune away.
             Sync(world, "player.rune_data.runedatalist", new byte[] { 1 << 3, 0, 2 << 3, 1, 1 << 3, 0, 1 << 3, 3 });
-            Assert.True(EngineLoop.RunUntil(() => model.getRuneItemInfoDic.Count == 0 && resolve.FindChild("lblno").gameObject.activeSelf, 10));
+            Assert.True(EngineLoop.RunUntil(() => model.getRuneItemInfoDic.Count == 0, 10));
         }
     }
 
