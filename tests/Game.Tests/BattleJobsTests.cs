@@ -561,32 +561,20 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
     }
 
     /// <summary>The server sets the own player's hunt state (its field 27).</summary>
-    void HuntState(int state)
+    void HuntState(int state) => HuntState(_world, state);
+
+    internal static void HuntState(World w, int state)
     {
-        dynamic update = _world.Msg("MsgUpdateNetObj");
-        dynamic updater = _world.Msg("NetObjUpdater");
+        dynamic update = w.Msg("MsgUpdateNetObj");
+        dynamic updater = w.Msg("NetObjUpdater");
         updater.uid = 1u;
         updater.stream = Server.Field(27, state);
         update.updaters.Add(updater);
-        _world.Reply(update);
+        w.Reply(update);
     }
 
     /// <summary>The server moves the player to that map (its config names the main city's stage), and the stage loads.</summary>
-    void EnterMap(int mapId)
-    {
-        dynamic map = _world.Msg("MsgMapUrl");
-        map.playerid = World.PlayerId;
-        map.mapid = mapId;
-        map.sceneid = 1u;
-        map.pos = _world.Msg("Point3");
-        _world.Reply(map);
-        var stage = _world.Type("SceneBase").GetField("_goScene", BindingFlags.NonPublic | BindingFlags.Instance);
-        Assert.True(EngineLoop.RunUntil(() =>
-        {
-            object scene = _world.Static("SceneControl", "CurScene");
-            return scene != null && ((dynamic)scene).SceneId == mapId && stage.GetValue(scene) != null;
-        }, 10));
-    }
+    void EnterMap(int mapId) => _world.EnterMap(mapId);
 
     string Word(int id) => (string)_world.Type("LanguageManager").GetMethod("GetWord", new[] { typeof(int) }).Invoke(null, new object[] { id });
 }

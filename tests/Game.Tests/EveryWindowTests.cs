@@ -25,6 +25,10 @@ static partial class WindowRecipes
         return recipes;
     }
 
+    /// <summary>Set by a recipe that took the world elsewhere (another map, a stage over the city): what the game does
+    /// next to bring it back, run once the window has hidden.</summary>
+    public static Action<World> AfterHide;
+
     static partial void Add_wa(Dictionary<string, Action<World>> recipes);
     static partial void Add_wb(Dictionary<string, Action<World>> recipes);
     static partial void Add_wc(Dictionary<string, Action<World>> recipes);
@@ -94,6 +98,8 @@ public class EveryWindowTests
                             notOpened.Add(current);
                         EngineLoop.Run(0.2f);
                         World.SetVisible(wnd, false);
+                        WindowRecipes.AfterHide?.Invoke(world);
+                        WindowRecipes.AfterHide = null;
                         EngineLoop.Run(0.1f);
                         // A window that hiding this one shows again (the one it was opened from) is closed as the player
                         // would, so its background does not hide the main interface from the windows after it.

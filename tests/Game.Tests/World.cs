@@ -231,6 +231,23 @@ sealed class World : IDisposable
         Reply(update);
     }
 
+    /// <summary>The server moves the player to that map (its config names the main city's stage), and the stage loads.</summary>
+    public void EnterMap(int mapId)
+    {
+        dynamic map = Msg("MsgMapUrl");
+        map.playerid = PlayerId;
+        map.mapid = mapId;
+        map.sceneid = 1u;
+        map.pos = Msg("Point3");
+        Reply(map);
+        FieldInfo stage = Type("SceneBase").GetField("_goScene", BindingFlags.NonPublic | BindingFlags.Instance);
+        Assert.True(EngineLoop.RunUntil(() =>
+        {
+            object scene = Static("SceneControl", "CurScene");
+            return scene != null && ((dynamic)scene).SceneId == mapId && stage.GetValue(scene) != null;
+        }, 10));
+    }
+
     /// <summary>Waits for the game's next connection to the test's server, which the server's part then plays.</summary>
     public void AcceptAgain()
     {
