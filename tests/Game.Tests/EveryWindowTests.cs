@@ -49,8 +49,7 @@ public class EveryWindowTests
     // their callers' data. They are left out until each opens cleanly.
     static readonly HashSet<string> NotYetClean = new HashSet<string>
     {
-            "WndCommonActivityType20InBattle", "WndCreateRoleII", "WndCreateRoleTemp",
-            "WndHunteProcess", "WndHunteReward", "WndMobaFight", "WndTeamConfirm"
+            "WndCommonActivityType20InBattle", "WndHunteReward", "WndMobaFight", "WndTeamConfirm"
     };
 
     // Every window ViewFacade builds, shown from the entered world the way its callers show it, loads its prefab and

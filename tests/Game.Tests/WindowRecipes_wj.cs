@@ -14,5 +14,42 @@ static partial class WindowRecipes
             ShowThroughUi(w, "WndShape", Enum.ToObject(w.Type("ShapeTab"), 2));
             UIInput.Click(w.Shown("WndShape").FindChild("artifactPanel/leftPanel/fingerBtn").gameObject);
         };
+        // LoginSceneControlII, once the server's login answer names an account with no role (isnew 0): the creation
+        // stage loads and its camera's entry runs, then the window shows. Once it hides, the login answer for an account
+        // with a role and the unloading of the stage that the next scene change sends bring the city back.
+        r["WndCreateRoleII"] = w =>
+        {
+            dynamic answer = w.Msg("MsgResponseLogin");
+            answer.account_id = World.PlayerId;
+            w.Reply(answer);
+            AfterHide = back =>
+            {
+                dynamic entered = back.Msg("MsgResponseLogin");
+                entered.account_id = World.PlayerId;
+                entered.isnew = 1;
+                back.Reply(entered);
+                back.Read("MsgRequestLoginScene");
+                ((Action<int, object>)Delegate.CreateDelegate(typeof(Action<int, object>), back.Type("EventManager").GetMethod("Send", new[] { typeof(int), typeof(object) })))
+                    ((int)Enum.Parse(back.Type("EventEnum"), "OnUnloadUnusedAssets"), null);
+            };
+        };
+        // WndLogin, on the login answer in the review build: shown through the UI manager.
+        r["WndCreateRoleTemp"] = w => ShowThroughUi(w, "WndCreateRoleTemp");
+        // SceneHunte's progress window, in the hunt's map (139) once the server puts the own player on defence (its
+        // field 27); back to normal, the server moves the player back to the main city.
+        r["WndHunteProcess"] = w =>
+        {
+            // The own player's fight attributes (field 7) with a full blood bar's total (max_hp, a double): the head view
+            // that each scene's entry shows reads it.
+            dynamic update = w.Msg("MsgUpdateNetObj");
+            dynamic updater = w.Msg("NetObjUpdater");
+            updater.uid = 1u;
+            updater.stream = Server.Field(7, Server.Cat(new byte[] { 2 << 3 | 1 }, BitConverter.GetBytes(1.0)));
+            update.updaters.Add(updater);
+            w.Reply(update);
+            w.EnterMap(139);
+            BattleJobsTests.HuntState(w, 1);
+            AfterHide = back => { BattleJobsTests.HuntState(back, 0); back.EnterMap(99); };
+        };
     }
 }
