@@ -31,11 +31,11 @@ public class HttpManager
     }
     //==============请求地址==============
     //Post< 测试提交 >
-    public string postVoiceAddress;
+    public string postVoiceAddress = "http://203.0.113.54:8081/voiceup";
     //Post< 测试提交唱歌 > 
-    public string postSingVoiceAddress;
+    public string postSingVoiceAddress = "http://203.0.113.54:8081/voiceup";
     //Get< 测试获取录音 >
-    public string getVoiceAddress;
+    public string getVoiceAddress = "http://203.0.113.54:8081/voicedown?voicename=";
     public List<string> velvirelQQcloudWebURL = new List<string>()
     {
         "http://qcloud.game.example/index.html",

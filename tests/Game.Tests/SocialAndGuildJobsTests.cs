@@ -37,6 +37,28 @@ public class SocialAndGuildJobsTests
             Assert.True(Until(() => chat.GetChatResposeInfoQueue(2).Count == 1));
             Assert.True(Until(() => Shows(small, "hello")));
 
+            // His voice line: the recording waits on the voice server (the URL map points the voice host at the
+            // stand-in); a tap on the line's voice bubble downloads it by name through HttpManager and plays it.
+            using (var voice = new VoiceServer())
+            {
+                EngineSettings.UrlMap["http://203.0.113.54:8081/"] = voice.Url;
+                voice.Files["1001wavaudio.amr"] = new byte[] { 1, 2, 3 };
+                dynamic said = world.Msg("ChatVoice");
+                said.voiceid = "1001";
+                said.voicetime = 1f;
+                push.voicecontent = said;
+                world.Reply(push);
+                Transform bubble = null;
+                Assert.True(Until(() => (bubble = small.GetComponentsInChildren<Transform>().FirstOrDefault(t => t.name == "voiceBg" && t.gameObject.activeInHierarchy)) != null));
+                Assert.NotNull(UIInput.Click(bubble.gameObject));
+                string heard = Application.persistentDataPath + "/UnityVoice/Receive/1001wavaudio.amr";
+                Assert.True(Until(() => System.IO.File.Exists(heard)));
+                Assert.Equal(new byte[] { 1, 2, 3 }, System.IO.File.ReadAllBytes(heard));
+                Assert.Equal("1001", world.Static("GlobalDefine", "playingVoiceID"));
+                Assert.True(Until(() => (string)world.Static("GlobalDefine", "playingVoiceID") == ""));
+                push.voicecontent = null;
+            }
+
             // The small chat's button opens the chat window; its camp tab sends what the input holds.
             Click(small, "container/rightBtnGroup/openChatWnd/bg");
             Transform wnd = world.Shown("WndChat");
