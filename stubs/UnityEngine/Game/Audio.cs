@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's audio (AudioSource, AudioClip, Microphone): the
-// components hold their settings; no sound is made and no microphone is present.
+// components hold their settings; no sound is made; the one microphone records silence.
 
 namespace UnityEngine
 {
@@ -47,12 +47,21 @@ namespace UnityEngine
 
     public sealed partial class Microphone
     {
-        /// <summary>No recording device here.</summary>
-        public static string[] devices => new string[0];
-        public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency) => null;
-        public static void End(string deviceName) { }
-        public static bool IsRecording(string deviceName) => false;
-        public static int GetPosition(string deviceName) => 0;
+        static AudioClip _clip;
+        static float _started;
+
+        /// <summary>One device, which records silence.</summary>
+        public static string[] devices => new[] { "microphone" };
+        public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency)
+        {
+            _started = Time.unscaledTime;
+            return _clip = AudioClip.Create("Microphone", lengthSec * frequency, 1, frequency, false);
+        }
+        public static void End(string deviceName) => _clip = null;
+        public static bool IsRecording(string deviceName) => _clip != null;
+        /// <summary>The sample the recording has reached in its looping clip, following the game's unscaled time.</summary>
+        public static int GetPosition(string deviceName)
+            => _clip == null || _clip.samples == 0 ? 0 : (int)((Time.unscaledTime - _started) * _clip.frequency) % _clip.samples;
         public static void GetDeviceCaps(string deviceName, out int minFreq, out int maxFreq) { minFreq = 0; maxFreq = 0; }
     }
 }

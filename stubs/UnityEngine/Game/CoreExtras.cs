@@ -90,8 +90,8 @@ namespace UnityEngine
 
     public static partial class Application
     {
-        /// <summary>No device permissions here: none is granted.</summary>
-        public static bool HasUserAuthorization(UserAuthorization mode) => false;
+        /// <summary>The microphone's permission is granted (the stand-in has one); no other is.</summary>
+        public static bool HasUserAuthorization(UserAuthorization mode) => mode == UserAuthorization.Microphone;
         public static AsyncOperation RequestUserAuthorization(UserAuthorization mode) => new AsyncOperation();
         [Obsolete] public static void RegisterLogCallbackThreaded(LogCallback handler) { logMessageReceivedThreaded += handler; }
         /// <summary>The web page's source parameter; not a web player here.</summary>
