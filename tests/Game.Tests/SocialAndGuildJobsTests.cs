@@ -57,6 +57,42 @@ public class SocialAndGuildJobsTests
                 Assert.Equal("1001", world.Static("GlobalDefine", "playingVoiceID"));
                 Assert.True(Until(() => (string)world.Static("GlobalDefine", "playingVoiceID") == ""));
                 push.voicecontent = null;
+
+                // A voice post from the moments window's publish view: the talk button, held for six seconds, records
+                // from the microphone; released, the recording is saved and handed to the device to compress (the test
+                // plays the device: it writes the compressed file and answers as the device does). The send button
+                // uploads it to the voice host, and the post carries the name it is stored under.
+                object ui = world.Static("UIManager", "Instance");
+                ((System.Action<string>)System.Delegate.CreateDelegate(typeof(System.Action<string>), ui, ui.GetType().GetMethod("OpenWndByID")))("WndFriend");
+                Transform moments = world.Shown("WndFriend");
+                Click(moments, "monmentView/Button");
+                GameObject talk = Child(moments, "monmentView/monmentSendView/talkBtn");
+                Assert.True(Until(() => talk.activeInHierarchy));
+                var press = new PointerEventData(EventSystem.current);
+                int calls = AndroidJavaObject.Calls.Count;
+                ExecuteEvents.Execute(talk, press, ExecuteEvents.pointerDownHandler);
+                EngineLoop.Run(6);
+                ExecuteEvents.Execute(talk, press, ExecuteEvents.pointerUpHandler);
+                object[] compress = null;
+                Assert.True(Until(() =>
+                {
+                    lock (AndroidJavaObject.Calls)
+                        compress = AndroidJavaObject.Calls.Skip(calls).Where(c => c.Key.EndsWith(".saveAndCompressAudio")).Select(c => c.Value).FirstOrDefault();
+                    return compress != null;
+                }));
+                Assert.True(new System.IO.FileInfo((string)compress[0]).Length > 44);
+                System.IO.File.Copy((string)compress[0], (string)compress[1], true);
+                Component sdk = GameObject.Find("sdkManager").GetComponent("SDKListenerAndroid");
+                ((System.Action<string>)System.Delegate.CreateDelegate(typeof(System.Action<string>), sdk, sdk.GetType().GetMethod("OnRecordSaved",
+                    System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)))((string)compress[1]);
+                Assert.True(Until(() => Child(moments, "monmentView/monmentSendView/voiceBtn").activeSelf));
+                Child(moments, "monmentView/monmentSendView/InputField").GetComponent<InputField>().text = "my voice";
+                Click(moments, "monmentView/monmentSendView/sendBtn");
+                dynamic post = world.Read("MsgRequestSendMoments");
+                Assert.Equal("my voice", post.contents);
+                Assert.True(post.voice_data.voicetime >= 5);
+                Assert.Equal(System.IO.File.ReadAllBytes((string)compress[1]), voice.Files[(string)post.voice_data.voiceid + ".amr"]);
+                World.SetVisible(world.View("WndFriend"), false);
             }
 
             // The small chat's button opens the chat window; its camp tab sends what the input holds.
