@@ -58,7 +58,7 @@ public class SocialAndGuildJobsTests
                 Assert.True(Until(() => (string)world.Static("GlobalDefine", "playingVoiceID") == ""));
                 push.voicecontent = null;
 
-                // A voice post from the moments window's publish view: the talk button, held for six seconds, records
+                // A voice post from the moments window's publish view: the talk button, held for seven seconds, records
                 // from the microphone; released, the recording is saved and handed to the device to compress (the test
                 // plays the device: it writes the compressed file and answers as the device does). The send button
                 // uploads it to the voice host, and the post carries the name it is stored under.
@@ -71,7 +71,8 @@ public class SocialAndGuildJobsTests
                 var press = new PointerEventData(EventSystem.current);
                 int calls = AndroidJavaObject.Calls.Count;
                 ExecuteEvents.Execute(talk, press, ExecuteEvents.pointerDownHandler);
-                EngineLoop.Run(6);
+                world.Shown("WndRecordCanceler");
+                EngineLoop.Run(7);
                 ExecuteEvents.Execute(talk, press, ExecuteEvents.pointerUpHandler);
                 object[] compress = null;
                 Assert.True(Until(() =>
@@ -121,6 +122,7 @@ public class SocialAndGuildJobsTests
             friend.name = "other";
             list.friends.Add(friend);
             world.Reply(list);
+            Assert.True(Until(() => world.Model("FriendModel").friendItemInfoList.SortedFriendItemInfoList.Count == 1));
             Click(small, "container/rightBtnGroup/friendWndIcon");
             Transform friends = world.Shown("WndFriendNew");
             Click(friends, "LeftPanel/TopToggleList/Toggle1");
