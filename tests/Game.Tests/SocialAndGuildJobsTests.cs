@@ -408,6 +408,11 @@ public class SocialAndGuildJobsTests
             dynamic attack = world.Read("MsgRequestAttackGuildTerritory");
             Assert.Equal(4, attack.territory_id);
             Assert.Equal(1, attack.star_num);
+            // The server's yes sends the player to the fight: the siege window closes.
+            dynamic attacked = world.Msg("MsgResponseAttackGuildTerritory");
+            attacked.result = 1;
+            world.Reply(attacked);
+            Assert.True(EngineLoop.RunUntil(() => !world.Game.Visible(world.View("WndGuildSiege")), 10));
 
             // Wanted: the wanted NPC's start asks to accept a wanted task; the server's yes makes the wanted task the one
             // the player's task list works on.
@@ -488,8 +493,27 @@ public class SocialAndGuildJobsTests
             map.sceneid = 1u;
             map.pos = world.Msg("Point3");
             world.Reply(map);
-            world.Shown("WndGuildManor");
+            Transform manor = world.Shown("WndGuildManor");
             world.Read("MsgRequestManorFight");
+            Assert.Equal(Vector3.zero, manor.GetComponent<RectTransform>().anchoredPosition3D);
+
+            // The server's fight: the two guilds' scores and names and the crystals' hp fill the model and the window.
+            dynamic fight = world.Msg("MsgResponseManorFight");
+            foreach (var side in new[] { (0, "blues", 7), (1, "reds", 3) })
+            {
+                dynamic guild = world.Msg("ManorFightGuild");
+                guild.camp = side.Item1;
+                guild.guild_name = side.Item2;
+                guild.guild_score = side.Item3;
+                fight.guild_list.Add(guild);
+            }
+            dynamic crystal = world.Msg("TowerManorFight");
+            crystal.tower_id = 1;
+            crystal.hp_left = 40;
+            fight.tower_list.Add(crystal);
+            world.Reply(fight);
+            Assert.True(EngineLoop.RunUntil(() => model.MobaHelper.GuildList[1].Score == 3, 10));
+            Assert.True(EngineLoop.RunUntil(() => Shows(manor, "reds") && Shows(manor, "40%"), 10));
 
             // The fight is over: the manor window gives way to the result, whose leave button asks to leave.
             dynamic over = world.Msg("MsgNoticeFightOver");
