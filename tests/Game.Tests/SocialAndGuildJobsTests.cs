@@ -164,11 +164,28 @@ public class SocialAndGuildJobsTests
             world.Reply(answer);
             Assert.True(Until(() => Shows(add, "stranger")));
             Assert.Equal("stranger", friends.friendItemInfoList.RecommendFriendItemInfoList[0].name);
+
+            // At level 100, where friends can be added, the stranger's add button asks to add him; the server's added
+            // friend joins the model's friends and his row shows him added.
+            GearAndGrowthJobsTests.Sync(world, "player.level", 100);
+            Assert.True(Until(() => (int)((dynamic)world.Static("RoleControl", "SelfData"))._level == 100));
+            Transform row = Child(add, "friendList/grid").transform.Cast<Transform>().First(t => t.gameObject.activeSelf && Shows(t, "stranger"));
+            Button addButton = row.GetComponentsInChildren<Button>().First(b => b.name == "addBtn");
+            Assert.NotNull(UIInput.Click(addButton.gameObject));
+            Assert.Equal(9u, world.Read("MsgAddFriendRequest").playerid);
+            dynamic added = world.Msg("MsgFriendsResponse");
+            added.op = 2;
+            friend.playerid = 9u;
+            friend.name = "stranger";
+            added.friends.Add(friend);
+            world.Reply(added);
+            Assert.True(Until(() => friends.friendItemInfoList.SortedFriendItemInfoList.Count == 2));
+            Assert.True(Until(() => !addButton.gameObject.activeSelf));
         }
     }
 
     [Fact]
-    public void MailListShowsInTheFriendWindowsMailTabWhereOpeningAMailReadsIt()
+    public void MailListShowsInTheFriendWindowsMailTabWhereOpeningAMailReadsItAndItsAttachmentIsTaken()
     {
         using (var world = new World())
         {
@@ -176,6 +193,10 @@ public class SocialAndGuildJobsTests
             dynamic mail = world.Msg("MailStruct");
             mail.uid = 5;
             mail.mailid = 1;
+            dynamic attach = world.Msg("MailAttach");
+            attach.itemid = 502002;
+            attach.num = 1;
+            mail.attachs.Add(attach);
             list.mails.Add(mail);
             world.Reply(list);
             dynamic model = world.Model("MailModel");
@@ -196,7 +217,16 @@ public class SocialAndGuildJobsTests
             update.mails.Add(mail);
             world.Reply(update);
             Assert.True(Until(() => model.mailItemInfoLit.GetNotReadMail().Count == 0));
-            // Its row in the list shows it read.
+
+            // The open mail's get button asks for its attachment; the server's update marks it taken: the button goes
+            // and the mail's row in the list shows it read.
+            Button get = wnd.GetComponentsInChildren<Button>().First(b => b.name == "normalGetBtn");
+            Assert.NotNull(UIInput.Click(get.gameObject));
+            Assert.Equal(5, world.Read("MsgGetAttachRequest").mailid);
+            mail.isgetattach = 1;
+            world.Reply(update);
+            Assert.True(Until(() => model.mailItemInfoLit.mailItemInfoList[5].mailStruct.isgetattach == 1));
+            Assert.True(Until(() => !get.gameObject.activeSelf));
             Transform row = grid.Cast<Transform>().First(t => t.gameObject.activeSelf);
             Assert.True(row.Find("hasReadMailIcon").gameObject.activeSelf);
         }
