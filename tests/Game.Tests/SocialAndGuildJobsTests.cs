@@ -224,11 +224,28 @@ public class SocialAndGuildJobsTests
             world.Reply(answer);
             Assert.True(Until(() => Shows(add, "stranger")));
             Assert.Equal("stranger", friends.friendItemInfoList.RecommendFriendItemInfoList[0].name);
+
+            // At level 100, where friends can be added, the stranger's add button asks to add him; the server's added
+            // friend joins the model's friends and his row shows him added.
+            GearAndGrowthJobsTests.Sync(world, "player.level", 100);
+            Assert.True(Until(() => (int)((dynamic)world.Static("RoleControl", "SelfData"))._level == 100));
+            Transform row = Child(add, "friendList/grid").transform.Cast<Transform>().First(t => t.gameObject.activeSelf && Shows(t, "stranger"));
+            Button addButton = row.GetComponentsInChildren<Button>().First(b => b.name == "addBtn");
+            Assert.NotNull(UIInput.Click(addButton.gameObject));
+            Assert.Equal(9u, world.Read("MsgAddFriendRequest").playerid);
+            dynamic added = world.Msg("MsgFriendsResponse");
+            added.op = 2;
+            friend.playerid = 9u;
+            friend.name = "stranger";
+            added.friends.Add(friend);
+            world.Reply(added);
+            Assert.True(Until(() => friends.friendItemInfoList.SortedFriendItemInfoList.Count == 2));
+            Assert.True(Until(() => !addButton.gameObject.activeSelf));
         }
     }
 
     [Fact]
-    public void MailListShowsInTheFriendWindowsMailTabWhereOpeningAMailReadsIt()
+    public void MailListShowsInTheFriendWindowsMailTabWhereOpeningAMailReadsItAndItsAttachmentIsTaken()
     {
         using (var world = new World())
         {
@@ -236,6 +253,10 @@ public class SocialAndGuildJobsTests
             dynamic mail = world.Msg("MailStruct");
             mail.uid = 5;
             mail.mailid = 1;
+            dynamic attach = world.Msg("MailAttach");
+            attach.itemid = 502002;
+            attach.num = 1;
+            mail.attachs.Add(attach);
             list.mails.Add(mail);
             world.Reply(list);
             dynamic model = world.Model("MailModel");
@@ -256,7 +277,16 @@ public class SocialAndGuildJobsTests
             update.mails.Add(mail);
             world.Reply(update);
             Assert.True(Until(() => model.mailItemInfoLit.GetNotReadMail().Count == 0));
-            // Its row in the list shows it read.
+
+            // The open mail's get button asks for its attachment; the server's update marks it taken: the button goes
+            // and the mail's row in the list shows it read.
+            Button get = wnd.GetComponentsInChildren<Button>().First(b => b.name == "normalGetBtn");
+            Assert.NotNull(UIInput.Click(get.gameObject));
+            Assert.Equal(5, world.Read("MsgGetAttachRequest").mailid);
+            mail.isgetattach = 1;
+            world.Reply(update);
+            Assert.True(Until(() => model.mailItemInfoLit.mailItemInfoList[5].mailStruct.isgetattach == 1));
+            Assert.True(Until(() => !get.gameObject.activeSelf));
             Transform row = grid.Cast<Transform>().First(t => t.gameObject.activeSelf);
             Assert.True(row.Find("hasReadMailIcon").gameObject.activeSelf);
         }
@@ -468,6 +498,11 @@ public class SocialAndGuildJobsTests
             dynamic attack = world.Read("MsgRequestAttackGuildTerritory");
             Assert.Equal(4, attack.territory_id);
             Assert.Equal(1, attack.star_num);
+            // The server's yes sends the player to the fight: the siege window closes.
+            dynamic attacked = world.Msg("MsgResponseAttackGuildTerritory");
+            attacked.result = 1;
+            world.Reply(attacked);
+            Assert.True(EngineLoop.RunUntil(() => !world.Game.Visible(world.View("WndGuildSiege")), 10));
 
             // Wanted: the wanted NPC's start asks to accept a wanted task; the server's yes makes the wanted task the one
             // the player's task list works on.
@@ -548,8 +583,27 @@ public class SocialAndGuildJobsTests
             map.sceneid = 1u;
             map.pos = world.Msg("Point3");
             world.Reply(map);
-            world.Shown("WndGuildManor");
+            Transform manor = world.Shown("WndGuildManor");
             world.Read("MsgRequestManorFight");
+            Assert.Equal(Vector3.zero, manor.GetComponent<RectTransform>().anchoredPosition3D);
+
+            // The server's fight: the two guilds' scores and names and the crystals' hp fill the model and the window.
+            dynamic fight = world.Msg("MsgResponseManorFight");
+            foreach (var side in new[] { (0, "blues", 7), (1, "reds", 3) })
+            {
+                dynamic guild = world.Msg("ManorFightGuild");
+                guild.camp = side.Item1;
+                guild.guild_name = side.Item2;
+                guild.guild_score = side.Item3;
+                fight.guild_list.Add(guild);
+            }
+            dynamic crystal = world.Msg("TowerManorFight");
+            crystal.tower_id = 1;
+            crystal.hp_left = 40;
+            fight.tower_list.Add(crystal);
+            world.Reply(fight);
+            Assert.True(EngineLoop.RunUntil(() => model.MobaHelper.GuildList[1].Score == 3, 10));
+            Assert.True(EngineLoop.RunUntil(() => Shows(manor, "reds") && Shows(manor, "40%"), 10));
 
             // The fight is over: the manor window gives way to the result, whose leave button asks to leave.
             dynamic over = world.Msg("MsgNoticeFightOver");
