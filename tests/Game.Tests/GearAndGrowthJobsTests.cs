@@ -175,8 +175,9 @@ public class GearAndGrowthJobsTests
             dynamic control = world.Control("PartnerEquipControl");
             Assert.True(EngineLoop.RunUntil(() => control.RecastUID == 9, 10));
 
-            // Formation 1, opened, as the player's sync brings it; the formation window (as the team panel's formation
-            // button switches to it) selects it, and its use button sets it for the team.
+            // Formation 1, opened, as the player's sync brings it; the formation window, as the team window's formation
+            // button switches to it (the main city's team tab, with no team, opens the team window), selects it, and its
+            // use button sets it for the team.
             dynamic held = world.Msg("FormaitonStruct");
             held.formation_id = 1;
             held.level = 1;
@@ -184,15 +185,24 @@ public class GearAndGrowthJobsTests
             Sync(world, "player.formation_data.formationlist", Entry(world, 1, held));
             dynamic formations = ((dynamic)world.Static("RoleControl", "SelfData")).SyncData.player.formation_data.formationlist;
             Assert.True(EngineLoop.RunUntil(() => formations.GetValue(1) != null, 10));
-            Transform wnd = world.Open("WndFormation");
+            Transform taskTeam = world.Shown("WndTaskTeam");
+            UIInput.Click(taskTeam.FindChild("toggleGroup/team").gameObject);
+            UIInput.Click(taskTeam.FindChild("TeamMainUIMembersView/noTeamView").gameObject);
+            UIInput.Click(world.Shown("WndTeamPanel").FindChild("noTeamView/formationBtn").gameObject);
+            Transform wnd = world.Shown("WndFormation");
             Assert.True(world.View("WndFormation").typeSelectItem.isOpen);
+            Transform rows = wnd.FindChild("typeScroll/grid");
+            Transform inUse = rows.GetChild(rows.childCount - 1).FindChild("isBattle");
+            Assert.False(inUse.gameObject.activeSelf);
             UIInput.Click(wnd.FindChild("useBtn").gameObject);
             Assert.Equal(1, world.Read("MsgRequestSetFormation").formation_id);
+            // The synced formation in use and the answer: the formation's row marks it in use.
+            Sync(world, "player.formation_data.using_formation_id", 1);
             dynamic formation = world.Msg("MsgFormationIdResponse");
             formation.formation_id = 1;
             world.Reply(formation);
             dynamic team = world.Model("TeamModel");
-            Assert.True(EngineLoop.RunUntil(() => team.formationId == 1, 10));
+            Assert.True(EngineLoop.RunUntil(() => team.formationId == 1 && inUse.gameObject.activeSelf, 10));
         }
     }
 
@@ -211,15 +221,28 @@ public class GearAndGrowthJobsTests
             Assert.True(EngineLoop.RunUntil(() => model.runeScore == 50, 10));
             Assert.Equal(12, model.getRuneItemInfoDic[3].runeInfo.rune_id);
 
+            // At level 40, where the runes open (the level read before the tab is clicked, else the tab refuses), the rune
+            // window opens from its main city icon; its rune tab's decompose toggle lists the rune.
+            Sync(world, "player.level", 40);
+            dynamic role = world.Static("RoleControl", "MainRole");
+            Assert.True(EngineLoop.RunUntil(() => role.RoleBaseData._level == 40, 10));
+            UIInput.Click(Icon(world, "WndShanHaiZhi"));
+            Transform runes = world.Shown("WndShanHaiZhi").FindChild("runePanel");
+            UIInput.Click(runes.parent.FindChild("CommonTabBtns/btn2").gameObject);
+            UIInput.Click(runes.FindChild("right/TopToggleList/Toggle1").gameObject);
+            Transform resolve = runes.FindChild("right/resolvePanel");
+            Assert.True(resolve.gameObject.activeInHierarchy);
+            Assert.False(resolve.FindChild("lblno").gameObject.activeSelf);
+
             // The batch decompose window (as the rune bag opens it) selects the lowest qualities; its button sends
             // those runes.
             Transform wnd = world.Open("WndRunesResolved");
             Assert.True(wnd.FindChild("grid/item1/itemcontent/Sel").gameObject.activeSelf);
             UIInput.Click(wnd.FindChild("btnresolved").gameObject);
             Assert.Equal(new System.Collections.Generic.List<int> { 3 }, world.Read("MsgRequestDecomposeRune").decompose_list);
-            // The server takes the rune away.
+            // The server takes the rune away; the decompose list tells there is none.
             Sync(world, "player.rune_data.runedatalist", new byte[] { 1 << 3, 0, 2 << 3, 1, 1 << 3, 0, 1 << 3, 3 });
-            Assert.True(EngineLoop.RunUntil(() => model.getRuneItemInfoDic.Count == 0, 10));
+            Assert.True(EngineLoop.RunUntil(() => model.getRuneItemInfoDic.Count == 0 && resolve.FindChild("lblno").gameObject.activeSelf, 10));
         }
     }
 
@@ -439,7 +462,8 @@ public class GearAndGrowthJobsTests
         {
             // Two stones (config row 40001) in grid 1 of the bag.
             BagGrid(world, 1, 40001, 2);
-            dynamic pack = world.Model("BagModel").Pack;
+            dynamic bagModel = world.Model("BagModel");
+            dynamic pack = bagModel.Pack;
             Assert.True(EngineLoop.RunUntil(() => pack.NumOf(40001) == 2, 10));
 
             // Worn on part 1 (slot 0): the equip window's gem tab selects it; its empty hole 0 opens the gem window, which
@@ -471,16 +495,41 @@ public class GearAndGrowthJobsTests
             world.Reply(answer);
             Tip(world, 1000733);
             // The slot as it stands after the inlay: the hole holds the stone, so it offers no add button.
-            dynamic stone = world.Msg("StoneInfo");
-            stone.item_id = 40001;
-            var inlaid = new MemoryStream();
-            Server.WriteVarint(inlaid, 3 << 3 | 2);
-            byte[] stones = Entry(world, 0, stone);
-            Server.WriteVarint(inlaid, (uint)stones.Length);
-            inlaid.Write(stones, 0, stones.Length);
-            Sync(world, "syncselfset.equip_sync_data.equipgriddata", Entry(world, 0, inlaid.ToArray()));
+            Sync(world, "syncselfset.equip_sync_data.equipgriddata", Entry(world, 0, Stone(world, 40001)));
             Assert.True(EngineLoop.RunUntil(() => !hole.FindChild("add").gameObject.activeSelf && !hole.FindChild("lockImg").gameObject.activeSelf, 10));
+
+            // The inlaid stone opens the upgrade window (its next level 40002; the bag's other stone is enough, nothing to
+            // buy); its button asks to upgrade the hole with that stone and closes the window; the answer is told and the
+            // synced slot holds stone 40002.
+            UIInput.Click(hole.FindChild("iconCell").gameObject);
+            Transform upgrade = world.Shown("WndStoneUpgrade");
+            Assert.False(upgrade.FindChild("btnOK").gameObject.activeSelf);
+            UIInput.Click(upgrade.FindChild("btnOK2").gameObject);
+            dynamic upgradeRequest = world.Read("MsgRequestUpgradeStone");
+            Assert.Equal(0, upgradeRequest.equip_grid);
+            Assert.Equal(0, upgradeRequest.hole_index);
+            Assert.Equal(1, upgradeRequest.cost_item_list[0].bag_index);
+            Assert.False(world.Game.Visible(world.View("WndStoneUpgrade")));
+            dynamic upgraded = world.Msg("MsgResponseUpgradeStone");
+            upgraded.result = 1;
+            world.Reply(upgraded);
+            Tip(world, 1000735);
+            Sync(world, "syncselfset.equip_sync_data.equipgriddata", Entry(world, 0, Stone(world, 40002)));
+            Assert.True(EngineLoop.RunUntil(() => bagModel.Equip.GetGridStones(0)[0].item_id == 40002, 10));
         }
+    }
+
+    /// <summary>An equip slot's stones field (3) holding that stone in hole 0.</summary>
+    static byte[] Stone(World world, int itemid)
+    {
+        dynamic stone = world.Msg("StoneInfo");
+        stone.item_id = itemid;
+        var slot = new MemoryStream();
+        Server.WriteVarint(slot, 3 << 3 | 2);
+        byte[] stones = Entry(world, 0, stone);
+        Server.WriteVarint(slot, (uint)stones.Length);
+        slot.Write(stones, 0, stones.Length);
+        return slot.ToArray();
     }
 
     [Fact]
