@@ -541,8 +541,9 @@ public class GearAndGrowthJobsTests
             Sync(world, "player.shenyin_data.box_lv", 3);
             Assert.True(EngineLoop.RunUntil(() => model.GetShenYinSynamicData().box_lv == 3, 10));
 
-            // A full set of ten holy equips (60001) worn: the suit window, as the holy equipment view's suit button opens
-            // it, shows suit 1, whose appearance button asks for it; the synced answer marks it in use.
+            // A full set of ten holy equips (60001) worn: the bag window, opened from its main city icon, shows them on its
+            // holy tab, whose suit button opens the suit window; it shows suit 1, whose appearance button asks for it; the
+            // synced answer marks it in use.
             Sync(world, "syncselfset.holy_equip_bag.initsize", 10);
             for (int part = 0; part < 10; part++)
             {
@@ -554,7 +555,13 @@ public class GearAndGrowthJobsTests
             }
             dynamic bag = world.Model("BagModel");
             Assert.True(EngineLoop.RunUntil(() => bag.HolyEquip.GetItem(9) != null, 10));
-            WindowRecipes.ShowThroughUi(world, "WndHolyEquipSuit");
+            UIInput.Click(Icon(world, "WndBag"));
+            Transform bagWnd = world.Shown("WndBag");
+            UIInput.Click(bagWnd.FindChild("toggles/Toggle4").gameObject);
+            Transform holyView = bagWnd.FindChild("HolyView");
+            Assert.True(holyView.gameObject.activeInHierarchy);
+            Assert.True(holyView.FindChild("leftPanel/item/item10/real").gameObject.activeSelf);
+            UIInput.Click(holyView.FindChild("leftPanel/suitBtn").gameObject);
             Transform active = world.Shown("WndHolyEquipSuit").FindChild("leftPanel/activeBox");
             UIInput.Click(active.gameObject);
             Assert.Equal(1, world.Read("MsgRequestChangeHolySuit").holy_id);
