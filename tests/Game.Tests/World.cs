@@ -167,7 +167,26 @@ sealed class World : IDisposable
         Reply(answer);
         Read("MsgRequestLoginScene");
 
-        // The role's own player (field 2: the player id) with all it holds, as the server first sends it.
+        SyncSelfInFull();
+        Assert.True(EngineLoop.RunUntil(() => Static("RoleControl", "MainRole") != null, 10));
+
+        // The map to enter: map 99, whose stage the package holds.
+        dynamic map = Msg("MsgMapUrl");
+        map.playerid = PlayerId;
+        map.mapid = 99;
+        map.sceneid = 1u;
+        map.pos = Msg("Point3");
+        Reply(map);
+        FieldInfo stage = Type("SceneBase").GetField("_goScene", BindingFlags.NonPublic | BindingFlags.Instance);
+        Assert.True(EngineLoop.RunUntil(() => Static("SceneControl", "CurScene") is object scene && stage.GetValue(scene) != null, 10));
+        _lastPingTime = Type("NetManager").GetField("_lastPingTime", BindingFlags.NonPublic | BindingFlags.Instance);
+        _lastPongTime = Type("NetManager").GetField("_lastPongTime", BindingFlags.NonPublic | BindingFlags.Instance);
+        _current = this;
+    }
+
+    /// <summary>The role's own player (field 2: the player id) with all it holds, as the server first sends it.</summary>
+    public void SyncSelfInFull()
+    {
         Type scenePlayer = Type("game_common.net_msg.ScenePlayer");
         var self = new MemoryStream();
         self.Write(new byte[] { 2 << 3, (byte)PlayerId }, 0, 2);
@@ -183,20 +202,6 @@ sealed class World : IDisposable
         self.Write(new byte[] { 8 << 3 | 2, (byte)(keyData.Length + 2), 12 << 3 | 2, (byte)keyData.Length }, 0, 4);
         keyData.WriteTo(self);
         SyncSelf(self.ToArray());
-        Assert.True(EngineLoop.RunUntil(() => Static("RoleControl", "MainRole") != null, 10));
-
-        // The map to enter: map 99, whose stage the package holds.
-        dynamic map = Msg("MsgMapUrl");
-        map.playerid = PlayerId;
-        map.mapid = 99;
-        map.sceneid = 1u;
-        map.pos = Msg("Point3");
-        Reply(map);
-        FieldInfo stage = Type("SceneBase").GetField("_goScene", BindingFlags.NonPublic | BindingFlags.Instance);
-        Assert.True(EngineLoop.RunUntil(() => Static("SceneControl", "CurScene") is object scene && stage.GetValue(scene) != null, 10));
-        _lastPingTime = Type("NetManager").GetField("_lastPingTime", BindingFlags.NonPublic | BindingFlags.Instance);
-        _lastPongTime = Type("NetManager").GetField("_lastPongTime", BindingFlags.NonPublic | BindingFlags.Instance);
-        _current = this;
     }
 
     public Type Type(string name) => Game.Assembly.GetType(name, true);
