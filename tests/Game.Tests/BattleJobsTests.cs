@@ -219,6 +219,17 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         UIInput.Click(wnd.FindChild("button2").gameObject);
         _world.Read("MsgEnterDemonTowerWaitRequest");
         Assert.False(_world.Game.Visible(_world.View("WndDemonTower")));
+
+        // The server's answer moves the player to the tower's waiting map, where the game asks for the tower's info.
+        EnterMap((int)_world.Static("SceneConst", "Scene_Demon_Tower_Ready"));
+        try
+        {
+            _world.Read("MsgGetDemonTowerInfoRequest");
+        }
+        finally
+        {
+            EnterMap(99);
+        }
     }
 
     [Fact]
@@ -367,6 +378,45 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         UIInput.Click(map.FindChild("detailsPanel/btnEnter").gameObject);
         Assert.Equal(1, _world.Read("MsgRequestEnterNationWarCity").city_id);
         World.SetVisible(_world.View("WndNationWar"), false);
+
+        // The server sends the player across to the war's server: the game holds the ticket, leaves its server and logs
+        // in at the named gate (here the test's own) with it.
+        dynamic cross = _world.Msg("MsgNotifyClientCrossServer");
+        cross.playerid = World.PlayerId;
+        cross.crosssign = "s";
+        cross.gateip = "127.0.0.1";
+        cross.gateport = (uint)((System.Net.IPEndPoint)_world.Client.Client.LocalEndPoint).Port;
+        cross.tosceneuid = 2u;
+        _world.Reply(cross);
+        dynamic crossing = _world.Model("CrossServerModel");
+        Assert.True(EngineLoop.RunUntil(() => crossing.crossSign == "s", 10));
+        _world.AcceptAgain();
+        dynamic login = _world.Read("MsgCrossLogin");
+        Assert.Equal("s", login.crosssign);
+        Assert.Equal(2u, login.tosceneuid);
+        dynamic result = _world.Msg("MsgCrossLoginResult");
+        result.logined_server_fore_id = 3u;
+        _world.Reply(result);
+        Assert.True(EngineLoop.RunUntil(() => !crossing.shouldCrossLogin, 10));
+        // Logged in there, the game has dropped its own player; the server sends it again, the game makes the role anew
+        // from it and the server moves it to the city's war map, where the war's battle window shows.
+        Assert.Equal(3u, _world.Model("LoginModel").loginedServerForeId);
+        object before = ((dynamic)_world.Static("RoleControl", "MainRole")).RoleBaseData.SyncData;
+        _world.SyncSelfInFull();
+        Assert.True(EngineLoop.RunUntil(() =>
+        {
+            object data = ((dynamic)_world.Static("RoleControl", "MainRole")).RoleBaseData.SyncData;
+            return data != before && data == _world.Model("RoleModel").GetScenePlayer(World.PlayerId);
+        }, 10));
+        EnterMap(war.CityHelper.CityList[0].Info.SceneID);
+        try
+        {
+            _world.Shown("WndNationWarBattle");
+        }
+        finally
+        {
+            EnterMap(99);
+        }
     }
 
     [Fact]
