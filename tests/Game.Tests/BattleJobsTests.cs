@@ -338,6 +338,20 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         UIInput.Click(wnd.FindChild("sureBtn").gameObject);
         dynamic fight = _world.Read("MsgSingleChallengeFight");
         Assert.Equal(1, fight.level);
+
+        // Won: the win window shows the reward's cell; a tap on it asks to leave the challenge's copy.
+        dynamic result = _world.Msg("MsgSingleChallengeResult");
+        result.type = 1;
+        dynamic reward = _world.Msg("SingleChallengeReward");
+        reward.item_id = 20001;
+        reward.num = 2;
+        result.rewards.Add(reward);
+        _world.Reply(result);
+        Transform win = _world.Shown("WndChallengeSuccess");
+        Assert.Equal(2, win.FindChild("dropItemGrid").childCount);
+        UIInput.Click(win.FindChild("mask").gameObject);
+        _world.Read("MsgRequestLeaveDungeon");
+        Assert.False(_world.Game.Visible(_world.View("WndChallengeSuccess")));
     }
 
     [Fact]
@@ -399,7 +413,7 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         _world.Reply(result);
         Assert.True(EngineLoop.RunUntil(() => !crossing.shouldCrossLogin, 10));
         // Logged in there, the game has dropped its own player; the server sends it again, the game makes the role anew
-        // from it and the server moves it to the city's war map, where the war's battle window shows.
+        // from it and the server moves it to the city's war map, where the war's battle window shows the score ranking.
         Assert.Equal(3u, _world.Model("LoginModel").loginedServerForeId);
         object before = ((dynamic)_world.Static("RoleControl", "MainRole")).RoleBaseData.SyncData;
         _world.SyncSelfInFull();
@@ -411,7 +425,8 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         EnterMap(war.CityHelper.CityList[0].Info.SceneID);
         try
         {
-            _world.Shown("WndNationWarBattle");
+            Transform battle = _world.Shown("WndNationWarBattle");
+            Assert.Contains(battle.FindChild("ScrollView/grid").GetComponentsInChildren<Text>(), t => t.text == "40");
         }
         finally
         {
@@ -575,13 +590,20 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         // for the ruins.
         object copy = _world.View("WndCopy");
         ((Action<int>)Delegate.CreateDelegate(typeof(Action<int>), copy, copy.GetType().GetMethod("Show", new[] { typeof(int) })))(23);
-        _world.Shown("WndLostSkyRuin");
+        Transform wnd = _world.Shown("WndLostSkyRuin");
         _world.Read("MsgRequestLostRuin");
         dynamic answer = _world.Msg("MsgResponseLostRuin");
         answer.reward_id.Add(1);
+        dynamic data = _world.Msg("LostRuinData");
+        data.id = 5;
+        answer.datas.Add(data);
         _world.Reply(answer);
         dynamic ruin = _world.Model("LostSkyRuinModel");
         Assert.True(EngineLoop.RunUntil(() => ruin.CheckRewardHasGot(1), 10));
+
+        // The server's one ruin is selected; the challenge button asks to enter it.
+        UIInput.Click(wnd.FindChild("btnGo").gameObject);
+        Assert.Equal(5, _world.Read("MsgRequestEnterLostRuin").id);
     }
 
     [Fact]
