@@ -67,8 +67,13 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
     }
 
     [Fact]
-    public void ArenaFightRecordWindowAsksForTheRecordsAndShowsThem()
+    public void ArenaPageChallengesTheServersOpponentAndItsRecordWindowShowsTheRecords()
     {
+        // An activity's go-to command opens the season rank window on its first tab, the arena, which asks for the arena
+        // info.
+        ((Func<string, string>)Delegate.CreateDelegate(typeof(Func<string, string>), _world.Type("GotoDoSomethingUtil").GetMethod("ToDo")))("OpenWnd:WndSeasonRank,1");
+        Transform page = _world.Shown("WndSeasonRank").Find("GoAsyncPVP");
+        _world.Read("MsgReqArenaInfo");
         dynamic arena = _world.Model("AsyncPVPModel");
         dynamic info = _world.Msg("MsgArenaInfoResponse");
         info.day_challenge_times = 2;
@@ -77,8 +82,25 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         Assert.True(EngineLoop.RunUntil(() => arena._bestRank == 5, 10));
         Assert.Equal(2, arena._dayChallengeTimes);
 
-        // The arena page's fight-info button opens the record window, which asks for the records.
-        Transform wnd = _world.Open("WndAsyncPVPFightInfo");
+        // The server's opponent ranks above the player: the first slot shows it, and its fight button challenges it.
+        dynamic enemies = _world.Msg("MsgArenaEnemy");
+        dynamic enemy = _world.Msg("ArenaBaseInfo");
+        enemy.mirror_id = 9u;
+        enemy.name = "b";
+        enemy.rank = 4;
+        enemies.enemys.Add(enemy);
+        enemies.self = _world.Msg("ArenaBaseInfo");
+        enemies.self.mirror_id = World.PlayerId;
+        enemies.self.rank = 5;
+        _world.Reply(enemies);
+        Transform slot = page.Find("goRoles/item_0");
+        Assert.True(EngineLoop.RunUntil(() => slot.Find("txtName").GetComponent<Text>().text == "b", 10));
+        UIInput.Click(slot.Find("btnFight").gameObject);
+        Assert.Equal(9u, _world.Read("MsgReqChallengeArenaEnemy").mirror_id);
+
+        // The page's fight-info button opens the record window, which asks for the records.
+        UIInput.Click(page.Find("btnFightInfo").gameObject);
+        Transform wnd = _world.Shown("WndAsyncPVPFightInfo");
         _world.Read("MsgReqArenaFightReport");
         dynamic answer = _world.Msg("MsgRespArenaFightReport");
         dynamic record = _world.Msg("ArenaFightRecord");
@@ -91,6 +113,8 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         // The record's row names the enemy.
         Transform content = wnd.FindChild("scrollRect/content");
         Assert.True(EngineLoop.RunUntil(() => content.GetComponentsInChildren<Text>().Any(t => t.text.Contains(">b<")), 10));
+        World.SetVisible(_world.View("WndAsyncPVPFightInfo"), false);
+        World.SetVisible(_world.View("WndSeasonRank"), false);
     }
 
     [Fact]
