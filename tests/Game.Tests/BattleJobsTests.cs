@@ -226,16 +226,32 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
     }
 
     [Fact]
-    public void TowerWindowAsksForTheTowerAndItsEnterButtonAsksToEnter()
+    public void TowerWindowFightsTheNextFloorAndTheWaitRoomsEnterMovesThePlayerToItsMap()
     {
-        dynamic tower = _world.Model("TowerDemonModel");
-        tower.MsgTowerDemonIfoRequest();
+        // The tower window asks for the tower; the server's best floor is today's, so there is nothing to sweep and the
+        // sweep button hides.
+        Transform newTower = _world.Open("WndNewDemonTower");
+        Assert.True(newTower.FindChild("clearFightBtn").gameObject.activeSelf);
         _world.Read("MsgTowerDemonInfoRequest");
         dynamic answer = _world.Msg("MsgTowerDemonInfoResponse");
-        answer.max_tower_num = 6;
+        answer.max_tower_num = 2;
         answer.day_tower_num = 2;
         _world.Reply(answer);
+        dynamic tower = _world.Model("TowerDemonModel");
         Assert.True(EngineLoop.RunUntil(() => tower.curRadioNum == 2, 10));
+        Assert.True(EngineLoop.RunUntil(() => !newTower.FindChild("clearFightBtn").gameObject.activeSelf, 10));
+
+        // Its fight button asks to fight the next floor; won, the win window's continue button asks for the one after.
+        UIInput.Click(newTower.FindChild("fightBtn").gameObject);
+        Assert.Equal(3, _world.Read("MsgTowerDemonFight").tower_num);
+        dynamic won = _world.Msg("MsgTowerDemonFightResult");
+        won.tower_num = 3;
+        _world.Reply(won);
+        Transform win = _world.Shown("WndFightSuc");
+        UIInput.Click(win.FindChild("continueFightBtn").gameObject);
+        Assert.Equal(4, _world.Read("MsgTowerDemonFight").tower_num);
+        Assert.False(_world.Game.Visible(_world.View("WndFightSuc")));
+        World.SetVisible(_world.View("WndNewDemonTower"), false);
 
         Transform wnd = _world.Open("WndDemonTower");
         _world.Read("MsgGetDemonTowerInfoRequest");
