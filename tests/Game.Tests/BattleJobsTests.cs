@@ -67,8 +67,13 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
     }
 
     [Fact]
-    public void ArenaFightRecordWindowAsksForTheRecordsAndShowsThem()
+    public void ArenaPageChallengesTheServersOpponentAndItsRecordWindowShowsTheRecords()
     {
+        // An activity's go-to command opens the season rank window on its first tab, the arena, which asks for the arena
+        // info.
+        ((Func<string, string>)Delegate.CreateDelegate(typeof(Func<string, string>), _world.Type("GotoDoSomethingUtil").GetMethod("ToDo")))("OpenWnd:WndSeasonRank,1");
+        Transform page = _world.Shown("WndSeasonRank").Find("GoAsyncPVP");
+        _world.Read("MsgReqArenaInfo");
         dynamic arena = _world.Model("AsyncPVPModel");
         dynamic info = _world.Msg("MsgArenaInfoResponse");
         info.day_challenge_times = 2;
@@ -77,8 +82,25 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         Assert.True(EngineLoop.RunUntil(() => arena._bestRank == 5, 10));
         Assert.Equal(2, arena._dayChallengeTimes);
 
-        // The arena page's fight-info button opens the record window, which asks for the records.
-        Transform wnd = _world.Open("WndAsyncPVPFightInfo");
+        // The server's opponent ranks above the player: the first slot shows it, and its fight button challenges it.
+        dynamic enemies = _world.Msg("MsgArenaEnemy");
+        dynamic enemy = _world.Msg("ArenaBaseInfo");
+        enemy.mirror_id = 9u;
+        enemy.name = "b";
+        enemy.rank = 4;
+        enemies.enemys.Add(enemy);
+        enemies.self = _world.Msg("ArenaBaseInfo");
+        enemies.self.mirror_id = World.PlayerId;
+        enemies.self.rank = 5;
+        _world.Reply(enemies);
+        Transform slot = page.Find("goRoles/item_0");
+        Assert.True(EngineLoop.RunUntil(() => slot.Find("txtName").GetComponent<Text>().text == "b", 10));
+        UIInput.Click(slot.Find("btnFight").gameObject);
+        Assert.Equal(9u, _world.Read("MsgReqChallengeArenaEnemy").mirror_id);
+
+        // The page's fight-info button opens the record window, which asks for the records.
+        UIInput.Click(page.Find("btnFightInfo").gameObject);
+        Transform wnd = _world.Shown("WndAsyncPVPFightInfo");
         _world.Read("MsgReqArenaFightReport");
         dynamic answer = _world.Msg("MsgRespArenaFightReport");
         dynamic record = _world.Msg("ArenaFightRecord");
@@ -91,6 +113,8 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         // The record's row names the enemy.
         Transform content = wnd.FindChild("scrollRect/content");
         Assert.True(EngineLoop.RunUntil(() => content.GetComponentsInChildren<Text>().Any(t => t.text.Contains(">b<")), 10));
+        World.SetVisible(_world.View("WndAsyncPVPFightInfo"), false);
+        World.SetVisible(_world.View("WndSeasonRank"), false);
     }
 
     [Fact]
@@ -202,16 +226,32 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
     }
 
     [Fact]
-    public void TowerWindowAsksForTheTowerAndItsEnterButtonAsksToEnter()
+    public void TowerWindowFightsTheNextFloorAndTheWaitRoomsEnterMovesThePlayerToItsMap()
     {
-        dynamic tower = _world.Model("TowerDemonModel");
-        tower.MsgTowerDemonIfoRequest();
+        // The tower window asks for the tower; the server's best floor is today's, so there is nothing to sweep and the
+        // sweep button hides.
+        Transform newTower = _world.Open("WndNewDemonTower");
+        Assert.True(newTower.FindChild("clearFightBtn").gameObject.activeSelf);
         _world.Read("MsgTowerDemonInfoRequest");
         dynamic answer = _world.Msg("MsgTowerDemonInfoResponse");
-        answer.max_tower_num = 6;
+        answer.max_tower_num = 2;
         answer.day_tower_num = 2;
         _world.Reply(answer);
+        dynamic tower = _world.Model("TowerDemonModel");
         Assert.True(EngineLoop.RunUntil(() => tower.curRadioNum == 2, 10));
+        Assert.True(EngineLoop.RunUntil(() => !newTower.FindChild("clearFightBtn").gameObject.activeSelf, 10));
+
+        // Its fight button asks to fight the next floor; won, the win window's continue button asks for the one after.
+        UIInput.Click(newTower.FindChild("fightBtn").gameObject);
+        Assert.Equal(3, _world.Read("MsgTowerDemonFight").tower_num);
+        dynamic won = _world.Msg("MsgTowerDemonFightResult");
+        won.tower_num = 3;
+        _world.Reply(won);
+        Transform win = _world.Shown("WndFightSuc");
+        UIInput.Click(win.FindChild("continueFightBtn").gameObject);
+        Assert.Equal(4, _world.Read("MsgTowerDemonFight").tower_num);
+        Assert.False(_world.Game.Visible(_world.View("WndFightSuc")));
+        World.SetVisible(_world.View("WndNewDemonTower"), false);
 
         Transform wnd = _world.Open("WndDemonTower");
         _world.Read("MsgGetDemonTowerInfoRequest");
@@ -219,6 +259,17 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         UIInput.Click(wnd.FindChild("button2").gameObject);
         _world.Read("MsgEnterDemonTowerWaitRequest");
         Assert.False(_world.Game.Visible(_world.View("WndDemonTower")));
+
+        // The server's answer moves the player to the tower's waiting map, where the game asks for the tower's info.
+        EnterMap((int)_world.Static("SceneConst", "Scene_Demon_Tower_Ready"));
+        try
+        {
+            _world.Read("MsgGetDemonTowerInfoRequest");
+        }
+        finally
+        {
+            EnterMap(99);
+        }
     }
 
     [Fact]
@@ -327,6 +378,20 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         UIInput.Click(wnd.FindChild("sureBtn").gameObject);
         dynamic fight = _world.Read("MsgSingleChallengeFight");
         Assert.Equal(1, fight.level);
+
+        // Won: the win window shows the reward's cell; a tap on it asks to leave the challenge's copy.
+        dynamic result = _world.Msg("MsgSingleChallengeResult");
+        result.type = 1;
+        dynamic reward = _world.Msg("SingleChallengeReward");
+        reward.item_id = 20001;
+        reward.num = 2;
+        result.rewards.Add(reward);
+        _world.Reply(result);
+        Transform win = _world.Shown("WndChallengeSuccess");
+        Assert.Equal(2, win.FindChild("dropItemGrid").childCount);
+        UIInput.Click(win.FindChild("mask").gameObject);
+        _world.Read("MsgRequestLeaveDungeon");
+        Assert.False(_world.Game.Visible(_world.View("WndChallengeSuccess")));
     }
 
     [Fact]
@@ -367,6 +432,46 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         UIInput.Click(map.FindChild("detailsPanel/btnEnter").gameObject);
         Assert.Equal(1, _world.Read("MsgRequestEnterNationWarCity").city_id);
         World.SetVisible(_world.View("WndNationWar"), false);
+
+        // The server sends the player across to the war's server: the game holds the ticket, leaves its server and logs
+        // in at the named gate (here the test's own) with it.
+        dynamic cross = _world.Msg("MsgNotifyClientCrossServer");
+        cross.playerid = World.PlayerId;
+        cross.crosssign = "s";
+        cross.gateip = "127.0.0.1";
+        cross.gateport = (uint)((System.Net.IPEndPoint)_world.Client.Client.LocalEndPoint).Port;
+        cross.tosceneuid = 2u;
+        _world.Reply(cross);
+        dynamic crossing = _world.Model("CrossServerModel");
+        Assert.True(EngineLoop.RunUntil(() => crossing.crossSign == "s", 10));
+        _world.AcceptAgain();
+        dynamic login = _world.Read("MsgCrossLogin");
+        Assert.Equal("s", login.crosssign);
+        Assert.Equal(2u, login.tosceneuid);
+        dynamic result = _world.Msg("MsgCrossLoginResult");
+        result.logined_server_fore_id = 3u;
+        _world.Reply(result);
+        Assert.True(EngineLoop.RunUntil(() => !crossing.shouldCrossLogin, 10));
+        // Logged in there, the game has dropped its own player; the server sends it again, the game makes the role anew
+        // from it and the server moves it to the city's war map, where the war's battle window shows the score ranking.
+        Assert.Equal(3u, _world.Model("LoginModel").loginedServerForeId);
+        object before = ((dynamic)_world.Static("RoleControl", "MainRole")).RoleBaseData.SyncData;
+        _world.SyncSelfInFull();
+        Assert.True(EngineLoop.RunUntil(() =>
+        {
+            object data = ((dynamic)_world.Static("RoleControl", "MainRole")).RoleBaseData.SyncData;
+            return data != before && data == _world.Model("RoleModel").GetScenePlayer(World.PlayerId);
+        }, 10));
+        EnterMap(war.CityHelper.CityList[0].Info.SceneID);
+        try
+        {
+            Transform battle = _world.Shown("WndNationWarBattle");
+            Assert.Contains(battle.FindChild("ScrollView/grid").GetComponentsInChildren<Text>(), t => t.text == "40");
+        }
+        finally
+        {
+            EnterMap(99);
+        }
     }
 
     [Fact]
@@ -525,13 +630,20 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         // for the ruins.
         object copy = _world.View("WndCopy");
         ((Action<int>)Delegate.CreateDelegate(typeof(Action<int>), copy, copy.GetType().GetMethod("Show", new[] { typeof(int) })))(23);
-        _world.Shown("WndLostSkyRuin");
+        Transform wnd = _world.Shown("WndLostSkyRuin");
         _world.Read("MsgRequestLostRuin");
         dynamic answer = _world.Msg("MsgResponseLostRuin");
         answer.reward_id.Add(1);
+        dynamic data = _world.Msg("LostRuinData");
+        data.id = 5;
+        answer.datas.Add(data);
         _world.Reply(answer);
         dynamic ruin = _world.Model("LostSkyRuinModel");
         Assert.True(EngineLoop.RunUntil(() => ruin.CheckRewardHasGot(1), 10));
+
+        // The server's one ruin is selected; the challenge button asks to enter it.
+        UIInput.Click(wnd.FindChild("btnGo").gameObject);
+        Assert.Equal(5, _world.Read("MsgRequestEnterLostRuin").id);
     }
 
     [Fact]
