@@ -297,6 +297,11 @@ public class AccountAndRoleJobsTests
             // Accepting it (as the NPC talk window's task button does) asks the server.
             tasks.RequestAcceptsTask(1001);
             Assert.Equal(1001, world.Read("MsgRequestAcceptTask").task_id);
+
+            // The server's answer: the task among the role's accepted tasks (player: sync self 8, task data 4, its tasks
+            // 1), which the task list holds.
+            UpdateSelf(world, Nested(8, Nested(4, MapChange(1, (1001, Server.Field(1, 1001))))));
+            Assert.True(EngineLoop.RunUntil(() => tasks.taskItemInfoList.tasks.ContainsKey(1001), 10));
         }
     }
 
