@@ -194,6 +194,7 @@ public class AccountAndRoleJobsTests
 
             // The role's titles as the server syncs them (player 6, title data 51, its list 2: title 1, finished).
             UpdateSelf(world, Nested(6, Nested(51, MapChange(2, (1, Server.Cat(Server.Field(1, 1), Server.Field(4, 1)))))));
+            Assert.True(EngineLoop.RunUntil(() => world.Model("TitleModel")._titleInfoDic[1].isFinish, 10));
             // The role window's title button opens the title window on the first title got; wearing it asks the server.
             Transform wnd = world.Open("WndTitle");
             UIInput.Click(wnd.FindChild("preview/btnWear").gameObject);
