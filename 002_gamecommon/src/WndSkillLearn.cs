@@ -175,7 +175,7 @@ public class WndSkillLearn : WndBase
 
     private void OnSkillLevelInfoChange(object data)
     {
-        if (_campSkill != null && _model.skillOpreateType == SkillOperateType.Normal)
+        if (_campSkill != null && _model.skillOpreateType == SkillOperateType.Upgrade)
         {
             _campSkill.OnSkillLevelInfoChange(data);
         }

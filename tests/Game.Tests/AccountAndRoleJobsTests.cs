@@ -268,14 +268,36 @@ public class AccountAndRoleJobsTests
     {
         using (var world = new World())
         {
+            // The server's bag of one grid holding the item that opens skill 1 (player: sync set 8, bag 1, size 1,
+            // grids 1).
+            UpdateSelf(world, Nested(8, Nested(1, Server.Field(4, 1), MapChange(1, (0, Server.Cat(Server.Field(1, 20001), Server.Field(2, 1), Server.Field(3, 0)))))));
+            Assert.True(EngineLoop.RunUntil(() => world.Model("BagModel").Pack.NumOf(20001) == 1, 10));
+
             // The main city's skill button opens the skill window, which asks for the auto-cast list.
-            world.Open("WndSkillLearn");
+            Transform wnd = world.Open("WndSkillLearn");
             world.Read("MsgReqAiAutoCastSkillList");
             dynamic answer = world.Msg("MsgRespAiAutoCastSkillList");
             answer.skill_tag_list.Add(4);
             answer.flag.Add(1);
             world.Reply(answer);
             Assert.True(EngineLoop.RunUntil(() => world.Model("SkillLearnModel").subSkillAutoSkillFlagDic.ContainsKey(4), 10));
+
+            // The camp skill tab shows the role's first skill locked; its use button, the item held, asks the server to
+            // open it.
+            Transform info = wnd.FindChild("campSkill/campSkillInfo");
+            Assert.True(info.FindChild("skillLockView").gameObject.activeInHierarchy);
+            UIInput.Click(info.FindChild("skillLockView/hasItemView/useSkillBtn").gameObject);
+            Assert.Equal(1, world.Read("MsgRequestOpenSkill").skill_id);
+
+            // The server's answer and the skill among the role's skills (player: sync set 8, skill data 3, its skills 1):
+            // the tab shows its upgrade in place of the lock.
+            dynamic opened = world.Msg("MsgResponseOpenSkill");
+            opened.skill_id = 1;
+            opened.result = 1;
+            world.Reply(opened);
+            UpdateSelf(world, Nested(8, Nested(3, MapChange(1, (1, Server.Cat(Server.Field(1, 1), Server.Field(2, 1)))))));
+            Assert.True(EngineLoop.RunUntil(() => !info.FindChild("skillLockView").gameObject.activeSelf
+                && info.FindChild("skillUpgradeView").gameObject.activeSelf, 10));
         }
     }
 
