@@ -424,9 +424,10 @@ public class TaskModel : ModelBase
 
                     // An accepted task must not stay in the can-accept list, or it would appear
                     // twice.
-                    if (this.taskItemInfoList.CanAcceptTaskList.ContainsKey(info.task_id))
+                    ConfigTaskconfig canAcceptCfg = ConfigManager.GetConfig<ConfigTaskconfig>(info.task_id);
+                    if (canAcceptCfg != null && this.taskItemInfoList.CanAcceptTaskList.ContainsKey(canAcceptCfg.TaskType))
                     {
-                        this.taskItemInfoList.CanAcceptTaskList.Remove(info.task_id);
+                        this.taskItemInfoList.CanAcceptTaskList[canAcceptCfg.TaskType].RemoveAll(item => item.taskId == info.task_id);
                     }
                 }
             }
@@ -542,9 +543,10 @@ public class TaskModel : ModelBase
             this.acceptsTaskInfoDic.Add(taskInfo.task_id, taskInfo);
             this.taskItemInfoList.AddTask(taskInfo);
 
-            if (this.taskItemInfoList.CanAcceptTaskList.ContainsKey(taskInfo.task_id))
+            ConfigTaskconfig canAcceptCfg = ConfigManager.GetConfig<ConfigTaskconfig>(taskInfo.task_id);
+            if (canAcceptCfg != null && this.taskItemInfoList.CanAcceptTaskList.ContainsKey(canAcceptCfg.TaskType))
             {
-                this.taskItemInfoList.CanAcceptTaskList.Remove(taskInfo.task_id);
+                this.taskItemInfoList.CanAcceptTaskList[canAcceptCfg.TaskType].RemoveAll(item => item.taskId == taskInfo.task_id);
             }
         }
         else
@@ -553,9 +555,10 @@ public class TaskModel : ModelBase
             this.taskItemInfoList.tasks.Remove(taskInfo.task_id);
             this.taskItemInfoList.AddTask(taskInfo);
 
-            if (this.taskItemInfoList.CanAcceptTaskList.ContainsKey(taskInfo.task_id))
+            ConfigTaskconfig canAcceptCfg = ConfigManager.GetConfig<ConfigTaskconfig>(taskInfo.task_id);
+            if (canAcceptCfg != null && this.taskItemInfoList.CanAcceptTaskList.ContainsKey(canAcceptCfg.TaskType))
             {
-                this.taskItemInfoList.CanAcceptTaskList.Remove(taskInfo.task_id);
+                this.taskItemInfoList.CanAcceptTaskList[canAcceptCfg.TaskType].RemoveAll(item => item.taskId == taskInfo.task_id);
             }
         }
     }

@@ -322,9 +322,11 @@ public class AccountAndRoleJobsTests
             Assert.Equal(1001, world.Read("MsgRequestAcceptTask").task_id);
 
             // The server's answer: the task among the role's accepted tasks (player: sync self 8, task data 4, its tasks
-            // 1), which the task list holds and the main city's task panel shows.
+            // 1), which the task list holds in place of the tasks that can be accepted and the main city's task panel shows.
             UpdateSelf(world, Nested(8, Nested(4, MapChange(1, (1001, Server.Field(1, 1001))))));
             Assert.True(EngineLoop.RunUntil(() => tasks.taskItemInfoList.tasks.ContainsKey(1001), 10));
+            foreach (dynamic canAccept in tasks.taskItemInfoList.CanAcceptTaskList[0])
+                Assert.NotEqual(1001, (int)canAccept.taskId);
             Transform panel = world.Shown("WndTaskTeam").FindChild("TaskPanel");
             Assert.True(EngineLoop.RunUntil(() => System.Linq.Enumerable.Any(panel.GetComponentsInChildren<Transform>(),
                 t => t.name == "taskView1001" && t.gameObject.activeInHierarchy), 10));
