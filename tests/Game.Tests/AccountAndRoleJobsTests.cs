@@ -306,30 +306,42 @@ public class AccountAndRoleJobsTests
     {
         using (var world = new World())
         {
-            // The server's answer to giving up task 1001 puts it back among the tasks that can be accepted.
+            // The server's accepted task 1001 (player: sync self 8, task data 4, its tasks 1), which the task list holds and
+            // the main city's task panel shows.
             dynamic tasks = world.Model("TaskModel");
-            tasks.RequestGiveupTask(1001);
+            UpdateSelf(world, Nested(8, Nested(4, MapChange(1, (1001, Server.Field(1, 1001))))));
+            Assert.True(EngineLoop.RunUntil(() => tasks.taskItemInfoList.tasks.ContainsKey(1001), 10));
+            Transform panel = world.Shown("WndTaskTeam").FindChild("TaskPanel");
+            Assert.True(EngineLoop.RunUntil(() => System.Linq.Enumerable.Any(panel.GetComponentsInChildren<Transform>(),
+                t => t.name == "taskView1001" && t.gameObject.activeInHierarchy), 10));
+
+            // The task window, as the game's open-window operation opens it, shows the task; its give-up button,
+            // confirmed, asks the server to give it up.
+            Transform wnd = world.Open("WndTask");
+            Assert.False(wnd.FindChild("right/blankView").gameObject.activeSelf);
+            UIInput.Click(wnd.FindChild("right/giveupBtn").gameObject);
+            UIInput.Click(world.Shown("WndCommonConfirm").FindChild("btnOk").gameObject);
             Assert.Equal(1001, world.Read("MsgRequestGiveUpTask").task_id);
+
+            // The server's answer puts it back among the tasks that can be accepted, and its sync takes it from the
+            // role's tasks (a deleted entry: not added, the key) and from the window, which shows no task.
             dynamic answer = world.Msg("MsgResponseGiveUpTask");
             answer.task_id = 1001;
             answer.result = 1;
             world.Reply(answer);
-            Assert.True(EngineLoop.RunUntil(() => tasks.taskItemInfoList.CanAcceptTaskList.ContainsKey(0)
-                && tasks.taskItemInfoList.CanAcceptTaskList[0][0].taskTemplate.ID == 1001, 10));
+            UpdateSelf(world, Nested(8, Nested(4, Nested(1, Server.Field(1, 0), Server.Field(2, 1), Server.Field(1, 0), Server.Field(1, 1001)))));
+            Assert.True(EngineLoop.RunUntil(() => !tasks.taskItemInfoList.tasks.ContainsKey(1001)
+                && tasks.taskItemInfoList.CanAcceptTaskList.ContainsKey(0) && tasks.taskItemInfoList.CanAcceptTaskList[0][0].taskId == 1001, 10));
+            Assert.True(EngineLoop.RunUntil(() => wnd.FindChild("right/blankView").gameObject.activeSelf, 10));
 
-            // Accepting it (as the NPC talk window's task button does) asks the server.
+            // Accepting it (as the NPC talk window's task button does) asks the server; its sync puts it among the
+            // role's tasks again, in place of the tasks that can be accepted.
             tasks.RequestAcceptsTask(1001);
             Assert.Equal(1001, world.Read("MsgRequestAcceptTask").task_id);
-
-            // The server's answer: the task among the role's accepted tasks (player: sync self 8, task data 4, its tasks
-            // 1), which the task list holds in place of the tasks that can be accepted and the main city's task panel shows.
             UpdateSelf(world, Nested(8, Nested(4, MapChange(1, (1001, Server.Field(1, 1001))))));
             Assert.True(EngineLoop.RunUntil(() => tasks.taskItemInfoList.tasks.ContainsKey(1001), 10));
             foreach (dynamic canAccept in tasks.taskItemInfoList.CanAcceptTaskList[0])
                 Assert.NotEqual(1001, (int)canAccept.taskId);
-            Transform panel = world.Shown("WndTaskTeam").FindChild("TaskPanel");
-            Assert.True(EngineLoop.RunUntil(() => System.Linq.Enumerable.Any(panel.GetComponentsInChildren<Transform>(),
-                t => t.name == "taskView1001" && t.gameObject.activeInHierarchy), 10));
         }
     }
 
