@@ -194,6 +194,7 @@ public class AccountAndRoleJobsTests
 
             // The role's titles as the server syncs them (player 6, title data 51, its list 2: title 1, finished).
             UpdateSelf(world, Nested(6, Nested(51, MapChange(2, (1, Server.Cat(Server.Field(1, 1), Server.Field(4, 1)))))));
+            Assert.True(EngineLoop.RunUntil(() => world.Model("TitleModel")._titleInfoDic[1].isFinish, 10));
             // The role window's title button opens the title window on the first title got; wearing it asks the server.
             Transform wnd = world.Open("WndTitle");
             UIInput.Click(wnd.FindChild("preview/btnWear").gameObject);
@@ -267,14 +268,36 @@ public class AccountAndRoleJobsTests
     {
         using (var world = new World())
         {
+            // The server's bag of one grid holding the item that opens skill 1 (player: sync set 8, bag 1, size 1,
+            // grids 1).
+            UpdateSelf(world, Nested(8, Nested(1, Server.Field(4, 1), MapChange(1, (0, Server.Cat(Server.Field(1, 20001), Server.Field(2, 1), Server.Field(3, 0)))))));
+            Assert.True(EngineLoop.RunUntil(() => world.Model("BagModel").Pack.NumOf(20001) == 1, 10));
+
             // The main city's skill button opens the skill window, which asks for the auto-cast list.
-            world.Open("WndSkillLearn");
+            Transform wnd = world.Open("WndSkillLearn");
             world.Read("MsgReqAiAutoCastSkillList");
             dynamic answer = world.Msg("MsgRespAiAutoCastSkillList");
             answer.skill_tag_list.Add(4);
             answer.flag.Add(1);
             world.Reply(answer);
             Assert.True(EngineLoop.RunUntil(() => world.Model("SkillLearnModel").subSkillAutoSkillFlagDic.ContainsKey(4), 10));
+
+            // The camp skill tab shows the role's first skill locked; its use button, the item held, asks the server to
+            // open it.
+            Transform info = wnd.FindChild("campSkill/campSkillInfo");
+            Assert.True(info.FindChild("skillLockView").gameObject.activeInHierarchy);
+            UIInput.Click(info.FindChild("skillLockView/hasItemView/useSkillBtn").gameObject);
+            Assert.Equal(1, world.Read("MsgRequestOpenSkill").skill_id);
+
+            // The server's answer and the skill among the role's skills (player: sync set 8, skill data 3, its skills 1):
+            // the tab shows its upgrade in place of the lock.
+            dynamic opened = world.Msg("MsgResponseOpenSkill");
+            opened.skill_id = 1;
+            opened.result = 1;
+            world.Reply(opened);
+            UpdateSelf(world, Nested(8, Nested(3, MapChange(1, (1, Server.Cat(Server.Field(1, 1), Server.Field(2, 1)))))));
+            Assert.True(EngineLoop.RunUntil(() => !info.FindChild("skillLockView").gameObject.activeSelf
+                && info.FindChild("skillUpgradeView").gameObject.activeSelf, 10));
         }
     }
 
@@ -283,20 +306,42 @@ public class AccountAndRoleJobsTests
     {
         using (var world = new World())
         {
-            // The server's answer to giving up task 1001 puts it back among the tasks that can be accepted.
+            // The server's accepted task 1001 (player: sync self 8, task data 4, its tasks 1), which the task list holds and
+            // the main city's task panel shows.
             dynamic tasks = world.Model("TaskModel");
-            tasks.RequestGiveupTask(1001);
+            UpdateSelf(world, Nested(8, Nested(4, MapChange(1, (1001, Server.Field(1, 1001))))));
+            Assert.True(EngineLoop.RunUntil(() => tasks.taskItemInfoList.tasks.ContainsKey(1001), 10));
+            Transform panel = world.Shown("WndTaskTeam").FindChild("TaskPanel");
+            Assert.True(EngineLoop.RunUntil(() => System.Linq.Enumerable.Any(panel.GetComponentsInChildren<Transform>(),
+                t => t.name == "taskView1001" && t.gameObject.activeInHierarchy), 10));
+
+            // The task window, as the game's open-window operation opens it, shows the task; its give-up button,
+            // confirmed, asks the server to give it up.
+            Transform wnd = world.Open("WndTask");
+            Assert.False(wnd.FindChild("right/blankView").gameObject.activeSelf);
+            UIInput.Click(wnd.FindChild("right/giveupBtn").gameObject);
+            UIInput.Click(world.Shown("WndCommonConfirm").FindChild("btnOk").gameObject);
             Assert.Equal(1001, world.Read("MsgRequestGiveUpTask").task_id);
+
+            // The server's answer puts it back among the tasks that can be accepted, and its sync takes it from the
+            // role's tasks (a deleted entry: not added, the key) and from the window, which shows no task.
             dynamic answer = world.Msg("MsgResponseGiveUpTask");
             answer.task_id = 1001;
             answer.result = 1;
             world.Reply(answer);
-            Assert.True(EngineLoop.RunUntil(() => tasks.taskItemInfoList.CanAcceptTaskList.ContainsKey(0)
-                && tasks.taskItemInfoList.CanAcceptTaskList[0][0].taskTemplate.ID == 1001, 10));
+            UpdateSelf(world, Nested(8, Nested(4, Nested(1, Server.Field(1, 0), Server.Field(2, 1), Server.Field(1, 0), Server.Field(1, 1001)))));
+            Assert.True(EngineLoop.RunUntil(() => !tasks.taskItemInfoList.tasks.ContainsKey(1001)
+                && tasks.taskItemInfoList.CanAcceptTaskList.ContainsKey(0) && tasks.taskItemInfoList.CanAcceptTaskList[0][0].taskId == 1001, 10));
+            Assert.True(EngineLoop.RunUntil(() => wnd.FindChild("right/blankView").gameObject.activeSelf, 10));
 
-            // Accepting it (as the NPC talk window's task button does) asks the server.
+            // Accepting it (as the NPC talk window's task button does) asks the server; its sync puts it among the
+            // role's tasks again, in place of the tasks that can be accepted.
             tasks.RequestAcceptsTask(1001);
             Assert.Equal(1001, world.Read("MsgRequestAcceptTask").task_id);
+            UpdateSelf(world, Nested(8, Nested(4, MapChange(1, (1001, Server.Field(1, 1001))))));
+            Assert.True(EngineLoop.RunUntil(() => tasks.taskItemInfoList.tasks.ContainsKey(1001), 10));
+            foreach (dynamic canAccept in tasks.taskItemInfoList.CanAcceptTaskList[0])
+                Assert.NotEqual(1001, (int)canAccept.taskId);
         }
     }
 
