@@ -175,7 +175,7 @@ sealed class World : IDisposable
         self.Write(held, 0, held.Length);
         // Its key data (sync set 8, key data 12) as a full map holding, with no value set, key 65 (read on entering)
         // and the keys the windows read on opening.
-        byte[] keys = { 65, 35, 50, 13, 9, 53, 31, 51, 52, 54 };
+        byte[] keys = { 65, 35, 50, 13, 9, 53, 31, 51, 52, 54, 14 };
         var keyData = new MemoryStream();
         keyData.Write(new byte[] { 8, 1, 16, (byte)keys.Length }, 0, 4);
         foreach (byte key in keys)
