@@ -245,6 +245,42 @@ public class PastimeAndSystemJobsTests : IDisposable
     }
 
     [Fact]
+    public void PloughLimitSetInTheCalendarGoesOutAndTheAnswerShowsTheLevel()
+    {
+        using (var world = Enter())
+        {
+            // The own player's Tiangong class: award level 5, limit 3.
+            GearAndGrowthJobsTests.Sync(world, "player.tian_gang_class", 5);
+            GearAndGrowthJobsTests.Sync(world, "player.limit_tian_gang_class", 3);
+            dynamic model = world.Model("PloughModel");
+            Assert.True(EngineLoop.RunUntil(() => model.CurAwardLv == 5 && model.LimitAwardLv == 3, 10));
+
+            // The calendar's Tiangong activity (22) names the next award level; its accept button opens the limit
+            // window at the held limit; the keypad's 4 and the window's confirm send the new limit.
+            Transform calendar = world.Open("WndDailyActivites");
+            Transform item = calendar.FindChild("scrollView/inviteGrid/item_22");
+            UnityEngine.UI.Text level = item.FindChild("texts/lblCount").GetComponent<UnityEngine.UI.Text>();
+            Assert.StartsWith("6", level.text);
+            UIInput.Click(item.FindChild("acceptBtn").gameObject);
+            Transform wnd = world.Shown("WndAlertSetNum");
+            Assert.Equal("3", wnd.FindChild("bg1/numTxt").GetComponent<UnityEngine.UI.Text>().text);
+            UIInput.Click(wnd.FindChild("bg1/numTxt").gameObject);
+            Transform keys = world.Shown("WndNumKeyboard");
+            UIInput.Click(keys.FindChild("BtnGroup/numBtn4").gameObject);
+            UIInput.Click(keys.FindChild("BtnGroup/okBtn").gameObject);
+            UIInput.Click(wnd.FindChild("sureBtn").gameObject);
+            Assert.Equal(4, (int)world.Read("MsgModifyLimitTianGongClassRequest").limit_class);
+
+            // The server's player holds the new limit and a higher award level; its answer refreshes the calendar.
+            GearAndGrowthJobsTests.Sync(world, "player.limit_tian_gang_class", 4);
+            GearAndGrowthJobsTests.Sync(world, "player.tian_gang_class", 7);
+            Assert.True(EngineLoop.RunUntil(() => model.LimitAwardLv == 4, 10));
+            world.Reply(world.Msg("MsgModifyLimitTianGongClassResponse"));
+            Assert.True(EngineLoop.RunUntil(() => level.text.StartsWith("8"), 10));
+        }
+    }
+
+    [Fact]
     public void GodBookListArrivesAndTheActivationAnswerOpensTheBooksWindow()
     {
         using (var world = Enter())
@@ -277,6 +313,85 @@ public class PastimeAndSystemJobsTests : IDisposable
     }
 
     [Fact]
+    public void RecordsBossTabAsksForTheKillsAndShowsTheBossesLeft()
+    {
+        using (var world = Enter())
+        {
+            // The main city's records icon opens the records window; its boss tab asks for the bosses killed.
+            UIInput.Click(Find(world.Shown("WndFunctionIcon"), "WndShanHaiZhi").gameObject);
+            Transform wnd = world.Shown("WndShanHaiZhi");
+            UIInput.Click(wnd.FindChild("CommonTabBtns/btn3").gameObject);
+            Assert.True(wnd.FindChild("bossGraphPanel").gameObject.activeSelf);
+            world.Read("MsgRequestJoinRewardCnt");
+
+            // One world boss killed of the day's three: the model and the panel's count show two left.
+            dynamic kills = world.Msg("MsgResponseJoinRewardCnt");
+            kills.world_boss = 1;
+            world.Reply(kills);
+            dynamic model = world.Model("ShanHaiZhiModel");
+            Assert.True(EngineLoop.RunUntil(() => model.bossLeftCount == 2, 10));
+            Assert.Equal("2/3", wnd.FindChild("bossGraphPanel/txtCount").GetComponent<UnityEngine.UI.Text>().text);
+        }
+    }
+
+    [Fact]
+    public void RareAnimalsCounterCountsTheServersAnimalsWhoseNpcSendsTheEntry()
+    {
+        using (var world = Enter())
+        {
+            // The counter shows as its scene handler shows it in the hall (whose id, 0, is the game's no-map id).
+            Transform wnd = world.Open("WndRareAnimalsNum");
+            UnityEngine.UI.Text bosses = wnd.FindChild("goNums").GetChild(2).FindChild("txtValue").GetComponent<UnityEngine.UI.Text>();
+            Assert.Equal("0", bosses.text);
+
+            // An animal's NPC (uid 5, its dungeon 12) and the server's info on it: a boss (3601) three players joined.
+            dynamic adder = world.Msg("NetObjAdder");
+            adder.uid = 5u;
+            adder.objtype = world.Msg("SceneNpc").MsgId;
+            adder.stream = Server.Cat(Server.FullSync(world.Type("game_common.net_msg.SceneNpc"), 2), Server.Field(1, 1701), Server.Field(5, 12));
+            dynamic added = world.Msg("MsgUpdateNetObj");
+            added.adders.Add(adder);
+            world.Reply(added);
+            dynamic npc = world.Msg("RareNpc");
+            npc.npc_uid = 5u;
+            npc.npc_id = 3601u;
+            npc.join_num = 3u;
+            dynamic info = world.Msg("MsgResponseNpcInfo");
+            info.npc.Add(npc);
+            world.Reply(info);
+            dynamic model = world.Model("RareAnimalsModel");
+            Assert.True(EngineLoop.RunUntil(() => model._rareNpcMap.ContainsKey(5u), 10));
+            Assert.Equal("1", bosses.text);
+            dynamic role = world.Control("RoleControl").GetRole(5u);
+            Assert.True(EngineLoop.RunUntil(() => role.RoleBaseData.TopName == "3/20", 10));
+
+            // The NPC's fight asks to enter its dungeon; the server takes the animal away and the count drops.
+            world.Type("LogicNpcTalk").GetMethod("TalkFunLogic").Invoke(null, new object[] { "fightRareAnimals", new[] { "fightRareAnimals" }, "", role, 5u, null, 0 });
+            Assert.Equal(12, (int)world.Read("MsgRequestEnterRareAnimails").dungeon_uid);
+            dynamic removed = world.Msg("MsgResponseRemoveNpc");
+            removed.npc_uid = 5u;
+            world.Reply(removed);
+            Assert.True(EngineLoop.RunUntil(() => bosses.text == "0", 10));
+            Assert.False(model._rareNpcMap.ContainsKey(5u));
+        }
+    }
+
+    [Fact]
+    public void SealDemonNpcSendsTheEntryToItsDungeon()
+    {
+        using (var world = Enter())
+        {
+            // The seal demon monster (1702) of map 99's row talked to: its dungeon (5) is asked for.
+            dynamic talk = world.New("ShowDialogData");
+            talk.templateId = 1702;
+            world.Type("LogicNpcTalk").GetMethod("TalkFunLogic").Invoke(null, new object[] { "SealDemon", new[] { "SealDemon" }, "", null, 9u, talk, 0 });
+            dynamic enter = world.Read("MsgEnterDemonRequest");
+            Assert.Equal(5, (int)enter.demonid);
+            Assert.Equal(9u, (uint)enter.uid);
+        }
+    }
+
+    [Fact]
     public void FightModeChangeGoesOutAndTheAnswerSetsIt()
     {
         using (var world = Enter())
@@ -297,6 +412,38 @@ public class PastimeAndSystemJobsTests : IDisposable
             GearAndGrowthJobsTests.Sync(world, "player.fight_mode", 2);
             var names = (System.Collections.Generic.List<string>)world.Type("AttackStateModel").GetField("attackNameList").GetValue(null);
             Assert.True(EngineLoop.RunUntil(() => panel.FindChild("attackStateObj/txtFightState").GetComponent<UnityEngine.UI.Text>().text == names[2], 10));
+        }
+    }
+
+    [Fact]
+    public void DoubleRestQuestionOpensTheAnswerWindowWhoseOptionGoesOutAndTheResultShows()
+    {
+        using (var world = Enter())
+        {
+            // The double rest's second question (puzzle 1) is on: the model holds it and the answer window opens.
+            dynamic question = world.Msg("MsgResponseRestAnswerInfo");
+            question.state = 2;
+            question.index_id = 2;
+            question.question_id = 1;
+            question.start_time = (int)world.Type("Util").GetMethod("GetServerTime").Invoke(null, null);
+            world.Reply(question);
+            dynamic model = world.Model("RestModel");
+            Transform wnd = world.Shown("WndDoubleRestAnswer");
+            Assert.Equal(2, (int)model.curDoubleRestQuestionInfo.curQuestionIndexId);
+            Assert.Equal("AnswerQuestionStep", model.doubleRestState.ToString());
+
+            // The puzzle's one option, tapped, answers question 2 with it; the server's answer marks it right.
+            Transform option = wnd.FindChild("grid").GetChild(0);
+            UIInput.Click(option.gameObject);
+            dynamic answer = world.Read("MsgRestAnswerQuestion");
+            Assert.Equal(2, (int)answer.index_id);
+            Assert.Equal(0, (int)answer.answer_id);
+            dynamic result = world.Msg("MsgNoticeRestAnswerResult");
+            result.index_id = 2;
+            result.is_right = 1;
+            world.Reply(result);
+            Assert.True(EngineLoop.RunUntil(() => option.FindChild("flagR").gameObject.activeSelf, 10));
+            Assert.False(option.FindChild("flagW").gameObject.activeSelf);
         }
     }
 
