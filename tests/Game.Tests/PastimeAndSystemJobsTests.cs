@@ -539,6 +539,43 @@ public class PastimeAndSystemJobsTests : IDisposable
     }
 
     [Fact]
+    public void FeedbackFromTheSettingWindowGoesOutAndItsAnswerShowsTheRecordWithTheReply()
+    {
+        using (var world = Enter())
+        {
+            // The setting window's bug button opens the feedback window; a bug typed there goes to the server.
+            UIInput.Click(Find(world.Shown("WndFunctionIcon"), "WndSetting").gameObject);
+            UIInput.Click(world.Shown("WndSetting").FindChild("settingPanel/bottomBtnGroup/sendBugBtn").gameObject);
+            Transform wnd = world.Shown("WndSuggestion");
+            UIInput.Click(wnd.FindChild("suggestionPanel/typeGrid/gameBug/checkBox1").gameObject);
+            wnd.FindChild("suggestionPanel/inputField").GetComponent<UnityEngine.UI.InputField>().text = "b";
+            UIInput.Click(wnd.FindChild("suggestionPanel/commitBtn").gameObject);
+            dynamic sent = world.Read("MsgGmComplaints");
+            Assert.Equal(11, (int)sent.complaint_type);
+            Assert.Equal("b", (string)sent.content);
+
+            // Taken: the window turns to the records, which asks for them; the server's record with its reply shows.
+            world.Reply(world.Msg("MsgResponseGmComplaints"));
+            Assert.True(EngineLoop.RunUntil(() => wnd.FindChild("suggestionRecordPanel").gameObject.activeSelf, 10));
+            Assert.False(wnd.FindChild("suggestionPanel").gameObject.activeSelf);
+            world.Read("MsgRequestFeedBackList");
+            dynamic record = world.New("game_common.net_msg.FeedBackOneData");
+            record.feedback_type = 11;
+            record.content = "b";
+            record.response_content = "r";
+            dynamic records = world.Msg("MsgResponseFeedBackList");
+            records.datas.Add(record);
+            world.Reply(records);
+            dynamic model = world.Model("SettingModel");
+            Assert.True(EngineLoop.RunUntil(() => model.commitQuestionResponseList.Count == 1, 10));
+            Transform grid = wnd.FindChild("suggestionRecordPanel/recordScrowView/grid");
+            Assert.True(EngineLoop.RunUntil(() => grid.childCount > 1 && grid.GetChild(1).gameObject.activeSelf, 10));
+            Assert.Equal("b", grid.GetChild(1).FindChild("mySelf/txtContent").GetComponent<UnityEngine.UI.Text>().text);
+            Assert.Equal("r", grid.GetChild(1).FindChild("keFu/txtContent").GetComponent<UnityEngine.UI.Text>().text);
+        }
+    }
+
+    [Fact]
     public void PlayerSettingsShowInTheSettingWindowAndAChangeGoesOut()
     {
         using (var world = Enter())
