@@ -348,7 +348,7 @@ public class PastimeAndSystemJobsTests : IDisposable
             dynamic adder = world.Msg("NetObjAdder");
             adder.uid = 5u;
             adder.objtype = world.Msg("SceneNpc").MsgId;
-            adder.stream = Server.Cat(Server.FullSync(world.Type("game_common.net_msg.SceneNpc"), 2), Server.Field(1, 1701), Server.Field(5, 12));
+            adder.stream = Server.Cat(Server.FullSync(world.Type("game_common.net_msg.SceneNpc"), 2), Server.Field(1, 1703), Server.Field(5, 12));
             dynamic added = world.Msg("MsgUpdateNetObj");
             added.adders.Add(adder);
             world.Reply(added);
@@ -365,8 +365,12 @@ public class PastimeAndSystemJobsTests : IDisposable
             dynamic role = world.Control("RoleControl").GetRole(5u);
             Assert.True(EngineLoop.RunUntil(() => role.RoleBaseData.TopName == "3/20", 10));
 
-            // The NPC's fight asks to enter its dungeon; the server takes the animal away and the count drops.
-            world.Type("LogicNpcTalk").GetMethod("TalkFunLogic").Invoke(null, new object[] { "fightRareAnimals", new[] { "fightRareAnimals" }, "", role, 5u, null, 0 });
+            // The NPC tapped opens its talk window, whose fight button asks to enter the NPC's dungeon; the server takes
+            // the animal away and the count drops.
+            ((Action)Delegate.CreateDelegate(typeof(Action), (object)role, "OnClick"))();
+            Transform talk = world.Shown("WndNpcTalk");
+            Transform fight = Array.Find(talk.GetComponentsInChildren<UnityEngine.UI.Text>(), t => t.text == "f").transform.parent;
+            UIInput.Click(fight.gameObject);
             Assert.Equal(12, (int)world.Read("MsgRequestEnterRareAnimails").dungeon_uid);
             dynamic removed = world.Msg("MsgResponseRemoveNpc");
             removed.npc_uid = 5u;
