@@ -385,10 +385,21 @@ public class PastimeAndSystemJobsTests : IDisposable
     {
         using (var world = Enter())
         {
-            // The seal demon monster (1702) of map 99's row talked to: its dungeon (5) is asked for.
-            dynamic talk = world.New("ShowDialogData");
-            talk.templateId = 1702;
-            world.Type("LogicNpcTalk").GetMethod("TalkFunLogic").Invoke(null, new object[] { "SealDemon", new[] { "SealDemon" }, "", null, 9u, talk, 0 });
+            // A seal demon monster (1702, map 99's row: its NPC 1704, its dungeon 5) appears; tapped, it opens the NPC's
+            // talk window, whose seal button asks for the monster's dungeon.
+            dynamic adder = world.Msg("NetObjAdder");
+            adder.uid = 9u;
+            adder.objtype = world.Msg("SceneMonster").MsgId;
+            adder.stream = Server.Cat(Server.FullSync(world.Type("game_common.net_msg.SceneMonster"), 2), Server.Field(1, 1702));
+            dynamic added = world.Msg("MsgUpdateNetObj");
+            added.adders.Add(adder);
+            world.Reply(added);
+            dynamic roles = world.Control("RoleControl");
+            Assert.True(EngineLoop.RunUntil(() => roles.GetRole(9u) != null, 10));
+            object monster = roles.GetRole(9u);
+            ((Action)Delegate.CreateDelegate(typeof(Action), monster, "OnClick"))();
+            Transform talk = world.Shown("WndNpcTalk");
+            UIInput.Click(Array.Find(talk.GetComponentsInChildren<UnityEngine.UI.Text>(), t => t.text == "s").transform.parent.gameObject);
             dynamic enter = world.Read("MsgEnterDemonRequest");
             Assert.Equal(5, (int)enter.demonid);
             Assert.Equal(9u, (uint)enter.uid);
