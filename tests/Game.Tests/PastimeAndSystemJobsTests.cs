@@ -245,6 +245,42 @@ public class PastimeAndSystemJobsTests : IDisposable
     }
 
     [Fact]
+    public void PloughLimitSetInTheCalendarGoesOutAndTheAnswerShowsTheLevel()
+    {
+        using (var world = Enter())
+        {
+            // The own player's Tiangong class: award level 5, limit 3.
+            GearAndGrowthJobsTests.Sync(world, "player.tian_gang_class", 5);
+            GearAndGrowthJobsTests.Sync(world, "player.limit_tian_gang_class", 3);
+            dynamic model = world.Model("PloughModel");
+            Assert.True(EngineLoop.RunUntil(() => model.CurAwardLv == 5 && model.LimitAwardLv == 3, 10));
+
+            // The calendar's Tiangong activity (22) names the next award level; its accept button opens the limit
+            // window at the held limit; the keypad's 4 and the window's confirm send the new limit.
+            Transform calendar = world.Open("WndDailyActivites");
+            Transform item = calendar.FindChild("scrollView/inviteGrid/item_22");
+            UnityEngine.UI.Text level = item.FindChild("texts/lblCount").GetComponent<UnityEngine.UI.Text>();
+            Assert.StartsWith("6", level.text);
+            UIInput.Click(item.FindChild("acceptBtn").gameObject);
+            Transform wnd = world.Shown("WndAlertSetNum");
+            Assert.Equal("3", wnd.FindChild("bg1/numTxt").GetComponent<UnityEngine.UI.Text>().text);
+            UIInput.Click(wnd.FindChild("bg1/numTxt").gameObject);
+            Transform keys = world.Shown("WndNumKeyboard");
+            UIInput.Click(keys.FindChild("BtnGroup/numBtn4").gameObject);
+            UIInput.Click(keys.FindChild("BtnGroup/okBtn").gameObject);
+            UIInput.Click(wnd.FindChild("sureBtn").gameObject);
+            Assert.Equal(4, (int)world.Read("MsgModifyLimitTianGongClassRequest").limit_class);
+
+            // The server's player holds the new limit and a higher award level; its answer refreshes the calendar.
+            GearAndGrowthJobsTests.Sync(world, "player.limit_tian_gang_class", 4);
+            GearAndGrowthJobsTests.Sync(world, "player.tian_gang_class", 7);
+            Assert.True(EngineLoop.RunUntil(() => model.LimitAwardLv == 4, 10));
+            world.Reply(world.Msg("MsgModifyLimitTianGongClassResponse"));
+            Assert.True(EngineLoop.RunUntil(() => level.text.StartsWith("8"), 10));
+        }
+    }
+
+    [Fact]
     public void GodBookListArrivesAndTheActivationAnswerOpensTheBooksWindow()
     {
         using (var world = Enter())
@@ -277,6 +313,100 @@ public class PastimeAndSystemJobsTests : IDisposable
     }
 
     [Fact]
+    public void RecordsBossTabAsksForTheKillsAndShowsTheBossesLeft()
+    {
+        using (var world = Enter())
+        {
+            // The main city's records icon opens the records window; its boss tab asks for the bosses killed.
+            UIInput.Click(Find(world.Shown("WndFunctionIcon"), "WndShanHaiZhi").gameObject);
+            Transform wnd = world.Shown("WndShanHaiZhi");
+            UIInput.Click(wnd.FindChild("CommonTabBtns/btn3").gameObject);
+            Assert.True(wnd.FindChild("bossGraphPanel").gameObject.activeSelf);
+            world.Read("MsgRequestJoinRewardCnt");
+
+            // One world boss killed of the day's three: the model and the panel's count show two left.
+            dynamic kills = world.Msg("MsgResponseJoinRewardCnt");
+            kills.world_boss = 1;
+            world.Reply(kills);
+            dynamic model = world.Model("ShanHaiZhiModel");
+            Assert.True(EngineLoop.RunUntil(() => model.bossLeftCount == 2, 10));
+            Assert.Equal("2/3", wnd.FindChild("bossGraphPanel/txtCount").GetComponent<UnityEngine.UI.Text>().text);
+        }
+    }
+
+    [Fact]
+    public void RareAnimalsCounterCountsTheServersAnimalsWhoseNpcSendsTheEntry()
+    {
+        using (var world = Enter())
+        {
+            // The counter shows as its scene handler shows it in the hall (whose id, 0, is the game's no-map id).
+            Transform wnd = world.Open("WndRareAnimalsNum");
+            UnityEngine.UI.Text bosses = wnd.FindChild("goNums").GetChild(2).FindChild("txtValue").GetComponent<UnityEngine.UI.Text>();
+            Assert.Equal("0", bosses.text);
+
+            // An animal's NPC (uid 5, its dungeon 12) and the server's info on it: a boss (3601) three players joined.
+            dynamic adder = world.Msg("NetObjAdder");
+            adder.uid = 5u;
+            adder.objtype = world.Msg("SceneNpc").MsgId;
+            adder.stream = Server.Cat(Server.FullSync(world.Type("game_common.net_msg.SceneNpc"), 2), Server.Field(1, 1703), Server.Field(5, 12));
+            dynamic added = world.Msg("MsgUpdateNetObj");
+            added.adders.Add(adder);
+            world.Reply(added);
+            dynamic npc = world.Msg("RareNpc");
+            npc.npc_uid = 5u;
+            npc.npc_id = 3601u;
+            npc.join_num = 3u;
+            dynamic info = world.Msg("MsgResponseNpcInfo");
+            info.npc.Add(npc);
+            world.Reply(info);
+            dynamic model = world.Model("RareAnimalsModel");
+            Assert.True(EngineLoop.RunUntil(() => model._rareNpcMap.ContainsKey(5u), 10));
+            Assert.Equal("1", bosses.text);
+            dynamic role = world.Control("RoleControl").GetRole(5u);
+            Assert.True(EngineLoop.RunUntil(() => role.RoleBaseData.TopName == "3/20", 10));
+
+            // The NPC tapped opens its talk window, whose fight button asks to enter the NPC's dungeon; the server takes
+            // the animal away and the count drops.
+            ((Action)Delegate.CreateDelegate(typeof(Action), (object)role, "OnClick"))();
+            Transform talk = world.Shown("WndNpcTalk");
+            Transform fight = Array.Find(talk.GetComponentsInChildren<UnityEngine.UI.Text>(), t => t.text == "f").transform.parent;
+            UIInput.Click(fight.gameObject);
+            Assert.Equal(12, (int)world.Read("MsgRequestEnterRareAnimails").dungeon_uid);
+            dynamic removed = world.Msg("MsgResponseRemoveNpc");
+            removed.npc_uid = 5u;
+            world.Reply(removed);
+            Assert.True(EngineLoop.RunUntil(() => bosses.text == "0", 10));
+            Assert.False(model._rareNpcMap.ContainsKey(5u));
+        }
+    }
+
+    [Fact]
+    public void SealDemonNpcSendsTheEntryToItsDungeon()
+    {
+        using (var world = Enter())
+        {
+            // A seal demon monster (1702, map 99's row: its NPC 1704, its dungeon 5) appears; tapped, it opens the NPC's
+            // talk window, whose seal button asks for the monster's dungeon.
+            dynamic adder = world.Msg("NetObjAdder");
+            adder.uid = 9u;
+            adder.objtype = world.Msg("SceneMonster").MsgId;
+            adder.stream = Server.Cat(Server.FullSync(world.Type("game_common.net_msg.SceneMonster"), 2), Server.Field(1, 1702));
+            dynamic added = world.Msg("MsgUpdateNetObj");
+            added.adders.Add(adder);
+            world.Reply(added);
+            dynamic roles = world.Control("RoleControl");
+            Assert.True(EngineLoop.RunUntil(() => roles.GetRole(9u) != null, 10));
+            object monster = roles.GetRole(9u);
+            ((Action)Delegate.CreateDelegate(typeof(Action), monster, "OnClick"))();
+            Transform talk = world.Shown("WndNpcTalk");
+            UIInput.Click(Array.Find(talk.GetComponentsInChildren<UnityEngine.UI.Text>(), t => t.text == "s").transform.parent.gameObject);
+            dynamic enter = world.Read("MsgEnterDemonRequest");
+            Assert.Equal(5, (int)enter.demonid);
+            Assert.Equal(9u, (uint)enter.uid);
+        }
+    }
+
+    [Fact]
     public void FightModeChangeGoesOutAndTheAnswerSetsIt()
     {
         using (var world = Enter())
@@ -297,6 +427,38 @@ public class PastimeAndSystemJobsTests : IDisposable
             GearAndGrowthJobsTests.Sync(world, "player.fight_mode", 2);
             var names = (System.Collections.Generic.List<string>)world.Type("AttackStateModel").GetField("attackNameList").GetValue(null);
             Assert.True(EngineLoop.RunUntil(() => panel.FindChild("attackStateObj/txtFightState").GetComponent<UnityEngine.UI.Text>().text == names[2], 10));
+        }
+    }
+
+    [Fact]
+    public void DoubleRestQuestionOpensTheAnswerWindowWhoseOptionGoesOutAndTheResultShows()
+    {
+        using (var world = Enter())
+        {
+            // The double rest's second question (puzzle 1) is on: the model holds it and the answer window opens.
+            dynamic question = world.Msg("MsgResponseRestAnswerInfo");
+            question.state = 2;
+            question.index_id = 2;
+            question.question_id = 1;
+            question.start_time = (int)world.Type("Util").GetMethod("GetServerTime").Invoke(null, null);
+            world.Reply(question);
+            dynamic model = world.Model("RestModel");
+            Transform wnd = world.Shown("WndDoubleRestAnswer");
+            Assert.Equal(2, (int)model.curDoubleRestQuestionInfo.curQuestionIndexId);
+            Assert.Equal("AnswerQuestionStep", model.doubleRestState.ToString());
+
+            // The puzzle's one option, tapped, answers question 2 with it; the server's answer marks it right.
+            Transform option = wnd.FindChild("grid").GetChild(0);
+            UIInput.Click(option.gameObject);
+            dynamic answer = world.Read("MsgRestAnswerQuestion");
+            Assert.Equal(2, (int)answer.index_id);
+            Assert.Equal(0, (int)answer.answer_id);
+            dynamic result = world.Msg("MsgNoticeRestAnswerResult");
+            result.index_id = 2;
+            result.is_right = 1;
+            world.Reply(result);
+            Assert.True(EngineLoop.RunUntil(() => option.FindChild("flagR").gameObject.activeSelf, 10));
+            Assert.False(option.FindChild("flagW").gameObject.activeSelf);
         }
     }
 
@@ -388,6 +550,43 @@ public class PastimeAndSystemJobsTests : IDisposable
             Assert.True(EngineLoop.RunUntil(() => control.IsAllLoaded, 10));
             Assert.Equal(1, (int)control.LoadedCount);
             Assert.True(EngineLoop.RunUntil(() => !world.Game.Visible(world.View("WndHotUpdateExtProgress")) && !world.Game.Visible(world.View("WndHotUpdateExt")), 5));
+        }
+    }
+
+    [Fact]
+    public void FeedbackFromTheSettingWindowGoesOutAndItsAnswerShowsTheRecordWithTheReply()
+    {
+        using (var world = Enter())
+        {
+            // The setting window's bug button opens the feedback window; a bug typed there goes to the server.
+            UIInput.Click(Find(world.Shown("WndFunctionIcon"), "WndSetting").gameObject);
+            UIInput.Click(world.Shown("WndSetting").FindChild("settingPanel/bottomBtnGroup/sendBugBtn").gameObject);
+            Transform wnd = world.Shown("WndSuggestion");
+            UIInput.Click(wnd.FindChild("suggestionPanel/typeGrid/gameBug/checkBox1").gameObject);
+            wnd.FindChild("suggestionPanel/inputField").GetComponent<UnityEngine.UI.InputField>().text = "b";
+            UIInput.Click(wnd.FindChild("suggestionPanel/commitBtn").gameObject);
+            dynamic sent = world.Read("MsgGmComplaints");
+            Assert.Equal(11, (int)sent.complaint_type);
+            Assert.Equal("b", (string)sent.content);
+
+            // Taken: the window turns to the records, which asks for them; the server's record with its reply shows.
+            world.Reply(world.Msg("MsgResponseGmComplaints"));
+            Assert.True(EngineLoop.RunUntil(() => wnd.FindChild("suggestionRecordPanel").gameObject.activeSelf, 10));
+            Assert.False(wnd.FindChild("suggestionPanel").gameObject.activeSelf);
+            world.Read("MsgRequestFeedBackList");
+            dynamic record = world.New("game_common.net_msg.FeedBackOneData");
+            record.feedback_type = 11;
+            record.content = "b";
+            record.response_content = "r";
+            dynamic records = world.Msg("MsgResponseFeedBackList");
+            records.datas.Add(record);
+            world.Reply(records);
+            dynamic model = world.Model("SettingModel");
+            Assert.True(EngineLoop.RunUntil(() => model.commitQuestionResponseList.Count == 1, 10));
+            Transform grid = wnd.FindChild("suggestionRecordPanel/recordScrowView/grid");
+            Assert.True(EngineLoop.RunUntil(() => grid.childCount > 1 && grid.GetChild(1).gameObject.activeSelf, 10));
+            Assert.Equal("b", grid.GetChild(1).FindChild("mySelf/txtContent").GetComponent<UnityEngine.UI.Text>().text);
+            Assert.Equal("r", grid.GetChild(1).FindChild("keFu/txtContent").GetComponent<UnityEngine.UI.Text>().text);
         }
     }
 
