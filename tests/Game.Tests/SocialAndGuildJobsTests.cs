@@ -93,6 +93,28 @@ public class SocialAndGuildJobsTests
                 Assert.Equal("my voice", post.contents);
                 Assert.True(post.voice_data.voicetime >= 5);
                 Assert.Equal(System.IO.File.ReadAllBytes((string)compress[1]), voice.Files[(string)post.voice_data.voiceid + ".amr"]);
+
+                // Sent, the window turns to the friend circle and asks for it; the server's list holds the post, whose
+                // feed item shows it with its voice button. A tap downloads the stored voice by name and plays it.
+                world.Read("MsgRequestMomentsInFriends");
+                dynamic feed = world.Msg("MsgResponseMomentsByType");
+                feed.resp_type = 1u;
+                dynamic mine = world.Msg("MomentsPerData");
+                mine.player_id = World.PlayerId;
+                mine.uid = "m1";
+                mine.contents = post.contents;
+                mine.voice_data = post.voice_data;
+                feed.moment_list.Add(mine);
+                world.Reply(feed);
+                Transform item = null;
+                Assert.True(Until(() => (item = Child(moments, "monmentView/monmentScrollView/scrollView/grid").transform.Cast<Transform>()
+                    .FirstOrDefault(t => t.gameObject.activeSelf && Shows(t, "my voice"))) != null));
+                string sing = (string)world.Static("SingUtil", "SingDownloadDir") + post.voice_data.voiceid + ".amr";
+                Assert.False(System.IO.File.Exists(sing) || (bool)world.Static("SingModel", "IsSingPlaying"));
+                Click(item, "monmentInfoGo/timeInfo/voiceBtn");
+                Assert.True(Until(() => System.IO.File.Exists(sing) && (bool)world.Static("SingModel", "IsSingPlaying")));
+                Assert.Equal(voice.Files[(string)post.voice_data.voiceid + ".amr"], System.IO.File.ReadAllBytes(sing));
+                Assert.True(Until(() => !(bool)world.Static("SingModel", "IsSingPlaying")));
                 World.SetVisible(world.View("WndFriend"), false);
             }
 
