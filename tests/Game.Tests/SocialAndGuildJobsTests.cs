@@ -126,12 +126,13 @@ public class SocialAndGuildJobsTests
             Click(wnd, "container/bottom/sendBtn");
             Assert.Equal("to all", world.Read("MsgCampChatRequest").context);
 
-            // The server's echo lands in the camp channel.
+            // The server's echo lands in the camp channel and shows in the small chat.
             push.type = 18;
             push.playerid = World.PlayerId;
             push.context = "to all";
             world.Reply(push);
             Assert.True(Until(() => chat.GetChatResposeInfoQueue(18).Count == 1));
+            Assert.True(Until(() => Shows(small, "to all")));
 
             // With a big loudspeaker in the bag (sync set 8, bag 1: size 1, grid 0), the loudspeaker button of the
             // friend window's chat with a friend opens the loudspeaker window, which shouts what its input holds.
