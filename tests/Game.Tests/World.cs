@@ -192,14 +192,17 @@ sealed class World : IDisposable
         self.Write(new byte[] { 2 << 3, (byte)PlayerId }, 0, 2);
         byte[] held = Server.FullSync(scenePlayer, 3);
         self.Write(held, 0, held.Length);
-        // Its key data (sync set 8, key data 12) as a full map holding, with no value set, key 65 (read on entering)
-        // and the keys the windows read on opening.
+        // Its max hp (final fight attributes 7, max_hp 2: a double), read on entering by the head view's blood bar.
+        self.Write(new byte[] { 7 << 3 | 2, 9, 2 << 3 | 1 }, 0, 3);
+        self.Write(BitConverter.GetBytes(100.0), 0, 8);
+        // Its sync set (8): its server's force id (19, "1"), read on entering; its key data (12) as a full map holding,
+        // with no value set, key 65 (read on entering) and the keys the windows read on opening.
         byte[] keys = { 65, 35, 50, 13, 9, 53, 31, 51, 52, 54, 14 };
         var keyData = new MemoryStream();
         keyData.Write(new byte[] { 8, 1, 16, (byte)keys.Length }, 0, 4);
         foreach (byte key in keys)
             keyData.Write(new byte[] { 8, key, 18, 0 }, 0, 4);
-        self.Write(new byte[] { 8 << 3 | 2, (byte)(keyData.Length + 2), 12 << 3 | 2, (byte)keyData.Length }, 0, 4);
+        self.Write(new byte[] { 8 << 3 | 2, (byte)(keyData.Length + 6), 19 << 3 | 2, 1, 1, (byte)'1', 12 << 3 | 2, (byte)keyData.Length }, 0, 8);
         keyData.WriteTo(self);
         SyncSelf(self.ToArray());
     }
