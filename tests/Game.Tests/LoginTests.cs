@@ -114,8 +114,12 @@ public class LoginTests
     public void LoginAnswerForAnAccountWithARoleEntersTheWorld()
     {
         // World: the login answer for an account with a role (the game asks to enter), the role's own player, then
-        // map 99 to enter.
-        using (var world = new World())
+        // map 99 to enter. Its errors and exceptions are heard from the login window on.
+        var errors = new List<string>();
+        using (var world = new World((condition, stack, type) =>
+        {
+            if (type == LogType.Error || type == LogType.Exception) errors.Add(condition);
+        }))
         {
             Game game = world.Game;
             // The game made it its own role, under the player id the login answer gave.
@@ -145,6 +149,9 @@ public class LoginTests
                 object wnd = game.View(name);
                 Assert.True(game.Visible(wnd) && game.Go(wnd) != null && game.Go(wnd).activeInHierarchy, name);
             }
+            // Signing in, entering and running on logged no error, apart from the SDK login's own traces.
+            Assert.Empty(errors.FindAll(e => !e.StartsWith("请求SDK登入接口") && !e.StartsWith("ParseUser Length")
+                && !e.StartsWith("####userName")));
         }
     }
 }

@@ -153,10 +153,16 @@ sealed class World : IDisposable
         Reply(pong);
     }
 
-    public World()
+    readonly Application.LogCallback _onLog;
+
+    /// <summary>With <paramref name="onLog"/>: it hears the game's log from the login window on (the start's new scene
+    /// drops earlier listeners), until the world is disposed.</summary>
+    public World(Application.LogCallback onLog = null)
     {
         _listener.Start();
         Game = new Game(((IPEndPoint)_listener.LocalEndpoint).Port);
+        _onLog = onLog;
+        Application.logMessageReceived += _onLog;
         Client = Server.SignInAndEnter(Game, _listener);
         Read("MsgRequestAbroadLogin");
 
@@ -300,6 +306,7 @@ sealed class World : IDisposable
     public void Dispose()
     {
         _current = null;
+        Application.logMessageReceived -= _onLog;
         try
         {
             // The game closes its connection first, as it does when it quits (NetManager.OnDestroy): the server's side
