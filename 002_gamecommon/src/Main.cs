@@ -187,6 +187,7 @@ public class Main : MonoBehaviour
     void Init()
     {
         InitMVC();
+        DeployEventManager.InitDeploy();
         RegEvent();
         HttpManager.Instance.OnGameStartup();
         SingControl.OnGameStartup();

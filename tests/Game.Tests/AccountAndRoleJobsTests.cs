@@ -302,7 +302,7 @@ public class AccountAndRoleJobsTests
     }
 
     [Fact]
-    public void AGivenUpTaskCanBeAcceptedAgain()
+    public void AGivenUpTaskIsAcceptedAgainAndFinishedThroughItsStep()
     {
         using (var world = new World())
         {
@@ -342,6 +342,33 @@ public class AccountAndRoleJobsTests
             Assert.True(EngineLoop.RunUntil(() => tasks.taskItemInfoList.tasks.ContainsKey(1001), 10));
             foreach (dynamic canAccept in tasks.taskItemInfoList.CanAcceptTaskList[0])
                 Assert.NotEqual(1001, (int)canAccept.taskId);
+
+            // With the task window closed, its step, tapped in the task panel, walks to its NPC (1705, which the server
+            // shows) and opens the spot-the-fault window; its one part clicked asks the server to finish the task.
+            UIInput.Click(wnd.FindChild("CommonCloseBtn").gameObject);
+            dynamic adder = world.Msg("NetObjAdder");
+            adder.uid = 6u;
+            adder.objtype = world.Msg("SceneNpc").MsgId;
+            adder.stream = Server.Cat(Server.FullSync(world.Type("game_common.net_msg.SceneNpc"), 2), Server.Field(1, 1705));
+            dynamic added = world.Msg("MsgUpdateNetObj");
+            added.adders.Add(adder);
+            world.Reply(added);
+            Assert.True(EngineLoop.RunUntil(() => world.Control("RoleControl").GetNpcByTemplateId(1705) != null, 10));
+            Transform item = null;
+            Assert.True(EngineLoop.RunUntil(() => (item = System.Linq.Enumerable.FirstOrDefault(panel.GetComponentsInChildren<Transform>(),
+                t => t.name == "taskView1001" && t.gameObject.activeInHierarchy)) != null, 10));
+            UIInput.Click(item.gameObject);
+            Transform fault = world.Shown("WndFindFault");
+            UIInput.Click(fault.FindChild("right/parts").GetChild(0).gameObject);
+            Assert.Equal(1001, world.Read("MsgRequestFinishTask").task_id);
+
+            // The server's answer shows the finish window; its sync takes the task from the role's tasks and the panel.
+            dynamic finished = world.Msg("MsgResponseFinishTask");
+            finished.task_id = 1001;
+            world.Reply(finished);
+            world.Shown("WndTaskFinish");
+            UpdateSelf(world, Nested(8, Nested(4, Nested(1, Server.Field(1, 0), Server.Field(2, 1), Server.Field(1, 0), Server.Field(1, 1001)))));
+            Assert.True(EngineLoop.RunUntil(() => !tasks.taskItemInfoList.tasks.ContainsKey(1001) && !item.gameObject.activeInHierarchy, 10));
         }
     }
 
