@@ -1,5 +1,7 @@
-// The values are server/config numbers nothing in the client confirms; numbered here in order.
+/// <summary>
+/// The operation task type sent with OnGetNewAutoTask, as the task list compares it.
+/// </summary>
 public enum OperationTaskType
 {
-    CatchGhost,
+    CatchGhost = TaskConst.CATCH_GHOST,
 }

@@ -369,6 +369,15 @@ public class AccountAndRoleJobsTests
             world.Shown("WndTaskFinish");
             UpdateSelf(world, Nested(8, Nested(4, Nested(1, Server.Field(1, 0), Server.Field(2, 1), Server.Field(1, 0), Server.Field(1, 1001)))));
             Assert.True(EngineLoop.RunUntil(() => !tasks.taskItemInfoList.tasks.ContainsKey(1001) && !item.gameObject.activeInHierarchy, 10));
+
+            // The NPC tapped opens its talk window, whose catch-ghost button asks the server for a round; the server's
+            // answer makes catching ghosts the task list's operation.
+            ((Action)Delegate.CreateDelegate(typeof(Action), (object)world.Control("RoleControl").GetNpcByTemplateId(1705), "OnClick"))();
+            Transform talk = world.Shown("WndNpcTalk");
+            UIInput.Click(Array.Find(talk.GetComponentsInChildren<Text>(), t => t.text == "c").transform.parent.gameObject);
+            world.Read("MsgRequestCGhostAccept");
+            world.Reply(world.Msg("MsgResponseCGhostAccept"));
+            Assert.True(EngineLoop.RunUntil(() => tasks.taskItemInfoList.curOperationTaskType == (int)world.Static("TaskConst", "CATCH_GHOST"), 10));
         }
     }
 
