@@ -34,8 +34,8 @@ public class SocialAndGuildJobsTests
             push.context = "hello";
             world.Reply(push);
             dynamic chat = world.Model("ChatModel");
-            Assert.True(Until(() => chat.GetChatResposeInfoQueue(2).Count == 1));
-            Assert.True(Until(() => Shows(small, "hello")));
+            Assert.True(World.Until(() => chat.GetChatResposeInfoQueue(2).Count == 1));
+            Assert.True(World.Until(() => Shows(small, "hello")));
 
             // His voice line: the recording waits on the voice server (the URL map points the voice host at the
             // stand-in); a tap on the line's voice bubble downloads it by name through HttpManager and plays it.
@@ -49,13 +49,13 @@ public class SocialAndGuildJobsTests
                 push.voicecontent = said;
                 world.Reply(push);
                 Transform bubble = null;
-                Assert.True(Until(() => (bubble = small.GetComponentsInChildren<Transform>().FirstOrDefault(t => t.name == "voiceBg" && t.gameObject.activeInHierarchy)) != null));
+                Assert.True(World.Until(() => (bubble = small.GetComponentsInChildren<Transform>().FirstOrDefault(t => t.name == "voiceBg" && t.gameObject.activeInHierarchy)) != null));
                 Assert.NotNull(UIInput.Click(bubble.gameObject));
                 string heard = Application.persistentDataPath + "/UnityVoice/Receive/1001wavaudio.amr";
-                Assert.True(Until(() => System.IO.File.Exists(heard)));
+                Assert.True(World.Until(() => System.IO.File.Exists(heard)));
                 Assert.Equal(new byte[] { 1, 2, 3 }, System.IO.File.ReadAllBytes(heard));
                 Assert.Equal("1001", world.Static("GlobalDefine", "playingVoiceID"));
-                Assert.True(Until(() => (string)world.Static("GlobalDefine", "playingVoiceID") == ""));
+                Assert.True(World.Until(() => (string)world.Static("GlobalDefine", "playingVoiceID") == ""));
                 push.voicecontent = null;
 
                 // A voice post from the moments window's publish view: the talk button, held for seven seconds, records
@@ -67,7 +67,7 @@ public class SocialAndGuildJobsTests
                 Transform moments = world.Shown("WndFriend");
                 Click(moments, "monmentView/Button");
                 GameObject talk = Child(moments, "monmentView/monmentSendView/talkBtn");
-                Assert.True(Until(() => talk.activeInHierarchy));
+                Assert.True(World.Until(() => talk.activeInHierarchy));
                 var press = new PointerEventData(EventSystem.current);
                 int calls = AndroidJavaObject.Calls.Count;
                 ExecuteEvents.Execute(talk, press, ExecuteEvents.pointerDownHandler);
@@ -75,7 +75,7 @@ public class SocialAndGuildJobsTests
                 EngineLoop.Run(7);
                 ExecuteEvents.Execute(talk, press, ExecuteEvents.pointerUpHandler);
                 object[] compress = null;
-                Assert.True(Until(() =>
+                Assert.True(World.Until(() =>
                 {
                     lock (AndroidJavaObject.Calls)
                         compress = AndroidJavaObject.Calls.Skip(calls).Where(c => c.Key.EndsWith(".saveAndCompressAudio")).Select(c => c.Value).FirstOrDefault();
@@ -86,7 +86,7 @@ public class SocialAndGuildJobsTests
                 Component sdk = GameObject.Find("sdkManager").GetComponent("SDKListenerAndroid");
                 ((System.Action<string>)System.Delegate.CreateDelegate(typeof(System.Action<string>), sdk, sdk.GetType().GetMethod("OnRecordSaved",
                     System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)))((string)compress[1]);
-                Assert.True(Until(() => Child(moments, "monmentView/monmentSendView/voiceBtn").activeSelf));
+                Assert.True(World.Until(() => Child(moments, "monmentView/monmentSendView/voiceBtn").activeSelf));
                 Child(moments, "monmentView/monmentSendView/InputField").GetComponent<InputField>().text = "my voice";
                 Click(moments, "monmentView/monmentSendView/sendBtn");
                 dynamic post = world.Read("MsgRequestSendMoments");
@@ -107,14 +107,14 @@ public class SocialAndGuildJobsTests
                 feed.moment_list.Add(mine);
                 world.Reply(feed);
                 Transform item = null;
-                Assert.True(Until(() => (item = Child(moments, "monmentView/monmentScrollView/scrollView/grid").transform.Cast<Transform>()
+                Assert.True(World.Until(() => (item = Child(moments, "monmentView/monmentScrollView/scrollView/grid").transform.Cast<Transform>()
                     .FirstOrDefault(t => t.gameObject.activeSelf && Shows(t, "my voice"))) != null));
                 string sing = (string)world.Static("SingUtil", "SingDownloadDir") + post.voice_data.voiceid + ".amr";
                 Assert.False(System.IO.File.Exists(sing) || (bool)world.Static("SingModel", "IsSingPlaying"));
                 Click(item, "monmentInfoGo/timeInfo/voiceBtn");
-                Assert.True(Until(() => System.IO.File.Exists(sing) && (bool)world.Static("SingModel", "IsSingPlaying")));
+                Assert.True(World.Until(() => System.IO.File.Exists(sing) && (bool)world.Static("SingModel", "IsSingPlaying")));
                 Assert.Equal(voice.Files[(string)post.voice_data.voiceid + ".amr"], System.IO.File.ReadAllBytes(sing));
-                Assert.True(Until(() => !(bool)world.Static("SingModel", "IsSingPlaying")));
+                Assert.True(World.Until(() => !(bool)world.Static("SingModel", "IsSingPlaying")));
                 World.SetVisible(world.View("WndFriend"), false);
             }
 
@@ -131,26 +131,26 @@ public class SocialAndGuildJobsTests
             push.playerid = World.PlayerId;
             push.context = "to all";
             world.Reply(push);
-            Assert.True(Until(() => chat.GetChatResposeInfoQueue(18).Count == 1));
-            Assert.True(Until(() => Shows(small, "to all")));
+            Assert.True(World.Until(() => chat.GetChatResposeInfoQueue(18).Count == 1));
+            Assert.True(World.Until(() => Shows(small, "to all")));
 
             // With a big loudspeaker in the bag (sync set 8, bag 1: size 1, grid 0), the loudspeaker button of the
             // friend window's chat with a friend opens the loudspeaker window, which shouts what its input holds.
             world.SyncSelf(Nested(8, Nested(1, Server.Field(4, 1), Grid0())));
             world.SyncSelf(Nested(8, Nested(1, Grid0(Server.Field(1, 502002), Server.Field(2, 1), Server.Field(3, 0)))));
-            Assert.True(Until(() => world.Model("BagModel").Pack.NumOf(502002) == 1));
+            Assert.True(World.Until(() => world.Model("BagModel").Pack.NumOf(502002) == 1));
             dynamic list = world.Msg("MsgFriendsResponse");
             dynamic friend = world.Msg("FriendStruct");
             friend.playerid = 8u;
             friend.name = "other";
             list.friends.Add(friend);
             world.Reply(list);
-            Assert.True(Until(() => world.Model("FriendModel").friendItemInfoList.SortedFriendItemInfoList.Count == 1));
+            Assert.True(World.Until(() => world.Model("FriendModel").friendItemInfoList.SortedFriendItemInfoList.Count == 1));
             Click(small, "container/rightBtnGroup/friendWndIcon");
             Transform friends = world.Shown("WndFriendNew");
             Click(friends, "LeftPanel/TopToggleList/Toggle1");
             Transform grid = Child(friends, "LeftPanel/OptionList/FriendView/ScrollRect/Grid").transform;
-            Assert.True(Until(() => grid.Cast<Transform>().Any(t => t.gameObject.activeSelf && Shows(t, "other"))));
+            Assert.True(World.Until(() => grid.Cast<Transform>().Any(t => t.gameObject.activeSelf && Shows(t, "other"))));
             Assert.NotNull(UIInput.Click(grid.Cast<Transform>().First(t => t.gameObject.activeSelf && Shows(t, "other")).gameObject));
             Click(friends, "RightPanel/ChatView/inputGo/bigLoudSpeakerBtn");
             Transform speaker = world.Shown("WndLoudSpeakerSend");
@@ -161,7 +161,7 @@ public class SocialAndGuildJobsTests
             push.type = 16;
             push.context = "shout";
             world.Reply(push);
-            Assert.True(Until(() => chat.GetChatResposeInfoQueue(16).Count == 1));
+            Assert.True(World.Until(() => chat.GetChatResposeInfoQueue(16).Count == 1));
 
             // The chat's report bar opens the report window on the friend; a reason and the words report him.
             Click(friends, "RightPanel/ChatView/chatSrcollView/reportWarm/txtReport");
@@ -175,17 +175,6 @@ public class SocialAndGuildJobsTests
             Assert.Equal("spam in the chat", accuse.reason_content);
             Assert.True(chat.reportTime.ContainsKey(8));
         }
-    }
-
-    /// <summary>Runs frames until the condition holds. The server's bytes reach the game's socket on the wall clock, which
-    /// a busy machine can hold back past the frames' simulated seconds: the wait is bounded by the wall clock too.</summary>
-    static bool Until(System.Func<bool> done)
-    {
-        var clock = System.Diagnostics.Stopwatch.StartNew();
-        while (!EngineLoop.RunUntil(done, 0.5f))
-            if (clock.Elapsed.TotalSeconds > 10)
-                return false;
-        return true;
     }
 
     static byte[] Nested(int number, params byte[][] fields) => Server.Field(number, Server.Cat(fields));
@@ -206,23 +195,23 @@ public class SocialAndGuildJobsTests
             list.friends.Add(friend);
             world.Reply(list);
             dynamic friends = world.Model("FriendModel");
-            Assert.True(Until(() => friends.friendItemInfoList.SortedFriendItemInfoList.Count == 1));
+            Assert.True(World.Until(() => friends.friendItemInfoList.SortedFriendItemInfoList.Count == 1));
 
             // A friend's new moment while the moments view is closed raises the friend-circle dot.
             world.Reply(world.Msg("MsgResponseNoticeFriendMomentsUpdate"));
             dynamic moments = world.Model("MomentModel");
-            Assert.True(Until(() => moments.HasNewFriendCircle));
+            Assert.True(World.Until(() => moments.HasNewFriendCircle));
 
             // The function icon's module opens the moments window on the friend circle, which clears the dot; a
             // notices push while it shows puts the count on its notices button.
             object ui = world.Static("UIManager", "Instance");
             ((System.Action<string>)System.Delegate.CreateDelegate(typeof(System.Action<string>), ui, ui.GetType().GetMethod("OpenWndByID")))("WndFriend");
             Transform circle = world.Shown("WndFriend");
-            Assert.True(Until(() => !moments.HasNewFriendCircle));
+            Assert.True(World.Until(() => !moments.HasNewFriendCircle));
             dynamic notices = world.Msg("MsgResponseNoticeMomentsUpdate");
             notices.num = 3u;
             world.Reply(notices);
-            Assert.True(Until(() => Child(circle, "buttons/btn1/tipIcon").activeSelf));
+            Assert.True(World.Until(() => Child(circle, "buttons/btn1/tipIcon").activeSelf));
             Assert.Equal("3", Child(circle, "buttons/btn1/tipIcon/num").GetComponent<Text>().text);
             World.SetVisible(world.View("WndFriend"), false);
 
@@ -230,7 +219,7 @@ public class SocialAndGuildJobsTests
             Click(world.Shown("WndSmallChat"), "container/rightBtnGroup/friendWndIcon");
             Transform wnd = world.Shown("WndFriendNew");
             Click(wnd, "LeftPanel/TopToggleList/Toggle1");
-            Assert.True(Until(() => Shows(wnd, "friend")));
+            Assert.True(World.Until(() => Shows(wnd, "friend")));
 
             // The add-friend window asks for recommendations when built and again on its change button.
             Click(wnd, "LeftPanel/OptionList/FriendView/FunctionList/BtnAddFriend");
@@ -245,13 +234,13 @@ public class SocialAndGuildJobsTests
             player.data.player_name = "stranger";
             answer.players.Add(player);
             world.Reply(answer);
-            Assert.True(Until(() => Shows(add, "stranger")));
+            Assert.True(World.Until(() => Shows(add, "stranger")));
             Assert.Equal("stranger", friends.friendItemInfoList.RecommendFriendItemInfoList[0].name);
 
             // At level 100, where friends can be added, the stranger's add button asks to add him; the server's added
             // friend joins the model's friends and his row shows him added.
             GearAndGrowthJobsTests.Sync(world, "player.level", 100);
-            Assert.True(Until(() => (int)((dynamic)world.Static("RoleControl", "SelfData"))._level == 100));
+            Assert.True(World.Until(() => (int)((dynamic)world.Static("RoleControl", "SelfData"))._level == 100));
             Transform row = Child(add, "friendList/grid").transform.Cast<Transform>().First(t => t.gameObject.activeSelf && Shows(t, "stranger"));
             Button addButton = row.GetComponentsInChildren<Button>().First(b => b.name == "addBtn");
             Assert.NotNull(UIInput.Click(addButton.gameObject));
@@ -262,8 +251,8 @@ public class SocialAndGuildJobsTests
             friend.name = "stranger";
             added.friends.Add(friend);
             world.Reply(added);
-            Assert.True(Until(() => friends.friendItemInfoList.SortedFriendItemInfoList.Count == 2));
-            Assert.True(Until(() => !addButton.gameObject.activeSelf));
+            Assert.True(World.Until(() => friends.friendItemInfoList.SortedFriendItemInfoList.Count == 2));
+            Assert.True(World.Until(() => !addButton.gameObject.activeSelf));
         }
     }
 
@@ -283,14 +272,14 @@ public class SocialAndGuildJobsTests
             list.mails.Add(mail);
             world.Reply(list);
             dynamic model = world.Model("MailModel");
-            Assert.True(Until(() => model.mailItemInfoLit.mailItemInfoList.ContainsKey(5)));
+            Assert.True(World.Until(() => model.mailItemInfoLit.mailItemInfoList.ContainsKey(5)));
 
             // The friend window's mail tab lists the mail and opens the first unread one, which asks to read it.
             Click(world.Shown("WndSmallChat"), "container/rightBtnGroup/friendWndIcon");
             Transform wnd = world.Shown("WndFriendNew");
             Click(wnd, "tabBtns/tab2");
             Transform grid = Child(wnd, "LeftPanel/OptionList/MailView/ScrollRect/Grid").transform;
-            Assert.True(Until(() => grid.GetComponentsInChildren<Transform>().Count(t => t.name.StartsWith("ItemTemplate")) >= 1));
+            Assert.True(World.Until(() => grid.GetComponentsInChildren<Transform>().Count(t => t.name.StartsWith("ItemTemplate")) >= 1));
             Assert.Equal(5, world.Read("MsgReadMailRequest").mailid);
 
             // The server marks it read.
@@ -299,7 +288,7 @@ public class SocialAndGuildJobsTests
             mail.isread = 1;
             update.mails.Add(mail);
             world.Reply(update);
-            Assert.True(Until(() => model.mailItemInfoLit.GetNotReadMail().Count == 0));
+            Assert.True(World.Until(() => model.mailItemInfoLit.GetNotReadMail().Count == 0));
 
             // The open mail's get button asks for its attachment; the server's update marks it taken: the button goes
             // and the mail's row in the list shows it read.
@@ -308,8 +297,8 @@ public class SocialAndGuildJobsTests
             Assert.Equal(5, world.Read("MsgGetAttachRequest").mailid);
             mail.isgetattach = 1;
             world.Reply(update);
-            Assert.True(Until(() => model.mailItemInfoLit.mailItemInfoList[5].mailStruct.isgetattach == 1));
-            Assert.True(Until(() => !get.gameObject.activeSelf));
+            Assert.True(World.Until(() => model.mailItemInfoLit.mailItemInfoList[5].mailStruct.isgetattach == 1));
+            Assert.True(World.Until(() => !get.gameObject.activeSelf));
             Transform row = grid.Cast<Transform>().First(t => t.gameObject.activeSelf);
             Assert.True(row.Find("hasReadMailIcon").gameObject.activeSelf);
         }
@@ -338,12 +327,12 @@ public class SocialAndGuildJobsTests
             list.target_id = 1u;
             world.Reply(list);
             dynamic model = world.Model("TeamModel");
-            Assert.True(Until(() => model._matchList.Count == 1));
-            Assert.True(Until(() => Shows(wnd, "leader")));
+            Assert.True(World.Until(() => model._matchList.Count == 1));
+            Assert.True(World.Until(() => Shows(wnd, "leader")));
 
             // The button's caption, which its handler goes by, is set from the model each frame.
             Text caption = Child(wnd, "joinTeamView/createTeamBtn/Text").GetComponent<Text>();
-            Assert.True(Until(() => caption.text != ""));
+            Assert.True(World.Until(() => caption.text != ""));
             string create = caption.text;
             Click(wnd, "joinTeamView/createTeamBtn");
             world.Read("MsgCreateTeamRequest");
@@ -359,8 +348,8 @@ public class SocialAndGuildJobsTests
             me.name = "myself";
             info.team.playerlist.Add(me);
             world.Reply(info);
-            Assert.True(Until(() => model.teamId == 4 && model.IsCaptain));
-            Assert.True(Until(() => caption.text != create));
+            Assert.True(World.Until(() => model.teamId == 4 && model.IsCaptain));
+            Assert.True(World.Until(() => caption.text != create));
 
             // The match button asks to match the team for the lobby's target; the server's team state puts the team
             // in matching, the button turns to leaving the match and then asks to cancel it.
@@ -372,13 +361,13 @@ public class SocialAndGuildJobsTests
             state.teamstate = 1;
             state.targetid = 1;
             world.Reply(state);
-            Assert.True(Until(() => model.IsMatching(1)));
-            Assert.True(Until(() => matchCaption.text != match));
+            Assert.True(World.Until(() => model.IsMatching(1)));
+            Assert.True(World.Until(() => matchCaption.text != match));
             Click(wnd, "joinTeamView/autoMatchBtn");
             world.Read("MsgCancelTeamMatchRequest");
             Click(wnd, "CommonTabBtns/btn1");
             panel = world.Shown("WndTeamPanel");
-            Assert.True(Until(() => Shows(Child(panel, "teamView").transform, "myself")));
+            Assert.True(World.Until(() => Shows(Child(panel, "teamView").transform, "myself")));
         }
     }
 

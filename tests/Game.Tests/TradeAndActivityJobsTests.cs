@@ -12,7 +12,7 @@ using Xunit;
 [Collection("Engine")]
 public class TradeAndActivityJobsTests
 {
-    static void Until(Func<bool> done) => Assert.True(EngineLoop.RunUntil(done, 10));
+    static void Until(Func<bool> done) => Assert.True(World.Until(done));
 
     /// <summary>The server's update of the self player's bag (ScenePlayer field 8 syncselfset, its field 1 bagdata, its
     /// field 1 the grids' map as a delta): grid 0 of its one slot, then the stack put into it.</summary>

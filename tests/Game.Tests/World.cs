@@ -27,11 +27,7 @@ static class Server
     public static object ReadMsg(Game game, TcpClient client)
     {
         byte[] header = new byte[12];
-        // The game's socket work can lag its frames on a busy machine: the wait is bounded by the wall clock too.
-        var clock = System.Diagnostics.Stopwatch.StartNew();
-        while (!EngineLoop.RunUntil(() => client.Available >= header.Length, 0.5f) && clock.Elapsed.TotalSeconds < 10)
-            System.Threading.Thread.Sleep(10);
-        Assert.True(client.Available >= header.Length);
+        Assert.True(World.Until(() => client.Available >= header.Length));
         NetworkStream stream = client.GetStream();
         stream.ReadTimeout = 5000;
         ReadAll(stream, header);
@@ -127,6 +123,17 @@ static class Server
 /// (<see cref="New"/>, <see cref="Model"/>) and their public members through dynamic.</summary>
 sealed class World : IDisposable
 {
+    /// <summary>Runs the game until the condition holds, within the wall-clock seconds too: the game's socket work can lag
+    /// its frames on a busy machine.</summary>
+    public static bool Until(Func<bool> done, double seconds = 10)
+    {
+        var clock = System.Diagnostics.Stopwatch.StartNew();
+        while (!EngineLoop.RunUntil(done, 0.5f))
+            if (clock.Elapsed.TotalSeconds > seconds)
+                return false;
+        return true;
+    }
+
     public const uint PlayerId = 7;
     readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 0);
     public readonly Game Game;
