@@ -154,9 +154,9 @@ namespace UnityEngine.EventSystems
     /// </summary>
     public static partial class UIInput
     {
-        static PointerEventData NewData(GameObject target)
+        static PointerEventData NewData(GameObject target, Vector2? at = null)
         {
-            var pos = target.transform is RectTransform rt ? (Vector2)rt.position : Vector2.zero;
+            var pos = at ?? (target.transform is RectTransform rt ? (Vector2)rt.position : Vector2.zero);
             return new PointerEventData(EventSystem.current)
             {
                 position = pos, pressPosition = pos, button = PointerEventData.InputButton.Left,
@@ -180,11 +180,11 @@ namespace UnityEngine.EventSystems
             return true;
         }
 
-        /// <summary>A tap on target: enter, down, up, click, exit. Returns the object whose click handler ran (or null).</summary>
-        public static GameObject Click(GameObject target)
+        /// <summary>A tap on target (at a screen point if given): enter, down, up, click, exit. Returns the object whose click handler ran (or null).</summary>
+        public static GameObject Click(GameObject target, Vector2? at = null)
         {
             if (!CanReach(target)) return null;
-            var data = NewData(target);
+            var data = NewData(target, at);
             ExecuteEvents.ExecuteHierarchy(target, data, ExecuteEvents.pointerEnterHandler);
             var down = ExecuteEvents.ExecuteHierarchy(target, data, ExecuteEvents.pointerDownHandler);
             var clickHandler = ExecuteEvents.GetEventHandler<IPointerClickHandler>(target);
