@@ -378,6 +378,46 @@ public class AccountAndRoleJobsTests
             world.Read("MsgRequestCGhostAccept");
             world.Reply(world.Msg("MsgResponseCGhostAccept"));
             Assert.True(EngineLoop.RunUntil(() => tasks.taskItemInfoList.curOperationTaskType == (int)world.Static("TaskConst", "CATCH_GHOST"), 10));
+
+            // Another player's world-channel call for help with his team task 1003 shows in the small chat; a tap on
+            // its apply link asks the server for the task's help info with the line's values, and the server's answer
+            // (his team 77) asks to join that team.
+            dynamic help = world.Msg("FuncChatData");
+            help.msgtype = 1;
+            help.msgid = "h1";
+            help.ishelp = 1;
+            help.paramint.Add(1003);
+            dynamic push = world.Msg("MsgPushChatResponse");
+            push.type = 2;
+            push.playerid = 8;
+            push.name = "other";
+            push.funcdata = help;
+            world.Reply(push);
+            Text line = null;
+            Assert.True(EngineLoop.RunUntil(() => (line = Array.Find(world.Shown("WndSmallChat").GetComponentsInChildren<Text>(),
+                t => t.GetType().Name == "ExtendText" && t.text.EndsWith("a</color>"))) != null, 10));
+            EngineLoop.RunFrame();
+            int at = line.text.LastIndexOf("</color>") - 1;
+            Vector3 centre = Vector3.zero;
+            for (int k = 0; k < 4; k++) centre += line.cachedTextGenerator.verts[at * 4 + k].position / 4;
+            Camera ui = ((dynamic)world.Static("Main", "Instance")).UICamera;
+            // The player's UI camera is a perspective one at the canvas' own plane, which maps no screen point back
+            // onto the canvas; for the tap it looks at the canvas the way a UI camera does (orthographic).
+            ui.orthographic = true;
+            UIInput.Click(line.gameObject, RectTransformUtility.WorldToScreenPoint(ui, line.rectTransform.TransformPoint(centre)));
+            ui.orthographic = false;
+            dynamic asked = world.Read("MsgFuncChatGetTaskInfoRequest");
+            Assert.Equal(1, asked.msgtype);
+            Assert.Equal(8, asked.playerid);
+            Assert.Equal("h1", asked.uid);
+            Assert.Equal(2, asked.chatchannel);
+            dynamic info = world.Msg("MsgFuncChatGetTaskInfoResponse");
+            info.msgtype = 1;
+            info.uid = "h1";
+            info.chatchannel = 2;
+            info.teamid = 77;
+            world.Reply(info);
+            Assert.Equal(77, world.Read("MsgQuickApplyTeamRequest").teamid);
         }
     }
 
