@@ -589,12 +589,7 @@ public class SocialAndGuildJobsTests
 
             // The server answers by moving the player to the manor's battle map (the one its dungeon names): the manor
             // window shows there and asks for the fight.
-            dynamic map = world.Msg("MsgMapUrl");
-            map.playerid = World.PlayerId;
-            map.mapid = 2011;
-            map.sceneid = 1u;
-            map.pos = world.Msg("Point3");
-            world.Reply(map);
+            world.EnterMap(2011);
             Transform manor = world.Shown("WndGuildManor");
             world.Read("MsgRequestManorFight");
             Assert.Equal(Vector3.zero, manor.GetComponent<RectTransform>().anchoredPosition3D);
@@ -626,8 +621,7 @@ public class SocialAndGuildJobsTests
             Assert.False(world.Game.Visible(world.View("WndGuildManor")));
             Click(result, "btnLeave");
             world.Read("MsgRequestLeaveDungeon");
-            map.mapid = 99;
-            world.Reply(map);
+            world.EnterMap(99);
             Assert.True(EngineLoop.RunUntil(() => !world.Game.Visible(world.View("WndGuildManorResult")), 10));
 
             // The cross-server manor: while the manor fight is cross-server (the sign-up answer) and its activity runs,

@@ -39,14 +39,6 @@ static partial class WindowRecipes
         // field 27); back to normal, the server moves the player back to the main city.
         r["WndHunteProcess"] = w =>
         {
-            // The own player's fight attributes (field 7) with a full blood bar's total (max_hp, a double): the head view
-            // that each scene's entry shows reads it.
-            dynamic update = w.Msg("MsgUpdateNetObj");
-            dynamic updater = w.Msg("NetObjUpdater");
-            updater.uid = 1u;
-            updater.stream = Server.Field(7, Server.Cat(new byte[] { 2 << 3 | 1 }, BitConverter.GetBytes(1.0)));
-            update.updaters.Add(updater);
-            w.Reply(update);
             w.EnterMap(139);
             BattleJobsTests.HuntState(w, 1);
             AfterHide = back => { BattleJobsTests.HuntState(back, 0); back.EnterMap(99); };

@@ -184,14 +184,7 @@ sealed class World : IDisposable
         Assert.True(EngineLoop.RunUntil(() => Static("RoleControl", "MainRole") != null, 10));
 
         // The map to enter: map 99, whose stage the package holds.
-        dynamic map = Msg("MsgMapUrl");
-        map.playerid = PlayerId;
-        map.mapid = 99;
-        map.sceneid = 1u;
-        map.pos = Msg("Point3");
-        Reply(map);
-        FieldInfo stage = Type("SceneBase").GetField("_goScene", BindingFlags.NonPublic | BindingFlags.Instance);
-        Assert.True(EngineLoop.RunUntil(() => Static("SceneControl", "CurScene") is object scene && stage.GetValue(scene) != null, 10));
+        EnterMap(99);
         _lastPingTime = Type("NetManager").GetField("_lastPingTime", BindingFlags.NonPublic | BindingFlags.Instance);
         _lastPongTime = Type("NetManager").GetField("_lastPongTime", BindingFlags.NonPublic | BindingFlags.Instance);
         _current = this;
