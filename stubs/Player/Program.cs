@@ -126,7 +126,13 @@ public static class Player
         var es = AddIfPresent(events, "UnityEngine.EventSystems.EventSystem");
         var uiCamera = new GameObject("UICamera");
         uiCamera.transform.SetParent(ui.transform, false);
-        AddIfPresent(uiCamera, "UnityEngine.Camera");
+        if (AddIfPresent(uiCamera, "UnityEngine.Camera") is Camera uiCam)
+        {
+            // The screen-space-camera canvas' camera is orthographic: its half height is the screen's, in the
+            // canvas' units (scale 1), so a screen point maps onto the canvas and back.
+            uiCam.orthographic = true;
+            uiCam.orthographicSize = Screen.height / 2f;
+        }
         var mainCamera = new GameObject("Main Camera") { tag = "MainCamera" };
         AddIfPresent(mainCamera, "UnityEngine.Camera");
 
