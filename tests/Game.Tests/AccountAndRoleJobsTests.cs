@@ -401,11 +401,7 @@ public class AccountAndRoleJobsTests
             Vector3 centre = Vector3.zero;
             for (int k = 0; k < 4; k++) centre += line.cachedTextGenerator.verts[at * 4 + k].position / 4;
             Camera ui = ((dynamic)world.Static("Main", "Instance")).UICamera;
-            // The player's UI camera is a perspective one at the canvas' own plane, which maps no screen point back
-            // onto the canvas; for the tap it looks at the canvas the way a UI camera does (orthographic).
-            ui.orthographic = true;
             UIInput.Click(line.gameObject, RectTransformUtility.WorldToScreenPoint(ui, line.rectTransform.TransformPoint(centre)));
-            ui.orthographic = false;
             dynamic asked = world.Read("MsgFuncChatGetTaskInfoRequest");
             Assert.Equal(1, asked.msgtype);
             Assert.Equal(8, asked.playerid);
