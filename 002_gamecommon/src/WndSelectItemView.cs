@@ -385,11 +385,11 @@ public class SelectItemCell : ItemCell
             return;
         }
         Transform parent = go.transform.parent;
-        // Walks up to a "wnd" object under PopUpPanelLayer; clicks from a cell not inside such a
+        // Walks up to a "wnd" object under the popup layer; clicks from a cell not inside such a
         // window are logged and ignored.
         while (null != parent)
         {
-            if (parent.name.ToLower().StartsWith("wnd") && null != parent.parent && "PopUpPanelLayer" == parent.parent.name)
+            if (parent.name.ToLower().StartsWith("wnd") && null != parent.parent && UIConfig.LayerConfig[UIConfig.UILayer.popup] == parent.parent.name)
             {
                 break;
             }

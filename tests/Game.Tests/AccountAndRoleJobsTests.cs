@@ -418,6 +418,37 @@ public class AccountAndRoleJobsTests
             info.teamid = 77;
             world.Reply(info);
             Assert.Equal(77, world.Read("MsgQuickApplyTeamRequest").teamid);
+
+            // His call for help with his collect task 1004 (an item of big type 1, the potion 20001), with two potions in
+            // the bag (player: sync set 8, bag 1, size 2, grids 1): the server's answer to the same request (both links
+            // ask it) opens the item pick on the potions, the first picked; a tap on the second cell picks it, and the
+            // pick's button asks to hand it over for him with the window's values (his line, the big type, the grid); the
+            // server's answer shows its tip.
+            UpdateSelf(world, Nested(8, Nested(1, Server.Field(4, 2))));
+            UpdateSelf(world, Nested(8, Nested(1, MapChange(1,
+                (0, Server.Cat(Server.Field(1, 20001), Server.Field(2, 1), Server.Field(3, 0))),
+                (1, Server.Cat(Server.Field(1, 20001), Server.Field(2, 1), Server.Field(3, 1)))))));
+            Assert.True(EngineLoop.RunUntil(() => world.Model("BagModel").Pack.NumOf(20001) == 2, 10));
+            help.msgid = "h2";
+            help.paramint[0] = 1004;
+            world.Reply(push);
+            Assert.True(EngineLoop.RunUntil(() => world.Model("ChatModel").allFunctionChatInfoDic.ContainsKey("h2"), 10));
+            info.uid = "h2";
+            world.Reply(info);
+            Transform pick = world.Shown("WndSelectItemView");
+            Transform second = pick.FindChild("Right/GridList/Grids/1");
+            UIInput.Click(second.gameObject);
+            Assert.True(second.FindChild("selectBorder").gameObject.activeSelf && pick.FindChild("Left").gameObject.activeSelf);
+            UIInput.Click(pick.FindChild("Right/Button_Fun").gameObject);
+            dynamic handed = world.Read("MsgRequestHelpOtherFinishTask");
+            Assert.Equal(8, handed.helpid);
+            Assert.Equal("h2", handed.uid);
+            Assert.Equal(1, handed.itemid);
+            Assert.Equal(new[] { 1 }, ((System.Collections.Generic.List<int>)handed.indexlist).ToArray());
+            Assert.Equal(1004, handed.taskid);
+            world.Reply(world.Msg("MsgResponseHelpOtherFinishTask"));
+            Transform tips = world.Shown("QuickTips");
+            Assert.True(EngineLoop.RunUntil(() => Array.Exists(tips.GetComponentsInChildren<Text>(), t => t.text == "d"), 10));
         }
     }
 
