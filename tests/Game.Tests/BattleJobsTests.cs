@@ -176,7 +176,7 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         foreach (object view in ((System.Collections.IDictionary)_world.Type("ViewManager").GetField("_map", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Values)
             if (_world.Type("WndBase").IsInstanceOfType(view) && _world.Game.Visible(view) && ((dynamic)view).wndType.ToString() == "NeedBg")
                 World.SetVisible(view, false);
-        EnterMap((int)_world.Static("SceneConst", "Scene_Moba_5v5"));
+        _world.EnterMap((int)_world.Static("SceneConst", "Scene_Moba_5v5"));
         try
         {
             Transform fight = _world.Shown("WndMobaFight");
@@ -193,7 +193,7 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         }
         finally
         {
-            EnterMap(99);
+            _world.EnterMap(99);
         }
     }
 
@@ -261,14 +261,14 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         Assert.False(_world.Game.Visible(_world.View("WndDemonTower")));
 
         // The server's answer moves the player to the tower's waiting map, where the game asks for the tower's info.
-        EnterMap((int)_world.Static("SceneConst", "Scene_Demon_Tower_Ready"));
+        _world.EnterMap((int)_world.Static("SceneConst", "Scene_Demon_Tower_Ready"));
         try
         {
             _world.Read("MsgGetDemonTowerInfoRequest");
         }
         finally
         {
-            EnterMap(99);
+            _world.EnterMap(99);
         }
     }
 
@@ -462,7 +462,7 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
             object data = ((dynamic)_world.Static("RoleControl", "MainRole")).RoleBaseData.SyncData;
             return data != before && data == _world.Model("RoleModel").GetScenePlayer(World.PlayerId);
         }, 10));
-        EnterMap(war.CityHelper.CityList[0].Info.SceneID);
+        _world.EnterMap(war.CityHelper.CityList[0].Info.SceneID);
         try
         {
             Transform battle = _world.Shown("WndNationWarBattle");
@@ -470,7 +470,7 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         }
         finally
         {
-            EnterMap(99);
+            _world.EnterMap(99);
         }
     }
 
@@ -479,7 +479,7 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
     {
         // The server moves the player to the contest's match map (144): the scene change shows the contest window,
         // which asks for the contest state.
-        EnterMap(144);
+        _world.EnterMap(144);
         try
         {
             Transform wnd = _world.Shown("WndMasterBudo");
@@ -508,7 +508,7 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         }
         finally
         {
-            EnterMap(99);
+            _world.EnterMap(99);
         }
     }
 
@@ -517,7 +517,7 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
     {
         // The server moves the player to the arena's match map (the map the config names): the scene change shows the
         // arena window, which asks for the player's battle info.
-        EnterMap((int)_world.Static("SceneConst", "Scene_WhoIsKing_Match"));
+        _world.EnterMap((int)_world.Static("SceneConst", "Scene_WhoIsKing_Match"));
         try
         {
             Transform wnd = _world.Shown("WndWhoIsKing");
@@ -550,7 +550,7 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         }
         finally
         {
-            EnterMap(99);
+            _world.EnterMap(99);
         }
     }
 
@@ -559,7 +559,7 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
     {
         // The server moves the player to the hunt's hall (map 139): the city's windows there show the camp's morale
         // (under the windows earlier tests left open).
-        EnterMap(139);
+        _world.EnterMap(139);
         try
         {
             object barWnd = _world.View("WndHunteMoraleProgressBar");
@@ -581,15 +581,15 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
 
             // The server puts the own player on defence (its field 27): the progress window shows with its leave button;
             // back to normal, it hides.
-            HuntState(1);
+            HuntState(_world, 1);
             Transform process = _world.Shown("WndHunteProcess");
             Assert.True(process.FindChild("button2").gameObject.activeSelf);
-            HuntState(0);
+            HuntState(_world, 0);
             Assert.True(EngineLoop.RunUntil(() => !_world.Game.Visible(_world.View("WndHunteProcess")), 10));
         }
         finally
         {
-            EnterMap(99);
+            _world.EnterMap(99);
         }
     }
 
@@ -598,7 +598,7 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
     {
         // The server moves the player to the dungeon's first floor (the map its config names): the scene's load shows the
         // dungeon window.
-        EnterMap(146);
+        _world.EnterMap(146);
         try
         {
             Transform wnd = _world.Shown("WndAsgardView");
@@ -619,7 +619,7 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         }
         finally
         {
-            EnterMap(99);
+            _world.EnterMap(99);
         }
     }
 
@@ -673,8 +673,6 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
     }
 
     /// <summary>The server sets the own player's hunt state (its field 27).</summary>
-    void HuntState(int state) => HuntState(_world, state);
-
     internal static void HuntState(World w, int state)
     {
         dynamic update = w.Msg("MsgUpdateNetObj");
@@ -684,9 +682,6 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         update.updaters.Add(updater);
         w.Reply(update);
     }
-
-    /// <summary>The server moves the player to that map (its config names the main city's stage), and the stage loads.</summary>
-    void EnterMap(int mapId) => _world.EnterMap(mapId);
 
     string Word(int id) => (string)_world.Type("LanguageManager").GetMethod("GetWord", new[] { typeof(int) }).Invoke(null, new object[] { id });
 }
