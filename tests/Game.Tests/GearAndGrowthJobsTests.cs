@@ -367,8 +367,8 @@ public class GearAndGrowthJobsTests
             // colour (1) unlocked, as the server syncs the fashion data.
             Sync(world, "player.level", 150);
             Sync(world, "player.fashion_data.using_fashion_id", 1);
-            Sync(world, "player.fashion_data.fashionlist", Added(1, Server.Field(1, 1)));
-            Sync(world, "player.fashion_data.wingfashions", Added(1, Server.Cat(Server.Field(1, 1), Server.Field(2, Added(1, 1)))));
+            Sync(world, "player.fashion_data.fashionlist", Entry(world, 1, Server.Field(1, 1)));
+            Sync(world, "player.fashion_data.wingfashions", Entry(world, 1, Server.Cat(Server.Field(1, 1), Server.Field(2, Entry(world, 1, 1)))));
             dynamic fashion = world.Model("FashionModel");
             Assert.True(EngineLoop.RunUntil(() => fashion.CheckWingColorHasUnlock(1), 10));
 
@@ -395,10 +395,6 @@ public class GearAndGrowthJobsTests
             Assert.True(EngineLoop.RunUntil(() => fashion.curUsingWingFashionId == 1 && worn.gameObject.activeSelf, 10));
         }
     }
-
-    /// <summary>A sync map's delta of one entry added under that key: its value a number or a message's bytes.</summary>
-    static byte[] Added(int key, object value)
-        => Server.Cat(Server.Field(1, 0), Server.Field(2, 1), Server.Field(1, 1), Server.Field(1, key), Server.Field(2, value));
 
     [Fact]
     public void EquipInTheBagAndDisassembleSendsItsIdAndGrid()
@@ -599,15 +595,10 @@ public class GearAndGrowthJobsTests
     }
 
     /// <summary>A sync map's delta of one entry added: not full (1: false), one entry (2: 1), added (1: true), its key (1)
-    /// and its value's bytes (2).</summary>
+    /// and its value (2): a number, bytes, or a message's bytes.</summary>
     internal static byte[] Entry(World world, int key, object value)
-    {
-        var body = value as byte[] ?? ((MemoryStream)world.Type("ProtoBuf.Net.MsgSerializer").GetMethod("Serialize").Invoke(null, new[] { value })).ToArray();
-        var map = new MemoryStream();
-        map.Write(new byte[] { 1 << 3, 0, 2 << 3, 1, 1 << 3, 1, 1 << 3, (byte)key, 2 << 3 | 2, (byte)body.Length }, 0, 10);
-        map.Write(body, 0, body.Length);
-        return map.ToArray();
-    }
+        => Server.Cat(Server.Field(1, 0), Server.Field(2, 1), Server.Field(1, 1), Server.Field(1, key), Server.Field(2, value is int || value is byte[] ? value
+            : ((MemoryStream)world.Type("ProtoBuf.Net.MsgSerializer").GetMethod("Serialize").Invoke(null, new[] { value })).ToArray()));
 
     /// <summary>A change to the own player's synced object, as the server sends it: the object added again under its
     /// uid with the one field at that path (names of the ScenePlayer's fields, dot-separated) set to the value (a number, or

@@ -398,24 +398,6 @@ public class TradeAndActivityJobsTests
         }
     }
 
-    /// <summary>The server's list of common activities: each shown and running for all time.</summary>
-    static dynamic Activities(World world, params int[] ids)
-    {
-        dynamic all = world.Msg("MsgReponseCommonActivitys");
-        all.activitys = world.Msg("CommonActivitys");
-        foreach (int id in ids)
-        {
-            dynamic data = world.Msg("CommonActivityData");
-            data.uid = id;
-            data.world_lv = 1;
-            data.switch_ctrl = 1;
-            data.end_time = int.MaxValue;
-            data.tag_end_time = int.MaxValue;
-            all.activitys.activity_list.Add(data);
-        }
-        return all;
-    }
-
     [Fact]
     public void CommonActivitiesWindowListsTheRunningActivitiesAndItsRequestRefreshesThem()
     {
@@ -423,7 +405,7 @@ public class TradeAndActivityJobsTests
         {
             // Activity 1 runs: the model holds it.
             dynamic model = world.Model("CommonActivityModel");
-            world.Reply(Activities(world, 1));
+            world.Reply(WindowRecipes.CommonActivityList(world, 1));
             Until(() => model.ActivityHelper.GetShowingCommonActivityVos((dynamic)Enum.ToObject(world.Type("CommonActivityTypeEnum"), 1)).Count == 1);
 
             // The window shows its button and the activity's own window; on showing it asks for the activities.
@@ -434,7 +416,7 @@ public class TradeAndActivityJobsTests
             world.Read("MsgRequestCommonActivitys");
 
             // The answer has a second activity: the window lists it too.
-            world.Reply(Activities(world, 1, 2));
+            world.Reply(WindowRecipes.CommonActivityList(world, 1, 2));
             Until(() => buttons.FindChild("btn1") != null && buttons.FindChild("btn1").gameObject.activeSelf);
             Assert.Equal("b", buttons.FindChild("btn1/Text").GetComponent<Text>().text);
         }
@@ -448,7 +430,7 @@ public class TradeAndActivityJobsTests
             FillBag(world, 20005, 1);
             // The gashapon activity runs: the activities window shows its own window.
             dynamic model = world.Model("CommonActivityModel");
-            world.Reply(Activities(world, 18));
+            world.Reply(WindowRecipes.CommonActivityList(world, 18));
             Until(() => model.ActivityHelper.GetShowingCommonActivityVos((dynamic)Enum.ToObject(world.Type("CommonActivityTypeEnum"), 1)).Count == 1);
             world.Open("WndCommonActivity");
             Transform wnd = world.Shown("WndCommonActivityGashapon");

@@ -81,7 +81,8 @@ static partial class WindowRecipes
         Call(w, wnd, "ConfigParams", new object[] { id, false });
     }
 
-    static dynamic CommonActivityList(World w, params int[] ids)
+    /// <summary>The server's list of common activities: each shown and running for all time.</summary>
+    internal static dynamic CommonActivityList(World w, params int[] ids)
     {
         dynamic all = w.Msg("MsgReponseCommonActivitys");
         all.activitys = w.Msg("CommonActivitys");
