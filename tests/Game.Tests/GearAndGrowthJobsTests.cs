@@ -584,7 +584,7 @@ public class GearAndGrowthJobsTests
     }
 
     /// <summary>The bag's size and one grid, as the server syncs them into the own player's bag.</summary>
-    static void BagGrid(World world, int index, int itemid, int num)
+    internal static void BagGrid(World world, int index, int itemid, int num)
     {
         Sync(world, "syncselfset.bagdata.initsize", 10);
         dynamic grid = world.Msg("BagGrid");

@@ -134,10 +134,9 @@ public class SocialAndGuildJobsTests
             Assert.True(World.Until(() => chat.GetChatResposeInfoQueue(18).Count == 1));
             Assert.True(World.Until(() => Shows(small, "to all")));
 
-            // With a big loudspeaker in the bag (sync set 8, bag 1: size 1, grid 0), the loudspeaker button of the
-            // friend window's chat with a friend opens the loudspeaker window, which shouts what its input holds.
-            world.SyncSelf(Nested(8, Nested(1, Server.Field(4, 1), Grid0())));
-            world.SyncSelf(Nested(8, Nested(1, Grid0(Server.Field(1, 502002), Server.Field(2, 1), Server.Field(3, 0)))));
+            // With a big loudspeaker in the bag (grid 0), the loudspeaker button of the friend window's chat with a
+            // friend opens the loudspeaker window, which shouts what its input holds.
+            GearAndGrowthJobsTests.BagGrid(world, 0, 502002, 1);
             Assert.True(World.Until(() => world.Model("BagModel").Pack.NumOf(502002) == 1));
             dynamic list = world.Msg("MsgFriendsResponse");
             dynamic friend = world.Msg("FriendStruct");
@@ -176,12 +175,6 @@ public class SocialAndGuildJobsTests
             Assert.True(chat.reportTime.ContainsKey(8));
         }
     }
-
-    static byte[] Nested(int number, params byte[][] fields) => Server.Field(number, Server.Cat(fields));
-
-    /// <summary>The bag's grids (a synced map) changed at grid 0: not full, one entry, added, key 0, its fields.</summary>
-    static byte[] Grid0(params byte[][] fields)
-        => Nested(1, Server.Field(1, 0), Server.Field(2, 1), Server.Field(1, 1), Server.Field(1, 0), Nested(2, fields));
 
     [Fact]
     public void FriendListShowsInTheFriendWindowWhoseAddWindowAsksForRecommendations()

@@ -14,18 +14,10 @@ public class TradeAndActivityJobsTests
 {
     static void Until(Func<bool> done) => Assert.True(World.Until(done));
 
-    /// <summary>The server's update of the self player's bag (ScenePlayer field 8 syncselfset, its field 1 bagdata, its
-    /// field 1 the grids' map as a delta): grid 0 of its one slot, then the stack put into it.</summary>
+    /// <summary>The stack put into grid 0 of the self player's bag as the server syncs it, once the bag counts it.</summary>
     static void FillBag(World world, int itemid, int num)
     {
-        byte[] grid = Server.Cat(Server.Field(1, itemid), Server.Field(2, num), Server.Field(3, 0));
-        byte[] grids = Server.Cat(Server.Field(1, 0), Server.Field(2, 2), Server.Field(1, 1), Server.Field(1, 0), Server.Field(2, Server.Field(3, 0)), Server.Field(1, 1), Server.Field(1, 0), Server.Field(2, grid));
-        dynamic updater = world.Msg("NetObjUpdater");
-        updater.uid = 1u;
-        updater.stream = Server.Field(8, Server.Field(1, Server.Field(1, grids)));
-        dynamic update = world.Msg("MsgUpdateNetObj");
-        update.updaters.Add(updater);
-        world.Reply(update);
+        GearAndGrowthJobsTests.BagGrid(world, 0, itemid, num);
         Until(() => (int)world.Type("BagModel").GetMethod("NumOwn").Invoke(null, new object[] { itemid, true, 0, true }) == num);
     }
 
