@@ -14,18 +14,10 @@ public class TradeAndActivityJobsTests
 {
     static void Until(Func<bool> done) => Assert.True(World.Until(done));
 
-    /// <summary>The server's update of the self player's bag (ScenePlayer field 8 syncselfset, its field 1 bagdata, its
-    /// field 1 the grids' map as a delta): grid 0 of its one slot, then the stack put into it.</summary>
+    /// <summary>The stack put into grid 0 of the self player's bag as the server syncs it, once the bag counts it.</summary>
     static void FillBag(World world, int itemid, int num)
     {
-        byte[] grid = Server.Cat(Server.Field(1, itemid), Server.Field(2, num), Server.Field(3, 0));
-        byte[] grids = Server.Cat(Server.Field(1, 0), Server.Field(2, 2), Server.Field(1, 1), Server.Field(1, 0), Server.Field(2, Server.Field(3, 0)), Server.Field(1, 1), Server.Field(1, 0), Server.Field(2, grid));
-        dynamic updater = world.Msg("NetObjUpdater");
-        updater.uid = 1u;
-        updater.stream = Server.Field(8, Server.Field(1, Server.Field(1, grids)));
-        dynamic update = world.Msg("MsgUpdateNetObj");
-        update.updaters.Add(updater);
-        world.Reply(update);
+        GearAndGrowthJobsTests.BagGrid(world, 0, itemid, num);
         Until(() => (int)world.Type("BagModel").GetMethod("NumOwn").Invoke(null, new object[] { itemid, true, 0, true }) == num);
     }
 
@@ -398,24 +390,6 @@ public class TradeAndActivityJobsTests
         }
     }
 
-    /// <summary>The server's list of common activities: each shown and running for all time.</summary>
-    static dynamic Activities(World world, params int[] ids)
-    {
-        dynamic all = world.Msg("MsgReponseCommonActivitys");
-        all.activitys = world.Msg("CommonActivitys");
-        foreach (int id in ids)
-        {
-            dynamic data = world.Msg("CommonActivityData");
-            data.uid = id;
-            data.world_lv = 1;
-            data.switch_ctrl = 1;
-            data.end_time = int.MaxValue;
-            data.tag_end_time = int.MaxValue;
-            all.activitys.activity_list.Add(data);
-        }
-        return all;
-    }
-
     [Fact]
     public void CommonActivitiesWindowListsTheRunningActivitiesAndItsRequestRefreshesThem()
     {
@@ -423,7 +397,7 @@ public class TradeAndActivityJobsTests
         {
             // Activity 1 runs: the model holds it.
             dynamic model = world.Model("CommonActivityModel");
-            world.Reply(Activities(world, 1));
+            world.Reply(WindowRecipes.CommonActivityList(world, 1));
             Until(() => model.ActivityHelper.GetShowingCommonActivityVos((dynamic)Enum.ToObject(world.Type("CommonActivityTypeEnum"), 1)).Count == 1);
 
             // The window shows its button and the activity's own window; on showing it asks for the activities.
@@ -434,7 +408,7 @@ public class TradeAndActivityJobsTests
             world.Read("MsgRequestCommonActivitys");
 
             // The answer has a second activity: the window lists it too.
-            world.Reply(Activities(world, 1, 2));
+            world.Reply(WindowRecipes.CommonActivityList(world, 1, 2));
             Until(() => buttons.FindChild("btn1") != null && buttons.FindChild("btn1").gameObject.activeSelf);
             Assert.Equal("b", buttons.FindChild("btn1/Text").GetComponent<Text>().text);
         }
@@ -448,7 +422,7 @@ public class TradeAndActivityJobsTests
             FillBag(world, 20005, 1);
             // The gashapon activity runs: the activities window shows its own window.
             dynamic model = world.Model("CommonActivityModel");
-            world.Reply(Activities(world, 18));
+            world.Reply(WindowRecipes.CommonActivityList(world, 18));
             Until(() => model.ActivityHelper.GetShowingCommonActivityVos((dynamic)Enum.ToObject(world.Type("CommonActivityTypeEnum"), 1)).Count == 1);
             world.Open("WndCommonActivity");
             Transform wnd = world.Shown("WndCommonActivityGashapon");
