@@ -424,11 +424,7 @@ public class TaskModel : ModelBase
 
                     // An accepted task must not stay in the can-accept list, or it would appear
                     // twice.
-                    ConfigTaskconfig canAcceptCfg = ConfigManager.GetConfig<ConfigTaskconfig>(info.task_id);
-                    if (canAcceptCfg != null && this.taskItemInfoList.CanAcceptTaskList.ContainsKey(canAcceptCfg.TaskType))
-                    {
-                        this.taskItemInfoList.CanAcceptTaskList[canAcceptCfg.TaskType].RemoveAll(item => item.taskId == info.task_id);
-                    }
+                    RemoveFromCanAccept(info.task_id);
                 }
             }
         }
@@ -543,11 +539,7 @@ public class TaskModel : ModelBase
             this.acceptsTaskInfoDic.Add(taskInfo.task_id, taskInfo);
             this.taskItemInfoList.AddTask(taskInfo);
 
-            ConfigTaskconfig canAcceptCfg = ConfigManager.GetConfig<ConfigTaskconfig>(taskInfo.task_id);
-            if (canAcceptCfg != null && this.taskItemInfoList.CanAcceptTaskList.ContainsKey(canAcceptCfg.TaskType))
-            {
-                this.taskItemInfoList.CanAcceptTaskList[canAcceptCfg.TaskType].RemoveAll(item => item.taskId == taskInfo.task_id);
-            }
+            RemoveFromCanAccept(taskInfo.task_id);
         }
         else
         {
@@ -555,11 +547,19 @@ public class TaskModel : ModelBase
             this.taskItemInfoList.tasks.Remove(taskInfo.task_id);
             this.taskItemInfoList.AddTask(taskInfo);
 
-            ConfigTaskconfig canAcceptCfg = ConfigManager.GetConfig<ConfigTaskconfig>(taskInfo.task_id);
-            if (canAcceptCfg != null && this.taskItemInfoList.CanAcceptTaskList.ContainsKey(canAcceptCfg.TaskType))
-            {
-                this.taskItemInfoList.CanAcceptTaskList[canAcceptCfg.TaskType].RemoveAll(item => item.taskId == taskInfo.task_id);
-            }
+            RemoveFromCanAccept(taskInfo.task_id);
+        }
+    }
+
+    /// <summary>
+    /// An accepted task leaves the can-accept list of its type.
+    /// </summary>
+    private void RemoveFromCanAccept(int taskId)
+    {
+        ConfigTaskconfig canAcceptCfg = ConfigManager.GetConfig<ConfigTaskconfig>(taskId);
+        if (canAcceptCfg != null && this.taskItemInfoList.CanAcceptTaskList.ContainsKey(canAcceptCfg.TaskType))
+        {
+            this.taskItemInfoList.CanAcceptTaskList[canAcceptCfg.TaskType].RemoveAll(item => item.taskId == taskId);
         }
     }
 
