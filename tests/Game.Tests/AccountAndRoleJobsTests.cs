@@ -268,9 +268,8 @@ public class AccountAndRoleJobsTests
     {
         using (var world = new World())
         {
-            // The server's bag of one grid holding the item that opens skill 1 (player: sync set 8, bag 1, size 1,
-            // grids 1).
-            UpdateSelf(world, Nested(8, Nested(1, Server.Field(4, 1), MapChange(1, (0, Server.Cat(Server.Field(1, 20001), Server.Field(2, 1), Server.Field(3, 0)))))));
+            // The server's bag holding, in grid 0, the item that opens skill 1.
+            GearAndGrowthJobsTests.BagGrid(world, 0, 20001, 1);
             Assert.True(EngineLoop.RunUntil(() => world.Model("BagModel").Pack.NumOf(20001) == 1, 10));
 
             // The main city's skill button opens the skill window, which asks for the auto-cast list.
@@ -346,13 +345,7 @@ public class AccountAndRoleJobsTests
             // With the task window closed, its step, tapped in the task panel, walks to its NPC (1705, which the server
             // shows) and opens the spot-the-fault window; its one part clicked asks the server to finish the task.
             UIInput.Click(wnd.FindChild("CommonCloseBtn").gameObject);
-            dynamic adder = world.Msg("NetObjAdder");
-            adder.uid = 6u;
-            adder.objtype = world.Msg("SceneNpc").MsgId;
-            adder.stream = Server.Cat(Server.FullSync(world.Type("game_common.net_msg.SceneNpc"), 2), Server.Field(1, 1705));
-            dynamic added = world.Msg("MsgUpdateNetObj");
-            added.adders.Add(adder);
-            world.Reply(added);
+            world.AddObject(6u, "SceneNpc", Server.Cat(Server.FullSync(world.Type("game_common.net_msg.SceneNpc"), 2), Server.Field(1, 1705)));
             Assert.True(EngineLoop.RunUntil(() => world.Control("RoleControl").GetNpcByTemplateId(1705) != null, 10));
             Transform item = null;
             Assert.True(EngineLoop.RunUntil(() => (item = System.Linq.Enumerable.FirstOrDefault(panel.GetComponentsInChildren<Transform>(),
@@ -416,14 +409,12 @@ public class AccountAndRoleJobsTests
             Assert.Equal(77, world.Read("MsgQuickApplyTeamRequest").teamid);
 
             // His call for help with his collect task 1004 (an item of big type 1, the potion 20001), with two potions in
-            // the bag (player: sync set 8, bag 1, size 2, grids 1): the server's answer to the same request (both links
+            // the bag (grids 0 and 1): the server's answer to the same request (both links
             // ask it) opens the item pick on the potions, the first picked; a tap on the second cell picks it, and the
             // pick's button asks to hand it over for him with the window's values (his line, the big type, the grid); the
             // server's answer shows its tip.
-            UpdateSelf(world, Nested(8, Nested(1, Server.Field(4, 2))));
-            UpdateSelf(world, Nested(8, Nested(1, MapChange(1,
-                (0, Server.Cat(Server.Field(1, 20001), Server.Field(2, 1), Server.Field(3, 0))),
-                (1, Server.Cat(Server.Field(1, 20001), Server.Field(2, 1), Server.Field(3, 1)))))));
+            GearAndGrowthJobsTests.BagGrid(world, 0, 20001, 1);
+            GearAndGrowthJobsTests.BagGrid(world, 1, 20001, 1);
             Assert.True(EngineLoop.RunUntil(() => world.Model("BagModel").Pack.NumOf(20001) == 2, 10));
             help.msgid = "h2";
             help.paramint[0] = 1004;

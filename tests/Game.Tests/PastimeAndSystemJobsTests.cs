@@ -345,13 +345,7 @@ public class PastimeAndSystemJobsTests : IDisposable
             Assert.Equal("0", bosses.text);
 
             // An animal's NPC (uid 5, its dungeon 12) and the server's info on it: a boss (3601) three players joined.
-            dynamic adder = world.Msg("NetObjAdder");
-            adder.uid = 5u;
-            adder.objtype = world.Msg("SceneNpc").MsgId;
-            adder.stream = Server.Cat(Server.FullSync(world.Type("game_common.net_msg.SceneNpc"), 2), Server.Field(1, 1703), Server.Field(5, 12));
-            dynamic added = world.Msg("MsgUpdateNetObj");
-            added.adders.Add(adder);
-            world.Reply(added);
+            world.AddObject(5u, "SceneNpc", Server.Cat(Server.FullSync(world.Type("game_common.net_msg.SceneNpc"), 2), Server.Field(1, 1703), Server.Field(5, 12)));
             dynamic npc = world.Msg("RareNpc");
             npc.npc_uid = 5u;
             npc.npc_id = 3601u;
@@ -387,13 +381,7 @@ public class PastimeAndSystemJobsTests : IDisposable
         {
             // A seal demon monster (1702, map 99's row: its NPC 1704, its dungeon 5) appears; tapped, it opens the NPC's
             // talk window, whose seal button asks for the monster's dungeon.
-            dynamic adder = world.Msg("NetObjAdder");
-            adder.uid = 9u;
-            adder.objtype = world.Msg("SceneMonster").MsgId;
-            adder.stream = Server.Cat(Server.FullSync(world.Type("game_common.net_msg.SceneMonster"), 2), Server.Field(1, 1702));
-            dynamic added = world.Msg("MsgUpdateNetObj");
-            added.adders.Add(adder);
-            world.Reply(added);
+            world.AddObject(9u, "SceneMonster", Server.Cat(Server.FullSync(world.Type("game_common.net_msg.SceneMonster"), 2), Server.Field(1, 1702)));
             dynamic roles = world.Control("RoleControl");
             Assert.True(EngineLoop.RunUntil(() => roles.GetRole(9u) != null, 10));
             object monster = roles.GetRole(9u);

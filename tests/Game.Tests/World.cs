@@ -234,11 +234,15 @@ sealed class World : IDisposable
 
     /// <summary>The role's own player (synced object 1) sent as the server adds it, holding the given fields; sent again,
     /// the game reads the fields into the object it holds and announces them field by field.</summary>
-    public void SyncSelf(byte[] fields)
+    public void SyncSelf(byte[] fields) => AddObject(1u, "ScenePlayer", fields);
+
+    /// <summary>The synced object of that uid and message type (a player, an NPC, a monster) sent as the server adds it,
+    /// holding the given fields.</summary>
+    public void AddObject(uint uid, string type, byte[] fields)
     {
         dynamic adder = Msg("NetObjAdder");
-        adder.uid = 1u;
-        adder.objtype = New("game_common.net_msg.ScenePlayer").MsgId;
+        adder.uid = uid;
+        adder.objtype = Msg(type).MsgId;
         adder.stream = fields;
         dynamic update = Msg("MsgUpdateNetObj");
         update.adders.Add(adder);
