@@ -410,9 +410,7 @@ public class GearAndGrowthJobsTests
 
             // The item tip's disassemble entry opens the window with the equip's id and grid; it lists what the equip
             // gives back.
-            object ui = world.Static("UIManager", "Instance");
-            Array.Find(ui.GetType().GetMethods(), m => m.Name == "ShowWnd" && m.IsGenericMethod).MakeGenericMethod(world.Type("WndDisassemEquip"))
-                .Invoke(ui, new object[] { new object[] { (int)equip.templateId, (int)equip.slot } });
+            WindowRecipes.ShowThroughUi(world, "WndDisassemEquip", (int)equip.templateId, (int)equip.slot);
             Transform wnd = world.Shown("WndDisassemEquip");
             Transform rewards = wnd.FindChild("scroll/scrollGrid");
             Assert.True(EngineLoop.RunUntil(() => rewards.childCount == 1 && rewards.GetChild(0).gameObject.activeSelf, 10));

@@ -62,8 +62,7 @@ public class SocialAndGuildJobsTests
                 // from the microphone; released, the recording is saved and handed to the device to compress (the test
                 // plays the device: it writes the compressed file and answers as the device does). The send button
                 // uploads it to the voice host, and the post carries the name it is stored under.
-                object ui = world.Static("UIManager", "Instance");
-                ((System.Action<string>)System.Delegate.CreateDelegate(typeof(System.Action<string>), ui, ui.GetType().GetMethod("OpenWndByID")))("WndFriend");
+                WindowRecipes.OpenThroughUi(world, "WndFriend");
                 Transform moments = world.Shown("WndFriend");
                 Click(moments, "monmentView/Button");
                 GameObject talk = Child(moments, "monmentView/monmentSendView/talkBtn");
@@ -197,8 +196,7 @@ public class SocialAndGuildJobsTests
 
             // The function icon's module opens the moments window on the friend circle, which clears the dot; a
             // notices push while it shows puts the count on its notices button.
-            object ui = world.Static("UIManager", "Instance");
-            ((System.Action<string>)System.Delegate.CreateDelegate(typeof(System.Action<string>), ui, ui.GetType().GetMethod("OpenWndByID")))("WndFriend");
+            WindowRecipes.OpenThroughUi(world, "WndFriend");
             Transform circle = world.Shown("WndFriend");
             Assert.True(World.Until(() => !moments.HasNewFriendCircle));
             dynamic notices = world.Msg("MsgResponseNoticeMomentsUpdate");

@@ -42,9 +42,7 @@ public class TradeAndActivityJobsTests
             FillBag(world, 20005, 2);
 
             // The tip window as the request list opens it for that request: item, count, total price and key.
-            object ui = world.Static("UIManager", "Instance");
-            ui.GetType().GetMethod("ShowWnd").MakeGenericMethod(world.Type("WndRequestBuyTip"))
-                .Invoke(ui, new object[] { new object[] { 20005, 2, 30, "w" } });
+            WindowRecipes.ShowThroughUi(world, "WndRequestBuyTip", 20005, 2, 30, "w");
             Transform wnd = world.Shown("WndRequestBuyTip");
             Assert.Equal("Gem", wnd.FindChild("contentPanel/name").GetComponent<Text>().text);
             Assert.Equal("30", wnd.FindChild("contentPanel/money/txt/money").GetComponent<Text>().text);
@@ -288,8 +286,7 @@ public class TradeAndActivityJobsTests
         using (var world = new World())
         {
             // The window as the bounty leader's path opens it asks who has used tokens.
-            object ui = world.Static("UIManager", "Instance");
-            ui.GetType().GetMethod("ShowWnd").MakeGenericMethod(world.Type("WndThreeReward")).Invoke(ui, new object[] { new object[0] });
+            WindowRecipes.ShowThroughUi(world, "WndThreeReward");
             Transform wnd = world.Shown("WndThreeReward");
             world.Read("MsgRequestGetUseOfferToken");
 
@@ -599,8 +596,7 @@ public class TradeAndActivityJobsTests
 
             // The main city's marriage icon opens the marriage main window, which asks for the marriage's data; the
             // server's answer shows the lover by name beside the player.
-            object ui = world.Static("UIManager", "Instance");
-            ((Action<string>)Delegate.CreateDelegate(typeof(Action<string>), ui, ui.GetType().GetMethod("OpenWndByID")))("WndMarryMainView");
+            WindowRecipes.OpenThroughUi(world, "WndMarryMainView");
             Transform marry = world.Shown("WndMarryMainView");
             world.Read("MsgRequestMarryInfo");
             dynamic info = world.Msg("MsgResponseMarryInfo");

@@ -115,4 +115,11 @@ static partial class WindowRecipes
         MethodInfo show = ui.GetType().GetMethod("ShowWnd").MakeGenericMethod(w.Type(wnd));
         ((Func<object[], object>)Delegate.CreateDelegate(typeof(Func<object[], object>), ui, show))(args);
     }
+
+    /// <summary>UIManager.Instance.OpenWndByID of that module, as a function icon or activity opens it, through a delegate.</summary>
+    internal static void OpenThroughUi(World w, string module)
+    {
+        object ui = w.Static("UIManager", "Instance");
+        ((Action<string>)Delegate.CreateDelegate(typeof(Action<string>), ui, ui.GetType().GetMethod("OpenWndByID")))(module);
+    }
 }
