@@ -305,10 +305,14 @@ public class AccountAndRoleJobsTests
     {
         using (var world = new World())
         {
-            // The server's accepted task 1001 (player: sync self 8, task data 4, its tasks 1), which the task list holds and
-            // the main city's task panel shows.
+            // The role's tasks as the server syncs them (player: sync self 8, task data 4, its tasks 1): task 1001 among
+            // them, or taken from them (a deleted entry: not added, the key).
+            void Accepted() => UpdateSelf(world, Nested(8, Nested(4, MapChange(1, (1001, Server.Field(1, 1001))))));
+            void Gone() => UpdateSelf(world, Nested(8, Nested(4, Nested(1, Server.Field(1, 0), Server.Field(2, 1), Server.Field(1, 0), Server.Field(1, 1001)))));
+
+            // The server's accepted task 1001, which the task list holds and the main city's task panel shows.
             dynamic tasks = world.Model("TaskModel");
-            UpdateSelf(world, Nested(8, Nested(4, MapChange(1, (1001, Server.Field(1, 1001))))));
+            Accepted();
             Assert.True(EngineLoop.RunUntil(() => tasks.taskItemInfoList.tasks.ContainsKey(1001), 10));
             Transform panel = world.Shown("WndTaskTeam").FindChild("TaskPanel");
             Assert.True(EngineLoop.RunUntil(() => System.Linq.Enumerable.Any(panel.GetComponentsInChildren<Transform>(),
@@ -328,7 +332,7 @@ public class AccountAndRoleJobsTests
             answer.task_id = 1001;
             answer.result = 1;
             world.Reply(answer);
-            UpdateSelf(world, Nested(8, Nested(4, Nested(1, Server.Field(1, 0), Server.Field(2, 1), Server.Field(1, 0), Server.Field(1, 1001)))));
+            Gone();
             Assert.True(EngineLoop.RunUntil(() => !tasks.taskItemInfoList.tasks.ContainsKey(1001)
                 && tasks.taskItemInfoList.CanAcceptTaskList.ContainsKey(0) && tasks.taskItemInfoList.CanAcceptTaskList[0][0].taskId == 1001, 10));
             Assert.True(EngineLoop.RunUntil(() => wnd.FindChild("right/blankView").gameObject.activeSelf, 10));
@@ -337,7 +341,7 @@ public class AccountAndRoleJobsTests
             // role's tasks again, in place of the tasks that can be accepted.
             tasks.RequestAcceptsTask(1001);
             Assert.Equal(1001, world.Read("MsgRequestAcceptTask").task_id);
-            UpdateSelf(world, Nested(8, Nested(4, MapChange(1, (1001, Server.Field(1, 1001))))));
+            Accepted();
             Assert.True(EngineLoop.RunUntil(() => tasks.taskItemInfoList.tasks.ContainsKey(1001), 10));
             foreach (dynamic canAccept in tasks.taskItemInfoList.CanAcceptTaskList[0])
                 Assert.NotEqual(1001, (int)canAccept.taskId);
@@ -360,7 +364,7 @@ public class AccountAndRoleJobsTests
             finished.task_id = 1001;
             world.Reply(finished);
             world.Shown("WndTaskFinish");
-            UpdateSelf(world, Nested(8, Nested(4, Nested(1, Server.Field(1, 0), Server.Field(2, 1), Server.Field(1, 0), Server.Field(1, 1001)))));
+            Gone();
             Assert.True(EngineLoop.RunUntil(() => !tasks.taskItemInfoList.tasks.ContainsKey(1001) && !item.gameObject.activeInHierarchy, 10));
 
             // The NPC tapped opens its talk window, whose catch-ghost button asks the server for a round; the server's

@@ -202,12 +202,7 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
     {
         // The own player's synced trial data: field 8 (syncselfset), its field 11 (sync_trialdata): failcount 2,
         // refresh_count 3.
-        dynamic update = _world.Msg("MsgUpdateNetObj");
-        dynamic updater = _world.Msg("NetObjUpdater");
-        updater.uid = 1u;
-        updater.stream = new byte[] { 8 << 3 | 2, 6, 11 << 3 | 2, 4, 4 << 3, 2, 6 << 3, 3 };
-        update.updaters.Add(updater);
-        _world.Reply(update);
+        _world.SyncSelfUpdate(new byte[] { 8 << 3 | 2, 6, 11 << 3 | 2, 4, 4 << 3, 2, 6 << 3, 3 });
         dynamic trialData = ((dynamic)_world.Static("RoleControl", "MainRole")).RoleBaseData.SyncData.syncselfset.sync_trialdata;
         Assert.True(EngineLoop.RunUntil(() => trialData.refresh_count == 3, 10));
 
@@ -659,12 +654,7 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
 
         // The server raises the own player's slot count (player 6, star equip 97, fight_num 3): the model holds it (the
         // first count it takes in silence) and the window shows it when opened again.
-        dynamic update = _world.Msg("MsgUpdateNetObj");
-        dynamic updater = _world.Msg("NetObjUpdater");
-        updater.uid = 1u;
-        updater.stream = Server.Field(6, Server.Field(97, Server.Field(3, 1)));
-        update.updaters.Add(updater);
-        _world.Reply(update);
+        _world.SyncSelfUpdate(Server.Field(6, Server.Field(97, Server.Field(3, 1))));
         dynamic dipper = _world.Model("BigDipperModel");
         Assert.True(EngineLoop.RunUntil(() => dipper.BattleNum == 1, 10));
         World.SetVisible(_world.View("WndBigDipperView"), false);
@@ -675,12 +665,7 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
     /// <summary>The server sets the own player's hunt state (its field 27).</summary>
     internal static void HuntState(World w, int state)
     {
-        dynamic update = w.Msg("MsgUpdateNetObj");
-        dynamic updater = w.Msg("NetObjUpdater");
-        updater.uid = 1u;
-        updater.stream = Server.Field(27, state);
-        update.updaters.Add(updater);
-        w.Reply(update);
+        w.SyncSelfUpdate(Server.Field(27, state));
     }
 
     string Word(int id) => (string)_world.Type("LanguageManager").GetMethod("GetWord", new[] { typeof(int) }).Invoke(null, new object[] { id });

@@ -518,12 +518,7 @@ public class GearAndGrowthJobsTests
     {
         dynamic stone = world.Msg("StoneInfo");
         stone.item_id = itemid;
-        var slot = new MemoryStream();
-        Server.WriteVarint(slot, 3 << 3 | 2);
-        byte[] stones = Entry(world, 0, stone);
-        Server.WriteVarint(slot, (uint)stones.Length);
-        slot.Write(stones, 0, stones.Length);
-        return slot.ToArray();
+        return Server.Field(3, Entry(world, 0, stone));
     }
 
     [Fact]

@@ -356,12 +356,7 @@ public class TradeAndActivityJobsTests
             Assert.Equal(2, world.Type("DailyActivitesModel").GetMethod("GetActivityCnt").Invoke(daily, new[] { Enum.ToObject(world.Type("ActivityCntId"), 1) }));
 
             // The own player's update: two team copies done today (Player field 26 in ScenePlayer field 6).
-            dynamic updater = world.Msg("NetObjUpdater");
-            updater.uid = 1u;
-            updater.stream = Server.Field(6, Server.Field(26, 2));
-            dynamic update = world.Msg("MsgUpdateNetObj");
-            update.updaters.Add(updater);
-            world.Reply(update);
+            world.SyncSelfUpdate(Server.Field(6, Server.Field(26, 2)));
             Until(() => (int)world.Model("RoleModel").SelfScenePlayer.player.teampve_count == 2);
 
             // The calendar as the main city's icon opens it lists the team copy (activity 3) with its count.
@@ -377,12 +372,7 @@ public class TradeAndActivityJobsTests
 
             // The server grants it in the own player's update: the taken chests' flags (activity map key 66 in
             // SyncSelfSet field 10, ScenePlayer field 8) with point 1's bit set; the chest shows taken.
-            dynamic flags = world.Msg("NetObjUpdater");
-            flags.uid = 1u;
-            flags.stream = Server.Field(8, Server.Field(10, Server.Cat(Server.Field(1, 0), Server.Field(2, 1), Server.Field(1, 1), Server.Field(1, 66), Server.Field(2, 2))));
-            dynamic granted = world.Msg("MsgUpdateNetObj");
-            granted.updaters.Add(flags);
-            world.Reply(granted);
+            world.SyncSelfUpdate(Server.Field(8, Server.Field(10, Server.Cat(Server.Field(1, 0), Server.Field(2, 1), Server.Field(1, 1), Server.Field(1, 66), Server.Field(2, 2)))));
             Until(() => got.activeSelf);
         }
     }
@@ -474,12 +464,7 @@ public class TradeAndActivityJobsTests
 
             // The server's update of the own player's resources: one low box key (resource 36, Player field 80 in
             // ScenePlayer field 6). The god-seal box window (opened from the god mark module) shows it.
-            dynamic updater = world.Msg("NetObjUpdater");
-            updater.uid = 1u;
-            updater.stream = Server.Field(6, Server.Field(80, Server.Cat(Server.Field(1, 36), Server.Field(2, 1))));
-            dynamic update = world.Msg("MsgUpdateNetObj");
-            update.updaters.Add(updater);
-            world.Reply(update);
+            world.SyncSelfUpdate(Server.Field(6, Server.Field(80, Server.Cat(Server.Field(1, 36), Server.Field(2, 1)))));
             Until(() => world.Model("BagModel").OwnMoney(36) == 1);
             Transform box = world.Open("WndGodSealBox");
             Assert.Equal("x1", box.FindChild("boxObj/box1/bottom/keyNum").GetComponent<Text>().text);
@@ -499,12 +484,7 @@ public class TradeAndActivityJobsTests
             void OpenServerStage(int status)
             {
                 byte[] stage = Server.Cat(Server.Field(1, 1), Server.Field(2, status));
-                dynamic stageUpdater = world.Msg("NetObjUpdater");
-                stageUpdater.uid = 1u;
-                stageUpdater.stream = Server.Field(6, Server.Field(93, Server.Cat(Server.Field(1, 0), Server.Field(2, 1), Server.Field(1, 1), Server.Field(1, 1), Server.Field(2, stage))));
-                dynamic stageUpdate = world.Msg("MsgUpdateNetObj");
-                stageUpdate.updaters.Add(stageUpdater);
-                world.Reply(stageUpdate);
+                world.SyncSelfUpdate(Server.Field(6, Server.Field(93, Server.Cat(Server.Field(1, 0), Server.Field(2, 1), Server.Field(1, 1), Server.Field(1, 1), Server.Field(2, stage)))));
             }
             // The reward may be taken (1): the open-server window, as the main city's icon opens it, offers it.
             OpenServerStage(1);

@@ -29,8 +29,7 @@ static partial class WindowRecipes
                 entered.isnew = 1;
                 back.Reply(entered);
                 back.Read("MsgRequestLoginScene");
-                ((Action<int, object>)Delegate.CreateDelegate(typeof(Action<int, object>), back.Type("EventManager").GetMethod("Send", new[] { typeof(int), typeof(object) })))
-                    ((int)Enum.Parse(back.Type("EventEnum"), "OnUnloadUnusedAssets"), null);
+                Send_wc(back, "OnUnloadUnusedAssets", null);
             };
         };
         // WndLogin, on the login answer in the review build: shown through the UI manager.

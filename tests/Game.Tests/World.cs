@@ -249,6 +249,18 @@ sealed class World : IDisposable
         Reply(update);
     }
 
+    /// <summary>The role's own player's changed fields as the server sends an update of the object it holds (an updater,
+    /// not an adder).</summary>
+    public void SyncSelfUpdate(byte[] fields)
+    {
+        dynamic updater = Msg("NetObjUpdater");
+        updater.uid = 1u;
+        updater.stream = fields;
+        dynamic update = Msg("MsgUpdateNetObj");
+        update.updaters.Add(updater);
+        Reply(update);
+    }
+
     /// <summary>The server moves the player to that map (its config names the main city's stage), and the stage loads.</summary>
     public void EnterMap(int mapId)
     {
