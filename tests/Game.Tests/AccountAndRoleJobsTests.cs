@@ -52,15 +52,8 @@ public class AccountAndRoleJobsTests
     /// <summary>A length-delimited protobuf field holding the given fields.</summary>
     static byte[] Nested(int number, params byte[][] fields) => Server.Field(number, Server.Cat(fields));
 
-    /// <summary>A synced map's change as the server sends it: not full, the count, then each entry added or
-    /// modified (key, value).</summary>
-    static byte[] MapChange(int number, params (int key, byte[] value)[] entries)
-    {
-        var fields = new System.Collections.Generic.List<byte[]> { Server.Field(1, 0), Server.Field(2, entries.Length) };
-        foreach (var (key, value) in entries)
-            fields.AddRange(new[] { Server.Field(1, 1), Server.Field(1, key), Nested(2, value) });
-        return Nested(number, fields.ToArray());
-    }
+    /// <summary>A synced map's change (<see cref="Server.MapDelta"/>) in the field of that number.</summary>
+    static byte[] MapChange(int number, params (int key, object value)[] entries) => Server.Field(number, Server.MapDelta(entries));
 
     /// <summary>The server's change of the role's own player (synced object 1, sent again with the changed fields, which
     /// the game reads into the object it holds and announces field by field).</summary>

@@ -587,10 +587,10 @@ public class GearAndGrowthJobsTests
         Sync(world, "syncselfset.bagdata.baggrids", Entry(world, index, grid));
     }
 
-    /// <summary>A sync map's delta of one entry added: not full (1: false), one entry (2: 1), added (1: true), its key (1)
-    /// and its value (2): a number, bytes, or a message's bytes.</summary>
+    /// <summary>A sync map's delta of one entry added (<see cref="Server.MapDelta"/>): its value a number, bytes, or a
+    /// message's bytes.</summary>
     internal static byte[] Entry(World world, int key, object value)
-        => Server.Cat(Server.Field(1, 0), Server.Field(2, 1), Server.Field(1, 1), Server.Field(1, key), Server.Field(2, value is int || value is byte[] ? value
+        => Server.MapDelta((key, value is int || value is byte[] ? value
             : ((MemoryStream)world.Type("ProtoBuf.Net.MsgSerializer").GetMethod("Serialize").Invoke(null, new[] { value })).ToArray()));
 
     /// <summary>A change to the own player's synced object, as the server sends it: the object added again under its

@@ -372,7 +372,7 @@ public class TradeAndActivityJobsTests
 
             // The server grants it in the own player's update: the taken chests' flags (activity map key 66 in
             // SyncSelfSet field 10, ScenePlayer field 8) with point 1's bit set; the chest shows taken.
-            world.SyncSelfUpdate(Server.Field(8, Server.Field(10, Server.Cat(Server.Field(1, 0), Server.Field(2, 1), Server.Field(1, 1), Server.Field(1, 66), Server.Field(2, 2)))));
+            world.SyncSelfUpdate(Server.Field(8, Server.Field(10, Server.MapDelta((66, 2)))));
             Until(() => got.activeSelf);
         }
     }
@@ -484,7 +484,7 @@ public class TradeAndActivityJobsTests
             void OpenServerStage(int status)
             {
                 byte[] stage = Server.Cat(Server.Field(1, 1), Server.Field(2, status));
-                world.SyncSelfUpdate(Server.Field(6, Server.Field(93, Server.Cat(Server.Field(1, 0), Server.Field(2, 1), Server.Field(1, 1), Server.Field(1, 1), Server.Field(2, stage)))));
+                world.SyncSelfUpdate(Server.Field(6, Server.Field(93, Server.MapDelta((1, stage)))));
             }
             // The reward may be taken (1): the open-server window, as the main city's icon opens it, offers it.
             OpenServerStage(1);

@@ -54,8 +54,7 @@ static partial class WindowRecipes
         r["WndSell"] = w =>
         {
             dynamic bag = w.Model("BagModel");
-            w.SyncSelf(Server.Field(8, Server.Field(1, Server.Cat(Server.Field(4, 1), Server.Field(1, Server.Cat(Server.Field(1, 0), Server.Field(2, 1),
-                Server.Field(1, 1), Server.Field(1, 0), Server.Field(2, Server.Cat(Server.Field(1, 20001), Server.Field(2, 1)))))))));
+            w.SyncSelf(Server.Field(8, Server.Field(1, Server.Cat(Server.Field(4, 1), Server.Field(1, Server.MapDelta((0, Server.Cat(Server.Field(1, 20001), Server.Field(2, 1)))))))));
             EngineLoop.RunUntil(() => bag.Pack.NumOf(20001) == 1, 10);
             w.View("WndSell").Show(bag.Pack.GetItem(0));
         };

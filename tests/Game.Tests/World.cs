@@ -84,6 +84,16 @@ static class Server
         return body.ToArray();
     }
 
+    /// <summary>A sync map's change as the server sends it: not full (1: false), the count (2), then each entry added or
+    /// modified (1: true), its key (1) and its value (2: a number or bytes).</summary>
+    public static byte[] MapDelta(params (int key, object value)[] entries)
+    {
+        var fields = new System.Collections.Generic.List<byte[]> { Field(1, 0), Field(2, entries.Length) };
+        foreach (var (key, value) in entries)
+            fields.AddRange(new[] { Field(1, 1), Field(1, key), Field(2, value) });
+        return Cat(fields.ToArray());
+    }
+
     public static byte[] Cat(params byte[][] parts)
     {
         var all = new MemoryStream();
