@@ -362,7 +362,7 @@ public class AccountAndRoleJobsTests
 
             // The NPC tapped opens its talk window, whose catch-ghost button asks the server for a round; the server's
             // answer makes catching ghosts the task list's operation.
-            ((Action)Delegate.CreateDelegate(typeof(Action), (object)world.Control("RoleControl").GetNpcByTemplateId(1705), "OnClick"))();
+            world.Control("RoleControl").GetNpcByTemplateId(1705).OnClick();
             Transform talk = world.Shown("WndNpcTalk");
             UIInput.Click(Array.Find(talk.GetComponentsInChildren<Text>(), t => t.text == "c").transform.parent.gameObject);
             world.Read("MsgRequestCGhostAccept");

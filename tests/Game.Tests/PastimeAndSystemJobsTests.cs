@@ -361,7 +361,7 @@ public class PastimeAndSystemJobsTests : IDisposable
 
             // The NPC tapped opens its talk window, whose fight button asks to enter the NPC's dungeon; the server takes
             // the animal away and the count drops.
-            ((Action)Delegate.CreateDelegate(typeof(Action), (object)role, "OnClick"))();
+            role.OnClick();
             Transform talk = world.Shown("WndNpcTalk");
             Transform fight = Array.Find(talk.GetComponentsInChildren<UnityEngine.UI.Text>(), t => t.text == "f").transform.parent;
             UIInput.Click(fight.gameObject);
@@ -384,8 +384,7 @@ public class PastimeAndSystemJobsTests : IDisposable
             world.AddObject(9u, "SceneMonster", Server.Cat(Server.FullSync(world.Type("game_common.net_msg.SceneMonster"), 2), Server.Field(1, 1702)));
             dynamic roles = world.Control("RoleControl");
             Assert.True(EngineLoop.RunUntil(() => roles.GetRole(9u) != null, 10));
-            object monster = roles.GetRole(9u);
-            ((Action)Delegate.CreateDelegate(typeof(Action), monster, "OnClick"))();
+            roles.GetRole(9u).OnClick();
             Transform talk = world.Shown("WndNpcTalk");
             UIInput.Click(Array.Find(talk.GetComponentsInChildren<UnityEngine.UI.Text>(), t => t.text == "s").transform.parent.gameObject);
             dynamic enter = world.Read("MsgEnterDemonRequest");
