@@ -45,7 +45,7 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
 
         // An activity's go-to command opens the season rank window on its third tab, the season rank the config
         // shows after the arena and inheritance tabs; it asks for that rank's list, which the model holds.
-        ((Func<string, string>)Delegate.CreateDelegate(typeof(Func<string, string>), _world.Type("GotoDoSomethingUtil").GetMethod("ToDo")))("OpenWnd:WndSeasonRank,3");
+        WindowRecipes.ToDo(_world, "OpenWnd:WndSeasonRank,3");
         Transform season = _world.Shown("WndSeasonRank");
         Assert.Equal(39, _world.Read("MsgGetSeasonRankList").rank_id);
         dynamic list = _world.Msg("MsgSeasonRankList");
@@ -71,7 +71,7 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
     {
         // An activity's go-to command opens the season rank window on its first tab, the arena, which asks for the arena
         // info.
-        ((Func<string, string>)Delegate.CreateDelegate(typeof(Func<string, string>), _world.Type("GotoDoSomethingUtil").GetMethod("ToDo")))("OpenWnd:WndSeasonRank,1");
+        WindowRecipes.ToDo(_world, "OpenWnd:WndSeasonRank,1");
         Transform page = _world.Shown("WndSeasonRank").Find("GoAsyncPVP");
         _world.Read("MsgReqArenaInfo");
         dynamic arena = _world.Model("AsyncPVPModel");

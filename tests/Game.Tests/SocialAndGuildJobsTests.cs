@@ -558,9 +558,7 @@ public class SocialAndGuildJobsTests
         {
             // The guild battle's activity link opens the manor window, which asks for the cities; the server's cities
             // fill the model and show in the window.
-            var toDo = (System.Func<string, string>)System.Delegate.CreateDelegate(typeof(System.Func<string, string>),
-                world.Type("GotoDoSomethingUtil").GetMethod("ToDo"));
-            toDo("GuildActivity:10005");
+            WindowRecipes.ToDo(world, "GuildActivity:10005");
             Transform wnd = world.Shown("WndGuildManorInfo");
             world.Read("MsgRequestManorCity");
             dynamic cities = world.Msg("MsgResponseManorCity");

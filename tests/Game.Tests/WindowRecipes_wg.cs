@@ -122,4 +122,8 @@ static partial class WindowRecipes
         object ui = w.Static("UIManager", "Instance");
         ((Action<string>)Delegate.CreateDelegate(typeof(Action<string>), ui, ui.GetType().GetMethod("OpenWndByID")))(module);
     }
+
+    /// <summary>GotoDoSomethingUtil.ToDo of that command, as an activity's go-to link runs it, through a delegate.</summary>
+    internal static void ToDo(World w, string command)
+        => ((Func<string, string>)Delegate.CreateDelegate(typeof(Func<string, string>), w.Type("GotoDoSomethingUtil").GetMethod("ToDo")))(command);
 }
