@@ -178,7 +178,7 @@ public class MsgRouter {
         }
       }
 
-      if (ringBuffer.ReadAvailable > 0) {
+      if (dealNum >= MAX_MSG_PER_FRAME && ringBuffer.ReadAvailable > 0) {
         Debug.LogErrorFormat("MsgRouter:Update => Dispatch msg count({0}) > MAX_MSG_PER_FRAME", i + ringBuffer.ReadAvailable);
       }
     }
