@@ -18,7 +18,7 @@ static class Server
         game.SdkLogin("name=&uid=1&ext={\"suidSignStr\":\"\",\"timestamp\":\"\"}");
         var accept = listener.AcceptTcpClientAsync();
         UIInput.Click(game.LoginChild("firstView/enterButton"));
-        Assert.True(EngineLoop.RunUntil(() => accept.IsCompleted, 10));
+        Assert.True(World.Until(() => accept.IsCompleted));
         return accept.Result;
     }
 
@@ -191,7 +191,7 @@ sealed class World : IDisposable
         Read("MsgRequestLoginScene");
 
         SyncSelfInFull();
-        Assert.True(EngineLoop.RunUntil(() => Static("RoleControl", "MainRole") != null, 10));
+        Assert.True(Until(() => Static("RoleControl", "MainRole") != null));
 
         // The map to enter: map 99, whose stage the package holds.
         EnterMap(99);
@@ -281,18 +281,18 @@ sealed class World : IDisposable
         map.pos = Msg("Point3");
         Reply(map);
         FieldInfo stage = Type("SceneBase").GetField("_goScene", BindingFlags.NonPublic | BindingFlags.Instance);
-        Assert.True(EngineLoop.RunUntil(() =>
+        Assert.True(Until(() =>
         {
             object scene = Static("SceneControl", "CurScene");
             return scene != null && ((dynamic)scene).SceneId == mapId && stage.GetValue(scene) != null;
-        }, 10));
+        }));
     }
 
     /// <summary>Waits for the game's next connection to the test's server, which the server's part then plays.</summary>
     public void AcceptAgain()
     {
         var accept = _listener.AcceptTcpClientAsync();
-        Assert.True(EngineLoop.RunUntil(() => accept.IsCompleted, 10));
+        Assert.True(Until(() => accept.IsCompleted));
         Client = accept.Result;
     }
 
