@@ -310,8 +310,7 @@ public class GearAndGrowthJobsTests
             // from the main city's role head, shows the realm's fight value on its realm tab; its upgrade button asks to
             // improve it, and the answer and the synced next state show that one's.
             UIInput.Click(world.Shown("WndShape").FindChild("closeBtn").gameObject);
-            Sync(world, "player.fashion_data", Server.Cat(Server.Field(1, 1), Server.Field(2, Server.Cat(Server.Field(1, 0),
-                Server.Field(2, 1), Server.Field(1, 1), Server.Field(1, 1), Server.Field(2, Server.Field(1, 1))))));
+            Sync(world, "player.fashion_data", Server.Cat(Server.Field(1, 1), Server.Field(2, Entry(world, 1, Server.Field(1, 1)))));
             Sync(world, "player.state_id", 1);
             dynamic state = world.Model("AbilityStateModel");
             Assert.True(EngineLoop.RunUntil(() => state.AbilityStateId == 1, 10));

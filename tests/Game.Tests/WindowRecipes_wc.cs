@@ -50,11 +50,11 @@ static partial class WindowRecipes
         r["WndMoneyChange"] = w => w.View("WndMoneyChange").Show((dynamic)Enum.ToObject(w.Type("MoneyChangeTabIndex"), 1), (dynamic)Enum.ToObject(w.Type("MoneyChangeType"), 1));
         // The wing stone window: the currency wanted and the ones it may be exchanged from.
         r["WndQuickMoneyExchange"] = w => w.View("WndQuickMoneyExchange").Show(19, new List<int> { 1 });
-        // The item tip's sell button: the bag's item (the server's bag of one grid holding item 20001).
+        // The item tip's sell button: the bag's item (the server's bag holding item 20001 in grid 0).
         r["WndSell"] = w =>
         {
             dynamic bag = w.Model("BagModel");
-            w.SyncSelf(Server.Field(8, Server.Field(1, Server.Cat(Server.Field(4, 1), Server.Field(1, Server.MapDelta((0, Server.Cat(Server.Field(1, 20001), Server.Field(2, 1)))))))));
+            GearAndGrowthJobsTests.BagGrid(w, 0, 20001, 1);
             EngineLoop.RunUntil(() => bag.Pack.NumOf(20001) == 1, 10);
             w.View("WndSell").Show(bag.Pack.GetItem(0));
         };
@@ -72,8 +72,7 @@ static partial class WindowRecipes
         // its list 2 holding fashion 1, the first of the career's), then the window set visible.
         r["WndRole"] = w =>
         {
-            w.SyncSelf(Server.Field(6, Server.Field(85, Server.Cat(Server.Field(1, 1), Server.Field(2, Server.Cat(Server.Field(1, 0),
-                Server.Field(2, 1), Server.Field(1, 1), Server.Field(1, 1), Server.Field(2, Server.Field(1, 1))))))));
+            w.SyncSelf(Server.Field(6, Server.Field(85, Server.Cat(Server.Field(1, 1), Server.Field(2, Server.MapDelta((1, Server.Field(1, 1))))))));
             EngineLoop.Run(0.5f);
             Show(w, "WndRole");
         };
