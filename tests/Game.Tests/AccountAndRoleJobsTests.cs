@@ -301,7 +301,7 @@ public class AccountAndRoleJobsTests
             // The role's tasks as the server syncs them (player: sync self 8, task data 4, its tasks 1): task 1001 among
             // them, or taken from them (a deleted entry: not added, the key).
             void Accepted() => UpdateSelf(world, Nested(8, Nested(4, MapChange(1, (1001, Server.Field(1, 1001))))));
-            void Gone() => UpdateSelf(world, Nested(8, Nested(4, Nested(1, Server.Field(1, 0), Server.Field(2, 1), Server.Field(1, 0), Server.Field(1, 1001)))));
+            void Gone() => UpdateSelf(world, Nested(8, Nested(4, Server.Field(1, Server.MapRemoval(1001)))));
 
             // The server's accepted task 1001, which the task list holds and the main city's task panel shows.
             dynamic tasks = world.Model("TaskModel");

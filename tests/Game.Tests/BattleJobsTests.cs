@@ -202,7 +202,7 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
     {
         // The own player's synced trial data: field 8 (syncselfset), its field 11 (sync_trialdata): failcount 2,
         // refresh_count 3.
-        _world.SyncSelfUpdate(new byte[] { 8 << 3 | 2, 6, 11 << 3 | 2, 4, 4 << 3, 2, 6 << 3, 3 });
+        _world.SyncSelfUpdate(Server.Field(8, Server.Field(11, Server.Cat(Server.Field(4, 2), Server.Field(6, 3)))));
         dynamic trialData = ((dynamic)_world.Static("RoleControl", "MainRole")).RoleBaseData.SyncData.syncselfset.sync_trialdata;
         Assert.True(EngineLoop.RunUntil(() => trialData.refresh_count == 3, 10));
 

@@ -241,7 +241,7 @@ public class GearAndGrowthJobsTests
             UIInput.Click(wnd.FindChild("btnresolved").gameObject);
             Assert.Equal(new System.Collections.Generic.List<int> { 3 }, world.Read("MsgRequestDecomposeRune").decompose_list);
             // The server takes the rune away; the decompose list tells there is none.
-            Sync(world, "player.rune_data.runedatalist", new byte[] { 1 << 3, 0, 2 << 3, 1, 1 << 3, 0, 1 << 3, 3 });
+            Sync(world, "player.rune_data.runedatalist", Server.MapRemoval(3));
             Assert.True(EngineLoop.RunUntil(() => model.getRuneItemInfoDic.Count == 0 && resolve.FindChild("lblno").gameObject.activeSelf, 10));
         }
     }
@@ -602,20 +602,7 @@ public class GearAndGrowthJobsTests
     {
         FieldInfo field = type.GetField(names[at]);
         object member = Array.Find(field.GetCustomAttributes(false), a => a.GetType().Name == "ProtoMemberAttribute");
-        uint tag = (uint)(int)member.GetType().GetProperty("Tag").GetValue(member);
-        var stream = new MemoryStream();
-        if (value is int number && at == names.Length - 1)
-        {
-            Server.WriteVarint(stream, tag << 3);
-            Server.WriteVarint(stream, (uint)number);
-        }
-        else
-        {
-            byte[] inner = at == names.Length - 1 ? (byte[])value : Field(field.FieldType, names, at + 1, value);
-            Server.WriteVarint(stream, tag << 3 | 2);
-            Server.WriteVarint(stream, (uint)inner.Length);
-            stream.Write(inner, 0, inner.Length);
-        }
-        return stream.ToArray();
+        int tag = (int)member.GetType().GetProperty("Tag").GetValue(member);
+        return Server.Field(tag, at == names.Length - 1 ? value : Field(field.FieldType, names, at + 1, value));
     }
 }

@@ -94,6 +94,10 @@ static class Server
         return Cat(fields.ToArray());
     }
 
+    /// <summary>A sync map's change that takes one entry away: not full (1: false), one entry (2: 1), not added (1: false),
+    /// its key (1).</summary>
+    public static byte[] MapRemoval(int key) => Cat(Field(1, 0), Field(2, 1), Field(1, 0), Field(1, key));
+
     public static byte[] Cat(params byte[][] parts)
     {
         var all = new MemoryStream();
