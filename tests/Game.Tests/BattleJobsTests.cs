@@ -345,6 +345,13 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         _world.Read("MsgRequestInceptionRank");
 
         dynamic answer = _world.Msg("MsgResponseInceptionRank");
+        foreach (string name in new[] { "Ann", "Bob" })
+        {
+            dynamic row = _world.Msg("InceptionRankData");
+            row.rank = (uint)answer.ranks.Count + 1;
+            row.name = name;
+            answer.ranks.Add(row);
+        }
         dynamic mark = _world.Msg("InceptionRankData");
         mark.rank = 4u;
         mark.floor = 9u;
@@ -353,6 +360,10 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         _world.Reply(answer);
         Assert.True(EngineLoop.RunUntil(() => wnd.FindChild("content/selfInfo/rank").GetComponent<Text>().text == "4", 10));
         Assert.Equal("9", wnd.FindChild("content/selfInfo/floor").GetComponent<Text>().text);
+        // The list's rows show the ranked players.
+        Text[] rows = wnd.FindChild("content/scroll/scrollGrid").GetComponentsInChildren<Text>();
+        Assert.Contains(rows, t => t.text == "Ann");
+        Assert.Contains(rows, t => t.text == "Bob");
     }
 
     [Fact]
@@ -400,10 +411,34 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         entry.player_id = (uint)_world.Static("RoleControl", "SelfPlayerID");
         entry.score = 40;
         answer.score_rank.Add(entry);
+        dynamic other = _world.Msg("NationWarScoreRank");
+        other.player_id = 8u;
+        other.player_name = "Bob";
+        other.score = 30;
+        answer.score_rank.Add(other);
         _world.Reply(answer);
         dynamic war = _world.Model("NationWarModel");
-        Assert.True(EngineLoop.RunUntil(() => war.RankHelper.ScoreRankList.Count == 1, 10));
+        Assert.True(EngineLoop.RunUntil(() => war.RankHelper.ScoreRankList.Count == 2, 10));
         Assert.Equal("40", wnd.FindChild("selfInfo/point").GetComponent<Text>().text);
+        Transform rows = wnd.FindChild("ScrollView/grid");
+        Assert.True(EngineLoop.RunUntil(() => rows.GetComponentsInChildren<Text>().Any(t => t.text == "Bob"), 10));
+
+        // The season tab asks for the nation war's season ranking (70), whose rows show the server's entries.
+        UIInput.Click(wnd.FindChild("btn2").gameObject);
+        Assert.Equal(70, _world.Read("MsgGetSeasonRankList").rank_id);
+        dynamic season = _world.Msg("MsgSeasonRankList");
+        season.rank_id = 70;
+        foreach (string name in new[] { "Cy", "Dee" })
+        {
+            dynamic player = _world.Msg("SeasonPlayerRankData");
+            player.playerid = 9u + (uint)season.rank.Count;
+            player.name = name;
+            season.rank.Add(player);
+        }
+        season.self = _world.Msg("SeasonPlayerRankData");
+        _world.Reply(season);
+        Assert.True(EngineLoop.RunUntil(() => rows.GetComponentsInChildren<Text>().Any(t => t.text == "Dee"), 10));
+        Assert.Contains(rows.GetComponentsInChildren<Text>(), t => t.text == "Cy");
         World.SetVisible(_world.View("WndNationWarRank"), false);
 
         // The cross-server window's nation war page (InterNationWarHookPanel) shows the war's map, which asks for the

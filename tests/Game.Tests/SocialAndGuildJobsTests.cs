@@ -484,22 +484,30 @@ public class SocialAndGuildJobsTests
             data.self_guild_siege_war_data.guild_name = "ours";
             data.oppose_guild_siege_war_data = world.Msg("GuildSiegeWarData");
             data.oppose_guild_siege_war_data.guild_name = "theirs";
-            dynamic territory = world.Msg("GuildTerritoryData");
-            territory.territory_id = 4;
-            territory.occupier_name = "keeper";
-            data.self_guild_siege_war_data.territorys.Add(territory);
-            data.oppose_guild_siege_war_data.territorys.Add(territory);
+            // Two territories a side: ours 4 and 5, theirs 6 and 7 (their rooms show the cups 60 and 70).
+            for (int id = 4; id < 8; id++)
+            {
+                dynamic territory = world.Msg("GuildTerritoryData");
+                territory.territory_id = id;
+                territory.occupier_name = "keeper";
+                territory.arena_cup_num = id * 10;
+                (id < 6 ? data.self_guild_siege_war_data : data.oppose_guild_siege_war_data).territorys.Add(territory);
+            }
             world.Reply(data);
             dynamic model = world.Model("GuildSiegeModel");
             Assert.True(EngineLoop.RunUntil(() => model.HasMatch, 10));
             Transform wnd = world.Shown("WndGuildSiege");
             Assert.True(EngineLoop.RunUntil(() => Shows(wnd, "ours"), 10));
 
-            // A territory's room opens its challenge buttons; the one-star challenge attacks it.
-            Click(wnd, "Mid/Scroll/Content/Rooms/btn_room1");
+            // The change button turns to the enemy guild's rooms; the second territory's room opens its challenge
+            // buttons, and the one-star challenge attacks it.
+            Click(wnd, "btn_change_view");
+            Assert.Equal("60", Child(wnd, "Mid/Scroll/Content/Rooms/btn_room1/score").GetComponent<Text>().text);
+            Assert.Equal("70", Child(wnd, "Mid/Scroll/Content/Rooms/btn_room2/score").GetComponent<Text>().text);
+            Click(wnd, "Mid/Scroll/Content/Rooms/btn_room2");
             Click(wnd, "Bottom/Operate/infos_enemy/btns/btn_1");
             dynamic attack = world.Read("MsgRequestAttackGuildTerritory");
-            Assert.Equal(4, attack.territory_id);
+            Assert.Equal(7, attack.territory_id);
             Assert.Equal(1, attack.star_num);
             // The server's yes sends the player to the fight: the siege window closes.
             dynamic attacked = world.Msg("MsgResponseAttackGuildTerritory");
