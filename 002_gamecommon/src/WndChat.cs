@@ -4,7 +4,8 @@ using UnityEngine.UI;
 
 /// <summary>
 /// The full chat window: one tab per channel (world, team, camp, system, recent contacts), each
-/// shown by its BaseChatTabWnd view, over an input line that sends to the current channel.
+/// shown by its BaseChatTabWnd view, over the current channel's lines and an input line that sends
+/// to that channel.
 /// Private chats are handed to the friend window.
 /// </summary>
 public class WndChat : WndBase
@@ -26,6 +27,8 @@ public class WndChat : WndBase
     private readonly Dictionary<int, BaseChatTabWnd> _tabViews = new Dictionary<int, BaseChatTabWnd>();
     private readonly Dictionary<int, GameObject> _tabSelected = new Dictionary<int, GameObject>();
     private InputFieldII _input;
+    private MonmentScrollView<ChatItemView> _chatScroll;
+    private readonly List<ChatResponseInfo> _lines = new List<ChatResponseInfo>();
 
     public WndChat()
     {
@@ -70,6 +73,28 @@ public class WndChat : WndBase
         }
         SetClickFunc(GetGameObject("container/bottom/sendBtn"), OnSendBtnClick);
         SetClickFunc(GetGameObject("container/bottom/extendBtn"), go => { UIManager.Instance.ShowWnd<WndChatExtention>(); });
+
+        _chatScroll = new MonmentScrollView<ChatItemView>();
+        _chatScroll.gameObject = GetGameObject("container/chatScroll");
+        _chatScroll.itemGo = GetGameObject("container/chatScroll/grid/itemTemplate");
+        _chatScroll.callBack = (index, item) => item.Info = _lines[index];
+        EventManager.Regist(EventEnum.OnPushChatResponse, info =>
+        {
+            if (IsVisible && ((ChatResponseInfo)info).type == _curChannel)
+            {
+                ShowLines();
+            }
+        });
+    }
+
+    /// <summary>
+    /// Lists the current channel's lines, the newest at the bottom.
+    /// </summary>
+    private void ShowLines()
+    {
+        _lines.Clear();
+        _lines.AddRange(ModelManager.Get<ChatModel>().GetChatResposeInfoQueue(_curChannel));
+        _chatScroll.SetDataReverse(_lines.Count);
     }
 
     private static BaseChatTabWnd CreateTabView(int tabIndex)
@@ -192,6 +217,7 @@ public class WndChat : WndBase
                 kv.Value.SetActive(kv.Key == channel);
             }
         }
+        ShowLines();
     }
 
     private void OnSendBtnClick(GameObject go)

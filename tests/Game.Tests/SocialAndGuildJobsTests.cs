@@ -117,9 +117,17 @@ public class SocialAndGuildJobsTests
                 World.SetVisible(world.View("WndFriend"), false);
             }
 
-            // The small chat's button opens the chat window; its camp tab sends what the input holds.
+            // Another world line; the small chat's button opens the chat window on the world channel, which lists its lines.
+            push.context = "hi all";
+            world.Reply(push);
+            Assert.True(World.Until(() => chat.GetChatResposeInfoQueue(2).Count == 3));
             Click(small, "container/rightBtnGroup/openChatWnd/bg");
             Transform wnd = world.Shown("WndChat");
+            Transform lines = Child(wnd, "container/chatScroll/grid").transform;
+            System.Func<string, bool> listed = text => lines.Cast<Transform>().Any(t => t.gameObject.activeSelf && Shows(t, text));
+            Assert.True(listed("hello") && listed("hi all"));
+
+            // Its camp tab sends what the input holds.
             Click(wnd, "container/tabs/camp");
             Child(wnd, "container/bottom/InputField").GetComponent<InputField>().text = "to all";
             Click(wnd, "container/bottom/sendBtn");
@@ -131,7 +139,8 @@ public class SocialAndGuildJobsTests
             push.context = "to all";
             world.Reply(push);
             Assert.True(World.Until(() => chat.GetChatResposeInfoQueue(18).Count == 1));
-            Assert.True(World.Until(() => Shows(small, "to all")));
+            Assert.True(World.Until(() => Shows(small, "to all") && listed("to all")));
+            Assert.False(listed("hi all"));
 
             // With a big loudspeaker in the bag (grid 0), the loudspeaker button of the friend window's chat with a
             // friend opens the loudspeaker window, which shouts what its input holds.
@@ -185,9 +194,13 @@ public class SocialAndGuildJobsTests
             friend.playerid = 8u;
             friend.name = "friend";
             list.friends.Add(friend);
+            dynamic mate = world.Msg("FriendStruct");
+            mate.playerid = 10u;
+            mate.name = "mate";
+            list.friends.Add(mate);
             world.Reply(list);
             dynamic friends = world.Model("FriendModel");
-            Assert.True(World.Until(() => friends.friendItemInfoList.SortedFriendItemInfoList.Count == 1));
+            Assert.True(World.Until(() => friends.friendItemInfoList.SortedFriendItemInfoList.Count == 2));
 
             // A friend's new moment while the moments view is closed raises the friend-circle dot.
             world.Reply(world.Msg("MsgResponseNoticeFriendMomentsUpdate"));
@@ -199,6 +212,21 @@ public class SocialAndGuildJobsTests
             WindowRecipes.OpenThroughUi(world, "WndFriend");
             Transform circle = world.Shown("WndFriend");
             Assert.True(World.Until(() => !moments.HasNewFriendCircle));
+            // The friend circle it asks for: two posts, both listed.
+            world.Read("MsgRequestMomentsInFriends");
+            dynamic feed = world.Msg("MsgResponseMomentsByType");
+            feed.resp_type = 1u;
+            foreach (var said in new[] { "first post", "second post" })
+            {
+                dynamic post = world.Msg("MomentsPerData");
+                post.player_id = 8u;
+                post.uid = said;
+                post.contents = said;
+                feed.moment_list.Add(post);
+            }
+            world.Reply(feed);
+            Transform posts = Child(circle, "monmentView/monmentScrollView/scrollView/grid").transform;
+            Assert.True(World.Until(() => new[] { "first post", "second post" }.All(said => posts.Cast<Transform>().Any(t => t.gameObject.activeSelf && Shows(t, said)))));
             dynamic notices = world.Msg("MsgResponseNoticeMomentsUpdate");
             notices.num = 3u;
             world.Reply(notices);
@@ -211,6 +239,13 @@ public class SocialAndGuildJobsTests
             Transform wnd = world.Shown("WndFriendNew");
             Click(wnd, "LeftPanel/TopToggleList/Toggle1");
             Assert.True(World.Until(() => Shows(wnd, "friend")));
+
+            // Its present button opens the gift window, whose friend list shows both friends.
+            Click(wnd, "LeftPanel/OptionList/FriendView/FunctionList/BtnPresent");
+            Transform gift = world.Shown("WndSendGift");
+            Transform rows = Child(gift, "left/friendList/grid").transform;
+            Assert.True(World.Until(() => new[] { "friend", "mate" }.All(name => rows.Cast<Transform>().Any(t => t.gameObject.activeSelf && Shows(t, name)))));
+            Click(gift, "CommonCloseBtn");
 
             // The add-friend window asks for recommendations when built and again on its change button.
             Click(wnd, "LeftPanel/OptionList/FriendView/FunctionList/BtnAddFriend");
@@ -242,7 +277,7 @@ public class SocialAndGuildJobsTests
             friend.name = "stranger";
             added.friends.Add(friend);
             world.Reply(added);
-            Assert.True(World.Until(() => friends.friendItemInfoList.SortedFriendItemInfoList.Count == 2));
+            Assert.True(World.Until(() => friends.friendItemInfoList.SortedFriendItemInfoList.Count == 3));
             Assert.True(World.Until(() => !addButton.gameObject.activeSelf));
         }
     }
@@ -367,9 +402,18 @@ public class SocialAndGuildJobsTests
     {
         using (var world = new World())
         {
-            // In a guild (its data and members from the server), the main city's guild icon opens the guild window,
-            // which asks for the guild's data; the answer shows in its info tab.
-            WindowRecipes.JoinGuild(world);
+            // In a guild (its data and members from the server: the player its vice leader, and an elder), the main
+            // city's guild icon opens the guild window, which asks for the guild's data; the answer shows in its info tab.
+            WindowRecipes.JoinGuild(world, 2);
+            dynamic members = world.Msg("MsgResponseGetGuildMemList");
+            dynamic elder = world.Msg("SyncGuildMemData");
+            elder.player_id = 9u;
+            elder.name = "elder";
+            elder.level = 1;
+            elder.guild_place = 3;
+            members.sync_mems.Add(elder);
+            world.Reply(members);
+            Assert.True(EngineLoop.RunUntil(() => world.Model("GuildModel").GetAllMembers().Count == 2, 10));
             Transform icons = world.Shown("WndFunctionIcon");
             Transform icon = null;
             Assert.True(EngineLoop.RunUntil(() => (icon = icons.Find("WndFunction1Icon/grid/WndGuild")) != null, 10));
@@ -385,6 +429,12 @@ public class SocialAndGuildJobsTests
             world.Reply(data);
             Assert.True(EngineLoop.RunUntil(() => Shows(wnd, "dragons"), 10));
             Assert.Equal("dragons", world.Model("GuildModel").selfGuildData.guild_name);
+
+            // Its members tab lists both members, each at his place.
+            Click(wnd, "buttons/btn1");
+            Transform memberRows = Child(wnd, "guildMemberView/memberListView/contentScroll/grid").transform;
+            Assert.True(EngineLoop.RunUntil(() => new[] { "self", "elder" }.All(name => memberRows.Cast<Transform>().Any(t => t.gameObject.activeSelf && Shows(t, name))), 10));
+            Click(wnd, "buttons/btn0");
 
             // The upgrade tab's building button opens the buildings; upgrading the selected (main) one, confirmed,
             // asks the server, whose answer brings the guild's new funds into the window.

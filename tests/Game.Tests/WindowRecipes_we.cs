@@ -98,7 +98,7 @@ static partial class WindowRecipes
     /// <summary>The player in a guild, as the server tells it: the own player's guild id and name (Player fields 16
     /// and 17, ScenePlayer field 6), then the guild's data answering the guild window's request, the player its
     /// leader (place 1).</summary>
-    public static void JoinGuild(World w)
+    public static void JoinGuild(World w, int place = 1)
     {
         dynamic guild = w.Model("GuildModel");
         if (guild.IsInGuildByData())
@@ -112,16 +112,16 @@ static partial class WindowRecipes
         data.sync_guild_data.mem_size = 1;
         data.sync_guild_data.self_mem_data = w.Msg("GuildMemberData");
         data.sync_guild_data.self_mem_data.player_id = World.PlayerId;
-        data.sync_guild_data.self_mem_data.guild_place = 1;
+        data.sync_guild_data.self_mem_data.guild_place = place;
         data.sync_guild_data.self_mem_data.level = 1;
         w.Reply(data);
-        // The member list the guild's data makes the game ask for: the player alone.
+        // The member list the guild's data makes the game ask for: the player alone, at the given place.
         dynamic members = w.Msg("MsgResponseGetGuildMemList");
         dynamic self = w.Msg("SyncGuildMemData");
         self.player_id = World.PlayerId;
         self.name = "self";
         self.level = 1;
-        self.guild_place = 1;
+        self.guild_place = place;
         members.sync_mems.Add(self);
         w.Reply(members);
         Assert.True(EngineLoop.RunUntil(() => guild.IsInGuildByData() && guild.IsInGuildByGuildId() && guild.GetAllMembers().Count == 1, 10));
