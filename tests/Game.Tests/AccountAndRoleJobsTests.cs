@@ -98,32 +98,41 @@ public class AccountAndRoleJobsTests
     }
 
     [Fact]
-    public void SellingPartOfAStackSendsTheCountChosenInTheSellWindow()
+    public void SellingABagItemFromItsTipSendsItsStack()
     {
         using (var world = new World())
         {
-            // The server's bag of 4 grids, then 5 potions put into grid 0 (player: sync set 8, bag 1, size 4, grids 1).
-            UpdateSelf(world, Nested(8, Nested(1, Server.Field(4, 4), MapChange(1, (0, new byte[0]), (1, Server.Field(3, 1)), (2, Server.Field(3, 2)), (3, Server.Field(3, 3))))));
-            UpdateSelf(world, Nested(8, Nested(1, MapChange(1, (0, Server.Cat(Server.Field(1, 20001), Server.Field(2, 5), Server.Field(3, 0)))))));
+            // The server's bag: 5 of a sellable item (20006) in grid 0, 2 potions (20001) in grid 1.
+            GearAndGrowthJobsTests.BagGrid(world, 0, 20006, 5);
+            GearAndGrowthJobsTests.BagGrid(world, 1, 20001, 2);
             dynamic bag = world.Model("BagModel");
-            Assert.True(EngineLoop.RunUntil(() => bag.Pack.NumOf(20001) == 5, 10));
+            Assert.True(EngineLoop.RunUntil(() => bag.Pack.NumOf(20001) == 2, 10));
 
-            // The item tip's sell button opens the sell window on the item: one more, then sell.
-            world.View("WndSell").Show(bag.Pack.GetItem(0));
-            Transform wnd = world.Shown("WndSell");
-            UIInput.Click(wnd.FindChild("btnAdd").gameObject);
-            Assert.Equal("2", wnd.FindChild("count").GetComponent<Text>().text);
-            UIInput.Click(wnd.FindChild("btnOK").gameObject);
+            // The bag window, opened from its main city icon, shows both; the first tapped opens its tip, whose sell
+            // entry asks to confirm; confirmed, the stack is sold.
+            UIInput.Click(GearAndGrowthJobsTests.Icon(world, "WndBag"));
+            Transform cells = world.Shown("WndBag").FindChild("BagView/scroll/hh");
+            Assert.Equal("5", cells.FindChild("0/text").GetComponent<Text>().text);
+            Assert.Equal("2", cells.FindChild("1/text").GetComponent<Text>().text);
+            UIInput.Click(cells.FindChild("0").gameObject);
+            var sellWord = (string)world.Type("LanguageManager").GetMethod("GetWord", new[] { typeof(int) }).Invoke(null, new object[] { 1000236 });
+            Transform sellEntry = null;
+            foreach (Transform menu in world.Shown("WndItemTip").FindChild("tip0/info/menusY"))
+                if (menu.gameObject.activeSelf && menu.FindChild("Text").GetComponent<Text>().text == sellWord)
+                    sellEntry = menu;
+            Assert.NotNull(sellEntry);
+            UIInput.Click(sellEntry.gameObject);
+            UIInput.Click(world.Shown("WndAlert").FindChild("btns/btn2").gameObject);
             dynamic sell = world.Read("MsgSellItem");
             Assert.Equal(0, sell.index);
-            Assert.Equal(20001, sell.itemid);
-            Assert.Equal(2, sell.num);
-            Assert.False(world.Game.Visible(world.View("WndSell")));
+            Assert.Equal(20006, sell.itemid);
+            Assert.Equal(5, sell.num);
 
-            // The server's answer and the grid's new count.
+            // The server's answer, and the grid emptied in the bag window.
             world.Reply(world.Msg("MsgSellItem"));
-            UpdateSelf(world, Nested(8, Nested(1, MapChange(1, (0, Server.Cat(Server.Field(1, 20001), Server.Field(2, 3), Server.Field(3, 0)))))));
-            Assert.True(EngineLoop.RunUntil(() => bag.Pack.NumOf(20001) == 3, 10));
+            GearAndGrowthJobsTests.Sync(world, "syncselfset.bagdata.baggrids", Server.MapRemoval(0));
+            Assert.True(EngineLoop.RunUntil(() => !cells.FindChild("0/text").GetComponent<Text>().enabled, 10));
+            Assert.Equal(0, bag.Pack.NumOf(20006));
         }
     }
 
@@ -185,9 +194,32 @@ public class AccountAndRoleJobsTests
             world.Reply(notice);
             Assert.True(EngineLoop.RunUntil(() => world.Model("TitleModel").CheckNotReadStateBy(1), 10));
 
-            // The role's titles as the server syncs them (player 6, title data 51, its list 2: title 1, finished).
-            UpdateSelf(world, Nested(6, Nested(51, MapChange(2, (1, Server.Cat(Server.Field(1, 1), Server.Field(4, 1)))))));
-            Assert.True(EngineLoop.RunUntil(() => world.Model("TitleModel")._titleInfoDic[1].isFinish, 10));
+            // The role's titles as the server syncs them (player 6, title data 51, its list 2: titles 1 and 3, each finished,
+            // with its end time 2).
+            UpdateSelf(world, Nested(6, Nested(51, MapChange(2, (1, Server.Cat(Server.Field(1, 1), Server.Field(2, 1893585600), Server.Field(4, 1))),
+                (3, Server.Cat(Server.Field(1, 3), Server.Field(2, 1930392000), Server.Field(4, 1)))))));
+            Assert.True(EngineLoop.RunUntil(() => world.Model("TitleModel")._titleInfoDic[3].isFinish, 10));
+
+            // The role window (from the main city's role head; the role's fashion in use as the server syncs it) opens the
+            // title list from its title: both titles got are listed, the first picked with its end date; the other tapped
+            // shows its own, and wearing it asks the server.
+            UpdateSelf(world, Nested(6, Nested(85, Server.Field(1, 1), MapChange(2, (1, Server.Field(1, 1))))));
+            UIInput.Click(world.Game.Go(world.View("WndRoleAndPetInfo")).transform.FindChild("roleInfo/headIconBg0").gameObject);
+            UIInput.Click(world.Shown("WndRole").FindChild("left/Title/choseTitleBtn").gameObject);
+            Transform popup = world.Shown("WndTitlePopup");
+            var items = new System.Collections.Generic.List<Transform>();
+            foreach (Transform item in popup.FindChild("titleTypeView/scroll/grid"))
+                if (item.gameObject.activeSelf) items.Add(item);
+            Assert.Equal(2, items.Count);
+            Text end = popup.FindChild("titleInfoView/time").GetComponent<Text>();
+            Assert.EndsWith("2030-01-02", end.text);
+            Assert.True(items[0].FindChild("hightLight").gameObject.activeSelf);
+            UIInput.Click(items[1].gameObject);
+            Assert.EndsWith("2031-03-04", end.text);
+            UIInput.Click(popup.FindChild("useBtn").gameObject);
+            Assert.Equal(3, world.Read("MsgRequestUseTitle").title_id);
+            UIInput.Click(popup.FindChild("CommonPopupWnd2/CommonCloseBtn").gameObject);
+
             // The role window's title button opens the title window on the first title got; wearing it asks the server.
             Transform wnd = world.Open("WndTitle");
             UIInput.Click(wnd.FindChild("preview/btnWear").gameObject);
@@ -441,9 +473,11 @@ public class AccountAndRoleJobsTests
     {
         using (var world = new World())
         {
-            // The server's fight value of the role (player 6, combat 9).
+            // The server's fight value of the role (player 6, combat 9) and its level, 60.
             UpdateSelf(world, Nested(6, Server.Field(9, 1234)));
-            Assert.True(EngineLoop.RunUntil(() => world.Model("RoleModel").SelfScenePlayer.player.combat == 1234, 10));
+            GearAndGrowthJobsTests.Sync(world, "player.level", 60);
+            Assert.True(EngineLoop.RunUntil(() => world.Model("RoleModel").SelfScenePlayer.player.level == 60, 10));
+            Assert.Equal(1234, world.Model("RoleModel").SelfScenePlayer.player.combat);
 
             // The main city's role head opens the role window, which shows it (the role's fashion in use, 1, as the
             // server syncs it: player 6, fashion data 85, its list 2).
@@ -451,6 +485,8 @@ public class AccountAndRoleJobsTests
             UIInput.Click(world.Game.Go(world.View("WndRoleAndPetInfo")).transform.FindChild("roleInfo/headIconBg0").gameObject);
             Transform role = world.Shown("WndRole");
             Assert.Equal("1234", role.FindChild("right/attribute/FightValue/fightValueText").GetComponent<Text>().text);
+            Assert.Equal("Lv.60", role.FindChild("left/Role/levelText").GetComponent<Text>().text);
+            Assert.Equal("0/0", role.FindChild("right/attribute/exp/bg/expText").GetComponent<Text>().text);
 
             // The role menu asks for another player's former names; the answer opens their window, newest first.
             world.Model("RoleModel").MsgOtherPlayerNameRequest(8);

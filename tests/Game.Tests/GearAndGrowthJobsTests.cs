@@ -559,7 +559,7 @@ public class GearAndGrowthJobsTests
     }
 
     /// <summary>The main city's function icon of that window (built from its ConfigMainui row).</summary>
-    static GameObject Icon(World world, string module)
+    internal static GameObject Icon(World world, string module)
     {
         Transform icons = world.Shown("WndFunctionIcon");
         Transform icon = null;
