@@ -401,7 +401,7 @@ public class StallNewItemView : BaseStallNewView
 
     private void BuyHandle(uint inputCode)
     {
-        int num = 0;
+        int num = _selectCell.syncStruct.num;
         // Listing price is checked against the balance in the currency set by the stall config of
         // the item.
         ConfigStallnewconfig stallnewCfg = ConfigManager.GetConfig<ConfigStallnewconfig>(_selectCell.syncStruct.itemid);

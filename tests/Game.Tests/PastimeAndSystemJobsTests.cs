@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -149,6 +150,15 @@ public class PastimeAndSystemJobsTests : IDisposable
             voted.total_vote_num = 4;
             world.Reply(voted);
             Assert.True(EngineLoop.RunUntil(() => wnd.FindChild("txts/txt4").GetComponent<UnityEngine.UI.Text>().text == "4", 10));
+
+            // No vote left (the own player's key data 32, SyncSelfSet field 12 in ScenePlayer field 8, at 0): the vote
+            // shows the tip of error 580008 in its place.
+            world.SyncSelfUpdate(Server.Field(8, Server.Field(12, Server.MapDelta((32, Server.Field(1, 0))))));
+            MethodInfo remain = world.Type("CommonDataManager").GetMethod("GetInt");
+            Assert.True(EngineLoop.RunUntil(() => (int)remain.Invoke(null, new object[] { 32u }) == 0, 10));
+            UIInput.Click(wnd.FindChild("btn1").gameObject);
+            Transform tips = world.Shown("QuickTips");
+            Assert.True(EngineLoop.RunUntil(() => Array.Exists(tips.GetComponentsInChildren<UnityEngine.UI.Text>(), t => t.text == "v"), 10));
         }
     }
 
@@ -609,6 +619,17 @@ public class PastimeAndSystemJobsTests : IDisposable
             setting.setting_value = 0u;
             world.Reply(list);
             Assert.True(EngineLoop.RunUntil(() => !(bool)isAuto.Invoke(null, new[] { Enum.ToObject(world.Type("SettingKey"), 5) }), 10));
+
+            // The window's announcement button opens the announcements, which list the platform's two rows with the
+            // first one's content shown; the second, tapped, shows its own.
+            UIInput.Click(wnd.FindChild("settingPanel/bottomBtnGroup/gameGongaoBtn").gameObject);
+            Transform notes = world.Shown("WndAnnouncement");
+            Transform[] rows = notes.FindChild("leftPanel/scrollRect/grid").Cast<Transform>().Where(r => r.gameObject.activeSelf).ToArray();
+            Assert.Equal(new[] { "a", "b" }, rows.Select(r => r.FindChild("nameText").GetComponent<UnityEngine.UI.Text>().text));
+            UnityEngine.UI.Text content = notes.FindChild("rightPanel/scrollRect/grid/contentText").GetComponent<UnityEngine.UI.Text>();
+            Assert.Equal("a", content.text);
+            UIInput.Click(rows[1].gameObject);
+            Assert.Equal("b", content.text);
         }
     }
 }

@@ -157,41 +157,56 @@ public class TradeAndActivityJobsTests
             Transform kindGrid = itemType.FindChild("itemTypeScroll/grid");
             Until(() => kindGrid.Cast<Transform>().Any(c => c.gameObject.activeSelf));
 
-            // The kind, clicked, asks for its listings; the server's one listing shows with its item and price.
+            // The kind, clicked, asks for its listings; the server's two listings show with their items and prices.
             UIInput.Click(kindGrid.Cast<Transform>().First(c => c.gameObject.activeSelf).gameObject);
             dynamic ask = world.Read("MsgRequestNewStallList");
             Assert.Equal(10101, ask.subtype);
             Assert.Equal(1, ask.page);
-            dynamic offer = world.Msg("StallItemSyncObj");
-            offer.itemid = 20005;
-            offer.num = 1;
-            offer.price = 10;
-            offer.key = "s";
             dynamic offers = world.Msg("MsgResponseNewStallList");
             offers.subtype = 10101;
             offers.page = 1;
             offers.all_page = 1;
-            offers.stalllist.Add(offer);
+            foreach (var (key, num, price) in new[] { ("s", 2, 10), ("t", 1, 4) })
+            {
+                dynamic offer = world.Msg("StallItemSyncObj");
+                offer.itemid = 20005;
+                offer.num = num;
+                offer.price = price;
+                offer.key = key;
+                offers.stalllist.Add(offer);
+            }
             world.Reply(offers);
             Transform cells = itemType.FindChild("itemView/itemScroll/grid");
-            Until(() => cells.Cast<Transform>().Any(c => c.gameObject.activeSelf));
-            Transform cell = cells.Cast<Transform>().First(c => c.gameObject.activeSelf);
-            Assert.Equal("Gem", cell.FindChild("infoGo/name").GetComponent<Text>().text);
-            Assert.Equal("10", cell.FindChild("infoGo/price").GetComponent<Text>().text);
+            Until(() => cells.Cast<Transform>().Count(c => c.gameObject.activeSelf) == 2);
+            Transform[] shown = cells.Cast<Transform>().Where(c => c.gameObject.activeSelf).ToArray();
+            Assert.Equal(new[] { "Gem", "Gem" }, shown.Select(c => c.FindChild("infoGo/name").GetComponent<Text>().text));
+            Assert.Equal(new[] { "10", "4" }, shown.Select(c => c.FindChild("infoGo/price").GetComponent<Text>().text));
+            Transform cell = shown[0];
 
-            // Buy the selected listing: the request names its key, price and count; the answer takes it off the list.
+            // Buy the first listing, both of its count at 10 (20 silver), with none owned: the exchange window
+            // opens for the shortfall in place of the buy.
             UIInput.Click(cell.gameObject);
-            UIInput.Click(itemType.FindChild("itemView/buyBtn").gameObject);
+            GameObject buyBtn = itemType.FindChild("itemView/buyBtn").gameObject;
+            UIInput.Click(buyBtn);
+            world.Shown("WndChangeMoney");
+            World.SetVisible(world.View("WndChangeMoney"), false);
+
+            // With the money (silver, Player field 14 in ScenePlayer field 6), the buy names its key, price and count;
+            // the answer takes it off the list.
+            world.SyncSelfUpdate(Server.Field(6, Server.Field(14, 20)));
+            Until(() => world.Model("BagModel").OwnMoney(3) == 20);
+            UIInput.Click(buyBtn);
             dynamic buy = world.Read("MsgRequestNewBuyStallItem");
             Assert.Equal("s", buy.itemkey);
             Assert.Equal(10, buy.buyprice);
             Assert.Equal(10101, buy.subtype);
-            Assert.Equal(1, buy.num);
+            Assert.Equal(2, buy.num);
             dynamic bought = world.Msg("MsgResponseNewBuyStallItem");
             bought.result = 1;
             bought.key = "s";
             world.Reply(bought);
-            Until(() => !cell.gameObject.activeSelf);
+            Until(() => cells.Cast<Transform>().Count(c => c.gameObject.activeSelf) == 1);
+            Assert.Equal("4", cells.Cast<Transform>().First(c => c.gameObject.activeSelf).FindChild("infoGo/price").GetComponent<Text>().text);
         }
     }
 
@@ -216,6 +231,23 @@ public class TradeAndActivityJobsTests
             // The window asks for the day's recharge; stage 1 is reached (1 of 1) and not yet taken.
             Transform wnd = world.Open("WndEverydayRecharge");
             world.Read("MsgRequestDailyTotalPay");
+
+            // Nothing reached yet: the recharge button opens the recharge tab, which lists the platform's products (1
+            // at 6, 2 at 0). The one tapped goes to the SDK, which answers nothing: no payment reaches the game.
+            UIInput.Click(wnd.FindChild("content/rechargeBtn").gameObject);
+            Transform change = world.Shown("WndMoneyChange");
+            Transform[] products = change.FindChild("changePanel/grid").Cast<Transform>().Where(c => c.gameObject.activeSelf).ToArray();
+            Assert.Equal(new[] { "$ 6", "$ 0" }, products.Select(c => c.FindChild("txts/money").GetComponent<Text>().text));
+            int calls = AndroidJavaObject.Calls.Count;
+            UIInput.Click(products[0].gameObject);
+            var pay = AndroidJavaObject.Calls.Skip(calls).Single(c => c.Key.EndsWith(".pay"));
+            Assert.Equal("6", pay.Value[2]);
+            Assert.Equal("1", pay.Value[5]);
+            EngineLoop.Run(1);
+            dynamic payModel = world.Model("PayModel");
+            Assert.Equal(0, payModel.numFillTotal);
+            World.SetVisible(world.View("WndMoneyChange"), false);
+
             dynamic stage = world.Msg("WeekDayTotalPay");
             stage.reward_id = 1;
             stage.complte_cnt = 1;
@@ -235,16 +267,6 @@ public class TradeAndActivityJobsTests
             taken.reward_id = 1;
             world.Reply(taken);
             Until(() => model.GetDailyRewardState(1) == 2);
-
-            // A recharge of product 1 (price 6) goes to the SDK, which answers nothing: no payment reaches the game.
-            int calls = AndroidJavaObject.Calls.Count;
-            world.Model("PayModel").SDK_Pay(1, 1);
-            var pay = AndroidJavaObject.Calls.Skip(calls).Single(c => c.Key.EndsWith(".pay"));
-            Assert.Equal("6", pay.Value[2]);
-            Assert.Equal("1", pay.Value[5]);
-            EngineLoop.Run(1);
-            dynamic payModel = world.Model("PayModel");
-            Assert.Equal(0, payModel.numFillTotal);
 
             // The server's pay totals after a recharge it was told of: the window's progress shows the day's total.
             Text progress = wnd.FindChild("content/progressText").GetComponent<Text>();
