@@ -110,29 +110,42 @@ public class GearAndGrowthJobsTests
     {
         using (var world = new World())
         {
+            // The four mount equip grids, grid 3 strengthened to +5.
             dynamic list = world.Msg("MsgRespMountEquipGridList");
-            dynamic grid = world.Msg("MountEquipGridData");
-            grid.equip_grid = 3;
-            grid.strength_lv = 6;
-            list.gridlist.Add(grid);
+            for (int part = 0; part < 4; part++)
+            {
+                dynamic grid = world.Msg("MountEquipGridData");
+                grid.equip_grid = part;
+                grid.strength_lv = part == 3 ? 5 : 0;
+                list.gridlist.Add(grid);
+            }
             world.Reply(list);
             dynamic model = world.Model("MountEquipModel");
-            Assert.True(EngineLoop.RunUntil(() => model.GetMountEquipGridData().Count == 1, 10));
-            Assert.Equal(6, model.GetMountEquipGridData()[0].strength_lv);
+            Assert.True(EngineLoop.RunUntil(() => model.GetMountEquipGridData().Count == 4, 10));
+            Assert.Equal(5, model.GetMountEquipGridInfo(3).strength_lv);
 
-            // A mount equip (70001, part 4) worn in grid 3 and a gem (20001) in the bag: the mount equipment window, as an
-            // item's use opens it on its enchant tab, selects the part; its empty hole 0 opens the gem window, which lists
-            // the gem; picking it asks to inlay it there.
+            // Mount equips worn in grid 0 (70002, part 1) and grid 3 (70001, part 4) and a gem (20001) in the bag: the mount
+            // equipment window, as an item's use opens it on its enchant tab, lists both parts, part 4 at +5; part 4 picked,
+            // its empty hole 0 opens the gem window, which lists the gem; picking it asks to inlay it there.
             Sync(world, "syncselfset.mount_equip_bag.initsize", 4);
-            dynamic worn = world.Msg("BagGrid");
-            worn.itemid = 70001;
-            worn.num = 1;
-            Sync(world, "syncselfset.mount_equip_bag.baggrids", Entry(world, 3, worn));
+            foreach (var (slot, itemid) in new[] { (0, 70002), (3, 70001) })
+            {
+                dynamic worn = world.Msg("BagGrid");
+                worn.index = slot;
+                worn.itemid = itemid;
+                worn.num = 1;
+                Sync(world, "syncselfset.mount_equip_bag.baggrids", Entry(world, slot, worn));
+            }
             BagGrid(world, 1, 20001, 1);
             dynamic pack = world.Model("BagModel").Pack;
             Assert.True(EngineLoop.RunUntil(() => pack.NumOf(20001) == 1, 10));
             WindowRecipes.ShowThroughUi(world, "WndMountEquip", 2);
-            Transform hole = world.Shown("WndMountEquip").FindChild("enchantingView/rightPanel/item0/add");
+            Transform enchanting = world.Shown("WndMountEquip").FindChild("enchantingView");
+            Transform parts = enchanting.FindChild("leftPanel/scroll/scrollGrid");
+            Assert.True(EngineLoop.RunUntil(() => parts.FindChild("item1") != null && parts.FindChild("item4") != null, 10));
+            Assert.Equal("+5", parts.FindChild("item4/strengLv").GetComponent<Text>().text);
+            UIInput.Click(parts.FindChild("item4").gameObject);
+            Transform hole = enchanting.FindChild("rightPanel/item0/add");
             Assert.True(EngineLoop.RunUntil(() => hole.gameObject.activeInHierarchy, 10));
             UIInput.Click(hole.gameObject);
             Transform gems = world.Shown("WndMountEquipEnchantingOperate").FindChild("scroll/scrollGrid");
@@ -146,13 +159,13 @@ public class GearAndGrowthJobsTests
             dynamic update = world.Msg("MsgRespUpdateMountEquipGrid");
             update.grid_data = world.Msg("MountEquipGridData");
             update.grid_data.equip_grid = 3;
-            update.grid_data.strength_lv = 6;
+            update.grid_data.strength_lv = 5;
             dynamic ghost = world.Msg("MountEquipGridGhost");
             ghost.item_id = 20001;
             ghost.lv = 1;
             update.grid_data.ghostlist.Add(ghost);
             world.Reply(update);
-            Assert.True(EngineLoop.RunUntil(() => model.GetMountEquipGridData()[0].ghostlist[0].lv == 1, 10));
+            Assert.True(EngineLoop.RunUntil(() => model.GetMountEquipGridInfo(3).ghostlist[0].lv == 1, 10));
             // The hole now holds the gem: it offers no add button.
             Assert.True(EngineLoop.RunUntil(() => !hole.gameObject.activeSelf, 10));
         }
@@ -359,8 +372,20 @@ public class GearAndGrowthJobsTests
             UIInput.Click(Icon(world, "WndShape"));
             Assert.True(world.Shown("WndShape").FindChild("wingPanel").gameObject.activeSelf);
 
-            world.Control("WingControl").RequestUsingWing(5);
-            Assert.Equal(5, world.Read("MsgRequestUsingWing").wing_id);
+            // Wings 1 (in use) and 2 unlocked: the wing tab's appearance button opens the wing window, which lists both; wing 2
+            // picked, its switch button asks to use it.
+            Sync(world, "player.wing_data.wing_data.wing_id", 1);
+            Sync(world, "player.wing_data.wing_data.unlockwings", Server.MapDelta((1, 1), (2, 2)));
+            Assert.True(EngineLoop.RunUntil(() => model.IsWingActive(2) && model.WingDetailInfo.wing_id == 1, 10));
+            UIInput.Click(world.Shown("WndShape").FindChild("wingPanel/leftPanel/waiGuanYuLanBtn").gameObject);
+            Transform finger = world.Shown("WndWingFinger").FindChild("contentPanel");
+            Transform wings = finger.FindChild("scrollView/scrollGrid");
+            Assert.True(EngineLoop.RunUntil(() => wings.childCount == 2 && wings.GetChild(1).gameObject.activeSelf, 10));
+            UIInput.Click(wings.GetChild(1).gameObject);
+            Assert.True(wings.GetChild(1).FindChild("select").gameObject.activeSelf);
+            UIInput.Click(finger.FindChild("switchBtn").gameObject);
+            Assert.Equal(2, world.Read("MsgRequestUsingWing").wing_id);
+            World.SetVisible(world.View("WndWingFinger"), false);
 
             // The role at level 150, where the wing fashions open; its fashion in use (1) and wing fashion 1 owned with its one
             // colour (1) unlocked, as the server syncs the fashion data.
@@ -424,24 +449,42 @@ public class GearAndGrowthJobsTests
             world.Reply(answer);
             Tip(world, 1000742);
 
-            // Worn on part 1 (slot 0), strengthen level 0: the equip window opens from its main city icon on the
-            // strengthen tab, which shows the slot's level; its button asks to strengthen the selected slot.
-            Sync(world, "syncselfset.equipbagdata.initsize", 8);
-            dynamic worn = world.Msg("BagGrid");
-            worn.itemid = 30001;
-            worn.num = 1;
-            Sync(world, "syncselfset.equipbagdata.baggrids", Entry(world, 0, worn));
-            Sync(world, "syncselfset.equip_sync_data.equipgriddata", Entry(world, 0, world.Msg("EquipGridData")));
+            // Worn on parts 2 and 3 (slots 1 and 2), every slot at strengthen level 0: the equip window opens from its main
+            // city icon on the strengthen tab, which shows the slots' levels; part 3's cell (display cell 2, after the
+            // template) selected, its button asks to strengthen that slot.
+            Wear(world, 1, 2);
             UIInput.Click(Icon(world, "WndEquip"));
             Transform strengPanel = world.Shown("WndEquip").FindChild("ViewForge/strengPanel");
             Assert.True(EngineLoop.RunUntil(() => StrengLevels(strengPanel).Contains("+0"), 10));
+            UIInput.Click(strengPanel.FindChild("leftPanel/equipCellParent").GetChild(3).gameObject);
             UIInput.Click(strengPanel.FindChild("rightPanel/needPanel/strengBtn").gameObject);
-            Assert.Equal(0u, world.Read("MsgRequestStrengthEquipHole").equip_grid);
+            Assert.Equal(2u, world.Read("MsgRequestStrengthEquipHole").equip_grid);
             // The slot as it stands after the strengthening.
             dynamic strengthened = world.Msg("EquipGridData");
+            strengthened.grid_index = 2u;
             strengthened.strength_level = 1u;
-            Sync(world, "syncselfset.equip_sync_data.equipgriddata", Entry(world, 0, strengthened));
+            Sync(world, "syncselfset.equip_sync_data.equipgriddata", Entry(world, 2, strengthened));
             Assert.True(EngineLoop.RunUntil(() => StrengLevels(strengPanel).Contains("+1"), 10));
+        }
+    }
+
+    /// <summary>Equip 30001 worn in the given slots, and every slot's grid (EquipPartEnum.Count), as the server syncs them.</summary>
+    static void Wear(World world, params int[] slots)
+    {
+        Sync(world, "syncselfset.equipbagdata.initsize", 18);
+        foreach (int slot in slots)
+        {
+            dynamic worn = world.Msg("BagGrid");
+            worn.index = slot;
+            worn.itemid = 30001;
+            worn.num = 1;
+            Sync(world, "syncselfset.equipbagdata.baggrids", Entry(world, slot, worn));
+        }
+        for (int slot = 0; slot < 18; slot++)
+        {
+            dynamic grid = world.Msg("EquipGridData");
+            grid.grid_index = (uint)slot;
+            Sync(world, "syncselfset.equip_sync_data.equipgriddata", Entry(world, slot, grid));
         }
     }
 
@@ -459,17 +502,17 @@ public class GearAndGrowthJobsTests
             dynamic pack = bagModel.Pack;
             Assert.True(EngineLoop.RunUntil(() => pack.NumOf(40001) == 2, 10));
 
-            // Worn on part 1 (slot 0): the equip window's gem tab selects it; its empty hole 0 opens the gem window, which
-            // lists the stone; picking it inlays one stone from grid 1.
-            Sync(world, "syncselfset.equipbagdata.initsize", 8);
-            dynamic worn = world.Msg("BagGrid");
-            worn.itemid = 30001;
-            worn.num = 1;
-            Sync(world, "syncselfset.equipbagdata.baggrids", Entry(world, 0, worn));
-            Sync(world, "syncselfset.equip_sync_data.equipgriddata", Entry(world, 0, world.Msg("EquipGridData")));
+            // Worn on parts 2 and 3 (slots 1 and 2): the equip window's gem tab lists the parts, its first two rows in view
+            // (part 1 bare, part 2 worn); part 2's row selected, its empty hole 0 opens the gem window, which lists the stone;
+            // picking it inlays one stone from grid 1.
+            Wear(world, 1, 2);
             UIInput.Click(Icon(world, "WndEquip"));
             Transform equipWnd = world.Shown("WndEquip");
             UIInput.Click(equipWnd.FindChild("toggles/tab1").gameObject);
+            Transform parts = equipWnd.FindChild("ViewStone/stoneInlayPanel/leftPanel/scroll/scrollGrid");
+            Assert.True(EngineLoop.RunUntil(() => parts.FindChild("item2/dressonFlag")?.gameObject.activeSelf == true, 10));
+            Assert.False(parts.FindChild("item1/dressonFlag").gameObject.activeSelf);
+            UIInput.Click(parts.FindChild("item2").gameObject);
             Transform hole = equipWnd.FindChild("ViewStone/stoneInlayPanel/rightPanel/items/item1");
             Assert.True(EngineLoop.RunUntil(() => hole.FindChild("add").gameObject.activeSelf, 10));
             UIInput.Click(hole.FindChild("add").gameObject);
@@ -478,7 +521,7 @@ public class GearAndGrowthJobsTests
             Assert.Contains("2", Array.ConvertAll(grid.GetChild(0).GetComponentsInChildren<Text>(), t => t.text));
             UIInput.Click(grid.GetChild(0).gameObject);
             dynamic request = world.Read("MsgRequestInlayStone");
-            Assert.Equal(0, request.equip_grid);
+            Assert.Equal(1, request.equip_grid);
             Assert.Equal(0, request.hole_index);
             Assert.Equal(1, request.cost_item_pos.Count);
             Assert.Equal(1, request.cost_item_pos[0].bag_index);
@@ -488,7 +531,7 @@ public class GearAndGrowthJobsTests
             world.Reply(answer);
             Tip(world, 1000733);
             // The slot as it stands after the inlay: the hole holds the stone, so it offers no add button.
-            Sync(world, "syncselfset.equip_sync_data.equipgriddata", Entry(world, 0, Stone(world, 40001)));
+            Sync(world, "syncselfset.equip_sync_data.equipgriddata", Entry(world, 1, Stone(world, 40001)));
             Assert.True(EngineLoop.RunUntil(() => !hole.FindChild("add").gameObject.activeSelf && !hole.FindChild("lockImg").gameObject.activeSelf, 10));
 
             // The inlaid stone opens the upgrade window (its next level 40002; the bag's other stone is enough, nothing to
@@ -499,7 +542,7 @@ public class GearAndGrowthJobsTests
             Assert.False(upgrade.FindChild("btnOK").gameObject.activeSelf);
             UIInput.Click(upgrade.FindChild("btnOK2").gameObject);
             dynamic upgradeRequest = world.Read("MsgRequestUpgradeStone");
-            Assert.Equal(0, upgradeRequest.equip_grid);
+            Assert.Equal(1, upgradeRequest.equip_grid);
             Assert.Equal(0, upgradeRequest.hole_index);
             Assert.Equal(1, upgradeRequest.cost_item_list[0].bag_index);
             Assert.False(world.Game.Visible(world.View("WndStoneUpgrade")));
@@ -507,8 +550,8 @@ public class GearAndGrowthJobsTests
             upgraded.result = 1;
             world.Reply(upgraded);
             Tip(world, 1000735);
-            Sync(world, "syncselfset.equip_sync_data.equipgriddata", Entry(world, 0, Stone(world, 40002)));
-            Assert.True(EngineLoop.RunUntil(() => bagModel.Equip.GetGridStones(0)[0].item_id == 40002, 10));
+            Sync(world, "syncselfset.equip_sync_data.equipgriddata", Entry(world, 1, Stone(world, 40002)));
+            Assert.True(EngineLoop.RunUntil(() => bagModel.Equip.GetGridStones(1)[0].item_id == 40002, 10));
         }
     }
 
