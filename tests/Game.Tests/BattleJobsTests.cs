@@ -286,6 +286,11 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         Assert.True(EngineLoop.RunUntil(() => boss.BossInfoHelper.LeftPersonRewardTimes == boss.BossInfoHelper.MaxPersonalBossRewardTimes - 3, 10));
         Assert.Equal(boss.BossInfoHelper.LeftPersonRewardTimes + "/" + boss.BossInfoHelper.MaxPersonalBossRewardTimes,
             wnd.GetComponentsInChildren<Text>(true).First(t => t.name == "chanceInfo").text);
+        // The two personal bosses are listed; the second tapped becomes the target.
+        Transform personal = wnd.FindChild("bossInfoPanel/bossListPanel/ScrollView/grid");
+        Assert.True(EngineLoop.RunUntil(() => personal.FindChild("item_201") != null && personal.FindChild("item_202") != null, 10));
+        UIInput.Click(personal.FindChild("item_202").gameObject);
+        Assert.Equal(202u, boss.TargetBossId);
         World.SetVisible(worldBoss, false);
 
         // The constellation bag's get-way button shows the cross-server boss window, whose boss tab asks for the bosses;
@@ -295,11 +300,24 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         _world.Read("MsgReqInterServiceBossInfo");
         dynamic info = _world.Msg("MsgInterServiceBossInfo");
         info.buy_times = 2;
+        foreach (int id in new[] { 1, 2 })
+        {
+            dynamic alive = _world.Msg("InterServiceBossBaseInfo");
+            alive.id = id;
+            info.boss.Add(alive);
+        }
         _world.Reply(info);
         dynamic interBoss = _world.Model("InterServiceBossModel");
         Assert.True(EngineLoop.RunUntil(() => interBoss.BossInfoHelper.RewardBuyTimes == 2, 10));
         int max = interBoss.BossInfoHelper.MaxRewardTimes;
         Assert.True(EngineLoop.RunUntil(() => wnd.FindChild("bossInfoPanel/bossInfo/bottomPanel/chanceInfo").GetComponent<Text>().text == (max + 2) + "/" + max, 10));
+        // The floor's two bosses are listed; the second tapped becomes the target.
+        Transform bosses = wnd.FindChild("bossInfoPanel/bossListPanel/ScrollView/grid");
+        Assert.True(EngineLoop.RunUntil(() => bosses.FindChild("item_1") != null && bosses.FindChild("item_2") != null, 10));
+        Assert.Equal("Lv.0", bosses.FindChild("item_2/bossLevel").GetComponent<Text>().text);
+        Assert.Equal(1, interBoss.TargetBossId);
+        UIInput.Click(bosses.FindChild("item_2").gameObject);
+        Assert.Equal(2, interBoss.TargetBossId);
         World.SetVisible(_world.View("WndInterServiceBoss"), false);
     }
 
@@ -319,14 +337,18 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         Assert.Equal(5, quiz.curquestionid);
         Assert.Equal("1/20", wnd.FindChild("progress").GetComponent<Text>().text);
 
-        // The puzzle's one option, which is its answer.
+        // The puzzle's two options in a shuffled order; the first (a) is its answer. Picked, it ends the question: every
+        // option shows as selected.
         Transform grid = wnd.FindChild("grid");
-        Assert.Equal(1, grid.childCount);
-        UIInput.Click(grid.GetChild(0).gameObject);
+        Assert.Equal(2, grid.childCount);
+        Transform[] options = { grid.GetChild(0), grid.GetChild(1) };
+        Assert.Equal(new[] { "a", "b" }, options.Select(o => o.FindChild("text").GetComponent<Text>().text).OrderBy(t => t));
+        UIInput.Click(options.First(o => o.FindChild("text").GetComponent<Text>().text == "a").gameObject);
         dynamic submit = _world.Read("MsgAnswerResquest");
         Assert.Equal(0, submit.index);
         Assert.Equal(5, submit.question_id);
         Assert.Equal(0, submit.option_id);
+        Assert.All(options, o => Assert.True(o.FindChild("bgselect").gameObject.activeSelf));
 
         // Right; the next question is puzzle 5 again, which the window shows a second later.
         dynamic result = _world.Msg("MsgAnswerResponse");
@@ -380,21 +402,33 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         Assert.Equal("2", wnd.FindChild("count").GetComponent<Text>().text);
         Assert.Equal("c", wnd.FindChild("name").GetComponent<Text>().text);
 
-        // The first level is selected.
+        // The two levels are listed after the item template, the first selected; the second tapped, the button asks to
+        // fight it.
+        Transform levels = wnd.FindChild("scroll/grid");
+        Assert.Equal(3, levels.childCount);
+        Assert.Equal(Word(1001986) + 2, levels.GetChild(2).FindChild("name").GetComponent<Text>().text);
+        Assert.True(levels.GetChild(1).FindChild("selectGo").gameObject.activeSelf);
+        UIInput.Click(levels.GetChild(2).gameObject);
+        Assert.False(levels.GetChild(1).FindChild("selectGo").gameObject.activeSelf);
         UIInput.Click(wnd.FindChild("sureBtn").gameObject);
         dynamic fight = _world.Read("MsgSingleChallengeFight");
-        Assert.Equal(1, fight.level);
+        Assert.Equal(2, fight.level);
 
-        // Won: the win window shows the reward's cell; a tap on it asks to leave the challenge's copy.
+        // Won: the win window shows the rewards' two cells; a tap on it asks to leave the challenge's copy.
         dynamic result = _world.Msg("MsgSingleChallengeResult");
         result.type = 1;
-        dynamic reward = _world.Msg("SingleChallengeReward");
-        reward.item_id = 20001;
-        reward.num = 2;
-        result.rewards.Add(reward);
+        foreach (int num in new[] { 2, 3 })
+        {
+            dynamic reward = _world.Msg("SingleChallengeReward");
+            reward.item_id = 20001;
+            reward.num = num;
+            result.rewards.Add(reward);
+        }
         _world.Reply(result);
         Transform win = _world.Shown("WndChallengeSuccess");
-        Assert.Equal(2, win.FindChild("dropItemGrid").childCount);
+        Transform drops = win.FindChild("dropItemGrid");
+        Assert.Equal(3, drops.childCount);
+        Assert.Equal(new[] { "2", "3" }, new[] { 1, 2 }.Select(i => drops.GetChild(i).FindChild("text").GetComponent<Text>().text));
         UIInput.Click(win.FindChild("mask").gameObject);
         _world.Read("MsgRequestLeaveDungeon");
         Assert.False(_world.Game.Visible(_world.View("WndChallengeSuccess")));
@@ -638,14 +672,21 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
             dynamic take = _world.Read("MsgRequestTakeRewardAsgard");
             Assert.Equal(1, take.floor);
 
-            // The floor's reward: the model holds it and the reward popup shows.
+            // The floor's two rewards: the model holds them and the reward popup shows their cells.
             dynamic reward = _world.Msg("MsgResponseTakeRewardAsgard");
             reward.floor = 1;
-            dynamic item = _world.Msg("DungeonItemInfo");
-            reward.items.Add(item);
+            foreach (int num in new[] { 2, 3 })
+            {
+                dynamic item = _world.Msg("DungeonItemInfo");
+                item.itemid = 20001;
+                item.num = num;
+                reward.items.Add(item);
+            }
             _world.Reply(reward);
-            Assert.True(EngineLoop.RunUntil(() => asgard.RewardList.Count == 1, 10));
-            _world.Shown("WndDungeonRewardPopup");
+            Assert.True(EngineLoop.RunUntil(() => asgard.RewardList.Count == 2, 10));
+            Transform cells = _world.Shown("WndDungeonRewardPopup").FindChild("rewardScroll/grid");
+            Assert.True(EngineLoop.RunUntil(() => cells.childCount == 2, 10));
+            Assert.Equal(new[] { "2", "3" }, new[] { 0, 1 }.Select(i => cells.GetChild(i).FindChild("text").GetComponent<Text>().text));
         }
         finally
         {
@@ -662,18 +703,31 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         ((Action<int>)Delegate.CreateDelegate(typeof(Action<int>), copy, copy.GetType().GetMethod("Show", new[] { typeof(int) })))(23);
         Transform wnd = _world.Shown("WndLostSkyRuin");
         _world.Read("MsgRequestLostRuin");
+        // Ruins 5 (one star) and 6 (none); the first star reward (at one star) claimed.
         dynamic answer = _world.Msg("MsgResponseLostRuin");
         answer.reward_id.Add(1);
-        dynamic data = _world.Msg("LostRuinData");
-        data.id = 5;
-        answer.datas.Add(data);
+        foreach (var (id, star) in new[] { (5, 1), (6, 0) })
+        {
+            dynamic data = _world.Msg("LostRuinData");
+            data.id = id;
+            data.star = star;
+            answer.datas.Add(data);
+        }
         _world.Reply(answer);
         dynamic ruin = _world.Model("LostSkyRuinModel");
         Assert.True(EngineLoop.RunUntil(() => ruin.CheckRewardHasGot(1), 10));
+        Assert.True(EngineLoop.RunUntil(() => wnd.FindChild("Levels/level1/stars/1").gameObject.activeSelf, 10));
+        Assert.False(wnd.FindChild("Levels/level2/stars/1").gameObject.activeSelf);
+        // The star rewards (at one and two stars): the first shows as received, the second the stars still missing.
+        Transform stars = wnd.FindChild("starRewardScroll/grid");
+        Assert.True(EngineLoop.RunUntil(() => stars.FindChild("1") != null, 10));
+        Assert.True(stars.FindChild("0/receive").gameObject.activeSelf);
+        Assert.Equal("1/2", stars.FindChild("1/star/text").GetComponent<Text>().text);
+        Assert.False(stars.FindChild("1/receive").gameObject.activeSelf);
 
-        // The server's one ruin is selected; the challenge button asks to enter it.
+        // The ruin with the fewest stars is selected; the challenge button asks to enter it.
         UIInput.Click(wnd.FindChild("btnGo").gameObject);
-        Assert.Equal(5, _world.Read("MsgRequestEnterLostRuin").id);
+        Assert.Equal(6, _world.Read("MsgRequestEnterLostRuin").id);
     }
 
     [Fact]
