@@ -235,14 +235,28 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         dynamic tower = _world.Model("TowerDemonModel");
         Assert.True(EngineLoop.RunUntil(() => tower.curRadioNum == 2, 10));
         Assert.True(EngineLoop.RunUntil(() => !newTower.FindChild("clearFightBtn").gameObject.activeSelf, 10));
+        // The chapter's floors (after the row template): the next, floor 3, is the selected one.
+        Transform chapter = newTower.FindChild("scrowView/grid").GetChild(1);
+        Assert.True(chapter.FindChild("headerItem3/imgSelectBg").gameObject.activeSelf);
+        Assert.False(chapter.FindChild("headerItem2/imgSelectBg").gameObject.activeSelf);
 
-        // Its fight button asks to fight the next floor; won, the win window's continue button asks for the one after.
+        // Its fight button asks to fight the next floor; won, the win window shows the two rewards' cells, and its continue
+        // button asks for the one after.
         UIInput.Click(newTower.FindChild("fightBtn").gameObject);
         Assert.Equal(3, _world.Read("MsgTowerDemonFight").tower_num);
         dynamic won = _world.Msg("MsgTowerDemonFightResult");
         won.tower_num = 3;
+        foreach (int num in new[] { 2, 3 })
+        {
+            dynamic item = _world.Msg("RewardItem");
+            item.itemid = 20001;
+            item.num = num;
+            won.items.Add(item);
+        }
         _world.Reply(won);
         Transform win = _world.Shown("WndFightSuc");
+        Transform drops = win.FindChild("dropItemGrid");
+        Assert.Equal(new[] { "2", "3" }, new[] { 1, 2 }.Select(i => drops.GetChild(i).FindChild("text").GetComponent<Text>().text));
         UIInput.Click(win.FindChild("continueFightBtn").gameObject);
         Assert.Equal(4, _world.Read("MsgTowerDemonFight").tower_num);
         Assert.False(_world.Game.Visible(_world.View("WndFightSuc")));
