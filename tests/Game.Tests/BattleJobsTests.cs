@@ -747,9 +747,17 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
     [Fact]
     public void BigDipperWindowsAddButtonBuysABattleSlotWhichTheSyncedCountShows()
     {
-        // The constellation window selects its first constellation; its add button opens the purchase popup, whose
-        // confirm asks for one more battle slot.
+        // The constellation window lists the two constellations and selects the first; the second tapped is selected. Its
+        // add button opens the purchase popup, whose confirm asks for one more battle slot.
         Transform wnd = _world.Open("WndBigDipperView");
+        Transform dippers = wnd.FindChild("equipview/btnScroll/grid");
+        Assert.True(EngineLoop.RunUntil(() => dippers.childCount == 2, 10));
+        dynamic dipper = _world.Model("BigDipperModel");
+        Assert.Equal(1, dipper.CurSelectBigDipper.Info.ID);
+        UIInput.Click(dippers.GetChild(1).gameObject);
+        Assert.Equal(2, dipper.CurSelectBigDipper.Info.ID);
+        Assert.True(dippers.GetChild(1).FindChild("hightLight").gameObject.activeSelf);
+        Assert.False(dippers.GetChild(0).FindChild("hightLight").gameObject.activeSelf);
         UIInput.Click(wnd.FindChild("equipview/btnAdd").gameObject);
         Transform popup = _world.Shown("WndBigDipperExtendPopup");
         UIInput.Click(popup.FindChild("btnSure").gameObject);
@@ -758,7 +766,6 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         // The server raises the own player's slot count (player 6, star equip 97, fight_num 3): the model holds it (the
         // first count it takes in silence) and the window shows it when opened again.
         _world.SyncSelfUpdate(Server.Field(6, Server.Field(97, Server.Field(3, 1))));
-        dynamic dipper = _world.Model("BigDipperModel");
         Assert.True(EngineLoop.RunUntil(() => dipper.BattleNum == 1, 10));
         World.SetVisible(_world.View("WndBigDipperView"), false);
         wnd = _world.Open("WndBigDipperView");
