@@ -287,26 +287,40 @@ public class SocialAndGuildJobsTests
     {
         using (var world = new World())
         {
+            // Two mails: 5, unread, with two attachments (counts 2 and 3), sent on 1970-1-11; 6, read, sent on 1970-2-10.
             dynamic list = world.Msg("MsgMailListResponse");
             dynamic mail = world.Msg("MailStruct");
             mail.uid = 5;
             mail.mailid = 1;
-            dynamic attach = world.Msg("MailAttach");
-            attach.itemid = 502002;
-            attach.num = 1;
-            mail.attachs.Add(attach);
+            mail.sendtime = 10 * 86400 + 43200;
+            foreach (var item in new[] { (502002, 2), (502001, 3) })
+            {
+                dynamic attach = world.Msg("MailAttach");
+                attach.itemid = item.Item1;
+                attach.num = item.Item2;
+                mail.attachs.Add(attach);
+            }
             list.mails.Add(mail);
+            dynamic other = world.Msg("MailStruct");
+            other.uid = 6;
+            other.mailid = 1;
+            other.isread = 1;
+            other.sendtime = 40 * 86400 + 43200;
+            list.mails.Add(other);
             world.Reply(list);
             dynamic model = world.Model("MailModel");
-            Assert.True(World.Until(() => model.mailItemInfoLit.mailItemInfoList.ContainsKey(5)));
+            Assert.True(World.Until(() => model.mailItemInfoLit.mailItemInfoList.Count == 2));
 
-            // The friend window's mail tab lists the mail and opens the first unread one, which asks to read it.
+            // The friend window's mail tab lists both mails and opens the first unread one, which asks to read it.
             Click(world.Shown("WndSmallChat"), "container/rightBtnGroup/friendWndIcon");
             Transform wnd = world.Shown("WndFriendNew");
             Click(wnd, "tabBtns/tab2");
             Transform grid = Child(wnd, "LeftPanel/OptionList/MailView/ScrollRect/Grid").transform;
-            Assert.True(World.Until(() => grid.GetComponentsInChildren<Transform>().Count(t => t.name.StartsWith("ItemTemplate")) >= 1));
+            Assert.True(World.Until(() => new[] { "1970-1-11", "1970-2-10" }.All(date => grid.Cast<Transform>().Any(t => t.gameObject.activeSelf && Shows(t, date)))));
             Assert.Equal(5, world.Read("MsgReadMailRequest").mailid);
+            // The open mail shows both attachments with their counts.
+            Transform attachs = Child(wnd, "RightPanel/MailReadView/mailAttachs/attach/content/grid").transform;
+            Assert.True(World.Until(() => Shows(attachs, "2") && Shows(attachs, "3")));
 
             // The server marks it read.
             dynamic update = world.Msg("MsgMailListResponse");
@@ -325,7 +339,7 @@ public class SocialAndGuildJobsTests
             world.Reply(update);
             Assert.True(World.Until(() => model.mailItemInfoLit.mailItemInfoList[5].mailStruct.isgetattach == 1));
             Assert.True(World.Until(() => !get.gameObject.activeSelf));
-            Transform row = grid.Cast<Transform>().First(t => t.gameObject.activeSelf);
+            Transform row = grid.Cast<Transform>().First(t => t.gameObject.activeSelf && Shows(t, "1970-1-11"));
             Assert.True(row.Find("hasReadMailIcon").gameObject.activeSelf);
         }
     }
@@ -345,16 +359,21 @@ public class SocialAndGuildJobsTests
             Transform wnd = world.Shown("WndTeamMatchLobby");
             world.Read("MsgRequestMatchTeamList");
             dynamic list = world.Msg("MsgResponseMatchTeamList");
-            dynamic team = world.Msg("TeamMatchInfo");
-            team.teamid = 3;
-            team.curnum = 1;
-            team.leadername = "leader";
-            list.teamlist.Add(team);
+            foreach (var t in new[] { (3, "leader", 30), (5, "second", 40) })
+            {
+                dynamic team = world.Msg("TeamMatchInfo");
+                team.teamid = t.Item1;
+                team.curnum = 2;
+                team.leadername = t.Item2;
+                team.leaderlvl = t.Item3;
+                list.teamlist.Add(team);
+            }
             list.target_id = 1u;
             world.Reply(list);
             dynamic model = world.Model("TeamModel");
-            Assert.True(World.Until(() => model._matchList.Count == 1));
-            Assert.True(World.Until(() => Shows(wnd, "leader")));
+            Assert.True(World.Until(() => model._matchList.Count == 2));
+            Transform teams = Child(wnd, "joinTeamView/teamListView/scrollView/grid").transform;
+            Assert.True(World.Until(() => new[] { ("leader", "30"), ("second", "40") }.All(t => teams.Cast<Transform>().Any(r => r.gameObject.activeSelf && Shows(r, t.Item1) && Shows(r, t.Item2)))));
 
             // The button's caption, which its handler goes by, is set from the model each frame.
             Text caption = Child(wnd, "joinTeamView/createTeamBtn/Text").GetComponent<Text>();
@@ -373,6 +392,12 @@ public class SocialAndGuildJobsTests
             me.playerid = World.PlayerId;
             me.name = "myself";
             info.team.playerlist.Add(me);
+            dynamic mate = world.Msg("TeamPlayer");
+            mate.playerid = 77u;
+            mate.name = "mate";
+            mate.index = 1;
+            mate.level = 12;
+            info.team.playerlist.Add(mate);
             world.Reply(info);
             Assert.True(World.Until(() => model.teamId == 4 && model.IsCaptain));
             Assert.True(World.Until(() => caption.text != create));
@@ -393,7 +418,55 @@ public class SocialAndGuildJobsTests
             world.Read("MsgCancelTeamMatchRequest");
             Click(wnd, "CommonTabBtns/btn1");
             panel = world.Shown("WndTeamPanel");
-            Assert.True(World.Until(() => Shows(Child(panel, "teamView").transform, "myself")));
+            Transform seats = Child(panel, "teamView/teamAndApplyView/myTeamView/teamGrid").transform;
+            Assert.True(World.Until(() => Shows(seats.Find("item0"), "myself") && Shows(seats.Find("item1"), "mate") && Shows(seats.Find("item1"), "Lv 12")));
+            // The main city's team tab (under the team window) lists both members too.
+            Transform members = Child(taskTeam, "TeamMainUIMembersView/grid").transform;
+            Assert.True(World.Until(() => new[] { "myself", "mate" }.All(name => members.Cast<Transform>().Any(t => t.gameObject.activeSelf && Child(t, "name").GetComponent<Text>().text == name))));
+
+            // Two players ask to join: the team window's apply tab lists both, and accepting the second asks the server.
+            dynamic applies = world.Msg("MsgApplyListResponse");
+            applies.updatetype = 1;
+            foreach (var asker in new[] { (21u, "asker"), (22u, "seeker") })
+            {
+                dynamic player = world.Msg("TeamPlayer");
+                player.playerid = asker.Item1;
+                player.name = asker.Item2;
+                applies.playerlist.Add(player);
+            }
+            world.Reply(applies);
+            Click(panel, "teamView/teamAndApplyView/applyListBtn");
+            Transform askers = Child(panel, "teamView/teamAndApplyView/acceptListView/scrollView/inviteGrid").transform;
+            Transform seeker = null;
+            Assert.True(World.Until(() => askers.Cast<Transform>().Any(t => t.gameObject.activeSelf && Shows(t, "asker"))
+                && (seeker = askers.Cast<Transform>().FirstOrDefault(t => t.gameObject.activeSelf && Shows(t, "seeker"))) != null));
+            Click(seeker, "acceptBtn");
+            Assert.Equal(22u, world.Read("MsgAgreeTeamRequest").playerid);
+
+            // The team's invite button offers the friends: the invite window asks for them and lists the two online ones;
+            // inviting the second asks the server.
+            Click(panel, "teamView/teamAndApplyView/myTeamBtn");
+            Click(panel, "teamView/teamAndApplyView/myTeamView/inviteBtn");
+            Transform menu = world.Shown("WndButtonsMenu");
+            Assert.NotNull(UIInput.Click(Child(menu, "menuObj/grid").transform.Cast<Transform>().First(t => t.gameObject.activeSelf).gameObject));
+            Transform invite = world.Shown("WndInviteTeammate");
+            world.Read("MsgFriendListRequest");
+            dynamic friends = world.Msg("MsgFriendsResponse");
+            foreach (var pal in new[] { (31u, "pal"), (32u, "buddy") })
+            {
+                dynamic friend = world.Msg("FriendStruct");
+                friend.playerid = pal.Item1;
+                friend.name = pal.Item2;
+                friend.isonline = 1;
+                friends.friends.Add(friend);
+            }
+            world.Reply(friends);
+            Transform pals = Child(invite, "scroll/grid").transform;
+            Transform buddy = null;
+            Assert.True(World.Until(() => pals.Cast<Transform>().Any(t => t.gameObject.activeSelf && Shows(t, "pal"))
+                && (buddy = pals.Cast<Transform>().FirstOrDefault(t => t.gameObject.activeSelf && Shows(t, "buddy"))) != null));
+            Click(buddy, "inviteBtn");
+            Assert.Equal(32u, world.Read("MsgInviteRequest").playerid);
         }
     }
 
@@ -486,17 +559,20 @@ public class SocialAndGuildJobsTests
             hp.limit_time = 60;
             world.Reply(hp);
             dynamic rank = world.Msg("MsgNewYearBossRankResponse");
-            dynamic entry = world.Msg("BossRank");
-            entry.player_name = "hitter";
-            entry.hurt = 50;
-            rank.rank_list.Add(entry);
+            foreach (var hitter in new[] { ("hitter", 50), ("striker", 37) })
+            {
+                dynamic entry = world.Msg("BossRank");
+                entry.player_name = hitter.Item1;
+                entry.hurt = hitter.Item2;
+                rank.rank_list.Add(entry);
+            }
             world.Reply(rank);
             dynamic model = world.Model("GuildBossModel");
-            Assert.True(EngineLoop.RunUntil(() => model.RankData != null && model.RankData.rankList.Count == 1, 10));
+            Assert.True(EngineLoop.RunUntil(() => model.RankData != null && model.RankData.rankList.Count == 2, 10));
             Transform wnd = world.Shown("WndGuildBossDamage");
             world.Read("MsgNewYearBossRankRequest");
             world.Read("MsgNewYearBossHpRequest");
-            Assert.True(EngineLoop.RunUntil(() => Shows(wnd, "hitter"), 10));
+            Assert.True(EngineLoop.RunUntil(() => Shows(wnd, "1、hitter") && Shows(wnd, "2、striker") && Shows(wnd, "37"), 10));
             // The answer to the window's hp request shows in it.
             hp.cur_hp = 4321;
             world.Reply(hp);
@@ -510,13 +586,17 @@ public class SocialAndGuildJobsTests
             dynamic sides = world.Msg("MsgResponseGuildCptSidesData");
             sides.last_guild_cpt_sides_list = world.Msg("GuildCptSidesDataList");
             sides.cur_guild_cpt_sides_list = world.Msg("GuildCptSidesDataList");
-            dynamic side = world.Msg("GuildCptSidesData");
-            side.blue_guild_name = "blues";
-            side.red_guild_name = "reds";
-            sides.cur_guild_cpt_sides_list.datas.Add(side);
+            foreach (var pairing in new[] { ("blues", "reds"), ("greens", "golds") })
+            {
+                dynamic side = world.Msg("GuildCptSidesData");
+                side.blue_guild_name = pairing.Item1;
+                side.red_guild_name = pairing.Item2;
+                sides.cur_guild_cpt_sides_list.datas.Add(side);
+            }
             world.Reply(sides);
             Assert.True(EngineLoop.RunUntil(() => world.Model("GuildBattleModel").VsData != null, 10));
-            Assert.True(EngineLoop.RunUntil(() => Shows(league, "blues") && Shows(league, "reds"), 10));
+            Transform pairings = Child(league, "Page_1/contentScroll/grid").transform;
+            Assert.True(EngineLoop.RunUntil(() => new[] { ("blues", "reds"), ("greens", "golds") }.All(p => pairings.Cast<Transform>().Any(r => r.gameObject.activeSelf && Shows(r, p.Item1) && Shows(r, p.Item2))), 10));
             Click(league, "Page_1/btn_enter");
             world.Read("MsgRequestEnterGuildCptPublicScene");
         }
@@ -620,15 +700,18 @@ public class SocialAndGuildJobsTests
             Transform wnd = world.Shown("WndGuildManorInfo");
             world.Read("MsgRequestManorCity");
             dynamic cities = world.Msg("MsgResponseManorCity");
-            dynamic city = world.Msg("GuildManorCityGame");
-            city.id = 1;
-            city.city_state = 2;
-            city.owner = "owners";
-            cities.city_list.Add(city);
+            foreach (var c in new[] { (1, "owners"), (2, "holders") })
+            {
+                dynamic city = world.Msg("GuildManorCityGame");
+                city.id = c.Item1;
+                city.city_state = 2;
+                city.owner = c.Item2;
+                cities.city_list.Add(city);
+            }
             world.Reply(cities);
             dynamic model = world.Model("GuildManorModel");
-            Assert.True(EngineLoop.RunUntil(() => model.CityStatusHelper.ManorVoList[0].OwnName.Contains("owners"), 10));
-            Assert.True(EngineLoop.RunUntil(() => Shows(wnd, "owners"), 10));
+            Assert.True(EngineLoop.RunUntil(() => model.CityStatusHelper.ManorVoList[1].OwnName.Contains("holders"), 10));
+            Assert.True(EngineLoop.RunUntil(() => Shows(Child(wnd, "manorPanel/manor9").transform, "owners") && Shows(Child(wnd, "manorPanel/manor10").transform, "holders"), 10));
 
             // While the manor battle gets ready, the enter button asks to enter the manor's scene.
             Click(wnd, "btnEnter");
@@ -649,15 +732,26 @@ public class SocialAndGuildJobsTests
                 guild.camp = side.Item1;
                 guild.guild_name = side.Item2;
                 guild.guild_score = side.Item3;
+                // The reds' two fighters, each with his score.
+                foreach (var fighter in side.Item1 == 1 ? new[] { ("archer", 2), ("mage", 1) } : new (string, int)[0])
+                {
+                    dynamic player = world.Msg("ManorFightPlayer");
+                    player.player_name = fighter.Item1;
+                    player.score = fighter.Item2;
+                    guild.player_list.Add(player);
+                }
                 fight.guild_list.Add(guild);
             }
-            dynamic crystal = world.Msg("TowerManorFight");
-            crystal.tower_id = 1;
-            crystal.hp_left = 40;
-            fight.tower_list.Add(crystal);
+            foreach (var tower in new[] { (1, 40), (2, 65) })
+            {
+                dynamic crystal = world.Msg("TowerManorFight");
+                crystal.tower_id = tower.Item1;
+                crystal.hp_left = tower.Item2;
+                fight.tower_list.Add(crystal);
+            }
             world.Reply(fight);
             Assert.True(EngineLoop.RunUntil(() => model.MobaHelper.GuildList[1].Score == 3, 10));
-            Assert.True(EngineLoop.RunUntil(() => Shows(manor, "reds") && Shows(manor, "40%"), 10));
+            Assert.True(EngineLoop.RunUntil(() => Shows(manor, "reds") && Shows(manor, "40%") && Shows(manor, "65%"), 10));
 
             // The fight is over: the manor window gives way to the result, whose leave button asks to leave.
             dynamic over = world.Msg("MsgNoticeFightOver");
@@ -665,6 +759,8 @@ public class SocialAndGuildJobsTests
             world.Reply(over);
             Transform result = world.Shown("WndGuildManorResult");
             Assert.True(model.MobaHelper.IsWin);
+            Transform fighters = Child(result, "camp1/ScrollView/grid").transform;
+            Assert.True(EngineLoop.RunUntil(() => new[] { "1.archer", "2.mage" }.All(name => fighters.Cast<Transform>().Any(t => t.gameObject.activeSelf && Shows(t, name))), 10));
             Assert.False(world.Game.Visible(world.View("WndGuildManor")));
             Click(result, "btnLeave");
             world.Read("MsgRequestLeaveDungeon");
@@ -682,14 +778,17 @@ public class SocialAndGuildJobsTests
             Transform inter = world.Shown("WndInterGuildManor");
             world.Read("MsgRequestFightShow");
             dynamic pairs = world.Msg("MsgResponseFightShow");
-            dynamic pair = world.Msg("InterManorFight");
-            pair.guild_a = "server_1_blues";
-            pair.guild_b = "server_2_reds";
-            pairs.first_round.Add(pair);
+            foreach (var p in new[] { ("blues", "reds"), ("greens", "golds") })
+            {
+                dynamic pair = world.Msg("InterManorFight");
+                pair.guild_a = "server_1_" + p.Item1;
+                pair.guild_b = "server_2_" + p.Item2;
+                pairs.first_round.Add(pair);
+            }
             world.Reply(pairs);
             dynamic interManor = world.Model("InterGuildManorModel");
-            Assert.True(EngineLoop.RunUntil(() => interManor.FightInfoHelper.FirstFightList.Count == 1, 10));
-            Assert.True(EngineLoop.RunUntil(() => Shows(inter, "reds"), 10));
+            Assert.True(EngineLoop.RunUntil(() => interManor.FightInfoHelper.FirstFightList.Count == 2, 10));
+            Assert.True(EngineLoop.RunUntil(() => new[] { "blues", "reds", "greens", "golds" }.All(name => Shows(inter, name)), 10));
             Click(inter, "fightInfoPanel/btnFight");
             world.Read("MsgRequestEnterManorScene");
         }
