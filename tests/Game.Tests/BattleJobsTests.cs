@@ -28,20 +28,24 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         dynamic request = _world.Read("MsgRankingListInfoRequest");
         Assert.Equal(19, request.rankid);
 
+        // Two entries, the first at the top (position 0, shown with its medal) and one below the medals.
         dynamic answer = _world.Msg("MsgRankingListInfoResponse");
         answer.rankid = 19;
-        dynamic entry = _world.Msg("RankingListInfo");
-        entry.playerid = 8u;
-        entry.position = 3;
-        entry.name = "Ann";
-        entry.value = 100.0;
-        answer.playerlistinfo.Add(entry);
+        foreach (var (id, position, name) in new[] { (8u, 0, "Ann"), (9u, 3, "Cid") })
+        {
+            dynamic entry = _world.Msg("RankingListInfo");
+            entry.playerid = id;
+            entry.position = position;
+            entry.name = name;
+            entry.value = 100.0;
+            answer.playerlistinfo.Add(entry);
+        }
         _world.Reply(answer);
         dynamic rank = _world.Model("RankModel");
-        Assert.True(EngineLoop.RunUntil(() => rank.rankDataDic[19].Count == 1, 10));
-        // The list's row shows the entry's name.
+        Assert.True(EngineLoop.RunUntil(() => rank.rankDataDic[19].Count == 2, 10));
+        // The list's rows show the entries' names.
         Transform grid = wnd.FindChild("rankView/contentScroll/grid");
-        Assert.True(EngineLoop.RunUntil(() => grid.GetComponentsInChildren<Text>().Any(t => t.text.Contains(">Ann<")), 10));
+        Assert.True(EngineLoop.RunUntil(() => grid.GetComponentsInChildren<Text>().Count(t => t.text.Contains(">Ann<") || t.text.Contains(">Cid<")) == 2, 10));
 
         // An activity's go-to command opens the season rank window on its third tab, the season rank the config
         // shows after the arena and inheritance tabs; it asks for that rank's list, which the model holds.
@@ -50,19 +54,22 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         Assert.Equal(39, _world.Read("MsgGetSeasonRankList").rank_id);
         dynamic list = _world.Msg("MsgSeasonRankList");
         list.rank_id = 39;
-        dynamic player = _world.Msg("SeasonPlayerRankData");
-        player.playerid = 8u;
-        player.name = "Bob";
-        player.value = 7;
-        list.rank.Add(player);
+        foreach (var (id, name) in new[] { (8u, "Bob"), (9u, "Dan") })
+        {
+            dynamic player = _world.Msg("SeasonPlayerRankData");
+            player.playerid = id;
+            player.name = name;
+            player.value = 7;
+            list.rank.Add(player);
+        }
         list.self = _world.Msg("SeasonPlayerRankData");
         _world.Reply(list);
         dynamic seasonRank = _world.Model("SeasonRankModel");
-        Assert.True(EngineLoop.RunUntil(() => seasonRank.RankList.Count == 1, 10));
-        // Its change button turns from the rewards to the ranking, whose row shows the entry.
+        Assert.True(EngineLoop.RunUntil(() => seasonRank.RankList.Count == 2, 10));
+        // Its change button turns from the rewards to the ranking, whose rows show the entries.
         Assert.NotNull(UIInput.Click(season.Find("GoMain/GoRight/btnChange").gameObject));
         Transform rows = season.Find("GoMain/GoRight/GoRankList/rankScroll/grid");
-        Assert.True(EngineLoop.RunUntil(() => rows.GetComponentsInChildren<Text>().Any(t => t.text.Contains("Bob")), 10));
+        Assert.True(EngineLoop.RunUntil(() => rows.GetComponentsInChildren<Text>().Count(t => t.text.Contains("Bob") || t.text.Contains("Dan")) == 2, 10));
         World.SetVisible(_world.View("WndSeasonRank"), false);
     }
 
@@ -82,19 +89,26 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         Assert.True(EngineLoop.RunUntil(() => arena._bestRank == 5, 10));
         Assert.Equal(2, arena._dayChallengeTimes);
 
-        // The server's opponent ranks above the player: the first slot shows it, and its fight button challenges it.
+        // The server's two opponents rank above the player (a with a medal rank, b below the medals): the slots show
+        // them in rank order, the player last, and the second one's fight button challenges b.
         dynamic enemies = _world.Msg("MsgArenaEnemy");
-        dynamic enemy = _world.Msg("ArenaBaseInfo");
-        enemy.mirror_id = 9u;
-        enemy.name = "b";
-        enemy.rank = 4;
-        enemies.enemys.Add(enemy);
+        foreach (var (id, name, place) in new[] { (8u, "a", 2), (9u, "b", 4) })
+        {
+            dynamic enemy = _world.Msg("ArenaBaseInfo");
+            enemy.mirror_id = id;
+            enemy.name = name;
+            enemy.rank = place;
+            enemies.enemys.Add(enemy);
+        }
         enemies.self = _world.Msg("ArenaBaseInfo");
         enemies.self.mirror_id = World.PlayerId;
         enemies.self.rank = 5;
         _world.Reply(enemies);
-        Transform slot = page.Find("goRoles/item_0");
+        Transform slot = page.Find("goRoles/item_1");
         Assert.True(EngineLoop.RunUntil(() => slot.Find("txtName").GetComponent<Text>().text == "b", 10));
+        Assert.Equal("a", page.Find("goRoles/item_0/txtName").GetComponent<Text>().text);
+        Assert.Equal("4", slot.Find("txtRankTitle/txtRank").GetComponent<Text>().text);
+        Assert.True(page.Find("goRoles/item_2/imgMyselfBg").gameObject.activeSelf);
         UIInput.Click(slot.Find("btnFight").gameObject);
         Assert.Equal(9u, _world.Read("MsgReqChallengeArenaEnemy").mirror_id);
 
@@ -102,17 +116,23 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         UIInput.Click(page.Find("btnFightInfo").gameObject);
         Transform wnd = _world.Shown("WndAsyncPVPFightInfo");
         _world.Read("MsgReqArenaFightReport");
+        // Two records: the player's challenge of b (mode 1) and a's challenge of the player (mode 2).
         dynamic answer = _world.Msg("MsgRespArenaFightReport");
-        dynamic record = _world.Msg("ArenaFightRecord");
-        record.fight_mode = 1;
-        record.enemy_name = "b";
-        record.result = 1;
-        answer.reports.Add(record);
+        foreach (var (mode, name, result) in new[] { (1, "b", 1), (2, "a", 0) })
+        {
+            dynamic record = _world.Msg("ArenaFightRecord");
+            record.fight_mode = mode;
+            record.enemy_name = name;
+            record.result = result;
+            record.self_rank = 5;
+            record.enemy_rank = 2;
+            answer.reports.Add(record);
+        }
         _world.Reply(answer);
-        Assert.True(EngineLoop.RunUntil(() => arena._arenaFightRecord != null && arena._arenaFightRecord.Count == 1, 10));
-        // The record's row names the enemy.
+        Assert.True(EngineLoop.RunUntil(() => arena._arenaFightRecord != null && arena._arenaFightRecord.Count == 2, 10));
+        // The records' rows name the enemies.
         Transform content = wnd.FindChild("scrollRect/content");
-        Assert.True(EngineLoop.RunUntil(() => content.GetComponentsInChildren<Text>().Any(t => t.text.Contains(">b<")), 10));
+        Assert.True(EngineLoop.RunUntil(() => content.GetComponentsInChildren<Text>().Count(t => t.text.Contains(">a<") || t.text.Contains(">b<")) == 2, 10));
         World.SetVisible(_world.View("WndAsyncPVPFightInfo"), false);
         World.SetVisible(_world.View("WndSeasonRank"), false);
     }
@@ -142,10 +162,15 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         _world.Reply(state);
         Assert.True(EngineLoop.RunUntil(() => !_world.Game.Visible(_world.View("WndMobaMain")), 10));
 
-        // Matched: the team to confirm, then the prepare state, whose handler shows the prepare window with the team.
+        // Matched: the team to confirm (the player and a teammate), then the prepare state, whose handler shows the
+        // prepare window with the team.
         dynamic ready = _world.Msg("MsgResponseMobaReadyToFightData");
         self.name = "Ann";
         ready.team_list.Add(self);
+        dynamic mate = _world.Msg("MobaTeamerData");
+        mate.playerid = 9u;
+        mate.name = "Bob";
+        ready.team_list.Add(mate);
         _world.Reply(ready);
         state = _world.Msg("MsgResponsePlayerMobaState");
         state.moba_state = 4;
@@ -154,6 +179,7 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         Assert.Equal("Ann", moba.SelfData.name);
         Transform row = prepare.FindChild("viewteam/grid").GetChild(0);
         Assert.Equal("Ann", row.FindChild("txtname").GetComponent<Text>().text);
+        Assert.Equal("Bob", prepare.FindChild("viewteam/grid").GetChild(1).FindChild("txtname").GetComponent<Text>().text);
         Assert.False(row.FindChild("selectborder").gameObject.activeSelf);
 
         // Its button confirms the fight; the server's answer marks the player confirmed.
@@ -183,13 +209,22 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
             UIInput.Click(fight.FindChild("Top/Info/Btn_ViewBattle").gameObject);
             _world.Read("MsgRequestMobaBattlePlayerSceneInfo");
             dynamic info = _world.Msg("MsgResponseMobaBattlePlayerSceneInfo");
-            dynamic player = _world.Msg("MobaBattlePlayerSceneInfo");
-            player.player_id = (int)World.PlayerId;
-            player.kill_num = 4;
-            info.player_scene_info_list.Add(player);
+            // The player on the blue side (camp 11) and an enemy on the red (camp 12): each side's count and first row.
+            foreach (var (id, name, camp, kills) in new[] { ((int)World.PlayerId, "Ann", 11, 4), (9, "Bob", 12, 2) })
+            {
+                dynamic player = _world.Msg("MobaBattlePlayerSceneInfo");
+                player.player_id = id;
+                player.name = name;
+                player.camp = camp;
+                player.kill_num = kills;
+                info.player_scene_info_list.Add(player);
+            }
             _world.Reply(info);
             Transform realTime = _world.Shown("WndMobaRealTime");
             Assert.Equal("4", realTime.FindChild("num1").GetComponent<Text>().text);
+            Assert.Equal("2", realTime.FindChild("num2").GetComponent<Text>().text);
+            Assert.Equal("Ann", realTime.FindChild("team1").GetChild(1).FindChild("txtName").GetComponent<Text>().text);
+            Assert.Equal("Bob", realTime.FindChild("team2").GetChild(1).FindChild("txtName").GetComponent<Text>().text);
         }
         finally
         {
