@@ -85,6 +85,14 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         dynamic info = _world.Msg("MsgArenaInfoResponse");
         info.day_challenge_times = 2;
         info.rank = 5;
+        // Two best-rank awards: award 1 to claim (state 2), award 2 claimed (state 1).
+        foreach (var (id, state) in new[] { (1, 2), (2, 1) })
+        {
+            dynamic award = _world.Msg("ArenaAward");
+            award.config_id = id;
+            award.state = state;
+            info.awards.Add(award);
+        }
         _world.Reply(info);
         Assert.True(EngineLoop.RunUntil(() => arena._bestRank == 5, 10));
         Assert.Equal(2, arena._dayChallengeTimes);
@@ -134,6 +142,17 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         Transform content = wnd.FindChild("scrollRect/content");
         Assert.True(EngineLoop.RunUntil(() => content.GetComponentsInChildren<Text>().Count(t => t.text.Contains(">a<") || t.text.Contains(">b<")) == 2, 10));
         World.SetVisible(_world.View("WndAsyncPVPFightInfo"), false);
+
+        // The page's reward button opens the award window, which lists both awards, the one to claim first with its
+        // button and the claimed one with its mark; the button asks for award 1.
+        UIInput.Click(page.Find("btnReward").gameObject);
+        Transform awards = _world.Shown("WndAsyncPVPReward").Find("scrollRect/grid");
+        Assert.True(EngineLoop.RunUntil(() => awards.childCount == 2, 10));
+        Assert.True(awards.GetChild(0).Find("btnGet").gameObject.activeSelf);
+        Assert.True(awards.GetChild(1).Find("imgGot").gameObject.activeSelf);
+        UIInput.Click(awards.GetChild(0).Find("btnGet").gameObject);
+        Assert.Equal(1, _world.Read("MsgReqArenaGetAward").config_id);
+        World.SetVisible(_world.View("WndAsyncPVPReward"), false);
         World.SetVisible(_world.View("WndSeasonRank"), false);
     }
 
