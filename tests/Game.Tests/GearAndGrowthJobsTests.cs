@@ -188,16 +188,19 @@ public class GearAndGrowthJobsTests
             dynamic control = world.Control("PartnerEquipControl");
             Assert.True(EngineLoop.RunUntil(() => control.RecastUID == 9, 10));
 
-            // Formation 1, opened, as the player's sync brings it; the formation window, as the team window's formation
-            // button switches to it (the main city's team tab, with no team, opens the team window), selects it, and its
-            // use button sets it for the team.
-            dynamic held = world.Msg("FormaitonStruct");
-            held.formation_id = 1;
-            held.level = 1;
-            held.isopen = 1;
-            Sync(world, "player.formation_data.formationlist", Entry(world, 1, held));
+            // Formations 1 (level 1) and 2 (level 2), opened, as the player's sync brings them; the formation window, as the
+            // team window's formation button switches to it (the main city's team tab, with no team, opens the team window),
+            // lists both at their levels and selects the first; formation 2 picked, its use button sets it for the team.
+            for (int id = 1; id <= 2; id++)
+            {
+                dynamic held = world.Msg("FormaitonStruct");
+                held.formation_id = id;
+                held.level = id;
+                held.isopen = 1;
+                Sync(world, "player.formation_data.formationlist", Entry(world, id, held));
+            }
             dynamic formations = ((dynamic)world.Static("RoleControl", "SelfData")).SyncData.player.formation_data.formationlist;
-            Assert.True(EngineLoop.RunUntil(() => formations.GetValue(1) != null, 10));
+            Assert.True(EngineLoop.RunUntil(() => formations.GetValue(2) != null, 10));
             Transform taskTeam = world.Shown("WndTaskTeam");
             UIInput.Click(taskTeam.FindChild("toggleGroup/team").gameObject);
             UIInput.Click(taskTeam.FindChild("TeamMainUIMembersView/noTeamView").gameObject);
@@ -205,17 +208,21 @@ public class GearAndGrowthJobsTests
             Transform wnd = world.Shown("WndFormation");
             Assert.True(world.View("WndFormation").typeSelectItem.isOpen);
             Transform rows = wnd.FindChild("typeScroll/grid");
-            Transform inUse = rows.GetChild(rows.childCount - 1).FindChild("isBattle");
+            Transform second = rows.GetChild(rows.childCount - 1);
+            Assert.StartsWith("1", rows.GetChild(rows.childCount - 2).FindChild("infoGo/level").GetComponent<Text>().text);
+            Assert.StartsWith("2", second.FindChild("infoGo/level").GetComponent<Text>().text);
+            Transform inUse = second.FindChild("isBattle");
             Assert.False(inUse.gameObject.activeSelf);
+            UIInput.Click(second.gameObject);
             UIInput.Click(wnd.FindChild("useBtn").gameObject);
-            Assert.Equal(1, world.Read("MsgRequestSetFormation").formation_id);
+            Assert.Equal(2, world.Read("MsgRequestSetFormation").formation_id);
             // The synced formation in use and the answer: the formation's row marks it in use.
-            Sync(world, "player.formation_data.using_formation_id", 1);
+            Sync(world, "player.formation_data.using_formation_id", 2);
             dynamic formation = world.Msg("MsgFormationIdResponse");
-            formation.formation_id = 1;
+            formation.formation_id = 2;
             world.Reply(formation);
             dynamic team = world.Model("TeamModel");
-            Assert.True(EngineLoop.RunUntil(() => team.formationId == 1 && inUse.gameObject.activeSelf, 10));
+            Assert.True(EngineLoop.RunUntil(() => team.formationId == 2 && inUse.gameObject.activeSelf, 10));
         }
     }
 
@@ -224,18 +231,21 @@ public class GearAndGrowthJobsTests
     {
         using (var world = new World())
         {
-            // Rune uid 3 (rune 12) and the rune score.
-            dynamic rune = world.Msg("RuneStruct");
-            rune.rune_id = 12;
-            rune.level = 1;
-            Sync(world, "player.rune_data.runedatalist", Entry(world, 3, rune));
+            // Runes uid 3 (rune 12, quality 1, level 1) and uid 4 (rune 13, quality 2, level 2) and the rune score.
+            foreach (var (uid, id) in new[] { (3, 12), (4, 13) })
+            {
+                dynamic rune = world.Msg("RuneStruct");
+                rune.rune_id = id;
+                rune.level = uid - 2;
+                Sync(world, "player.rune_data.runedatalist", Entry(world, uid, rune));
+            }
             Sync(world, "player.rune_data.rune_score", 50);
             dynamic model = world.Model("RuneModel");
             Assert.True(EngineLoop.RunUntil(() => model.runeScore == 50, 10));
-            Assert.Equal(12, model.getRuneItemInfoDic[3].runeInfo.rune_id);
+            Assert.Equal(13, model.getRuneItemInfoDic[4].runeInfo.rune_id);
 
             // At level 40, where the runes open (the level read before the tab is clicked, else the tab refuses), the rune
-            // window opens from its main city icon; its rune tab's decompose toggle lists the rune.
+            // window opens from its main city icon; its rune tab's decompose toggle lists both runes at their levels.
             Sync(world, "player.level", 40);
             dynamic role = world.Static("RoleControl", "MainRole");
             Assert.True(EngineLoop.RunUntil(() => role.RoleBaseData._level == 40, 10));
@@ -246,15 +256,22 @@ public class GearAndGrowthJobsTests
             Transform resolve = runes.FindChild("right/resolvePanel");
             Assert.True(resolve.gameObject.activeInHierarchy);
             Assert.False(resolve.FindChild("lblno").gameObject.activeSelf);
+            Transform rows = resolve.FindChild("scrollSkillBag/grid");
+            var names = new System.Collections.Generic.List<string>();
+            foreach (Transform row in rows)
+                if (row.gameObject.activeSelf) names.Add(row.FindChild("txtName").GetComponent<Text>().text);
+            names.Sort();
+            Assert.Equal(new[] { "Lv.1", "Lv.2" }, names);
 
-            // The batch decompose window (as the rune bag opens it) selects the lowest qualities; its button sends
-            // those runes.
+            // The batch decompose window (as the rune bag opens it) selects the lowest qualities (1 and 2); its button
+            // sends those runes.
             Transform wnd = world.Open("WndRunesResolved");
-            Assert.True(wnd.FindChild("grid/item1/itemcontent/Sel").gameObject.activeSelf);
+            Assert.True(wnd.FindChild("grid/item2/itemcontent/Sel").gameObject.activeSelf);
             UIInput.Click(wnd.FindChild("btnresolved").gameObject);
-            Assert.Equal(new System.Collections.Generic.List<int> { 3 }, world.Read("MsgRequestDecomposeRune").decompose_list);
-            // The server takes the rune away; the decompose list tells there is none.
+            Assert.Equal(new System.Collections.Generic.List<int> { 3, 4 }, world.Read("MsgRequestDecomposeRune").decompose_list);
+            // The server takes the runes away; the decompose list tells there is none.
             Sync(world, "player.rune_data.runedatalist", Server.MapRemoval(3));
+            Sync(world, "player.rune_data.runedatalist", Server.MapRemoval(4));
             Assert.True(EngineLoop.RunUntil(() => model.getRuneItemInfoDic.Count == 0 && resolve.FindChild("lblno").gameObject.activeSelf, 10));
         }
     }
@@ -279,22 +296,28 @@ public class GearAndGrowthJobsTests
             Assert.Equal(10, model.GetExp());
             Assert.Equal(2, model.GetMagicWeaponId());
 
-            // The artifact tab of the shape window asks for the artifact; its tier, fight value and one property at level
-            // 0 arrive and show; the upgrade button raises that property, and the answer's fight value shows.
+            // The artifact tab of the shape window asks for the artifact; its tier, fight value and two properties at level
+            // 0 arrive and show, each in its row; the upgrade button raises the first, and the answer's fight value shows.
             UIInput.Click(world.Shown("WndShape").FindChild("toggles/Toggle2").gameObject);
             world.Read("MsgGodWeaponRequestInfo");
             dynamic artifact = world.Msg("MsgGodWeaponInfoResponse");
             artifact.lv = 1;
             artifact.score = 300;
-            dynamic prop = world.Msg("PropertyData");
-            prop.type = 1;
-            artifact.props.Add(prop);
+            for (int type = 1; type <= 2; type++)
+            {
+                dynamic prop = world.Msg("PropertyData");
+                prop.type = type;
+                artifact.props.Add(prop);
+            }
             world.Reply(artifact);
             dynamic artifactModel = world.Model("ArtifactModel");
             Assert.True(EngineLoop.RunUntil(() => artifactModel.CurArtifactSection == 1, 10));
             Transform right = world.Shown("WndShape").FindChild("artifactPanel/rightPanel");
             Text power = right.FindChild("fightPanel/power").GetComponent<Text>();
             Assert.True(EngineLoop.RunUntil(() => power.text == "300", 10));
+            foreach (string row in new[] { "attItem1", "attItem2" })
+                Assert.Equal("0/0", right.FindChild("baseAttrPanel/" + row + "/attValue").GetComponent<Text>().text);
+            Assert.Equal("", right.FindChild("baseAttrPanel/attItem3/attValue").GetComponent<Text>().text);
             UIInput.Click(right.FindChild("operPanel/upGradeBtn").gameObject);
             Assert.Equal(1, world.Read("MsgGodWeaponPropUpRequest").type);
             dynamic raised = world.Msg("MsgGodWeaponPropUpResponse");
