@@ -15,36 +15,42 @@ public class GearAndGrowthJobsTests
     {
         using (var world = new World())
         {
-            // The refinery's state: item 5 with one grid done.
+            // The refinery's state: items 5 and 6, each with one grid done (grids 0 and 1).
             dynamic check = world.Msg("MsgCheckRefineryResponse");
-            dynamic item = world.Msg("MsgRefineryList");
-            item.item_id = 5;
-            dynamic grid = world.Msg("RefineryGrid");
-            grid.index = 0;
-            grid.state = 3;
-            item.grid_list.Add(grid);
-            check.refine_info.Add(item);
+            for (int index = 0; index < 2; index++)
+            {
+                dynamic item = world.Msg("MsgRefineryList");
+                item.item_id = 5 + index;
+                dynamic grid = world.Msg("RefineryGrid");
+                grid.index = index;
+                grid.state = 3;
+                item.grid_list.Add(grid);
+                check.refine_info.Add(item);
+            }
             world.Reply(check);
             dynamic model = world.Model("RefineModel");
-            Assert.True(EngineLoop.RunUntil(() => model.numDone == 1, 10));
+            Assert.True(EngineLoop.RunUntil(() => model.numDone == 2, 10));
 
             // The window opens from its main city icon and shows the spirit power owned.
             UIInput.Click(Icon(world, "WndItemRefine"));
             Transform wnd = world.Shown("WndItemRefine");
             Assert.Equal("0", wnd.FindChild("keng/value").GetComponent<Text>().text);
 
-            // One-key get asks for every done grid; the answer empties it and the window tells so.
+            // One-key get asks for every done grid; the answer empties both and the window tells so.
             UIInput.Click(wnd.FindChild("btnOnekeyGet").gameObject);
             world.Read("MsgExtractAllRequest");
             dynamic answer = world.Msg("MsgExtractAllResponse");
             answer.result = 1;
-            dynamic change = world.Msg("MsgRefineryList");
-            change.item_id = 5;
-            dynamic emptied = world.Msg("RefineryGrid");
-            emptied.index = 0;
-            emptied.state = 1;
-            change.grid_list.Add(emptied);
-            answer.changegrid.Add(change);
+            for (int index = 0; index < 2; index++)
+            {
+                dynamic change = world.Msg("MsgRefineryList");
+                change.item_id = 5 + index;
+                dynamic emptied = world.Msg("RefineryGrid");
+                emptied.index = index;
+                emptied.state = 1;
+                change.grid_list.Add(emptied);
+                answer.changegrid.Add(change);
+            }
             world.Reply(answer);
             Assert.True(EngineLoop.RunUntil(() => model.numDone == 0, 10));
             Tip(world, 1001270);
@@ -56,52 +62,85 @@ public class GearAndGrowthJobsTests
     {
         using (var world = new World())
         {
+            // Pet equip grids 0 and 2, grid 2 strengthened to +4.
             dynamic list = world.Msg("MsgRespPetEquipGridList");
-            dynamic grid = world.Msg("PetEquipGridData");
-            grid.equip_grid = 2;
-            grid.strength_lv = 4;
-            list.gridlist.Add(grid);
+            foreach (int part in new[] { 0, 2 })
+            {
+                dynamic grid = world.Msg("PetEquipGridData");
+                grid.equip_grid = part;
+                grid.strength_lv = part * 2;
+                list.gridlist.Add(grid);
+            }
             world.Reply(list);
             dynamic model = world.Model("PetEquipModel");
-            Assert.True(EngineLoop.RunUntil(() => model.GetPetEquipGridData().Count == 1, 10));
-            Assert.Equal(4, model.GetPetEquipGridData()[0].strength_lv);
+            Assert.True(EngineLoop.RunUntil(() => model.GetPetEquipGridData().Count == 2, 10));
+            Assert.Equal(4, model.GetPetEquipGridInfo(2).strength_lv);
 
-            // The gem window, as the pet equipment's hole 1 of grid 2 opens it, lists the gem (20001) in the bag;
-            // picking it asks to inlay it there.
+            // Pet equips worn in grid 0 (80001, part 1) and grid 2 (80003, part 3) and a gem (20001) in the bag.
+            Sync(world, "syncselfset.pet_equip_bag.initsize", 4);
+            foreach (var (slot, itemid) in new[] { (0, 80001), (2, 80003) })
+            {
+                dynamic worn = world.Msg("BagGrid");
+                worn.index = slot;
+                worn.itemid = itemid;
+                worn.num = 1;
+                Sync(world, "syncselfset.pet_equip_bag.baggrids", Entry(world, slot, worn));
+            }
             BagGrid(world, 1, 20001, 1);
             dynamic pack = world.Model("BagModel").Pack;
-            Assert.True(EngineLoop.RunUntil(() => pack.NumOf(20001) == 1, 10));
-            WindowRecipes.ShowThroughUi(world, "WndPetNewEquipEnchantingOperate", 2, 1);
-            Transform gems = world.Shown("WndPetNewEquipEnchantingOperate").FindChild("scroll/scrollGrid");
-            Assert.True(EngineLoop.RunUntil(() => gems.childCount == 1 && gems.GetChild(0).gameObject.activeSelf, 10));
-            UIInput.Click(gems.GetChild(0).gameObject);
-            dynamic request = world.Read("MsgRequestPetEquipAttachGhost");
-            Assert.Equal(2u, request.equip_grid);
-            Assert.Equal(1, request.grid_index);
-
-            // The grid as it stands after the inlay.
-            dynamic update = world.Msg("MsgRespUpdatePetEquipGrid");
-            update.grid_data = world.Msg("PetEquipGridData");
-            update.grid_data.equip_grid = 2;
-            update.grid_data.strength_lv = 4;
-            update.grid_data.ghostlist.Add(world.Msg("PetEquipGridGhost"));
-            world.Reply(update);
-            Assert.True(EngineLoop.RunUntil(() => model.GetPetEquipGridData()[0].ghostlist.Count == 1, 10));
+            Assert.True(EngineLoop.RunUntil(() => pack.NumOf(20001) == 1 && world.Model("BagModel").PetEquip.GetItem(2) != null, 10));
 
             // The pet as the player's sync brings it (fight 500, shown); the pet window opens from its main city icon and
-            // shows it; its show toggle asks to hide the pet, and the server's answer sets the toggle's tick.
+            // shows it with its equips, part 3 at +4; its show toggle asks to hide the pet, and the server's answer sets
+            // the toggle's tick.
             Sync(world, "player.pet_sync_data.fight", 500);
             Sync(world, "player.pet_sync_data.is_show", 1);
             dynamic pet = world.Model("PetNewLogicMain").petInfo;
             Assert.True(EngineLoop.RunUntil(() => pet.fightPoint == 500 && pet.isShow, 10));
             UIInput.Click(Icon(world, "WndPetNew"));
-            Transform display = world.Shown("WndPetNew").FindChild("petPanel/petDisplay");
+            Transform petPanel = world.Shown("WndPetNew").FindChild("petPanel");
+            Transform display = petPanel.FindChild("petDisplay");
             Assert.Equal("500", display.FindChild("quality/data").GetComponent<Text>().text);
+            Assert.True(display.FindChild("equipCellParent/CommonItemCell0").gameObject.activeSelf);
+            Assert.Equal("+4", display.FindChild("equipCellParent/CommonItemCell2/strengLv").GetComponent<Text>().text);
             Assert.False(display.FindChild("isHide/sure").gameObject.activeSelf);
             UIInput.Click(display.FindChild("isHide").gameObject);
             Assert.Equal(0, world.Read("MsgRequestHandleShow").is_show);
             Sync(world, "player.pet_sync_data.is_show", 0);
             Assert.True(EngineLoop.RunUntil(() => display.FindChild("isHide/sure").gameObject.activeSelf, 10));
+
+            // Its equip button opens the pet equipment window; the enchant tab lists both parts, part 3 at +4; part 3
+            // picked, its empty hole 0 opens the gem window, which lists the gem; picking it asks to inlay it there.
+            UIInput.Click(petPanel.FindChild("levelUp/btnBag").gameObject);
+            Transform equipWnd = world.Shown("WndPetNewEquip");
+            UIInput.Click(equipWnd.FindChild("toggles/btn2").gameObject);
+            Transform enchanting = equipWnd.FindChild("enchantingView");
+            Transform parts = enchanting.FindChild("leftPanel/scroll/scrollGrid");
+            Assert.True(EngineLoop.RunUntil(() => parts.FindChild("item1") != null && parts.FindChild("item3") != null, 10));
+            Assert.Equal("+4", parts.FindChild("item3/strengLv").GetComponent<Text>().text);
+            UIInput.Click(parts.FindChild("item3").gameObject);
+            Transform hole = enchanting.FindChild("rightPanel/item0/add");
+            Assert.True(EngineLoop.RunUntil(() => hole.gameObject.activeInHierarchy, 10));
+            UIInput.Click(hole.gameObject);
+            Transform gems = world.Shown("WndPetNewEquipEnchantingOperate").FindChild("scroll/scrollGrid");
+            Assert.True(EngineLoop.RunUntil(() => gems.childCount == 1 && gems.GetChild(0).gameObject.activeSelf, 10));
+            UIInput.Click(gems.GetChild(0).gameObject);
+            dynamic request = world.Read("MsgRequestPetEquipAttachGhost");
+            Assert.Equal(2u, request.equip_grid);
+            Assert.Equal(0, request.grid_index);
+
+            // The grid as it stands after the inlay: the hole now holds the gem and offers no add button.
+            dynamic update = world.Msg("MsgRespUpdatePetEquipGrid");
+            update.grid_data = world.Msg("PetEquipGridData");
+            update.grid_data.equip_grid = 2;
+            update.grid_data.strength_lv = 4;
+            dynamic ghost = world.Msg("PetEquipGridGhost");
+            ghost.item_id = 20001;
+            ghost.lv = 1;
+            update.grid_data.ghostlist.Add(ghost);
+            world.Reply(update);
+            Assert.True(EngineLoop.RunUntil(() => model.GetPetEquipGridInfo(2).ghostlist[0].lv == 1, 10));
+            Assert.True(EngineLoop.RunUntil(() => !hole.gameObject.activeSelf, 10));
         }
     }
 
