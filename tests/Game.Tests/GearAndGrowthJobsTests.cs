@@ -15,36 +15,42 @@ public class GearAndGrowthJobsTests
     {
         using (var world = new World())
         {
-            // The refinery's state: item 5 with one grid done.
+            // The refinery's state: items 5 and 6, each with one grid done (grids 0 and 1).
             dynamic check = world.Msg("MsgCheckRefineryResponse");
-            dynamic item = world.Msg("MsgRefineryList");
-            item.item_id = 5;
-            dynamic grid = world.Msg("RefineryGrid");
-            grid.index = 0;
-            grid.state = 3;
-            item.grid_list.Add(grid);
-            check.refine_info.Add(item);
+            for (int index = 0; index < 2; index++)
+            {
+                dynamic item = world.Msg("MsgRefineryList");
+                item.item_id = 5 + index;
+                dynamic grid = world.Msg("RefineryGrid");
+                grid.index = index;
+                grid.state = 3;
+                item.grid_list.Add(grid);
+                check.refine_info.Add(item);
+            }
             world.Reply(check);
             dynamic model = world.Model("RefineModel");
-            Assert.True(EngineLoop.RunUntil(() => model.numDone == 1, 10));
+            Assert.True(EngineLoop.RunUntil(() => model.numDone == 2, 10));
 
             // The window opens from its main city icon and shows the spirit power owned.
             UIInput.Click(Icon(world, "WndItemRefine"));
             Transform wnd = world.Shown("WndItemRefine");
             Assert.Equal("0", wnd.FindChild("keng/value").GetComponent<Text>().text);
 
-            // One-key get asks for every done grid; the answer empties it and the window tells so.
+            // One-key get asks for every done grid; the answer empties both and the window tells so.
             UIInput.Click(wnd.FindChild("btnOnekeyGet").gameObject);
             world.Read("MsgExtractAllRequest");
             dynamic answer = world.Msg("MsgExtractAllResponse");
             answer.result = 1;
-            dynamic change = world.Msg("MsgRefineryList");
-            change.item_id = 5;
-            dynamic emptied = world.Msg("RefineryGrid");
-            emptied.index = 0;
-            emptied.state = 1;
-            change.grid_list.Add(emptied);
-            answer.changegrid.Add(change);
+            for (int index = 0; index < 2; index++)
+            {
+                dynamic change = world.Msg("MsgRefineryList");
+                change.item_id = 5 + index;
+                dynamic emptied = world.Msg("RefineryGrid");
+                emptied.index = index;
+                emptied.state = 1;
+                change.grid_list.Add(emptied);
+                answer.changegrid.Add(change);
+            }
             world.Reply(answer);
             Assert.True(EngineLoop.RunUntil(() => model.numDone == 0, 10));
             Tip(world, 1001270);
@@ -56,52 +62,85 @@ public class GearAndGrowthJobsTests
     {
         using (var world = new World())
         {
+            // Pet equip grids 0 and 2, grid 2 strengthened to +4.
             dynamic list = world.Msg("MsgRespPetEquipGridList");
-            dynamic grid = world.Msg("PetEquipGridData");
-            grid.equip_grid = 2;
-            grid.strength_lv = 4;
-            list.gridlist.Add(grid);
+            foreach (int part in new[] { 0, 2 })
+            {
+                dynamic grid = world.Msg("PetEquipGridData");
+                grid.equip_grid = part;
+                grid.strength_lv = part * 2;
+                list.gridlist.Add(grid);
+            }
             world.Reply(list);
             dynamic model = world.Model("PetEquipModel");
-            Assert.True(EngineLoop.RunUntil(() => model.GetPetEquipGridData().Count == 1, 10));
-            Assert.Equal(4, model.GetPetEquipGridData()[0].strength_lv);
+            Assert.True(EngineLoop.RunUntil(() => model.GetPetEquipGridData().Count == 2, 10));
+            Assert.Equal(4, model.GetPetEquipGridInfo(2).strength_lv);
 
-            // The gem window, as the pet equipment's hole 1 of grid 2 opens it, lists the gem (20001) in the bag;
-            // picking it asks to inlay it there.
+            // Pet equips worn in grid 0 (80001, part 1) and grid 2 (80003, part 3) and a gem (20001) in the bag.
+            Sync(world, "syncselfset.pet_equip_bag.initsize", 4);
+            foreach (var (slot, itemid) in new[] { (0, 80001), (2, 80003) })
+            {
+                dynamic worn = world.Msg("BagGrid");
+                worn.index = slot;
+                worn.itemid = itemid;
+                worn.num = 1;
+                Sync(world, "syncselfset.pet_equip_bag.baggrids", Entry(world, slot, worn));
+            }
             BagGrid(world, 1, 20001, 1);
             dynamic pack = world.Model("BagModel").Pack;
-            Assert.True(EngineLoop.RunUntil(() => pack.NumOf(20001) == 1, 10));
-            WindowRecipes.ShowThroughUi(world, "WndPetNewEquipEnchantingOperate", 2, 1);
-            Transform gems = world.Shown("WndPetNewEquipEnchantingOperate").FindChild("scroll/scrollGrid");
-            Assert.True(EngineLoop.RunUntil(() => gems.childCount == 1 && gems.GetChild(0).gameObject.activeSelf, 10));
-            UIInput.Click(gems.GetChild(0).gameObject);
-            dynamic request = world.Read("MsgRequestPetEquipAttachGhost");
-            Assert.Equal(2u, request.equip_grid);
-            Assert.Equal(1, request.grid_index);
-
-            // The grid as it stands after the inlay.
-            dynamic update = world.Msg("MsgRespUpdatePetEquipGrid");
-            update.grid_data = world.Msg("PetEquipGridData");
-            update.grid_data.equip_grid = 2;
-            update.grid_data.strength_lv = 4;
-            update.grid_data.ghostlist.Add(world.Msg("PetEquipGridGhost"));
-            world.Reply(update);
-            Assert.True(EngineLoop.RunUntil(() => model.GetPetEquipGridData()[0].ghostlist.Count == 1, 10));
+            Assert.True(EngineLoop.RunUntil(() => pack.NumOf(20001) == 1 && world.Model("BagModel").PetEquip.GetItem(2) != null, 10));
 
             // The pet as the player's sync brings it (fight 500, shown); the pet window opens from its main city icon and
-            // shows it; its show toggle asks to hide the pet, and the server's answer sets the toggle's tick.
+            // shows it with its equips, part 3 at +4; its show toggle asks to hide the pet, and the server's answer sets
+            // the toggle's tick.
             Sync(world, "player.pet_sync_data.fight", 500);
             Sync(world, "player.pet_sync_data.is_show", 1);
             dynamic pet = world.Model("PetNewLogicMain").petInfo;
             Assert.True(EngineLoop.RunUntil(() => pet.fightPoint == 500 && pet.isShow, 10));
             UIInput.Click(Icon(world, "WndPetNew"));
-            Transform display = world.Shown("WndPetNew").FindChild("petPanel/petDisplay");
+            Transform petPanel = world.Shown("WndPetNew").FindChild("petPanel");
+            Transform display = petPanel.FindChild("petDisplay");
             Assert.Equal("500", display.FindChild("quality/data").GetComponent<Text>().text);
+            Assert.True(display.FindChild("equipCellParent/CommonItemCell0").gameObject.activeSelf);
+            Assert.Equal("+4", display.FindChild("equipCellParent/CommonItemCell2/strengLv").GetComponent<Text>().text);
             Assert.False(display.FindChild("isHide/sure").gameObject.activeSelf);
             UIInput.Click(display.FindChild("isHide").gameObject);
             Assert.Equal(0, world.Read("MsgRequestHandleShow").is_show);
             Sync(world, "player.pet_sync_data.is_show", 0);
             Assert.True(EngineLoop.RunUntil(() => display.FindChild("isHide/sure").gameObject.activeSelf, 10));
+
+            // Its equip button opens the pet equipment window; the enchant tab lists both parts, part 3 at +4; part 3
+            // picked, its empty hole 0 opens the gem window, which lists the gem; picking it asks to inlay it there.
+            UIInput.Click(petPanel.FindChild("levelUp/btnBag").gameObject);
+            Transform equipWnd = world.Shown("WndPetNewEquip");
+            UIInput.Click(equipWnd.FindChild("toggles/btn2").gameObject);
+            Transform enchanting = equipWnd.FindChild("enchantingView");
+            Transform parts = enchanting.FindChild("leftPanel/scroll/scrollGrid");
+            Assert.True(EngineLoop.RunUntil(() => parts.FindChild("item1") != null && parts.FindChild("item3") != null, 10));
+            Assert.Equal("+4", parts.FindChild("item3/strengLv").GetComponent<Text>().text);
+            UIInput.Click(parts.FindChild("item3").gameObject);
+            Transform hole = enchanting.FindChild("rightPanel/item0/add");
+            Assert.True(EngineLoop.RunUntil(() => hole.gameObject.activeInHierarchy, 10));
+            UIInput.Click(hole.gameObject);
+            Transform gems = world.Shown("WndPetNewEquipEnchantingOperate").FindChild("scroll/scrollGrid");
+            Assert.True(EngineLoop.RunUntil(() => gems.childCount == 1 && gems.GetChild(0).gameObject.activeSelf, 10));
+            UIInput.Click(gems.GetChild(0).gameObject);
+            dynamic request = world.Read("MsgRequestPetEquipAttachGhost");
+            Assert.Equal(2u, request.equip_grid);
+            Assert.Equal(0, request.grid_index);
+
+            // The grid as it stands after the inlay: the hole now holds the gem and offers no add button.
+            dynamic update = world.Msg("MsgRespUpdatePetEquipGrid");
+            update.grid_data = world.Msg("PetEquipGridData");
+            update.grid_data.equip_grid = 2;
+            update.grid_data.strength_lv = 4;
+            dynamic ghost = world.Msg("PetEquipGridGhost");
+            ghost.item_id = 20001;
+            ghost.lv = 1;
+            update.grid_data.ghostlist.Add(ghost);
+            world.Reply(update);
+            Assert.True(EngineLoop.RunUntil(() => model.GetPetEquipGridInfo(2).ghostlist[0].lv == 1, 10));
+            Assert.True(EngineLoop.RunUntil(() => !hole.gameObject.activeSelf, 10));
         }
     }
 
@@ -188,16 +227,19 @@ public class GearAndGrowthJobsTests
             dynamic control = world.Control("PartnerEquipControl");
             Assert.True(EngineLoop.RunUntil(() => control.RecastUID == 9, 10));
 
-            // Formation 1, opened, as the player's sync brings it; the formation window, as the team window's formation
-            // button switches to it (the main city's team tab, with no team, opens the team window), selects it, and its
-            // use button sets it for the team.
-            dynamic held = world.Msg("FormaitonStruct");
-            held.formation_id = 1;
-            held.level = 1;
-            held.isopen = 1;
-            Sync(world, "player.formation_data.formationlist", Entry(world, 1, held));
+            // Formations 1 (level 1) and 2 (level 2), opened, as the player's sync brings them; the formation window, as the
+            // team window's formation button switches to it (the main city's team tab, with no team, opens the team window),
+            // lists both at their levels and selects the first; formation 2 picked, its use button sets it for the team.
+            for (int id = 1; id <= 2; id++)
+            {
+                dynamic held = world.Msg("FormaitonStruct");
+                held.formation_id = id;
+                held.level = id;
+                held.isopen = 1;
+                Sync(world, "player.formation_data.formationlist", Entry(world, id, held));
+            }
             dynamic formations = ((dynamic)world.Static("RoleControl", "SelfData")).SyncData.player.formation_data.formationlist;
-            Assert.True(EngineLoop.RunUntil(() => formations.GetValue(1) != null, 10));
+            Assert.True(EngineLoop.RunUntil(() => formations.GetValue(2) != null, 10));
             Transform taskTeam = world.Shown("WndTaskTeam");
             UIInput.Click(taskTeam.FindChild("toggleGroup/team").gameObject);
             UIInput.Click(taskTeam.FindChild("TeamMainUIMembersView/noTeamView").gameObject);
@@ -205,17 +247,21 @@ public class GearAndGrowthJobsTests
             Transform wnd = world.Shown("WndFormation");
             Assert.True(world.View("WndFormation").typeSelectItem.isOpen);
             Transform rows = wnd.FindChild("typeScroll/grid");
-            Transform inUse = rows.GetChild(rows.childCount - 1).FindChild("isBattle");
+            Transform second = rows.GetChild(rows.childCount - 1);
+            Assert.StartsWith("1", rows.GetChild(rows.childCount - 2).FindChild("infoGo/level").GetComponent<Text>().text);
+            Assert.StartsWith("2", second.FindChild("infoGo/level").GetComponent<Text>().text);
+            Transform inUse = second.FindChild("isBattle");
             Assert.False(inUse.gameObject.activeSelf);
+            UIInput.Click(second.gameObject);
             UIInput.Click(wnd.FindChild("useBtn").gameObject);
-            Assert.Equal(1, world.Read("MsgRequestSetFormation").formation_id);
+            Assert.Equal(2, world.Read("MsgRequestSetFormation").formation_id);
             // The synced formation in use and the answer: the formation's row marks it in use.
-            Sync(world, "player.formation_data.using_formation_id", 1);
+            Sync(world, "player.formation_data.using_formation_id", 2);
             dynamic formation = world.Msg("MsgFormationIdResponse");
-            formation.formation_id = 1;
+            formation.formation_id = 2;
             world.Reply(formation);
             dynamic team = world.Model("TeamModel");
-            Assert.True(EngineLoop.RunUntil(() => team.formationId == 1 && inUse.gameObject.activeSelf, 10));
+            Assert.True(EngineLoop.RunUntil(() => team.formationId == 2 && inUse.gameObject.activeSelf, 10));
         }
     }
 
@@ -224,18 +270,21 @@ public class GearAndGrowthJobsTests
     {
         using (var world = new World())
         {
-            // Rune uid 3 (rune 12) and the rune score.
-            dynamic rune = world.Msg("RuneStruct");
-            rune.rune_id = 12;
-            rune.level = 1;
-            Sync(world, "player.rune_data.runedatalist", Entry(world, 3, rune));
+            // Runes uid 3 (rune 12, quality 1, level 1) and uid 4 (rune 13, quality 2, level 2) and the rune score.
+            foreach (var (uid, id) in new[] { (3, 12), (4, 13) })
+            {
+                dynamic rune = world.Msg("RuneStruct");
+                rune.rune_id = id;
+                rune.level = uid - 2;
+                Sync(world, "player.rune_data.runedatalist", Entry(world, uid, rune));
+            }
             Sync(world, "player.rune_data.rune_score", 50);
             dynamic model = world.Model("RuneModel");
             Assert.True(EngineLoop.RunUntil(() => model.runeScore == 50, 10));
-            Assert.Equal(12, model.getRuneItemInfoDic[3].runeInfo.rune_id);
+            Assert.Equal(13, model.getRuneItemInfoDic[4].runeInfo.rune_id);
 
             // At level 40, where the runes open (the level read before the tab is clicked, else the tab refuses), the rune
-            // window opens from its main city icon; its rune tab's decompose toggle lists the rune.
+            // window opens from its main city icon; its rune tab's decompose toggle lists both runes at their levels.
             Sync(world, "player.level", 40);
             dynamic role = world.Static("RoleControl", "MainRole");
             Assert.True(EngineLoop.RunUntil(() => role.RoleBaseData._level == 40, 10));
@@ -246,15 +295,22 @@ public class GearAndGrowthJobsTests
             Transform resolve = runes.FindChild("right/resolvePanel");
             Assert.True(resolve.gameObject.activeInHierarchy);
             Assert.False(resolve.FindChild("lblno").gameObject.activeSelf);
+            Transform rows = resolve.FindChild("scrollSkillBag/grid");
+            var names = new System.Collections.Generic.List<string>();
+            foreach (Transform row in rows)
+                if (row.gameObject.activeSelf) names.Add(row.FindChild("txtName").GetComponent<Text>().text);
+            names.Sort();
+            Assert.Equal(new[] { "Lv.1", "Lv.2" }, names);
 
-            // The batch decompose window (as the rune bag opens it) selects the lowest qualities; its button sends
-            // those runes.
+            // The batch decompose window (as the rune bag opens it) selects the lowest qualities (1 and 2); its button
+            // sends those runes.
             Transform wnd = world.Open("WndRunesResolved");
-            Assert.True(wnd.FindChild("grid/item1/itemcontent/Sel").gameObject.activeSelf);
+            Assert.True(wnd.FindChild("grid/item2/itemcontent/Sel").gameObject.activeSelf);
             UIInput.Click(wnd.FindChild("btnresolved").gameObject);
-            Assert.Equal(new System.Collections.Generic.List<int> { 3 }, world.Read("MsgRequestDecomposeRune").decompose_list);
-            // The server takes the rune away; the decompose list tells there is none.
+            Assert.Equal(new System.Collections.Generic.List<int> { 3, 4 }, world.Read("MsgRequestDecomposeRune").decompose_list);
+            // The server takes the runes away; the decompose list tells there is none.
             Sync(world, "player.rune_data.runedatalist", Server.MapRemoval(3));
+            Sync(world, "player.rune_data.runedatalist", Server.MapRemoval(4));
             Assert.True(EngineLoop.RunUntil(() => model.getRuneItemInfoDic.Count == 0 && resolve.FindChild("lblno").gameObject.activeSelf, 10));
         }
     }
@@ -279,22 +335,28 @@ public class GearAndGrowthJobsTests
             Assert.Equal(10, model.GetExp());
             Assert.Equal(2, model.GetMagicWeaponId());
 
-            // The artifact tab of the shape window asks for the artifact; its tier, fight value and one property at level
-            // 0 arrive and show; the upgrade button raises that property, and the answer's fight value shows.
+            // The artifact tab of the shape window asks for the artifact; its tier, fight value and two properties at level
+            // 0 arrive and show, each in its row; the upgrade button raises the first, and the answer's fight value shows.
             UIInput.Click(world.Shown("WndShape").FindChild("toggles/Toggle2").gameObject);
             world.Read("MsgGodWeaponRequestInfo");
             dynamic artifact = world.Msg("MsgGodWeaponInfoResponse");
             artifact.lv = 1;
             artifact.score = 300;
-            dynamic prop = world.Msg("PropertyData");
-            prop.type = 1;
-            artifact.props.Add(prop);
+            for (int type = 1; type <= 2; type++)
+            {
+                dynamic prop = world.Msg("PropertyData");
+                prop.type = type;
+                artifact.props.Add(prop);
+            }
             world.Reply(artifact);
             dynamic artifactModel = world.Model("ArtifactModel");
             Assert.True(EngineLoop.RunUntil(() => artifactModel.CurArtifactSection == 1, 10));
             Transform right = world.Shown("WndShape").FindChild("artifactPanel/rightPanel");
             Text power = right.FindChild("fightPanel/power").GetComponent<Text>();
             Assert.True(EngineLoop.RunUntil(() => power.text == "300", 10));
+            foreach (string row in new[] { "attItem1", "attItem2" })
+                Assert.Equal("0/0", right.FindChild("baseAttrPanel/" + row + "/attValue").GetComponent<Text>().text);
+            Assert.Equal("", right.FindChild("baseAttrPanel/attItem3/attValue").GetComponent<Text>().text);
             UIInput.Click(right.FindChild("operPanel/upGradeBtn").gameObject);
             Assert.Equal(1, world.Read("MsgGodWeaponPropUpRequest").type);
             dynamic raised = world.Msg("MsgGodWeaponPropUpResponse");
