@@ -164,23 +164,27 @@ public class AccountAndRoleJobsTests
             UpdateSelf(world, Nested(6, Server.Field(12, 450)));
             Assert.True(EngineLoop.RunUntil(() => (int)numOwn.Invoke(null, new object[] { 1, true, 0, true }) == 450, 10));
 
-            // Short of silver, the bag opens the money change window on the silver exchange: its offer (shop row 2),
-            // confirmed, asks the server to buy it; the server's answer and the yuan bao left show in the window.
+            // Short of silver, the bag opens the money change window on the silver exchange: its two offers (shop rows 2
+            // and 3) show their prices; the second, confirmed, asks the server to buy it; the server's answer and the
+            // yuan bao left show in the window.
             world.View("WndMoneyChange").Show((dynamic)Enum.ToObject(world.Type("MoneyChangeTabIndex"), 1), (dynamic)Enum.ToObject(world.Type("MoneyChangeType"), 1));
             Transform change = world.Shown("WndMoneyChange");
             Assert.Equal("450", change.FindChild("changePanel/txts/moneyTxt").GetComponent<Text>().text);
+            var offers = new System.Collections.Generic.SortedDictionary<string, GameObject>();
             foreach (Transform item in change.FindChild("changePanel/grid"))
                 if (item.gameObject.activeSelf)
-                    UIInput.Click(item.gameObject);
+                    offers.Add(item.FindChild("txts/money").GetComponent<Text>().text, item.gameObject);
+            Assert.Equal(new[] { "10", "20" }, offers.Keys);
+            UIInput.Click(offers["20"]);
             UIInput.Click(world.Shown("WndCommonConfirm").FindChild("btnOk").gameObject);
             dynamic buy = world.Read("MsgShopBuyRequest");
-            Assert.Equal(2, buy.shopid);
+            Assert.Equal(3, buy.shopid);
             Assert.Equal(1, buy.num);
             dynamic bought = world.Msg("MsgShopBuyResponse");
             bought.result = 1;
             world.Reply(bought);
-            UpdateSelf(world, Nested(6, Server.Field(12, 440)));
-            Assert.True(EngineLoop.RunUntil(() => change.FindChild("changePanel/txts/moneyTxt").GetComponent<Text>().text == "440", 10));
+            UpdateSelf(world, Nested(6, Server.Field(12, 430)));
+            Assert.True(EngineLoop.RunUntil(() => change.FindChild("changePanel/txts/moneyTxt").GetComponent<Text>().text == "430", 10));
         }
     }
 
@@ -301,10 +305,14 @@ public class AccountAndRoleJobsTests
             Transform wnd = world.Open("WndSkillLearn");
             world.Read("MsgReqAiAutoCastSkillList");
             dynamic answer = world.Msg("MsgRespAiAutoCastSkillList");
-            answer.skill_tag_list.Add(4);
-            answer.flag.Add(1);
+            foreach (int tag in new[] { 4, 5 })
+            {
+                answer.skill_tag_list.Add(tag);
+                answer.flag.Add(tag - 4);
+            }
             world.Reply(answer);
-            Assert.True(EngineLoop.RunUntil(() => world.Model("SkillLearnModel").subSkillAutoSkillFlagDic.ContainsKey(4), 10));
+            dynamic flags = world.Model("SkillLearnModel").subSkillAutoSkillFlagDic;
+            Assert.True(EngineLoop.RunUntil(() => flags.ContainsKey(4) && flags.ContainsKey(5) && flags[5] == 1, 10));
 
             // The camp skill tab shows the role's first skill locked; its use button, the item held, asks the server to
             // open it.
@@ -313,15 +321,21 @@ public class AccountAndRoleJobsTests
             UIInput.Click(info.FindChild("skillLockView/hasItemView/useSkillBtn").gameObject);
             Assert.Equal(1, world.Read("MsgRequestOpenSkill").skill_id);
 
-            // The server's answer and the skill among the role's skills (player: sync set 8, skill data 3, its skills 1):
-            // the tab shows its upgrade in place of the lock.
+            // The server's answer and the skill among the role's skills (player: sync set 8, skill data 3, its skills 1),
+            // with skill 2 (the normal row's second slot) at level 3: the tab shows its upgrade in place of the lock, and
+            // the row shows both skills unlocked at their levels.
             dynamic opened = world.Msg("MsgResponseOpenSkill");
             opened.skill_id = 1;
             opened.result = 1;
             world.Reply(opened);
-            UpdateSelf(world, Nested(8, Nested(3, MapChange(1, (1, Server.Cat(Server.Field(1, 1), Server.Field(2, 1)))))));
+            UpdateSelf(world, Nested(8, Nested(3, MapChange(1, (1, Server.Cat(Server.Field(1, 1), Server.Field(2, 1))),
+                (2, Server.Cat(Server.Field(1, 2), Server.Field(2, 3)))))));
             Assert.True(EngineLoop.RunUntil(() => !info.FindChild("skillLockView").gameObject.activeSelf
                 && info.FindChild("skillUpgradeView").gameObject.activeSelf, 10));
+            Transform row = wnd.FindChild("campSkill/campSkills/scrollView/grid/SkillNormal");
+            Assert.True(EngineLoop.RunUntil(() => row.FindChild("level1").GetComponent<Text>().text == "3", 10));
+            Assert.Equal("1", row.FindChild("level0").GetComponent<Text>().text);
+            Assert.False(row.FindChild("lock0").gameObject.activeSelf || row.FindChild("lock1").gameObject.activeSelf);
         }
     }
 
@@ -335,24 +349,29 @@ public class AccountAndRoleJobsTests
             void Accepted() => UpdateSelf(world, Nested(8, Nested(4, MapChange(1, (1001, Server.Field(1, 1001))))));
             void Gone() => UpdateSelf(world, Nested(8, Nested(4, Server.Field(1, Server.MapRemoval(1001)))));
 
-            // The server's accepted task 1001, which the task list holds and the main city's task panel shows.
+            // The server's accepted tasks 1001 and 1005, which the task list holds and the main city's task panel shows.
             dynamic tasks = world.Model("TaskModel");
-            Accepted();
-            Assert.True(EngineLoop.RunUntil(() => tasks.taskItemInfoList.tasks.ContainsKey(1001), 10));
+            UpdateSelf(world, Nested(8, Nested(4, MapChange(1, (1001, Server.Field(1, 1001)), (1005, Server.Field(1, 1005))))));
+            Assert.True(EngineLoop.RunUntil(() => tasks.taskItemInfoList.tasks.ContainsKey(1001)
+                && tasks.taskItemInfoList.tasks.ContainsKey(1005), 10));
             Transform panel = world.Shown("WndTaskTeam").FindChild("TaskPanel");
-            Assert.True(EngineLoop.RunUntil(() => System.Linq.Enumerable.Any(panel.GetComponentsInChildren<Transform>(),
-                t => t.name == "taskView1001" && t.gameObject.activeInHierarchy), 10));
+            bool Shows(int id) => System.Linq.Enumerable.Any(panel.GetComponentsInChildren<Transform>(),
+                t => t.name == "taskView" + id && t.gameObject.activeInHierarchy);
+            Assert.True(EngineLoop.RunUntil(() => Shows(1001) && Shows(1005), 10));
 
-            // The task window, as the game's open-window operation opens it, shows the task; its give-up button,
-            // confirmed, asks the server to give it up.
+            // The task window, as the game's open-window operation opens it, lists both under their tab; its give-up
+            // button, confirmed, asks the server to give up the first.
             Transform wnd = world.Open("WndTask");
+            int Listed() => System.Linq.Enumerable.Count(wnd.FindChild("left").GetComponentsInChildren<Text>(), t => t.name == "titleText"
+                && t.gameObject.activeInHierarchy && t.gameObject.GetComponent(world.Type("UIEventListener")) != null);
+            Assert.Equal(2, Listed());
             Assert.False(wnd.FindChild("right/blankView").gameObject.activeSelf);
             UIInput.Click(wnd.FindChild("right/giveupBtn").gameObject);
             UIInput.Click(world.Shown("WndCommonConfirm").FindChild("btnOk").gameObject);
             Assert.Equal(1001, world.Read("MsgRequestGiveUpTask").task_id);
 
             // The server's answer puts it back among the tasks that can be accepted, and its sync takes it from the
-            // role's tasks (a deleted entry: not added, the key) and from the window, which shows no task.
+            // role's tasks (a deleted entry: not added, the key) and from the window, which lists the other.
             dynamic answer = world.Msg("MsgResponseGiveUpTask");
             answer.task_id = 1001;
             answer.result = 1;
@@ -360,7 +379,7 @@ public class AccountAndRoleJobsTests
             Gone();
             Assert.True(EngineLoop.RunUntil(() => !tasks.taskItemInfoList.tasks.ContainsKey(1001)
                 && tasks.taskItemInfoList.CanAcceptTaskList.ContainsKey(0) && tasks.taskItemInfoList.CanAcceptTaskList[0][0].taskId == 1001, 10));
-            Assert.True(EngineLoop.RunUntil(() => wnd.FindChild("right/blankView").gameObject.activeSelf, 10));
+            Assert.True(EngineLoop.RunUntil(() => Listed() == 1, 10));
 
             // Accepting it (as the NPC talk window's task button does) asks the server; its sync puts it among the
             // role's tasks again, in place of the tasks that can be accepted.
@@ -378,19 +397,20 @@ public class AccountAndRoleJobsTests
             Assert.True(EngineLoop.RunUntil(() => world.Control("RoleControl").GetNpcByTemplateId(1705) != null, 10));
             Transform item = null;
             Assert.True(EngineLoop.RunUntil(() => (item = System.Linq.Enumerable.FirstOrDefault(panel.GetComponentsInChildren<Transform>(),
-                t => t.name == "taskView1001" && t.gameObject.activeInHierarchy)) != null, 10));
+                t => t.name == "taskView1001" && t.gameObject.activeInHierarchy)) != null && Shows(1005), 10));
             UIInput.Click(item.gameObject);
             Transform fault = world.Shown("WndFindFault");
             UIInput.Click(fault.FindChild("right/parts").GetChild(0).gameObject);
             Assert.Equal(1001, world.Read("MsgRequestFinishTask").task_id);
 
-            // The server's answer shows the finish window; its sync takes the task from the role's tasks and the panel.
+            // The server's answer shows the finish window; its sync takes the task from the role's tasks and the panel,
+            // which still shows the other.
             dynamic finished = world.Msg("MsgResponseFinishTask");
             finished.task_id = 1001;
             world.Reply(finished);
             world.Shown("WndTaskFinish");
             Gone();
-            Assert.True(EngineLoop.RunUntil(() => !tasks.taskItemInfoList.tasks.ContainsKey(1001) && !item.gameObject.activeInHierarchy, 10));
+            Assert.True(EngineLoop.RunUntil(() => !tasks.taskItemInfoList.tasks.ContainsKey(1001) && !Shows(1001) && Shows(1005), 10));
 
             // The NPC tapped opens its talk window, whose catch-ghost button asks the server for a round; the server's
             // answer makes catching ghosts the task list's operation.
