@@ -569,8 +569,15 @@ public class AccountAndRoleJobsTests
             Assert.True(EngineLoop.RunUntil(() => (int)((dynamic)world.Static("RoleControl", "MainRole")).RoleBaseData._level == 3, 10));
             UIInput.Click(world.Shown("WndSmallMapIcon").FindChild("container/txtMapName").gameObject);
             UIInput.Click(world.Shown("WndSmallMap").FindChild("imgMap/btnChange").gameObject);
-            world.Shown("WndBigMap");
+            Transform big = world.Shown("WndBigMap");
             Assert.False(world.Game.Visible(world.View("WndSmallMap")));
+
+            // The big map's scene icons (its rows 0 and 1): the first, whose scene is not open yet, asks nothing; the
+            // second asks the server to pass the role to its map (144) and closes the big map.
+            UIInput.Click(big.FindChild("imgScene0").gameObject);
+            UIInput.Click(big.FindChild("imgScene1").gameObject);
+            Assert.Equal(144, world.Read("MsgRequestPassPlayer").map_id);
+            Assert.False(world.Game.Visible(world.View("WndBigMap")));
         }
     }
 

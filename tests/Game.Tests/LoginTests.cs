@@ -27,7 +27,7 @@ public class LoginTests
             object serverList = game.View("WndServerList");
             Assert.True(EngineLoop.RunUntil(() => game.Visible(serverList) && game.Go(serverList) != null, 10));
             Transform window = game.Go(serverList).transform;
-            // It opens on the recommended tab, which holds new servers only; the listed server (status normal) is on
+            // It opens on the recommended tab, which holds new servers only; the listed servers (status normal) are on
             // the tab of the first page, the one title not selected.
             var others = new List<GameObject>();
             Transform titles = window.FindChild("left/scrowView/grid");
@@ -37,9 +37,17 @@ public class LoginTests
             Assert.Single(others);
             UIInput.Click(others[0]);
 
-            Text name = window.FindChild("content/scrowView/grid/0/normalTemplate/template/txtContainer/serverName").GetComponent<Text>();
-            Assert.Equal("test", name.text);
-            Assert.True(name.gameObject.activeInHierarchy);
+            // The page's row shows both listed servers; the second tapped becomes the login's server.
+            Transform row = window.FindChild("content/scrowView/grid/0/normalTemplate");
+            foreach (var (item, server) in new[] { ("template", "test"), ("template1", "test2") })
+            {
+                Text name = row.FindChild(item + "/txtContainer/serverName").GetComponent<Text>();
+                Assert.Equal(server, name.text);
+                Assert.True(name.gameObject.activeInHierarchy);
+            }
+            UIInput.Click(row.FindChild("template1").gameObject);
+            dynamic login = game.Assembly.GetType("ModelManager").GetMethod("Get", new[] { typeof(string) }).Invoke(null, new object[] { "LoginModel" });
+            Assert.Equal("test2", (string)login.serverInfo.loginServerInfo.name);
         }
     }
 

@@ -87,9 +87,7 @@ sealed class Game : IDisposable
         {
             string lists = Directory.CreateDirectory(Path.Combine(_settings.PersistentData, "serverlists")).FullName;
             string list = File.ReadAllText(Path.Combine(root, "002_gamecommon", "data", "serverlists", "serverlist.json"));
-            int at = list.IndexOf("\"gateList\"");
-            int end = list.IndexOf(']', at);
-            File.WriteAllText(Path.Combine(lists, "serverlist.json"), list.Substring(0, at) + "\"gateList\": [" + port + list.Substring(end));
+            File.WriteAllText(Path.Combine(lists, "serverlist.json"), list.Replace("\"gateList\": [7001]", "\"gateList\": [" + port + "]"));
             _settings.UrlMap["http://cdnres.example/serverlists/"] = lists;
             _settings.Device["com.unity3d.player.UnityPlayer.currentActivity.GetIsSdkInitDone"] = true;
         }
