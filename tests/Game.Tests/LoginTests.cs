@@ -100,15 +100,16 @@ public class LoginTests
                     Assert.False(game.Visible(game.View("WndLogin")));
                     Transform wnd = game.Go(window).transform;
 
-                    // The player names the role and presses create: the request goes to the server with the name and
-                    // the career first selected (the first career of the listed creation entry, the male one).
+                    // The player picks the female role (the listed creation entry's second career, 1), names the role
+                    // and presses create: the request goes to the server with the name and that career.
+                    UIInput.Click(wnd.FindChild("sex/nv").gameObject);
                     wnd.FindChild("textGroup/nameInputField").GetComponent<InputField>().text = "a";
                     UIInput.Click(wnd.FindChild("enterButton").gameObject);
                     object create = Server.ReadMsg(game, client);
                     Assert.Equal("MsgRequestCreateRole", create.GetType().Name);
                     Assert.Equal("a", game.Field(create, "player_name"));
-                    Assert.Equal(0, game.Field(create, "model_id"));
-                    Assert.Equal(0, game.Field(create, "sex"));
+                    Assert.Equal(1, game.Field(create, "model_id"));
+                    Assert.Equal(1, game.Field(create, "sex"));
                 }
             }
         }
