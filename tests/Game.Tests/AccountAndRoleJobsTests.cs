@@ -321,21 +321,26 @@ public class AccountAndRoleJobsTests
             UIInput.Click(info.FindChild("skillLockView/hasItemView/useSkillBtn").gameObject);
             Assert.Equal(1, world.Read("MsgRequestOpenSkill").skill_id);
 
-            // The server's answer and the skill among the role's skills (player: sync set 8, skill data 3, its skills 1),
-            // with skill 2 (the normal row's second slot) at level 3: the tab shows its upgrade in place of the lock, and
-            // the row shows both skills unlocked at their levels.
+            // The server's answer and the skill among the role's fight skills (player: sync set 8, skill data 3, its skills
+            // 1, each fight flag 4), with skill 2 (the normal row's second slot, the skill bar's second) at level 3: the
+            // tab shows its upgrade in place of the lock, the row both skills unlocked at their levels, and the main
+            // city's skill bar, the window closed, both unlocked.
             dynamic opened = world.Msg("MsgResponseOpenSkill");
             opened.skill_id = 1;
             opened.result = 1;
             world.Reply(opened);
-            UpdateSelf(world, Nested(8, Nested(3, MapChange(1, (1, Server.Cat(Server.Field(1, 1), Server.Field(2, 1))),
-                (2, Server.Cat(Server.Field(1, 2), Server.Field(2, 3)))))));
+            UpdateSelf(world, Nested(8, Nested(3, MapChange(1, (1, Server.Cat(Server.Field(1, 1), Server.Field(2, 1), Server.Field(4, 1))),
+                (2, Server.Cat(Server.Field(1, 2), Server.Field(2, 3), Server.Field(4, 1)))))));
             Assert.True(EngineLoop.RunUntil(() => !info.FindChild("skillLockView").gameObject.activeSelf
                 && info.FindChild("skillUpgradeView").gameObject.activeSelf, 10));
             Transform row = wnd.FindChild("campSkill/campSkills/scrollView/grid/SkillNormal");
             Assert.True(EngineLoop.RunUntil(() => row.FindChild("level1").GetComponent<Text>().text == "3", 10));
             Assert.Equal("1", row.FindChild("level0").GetComponent<Text>().text);
             Assert.False(row.FindChild("lock0").gameObject.activeSelf || row.FindChild("lock1").gameObject.activeSelf);
+            UIInput.Click(wnd.FindChild("CommonCloseBtn").gameObject);
+            Transform bar = world.Shown("WndSceneSkill").FindChild("container");
+            Assert.Equal(0f, bar.FindChild("skill0/locked").GetComponent<Image>().color.a);
+            Assert.Equal(0f, bar.FindChild("skill1/locked").GetComponent<Image>().color.a);
         }
     }
 
