@@ -27,7 +27,7 @@ public class LoginTests
             object serverList = game.View("WndServerList");
             Assert.True(EngineLoop.RunUntil(() => game.Visible(serverList) && game.Go(serverList) != null, 10));
             Transform window = game.Go(serverList).transform;
-            // It opens on the recommended tab, which holds new servers only; the listed server (status normal) is on
+            // It opens on the recommended tab, which holds new servers only; the listed servers (status normal) are on
             // the tab of the first page, the one title not selected.
             var others = new List<GameObject>();
             Transform titles = window.FindChild("left/scrowView/grid");
@@ -37,9 +37,17 @@ public class LoginTests
             Assert.Single(others);
             UIInput.Click(others[0]);
 
-            Text name = window.FindChild("content/scrowView/grid/0/normalTemplate/template/txtContainer/serverName").GetComponent<Text>();
-            Assert.Equal("test", name.text);
-            Assert.True(name.gameObject.activeInHierarchy);
+            // The page's row shows both listed servers; the second tapped becomes the login's server.
+            Transform row = window.FindChild("content/scrowView/grid/0/normalTemplate");
+            foreach (var (item, server) in new[] { ("template", "test"), ("template1", "test2") })
+            {
+                Text name = row.FindChild(item + "/txtContainer/serverName").GetComponent<Text>();
+                Assert.Equal(server, name.text);
+                Assert.True(name.gameObject.activeInHierarchy);
+            }
+            UIInput.Click(row.FindChild("template1").gameObject);
+            dynamic login = game.Assembly.GetType("ModelManager").GetMethod("Get", new[] { typeof(string) }).Invoke(null, new object[] { "LoginModel" });
+            Assert.Equal("test2", (string)login.serverInfo.loginServerInfo.name);
         }
     }
 
@@ -92,15 +100,16 @@ public class LoginTests
                     Assert.False(game.Visible(game.View("WndLogin")));
                     Transform wnd = game.Go(window).transform;
 
-                    // The player names the role and presses create: the request goes to the server with the name and
-                    // the career first selected (the first career of the listed creation entry, the male one).
+                    // The player picks the female role (the listed creation entry's second career, 1), names the role
+                    // and presses create: the request goes to the server with the name and that career.
+                    UIInput.Click(wnd.FindChild("sex/nv").gameObject);
                     wnd.FindChild("textGroup/nameInputField").GetComponent<InputField>().text = "a";
                     UIInput.Click(wnd.FindChild("enterButton").gameObject);
                     object create = Server.ReadMsg(game, client);
                     Assert.Equal("MsgRequestCreateRole", create.GetType().Name);
                     Assert.Equal("a", game.Field(create, "player_name"));
-                    Assert.Equal(0, game.Field(create, "model_id"));
-                    Assert.Equal(0, game.Field(create, "sex"));
+                    Assert.Equal(1, game.Field(create, "model_id"));
+                    Assert.Equal(1, game.Field(create, "sex"));
                 }
             }
         }
