@@ -218,39 +218,56 @@ public class PastimeAndSystemJobsTests : IDisposable
     {
         using (var world = Enter())
         {
-            // The own team, the player its captain.
+            // The own team, the player its captain, and a teammate.
             dynamic self = world.Msg("TeamPlayer");
             self.playerid = World.PlayerId;
             self.name = "s";
+            dynamic mate = world.Msg("TeamPlayer");
+            mate.playerid = 8u;
+            mate.index = 1;
+            mate.name = "t";
             dynamic team = world.Msg("TeamInfo");
             team.teamid = 1;
             team.playerlist.Add(self);
+            team.playerlist.Add(mate);
             dynamic info = world.Msg("MsgTeamInfoResponse");
             info.team = team;
             world.Reply(info);
             dynamic teams = world.Model("TeamModel");
             Assert.True(EngineLoop.RunUntil(() => teams.GetCaptainId() == World.PlayerId, 10));
 
-            // The secret area's box dropped an item to roll for: the roll window opens with the team's players.
-            dynamic drop = world.Msg("SActivityDropItemInfo");
-            drop.item_id = 20001;
-            drop.item_num = 1;
+            // The secret area's box dropped two items to roll for: the roll window lists them with the team's players.
             dynamic roll = world.Msg("MsgBroadcastRollDice");
-            roll.drop_item_list.Add(drop);
+            foreach (int id in new[] { 20001, 20005 })
+            {
+                dynamic drop = world.Msg("SActivityDropItemInfo");
+                drop.item_id = id;
+                drop.item_num = 1;
+                roll.drop_item_list.Add(drop);
+            }
             world.Reply(roll);
             Transform wnd = world.Shown("WndSecretAreaRollView");
             Assert.Equal("s", wnd.FindChild("Players/item_0/Name").GetComponent<UnityEngine.UI.Text>().text);
+            Assert.Equal("t", wnd.FindChild("Players/item_1/Name").GetComponent<UnityEngine.UI.Text>().text);
+            Assert.False(wnd.FindChild("Players/item_2").gameObject.activeSelf);
+            Transform rewards = wnd.FindChild("Rewards");
+            Assert.Equal(3, rewards.childCount);
+            Assert.Equal("Gem", rewards.GetChild(2).FindChild("name").GetComponent<UnityEngine.UI.Text>().text);
             UIInput.Click(wnd.FindChild("Confirm").gameObject);
             world.Read("MsgRequestRollDice");
 
-            // The team's dice: the captain's 9 shows as 4 and the captain's 5.
-            dynamic dice = world.Msg("TeamerDiceData");
-            dice.playerid = World.PlayerId;
-            dice.dice_num = 9;
+            // The team's dice: the captain's 9 shows as 4 and the captain's 5, the teammate's 6 as 6.
             dynamic dices = world.Msg("MsgBrocastTeamDiceResponse");
-            dices.dice_list.Add(dice);
+            foreach (var (id, num) in new[] { (World.PlayerId, 9), (8u, 6) })
+            {
+                dynamic dice = world.Msg("TeamerDiceData");
+                dice.playerid = id;
+                dice.dice_num = num;
+                dices.dice_list.Add(dice);
+            }
             world.Reply(dices);
             Assert.True(EngineLoop.RunUntil(() => wnd.FindChild("Players/item_0/Score").GetComponent<UnityEngine.UI.Text>().text.StartsWith("4"), 10));
+            Assert.Equal("6", wnd.FindChild("Players/item_1/Score").GetComponent<UnityEngine.UI.Text>().text);
         }
     }
 
@@ -295,20 +312,31 @@ public class PastimeAndSystemJobsTests : IDisposable
     {
         using (var world = Enter())
         {
-            dynamic book = world.Msg("HolyBookData");
-            book.book_id = 3;
+            // Book 1 activated, book 3 not.
             dynamic list = world.Msg("MsgResponseHolyBookList");
-            list.book_list.Add(book);
+            foreach (int id in new[] { 1, 3 })
+            {
+                dynamic book = world.Msg("HolyBookData");
+                book.book_id = id;
+                book.state = id == 1 ? 1 : 0;
+                list.book_list.Add(book);
+            }
             world.Reply(list);
             dynamic model = world.Model("GodBookModel");
             Assert.True(EngineLoop.RunUntil(() => model.bookDataDic.ContainsKey(3), 10));
 
-            // The skill window's god book tab lists the books; book 3's row chosen, its get button asks to activate it.
+            // The skill window's god book tab lists the books, book 1's row marked got; chosen, it lists its two tasks, neither
+            // held. Book 3's row chosen, its get button asks to activate it.
             Transform skills = world.Open("WndSkillLearn");
             UIInput.Click(skills.FindChild("buttons/btn2").gameObject);
             Transform rows = skills.FindChild("goGodBook/btnScroll/grid");
             Assert.True(EngineLoop.RunUntil(() => rows.childCount == 2, 10));
-            UIInput.Click(rows.GetChild(1).gameObject);
+            var got = Enumerable.Range(0, 2).Select(rows.GetChild).ToLookup(r => r.FindChild("finish").gameObject.activeSelf);
+            UIInput.Click(got[true].Single().gameObject);
+            Transform tasks = skills.FindChild("goGodBook/Right/content/scrollView/scrollGrid");
+            Assert.Equal(2, tasks.childCount);
+            Assert.All(Enumerable.Range(0, 2), i => Assert.True(tasks.GetChild(i).FindChild("imgUnReach").gameObject.activeSelf));
+            UIInput.Click(got[false].Single().gameObject);
             UIInput.Click(skills.FindChild("goGodBook/Right/btnGet").gameObject);
             Assert.Equal(3, (int)world.Read("MsgRequestActivateHolyBook").book_id);
             dynamic activated = world.Msg("MsgResponseActivateHolyBook");
@@ -327,18 +355,29 @@ public class PastimeAndSystemJobsTests : IDisposable
     {
         using (var world = Enter())
         {
-            // The main city's records icon opens the records window; its boss tab asks for the bosses killed.
+            // The server's hand book: boss 2 activated.
+            dynamic book = world.Msg("MsgResponseHandBook");
+            book.activate_list.Add(2);
+            world.Reply(book);
+            dynamic model = world.Model("ShanHaiZhiModel");
+            Assert.True(EngineLoop.RunUntil(() => model.GetBossGraphInfoById(2).active, 10));
+
+            // The main city's records icon opens the records window; its boss tab lists the first quality's bosses, 2 and
+            // 3, one activated, the other short of its fragment, and asks for the bosses killed.
             UIInput.Click(Find(world.Shown("WndFunctionIcon"), "WndShanHaiZhi").gameObject);
             Transform wnd = world.Shown("WndShanHaiZhi");
             UIInput.Click(wnd.FindChild("CommonTabBtns/btn3").gameObject);
             Assert.True(wnd.FindChild("bossGraphPanel").gameObject.activeSelf);
+            Transform grid = wnd.FindChild("bossGraphPanel/right/scrowRect/grid");
+            var counts = Enumerable.Range(0, grid.childCount).Select(grid.GetChild).Where(r => r.gameObject.activeSelf)
+                .Select(r => r.FindChild("container/txtFragment").GetComponent<UnityEngine.UI.Text>().text).OrderBy(t => t);
+            Assert.Equal(new[] { "0/1", "已激活" }, counts);
             world.Read("MsgRequestJoinRewardCnt");
 
             // One world boss killed of the day's three: the model and the panel's count show two left.
             dynamic kills = world.Msg("MsgResponseJoinRewardCnt");
             kills.world_boss = 1;
             world.Reply(kills);
-            dynamic model = world.Model("ShanHaiZhiModel");
             Assert.True(EngineLoop.RunUntil(() => model.bossLeftCount == 2, 10));
             Assert.Equal("2/3", wnd.FindChild("bossGraphPanel/txtCount").GetComponent<UnityEngine.UI.Text>().text);
         }
@@ -354,20 +393,26 @@ public class PastimeAndSystemJobsTests : IDisposable
             UnityEngine.UI.Text bosses = wnd.FindChild("goNums").GetChild(2).FindChild("txtValue").GetComponent<UnityEngine.UI.Text>();
             Assert.Equal("0", bosses.text);
 
-            // An animal's NPC (uid 5, its dungeon 12) and the server's info on it: a boss (3601) three players joined.
-            world.AddObject(5u, "SceneNpc", Server.Cat(Server.FullSync(world.Type("game_common.net_msg.SceneNpc"), 2), Server.Field(1, 1703), Server.Field(5, 12)));
-            dynamic npc = world.Msg("RareNpc");
-            npc.npc_uid = 5u;
-            npc.npc_id = 3601u;
-            npc.join_num = 3u;
+            // Two animals' NPCs (uids 5 and 6, their dungeons 12 and 13) and the server's info on them: a boss (3601) three
+            // players joined and a monster (3602) seven joined.
             dynamic info = world.Msg("MsgResponseNpcInfo");
-            info.npc.Add(npc);
+            foreach (var (uid, id, joined) in new[] { (5u, 3601u, 3u), (6u, 3602u, 7u) })
+            {
+                world.AddObject(uid, "SceneNpc", Server.Cat(Server.FullSync(world.Type("game_common.net_msg.SceneNpc"), 2), Server.Field(1, 1703), Server.Field(5, (int)uid + 7)));
+                dynamic npc = world.Msg("RareNpc");
+                npc.npc_uid = uid;
+                npc.npc_id = id;
+                npc.join_num = joined;
+                info.npc.Add(npc);
+            }
             world.Reply(info);
             dynamic model = world.Model("RareAnimalsModel");
-            Assert.True(EngineLoop.RunUntil(() => model._rareNpcMap.ContainsKey(5u), 10));
+            Assert.True(EngineLoop.RunUntil(() => model._rareNpcMap.ContainsKey(6u), 10));
             Assert.Equal("1", bosses.text);
+            Assert.Equal("1", wnd.FindChild("goNums").GetChild(3).FindChild("txtValue").GetComponent<UnityEngine.UI.Text>().text);
             dynamic role = world.Control("RoleControl").GetRole(5u);
             Assert.True(EngineLoop.RunUntil(() => role.RoleBaseData.TopName == "3/20", 10));
+            Assert.Equal("7/20", (string)world.Control("RoleControl").GetRole(6u).RoleBaseData.TopName);
 
             // The NPC tapped opens its talk window, whose fight button asks to enter the NPC's dungeon; the server takes
             // the animal away and the count drops.
@@ -444,18 +489,22 @@ public class PastimeAndSystemJobsTests : IDisposable
             Assert.Equal(2, (int)model.curDoubleRestQuestionInfo.curQuestionIndexId);
             Assert.Equal("AnswerQuestionStep", model.doubleRestState.ToString());
 
-            // The puzzle's one option, tapped, answers question 2 with it; the server's answer marks it right.
-            Transform option = wnd.FindChild("grid").GetChild(0);
+            // The puzzle's two options shuffled; the first tapped answers question 2 with its own; the server's answer marks it
+            // wrong and the other option right.
+            Transform grid = wnd.FindChild("grid");
+            Assert.Equal(2, grid.childCount);
+            Transform option = grid.GetChild(0), other = grid.GetChild(1);
             UIInput.Click(option.gameObject);
             dynamic answer = world.Read("MsgRestAnswerQuestion");
             Assert.Equal(2, (int)answer.index_id);
-            Assert.Equal(0, (int)answer.answer_id);
             dynamic result = world.Msg("MsgNoticeRestAnswerResult");
             result.index_id = 2;
-            result.is_right = 1;
+            result.answer_id_first = (int)answer.answer_id;
+            result.answer_id_second = 1 - (int)answer.answer_id;
             world.Reply(result);
-            Assert.True(EngineLoop.RunUntil(() => option.FindChild("flagR").gameObject.activeSelf, 10));
-            Assert.False(option.FindChild("flagW").gameObject.activeSelf);
+            Assert.True(EngineLoop.RunUntil(() => option.FindChild("flagW").gameObject.activeSelf, 10));
+            Assert.False(option.FindChild("flagR").gameObject.activeSelf);
+            Assert.True(other.FindChild("flagR").gameObject.activeSelf);
         }
     }
 
@@ -469,16 +518,20 @@ public class PastimeAndSystemJobsTests : IDisposable
             UIInput.Click(Find(icons, "WndAchieve").gameObject);
             Transform wnd = world.Shown("WndAchieve");
             world.Read("MsgAchievementSubTypeListRequest");
-            dynamic point = world.Msg("AchievementSubTypeData");
-            point.achieve_id = 1;
-            point.achieve_point = 5;
             dynamic points = world.Msg("MsgAchievementSubTypeListResponse");
-            points.point_list.Add(point);
+            foreach (var (id, got) in new[] { (1, 5), (2, 3) })
+            {
+                dynamic point = world.Msg("AchievementSubTypeData");
+                point.achieve_id = id;
+                point.achieve_point = got;
+                points.point_list.Add(point);
+            }
             world.Reply(points);
             dynamic model = world.Model("AchieveModel");
-            Assert.True(EngineLoop.RunUntil(() => model.totalGotAchieve == 5, 10));
-            // The bar of achievement 1's type shows the points got against the type's total.
+            Assert.True(EngineLoop.RunUntil(() => model.totalGotAchieve == 8, 10));
+            // The bars of achievements 1's and 2's types show the points got against each type's total.
             Assert.Equal("5/10", wnd.FindChild("rightPanel/infoView/goBarAchieve/txtRate0").GetComponent<UnityEngine.UI.Text>().text);
+            Assert.Equal("3/10", wnd.FindChild("rightPanel/infoView/goBarAchieve/txtRate1").GetComponent<UnityEngine.UI.Text>().text);
         }
     }
 
