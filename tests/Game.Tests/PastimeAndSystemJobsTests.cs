@@ -362,10 +362,25 @@ public class PastimeAndSystemJobsTests : IDisposable
             dynamic model = world.Model("ShanHaiZhiModel");
             Assert.True(EngineLoop.RunUntil(() => model.GetBossGraphInfoById(2).active, 10));
 
-            // The main city's records icon opens the records window; its boss tab lists the first quality's bosses, 2 and
-            // 3, one activated, the other short of its fragment, and asks for the bosses killed.
+            // The own player's records: record 2 at level 1.
+            dynamic record = world.Msg("ManualStruct");
+            record.id = 2;
+            record.level = 1;
+            GearAndGrowthJobsTests.Sync(world, "player.manual_data.manuallist", GearAndGrowthJobsTests.Entry(world, 2, record));
+            Assert.True(EngineLoop.RunUntil(() => model.recordItemInfoDic[2].isUnLock, 10));
+
+            // The main city's records icon opens the records window on its records, 1 and 2, only record 2's level shown,
+            // and the two attributes of record 2's level.
             UIInput.Click(Find(world.Shown("WndFunctionIcon"), "WndShanHaiZhi").gameObject);
             Transform wnd = world.Shown("WndShanHaiZhi");
+            Transform records = wnd.FindChild("grahicIdentifyPanel/left/scrollView/grid");
+            Assert.True(records.FindChild("2/txLv").gameObject.activeSelf);
+            Assert.False(records.FindChild("1/txLv").gameObject.activeSelf);
+            Transform attributes = wnd.FindChild("grahicIdentifyPanel/right/attriScrollView/grid");
+            Assert.Equal(2, Enumerable.Range(0, attributes.childCount).Count(i => attributes.GetChild(i).gameObject.activeSelf));
+
+            // Its boss tab lists the first quality's bosses, 2 and 3, one activated, the other short of its fragment, and
+            // asks for the bosses killed.
             UIInput.Click(wnd.FindChild("CommonTabBtns/btn3").gameObject);
             Assert.True(wnd.FindChild("bossGraphPanel").gameObject.activeSelf);
             Transform grid = wnd.FindChild("bossGraphPanel/right/scrowRect/grid");
