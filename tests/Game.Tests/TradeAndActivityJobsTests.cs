@@ -65,22 +65,26 @@ public class TradeAndActivityJobsTests
         using (var world = new World())
         {
             FillBag(world, 20005, 1);
-            // The store as the main city's icon opens it asks for the limited offers; offer 1 runs for an hour.
+            // The store as the main city's icon opens it asks for the limited offers; offer 1 runs for an hour, offer 3
+            // for two.
             Transform wnd = world.Open("WndStore");
             world.Read("MsgRequestMysteryShopList");
-            dynamic offer = world.Msg("MysteryShopItem");
-            offer.shop_id = 1;
-            offer.end_time = (uint)((int)world.Type("Util").GetMethod("GetServerTime").Invoke(null, null) + 3600);
             dynamic offers = world.Msg("MsgResponseMysteryShopList");
-            offers.shop_list.Add(offer);
+            foreach (int shop in new[] { 1, 3 })
+            {
+                dynamic offer = world.Msg("MysteryShopItem");
+                offer.shop_id = shop;
+                offer.end_time = (uint)((int)world.Type("Util").GetMethod("GetServerTime").Invoke(null, null) + 1800 * (shop + 1));
+                offers.shop_list.Add(offer);
+            }
             world.Reply(offers);
             dynamic store = world.Model("StoreModel");
-            Until(() => store.GetMysteryShopList().Count == 1);
+            Until(() => store.GetMysteryShopList().Count == 2);
             Transform grid = wnd.FindChild("limitPanel/scrollView/scrollGrid");
-            Until(() => grid.childCount > 0 && grid.GetChild(0).gameObject.activeSelf);
+            Until(() => grid.Cast<Transform>().Count(c => c.gameObject.activeSelf) == 2);
             Transform row = grid.GetChild(0);
             Assert.Contains("Gem", row.FindChild("name").GetComponent<Text>().text);
-            Assert.Equal("1", row.FindChild("curText").GetComponent<Text>().text);
+            Assert.Equal(new[] { "1", "2" }, grid.Cast<Transform>().Where(c => c.gameObject.activeSelf).Select(c => c.FindChild("curText").GetComponent<Text>().text));
 
             // Buy: one of the offer, paid with the owned item; the server's new list no longer holds it.
             UIInput.Click(row.FindChild("buyBtn").gameObject);
@@ -312,19 +316,22 @@ public class TradeAndActivityJobsTests
             Transform wnd = world.Shown("WndThreeReward");
             world.Read("MsgRequestGetUseOfferToken");
 
-            // Player 8 has used one: the model holds it and the window lists it.
-            dynamic user = world.Msg("PlayerUseOfferTokenInfo");
-            user.player_id = 8u;
-            user.player_name = "b";
-            user.use_cnt = 1;
+            // Players 8 and 9 have used tokens: the model holds them and the window lists both.
             dynamic users = world.Msg("MsgResponseGetUseOfferToken");
-            users.use_token_info_list.Add(user);
+            foreach (var (id, name) in new[] { (8u, "b"), (9u, "c") })
+            {
+                dynamic user = world.Msg("PlayerUseOfferTokenInfo");
+                user.player_id = id;
+                user.player_name = name;
+                user.use_cnt = 1;
+                users.use_token_info_list.Add(user);
+            }
             world.Reply(users);
             dynamic model = world.Model("ThreeRewardModel");
-            Until(() => model.use_token_info_list != null && model.use_token_info_list.Count == 1);
-            Transform option = wnd.FindChild("grid").GetChild(0);
-            Assert.True(option.gameObject.activeSelf);
-            Assert.Equal("b", option.FindChild("text").GetComponent<Text>().text);
+            Until(() => model.use_token_info_list != null && model.use_token_info_list.Count == 2);
+            Transform[] options = wnd.FindChild("grid").Cast<Transform>().Where(c => c.gameObject.activeSelf).ToArray();
+            Assert.Equal(new[] { "b", "c" }, options.Select(c => c.FindChild("text").GetComponent<Text>().text));
+            Transform option = options[0];
 
             // Picking the player asks them to use a token, from the own player, and closes the window.
             UIInput.Click(option.gameObject);
@@ -334,27 +341,37 @@ public class TradeAndActivityJobsTests
             Assert.False(world.Game.Visible(world.View("WndThreeReward")));
 
             // The welfare window as the main city's icon opens it, on its sign-in tab, asks for the month's sign-in;
-            // the server's answer: month 1, nothing signed yet, so day 1 may be signed.
+            // the server's answer: month 1, day 1 signed and its first cumulative reward taken, so day 2 may be signed.
             Transform welfare = world.Open("WndReward");
             world.Read("MsgCheckSignRequest");
             dynamic sign = world.Msg("MsgCheckSignResponse");
             sign.month = 1;
+            sign.signday = 1;
+            sign.reward_index_list.Add(1);
             world.Reply(sign);
             dynamic rewards = world.Model("RewardModel");
-            Until(() => rewards.GetSignStatus(1) == 1);
-            Transform day1 = welfare.FindChild("ViewSignIn/scroll/grid/0");
+            Until(() => rewards.GetSignStatus(2) == 1);
+            Transform day1 = welfare.FindChild("ViewSignIn/scroll/grid/0"), day2 = welfare.FindChild("ViewSignIn/scroll/grid/1");
             Text signed = welfare.FindChild("ViewSignIn/Slider/Text").GetComponent<Text>();
-            Assert.True(day1.gameObject.activeSelf);
-            Assert.Equal("0", signed.text);
+            Assert.True(day1.FindChild("gotIcon").gameObject.activeSelf);
+            Assert.False(day2.FindChild("gotIcon").gameObject.activeSelf);
+            Assert.Equal("1", signed.text);
+            Transform addup1 = welfare.FindChild("ViewSignIn/rewardLayout/item_1"), addup2 = welfare.FindChild("ViewSignIn/rewardLayout/item_2");
+            Assert.True(addup1.FindChild("get").gameObject.activeSelf);
+            Assert.Equal("2", addup2.FindChild("condition").GetComponent<Text>().text);
 
-            // Signing day 1 sends the sign-in; the answer counts it signed, in the model and the window.
-            UIInput.Click(day1.gameObject);
+            // Signing day 2 sends the sign-in; the answer counts it signed, in the model and the window.
+            UIInput.Click(day2.gameObject);
             world.Read("MsgSignRequest");
             dynamic signedIn = world.Msg("MsgSignResponse");
             signedIn.result = 1;
             world.Reply(signedIn);
-            Until(() => rewards.GetSignStatus(1) == 2 && signed.text == "1");
-            Assert.True(day1.FindChild("gotIcon").gameObject.activeSelf);
+            Until(() => rewards.GetSignStatus(2) == 2 && signed.text == "2");
+            Assert.True(day2.FindChild("gotIcon").gameObject.activeSelf);
+
+            // Two days signed: the second cumulative reward, tapped, is asked for.
+            UIInput.Click(addup2.FindChild("icon").gameObject);
+            Assert.Equal(2, world.Read("MsgRequestSignReward").reward_index);
         }
     }
 
@@ -393,9 +410,12 @@ public class TradeAndActivityJobsTests
             Assert.Equal(1, world.Read("MsgRequestRecDailyActivityReward").point_id);
 
             // The server grants it in the own player's update: the taken chests' flags (activity map key 66 in
-            // SyncSelfSet field 10, ScenePlayer field 8) with point 1's bit set; the chest shows taken.
-            world.SyncSelfUpdate(Server.Field(8, Server.Field(10, Server.MapDelta((66, 2)))));
-            Until(() => got.activeSelf);
+            // SyncSelfSet field 10, ScenePlayer field 8) with the bits of points 1 and 2 set; both chests show taken, the
+            // third not.
+            world.SyncSelfUpdate(Server.Field(8, Server.Field(10, Server.MapDelta((66, 6)))));
+            GameObject Got(int point) => wnd.FindChild("ConReward/rewardLayout/reward" + point).GetComponentsInChildren<Transform>(true).First(t => t.name == "get").gameObject;
+            Until(() => got.activeSelf && Got(2).activeSelf);
+            Assert.False(Got(3).activeSelf);
         }
     }
 
@@ -502,22 +522,31 @@ public class TradeAndActivityJobsTests
             world.Reply(opened);
             Assert.Equal("7", world.Shown("WndGodSealBoxReward").FindChild("exp").GetComponent<Text>().text);
 
-            // The own player's open-server activity map (Player field 93): stage 1's reward, with its status.
-            void OpenServerStage(int status)
+            // The own player's open-server activity map (Player field 93): stages 1 and 2, each with its reward's status.
+            void OpenServerStages(int status1, int status2)
             {
-                byte[] stage = Server.Cat(Server.Field(1, 1), Server.Field(2, status));
-                world.SyncSelfUpdate(Server.Field(6, Server.Field(93, Server.MapDelta((1, stage)))));
+                byte[] Stage(int id, int status) => Server.Cat(Server.Field(1, id), Server.Field(2, status));
+                world.SyncSelfUpdate(Server.Field(6, Server.Field(93, Server.MapDelta((1, Stage(1, status1)), (2, Stage(2, status2))))));
             }
-            // The reward may be taken (1): the open-server window, as the main city's icon opens it, offers it.
-            OpenServerStage(1);
+            // Both rewards may be taken (1): the open-server window, as the main city's icon opens it, lists both stages
+            // and opens on the last, whose reward it offers.
+            OpenServerStages(1, 1);
             Transform openServices = world.Open("WndOpenServices");
+            Assert.True(openServices.FindChild("btnLayout/btn0").gameObject.activeSelf && openServices.FindChild("btnLayout/btn1").gameObject.activeSelf);
             Transform rewards = openServices.FindChild("ScrollView/grid");
             Until(() => rewards.Cast<Transform>().Any(c => c.gameObject.activeSelf && c.FindChild("btnGet").gameObject.activeSelf));
             Transform reward = rewards.Cast<Transform>().First(c => c.gameObject.activeSelf);
             UIInput.Click(reward.FindChild("btnGet").gameObject);
-            Assert.Equal(1, world.Read("MsgRequestTakeOpenServerActivityReward").id);
+            Assert.Equal(2, world.Read("MsgRequestTakeOpenServerActivityReward").id);
             // The server's answer marks it taken (2): the window shows it taken.
-            OpenServerStage(2);
+            OpenServerStages(1, 2);
+            Until(() => reward.FindChild("took").gameObject.activeSelf && !reward.FindChild("btnGet").gameObject.activeSelf);
+            // The first stage's tab shows its own reward, still offered, which is taken in turn.
+            UIInput.Click(openServices.FindChild("btnLayout/btn0").gameObject);
+            Until(() => reward.FindChild("btnGet").gameObject.activeSelf);
+            UIInput.Click(reward.FindChild("btnGet").gameObject);
+            Assert.Equal(1, world.Read("MsgRequestTakeOpenServerActivityReward").id);
+            OpenServerStages(2, 2);
             Until(() => reward.FindChild("took").gameObject.activeSelf && !reward.FindChild("btnGet").gameObject.activeSelf);
         }
     }
@@ -527,31 +556,45 @@ public class TradeAndActivityJobsTests
     {
         using (var world = new World())
         {
-            // The activity is open (0) with growth 150 and 3 waterings left.
+            // The activity is open (0) with growth 350, 3 waterings left and the first milestone's reward taken.
             dynamic christmas = world.Model("ChristmasModel");
             dynamic check = world.Msg("MsgCheckChristmasActivityResponse");
             check.info = world.Msg("ChristmasInfo");
-            check.info.growth = 150;
+            check.info.growth = 350;
             check.info.remain_times = 3;
+            check.info.awards.AddRange(new[] { 1, 0, 0 });
             world.Reply(check);
-            Until(() => christmas.GrowthValue == 150);
+            Until(() => christmas.GrowthValue == 350);
             Assert.True(christmas.IsOpen);
 
-            // Crossing the first milestone (100) offers its reward; its button opens the tree window.
+            // Crossing the second milestone (300) offers its reward; its button opens the tree window.
             Transform prompt = world.Shown("WndNotEnoughCommonConfirm");
             UIInput.Click(prompt.FindChild("cancelBtn").gameObject);
             Transform wnd = world.Shown("WndChristmas");
             var slider = wnd.FindChild("Slider").GetComponent<Slider>();
-            Assert.Equal(150f, slider.value);
+            Assert.Equal(350f, slider.value);
+
+            // The milestones' rewards in a row, the first greyed as taken; the second, tapped, asks for it.
+            Transform[] cells = wnd.FindChild("Cells").Cast<Transform>().ToArray();
+            string Gray(Transform cell) => cell.FindChild("CommonItemCell/icon").GetComponent<Image>().material.name;
+            Assert.Equal(new[] { "100", "300", "600" }, cells.Select(c => c.FindChild("value").GetComponent<Text>().text.Substring(0, 3)));
+            Assert.Equal("UIGray", Gray(cells[0]));
+            Assert.NotEqual("UIGray", Gray(cells[1]));
+            UIInput.Click(cells[1].FindChild("CommonItemCell").gameObject);
+            Assert.Equal(1, world.Read("MsgChristmasAwardRequest").index);
+            dynamic awarded = world.Msg("MsgChristmasAwardResponse");
+            awarded.index = 1;
+            world.Reply(awarded);
+            Until(() => christmas.HasGot(1) && Gray(cells[1]) == "UIGray");
 
             UIInput.Click(wnd.FindChild("btnOK").gameObject);
             world.Read("MsgWaterTreeRequest");
             dynamic watered = world.Msg("MsgWaterTreeResponse");
-            watered.growth = 160;
+            watered.growth = 360;
             world.Reply(watered);
-            Until(() => christmas.GrowthValue == 160);
+            Until(() => christmas.GrowthValue == 360);
             Assert.Equal(2, christmas.NumRemainWater);
-            Assert.Equal(160f, slider.value);
+            Assert.Equal(360f, slider.value);
         }
     }
 
