@@ -463,16 +463,20 @@ public class TradeAndActivityJobsTests
             Assert.Equal(18, draw.activity_id);
             Assert.Equal(0, draw.draw_type);
 
-            // The answer's three columns and reward: the reward window opens.
+            // The answer's three columns and two rewards: the reward window opens and shows both.
             dynamic result = world.Msg("MsgResponseActivityGashaponDraw");
             result.activity_id = 18;
             result.items.AddRange(new[] { 20005, 20005, 20005 });
-            dynamic reward = world.Msg("ActivityItemInfo");
-            reward.item_id = 20005;
-            reward.num = 1;
-            result.rewards.Add(reward);
+            foreach (int itemid in new[] { 20005, 20006 })
+            {
+                dynamic reward = world.Msg("ActivityItemInfo");
+                reward.item_id = itemid;
+                reward.num = 1;
+                result.rewards.Add(reward);
+            }
             world.Reply(result);
-            world.Shown("WndDisplayAward");
+            Transform awards = world.Shown("WndDisplayAward").FindChild("rewardLayout");
+            Until(() => awards.FindChild("item0")?.gameObject.activeSelf == true && awards.FindChild("item1")?.gameObject.activeSelf == true);
         }
     }
 
@@ -481,7 +485,7 @@ public class TradeAndActivityJobsTests
     {
         using (var world = new World())
         {
-            FillBag(world, 20005, 1);
+            FillBag(world, 20005, 10);
             // The window on draw 1 asks for the day's draw count; the server's count is held and shown.
             world.View("WndGamble").Show(1);
             Transform wnd = world.Shown("WndGamble");
@@ -494,15 +498,24 @@ public class TradeAndActivityJobsTests
             Until(() => gamble.GetGambleCnt(1) == 4);
             Assert.EndsWith("4/9", wnd.FindChild("gamblePanel/point").GetComponent<Text>().text);
 
-            // One draw with the key owned: the request names the draw and the times; the result opens the reward.
-            UIInput.Click(wnd.FindChild("gamblePanel/btnBuy1").gameObject);
+            // Ten draws with the keys owned: the request names the draw and the times; the result's ten items show, one
+            // by one, in the reward window.
+            UIInput.Click(wnd.FindChild("gamblePanel/btnBuy10").gameObject);
             dynamic draw = world.Read("MsgRequestPlayerDraw");
             Assert.Equal(1, draw.draw_id);
-            Assert.Equal(1, draw.times);
+            Assert.Equal(10, draw.times);
             dynamic result = world.Msg("MsgResponsePlayerDraw");
             result.point = 5;
+            for (int i = 0; i < 10; i++)
+            {
+                dynamic drawn = world.Msg("item");
+                drawn.item_id = i % 2 == 0 ? 20005 : 20006;
+                drawn.num = 1 + i;
+                result.items.Add(drawn);
+            }
             world.Reply(result);
-            world.Shown("WndGambleReward");
+            Transform drawnLayout = world.Shown("WndGambleReward").FindChild("rewardLayout");
+            Until(() => Enumerable.Range(0, 10).All(i => drawnLayout.FindChild("item" + i)?.gameObject.activeSelf == true));
 
             // The server's update of the own player's resources: one low box key (resource 36, Player field 80 in
             // ScenePlayer field 6). The god-seal box window (opened from the god mark module) shows it.
