@@ -26,23 +26,50 @@ public class TradeAndActivityJobsTests
     {
         using (var world = new World())
         {
-            // The buy requests on the stall: 2 potions wanted for 30.
+            FillBag(world, 20005, 2);
+            // The trading window as the main city's button opens it; its request-buy tab asks for the kinds wanted in its
+            // first sub type (101); the server has one kind (10101), which shows.
+            Transform trade = world.Open("WndTransaction");
+            UIInput.Click(trade.FindChild("buttons/btn2").gameObject);
+            Assert.Equal(101, world.Read("MsgRequestStallWantedTypeList").type);
+            dynamic kind = world.Msg("StallWantedTypeData");
+            kind.subtype = 10101;
+            kind.num = 2;
+            dynamic kinds = world.Msg("MsgResponseStallWantedTypeList");
+            kinds.type = 101;
+            kinds.type_list.Add(kind);
+            world.Reply(kinds);
+            Transform panel = trade.FindChild("requestBuyView/requestBuyListPanel/rightPanel");
+            Transform kindGrid = panel.FindChild("subTypePanel/scrollGrid");
+            Until(() => kindGrid.Cast<Transform>().Any(c => c.gameObject.activeSelf));
+
+            // The kind, clicked, asks for its requests; the server's two (2 gems wanted for 30, 1 of another item for
+            // 8) show with their totals.
+            UIInput.Click(kindGrid.Cast<Transform>().First(c => c.gameObject.activeSelf).gameObject);
+            Assert.Equal(10101, world.Read("MsgRequestStallWantedList").subtype);
             dynamic requestBuy = world.Model("RequestBuyModel");
-            dynamic wanted = world.Msg("StallWantedItem");
-            wanted.itemid = 20005;
-            wanted.num = 2;
-            wanted.price = 30;
-            wanted.key = "w";
             dynamic list = world.Msg("MsgResponseStallWantedList");
-            list.wantedlist.Add(wanted);
+            foreach (var (itemid, num, price, key) in new[] { (20005, 2, 30, "w"), (20006, 1, 8, "x") })
+            {
+                dynamic wanted = world.Msg("StallWantedItem");
+                wanted.itemid = itemid;
+                wanted.num = num;
+                wanted.price = price;
+                wanted.key = key;
+                list.wantedlist.Add(wanted);
+            }
             list.page = 1;
             list.all_page = 1;
             world.Reply(list);
-            Until(() => requestBuy.GetRequestBuySyncList().Count == 1);
-            FillBag(world, 20005, 2);
+            Until(() => requestBuy.GetRequestBuySyncList().Count == 2);
+            Transform rows = panel.FindChild("contentPanel/scroll/scrollGrid");
+            Until(() => rows.Cast<Transform>().Count(c => c.gameObject.activeSelf) == 2);
+            Transform[] shown = rows.Cast<Transform>().Where(c => c.gameObject.activeSelf).ToArray();
+            Assert.Equal(new[] { "30", "8" }, shown.Select(c => c.FindChild("moneyIcon2/price").GetComponent<Text>().text));
 
-            // The tip window as the request list opens it for that request: item, count, total price and key.
-            WindowRecipes.ShowThroughUi(world, "WndRequestBuyTip", 20005, 2, 30, "w");
+            // The gems' request, picked, and the sell button open the tip window for it: item, total price and key.
+            UIInput.Click(shown[0].gameObject);
+            UIInput.Click(panel.FindChild("contentPanel/buyBtn").gameObject);
             Transform wnd = world.Shown("WndRequestBuyTip");
             Assert.Equal("Gem", wnd.FindChild("contentPanel/name").GetComponent<Text>().text);
             Assert.Equal("30", wnd.FindChild("contentPanel/money/txt/money").GetComponent<Text>().text);
