@@ -649,15 +649,18 @@ public class TradeAndActivityJobsTests
             world.Reply(status);
             Until(() => (int)love.Status == 1);
 
-            // Friend 8 proposes with ring 20005: the handler opens the proposed window with the vow.
-            dynamic friend = world.Msg("FriendStruct");
-            friend.playerid = 8u;
-            friend.name = "b";
+            // Of friends 8 and 9, friend 9 proposes with ring 20005: the handler opens the proposed window with the vow.
             dynamic friends = world.Msg("MsgFriendsResponse");
-            friends.friends.Add(friend);
+            foreach (var (id, name) in new[] { (8u, "b"), (9u, "c") })
+            {
+                dynamic friend = world.Msg("FriendStruct");
+                friend.playerid = id;
+                friend.name = name;
+                friends.friends.Add(friend);
+            }
             world.Reply(friends);
             dynamic proposed = world.Msg("MsgReceiveEngagedResponse");
-            proposed.propose_id = 8;
+            proposed.propose_id = 9;
             proposed.propose_content = "vow";
             proposed.ring_id = 20005;
             world.Reply(proposed);
@@ -668,16 +671,16 @@ public class TradeAndActivityJobsTests
             UIInput.Click(wnd.FindChild("buttonOK").gameObject);
             dynamic answer = world.Read("MsgAnswerEngagedRequest");
             Assert.Equal(0, answer.is_accept);
-            Assert.Equal(8, answer.propose_id);
+            Assert.Equal(9, answer.propose_id);
             Assert.False(world.Game.Visible(world.View("WndBeProposed")));
             dynamic engaged = world.Msg("MsgAnswerEngagedResponse");
             engaged.status = 3;
             engaged.engaged_info = world.Msg("EngagedInfo");
-            engaged.engaged_info.propose_id = 8;
+            engaged.engaged_info.propose_id = 9;
             engaged.engaged_info.receive_id = 7;
             world.Reply(engaged);
             Until(() => (int)love.Status == 3);
-            Assert.Equal(8, love.ProposePlayerID);
+            Assert.Equal(9, love.ProposePlayerID);
 
             // The main city's marriage icon opens the marriage main window, which asks for the marriage's data; the
             // server's answer shows the lover by name beside the player.
@@ -688,7 +691,7 @@ public class TradeAndActivityJobsTests
             info.marry_time = 1u;
             world.Reply(info);
             Until(() => world.Model("MarryMainModel").marryMainData != null);
-            Until(() => marry.FindChild("GoMainView").GetComponentsInChildren<Text>().Any(t => t.text == "b"));
+            Until(() => marry.FindChild("GoMainView").GetComponentsInChildren<Text>().Any(t => t.text == "c"));
             World.SetVisible(world.View("WndMarryMainView"), false);
         }
     }
