@@ -358,13 +358,13 @@ public class TradeAndActivityJobsTests
             Until(() => model.use_token_info_list != null && model.use_token_info_list.Count == 2);
             Transform[] options = wnd.FindChild("grid").Cast<Transform>().Where(c => c.gameObject.activeSelf).ToArray();
             Assert.Equal(new[] { "b", "c" }, options.Select(c => c.FindChild("text").GetComponent<Text>().text));
-            Transform option = options[0];
+            Transform option = options[1];
 
-            // Picking the player asks them to use a token, from the own player, and closes the window.
+            // Picking the second player asks them to use a token, from the own player, and closes the window.
             UIInput.Click(option.gameObject);
             dynamic select = world.Read("MsgRequestSelectPlayer");
             Assert.Equal(World.PlayerId, select.require_player_id);
-            Assert.Equal(8u, select.be_require_player_id);
+            Assert.Equal(9u, select.be_require_player_id);
             Assert.False(world.Game.Visible(world.View("WndThreeReward")));
 
             // The welfare window as the main city's icon opens it, on its sign-in tab, asks for the month's sign-in;
