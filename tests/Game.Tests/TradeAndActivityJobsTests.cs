@@ -551,7 +551,7 @@ public class TradeAndActivityJobsTests
             Transform box = world.Open("WndGodSealBox");
             Assert.Equal("x1", box.FindChild("boxObj/box1/bottom/keyNum").GetComponent<Text>().text);
 
-            // Open one low box, not doubled; the answer's box experience shows in the reward window.
+            // Open one low box, not doubled; the answer's box experience and its two items show in the reward window.
             UIInput.Click(box.FindChild("boxObj/box1/bottom/buttonOpenOne").gameObject);
             dynamic open = world.Read("MsgRequestOpenShenYinBox");
             Assert.Equal(1, open.box_type);
@@ -559,8 +559,17 @@ public class TradeAndActivityJobsTests
             Assert.Equal(0, open.is_double);
             dynamic opened = world.Msg("MsgResponseOpenShenYinBox");
             opened.box_exp = 7;
+            foreach (int itemid in new[] { 20005, 20006 })
+            {
+                dynamic boxItem = world.Msg("DungeonItemInfo");
+                boxItem.itemid = itemid;
+                boxItem.num = 1;
+                opened.items.Add(boxItem);
+            }
             world.Reply(opened);
-            Assert.Equal("7", world.Shown("WndGodSealBoxReward").FindChild("exp").GetComponent<Text>().text);
+            Transform boxReward = world.Shown("WndGodSealBoxReward");
+            Assert.Equal("7", boxReward.FindChild("exp").GetComponent<Text>().text);
+            Until(() => boxReward.FindChild("rewardLayout/item0")?.gameObject.activeSelf == true && boxReward.FindChild("rewardLayout/item1")?.gameObject.activeSelf == true);
 
             // The own player's open-server activity map (Player field 93): stages 1 and 2, each with its reward's status.
             void OpenServerStages(int status1, int status2)
