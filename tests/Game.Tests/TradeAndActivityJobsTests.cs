@@ -26,23 +26,50 @@ public class TradeAndActivityJobsTests
     {
         using (var world = new World())
         {
-            // The buy requests on the stall: 2 potions wanted for 30.
+            FillBag(world, 20005, 2);
+            // The trading window as the main city's button opens it; its request-buy tab asks for the kinds wanted in its
+            // first sub type (101); the server has one kind (10101), which shows.
+            Transform trade = world.Open("WndTransaction");
+            UIInput.Click(trade.FindChild("buttons/btn2").gameObject);
+            Assert.Equal(101, world.Read("MsgRequestStallWantedTypeList").type);
+            dynamic kind = world.Msg("StallWantedTypeData");
+            kind.subtype = 10101;
+            kind.num = 2;
+            dynamic kinds = world.Msg("MsgResponseStallWantedTypeList");
+            kinds.type = 101;
+            kinds.type_list.Add(kind);
+            world.Reply(kinds);
+            Transform panel = trade.FindChild("requestBuyView/requestBuyListPanel/rightPanel");
+            Transform kindGrid = panel.FindChild("subTypePanel/scrollGrid");
+            Until(() => kindGrid.Cast<Transform>().Any(c => c.gameObject.activeSelf));
+
+            // The kind, clicked, asks for its requests; the server's two (2 gems wanted for 30, 1 of another item for
+            // 8) show with their totals.
+            UIInput.Click(kindGrid.Cast<Transform>().First(c => c.gameObject.activeSelf).gameObject);
+            Assert.Equal(10101, world.Read("MsgRequestStallWantedList").subtype);
             dynamic requestBuy = world.Model("RequestBuyModel");
-            dynamic wanted = world.Msg("StallWantedItem");
-            wanted.itemid = 20005;
-            wanted.num = 2;
-            wanted.price = 30;
-            wanted.key = "w";
             dynamic list = world.Msg("MsgResponseStallWantedList");
-            list.wantedlist.Add(wanted);
+            foreach (var (itemid, num, price, key) in new[] { (20005, 2, 30, "w"), (20006, 1, 8, "x") })
+            {
+                dynamic wanted = world.Msg("StallWantedItem");
+                wanted.itemid = itemid;
+                wanted.num = num;
+                wanted.price = price;
+                wanted.key = key;
+                list.wantedlist.Add(wanted);
+            }
             list.page = 1;
             list.all_page = 1;
             world.Reply(list);
-            Until(() => requestBuy.GetRequestBuySyncList().Count == 1);
-            FillBag(world, 20005, 2);
+            Until(() => requestBuy.GetRequestBuySyncList().Count == 2);
+            Transform rows = panel.FindChild("contentPanel/scroll/scrollGrid");
+            Until(() => rows.Cast<Transform>().Count(c => c.gameObject.activeSelf) == 2);
+            Transform[] shown = rows.Cast<Transform>().Where(c => c.gameObject.activeSelf).ToArray();
+            Assert.Equal(new[] { "30", "8" }, shown.Select(c => c.FindChild("moneyIcon2/price").GetComponent<Text>().text));
 
-            // The tip window as the request list opens it for that request: item, count, total price and key.
-            WindowRecipes.ShowThroughUi(world, "WndRequestBuyTip", 20005, 2, 30, "w");
+            // The gems' request, picked, and the sell button open the tip window for it: item, total price and key.
+            UIInput.Click(shown[0].gameObject);
+            UIInput.Click(panel.FindChild("contentPanel/buyBtn").gameObject);
             Transform wnd = world.Shown("WndRequestBuyTip");
             Assert.Equal("Gem", wnd.FindChild("contentPanel/name").GetComponent<Text>().text);
             Assert.Equal("30", wnd.FindChild("contentPanel/money/txt/money").GetComponent<Text>().text);
@@ -65,22 +92,26 @@ public class TradeAndActivityJobsTests
         using (var world = new World())
         {
             FillBag(world, 20005, 1);
-            // The store as the main city's icon opens it asks for the limited offers; offer 1 runs for an hour.
+            // The store as the main city's icon opens it asks for the limited offers; offer 1 runs for an hour, offer 3
+            // for two.
             Transform wnd = world.Open("WndStore");
             world.Read("MsgRequestMysteryShopList");
-            dynamic offer = world.Msg("MysteryShopItem");
-            offer.shop_id = 1;
-            offer.end_time = (uint)((int)world.Type("Util").GetMethod("GetServerTime").Invoke(null, null) + 3600);
             dynamic offers = world.Msg("MsgResponseMysteryShopList");
-            offers.shop_list.Add(offer);
+            foreach (int shop in new[] { 1, 3 })
+            {
+                dynamic offer = world.Msg("MysteryShopItem");
+                offer.shop_id = shop;
+                offer.end_time = (uint)((int)world.Type("Util").GetMethod("GetServerTime").Invoke(null, null) + 1800 * (shop + 1));
+                offers.shop_list.Add(offer);
+            }
             world.Reply(offers);
             dynamic store = world.Model("StoreModel");
-            Until(() => store.GetMysteryShopList().Count == 1);
+            Until(() => store.GetMysteryShopList().Count == 2);
             Transform grid = wnd.FindChild("limitPanel/scrollView/scrollGrid");
-            Until(() => grid.childCount > 0 && grid.GetChild(0).gameObject.activeSelf);
+            Until(() => grid.Cast<Transform>().Count(c => c.gameObject.activeSelf) == 2);
             Transform row = grid.GetChild(0);
             Assert.Contains("Gem", row.FindChild("name").GetComponent<Text>().text);
-            Assert.Equal("1", row.FindChild("curText").GetComponent<Text>().text);
+            Assert.Equal(new[] { "1", "2" }, grid.Cast<Transform>().Where(c => c.gameObject.activeSelf).Select(c => c.FindChild("curText").GetComponent<Text>().text));
 
             // Buy: one of the offer, paid with the owned item; the server's new list no longer holds it.
             UIInput.Click(row.FindChild("buyBtn").gameObject);
@@ -312,49 +343,62 @@ public class TradeAndActivityJobsTests
             Transform wnd = world.Shown("WndThreeReward");
             world.Read("MsgRequestGetUseOfferToken");
 
-            // Player 8 has used one: the model holds it and the window lists it.
-            dynamic user = world.Msg("PlayerUseOfferTokenInfo");
-            user.player_id = 8u;
-            user.player_name = "b";
-            user.use_cnt = 1;
+            // Players 8 and 9 have used tokens: the model holds them and the window lists both.
             dynamic users = world.Msg("MsgResponseGetUseOfferToken");
-            users.use_token_info_list.Add(user);
+            foreach (var (id, name) in new[] { (8u, "b"), (9u, "c") })
+            {
+                dynamic user = world.Msg("PlayerUseOfferTokenInfo");
+                user.player_id = id;
+                user.player_name = name;
+                user.use_cnt = 1;
+                users.use_token_info_list.Add(user);
+            }
             world.Reply(users);
             dynamic model = world.Model("ThreeRewardModel");
-            Until(() => model.use_token_info_list != null && model.use_token_info_list.Count == 1);
-            Transform option = wnd.FindChild("grid").GetChild(0);
-            Assert.True(option.gameObject.activeSelf);
-            Assert.Equal("b", option.FindChild("text").GetComponent<Text>().text);
+            Until(() => model.use_token_info_list != null && model.use_token_info_list.Count == 2);
+            Transform[] options = wnd.FindChild("grid").Cast<Transform>().Where(c => c.gameObject.activeSelf).ToArray();
+            Assert.Equal(new[] { "b", "c" }, options.Select(c => c.FindChild("text").GetComponent<Text>().text));
+            Transform option = options[1];
 
-            // Picking the player asks them to use a token, from the own player, and closes the window.
+            // Picking the second player asks them to use a token, from the own player, and closes the window.
             UIInput.Click(option.gameObject);
             dynamic select = world.Read("MsgRequestSelectPlayer");
             Assert.Equal(World.PlayerId, select.require_player_id);
-            Assert.Equal(8u, select.be_require_player_id);
+            Assert.Equal(9u, select.be_require_player_id);
             Assert.False(world.Game.Visible(world.View("WndThreeReward")));
 
             // The welfare window as the main city's icon opens it, on its sign-in tab, asks for the month's sign-in;
-            // the server's answer: month 1, nothing signed yet, so day 1 may be signed.
+            // the server's answer: month 1, day 1 signed and its first cumulative reward taken, so day 2 may be signed.
             Transform welfare = world.Open("WndReward");
             world.Read("MsgCheckSignRequest");
             dynamic sign = world.Msg("MsgCheckSignResponse");
             sign.month = 1;
+            sign.signday = 1;
+            sign.reward_index_list.Add(1);
             world.Reply(sign);
             dynamic rewards = world.Model("RewardModel");
-            Until(() => rewards.GetSignStatus(1) == 1);
-            Transform day1 = welfare.FindChild("ViewSignIn/scroll/grid/0");
+            Until(() => rewards.GetSignStatus(2) == 1);
+            Transform day1 = welfare.FindChild("ViewSignIn/scroll/grid/0"), day2 = welfare.FindChild("ViewSignIn/scroll/grid/1");
             Text signed = welfare.FindChild("ViewSignIn/Slider/Text").GetComponent<Text>();
-            Assert.True(day1.gameObject.activeSelf);
-            Assert.Equal("0", signed.text);
+            Assert.True(day1.FindChild("gotIcon").gameObject.activeSelf);
+            Assert.False(day2.FindChild("gotIcon").gameObject.activeSelf);
+            Assert.Equal("1", signed.text);
+            Transform addup1 = welfare.FindChild("ViewSignIn/rewardLayout/item_1"), addup2 = welfare.FindChild("ViewSignIn/rewardLayout/item_2");
+            Assert.True(addup1.FindChild("get").gameObject.activeSelf);
+            Assert.Equal("2", addup2.FindChild("condition").GetComponent<Text>().text);
 
-            // Signing day 1 sends the sign-in; the answer counts it signed, in the model and the window.
-            UIInput.Click(day1.gameObject);
+            // Signing day 2 sends the sign-in; the answer counts it signed, in the model and the window.
+            UIInput.Click(day2.gameObject);
             world.Read("MsgSignRequest");
             dynamic signedIn = world.Msg("MsgSignResponse");
             signedIn.result = 1;
             world.Reply(signedIn);
-            Until(() => rewards.GetSignStatus(1) == 2 && signed.text == "1");
-            Assert.True(day1.FindChild("gotIcon").gameObject.activeSelf);
+            Until(() => rewards.GetSignStatus(2) == 2 && signed.text == "2");
+            Assert.True(day2.FindChild("gotIcon").gameObject.activeSelf);
+
+            // Two days signed: the second cumulative reward, tapped, is asked for.
+            UIInput.Click(addup2.FindChild("icon").gameObject);
+            Assert.Equal(2, world.Read("MsgRequestSignReward").reward_index);
         }
     }
 
@@ -393,9 +437,12 @@ public class TradeAndActivityJobsTests
             Assert.Equal(1, world.Read("MsgRequestRecDailyActivityReward").point_id);
 
             // The server grants it in the own player's update: the taken chests' flags (activity map key 66 in
-            // SyncSelfSet field 10, ScenePlayer field 8) with point 1's bit set; the chest shows taken.
-            world.SyncSelfUpdate(Server.Field(8, Server.Field(10, Server.MapDelta((66, 2)))));
-            Until(() => got.activeSelf);
+            // SyncSelfSet field 10, ScenePlayer field 8) with the bits of points 1 and 2 set; both chests show taken, the
+            // third not.
+            world.SyncSelfUpdate(Server.Field(8, Server.Field(10, Server.MapDelta((66, 6)))));
+            GameObject Got(int point) => wnd.FindChild("ConReward/rewardLayout/reward" + point).GetComponentsInChildren<Transform>(true).First(t => t.name == "get").gameObject;
+            Until(() => got.activeSelf && Got(2).activeSelf);
+            Assert.False(Got(3).activeSelf);
         }
     }
 
@@ -443,16 +490,20 @@ public class TradeAndActivityJobsTests
             Assert.Equal(18, draw.activity_id);
             Assert.Equal(0, draw.draw_type);
 
-            // The answer's three columns and reward: the reward window opens.
+            // The answer's three columns and two rewards: the reward window opens and shows both.
             dynamic result = world.Msg("MsgResponseActivityGashaponDraw");
             result.activity_id = 18;
             result.items.AddRange(new[] { 20005, 20005, 20005 });
-            dynamic reward = world.Msg("ActivityItemInfo");
-            reward.item_id = 20005;
-            reward.num = 1;
-            result.rewards.Add(reward);
+            foreach (int itemid in new[] { 20005, 20006 })
+            {
+                dynamic reward = world.Msg("ActivityItemInfo");
+                reward.item_id = itemid;
+                reward.num = 1;
+                result.rewards.Add(reward);
+            }
             world.Reply(result);
-            world.Shown("WndDisplayAward");
+            Transform awards = world.Shown("WndDisplayAward").FindChild("rewardLayout");
+            Until(() => awards.FindChild("item0")?.gameObject.activeSelf == true && awards.FindChild("item1")?.gameObject.activeSelf == true);
         }
     }
 
@@ -461,7 +512,7 @@ public class TradeAndActivityJobsTests
     {
         using (var world = new World())
         {
-            FillBag(world, 20005, 1);
+            FillBag(world, 20005, 10);
             // The window on draw 1 asks for the day's draw count; the server's count is held and shown.
             world.View("WndGamble").Show(1);
             Transform wnd = world.Shown("WndGamble");
@@ -474,15 +525,24 @@ public class TradeAndActivityJobsTests
             Until(() => gamble.GetGambleCnt(1) == 4);
             Assert.EndsWith("4/9", wnd.FindChild("gamblePanel/point").GetComponent<Text>().text);
 
-            // One draw with the key owned: the request names the draw and the times; the result opens the reward.
-            UIInput.Click(wnd.FindChild("gamblePanel/btnBuy1").gameObject);
+            // Ten draws with the keys owned: the request names the draw and the times; the result's ten items show, one
+            // by one, in the reward window.
+            UIInput.Click(wnd.FindChild("gamblePanel/btnBuy10").gameObject);
             dynamic draw = world.Read("MsgRequestPlayerDraw");
             Assert.Equal(1, draw.draw_id);
-            Assert.Equal(1, draw.times);
+            Assert.Equal(10, draw.times);
             dynamic result = world.Msg("MsgResponsePlayerDraw");
             result.point = 5;
+            for (int i = 0; i < 10; i++)
+            {
+                dynamic drawn = world.Msg("item");
+                drawn.item_id = i % 2 == 0 ? 20005 : 20006;
+                drawn.num = 1 + i;
+                result.items.Add(drawn);
+            }
             world.Reply(result);
-            world.Shown("WndGambleReward");
+            Transform drawnLayout = world.Shown("WndGambleReward").FindChild("rewardLayout");
+            Until(() => Enumerable.Range(0, 10).All(i => drawnLayout.FindChild("item" + i)?.gameObject.activeSelf == true));
 
             // The server's update of the own player's resources: one low box key (resource 36, Player field 80 in
             // ScenePlayer field 6). The god-seal box window (opened from the god mark module) shows it.
@@ -491,7 +551,7 @@ public class TradeAndActivityJobsTests
             Transform box = world.Open("WndGodSealBox");
             Assert.Equal("x1", box.FindChild("boxObj/box1/bottom/keyNum").GetComponent<Text>().text);
 
-            // Open one low box, not doubled; the answer's box experience shows in the reward window.
+            // Open one low box, not doubled; the answer's box experience and its two items show in the reward window.
             UIInput.Click(box.FindChild("boxObj/box1/bottom/buttonOpenOne").gameObject);
             dynamic open = world.Read("MsgRequestOpenShenYinBox");
             Assert.Equal(1, open.box_type);
@@ -499,25 +559,43 @@ public class TradeAndActivityJobsTests
             Assert.Equal(0, open.is_double);
             dynamic opened = world.Msg("MsgResponseOpenShenYinBox");
             opened.box_exp = 7;
-            world.Reply(opened);
-            Assert.Equal("7", world.Shown("WndGodSealBoxReward").FindChild("exp").GetComponent<Text>().text);
-
-            // The own player's open-server activity map (Player field 93): stage 1's reward, with its status.
-            void OpenServerStage(int status)
+            foreach (int itemid in new[] { 20005, 20006 })
             {
-                byte[] stage = Server.Cat(Server.Field(1, 1), Server.Field(2, status));
-                world.SyncSelfUpdate(Server.Field(6, Server.Field(93, Server.MapDelta((1, stage)))));
+                dynamic boxItem = world.Msg("DungeonItemInfo");
+                boxItem.itemid = itemid;
+                boxItem.num = 1;
+                opened.items.Add(boxItem);
             }
-            // The reward may be taken (1): the open-server window, as the main city's icon opens it, offers it.
-            OpenServerStage(1);
+            world.Reply(opened);
+            Transform boxReward = world.Shown("WndGodSealBoxReward");
+            Assert.Equal("7", boxReward.FindChild("exp").GetComponent<Text>().text);
+            Until(() => boxReward.FindChild("rewardLayout/item0")?.gameObject.activeSelf == true && boxReward.FindChild("rewardLayout/item1")?.gameObject.activeSelf == true);
+
+            // The own player's open-server activity map (Player field 93): stages 1 and 2, each with its reward's status.
+            void OpenServerStages(int status1, int status2)
+            {
+                byte[] Stage(int id, int status) => Server.Cat(Server.Field(1, id), Server.Field(2, status));
+                world.SyncSelfUpdate(Server.Field(6, Server.Field(93, Server.MapDelta((1, Stage(1, status1)), (2, Stage(2, status2))))));
+            }
+            // Both rewards may be taken (1): the open-server window, as the main city's icon opens it, lists both stages
+            // and opens on the last, whose reward it offers.
+            OpenServerStages(1, 1);
             Transform openServices = world.Open("WndOpenServices");
+            Assert.True(openServices.FindChild("btnLayout/btn0").gameObject.activeSelf && openServices.FindChild("btnLayout/btn1").gameObject.activeSelf);
             Transform rewards = openServices.FindChild("ScrollView/grid");
             Until(() => rewards.Cast<Transform>().Any(c => c.gameObject.activeSelf && c.FindChild("btnGet").gameObject.activeSelf));
             Transform reward = rewards.Cast<Transform>().First(c => c.gameObject.activeSelf);
             UIInput.Click(reward.FindChild("btnGet").gameObject);
-            Assert.Equal(1, world.Read("MsgRequestTakeOpenServerActivityReward").id);
+            Assert.Equal(2, world.Read("MsgRequestTakeOpenServerActivityReward").id);
             // The server's answer marks it taken (2): the window shows it taken.
-            OpenServerStage(2);
+            OpenServerStages(1, 2);
+            Until(() => reward.FindChild("took").gameObject.activeSelf && !reward.FindChild("btnGet").gameObject.activeSelf);
+            // The first stage's tab shows its own reward, still offered, which is taken in turn.
+            UIInput.Click(openServices.FindChild("btnLayout/btn0").gameObject);
+            Until(() => reward.FindChild("btnGet").gameObject.activeSelf);
+            UIInput.Click(reward.FindChild("btnGet").gameObject);
+            Assert.Equal(1, world.Read("MsgRequestTakeOpenServerActivityReward").id);
+            OpenServerStages(2, 2);
             Until(() => reward.FindChild("took").gameObject.activeSelf && !reward.FindChild("btnGet").gameObject.activeSelf);
         }
     }
@@ -527,31 +605,45 @@ public class TradeAndActivityJobsTests
     {
         using (var world = new World())
         {
-            // The activity is open (0) with growth 150 and 3 waterings left.
+            // The activity is open (0) with growth 350, 3 waterings left and the first milestone's reward taken.
             dynamic christmas = world.Model("ChristmasModel");
             dynamic check = world.Msg("MsgCheckChristmasActivityResponse");
             check.info = world.Msg("ChristmasInfo");
-            check.info.growth = 150;
+            check.info.growth = 350;
             check.info.remain_times = 3;
+            check.info.awards.AddRange(new[] { 1, 0, 0 });
             world.Reply(check);
-            Until(() => christmas.GrowthValue == 150);
+            Until(() => christmas.GrowthValue == 350);
             Assert.True(christmas.IsOpen);
 
-            // Crossing the first milestone (100) offers its reward; its button opens the tree window.
+            // Crossing the second milestone (300) offers its reward; its button opens the tree window.
             Transform prompt = world.Shown("WndNotEnoughCommonConfirm");
             UIInput.Click(prompt.FindChild("cancelBtn").gameObject);
             Transform wnd = world.Shown("WndChristmas");
             var slider = wnd.FindChild("Slider").GetComponent<Slider>();
-            Assert.Equal(150f, slider.value);
+            Assert.Equal(350f, slider.value);
+
+            // The milestones' rewards in a row, the first greyed as taken; the second, tapped, asks for it.
+            Transform[] cells = wnd.FindChild("Cells").Cast<Transform>().ToArray();
+            string Gray(Transform cell) => cell.FindChild("CommonItemCell/icon").GetComponent<Image>().material.name;
+            Assert.Equal(new[] { "100", "300", "600" }, cells.Select(c => c.FindChild("value").GetComponent<Text>().text.Substring(0, 3)));
+            Assert.Equal("UIGray", Gray(cells[0]));
+            Assert.NotEqual("UIGray", Gray(cells[1]));
+            UIInput.Click(cells[1].FindChild("CommonItemCell").gameObject);
+            Assert.Equal(1, world.Read("MsgChristmasAwardRequest").index);
+            dynamic awarded = world.Msg("MsgChristmasAwardResponse");
+            awarded.index = 1;
+            world.Reply(awarded);
+            Until(() => christmas.HasGot(1) && Gray(cells[1]) == "UIGray");
 
             UIInput.Click(wnd.FindChild("btnOK").gameObject);
             world.Read("MsgWaterTreeRequest");
             dynamic watered = world.Msg("MsgWaterTreeResponse");
-            watered.growth = 160;
+            watered.growth = 360;
             world.Reply(watered);
-            Until(() => christmas.GrowthValue == 160);
+            Until(() => christmas.GrowthValue == 360);
             Assert.Equal(2, christmas.NumRemainWater);
-            Assert.Equal(160f, slider.value);
+            Assert.Equal(360f, slider.value);
         }
     }
 
@@ -566,15 +658,18 @@ public class TradeAndActivityJobsTests
             world.Reply(status);
             Until(() => (int)love.Status == 1);
 
-            // Friend 8 proposes with ring 20005: the handler opens the proposed window with the vow.
-            dynamic friend = world.Msg("FriendStruct");
-            friend.playerid = 8u;
-            friend.name = "b";
+            // Of friends 8 and 9, friend 9 proposes with ring 20005: the handler opens the proposed window with the vow.
             dynamic friends = world.Msg("MsgFriendsResponse");
-            friends.friends.Add(friend);
+            foreach (var (id, name) in new[] { (8u, "b"), (9u, "c") })
+            {
+                dynamic friend = world.Msg("FriendStruct");
+                friend.playerid = id;
+                friend.name = name;
+                friends.friends.Add(friend);
+            }
             world.Reply(friends);
             dynamic proposed = world.Msg("MsgReceiveEngagedResponse");
-            proposed.propose_id = 8;
+            proposed.propose_id = 9;
             proposed.propose_content = "vow";
             proposed.ring_id = 20005;
             world.Reply(proposed);
@@ -585,16 +680,16 @@ public class TradeAndActivityJobsTests
             UIInput.Click(wnd.FindChild("buttonOK").gameObject);
             dynamic answer = world.Read("MsgAnswerEngagedRequest");
             Assert.Equal(0, answer.is_accept);
-            Assert.Equal(8, answer.propose_id);
+            Assert.Equal(9, answer.propose_id);
             Assert.False(world.Game.Visible(world.View("WndBeProposed")));
             dynamic engaged = world.Msg("MsgAnswerEngagedResponse");
             engaged.status = 3;
             engaged.engaged_info = world.Msg("EngagedInfo");
-            engaged.engaged_info.propose_id = 8;
+            engaged.engaged_info.propose_id = 9;
             engaged.engaged_info.receive_id = 7;
             world.Reply(engaged);
             Until(() => (int)love.Status == 3);
-            Assert.Equal(8, love.ProposePlayerID);
+            Assert.Equal(9, love.ProposePlayerID);
 
             // The main city's marriage icon opens the marriage main window, which asks for the marriage's data; the
             // server's answer shows the lover by name beside the player.
@@ -605,7 +700,7 @@ public class TradeAndActivityJobsTests
             info.marry_time = 1u;
             world.Reply(info);
             Until(() => world.Model("MarryMainModel").marryMainData != null);
-            Until(() => marry.FindChild("GoMainView").GetComponentsInChildren<Text>().Any(t => t.text == "b"));
+            Until(() => marry.FindChild("GoMainView").GetComponentsInChildren<Text>().Any(t => t.text == "c"));
             World.SetVisible(world.View("WndMarryMainView"), false);
         }
     }
