@@ -92,12 +92,12 @@ public class TradeAndActivityJobsTests
         using (var world = new World())
         {
             FillBag(world, 20005, 1);
-            // The store as the main city's icon opens it asks for the limited offers; offer 1 runs for an hour, offer 3
-            // for two.
+            // The store as the main city's icon opens it asks for the limited offers; offer 1 runs for an hour, offer 4
+            // for two and a half.
             Transform wnd = world.Open("WndStore");
             world.Read("MsgRequestMysteryShopList");
             dynamic offers = world.Msg("MsgResponseMysteryShopList");
-            foreach (int shop in new[] { 1, 3 })
+            foreach (int shop in new[] { 1, 4 })
             {
                 dynamic offer = world.Msg("MysteryShopItem");
                 offer.shop_id = shop;
