@@ -115,7 +115,7 @@ public class AccountAndRoleJobsTests
             Assert.Equal("5", cells.FindChild("0/text").GetComponent<Text>().text);
             Assert.Equal("2", cells.FindChild("1/text").GetComponent<Text>().text);
             UIInput.Click(cells.FindChild("0").gameObject);
-            var sellWord = (string)world.Type("LanguageManager").GetMethod("GetWord", new[] { typeof(int) }).Invoke(null, new object[] { 1000236 });
+            var sellWord = world.Word(1000236);
             Transform sellEntry = null;
             foreach (Transform menu in world.Shown("WndItemTip").FindChild("tip0/info/menusY"))
                 if (menu.gameObject.activeSelf && menu.FindChild("Text").GetComponent<Text>().text == sellWord)

@@ -318,7 +318,7 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
 
         Transform wnd = _world.Open("WndDemonTower");
         _world.Read("MsgGetDemonTowerInfoRequest");
-        Assert.Equal(Word(702), wnd.FindChild("Intro").GetComponent<Text>().text);
+        Assert.Equal(_world.Word(702), wnd.FindChild("Intro").GetComponent<Text>().text);
         UIInput.Click(wnd.FindChild("button2").gameObject);
         _world.Read("MsgEnterDemonTowerWaitRequest");
         Assert.False(_world.Game.Visible(_world.View("WndDemonTower")));
@@ -474,7 +474,7 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         // fight it.
         Transform levels = wnd.FindChild("scroll/grid");
         Assert.Equal(3, levels.childCount);
-        Assert.Equal(Word(1001986) + 2, levels.GetChild(2).FindChild("name").GetComponent<Text>().text);
+        Assert.Equal(_world.Word(1001986) + 2, levels.GetChild(2).FindChild("name").GetComponent<Text>().text);
         Assert.True(levels.GetChild(1).FindChild("selectGo").gameObject.activeSelf);
         UIInput.Click(levels.GetChild(2).gameObject);
         Assert.False(levels.GetChild(1).FindChild("selectGo").gameObject.activeSelf);
@@ -831,6 +831,4 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
     {
         w.SyncSelfUpdate(Server.Field(27, state));
     }
-
-    string Word(int id) => (string)_world.Type("LanguageManager").GetMethod("GetWord", new[] { typeof(int) }).Invoke(null, new object[] { id });
 }

@@ -77,15 +77,7 @@ public class GearAndGrowthJobsTests
             Assert.Equal(4, model.GetPetEquipGridInfo(2).strength_lv);
 
             // Pet equips worn in grid 0 (80001, part 1) and grid 2 (80003, part 3) and a gem (20001) in the bag.
-            Sync(world, "syncselfset.pet_equip_bag.initsize", 4);
-            foreach (var (slot, itemid) in new[] { (0, 80001), (2, 80003) })
-            {
-                dynamic worn = world.Msg("BagGrid");
-                worn.index = slot;
-                worn.itemid = itemid;
-                worn.num = 1;
-                Sync(world, "syncselfset.pet_equip_bag.baggrids", Entry(world, slot, worn));
-            }
+            Wear(world, "pet_equip_bag", (0, 80001), (2, 80003));
             BagGrid(world, 1, 20001, 1);
             dynamic pack = world.Model("BagModel").Pack;
             Assert.True(EngineLoop.RunUntil(() => pack.NumOf(20001) == 1 && world.Model("BagModel").PetEquip.GetItem(2) != null, 10));
@@ -109,38 +101,10 @@ public class GearAndGrowthJobsTests
             Sync(world, "player.pet_sync_data.is_show", 0);
             Assert.True(EngineLoop.RunUntil(() => display.FindChild("isHide/sure").gameObject.activeSelf, 10));
 
-            // Its equip button opens the pet equipment window; the enchant tab lists both parts, part 3 at +4; part 3
-            // picked, its empty hole 0 opens the gem window, which lists the gem; picking it asks to inlay it there.
+            // Its equip button opens the pet equipment window, whose enchant tab inlays the gem in part 3's first hole.
             UIInput.Click(petPanel.FindChild("levelUp/btnBag").gameObject);
-            Transform equipWnd = world.Shown("WndPetNewEquip");
-            UIInput.Click(equipWnd.FindChild("toggles/btn2").gameObject);
-            Transform enchanting = equipWnd.FindChild("enchantingView");
-            Transform parts = enchanting.FindChild("leftPanel/scroll/scrollGrid");
-            Assert.True(EngineLoop.RunUntil(() => parts.FindChild("item1") != null && parts.FindChild("item3") != null, 10));
-            Assert.Equal("+4", parts.FindChild("item3/strengLv").GetComponent<Text>().text);
-            UIInput.Click(parts.FindChild("item3").gameObject);
-            Transform hole = enchanting.FindChild("rightPanel/item0/add");
-            Assert.True(EngineLoop.RunUntil(() => hole.gameObject.activeInHierarchy, 10));
-            UIInput.Click(hole.gameObject);
-            Transform gems = world.Shown("WndPetNewEquipEnchantingOperate").FindChild("scroll/scrollGrid");
-            Assert.True(EngineLoop.RunUntil(() => gems.childCount == 1 && gems.GetChild(0).gameObject.activeSelf, 10));
-            UIInput.Click(gems.GetChild(0).gameObject);
-            dynamic request = world.Read("MsgRequestPetEquipAttachGhost");
-            Assert.Equal(2u, request.equip_grid);
-            Assert.Equal(0, request.grid_index);
-
-            // The grid as it stands after the inlay: the hole now holds the gem and offers no add button.
-            dynamic update = world.Msg("MsgRespUpdatePetEquipGrid");
-            update.grid_data = world.Msg("PetEquipGridData");
-            update.grid_data.equip_grid = 2;
-            update.grid_data.strength_lv = 4;
-            dynamic ghost = world.Msg("PetEquipGridGhost");
-            ghost.item_id = 20001;
-            ghost.lv = 1;
-            update.grid_data.ghostlist.Add(ghost);
-            world.Reply(update);
-            Assert.True(EngineLoop.RunUntil(() => model.GetPetEquipGridInfo(2).ghostlist[0].lv == 1, 10));
-            Assert.True(EngineLoop.RunUntil(() => !hole.gameObject.activeSelf, 10));
+            UIInput.Click(world.Shown("WndPetNewEquip").FindChild("toggles/btn2").gameObject);
+            InlayInFirstHole(world, "WndPetNewEquip", "Pet", 1, 3, 2, 4, () => model.GetPetEquipGridInfo(2));
         }
     }
 
@@ -164,49 +128,13 @@ public class GearAndGrowthJobsTests
             Assert.Equal(5, model.GetMountEquipGridInfo(3).strength_lv);
 
             // Mount equips worn in grid 0 (70002, part 1) and grid 3 (70001, part 4) and a gem (20001) in the bag: the mount
-            // equipment window, as an item's use opens it on its enchant tab, lists both parts, part 4 at +5; part 4 picked,
-            // its empty hole 0 opens the gem window, which lists the gem; picking it asks to inlay it there.
-            Sync(world, "syncselfset.mount_equip_bag.initsize", 4);
-            foreach (var (slot, itemid) in new[] { (0, 70002), (3, 70001) })
-            {
-                dynamic worn = world.Msg("BagGrid");
-                worn.index = slot;
-                worn.itemid = itemid;
-                worn.num = 1;
-                Sync(world, "syncselfset.mount_equip_bag.baggrids", Entry(world, slot, worn));
-            }
+            // equipment window, as an item's use opens it on its enchant tab, inlays the gem in part 4's first hole.
+            Wear(world, "mount_equip_bag", (0, 70002), (3, 70001));
             BagGrid(world, 1, 20001, 1);
             dynamic pack = world.Model("BagModel").Pack;
             Assert.True(EngineLoop.RunUntil(() => pack.NumOf(20001) == 1, 10));
             WindowRecipes.ShowThroughUi(world, "WndMountEquip", 2);
-            Transform enchanting = world.Shown("WndMountEquip").FindChild("enchantingView");
-            Transform parts = enchanting.FindChild("leftPanel/scroll/scrollGrid");
-            Assert.True(EngineLoop.RunUntil(() => parts.FindChild("item1") != null && parts.FindChild("item4") != null, 10));
-            Assert.Equal("+5", parts.FindChild("item4/strengLv").GetComponent<Text>().text);
-            UIInput.Click(parts.FindChild("item4").gameObject);
-            Transform hole = enchanting.FindChild("rightPanel/item0/add");
-            Assert.True(EngineLoop.RunUntil(() => hole.gameObject.activeInHierarchy, 10));
-            UIInput.Click(hole.gameObject);
-            Transform gems = world.Shown("WndMountEquipEnchantingOperate").FindChild("scroll/scrollGrid");
-            Assert.True(EngineLoop.RunUntil(() => gems.childCount == 1 && gems.GetChild(0).gameObject.activeSelf, 10));
-            UIInput.Click(gems.GetChild(0).gameObject);
-            dynamic request = world.Read("MsgRequestMountEquipAttachGhost");
-            Assert.Equal(3u, request.equip_grid);
-            Assert.Equal(0, request.grid_index);
-
-            // The grid as it stands after the inlay.
-            dynamic update = world.Msg("MsgRespUpdateMountEquipGrid");
-            update.grid_data = world.Msg("MountEquipGridData");
-            update.grid_data.equip_grid = 3;
-            update.grid_data.strength_lv = 5;
-            dynamic ghost = world.Msg("MountEquipGridGhost");
-            ghost.item_id = 20001;
-            ghost.lv = 1;
-            update.grid_data.ghostlist.Add(ghost);
-            world.Reply(update);
-            Assert.True(EngineLoop.RunUntil(() => model.GetMountEquipGridInfo(3).ghostlist[0].lv == 1, 10));
-            // The hole now holds the gem: it offers no add button.
-            Assert.True(EngineLoop.RunUntil(() => !hole.gameObject.activeSelf, 10));
+            InlayInFirstHole(world, "WndMountEquip", "Mount", 1, 4, 3, 5, () => model.GetMountEquipGridInfo(3));
         }
     }
 
@@ -675,9 +603,58 @@ public class GearAndGrowthJobsTests
     /// <summary>Runs frames until the quick tips show the text of that language row.</summary>
     static void Tip(World world, int word)
     {
-        var text = (string)world.Type("LanguageManager").GetMethod("GetWord", new[] { typeof(int) }).Invoke(null, new object[] { word });
+        var text = world.Word(word);
         Transform tips = world.Shown("QuickTips");
         Assert.True(EngineLoop.RunUntil(() => Array.Exists(tips.GetComponentsInChildren<Text>(), t => t.text == text), 10), text);
+    }
+
+    /// <summary>Equips worn in a pet or mount equip bag (its ScenePlayer sync set field) of four grids, each in the grid
+    /// (slot) of its index.</summary>
+    static void Wear(World world, string bag, params (int slot, int itemid)[] worn)
+    {
+        Sync(world, "syncselfset." + bag + ".initsize", 4);
+        foreach (var (slot, itemid) in worn)
+        {
+            dynamic grid = world.Msg("BagGrid");
+            grid.index = slot;
+            grid.itemid = itemid;
+            grid.num = 1;
+            Sync(world, "syncselfset." + bag + ".baggrids", Entry(world, slot, grid));
+        }
+    }
+
+    /// <summary>The enchant tab of a pet or mount equipment window (its messages named by kind, Pet or Mount) lists the
+    /// worn parts, the part picked at its strengthen level; the part picked, its empty hole 0 opens the gem window, which
+    /// lists the gem (20001); picking it asks to inlay it in the part's grid there. The grid as it stands after the
+    /// inlay (gridInfo reads it from the model): the hole now holds the gem and offers no add button.</summary>
+    static void InlayInFirstHole(World world, string window, string kind, int otherPart, int part, int grid, int level, Func<dynamic> gridInfo)
+    {
+        Transform enchanting = world.Shown(window).FindChild("enchantingView");
+        Transform parts = enchanting.FindChild("leftPanel/scroll/scrollGrid");
+        Assert.True(EngineLoop.RunUntil(() => parts.FindChild("item" + otherPart) != null && parts.FindChild("item" + part) != null, 10));
+        Assert.Equal("+" + level, parts.FindChild("item" + part + "/strengLv").GetComponent<Text>().text);
+        UIInput.Click(parts.FindChild("item" + part).gameObject);
+        Transform hole = enchanting.FindChild("rightPanel/item0/add");
+        Assert.True(EngineLoop.RunUntil(() => hole.gameObject.activeInHierarchy, 10));
+        UIInput.Click(hole.gameObject);
+        Transform gems = world.Shown(window + "EnchantingOperate").FindChild("scroll/scrollGrid");
+        Assert.True(EngineLoop.RunUntil(() => gems.childCount == 1 && gems.GetChild(0).gameObject.activeSelf, 10));
+        UIInput.Click(gems.GetChild(0).gameObject);
+        dynamic request = world.Read("MsgRequest" + kind + "EquipAttachGhost");
+        Assert.Equal((uint)grid, request.equip_grid);
+        Assert.Equal(0, request.grid_index);
+
+        dynamic update = world.Msg("MsgRespUpdate" + kind + "EquipGrid");
+        update.grid_data = world.Msg(kind + "EquipGridData");
+        update.grid_data.equip_grid = grid;
+        update.grid_data.strength_lv = level;
+        dynamic ghost = world.Msg(kind + "EquipGridGhost");
+        ghost.item_id = 20001;
+        ghost.lv = 1;
+        update.grid_data.ghostlist.Add(ghost);
+        world.Reply(update);
+        Assert.True(EngineLoop.RunUntil(() => gridInfo().ghostlist[0].lv == 1, 10));
+        Assert.True(EngineLoop.RunUntil(() => !hole.gameObject.activeSelf, 10));
     }
 
     /// <summary>The bag's size and one grid, as the server syncs them into the own player's bag.</summary>

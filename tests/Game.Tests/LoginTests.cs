@@ -46,7 +46,7 @@ public class LoginTests
                 Assert.True(name.gameObject.activeInHierarchy);
             }
             UIInput.Click(row.FindChild("template1").gameObject);
-            dynamic login = game.Assembly.GetType("ModelManager").GetMethod("Get", new[] { typeof(string) }).Invoke(null, new object[] { "LoginModel" });
+            dynamic login = game.Managed("ModelManager", "LoginModel");
             Assert.Equal("test2", (string)login.serverInfo.loginServerInfo.name);
         }
     }

@@ -18,6 +18,9 @@ public class SocialAndGuildJobsTests
     /// <summary>Whether an active text under root shows the given text.</summary>
     static bool Shows(Transform root, string text) => root.GetComponentsInChildren<Text>().Any(t => t.text != null && t.text.Contains(text));
 
+    /// <summary>The first active row of the grid that shows all the given texts, or null.</summary>
+    static Transform Row(Transform grid, params string[] texts) => grid.Cast<Transform>().FirstOrDefault(t => t.gameObject.activeSelf && texts.All(text => Shows(t, text)));
+
     static void Click(Transform root, string path) => Assert.NotNull(UIInput.Click(Child(root, path)));
 
     [Fact]
@@ -106,8 +109,7 @@ public class SocialAndGuildJobsTests
                 feed.moment_list.Add(mine);
                 world.Reply(feed);
                 Transform item = null;
-                Assert.True(World.Until(() => (item = Child(moments, "monmentView/monmentScrollView/scrollView/grid").transform.Cast<Transform>()
-                    .FirstOrDefault(t => t.gameObject.activeSelf && Shows(t, "my voice"))) != null));
+                Assert.True(World.Until(() => (item = Row(Child(moments, "monmentView/monmentScrollView/scrollView/grid").transform, "my voice")) != null));
                 string sing = (string)world.Static("SingUtil", "SingDownloadDir") + post.voice_data.voiceid + ".amr";
                 Assert.False(System.IO.File.Exists(sing) || (bool)world.Static("SingModel", "IsSingPlaying"));
                 Click(item, "monmentInfoGo/timeInfo/voiceBtn");
@@ -124,7 +126,7 @@ public class SocialAndGuildJobsTests
             Click(small, "container/rightBtnGroup/openChatWnd/bg");
             Transform wnd = world.Shown("WndChat");
             Transform lines = Child(wnd, "container/chatScroll/grid").transform;
-            System.Func<string, bool> listed = text => lines.Cast<Transform>().Any(t => t.gameObject.activeSelf && Shows(t, text));
+            System.Func<string, bool> listed = text => Row(lines, text) != null;
             Assert.True(listed("hello") && listed("hi all"));
 
             // Its camp tab sends what the input holds.
@@ -157,8 +159,8 @@ public class SocialAndGuildJobsTests
             Transform friends = world.Shown("WndFriendNew");
             Click(friends, "LeftPanel/TopToggleList/Toggle1");
             Transform grid = Child(friends, "LeftPanel/OptionList/FriendView/ScrollRect/Grid").transform;
-            Assert.True(World.Until(() => grid.Cast<Transform>().Any(t => t.gameObject.activeSelf && Shows(t, "other"))));
-            Assert.NotNull(UIInput.Click(grid.Cast<Transform>().First(t => t.gameObject.activeSelf && Shows(t, "other")).gameObject));
+            Assert.True(World.Until(() => Row(grid, "other") != null));
+            Assert.NotNull(UIInput.Click(Row(grid, "other").gameObject));
             Click(friends, "RightPanel/ChatView/inputGo/bigLoudSpeakerBtn");
             Transform speaker = world.Shown("WndLoudSpeakerSend");
             Child(speaker, "inputText").GetComponent<InputField>().text = "shout";
@@ -226,7 +228,7 @@ public class SocialAndGuildJobsTests
             }
             world.Reply(feed);
             Transform posts = Child(circle, "monmentView/monmentScrollView/scrollView/grid").transform;
-            Assert.True(World.Until(() => new[] { "first post", "second post" }.All(said => posts.Cast<Transform>().Any(t => t.gameObject.activeSelf && Shows(t, said)))));
+            Assert.True(World.Until(() => new[] { "first post", "second post" }.All(said => Row(posts, said) != null)));
             dynamic notices = world.Msg("MsgResponseNoticeMomentsUpdate");
             notices.num = 3u;
             world.Reply(notices);
@@ -244,7 +246,7 @@ public class SocialAndGuildJobsTests
             Click(wnd, "LeftPanel/OptionList/FriendView/FunctionList/BtnPresent");
             Transform gift = world.Shown("WndSendGift");
             Transform rows = Child(gift, "left/friendList/grid").transform;
-            Assert.True(World.Until(() => new[] { "friend", "mate" }.All(name => rows.Cast<Transform>().Any(t => t.gameObject.activeSelf && Shows(t, name)))));
+            Assert.True(World.Until(() => new[] { "friend", "mate" }.All(name => Row(rows, name) != null)));
             Click(gift, "CommonCloseBtn");
 
             // The add-friend window asks for recommendations when built and again on its change button.
@@ -267,7 +269,7 @@ public class SocialAndGuildJobsTests
             // friend joins the model's friends and his row shows him added.
             GearAndGrowthJobsTests.Sync(world, "player.level", 100);
             Assert.True(World.Until(() => (int)((dynamic)world.Static("RoleControl", "SelfData"))._level == 100));
-            Transform row = Child(add, "friendList/grid").transform.Cast<Transform>().First(t => t.gameObject.activeSelf && Shows(t, "stranger"));
+            Transform row = Row(Child(add, "friendList/grid").transform, "stranger");
             Button addButton = row.GetComponentsInChildren<Button>().First(b => b.name == "addBtn");
             Assert.NotNull(UIInput.Click(addButton.gameObject));
             Assert.Equal(9u, world.Read("MsgAddFriendRequest").playerid);
@@ -316,7 +318,7 @@ public class SocialAndGuildJobsTests
             Transform wnd = world.Shown("WndFriendNew");
             Click(wnd, "tabBtns/tab2");
             Transform grid = Child(wnd, "LeftPanel/OptionList/MailView/ScrollRect/Grid").transform;
-            Assert.True(World.Until(() => new[] { "1970-1-11", "1970-2-10" }.All(date => grid.Cast<Transform>().Any(t => t.gameObject.activeSelf && Shows(t, date)))));
+            Assert.True(World.Until(() => new[] { "1970-1-11", "1970-2-10" }.All(date => Row(grid, date) != null)));
             Assert.Equal(5, world.Read("MsgReadMailRequest").mailid);
             // The open mail shows both attachments with their counts.
             Transform attachs = Child(wnd, "RightPanel/MailReadView/mailAttachs/attach/content/grid").transform;
@@ -339,7 +341,7 @@ public class SocialAndGuildJobsTests
             world.Reply(update);
             Assert.True(World.Until(() => model.mailItemInfoLit.mailItemInfoList[5].mailStruct.isgetattach == 1));
             Assert.True(World.Until(() => !get.gameObject.activeSelf));
-            Transform row = grid.Cast<Transform>().First(t => t.gameObject.activeSelf && Shows(t, "1970-1-11"));
+            Transform row = Row(grid, "1970-1-11");
             Assert.True(row.Find("hasReadMailIcon").gameObject.activeSelf);
         }
     }
@@ -373,7 +375,7 @@ public class SocialAndGuildJobsTests
             dynamic model = world.Model("TeamModel");
             Assert.True(World.Until(() => model._matchList.Count == 2));
             Transform teams = Child(wnd, "joinTeamView/teamListView/scrollView/grid").transform;
-            Assert.True(World.Until(() => new[] { ("leader", "30"), ("second", "40") }.All(t => teams.Cast<Transform>().Any(r => r.gameObject.activeSelf && Shows(r, t.Item1) && Shows(r, t.Item2)))));
+            Assert.True(World.Until(() => new[] { ("leader", "30"), ("second", "40") }.All(t => Row(teams, t.Item1, t.Item2) != null)));
 
             // The button's caption, which its handler goes by, is set from the model each frame.
             Text caption = Child(wnd, "joinTeamView/createTeamBtn/Text").GetComponent<Text>();
@@ -438,8 +440,7 @@ public class SocialAndGuildJobsTests
             Click(panel, "teamView/teamAndApplyView/applyListBtn");
             Transform askers = Child(panel, "teamView/teamAndApplyView/acceptListView/scrollView/inviteGrid").transform;
             Transform seeker = null;
-            Assert.True(World.Until(() => askers.Cast<Transform>().Any(t => t.gameObject.activeSelf && Shows(t, "asker"))
-                && (seeker = askers.Cast<Transform>().FirstOrDefault(t => t.gameObject.activeSelf && Shows(t, "seeker"))) != null));
+            Assert.True(World.Until(() => Row(askers, "asker") != null && (seeker = Row(askers, "seeker")) != null));
             Click(seeker, "acceptBtn");
             Assert.Equal(22u, world.Read("MsgAgreeTeamRequest").playerid);
 
@@ -463,8 +464,7 @@ public class SocialAndGuildJobsTests
             world.Reply(friends);
             Transform pals = Child(invite, "scroll/grid").transform;
             Transform buddy = null;
-            Assert.True(World.Until(() => pals.Cast<Transform>().Any(t => t.gameObject.activeSelf && Shows(t, "pal"))
-                && (buddy = pals.Cast<Transform>().FirstOrDefault(t => t.gameObject.activeSelf && Shows(t, "buddy"))) != null));
+            Assert.True(World.Until(() => Row(pals, "pal") != null && (buddy = Row(pals, "buddy")) != null));
             Click(buddy, "inviteBtn");
             Assert.Equal(32u, world.Read("MsgInviteRequest").playerid);
         }
@@ -506,7 +506,7 @@ public class SocialAndGuildJobsTests
             // Its members tab lists both members, each at his place.
             Click(wnd, "buttons/btn1");
             Transform memberRows = Child(wnd, "guildMemberView/memberListView/contentScroll/grid").transform;
-            Assert.True(EngineLoop.RunUntil(() => new[] { "self", "elder" }.All(name => memberRows.Cast<Transform>().Any(t => t.gameObject.activeSelf && Shows(t, name))), 10));
+            Assert.True(EngineLoop.RunUntil(() => new[] { "self", "elder" }.All(name => Row(memberRows, name) != null), 10));
             Click(wnd, "buttons/btn0");
 
             // The upgrade tab's building button opens the buildings; upgrading the selected (main) one, confirmed,
@@ -596,7 +596,7 @@ public class SocialAndGuildJobsTests
             world.Reply(sides);
             Assert.True(EngineLoop.RunUntil(() => world.Model("GuildBattleModel").VsData != null, 10));
             Transform pairings = Child(league, "Page_1/contentScroll/grid").transform;
-            Assert.True(EngineLoop.RunUntil(() => new[] { ("blues", "reds"), ("greens", "golds") }.All(p => pairings.Cast<Transform>().Any(r => r.gameObject.activeSelf && Shows(r, p.Item1) && Shows(r, p.Item2))), 10));
+            Assert.True(EngineLoop.RunUntil(() => new[] { ("blues", "reds"), ("greens", "golds") }.All(p => Row(pairings, p.Item1, p.Item2) != null), 10));
             Click(league, "Page_1/btn_enter");
             world.Read("MsgRequestEnterGuildCptPublicScene");
         }
@@ -760,7 +760,7 @@ public class SocialAndGuildJobsTests
             Transform result = world.Shown("WndGuildManorResult");
             Assert.True(model.MobaHelper.IsWin);
             Transform fighters = Child(result, "camp1/ScrollView/grid").transform;
-            Assert.True(EngineLoop.RunUntil(() => new[] { "1.archer", "2.mage" }.All(name => fighters.Cast<Transform>().Any(t => t.gameObject.activeSelf && Shows(t, name))), 10));
+            Assert.True(EngineLoop.RunUntil(() => new[] { "1.archer", "2.mage" }.All(name => Row(fighters, name) != null), 10));
             Assert.False(world.Game.Visible(world.View("WndGuildManor")));
             Click(result, "btnLeave");
             world.Read("MsgRequestLeaveDungeon");

@@ -104,7 +104,9 @@ sealed class Game : IDisposable
             && Go(_login).transform.FindChild("firstView/textGroup/serverText").GetComponent<Text>().text == "test", 10));
     }
 
-    public object View(string name) => Assembly.GetType("ViewManager").GetMethod("Get", new[] { typeof(string) }).Invoke(null, new object[] { name });
+    public object View(string name) => Managed("ViewManager", name);
+    /// <summary>The registered view, model or control of that name (ViewManager / ModelManager / ControlManager).</summary>
+    public object Managed(string manager, string name) => Assembly.GetType(manager).GetMethod("Get", new[] { typeof(string) }).Invoke(null, new object[] { name });
     public bool Visible(object view) => (bool)view.GetType().GetProperty("IsVisible").GetValue(view);
     public GameObject Go(object view) => (GameObject)view.GetType().GetProperty("CachedGo").GetValue(view);
     public GameObject LoginChild(string path) => Go(_login).transform.FindChild(path).gameObject;

@@ -239,9 +239,10 @@ sealed class World : IDisposable
         return property != null ? property.GetValue(null) : Type(type).GetField(member, flags).GetValue(null);
     }
     /// <summary>The registered model or control of that name (ModelManager / ControlManager).</summary>
-    public dynamic Model(string name) => Managed("ModelManager", name);
-    public dynamic Control(string name) => Managed("ControlManager", name);
-    dynamic Managed(string manager, string name) => Type(manager).GetMethod("Get", new[] { typeof(string) }).Invoke(null, new object[] { name });
+    public dynamic Model(string name) => Game.Managed("ModelManager", name);
+    public dynamic Control(string name) => Game.Managed("ControlManager", name);
+    /// <summary>The text of that language row.</summary>
+    public string Word(int id) => (string)Type("LanguageManager").GetMethod("GetWord", new[] { typeof(int) }).Invoke(null, new object[] { id });
     public dynamic View(string name) => Game.View(name);
 
     public void Reply(object msg) => Server.Reply(Game, Client, msg);
