@@ -14,6 +14,7 @@ public class RefineModel : ModelBase
     public const int NUM_REFINE_LINE = 1;
 
     public int numDone { get { return _numDone; } }
+    public IEnumerable<int> itemids { get { return _items.Keys; } }
     /// <summary>
     /// Raised with (itemid, changed grid indexes). An itemid of 0 means the whole state changed,
     /// and a null list means the whole item should be redrawn.

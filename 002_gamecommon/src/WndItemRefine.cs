@@ -142,9 +142,19 @@ public class WndItemRefine : WndBase
         }
         else
         {
-            // An item id of 0 means a full refresh, so every mapped view redraws.
-            foreach ( var pair in _itemMap )
-                pair.Value.itemid = pair.Value.itemid;
+            // An item id of 0 means the whole state changed, so every item of the model gets a view:
+            // pooled views (the grid's children, in the order made) are reused, the rest hidden.
+            int index = 0;
+            foreach ( int itemid in ModelManager.Get<RefineModel>().itemids )
+            {
+                if ( index >= _itemList.Count )
+                    _itemList.Add(new ItemRefineView(UGUITools.AddChild(_grid.gameObject, _itemPrefab), _cellPrefab));
+                _grid.transform.GetChild(index).gameObject.SetActive(true);
+                _itemList[index].itemid = itemid;
+                _itemMap[itemid] = _itemList[index++];
+            }
+            for ( ; index < _itemList.Count; ++index )
+                _grid.transform.GetChild(index).gameObject.SetActive(false);
         }
     }
     private void OnClickAdd(GameObject go)
