@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -11,49 +12,77 @@ using Xunit;
 public class GearAndGrowthJobsTests
 {
     [Fact]
-    public void ItemRefineGridsArriveAndOneKeyGetSendsTheExtractRequest()
+    public void ItemRefineWindowListsTheRefineryItemsAndOneKeyGetEmptiesTheDoneGrid()
     {
         using (var world = new World())
         {
-            // The refinery's state: items 5 and 6, each with one grid done (grids 0 and 1).
-            dynamic check = world.Msg("MsgCheckRefineryResponse");
-            for (int index = 0; index < 2; index++)
+            // The two refinery items' names: ItemName of their ConfigItemconsume rows, where the item lookup finds them (rows
+            // whose name entering the world has not read yet; it reads 20001's).
+            ((dynamic)world.Static("LuaManager", "Instance")).LuaEnv.DoString(
+                "local t = ConfigManager.GetConfigs('ConfigItemconsume') t[20002].ItemName = 'Ore' t[20003].ItemName = 'Jade'");
+            // The window's request read and answered: item 20002 refining in grid 0 (an hour left), 20003 done in grid 0.
+            void Answer()
             {
-                dynamic item = world.Msg("MsgRefineryList");
-                item.item_id = 5 + index;
-                dynamic grid = world.Msg("RefineryGrid");
-                grid.index = index;
-                grid.state = 3;
-                item.grid_list.Add(grid);
-                check.refine_info.Add(item);
+                world.Read("MsgCheckRefineryResquest");
+                dynamic check = world.Msg("MsgCheckRefineryResponse");
+                foreach (var (id, state) in new[] { (20002, 2), (20003, 3) })
+                {
+                    dynamic item = world.Msg("MsgRefineryList");
+                    item.item_id = id;
+                    dynamic grid = world.Msg("RefineryGrid");
+                    grid.state = state;
+                    grid.time = state == 2 ? 3600 : 0;
+                    item.grid_list.Add(grid);
+                    check.refine_info.Add(item);
+                }
+                world.Reply(check);
             }
-            world.Reply(check);
-            dynamic model = world.Model("RefineModel");
-            Assert.True(EngineLoop.RunUntil(() => model.numDone == 2, 10));
 
-            // The window opens from its main city icon and shows the spirit power owned.
+            // The entered world asked at self-creation; the window, opened from its main city icon, asks again and lists
+            // one row per item, its known grid and one locked slot after it.
+            world.Read("MsgCheckRefineryResquest");
             UIInput.Click(Icon(world, "WndItemRefine"));
             Transform wnd = world.Shown("WndItemRefine");
-            Assert.Equal("0", wnd.FindChild("keng/value").GetComponent<Text>().text);
+            Answer();
+            Transform list = wnd.FindChild("scroll/grid");
+            Func<Transform[]> rows = () => list.Cast<Transform>().Where(t => t.gameObject.activeSelf).ToArray();
+            Func<string, Transform[]> cells = name => Assert.Single(rows(), r => r.FindChild("CommonItemCell/text").GetComponent<Text>().text == name)
+                .FindChild("itemlist").Cast<Transform>().Where(t => t.gameObject.activeSelf).ToArray();
+            Assert.True(EngineLoop.RunUntil(() => rows().Length == 2, 10));
+            Transform[] refining = cells("Ore"), done = cells("Jade");
+            Assert.True(refining[0].FindChild("time").gameObject.activeSelf);
+            Assert.NotEmpty(refining[0].FindChild("time").GetComponent<Text>().text);
+            Assert.True(done[0].FindChild("done").gameObject.activeSelf);
+            Assert.True(refining[1].FindChild("lock").gameObject.activeSelf && done[1].FindChild("lock").gameObject.activeSelf);
 
-            // One-key get asks for every done grid; the answer empties both and the window tells so.
+            // One-key get asks for every done grid; the answer empties 20003's (state 0) and keeps 20002's refining: the done
+            // cell now shows empty.
             UIInput.Click(wnd.FindChild("btnOnekeyGet").gameObject);
             world.Read("MsgExtractAllRequest");
             dynamic answer = world.Msg("MsgExtractAllResponse");
             answer.result = 1;
-            for (int index = 0; index < 2; index++)
+            foreach (var (id, state) in new[] { (20002, 2), (20003, 0) })
             {
                 dynamic change = world.Msg("MsgRefineryList");
-                change.item_id = 5 + index;
-                dynamic emptied = world.Msg("RefineryGrid");
-                emptied.index = index;
-                emptied.state = 1;
-                change.grid_list.Add(emptied);
+                change.item_id = id;
+                dynamic grid = world.Msg("RefineryGrid");
+                grid.state = state;
+                grid.time = state == 2 ? 3500 : 0;
+                change.grid_list.Add(grid);
                 answer.changegrid.Add(change);
             }
             world.Reply(answer);
-            Assert.True(EngineLoop.RunUntil(() => model.numDone == 0, 10));
-            Tip(world, 1001270);
+            Assert.True(EngineLoop.RunUntil(() => cells("Jade")[0].FindChild("empty").gameObject.activeSelf, 10));
+            Assert.False(cells("Jade")[0].FindChild("done").gameObject.activeSelf);
+
+            // Closed and opened again, the window asks again; the same two items are listed once.
+            UIInput.Click(wnd.FindChild("CommonCloseBtn").gameObject);
+            Assert.True(EngineLoop.RunUntil(() => !wnd.gameObject.activeInHierarchy, 10));
+            UIInput.Click(Icon(world, "WndItemRefine"));
+            world.Shown("WndItemRefine");
+            Answer();
+            Assert.True(EngineLoop.RunUntil(() => cells("Jade")[0].FindChild("done").gameObject.activeSelf, 10));
+            Assert.Equal(2, rows().Length);
         }
     }
 
