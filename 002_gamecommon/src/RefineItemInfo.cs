@@ -43,36 +43,32 @@ public class RefineItemInfo
 
 	public void UpdateGridInfo(RefineryGrid grid)
 	{
-		// State 0 is ignored, so such a slot keeps its previous info, or none.
-		if (grid.state != 0)
+		RefineGridInfo refineGridInfo = null;
+		if (!_gridInfo.TryGetValue(grid.index, out refineGridInfo))
 		{
-			RefineGridInfo refineGridInfo = null;
-			if (!_gridInfo.TryGetValue(grid.index, out refineGridInfo))
-			{
-				refineGridInfo = new RefineGridInfo();
-				_gridInfo[grid.index] = refineGridInfo;
-			}
-			refineGridInfo.index = grid.index;
-			refineGridInfo.state = (RefineState)grid.state;
-			refineGridInfo.leftTime = grid.time;
-			// Each slot index appears in at most the list matching its current state and is
-			// removed from the other.
-			if (RefineState.Wait == refineGridInfo.state)
-			{
-				AddToWaiting(refineGridInfo);
-			}
-			else
-			{
-				_waitingList.Remove(refineGridInfo.index);
-			}
-			if (RefineState.Progress == refineGridInfo.state)
-			{
-				RefineModel.Enqueue(_progressList, refineGridInfo.index);
-			}
-			else
-			{
-				_progressList.Remove(refineGridInfo.index);
-			}
+			refineGridInfo = new RefineGridInfo();
+			_gridInfo[grid.index] = refineGridInfo;
+		}
+		refineGridInfo.index = grid.index;
+		refineGridInfo.state = (RefineState)grid.state;
+		refineGridInfo.leftTime = grid.time;
+		// Each slot index appears in at most the list matching its current state and is
+		// removed from the other.
+		if (RefineState.Wait == refineGridInfo.state)
+		{
+			AddToWaiting(refineGridInfo);
+		}
+		else
+		{
+			_waitingList.Remove(refineGridInfo.index);
+		}
+		if (RefineState.Progress == refineGridInfo.state)
+		{
+			RefineModel.Enqueue(_progressList, refineGridInfo.index);
+		}
+		else
+		{
+			_progressList.Remove(refineGridInfo.index);
 		}
 	}
 

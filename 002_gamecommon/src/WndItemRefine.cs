@@ -145,6 +145,7 @@ public class WndItemRefine : WndBase
             // An item id of 0 means the whole state changed, so every item of the model gets a view:
             // pooled views (the grid's children, in the order made) are reused, the rest hidden.
             int index = 0;
+            _itemMap.Clear();
             foreach ( int itemid in ModelManager.Get<RefineModel>().itemids )
             {
                 if ( index >= _itemList.Count )
