@@ -20,21 +20,24 @@ public class GearAndGrowthJobsTests
             // whose name entering the world has not read yet; it reads 20001's).
             ((dynamic)world.Static("LuaManager", "Instance")).LuaEnv.DoString(
                 "local t = ConfigManager.GetConfigs('ConfigItemconsume') t[20002].ItemName = 'Ore' t[20003].ItemName = 'Jade'");
+            // An item's grid 0 in a state, with the time left (seconds).
+            dynamic Item(int id, int state, int time)
+            {
+                dynamic item = world.Msg("MsgRefineryList");
+                item.item_id = id;
+                dynamic grid = world.Msg("RefineryGrid");
+                grid.state = state;
+                grid.time = time;
+                item.grid_list.Add(grid);
+                return item;
+            }
             // The window's request read and answered: item 20002 refining in grid 0 (an hour left), 20003 done in grid 0.
             void Answer()
             {
                 world.Read("MsgCheckRefineryResquest");
                 dynamic check = world.Msg("MsgCheckRefineryResponse");
-                foreach (var (id, state) in new[] { (20002, 2), (20003, 3) })
-                {
-                    dynamic item = world.Msg("MsgRefineryList");
-                    item.item_id = id;
-                    dynamic grid = world.Msg("RefineryGrid");
-                    grid.state = state;
-                    grid.time = state == 2 ? 3600 : 0;
-                    item.grid_list.Add(grid);
-                    check.refine_info.Add(item);
-                }
+                check.refine_info.Add(Item(20002, 2, 3600));
+                check.refine_info.Add(Item(20003, 3, 0));
                 world.Reply(check);
             }
 
@@ -61,16 +64,8 @@ public class GearAndGrowthJobsTests
             world.Read("MsgExtractAllRequest");
             dynamic answer = world.Msg("MsgExtractAllResponse");
             answer.result = 1;
-            foreach (var (id, state) in new[] { (20002, 2), (20003, 0) })
-            {
-                dynamic change = world.Msg("MsgRefineryList");
-                change.item_id = id;
-                dynamic grid = world.Msg("RefineryGrid");
-                grid.state = state;
-                grid.time = state == 2 ? 3500 : 0;
-                change.grid_list.Add(grid);
-                answer.changegrid.Add(change);
-            }
+            answer.changegrid.Add(Item(20002, 2, 3500));
+            answer.changegrid.Add(Item(20003, 0, 0));
             world.Reply(answer);
             Assert.True(EngineLoop.RunUntil(() => cells("Jade")[0].FindChild("empty").gameObject.activeSelf, 10));
             Assert.False(cells("Jade")[0].FindChild("done").gameObject.activeSelf);
