@@ -275,12 +275,8 @@ public class RefineModel : ModelBase
     /// </summary>
     public bool ReqRefine()
     {
-        BagModel.NumOwn(9, true, 0);
-
         int numFree = 0;
-        // Nothing in this method increments this counter, so with free grids the method returns
-        // false without sending a request.
-        int numToRuhun = 0;
+        int numToRuhun = BagModel.NumOwn(9, true, 0);
         
         foreach ( var pair in _items )
         {

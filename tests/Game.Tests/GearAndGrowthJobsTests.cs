@@ -12,7 +12,7 @@ using Xunit;
 public class GearAndGrowthJobsTests
 {
     [Fact]
-    public void ItemRefineWindowListsTheRefineryItemsAndOneKeyGetEmptiesTheDoneGrid()
+    public void ItemRefineWindowListsTheRefineryItemsAndOneKeyGetEmptiesTheDoneGridThatOneKeyRefineRefills()
     {
         using (var world = new World())
         {
@@ -69,6 +69,21 @@ public class GearAndGrowthJobsTests
             world.Reply(answer);
             Assert.True(EngineLoop.RunUntil(() => cells("Jade")[0].FindChild("empty").gameObject.activeSelf, 10));
             Assert.False(cells("Jade")[0].FindChild("done").gameObject.activeSelf);
+
+            // The spirit power the player's data brings (275) shows in the window; with the emptied grid free, one-key
+            // refine asks to refine, and its answer (both items refining, 20003's grid anew) is told and shows that grid's time.
+            Sync(world, "player.nimbus", 275);
+            Assert.True(EngineLoop.RunUntil(() => wnd.FindChild("keng/value").GetComponent<Text>().text == "275", 10));
+            UIInput.Click(wnd.FindChild("btnOnekeyRefine").gameObject);
+            world.Read("MsgRefineryAllRequest");
+            dynamic refined = world.Msg("MsgRefineryAllResponse");
+            refined.result = 1;
+            refined.changegrid.Add(Item(20002, 2, 3400));
+            refined.changegrid.Add(Item(20003, 2, 1800));
+            world.Reply(refined);
+            Tip(world, 1001265);
+            Assert.True(EngineLoop.RunUntil(() => cells("Jade")[0].FindChild("time").gameObject.activeSelf, 10));
+            Assert.NotEmpty(cells("Jade")[0].FindChild("time").GetComponent<Text>().text);
 
             // Closed and opened again, the window asks again; the same two items are listed once.
             UIInput.Click(wnd.FindChild("CommonCloseBtn").gameObject);
