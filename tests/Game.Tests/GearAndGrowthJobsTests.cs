@@ -639,12 +639,14 @@ public class GearAndGrowthJobsTests
         return icon.gameObject;
     }
 
-    /// <summary>Runs frames until the quick tips show the text of that language row.</summary>
+    /// <summary>Runs frames until the quick tips show the text of that language row. The tips start at least 0.15 s of real
+    /// time apart, so each frame waits a few real milliseconds: a tip queued behind another shows within the frames' time.</summary>
     static void Tip(World world, int word)
     {
         var text = world.Word(word);
         Transform tips = world.Shown("QuickTips");
-        Assert.True(EngineLoop.RunUntil(() => Array.Exists(tips.GetComponentsInChildren<Text>(), t => t.text == text), 10), text);
+        Func<bool> shown = () => Array.Exists(tips.GetComponentsInChildren<Text>(), t => t.text == text);
+        Assert.True(EngineLoop.RunUntil(() => { System.Threading.Thread.Sleep(5); return shown(); }, 10), text);
     }
 
     /// <summary>Equips worn in a pet or mount equip bag (its ScenePlayer sync set field) of four grids, each in the grid
