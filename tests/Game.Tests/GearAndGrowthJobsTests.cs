@@ -58,8 +58,8 @@ public class GearAndGrowthJobsTests
             Assert.True(done[0].FindChild("done").gameObject.activeSelf);
             Assert.True(refining[1].FindChild("lock").gameObject.activeSelf && done[1].FindChild("lock").gameObject.activeSelf);
 
-            // One-key get asks for every done grid; the answer empties 20003's (state 0) and keeps 20002's refining: the done
-            // cell now shows empty.
+            // One-key get asks for every done grid; the answer empties 20003's (state 0) and keeps 20002's refining: it is
+            // told, and the done cell now shows empty.
             UIInput.Click(wnd.FindChild("btnOnekeyGet").gameObject);
             world.Read("MsgExtractAllRequest");
             dynamic answer = world.Msg("MsgExtractAllResponse");
@@ -69,6 +69,7 @@ public class GearAndGrowthJobsTests
             world.Reply(answer);
             Assert.True(EngineLoop.RunUntil(() => cells("Jade")[0].FindChild("empty").gameObject.activeSelf, 10));
             Assert.False(cells("Jade")[0].FindChild("done").gameObject.activeSelf);
+            Tip(world, 1001270);
 
             // The spirit power the player's data brings (275) shows in the window; with the emptied grid free, one-key
             // refine asks to refine, and its answer (both items refining, 20003's grid anew) is told and shows that grid's time.
