@@ -1,4 +1,3 @@
-using game_common.war_addition;
 using game_common.net_msg;
 using UnityEngine;
 

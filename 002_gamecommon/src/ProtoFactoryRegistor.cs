@@ -242,7 +242,7 @@ public class ProtoFactoryRegistor
 		
 		game_common.net_msg.MentorMsg_register.Register();
 		
-		game_common.war_addition.AddictionMsg_register.Register();
+		game_common.net_msg.AddictionMsg_register.Register();
 		
 		game_common.net_msg.DemonTowerMsg_register.Register();
 		

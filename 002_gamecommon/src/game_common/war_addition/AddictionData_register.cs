@@ -1,7 +1,6 @@
 using ProtoBuf;
-using game_common.net_msg;
 
-namespace game_common.war_addition
+namespace game_common.net_msg
 {
 	/// <summary>
 	/// Maps each message id to its type so MsgFactory can create instances when that id arrives.
@@ -11,9 +10,9 @@ namespace game_common.war_addition
 		public static void Register()
 		{
 			// 1747202399:PlayerAdditionLineData
-			MsgFactory.RegCreator<game_common.war_addition.PlayerAdditionLineData>(1747202399);
+			MsgFactory.RegCreator<game_common.net_msg.PlayerAdditionLineData>(1747202399);
 			// 4155470241:PlayerAddicionData
-			MsgFactory.RegCreator<game_common.war_addition.PlayerAddicionData>(4155470241);
+			MsgFactory.RegCreator<game_common.net_msg.PlayerAddicionData>(4155470241);
 			
 		}
 

@@ -1,6 +1,4 @@
-using game_common.net_msg;
-
-namespace game_common.war_addition
+namespace game_common.net_msg
 {
 	/// <summary>
 	/// Registers the two addiction request ids with MsgFactory.
@@ -10,9 +8,9 @@ namespace game_common.war_addition
 		public static void Register()
 		{
 			// 2282062078:MsgRequestAddictionData
-			MsgFactory.RegCreator<game_common.war_addition.MsgRequestAddictionData>(2282062078);
+			MsgFactory.RegCreator<game_common.net_msg.MsgRequestAddictionData>(2282062078);
 			// 1386798380:MsgRequestVerfiyAddiction
-			MsgFactory.RegCreator<game_common.war_addition.MsgRequestVerfiyAddiction>(1386798380);
+			MsgFactory.RegCreator<game_common.net_msg.MsgRequestVerfiyAddiction>(1386798380);
 			
 		}
 

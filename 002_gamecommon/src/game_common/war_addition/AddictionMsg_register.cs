@@ -1,6 +1,4 @@
-using game_common.net_msg;
-
-namespace game_common.war_addition
+namespace game_common.net_msg
 {
 	/// <summary>
 	/// Registers the two addiction response ids with MsgFactory.
@@ -10,9 +8,9 @@ namespace game_common.war_addition
 		public static void Register()
 		{
 			// 1951235930:MsgResponseAddictionData
-			MsgFactory.RegCreator<game_common.war_addition.MsgResponseAddictionData>(1951235930);
+			MsgFactory.RegCreator<game_common.net_msg.MsgResponseAddictionData>(1951235930);
 			// 1597465627:MsgResponseVerifyResult
-			MsgFactory.RegCreator<game_common.war_addition.MsgResponseVerifyResult>(1597465627);
+			MsgFactory.RegCreator<game_common.net_msg.MsgResponseVerifyResult>(1597465627);
 			
 		}
 

@@ -1,7 +1,7 @@
 using System;
 using ProtoBuf;
 
-namespace game_common.war_addition {
+namespace game_common.net_msg {
 /// <summary>
 /// This request has no fields of its own; Read consumes no input and Write emits nothing.
 /// </summary>

@@ -1,6 +1,6 @@
 using ProtoBuf;
 
-namespace game_common.war_addition {
+namespace game_common.net_msg {
 /// <summary>
 /// The request has no fields, so both helpers do nothing.
 /// </summary>

@@ -1,7 +1,7 @@
 using System;
 using ProtoBuf;
 
-namespace game_common.war_addition {
+namespace game_common.net_msg {
 /// <summary>
 /// Response carrying sum_online_time, verify_state and player_count, all ints that decode as 0 when
 /// absent.

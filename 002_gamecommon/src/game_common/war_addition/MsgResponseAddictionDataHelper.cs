@@ -1,6 +1,6 @@
 using ProtoBuf;
 
-namespace game_common.war_addition {
+namespace game_common.net_msg {
 /// <summary>
 /// Copy overwrites all three counts; Merge keeps dest values wherever src holds 0.
 /// </summary>

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using ProtoBuf;
 
-namespace game_common.war_addition {
+namespace game_common.net_msg {
 /// <summary>
 /// The list field has no default attribute and is never null after construction.
 /// </summary>

@@ -1,6 +1,6 @@
 using ProtoBuf;
 
-namespace game_common.war_addition {
+namespace game_common.net_msg {
 /// <summary>
 /// Copy deep-copies the list so dest and src never share PlayerAdditionLineData objects.
 /// </summary>

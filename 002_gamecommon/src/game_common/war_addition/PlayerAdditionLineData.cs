@@ -1,7 +1,7 @@
 using System;
 using ProtoBuf;
 
-namespace game_common.war_addition {
+namespace game_common.net_msg {
 /// <summary>
 /// Fields are written only when nonzero, so a zero value is never sent and reads back as the
 /// default.

@@ -1,6 +1,6 @@
 using ProtoBuf;
 
-namespace game_common.war_addition {
+namespace game_common.net_msg {
 /// <summary>
 /// Merge treats a zero player_id or fore_id as absent.
 /// </summary>
