@@ -20,6 +20,8 @@ public class Antiaddiction : ControlBase
     public override void Init()
     {
         base.Init();
+        EventManager.Regist(EventEnum.OnReceiveAddictionData, ReceiveAddictionData);
+        EventManager.Regist(EventEnum.OnReceiveVerifyResult, ReceiveVerifyResult);
     }
 
     public override void Update()

@@ -75,5 +75,6 @@ public class ControlFacade
         new HotUpdateExtControl();
         new PreloadControl();
         new NationWarControl();
+        new Antiaddiction();
     }
 }
