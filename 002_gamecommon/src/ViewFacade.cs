@@ -413,6 +413,7 @@ public class ViewFacade
         new WndAlertTimer();//计时窗口
         new WndDemonTower();  // 斩除魔神
         new WndAntiaddictionTimer();  // 防沉迷计时器弹窗
+        new WndPlayerInfoChecker();  // 防沉迷实名验证弹窗
 
         new WndNewDemonTower(); //万魔塔
         new WndClearFight();//扫荡界面
