@@ -642,7 +642,7 @@ public class GearAndGrowthJobsTests
 
     /// <summary>Runs frames until the quick tips show the text of that language row. The tips start at least 0.15 s of real
     /// time apart, so each frame waits a few real milliseconds: a tip queued behind another shows within the frames' time.</summary>
-    static void Tip(World world, int word)
+    internal static void Tip(World world, int word)
     {
         var text = world.Word(word);
         Transform tips = world.Shown("QuickTips");

@@ -524,6 +524,37 @@ public class PastimeAndSystemJobsTests : IDisposable
     }
 
     [Fact]
+    public void AddictionDataOfAnUnverifiedPlayerIsStoredAndTheVerifyResultShowsItsTip()
+    {
+        using (var world = Enter())
+        {
+            // The server's addiction data for an unverified player (verify state 0): the playtime is stored and the
+            // player checker counts the player as a child.
+            string timeKey = (string)world.Static("AntiAddictionInfo", "ADDICTION_PREFS_TIME_KEY");
+            dynamic checker = world.View("WndPlayerInfoChecker");
+            dynamic data = world.Msg("MsgResponseAddictionData");
+            data.sum_online_time = 5400;
+            data.verify_state = 0;
+            data.player_count = 2;
+            world.Reply(data);
+            Assert.True(EngineLoop.RunUntil(() => PlayerPrefs.GetInt(timeKey) == 5400, 10));
+            Assert.True((bool)checker.isChildren);
+
+            // A failed verification tells so and keeps the child; a passed one tells so, clears it and the playtime.
+            dynamic result = world.Msg("MsgResponseVerifyResult");
+            result.verify_state = 0;
+            world.Reply(result);
+            GearAndGrowthJobsTests.Tip(world, 1000098);
+            Assert.True((bool)checker.isChildren);
+            result.verify_state = 1;
+            world.Reply(result);
+            GearAndGrowthJobsTests.Tip(world, 1000097);
+            Assert.False((bool)checker.isChildren);
+            Assert.False(PlayerPrefs.HasKey(timeKey));
+        }
+    }
+
+    [Fact]
     public void AchievementIconOpensTheWindowWhoseRequestBringsThePoints()
     {
         using (var world = Enter())
