@@ -213,7 +213,7 @@ public class HotUpdate
 
         string text = w3.text;
         text = text.Replace("\r", "");
-        string[] lines = text.Split('\n');
+        string[] lines = text.Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
         for (int j = 0; j < lines.Length; ++j)
         {
             string line = lines[j];
@@ -410,8 +410,6 @@ public class HotUpdate
             && !File.Exists(PluginsDefine._persistentRoot + "0.1.15.0_hotupdatefix.txt"))
             {
                 _updateType = UpdateType.hotUpdate;
-                File.WriteAllText(PluginsDefine._persistentRoot + "0.1.15.0_hotupdatefix.txt", "test");
-                Debug.Log("写入0.1.15.0热更修复版本记录");
             }
         }
 
@@ -544,7 +542,7 @@ public class HotUpdate
 
         string text = w3.text;
         text = text.Replace("\r", "");
-        string[] lines = text.Split('\n');
+        string[] lines = text.Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
         for (int j = 0; j < lines.Length; ++j)
         {
             string line = lines[j];
@@ -586,7 +584,7 @@ public class HotUpdate
 
         string text = w3.text;
         text = text.Replace("\r", "");
-        string[] lines = text.Split('\n');
+        string[] lines = text.Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
         for (int j = 0; j < lines.Length; ++j)
         {
             string line = lines[j];
@@ -791,7 +789,8 @@ public class HotUpdate
 
     void OnFileLoaded(WWW w3, string url, string errInfo)
     {
-        string path = url.Remove(0, _urlRoot.Length);
+        string path = url.StartsWith(_urlRoot) ? url.Remove(0, _urlRoot.Length)
+            : url.Remove(0, PluginsDefineExt.GetBakUrlRootBase(_urlRootBase).Length + _urlRoot.Length - _urlRootBase.Length);
 
         if (errInfo != null)
         {
@@ -999,6 +998,12 @@ public class HotUpdate
                 {
                     APM.Send(APMCode.saveVersionFailed_1009, err.Message);
                     Debug.LogError(err);
+                }
+
+                if (PluginsDefine._isAndroid && -1 == PluginsUtil.CompareVer(PluginsDefine._instalVer, "0.1.15.0"))
+                {
+                    File.WriteAllText(PluginsDefine._persistentRoot + "0.1.15.0_hotupdatefix.txt", "test");
+                    Debug.Log("写入0.1.15.0热更修复版本记录");
                 }
 
                 //tmpfilelist
