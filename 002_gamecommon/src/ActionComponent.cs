@@ -68,7 +68,7 @@ public sealed class ActionComponent : BehaviourComponent
                 var clibs = runtimeControl.animationClips;
                 foreach (var item in clibs)
                 {
-                    clips.Add("Base Layer." + item.name, item.length);
+                    clips["Base Layer." + item.name] = item.length;
                 }
             }
             if(_allClipsLengthMap.ContainsKey(_path))
@@ -180,7 +180,7 @@ public sealed class ActionComponent : BehaviourComponent
 
         // The clip length becomes the timer that triggers the next queued step in Update; a zero
         // length stops the chain.
-        _playedClipTime = GetClipLength(action._stateName);
+        _playedClipTime = GetClipLength(action._stateName) / action._speed;
         InternalCrossFade(action._stateName, action._speed, action._duration, false, action._normalizeTime);
     }
 
