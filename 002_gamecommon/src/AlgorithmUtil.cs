@@ -17,6 +17,7 @@ class AlgorithmUtil
         // mismatch at k, and -1 means advance the text instead.
         Int32 i = 0;
         Int32 j = -1;
+        if (str.Length == 0) return;
         next[0] = -1;
         // Stops one short of the end because each step writes next[i] after incrementing i, so the
         // last write is next[Length-1].
