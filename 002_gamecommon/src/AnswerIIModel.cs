@@ -78,11 +78,10 @@ public class AnswerIIModel : ModelBase
         {
             return _curScore;
         }
-        // The setter writes _curAddScore, not _curScore, so assigning curScore leaves curScore
-        // unchanged.
+        // The setter writes _curScore.
         set
         {
-            _curAddScore = value;
+            _curScore = value;
         }
     }
     /// <summary>
