@@ -23,7 +23,7 @@ public class AreaCheckUtil
 
         float totalOut = rOut + r2;
         float totalIn = rIn - r2;
-        return len < totalOut * totalOut && len > totalIn * totalIn;
+        return len < totalOut * totalOut && (totalIn <= 0 || len > totalIn * totalIn);
     }
     #endregion
 
