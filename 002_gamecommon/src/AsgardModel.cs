@@ -303,7 +303,7 @@ public class AsgardModel : ModelBase
         {
             indexRange = coordIndexList[type];
         }
-        int rand = UnityEngine.Random.Range(0, indexRange.Count - 1);
+        int rand = UnityEngine.Random.Range(0, indexRange.Count);
         index = indexRange[rand];
         return GetCoordById(index);
     }
@@ -327,7 +327,7 @@ public class AsgardModel : ModelBase
         }
         
         List<List<int>> monsterIds = conf.Monster;
-        int rand = UnityEngine.Random.Range(0, monsterIds[type].Count - 1);
+        int rand = UnityEngine.Random.Range(0, monsterIds[type].Count);
         return monsterIds[type][rand];
     }
 

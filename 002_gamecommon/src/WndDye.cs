@@ -229,11 +229,9 @@ public class WndDye : WndBase
     /// <param name="go"></param>
     private void OnRandonClick(GameObject go)
     {
-        // Random.Range with int bounds excludes the max, so Count - 1 also leaves out the last
-        // entry; with 5 colours the result is 0 to 3. A list of one colour always gives 0.
-        int hair = UnityEngine.Random.Range(0, dyeMode.hairlistData.Count - 1);
-        int clothes = UnityEngine.Random.Range(0, dyeMode.clothlistData.Count - 1);
-        int peishi = UnityEngine.Random.Range(0, dyeMode.peishilistData.Count - 1);
+        int hair = UnityEngine.Random.Range(0, dyeMode.hairlistData.Count);
+        int clothes = UnityEngine.Random.Range(0, dyeMode.clothlistData.Count);
+        int peishi = UnityEngine.Random.Range(0, dyeMode.peishilistData.Count);
         // Weapon selections are kept as they were; only hair, clothing and accessory are rerolled.
         ChangeRole(hair, clothes, peishi, SelWeapon, SelWeapon1, true);
     }

@@ -283,7 +283,7 @@ public class WndNpcTalk : WndBase
         if (string.IsNullOrEmpty(dialogs) == false)
         {
             string[] dialogsArray = dialogs.Split('|');
-            int randIndex = UnityEngine.Random.Range(0, dialogsArray.Length - 1);
+            int randIndex = UnityEngine.Random.Range(0, dialogsArray.Length);
             _strDialog = dialogsArray[randIndex];
         }
     }

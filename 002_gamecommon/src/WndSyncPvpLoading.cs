@@ -115,9 +115,8 @@ public class WndSyncPvpLoading : WndBase
         }
 
         if (null != _txtTips) {
-            // Random.Range with ints excludes the upper bound, so the last loaded tip is never
-            // picked; an empty tip list makes the index lookup fail.
-            int idx = UnityEngine.Random.Range(0, _strTipsList.Count - 1);
+            // An empty tip list makes the index lookup fail.
+            int idx = UnityEngine.Random.Range(0, _strTipsList.Count);
             _txtTips.text = _strTipsList[idx];
         }
     }
