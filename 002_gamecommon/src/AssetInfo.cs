@@ -530,6 +530,7 @@ public class AssetInfo
 		if(null == ab){
 			assetInfo.OnAssetsLoaded(false);
 			assetInfo._assetBundleCreateRequese = null;
+			assetInfo._isLoading = false;
 			_loadingNum --;
 			TryLoadNext();
 			yield break;
