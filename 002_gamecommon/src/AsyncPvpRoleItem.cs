@@ -45,7 +45,9 @@ public class AsyncPvpRoleItem
     {
         RoleListMenuInfo pInfo = new RoleListMenuInfo();
         // Uses the info from the last RefreshData; clicking before any refresh, or on a null
-        // entry, dereferences null.
+        // entry, does nothing.
+        if (_mirrorBaseInfo == null)
+            return;
         pInfo.playerId = (uint)_mirrorBaseInfo.mirror_id;
         pInfo.career = _mirrorBaseInfo.career;
         pInfo.name = _mirrorBaseInfo.name;
