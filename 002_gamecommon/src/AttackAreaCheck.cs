@@ -418,6 +418,14 @@ public class AttackAreaCheck
             return isInSector(startPos, startDir, targetPos, RangeAngle, rIn, rOut);
         }
 
+        // The inner disk and the negative exclusion zone behave as in the point version.
+        if (rIn >= 0 && IsCirleIntersectCircle(t1, targetR, startPos, rIn)) {
+            return true;
+        }
+        if (0 > rIn && Vector2.SqrMagnitude(startPos - t1) < rIn * rIn) {
+            return false;
+        }
+
         // A full circle reduces to circle against circle with radius rOut.
         if (RangeAngle >= 360) {
             return IsCirleIntersectCircle(t1, targetR, startPos, rOut);
