@@ -307,8 +307,8 @@ public class AuctionView : BaseStallNewView
         int index = _curInfo.list.Count-1;
         if (index <= 0)
             _pageIndex--;
-        // A page that drops below 1 is sent as 0.
-        _auctionModel.MsgRequestAuctionListFormIndex(_toggleList.IndexOf(_currentItem), _selectSubType1, _pageIndex > 0 ? _pageIndex : 0);
+        // A page that drops below 1 is sent as 1.
+        _auctionModel.MsgRequestAuctionListFormIndex(_toggleList.IndexOf(_currentItem), _selectSubType1, _pageIndex > 0 ? _pageIndex : 1);
     }
 
     private void OnUpdateMainUIRedPoint(object obj)
