@@ -85,6 +85,8 @@ public class AuctionViewItem
         }
         else
         {
+            TimerManager.UnRegist(_coolDownId);
+            _coolDownId = -1;
             _curBtnText.text = LanguageManager.GetWord(1002195);
         }
 
