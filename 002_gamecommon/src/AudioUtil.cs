@@ -195,7 +195,7 @@ public class AudioUtil
         fileStream.Write(bytes, 0, 4);
         // The data size is recomputed from length/2 rather than taken from length, so an odd byte
         // count loses its last byte here.
-        bytes = System.BitConverter.GetBytes(sampleNum * channels * 2);
+        bytes = System.BitConverter.GetBytes(sampleNum * 2);
         fileStream.Write(bytes, 0, 4);
 
         fileStream.Close();
