@@ -43,6 +43,7 @@ namespace BRIBETEC.Base.Utils
         {
             base.OnDispose();
             _list.Clear();
+            _count = 0;
         }
     }
 }
