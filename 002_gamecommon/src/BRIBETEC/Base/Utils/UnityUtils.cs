@@ -111,7 +111,7 @@ namespace BRIBETEC.Base.Utils
                 ThrowHelper.Throw(ExceptionType.NullReference, "seed of Search can not be null!");
                 return null;
             }
-            var obj = gameObject.Search(names);
+            var obj = gameObject.transform.Search(names);
             return obj != null ? obj.GetComponent<T>() : null;
         }
 
