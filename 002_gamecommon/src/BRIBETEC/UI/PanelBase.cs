@@ -260,8 +260,11 @@ namespace BRIBETEC.UI
                         break;
 
                     case EventDispatchType.Player:
-                        // Assumes the local player still exists when player events are removed.
-                        RoleControl.SelfPlayerData.RemoveFieldUpdateCallBack(vo.Field, vo.PlayerCallback);
+                        // Nothing to remove from when the local player data is gone.
+                        if (RoleControl.SelfPlayerData != null)
+                        {
+                            RoleControl.SelfPlayerData.RemoveFieldUpdateCallBack(vo.Field, vo.PlayerCallback);
+                        }
                         break;
                 }
                 EventPool.Push(vo);
