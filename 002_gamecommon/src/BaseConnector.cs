@@ -212,9 +212,25 @@ public class BaseConnector
 	{
 		if (_socket == null)
 			return;
+		if (_bCloseFlag)
+		{
+			CloseSocket();
+			return;
+		}
 		if (!_socket.Connected)
 			return;
-		if (_socket.Available <= 0)
+		bool bReadable;
+		try
+		{
+			bReadable = _socket.Available > 0;
+		}
+		catch (System.Net.Sockets.SocketException e)
+		{
+			UnityEngine.Debug.LogErrorFormat("BaseConnector:BeginReceive SocketException => {0}\n{1}", this, e);
+			Close(RS_OFFLINE);
+			return;
+		}
+		if (!bReadable)
 			return;
 		if (_buffer == null)
 		{
@@ -235,7 +251,8 @@ public class BaseConnector
 			else
 				UnityEngine.Debug.LogErrorFormat("BaseConnector:OnReceived => Buffer Not enouth, LeftSize {0}, BufferOffset {1}", _buffer.Length - _received, _bufferOffset);
 		}
-		var readCount = _socket.Receive(_buffer, _received, _buffer.Length - _received, System.Net.Sockets.SocketFlags.None);
+		System.Net.Sockets.SocketError receiveError;
+		var readCount = _socket.Receive(_buffer, _received, _buffer.Length - _received, System.Net.Sockets.SocketFlags.None, out receiveError);
 		OnReceived(readCount);
 	}
 
@@ -246,8 +263,8 @@ public class BaseConnector
 			return;
 		}
 
-		// Close only sets _bCloseFlag. The socket is actually closed here, on the worker thread,
-		// on the next received read.
+		// Close only sets _bCloseFlag. The socket is actually closed on the worker thread,
+		// on its next receive poll or read.
 		if (_bCloseFlag)
 		{
 			CloseSocket();
@@ -449,6 +466,7 @@ public class BaseConnector
 					// next DOG_HEAD. If none is found, the whole buffer is discarded.
 					_bufferOffset++;
 					NextDogHead();
+					_lastFragmentEndIndex = _bufferOffset;
 				}
 				// 数据都处理完了
 				if (_bufferOffset >= _received)
@@ -492,7 +510,14 @@ public class BaseConnector
 		{
 			// Whatever is still buffered is parsed before the state is cleared, so complete
 			// packets already received are still delivered.
-			ReceivePackage();
+			try
+			{
+				ReceivePackage();
+			}
+			catch (Exception e)
+			{
+				UnityEngine.Debug.LogErrorFormat("BaseConnector:Close => ReceivePackage {0}\n{1}", this, e);
+			}
 			Clear();
 
 			State = CS_NOTCONNECT;
