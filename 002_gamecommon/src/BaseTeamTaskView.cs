@@ -236,7 +236,7 @@ public class BaseTeamTaskView : BaseTeamSubView
     {
         for (int i = 0; i < _itemList.Count; ++i)
         {
-            if (_itemList[i].isSelect)
+            if (_itemList[i].isActive && _itemList[i].isSelect)
             {
                 return _itemList[i].activeInfo.ID;
             }
