@@ -32,6 +32,7 @@ public class BeautyImageItem : BaseSubView
     {
         _info = info;
         _img.gameObject.SetActive(false);
+        _pic = null;
         List<BeautyPicture> list = BeautyUtil.GetCheckedBeautyPics(info,false);
         if (list.Count <= 0)
             return;
