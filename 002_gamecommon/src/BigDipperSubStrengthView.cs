@@ -292,8 +292,8 @@ public class BigDipperSubStrengthView : BaseSubView
                 _curItemQuality = Convert.ToInt32(vo[0]);
                 _filterText.text = vo[1];
                 _selectQualityPanel.SetActive(false);
-                // Changing the filter keeps the existing selection. UIDs outside the new list make
-                // the experience sums return zero.
+                // Changing the filter keeps the existing selection. UIDs outside the new list are
+                // still counted in the experience sums.
                 UpdateItemList();
             };
         }, qualityList.Count);
@@ -446,17 +446,17 @@ public class BigDipperSubStrengthView : BaseSubView
         int addExp = 0;
         for (int i = 0; i < _selectItemList.Count; i++)
         {
-            // A selected UID missing from _itemList, for example after a quality filter change,
-            // makes the whole sum zero rather than skipping that one entry.
-            var vo = _itemList.FirstOrDefault(v => v.UID == _selectItemList[i]);
+            // Selected UIDs are resolved through the bag, so materials outside the current quality
+            // filter still count; a UID no longer in the bag is skipped.
+            var vo = model.ItemHelper.GetItem(_selectItemList[i]);
             if (vo == null)
             {
-                return 0;
+                continue;
             }
 
-            // Once any selected material has both level and experience above zero, the multiplier
-            // falls back to 1 for it and for every material after it in selection order. Materials
-            // already summed keep the doubled value, so the total depends on selection order.
+            // A selected material with both level and experience above zero uses multiplier 1;
+            // every other material uses the multiplier of the current mode.
+            more = _doubleExp.IsOn ? 2 : 1;
             if (vo.StrengthLV > 0 && vo.StrengthExp > 0)
             {
                 // 有升级信息的话, 就算开启多倍, 也无法使用多倍
@@ -501,12 +501,12 @@ public class BigDipperSubStrengthView : BaseSubView
         int doubleAddExp = 0;
         for (int i = 0; i < _selectItemList.Count; i++)
         {
-            var vo = _itemList.FirstOrDefault(v => v.UID == _selectItemList[i]);
-            // If a selected UID is no longer in the current material list, the whole bonus is
-            // reported as zero. The diamond cost then drops to zero as well.
+            var vo = model.ItemHelper.GetItem(_selectItemList[i]);
+            // Selected UIDs are resolved through the bag, so materials outside the current quality
+            // filter still count; a UID no longer in the bag is skipped.
             if (vo == null)
             {
-                return 0;
+                continue;
             }
 
             // This must mirror the multiplier rule in GetMatrialsExp: a material with both a
@@ -550,11 +550,10 @@ public class BigDipperSubStrengthView : BaseSubView
         {
             return maxlv;
         }
-        // With no materials the preview simply shows the following level, even if that is beyond
-        // max.
+        // With no materials the preview simply shows the following level, capped at max.
         if (addExp ==0 )
         {
-            return curStrengthEquip.StrengthLV + 1;
+            return Math.Min(curStrengthEquip.StrengthLV + 1, maxlv);
         }
         var level = model.GetNeastLevelByPartTypeAndExp(curStrengthEquip.EquipConfig.PartType, totalExp);
         // If the materials are not enough to reach a new level, the preview still shows at least
