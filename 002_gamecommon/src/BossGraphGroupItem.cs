@@ -51,9 +51,9 @@ public class BossGraphGroupItem
 
     void AddEvent()
     {
-        // Both events share one handler; each payload is compared with bossGroupId only. Nothing
+        // Member activations carry a boss id, group activations a group id. Nothing
         // shown removes these registrations.
-        EventManager.Regist(EventEnum.onActiveBossGraph, OnActiveBossGraphGroup);
+        EventManager.Regist(EventEnum.onActiveBossGraph, OnActiveBossGraph);
         EventManager.Regist(EventEnum.onActiveBossGraphGroup, OnActiveBossGraphGroup);
     }
 
@@ -70,6 +70,22 @@ public class BossGraphGroupItem
             QuickTips.ShowMsg(LanguageManager.GetError(1060006, name));
         }
         
+    }
+
+    private void OnActiveBossGraph(object obj)
+    {
+        int id = (int)obj;
+        if (_info == null)
+            return;
+        var ids = _info.bossBookSuitCfg.boss_book_id;
+        for (int i = 0; i < ids.Count; i++)
+        {
+            if (ids[i] == id)
+            {
+                info = _model.GetBossGraphGroupInfoById(_info.bossGroupId);
+                return;
+            }
+        }
     }
 
     void OnActiveBossGraphGroup(object obj)
