@@ -133,6 +133,7 @@ public class BossGraphItem
             int hasItemCount = _bagModel.HandBook.NumOf(needItemId);
             if (_info.CheckCanActive())
             {
+                _txtFragmentCount.gameObject.SetActive(false);
                 _txtLvOpen.gameObject.SetActive(false);
                 _activeBtnGo.SetActive(true);
             }else
