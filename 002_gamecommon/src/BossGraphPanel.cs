@@ -321,10 +321,14 @@ public class BossGraphPanel
 
     /// <summary>
     /// Drops cached cells and tab lists and disposes cells so they stop handling events; InitView
-    /// is not rerun here, so the tab lists stay empty afterwards.
+    /// is then rerun, so the tab lists are filled again and the first tab is selected.
     /// </summary>
     public void ClearOnChangeRole()
     {
+        if (_curToggle != null)
+        {
+            _curToggle.isOn = false;
+        }
         _qualityBtnRedPointGoList.Clear();
         _tabBtnGoList.Clear();
         _tabBtnList.Clear();
@@ -337,6 +341,8 @@ public class BossGraphPanel
             }
         }
         _showItemDic.Clear();
+        InitView();
+        _curToggle.isOn = true;
     }
 
     T GetComponent<T>(string path) where T : Component
