@@ -79,6 +79,7 @@ public class BreakItemCell : BreakCellBase
     bool _isSelect = false;
     int timerId = 0;
     int startTimerId = 0;
+    bool _holdReduce = false;
 
     UIButton _reduceBtn;
     GameObject _borderGo;
@@ -162,6 +163,7 @@ public class BreakItemCell : BreakCellBase
     void OnItemDownHandler(GameObject go)
     {
         _isSelect = true;
+        _holdReduce = _reduceBtn != null && go == _reduceBtn.gameObject;
         //长按0.5有效；
         startTimerId = TimerManager.Regist(0.5f, (id) =>
         {
@@ -184,6 +186,12 @@ public class BreakItemCell : BreakCellBase
                 TimerManager.UnRegist(timerId);
                 timerId = 0;
             }
+            return;
+        }
+
+        if (_holdReduce)
+        {
+            OnClickReduceBtn(this.CachedGo);
             return;
         }
 
