@@ -51,9 +51,9 @@ public class BuildSoul_EquipPartItem : UIScrollItem
     public bool IsSelect
     {
         get {
-            // Reports true whenever the row itself is active, whether or not the selection border
+            // Reports true whenever the selection border
             // is shown.
-            return (null != _selectGo) && _root.activeSelf;
+            return (null != _selectGo) && _selectGo.activeSelf;
         }
         set{
             if (null != _selectGo)
