@@ -14,12 +14,18 @@ public class CameraEffect : MonoBehaviour {
 	// 执行相机渲染
 	void OnRenderImage(RenderTexture source, RenderTexture destination)
     {
-		Graphics.Blit(source, destination);
+		RenderTexture cur = source;
 		
 	    // With _sampCount at zero or less, only the plain copy runs.
 	    for( int i = 0; i < _sampCount; i ++ )
 	    {
-	      Graphics.Blit(destination, destination, _mat);
+	      RenderTexture tmp = RenderTexture.GetTemporary(source.width, source.height, 0, source.format);
+	      Graphics.Blit(cur, tmp, _mat);
+	      if( cur != source ) RenderTexture.ReleaseTemporary(cur);
+	      cur = tmp;
 	    }
+		
+		Graphics.Blit(cur, destination);
+		if( cur != source ) RenderTexture.ReleaseTemporary(cur);
     }
 }
