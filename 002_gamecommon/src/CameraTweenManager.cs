@@ -81,7 +81,7 @@ public class CameraTweenManager : MonoBehaviour
 	/// <summary>
 	/// Sequence id to ordered steps; filled by UnPack.
 	/// </summary>
-	public Dictionary<int, List<CameraTweenData>> dataMap;
+	public Dictionary<int, List<CameraTweenData>> dataMap = new Dictionary<int, List<CameraTweenData>>();
 	private List<CameraTweenData> curTweenDataList;
 	public Vector3 originCameraLocation = Vector3.zero;
 	public Vector3 originCameraRotation = Vector3.zero;
@@ -151,11 +151,19 @@ public class CameraTweenManager : MonoBehaviour
 							value = Enum.Parse(v.GetType(), value.ToString());
 						else if (v.GetType() == typeof(float))
 							value = float.Parse(value.ToString());
+						else if (v.GetType() == typeof(Vector3))
+							value = ParseVector3(value.ToString());
 						fieldInfo.SetValue(tweenData, value);
 					}
 				}
 			}
 		}
+	}
+
+	private static Vector3 ParseVector3(string text)
+	{
+		string[] parts = text.Trim('(', ')', ' ').Split(',');
+		return new Vector3(float.Parse(parts[0]), float.Parse(parts[1]), float.Parse(parts[2]));
 	}
 
 	public void Play(int tweenDataID, bool finishReset = true)
@@ -181,6 +189,8 @@ public class CameraTweenManager : MonoBehaviour
 		if (freeCamera == null) {
 			Main.Instance.MainCamCtrl.SetCameraType(CameraType.Free);
 			freeCamera = Main.Instance.MainCamCtrl.cameraRunMode as FreeCamera;
+		} else {
+			Main.Instance.MainCamCtrl.cameraRunMode = freeCamera;
 		}
 
 		TweenToNext();
