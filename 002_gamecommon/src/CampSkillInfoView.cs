@@ -305,7 +305,7 @@ public class CampSkillInfoView : BaseSkillSubView
         }
 
         UpdateDescript();
-        if (_template.SkillDesc.skillDefineType != null && _template.SkillDesc.skillDefineType.Count > 0)
+        if (_template.SkillDesc != null && _template.SkillDesc.skillDefineType != null && _template.SkillDesc.skillDefineType.Count > 0)
         {
             int type1 = _template.SkillDesc.skillDefineType[0];
             // 0 means no second type; the second icon is shown only when type2 is non-zero and its
