@@ -150,15 +150,20 @@ public class CampSkillLockView : BaseSkillSubView
 
         if (gainItemList != null && gainItemList.Count > 0)
         {
-            // Rows are reused by index. Rows beyond the current count are not hidden here, so they
-            // keep their old content.
+            // Rows are reused by index. Rows beyond the current count are hidden below.
             for (int i = 0; i < gainItemList.Count; i++)
             {
                 ConfigGainitemway itemWay = gainItemList[i];
                 ItemDeploy itemDeploy = ItemDeploy.GetGainWayDeploy(itemWay.Deploys);
                 CampSkillGetWayItemView item = CreateItem(i);
+                item.gameObject.SetActive(true);
                 item.SetInfo(itemWay.Desp, itemWay.ButtonName, itemDeploy, _needItemId, itemWay.CrossSForbiden);
             }
+        }
+        int shownCount = gainItemList != null ? gainItemList.Count : 0;
+        for (int i = shownCount; i < _getWayItemList.Count; i++)
+        {
+            _getWayItemList[i].gameObject.SetActive(false);
         }
         UpdateScroll();
     }
