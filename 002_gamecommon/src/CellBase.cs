@@ -439,12 +439,12 @@ public abstract class CellBase
     /// </summary>
     protected virtual void UpdateIcon()
     {
-        GetIconPath();
-        string resPath = "ui/" + _bundleName;
         if (null != _bundleName)
         {
-            ResourceManager.RemoveRef(resPath);
+            ResourceManager.RemoveRef("ui/" + _bundleName);
         }
+        GetIconPath();
+        string resPath = "ui/" + _bundleName;
         if (null != _bundleName && null != _assetName)
         {
             ResourceManager.AddRef(resPath);
