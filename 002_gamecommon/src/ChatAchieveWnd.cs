@@ -37,9 +37,9 @@ public class ChatAchieveWnd : BaseExtentionWnd
         _gridContentGo = UGUITools.Find(_go, "scrollrect/grid");
         _grid = _gridContentGo.GetComponent<GridLayoutGroup>();
         _gridRectTransform = _gridContentGo.GetComponent<RectTransform>();
-        // The page width covers three cells and two gaps: cell width 100 with spacing 10 gives
-        // 320.
-        _pageWidth = _grid.cellSize.x * NUM_COL + _grid.spacing.x * (NUM_COL - 1);
+        // The page width covers three cells and three gaps: cell width 100 with spacing 10 gives
+        // 330.
+        _pageWidth = _grid.cellSize.x * NUM_COL + _grid.spacing.x * NUM_COL;
         _pageGridGo = UGUITools.Find(_go, "tag");
         _pageTagGo = UGUITools.Find(_go, "tag/quan");
         _pageTagGo.SetActive(false);
