@@ -57,13 +57,13 @@ public class ChatBubbleItemInfo:BaseFashionItemInfo
         tempAttriInfoList.Clear();
         for (int i = 0; i < _starCfgs.Count; i++)
         {
-            // cfg.ID is read before the null check, so a missing star config throws here.
+            // A missing star config leaves a null entry, which is skipped here.
             ConfigFashionbubblestar cfg = _starCfgs[i];
-            int id = cfg.ID;
+            int id = cfg != null ? cfg.ID : 0;
             if (cfg != null && cfg.attribute!=null)
             {
-                // Collects stars at or above the current one.
-                bool unLocked = cfg.Star >= _star;
+                // Collects stars at or below the current one.
+                bool unLocked = cfg.Star <= _star;
                 if (unLocked)
                 {
                     AttriUtil.GetAttriInfoList(cfg.attribute, tempAttriInfoList);

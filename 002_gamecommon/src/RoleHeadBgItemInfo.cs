@@ -74,12 +74,12 @@ public class RoleHeadBgItemInfo : BaseFashionItemInfo
         for (int i = 0; i < _starCfgs.Count; i++)
         {
             var cfg = _starCfgs[i];
-            // Reading cfg.ID here happens before the null check below, so a null entry throws
-            // here.
-            int colorId = cfg.ID;
+            // A missing star config leaves a null entry, which is skipped here.
+            int colorId = cfg != null ? cfg.ID : 0;
             if (cfg != null && cfg.attribute != null)
             {
-                if (cfg.Star >= _star) 
+                // Collects stars at or below the current one.
+                if (cfg.Star <= _star) 
                 {
                     AttriUtil.GetAttriInfoList(cfg.attribute, tempAttriInfoList);
                 }
