@@ -192,7 +192,7 @@ public class ChatBubblePanel : BaseFashionPanel
                 // scroll list yet.
                 if (!_showFashionItemMap.ContainsKey(fashionId)) { return; }
                 var findFashionView = _showFashionItemMap[fashionId] as BaseFashionItemView;
-                if (findFashionView != null) {
+                if (findFashionView != null && (findFashionView as ChatBubbleItemView).info.cfg.ID == fashionId) {
 
                         if (_currentFashionItem != null) {
                                 _currentFashionItem.Select(false);
