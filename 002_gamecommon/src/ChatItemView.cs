@@ -785,7 +785,6 @@ public class ChatItemView : BaseChatItemView
     private void SelfWalletViewHandler()
     {
         _selfTextBloackGo.SetActive(false);
-        _selfWalletGo.SetActive(true);
         // The wallet row hides the text bubble itself. Its size is still set so the row height has
         // a value.
         _selfVoiceGo.SetActive(false);
@@ -794,7 +793,10 @@ public class ChatItemView : BaseChatItemView
         {
             _selfWalletGo.gameObject.SetActive(true);
         }
-		_selfWalletLeaveMsgText.text = _info.redPacketInfo.leave_message;
+		if (_selfWalletLeaveMsgText != null)
+		{
+			_selfWalletLeaveMsgText.text = _info.redPacketInfo.leave_message;
+		}
        
         _selfChatContentBg.rectTransform.sizeDelta = new Vector2(205,87);
     }
@@ -802,14 +804,16 @@ public class ChatItemView : BaseChatItemView
     private void OtherWalletViewHandler()
     {
         _otherTextBlockGo.SetActive(false);
-        _otherWalletGo.SetActive(true);
         _otherVoiceGo.SetActive(false);
         _otherChatContentBg.gameObject.SetActive(false);
         if (_otherWalletGo != null)
         {
             _otherWalletGo.gameObject.SetActive(true);
         }
-		_otherWalletLeaveMsgText.text = _info.redPacketInfo.leave_message;
+		if (_otherWalletLeaveMsgText != null)
+		{
+			_otherWalletLeaveMsgText.text = _info.redPacketInfo.leave_message;
+		}
         _otherChatContentBg.rectTransform.sizeDelta = new Vector2(205, 87);
     }
 
