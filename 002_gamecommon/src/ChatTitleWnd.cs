@@ -34,7 +34,7 @@ public class ChatTitleWnd : BaseExtentionWnd
     public override void UpdateView()
     {
         base.UpdateView();
-        int pageCount = this._totalPage;
+        int pageCount = Mathf.CeilToInt(this._gotTitleList.Count / (float)ChatTitleWnd.PAGE_COUNT_TITLE);
         UIUtil.SetWidth(_gridRectTransform, _oriGridWidth * pageCount);
         for (int i = 0; i < pageCount; i++)
         {
