@@ -379,6 +379,11 @@ public class ClothPanel
         // The outfit being worn is captured before the model loads, so the callback can tell the
         // worn outfit from one that is only previewed.
         UsingFashionData usingFashionData = RoleControl.MainRole.RoleBaseData.CurUsingFashionData;
+        bool hasUsingFashion = usingFashionData != null;
+        if (!hasUsingFashion)
+        {
+            usingFashionData = new UsingFashionData();
+        }
         int curUsingFashionId = usingFashionData.fashion_id;
         if (_currentFashionItem != null)
         {
@@ -423,7 +428,7 @@ public class ClothPanel
         _roleDisplay.ReAddModelThenDye(null, modelId, wingId, 15,
             () =>
             {
-                if (_currentFashionItemInfo.fashionId == curUsingFashionId)
+                if (hasUsingFashion && _currentFashionItemInfo.fashionId == curUsingFashionId)
                 {
                     ColoringUtil.UpdateRoleSelfColoringDisplayView(_roleDisplay);
                 }
