@@ -138,13 +138,12 @@ public class ColoringClothPanel
     {
         _txtFashionName.text = _model.curSelectFashionItemInfo.fashionCfg.Name;
 
-        // With fewer than DISPLAY_CLOTH configs nothing is refreshed, so the views keep the
-        // previous outfit's data and the id map stays empty.
+        // With fewer than DISPLAY_CLOTH configs only the first views are refreshed and mapped.
         var list = _model.curSelectFashionItemInfo.coloringClothCfgs;
         int count = list.Count;
-        if (count >= DISPLAY_CLOTH)
+        _coloringClothItemViewMap.Clear();
         {
-            for (int i = 0; i < DISPLAY_CLOTH; i++)
+            for (int i = 0; i < Math.Min(count, DISPLAY_CLOTH); i++)
             {
                 var cfg = list[i];
                 ColoringClothItemView itemView = _coloringClothItemViewList[i];
@@ -161,7 +160,10 @@ public class ColoringClothPanel
                     _coloringClothItemViewMap.Add(cfg.ID, itemView);
                 }
             }
-            _lockColoringClothItemView.SetInfo(list[DISPLAY_CLOTH - 1]);
+            if (count >= DISPLAY_CLOTH)
+            {
+                _lockColoringClothItemView.SetInfo(list[DISPLAY_CLOTH - 1]);
+            }
         }
     }
 
@@ -214,6 +216,10 @@ public class ColoringClothPanel
 
     private void ClothItemViewClickHandler(ColoringClothItemView itemView)
     {
+        if (itemView.info == null || !_coloringClothItemViewMap.ContainsValue(itemView))
+        {
+            return;
+        }
         if (_curSelectColoringClothItemView != null)
         {
             _curSelectColoringClothItemView.Select(false);
@@ -258,6 +264,12 @@ public class ColoringClothPanel
         if (_model.curSelectFashionItemInfo == null)
         {
             QuickTips.ShowMsg(LanguageManager.GetWord(1000599));
+            return;
+        }
+
+        if (_model.curSelectFashionDressDataCfg == null)
+        {
+            QuickTips.ShowMsg(LanguageManager.GetWord(1000600));
             return;
         }
 
