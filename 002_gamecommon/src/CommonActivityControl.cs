@@ -36,9 +36,13 @@ public class CommonActivityControl : ControlBase
         ModelManager.Get<OpenServicesModel>().ChangedRedPointStatus();
         _startTimer.Stop();
         _endTimer.Stop();
-        var listLatesteToday =
-            _commonActivityModel.ActivityHelper.GetActivityList(CommonActivityTypeEnum.CombineActivity).Min(v =>
-                v.ShowTime);
+        var now = Util.GetServerTime();
+        var listLatesteToday = 0;
+        foreach (var v in _commonActivityModel.ActivityHelper.GetActivityList(CommonActivityTypeEnum.CombineActivity))
+        {
+            if (v.ShowTime > now && (listLatesteToday == 0 || v.ShowTime < listLatesteToday))
+                listLatesteToday = v.ShowTime;
+        }
         int secondsLate = listLatesteToday - Util.GetServerTime();
         if (secondsLate > 0)
         {
@@ -49,9 +53,12 @@ public class CommonActivityControl : ControlBase
             _startTimer.Start();
         }
 
-        var listEarliestStarted =
-            _commonActivityModel.ActivityHelper.GetActivityList(CommonActivityTypeEnum.CombineActivity).Max(v =>
-                v.HideTime);
+        var listEarliestStarted = 0;
+        foreach (var v in _commonActivityModel.ActivityHelper.GetActivityList(CommonActivityTypeEnum.CombineActivity))
+        {
+            if (v.HideTime > now && (listEarliestStarted == 0 || v.HideTime < listEarliestStarted))
+                listEarliestStarted = v.HideTime;
+        }
         secondsLate = listEarliestStarted - Util.GetServerTime();
         if (secondsLate > 0)
         {
