@@ -122,8 +122,8 @@ public class CommonActivityNewYearVo : CommonActivityVo
             else
             {
                 node.Type = 1;
-                node.Id = charId[charListIndex];
-                charListIndex++;
+                node.Id = CharacterId;
+                CharacterId = 0;
                 // Completing a character here does not use the lantern either, so the same lantern
                 // is retried against the cleared list.
                 lightListIndex--;
@@ -185,9 +185,8 @@ public class CommonActivityNewYearVo : CommonActivityVo
     public List<int> GetCharacterIndexInfo(int id) //for celebrate anim
     {
         var ts = new List<int>(2);
-        // Matches on the raw string, so an id that appears inside a longer number can also match.
-        // First then throws if no entry has exactly this id.
-        var cfg = ConfigList.FirstOrDefault(v => v.NeedItemList.Contains(id.ToString()));
+        // Matches on the parsed item ids of each config's cost list.
+        var cfg = ConfigList.FirstOrDefault(v => StringUtil.FormatStr2Int2D(v.NeedItemList).Any(vv => vv[0] == id));
         if (cfg == null)
         {
             // Returns {0, 0} when no config lists the item, the same as the first sub-entry of the
