@@ -514,8 +514,8 @@ public class ConfigBase
 
     /// <summary>
     /// Expects single braces with "key=value" pairs, e.g. "{a=1.5, b=2}". Spaces are stripped
-    /// everywhere before splitting, including inside keys. A value that float.Parse rejects throws
-    /// out of this method. Only a wrong pair shape and duplicate keys are logged and skipped.
+    /// everywhere before splitting, including inside keys. Values are parsed with
+    /// StringUtil.Str2Float. Only a wrong pair shape and duplicate keys are logged and skipped.
     /// </summary>
     protected Dictionary<string, float> ParseMapstringfloat(string str)
     {
@@ -538,7 +538,7 @@ public class ConfigBase
                         continue;
                     }
                     string key = kvstrArr[0];
-                    float value = float.Parse(kvstrArr[1]);
+                    float value = StringUtil.Str2Float(kvstrArr[1]);
                     if (map.ContainsKey(key))
                     {
                         Log.LogError(this.ToString() + " map.ContainsKey(key): " + key);
