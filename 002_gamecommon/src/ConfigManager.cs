@@ -416,7 +416,7 @@ public class ConfigManager
             InitConfig(configName);
         }
         string text = File.ReadAllText(path);
-        List<ConfigBase> items = ParseText(configName, text);
+        List<ConfigBase> items = ParseText(configName.ToLower(), text);
 
         ConfigSerializedObj cso = new ConfigSerializedObj();
         cso._list = items;
