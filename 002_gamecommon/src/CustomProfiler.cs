@@ -31,6 +31,7 @@ public class CustomProfiler : Singleton<CustomProfiler>
 
     public void BeginFrame(SampleType sampleType = SampleType.one)
     {
+        _sampleType = sampleType;
         // In one mode every frame starts empty and entries go back to the pool. In average mode
         // totals keep growing and are divided by _totalFrame when logged.
         if (sampleType == SampleType.one)
