@@ -44,9 +44,9 @@ public class CustomerServiceModel : ModelBase
         
         int totalPay = _payModel.numFillTotal;
         int infoNum = _wechatQRCodeInfoList.Count;
-        // Starts at the last entry, so a player at or above every tier's level and spend gets the
-        // highest tier.
-        int infoIndex = infoNum - 1;
+        // Starts with no tier and moves to each reachable tier whose spend is met, so a player at
+        // or above every tier's level and spend gets the highest tier.
+        int infoIndex = -1;
         int lv = RoleControl.MainRole.RoleBaseData._level;
         // Assumes the list is sorted by rising spend. Entries whose level is above the player's
         // are skipped. Example with tiers 100, 500, 1000 and a spend of 700: the loop stops at
@@ -58,7 +58,6 @@ public class CustomerServiceModel : ModelBase
             {
                 if (totalPay < info.payTotalMoney)
                 {
-                    infoIndex = i - 1;
                     break;
                 }
                 else if (totalPay == info.payTotalMoney)
@@ -66,6 +65,7 @@ public class CustomerServiceModel : ModelBase
                     infoIndex = i;
                     break;
                 }
+                infoIndex = i;
             }
         }
         if (infoIndex >= 0)
