@@ -222,12 +222,12 @@ public class DailyActivitesModel : ModelBase
             }
         }
         
-        // The event fires only when the flag from the activity checks differs from the stored
-        // status. The stored status also ORs in HasGettableReward, so a pending reward keeps the
-        // badge lit until the activity flag changes again.
-        if (isCheckOutcrystalArtifact != this._lastRedPointStatus)
+        // The event fires only when the combined status (activity checks or a claimable reward)
+        // differs from the stored status.
+        bool redPointStatus = isCheckOutcrystalArtifact || (RoleControl.SelfData != null && this.HasGettableReward());
+        if (redPointStatus != this._lastRedPointStatus)
         {
-            this._lastRedPointStatus = isCheckOutcrystalArtifact || this.HasGettableReward();
+            this._lastRedPointStatus = redPointStatus;
             EventManager.Send(this._lastRedPointStatus ? EventEnum.OnShowDailyActivityRedPoint : EventEnum.OnHideDailyActivityRedPoint, typeof(WndDailyActivites).Name);
         }
     }
