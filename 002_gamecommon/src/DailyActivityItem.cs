@@ -209,7 +209,14 @@ public class DailyActivityItem {
 
                 // The total is the config limit plus VIP bought times, e.g. 5 + 2 gives "x/7".
                 int totalCount = configDailyactivity.MaxCount + ModelManager.Get<VIPModel>().GetAcitivityMaxVipBuyTime(actId);
-                _lblCount.text = actCount + "/" + totalCount;
+                if (configDailyactivity.MaxCount <= -1 || configDailyactivity.MaxCount >= 999)
+                {
+                    _lblCount.text = LanguageManager.GetWord(1000537);
+                }
+                else
+                {
+                    _lblCount.text = actCount + "/" + totalCount;
+                }
 
             }
         }
@@ -268,8 +275,7 @@ public class DailyActivityItem {
 
         string str = "";
         int actCount = ModelManager.Get<DailyActivitesModel>().GetActvityCount(data.ID);
-        // totalCount is computed before MaxCount is overwritten below, so for unlimited activities
-        // it still holds the raw config sum.
+        // totalCount is recomputed below once MaxCount is overwritten for unlimited activities.
         int totalCount =  data.MaxCount + ModelManager.Get<VIPModel>().GetAcitivityMaxVipBuyTime(data.ID);
         str = totalCount.ToString();
         // This writes 10000 back into the shared config object, so later reads of MaxCount on it
@@ -277,6 +283,7 @@ public class DailyActivityItem {
         if (data.MaxCount <= -1 || data.MaxCount >= 999)
         {
             data.MaxCount = 10000;
+            totalCount = data.MaxCount + ModelManager.Get<VIPModel>().GetAcitivityMaxVipBuyTime(data.ID);
             str = LanguageManager.GetWord(1000537);
         }
 
