@@ -149,7 +149,7 @@ public class DailyActivityVO
         {
             ModelManager.Get<DailyActivitesModel>().DoAceptActivity(data.RefActId, targetPoint);
         }
-        else
+        else if (this.data != null)
         {
             UIManager.Instance.HideWnd<WndDailyActivites>();
             // OpenFunType: 0 opens a window by ID, 1 and 2 walk to an NPC, 3 teleports to a scene,
