@@ -147,6 +147,8 @@ internal class DionysiaGuildView : DionysiaBaseSubView
     public override void OnDispose()
     {
         base.OnDispose();
+        EventManager.UnRegist(EventEnum.OnDionysiaGuildRewardChanged, OnGuildRewardChangedHandler);
+        EventManager.UnRegist(EventEnum.OnDionysiaGuildRewardUpdated, OnGuildRewardUpdatedHandler);
         _showItemDic.Values.ForeachDispose();
         _showItemDic.Clear();
     }
