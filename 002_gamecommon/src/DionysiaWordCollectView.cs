@@ -196,17 +196,17 @@ public class DionysiaWordCollectView : DionysiaBaseSubView
             var itemListIndex = 0;
             for (var loop = 0; loop < itemCount; loop++)
             {
-                // The slot just before the last is the "="; all other slots show an item.
-                if (loop != itemCount - 2)
+                // The slot right after the costs is the "="; all other slots show an item.
+                if (loop != costItems.Count)
                 {
-                    // After the costs are used, every remaining slot shows the first reward entry.
-                    var list = itemListIndex >= costItems.Count ? getItems[0] : costItems[itemListIndex];
+                    // After the costs are used, the remaining slots show the reward entries in order.
+                    var list = itemListIndex >= costItems.Count ? getItems[itemListIndex - costItems.Count] : costItems[itemListIndex];
 
                     var itemConfig = ConfigManager.GetConfig<ConfigItemBase>(list[0]);
                     _itemList[loop].SetIcon(itemConfig.Folder, itemConfig.Icon, true);
                     _itemList[loop].GetIconImage().rectTransform.localScale = Vector3.one;
-                    // Cost slots show owned/needed; the reward slot shows only its amount.
-                    if (loop < itemCount - 1)
+                    // Cost slots show owned/needed; reward slots show only their amount.
+                    if (loop < costItems.Count)
                         _itemList[loop].SetNum(BagModel.NumOwn(list[0]) + "/" + list[1]);
                     else
                         _itemList[loop].SetNum(list[1]);
@@ -221,7 +221,7 @@ public class DionysiaWordCollectView : DionysiaBaseSubView
                     });
 
                     //Adjust position
-                    if (loop == itemCount - 1)
+                    if (loop > costItems.Count)
                     {
                         var pos = _itemList[loop].GameObject.Search<RectTransform>().anchoredPosition;
                         pos.x = loop * 81 - 30;
@@ -239,7 +239,7 @@ public class DionysiaWordCollectView : DionysiaBaseSubView
                 else
                 {
                     // The condition here is always false, so the icon is always "deng".
-                    _itemList[loop].SetIcon("ui/new", loop != itemCount - 2 ? "jia" : "deng");
+                    _itemList[loop].SetIcon("ui/new", loop != costItems.Count ? "jia" : "deng");
                     _itemList[loop].GetIconImage().rectTransform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
                     _itemList[loop].SetBgVisible(false);
                     _itemList[loop].SetIconBindVisible(false);
