@@ -888,11 +888,13 @@ public sealed class DisplayComponent : BehaviourComponent
                 ResourceManager.RemoveRef(_path, true);
             }
             _go = null;
+            _t = null;
             // Without a container, control pointed at the old model, so it is cleared until the
             // new model arrives.
             if (null == _goContainner)
             {
                 _goControl = null;
+                _tControl = null;
             }
         }
 
