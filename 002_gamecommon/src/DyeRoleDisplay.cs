@@ -435,7 +435,7 @@ public class DyeRoleDisplay
     public void LoadSelfModel(System.Action callBack = null, int wid = 600, int height = 450, Vector3 target = default(Vector3), bool isDrag = true)
     {
         info = RoleControl.SelfData.CurShowDye;
-        ReAddModel(null, wid, height, target, isDrag, 1f, null, RoleControl.SelfData.weaponId);
+        ReAddModel(callBack, wid, height, target, isDrag, 1f, null, RoleControl.SelfData.weaponId);
     }
 
     public void LoadColor(System.Action callBack)
@@ -637,6 +637,7 @@ public class DyeRoleDisplay
 
         _uiModel.Dispose();
         _uiModel = null;
+        curWingId = 0;
     }
 
     void ClearMaterials()
