@@ -37,7 +37,7 @@ public  class  DyeWardRobe
         lblDesc.text = LanguageManager.GetWord(33016);
         btnDel._onClick = OnDelClick;
         btnReplace._onClick = OnReplaceClick;
-        // The handler is registered here and is not removed in Dispose or Clear.
+        // The handler is registered here and removed in Dispose.
         EventManager.Regist(EventEnum.RefuseWardRobe, RefuseWardRobeHander);
         
       
@@ -142,6 +142,7 @@ public  class  DyeWardRobe
 
     public void Dispose()
     {  
+        EventManager.UnRegist(EventEnum.RefuseWardRobe, RefuseWardRobeHander);
         for (int i = 0; i < list.Count; i++)
         {
             list[i].Dispose();
