@@ -44,7 +44,7 @@ public class EquipControl : ControlBase
     public void RegistListener()
     {
         MsgRouter.instance.AddMsgListener<MsgResponseDress>(OnMsgResponseDress);
-        MsgRouter.instance.AddMsgListener<MsgRequestUnDress>(OnMsgRequestUnDress);
+        MsgRouter.instance.AddMsgListener<MsgResponseUnDress>(OnMsgRequestUnDress);
         MsgRouter.instance.AddMsgListener<MsgResponseRefresh>(OnMsgResponseRefresh);
         MsgRouter.instance.AddMsgListener<MsgResponseInlayStone>(OnMsgResponseInlayStone);
         MsgRouter.instance.AddMsgListener<MsgResponseUpgradeStone>(OnMsgResponseUpgradeStone);
@@ -187,7 +187,7 @@ public class EquipControl : ControlBase
     }
 
     /// <summary>
-    /// The handler is registered for MsgRequestUnDress but casts the message to MsgResponseUnDress.
+    /// The handler is registered for MsgResponseUnDress and casts the message to that type.
     /// The cast yields null for any other message type.
     /// </summary>
     void OnMsgRequestUnDress(Msg m, BaseConnector connector)
