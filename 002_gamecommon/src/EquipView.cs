@@ -377,9 +377,9 @@ public class EquipView
             BagEquipItemCell cell = GetCell(i);
 
             ItemInfo info = ModelManager.Get<BagModel>().Equip.GetItem(_equipCellOrderList[i]);
-            // The cell gets display index i as its slot, while the item comes from the mapped
-            // equip slot. Room 3 is never auto-locked.
-            cell.SetSlot(info, i, 3);
+            // The cell gets the mapped equip slot as its slot, matching the item it shows.
+            // Room 3 is never auto-locked.
+            cell.SetSlot(info, _equipCellOrderList[i], 3);
             GameObject addCell = UGUITools.Find(_go, "equipCells/equipCell" + i + "/icon");
             if (null != addCell)
             {
