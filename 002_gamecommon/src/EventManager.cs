@@ -73,12 +73,13 @@ public class EventManager
 
         var list = _map[id];
         var tmpList = _tmpCallbackMap[id];
+        int start = tmpList.Count;
         var it = list.GetEnumerator();
         while (it.MoveNext())
         {
             tmpList.Add(it.Current);
         }
-        for (int i = 0, count = tmpList.Count; i < count; i++)
+        for (int i = start, count = tmpList.Count; i < count; i++)
         {
             // A callback that throws is logged, and the remaining callbacks still run.
             try
@@ -90,7 +91,7 @@ public class EventManager
                 Log.LogError(string.Format("{0}\n{1}", e.Message, e.StackTrace));
             }
         }
-        tmpList.Clear();
+        tmpList.RemoveRange(start, tmpList.Count - start);
     }
 
     /// <summary>
