@@ -111,9 +111,9 @@ public class ExtendText : Text
 			if (str.Length>1) {
 				string paramStr = str[1];
 				string[] p = paramStr.Split('$');
-				// Dictionary.Add throws if two links share a tag and both carry parameters, since
-				// the key is the tag alone.
-				_tagLinkParamDic.Add(tagStr,p);
+				// A later link with the same tag replaces the earlier one's parameters, since the
+				// key is the tag alone.
+				_tagLinkParamDic[tagStr] = p;
 			}
 
 			s_TextBuilder.Append(content.Substring(start, match.Index - start));
@@ -212,9 +212,9 @@ public class ExtendText : Text
 				}
 			}
 
-			// Group 2 is the size value; float.Parse throws on a trailing '%', which the pattern
-			// allows.
-			float width_ = float.Parse(match.Groups[2].Value);
+			// Group 2 is the size value; a trailing '%', which the pattern allows, is dropped
+			// before parsing.
+			float width_ = float.Parse(match.Groups[2].Value.TrimEnd('%'));
 
 			// The Image for this match is the one at the current match count minus one.
 			var currentImage = m_imagePool[m_imageVertexIndex.Count - 1];

@@ -200,7 +200,7 @@ public class ExtendTextII : Text
 				}
 			}
 
-			float width_ = float.Parse(match.Groups[2].Value);
+			float width_ = float.Parse(match.Groups[2].Value.TrimEnd('%'));
 
 			var currentImage = m_imagePool[m_imageVertexIndex.Count - 1];
 			var imgSatwper = ImageSwaper.Get(currentImage.gameObject);
