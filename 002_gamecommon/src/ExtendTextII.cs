@@ -96,9 +96,13 @@ public class ExtendTextII : Text
 				HrefLinkData hrefLinkData = new HrefLinkData();
 				hrefLinkData.tag = tagStr;
 				hrefLinkData.param = paramStr;
-				// Only links that have parameters are added here, so this list's positions need
-				// not match the link list's.
+				// Every link is added here, so this list's positions match the link list's.
 				_tagLinkParamList.Add(hrefLinkData);
+			} else {
+				HrefLinkData emptyLinkData = new HrefLinkData();
+				emptyLinkData.tag = tagStr;
+				emptyLinkData.parameters = new string[]{""};
+				_tagLinkParamList.Add(emptyLinkData);
 			}
 			
 			string value = match.Groups[2].ToString();
@@ -354,6 +358,7 @@ public class ExtendTextII : Text
 		roundingOffset = PixelAdjustPoint(roundingOffset) - roundingOffset;//转换为屏幕坐标并求横纵坐标差
 
 		toFill.Clear();
+		m_imagePoolPos.Clear();
 
 		for (int i = 0; i < m_imageVertexIndex.Count; i++)
 		{
@@ -388,7 +393,7 @@ public class ExtendTextII : Text
 
 		if (isActiveAndEnabled)
 		{
-			// Positions taken here are applied a frame later, after the text's hash changes.
+			// Positions taken here are applied at the end of the frame.
 			StartCoroutine(UpdateImagePos());
 		}
 		
@@ -437,16 +442,16 @@ public class ExtendTextII : Text
 				
 				int vertexCount = vertexList.Count;
 				
-				// Any index past a range stops the whole build, leaving later links without rects.
+				// Any index past a range stops this link's rects; later links are still built.
 				if (vertexCount < index1 || vertexCount < index2 || vertexCount < index3 || vertexCount < index4)
 				{
-					return;
+					break;
 				}
 	
 				int vertCount1 = verts.Count;
-				if (vertCount1 < vertexList[index1] || vertCount1 < vertexList[index2] || vertCount1 < vertexList[index3] || vertCount1 < vertexList[index4])
+				if (vertCount1 <= vertexList[index1] || vertCount1 <= vertexList[index2] || vertCount1 <= vertexList[index3] || vertCount1 <= vertexList[index4])
 				{
-					return;
+					break;
 				}
 				
 				var v0 = verts[vertexList[index1]];
@@ -454,10 +459,10 @@ public class ExtendTextII : Text
 				var v2 = verts[vertexList[index3]];
 				var v3 = verts[vertexList[index4]];
 
-				float v_width = v0.position.y - v3.position.y;
+				float v_width = (v0.position.y - v3.position.y) * unitsPerPixel;
 
-				rect.x = v0.position.x;
-				rect.y = v0.position.y;
+				rect.x = v0.position.x * unitsPerPixel;
+				rect.y = v0.position.y * unitsPerPixel;
 				// Each character's rect uses fontSize as width and the height between its first
 				// and fourth vertex.
 				rect.width = fontSize;
@@ -478,10 +483,10 @@ public class ExtendTextII : Text
 	private IEnumerator UpdateImagePos()
 	{
 		yield return new WaitForEndOfFrame();
-		// Image placement reruns only when the text's hash has changed since the last run.
+		// Image placement reruns each time; the hash records the last text placed.
 		if (text.GetHashCode() == _textHash)
 		{
-			yield return null;
+			UpdateQuadImage();
 		}
 		else
 		{
@@ -516,8 +521,7 @@ public class ExtendTextII : Text
 					if (OnClick != null)	
 					{
 						string[] param = new string[]{""};
-						// Parameters are taken by link position, which lines up only while every
-						// link carries parameters.
+						// Parameters are taken by link position; every link has an entry.
 						if (_tagLinkParamList.Count > href)
 						{
 							param = _tagLinkParamList[href].parameters;
