@@ -107,7 +107,7 @@ public class FashionListItemView
         {
             // Shows unlocked variants against the outfit's dressID count, e.g. "2/6" depending on
             // word 1000606's format.
-            _txtColoringCount.text = string.Format(LanguageManager.GetWord(1000606),_info.UnlockClothCount(), _info.fashionCfg.dressID.Count);
+            _txtColoringCount.text = string.Format(LanguageManager.GetWord(1000606),_info.UnlockClothCount(), _info.fashionCfg.dressID != null ? _info.fashionCfg.dressID.Count : 0);
         }
     }
 
