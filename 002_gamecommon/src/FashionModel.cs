@@ -2235,9 +2235,12 @@ public class FashionModel : ModelBase
     {
         base.ClearOnChangeRole();
 
-        // Only the weapon selection is reset here. The next server init then re-picks it, because
-        // it checks for null. Other selections keep references from the previous role until the
-        // lists are rebuilt.
+        // The weapon, wing, head frame, chat bubble and head icon selections are reset here. The
+        // next server init then re-picks them, because it checks for null.
         _curSelectWeaponItemInfo = null;
+        _curSelectWingItemInfo = null;
+        _curSelectFashionRoleHeadBgItemInfo = null;
+        _curSelectFashionChatBubbleItemInfo = null;
+        _curSelectFashionHeadIconItemInfo = null;
     }
 }
