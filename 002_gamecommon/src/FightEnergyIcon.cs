@@ -43,15 +43,15 @@ public class FightEnergyIcon :BaseSubView
     /// </summary>
     private void UpdateEnergyImg()
     {
-        // Exactly one of the two images is active at a time.
+        // Exactly one of the two images is shown at a time.
         if(_canUse)
         {            
-            _energyIcon.gameObject.SetActive(true);
+            _energyIcon.enabled = true;
             _energyIconGray.gameObject.SetActive(false);
         }
         else
         {
-            _energyIcon.gameObject.SetActive(false);
+            _energyIcon.enabled = false;
             _energyIconGray.gameObject.SetActive(true);
         }
     }
