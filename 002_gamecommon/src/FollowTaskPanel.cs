@@ -408,14 +408,20 @@ public class FollowTaskPanel
         //<<<<
 
         //---->>>构造taskview
+        var guideTaskId = _curAddTaskGuideItemView != null ? _curAddTaskGuideItemView.Info.taskId : 0;
         for (int i = 0; i < filterTasks.Count; i++)
         {
             FollowTaskItemView curItemView;
-            // Existing rows are reused in order and only get new Info; the guide target is picked
-            // only when a new row is created.
+            // Existing rows are reused in order and get new Info; the guide target follows its task
+            // to whichever row now shows it.
             if (i < _followTaskItemViewList.Count)
             {
                 curItemView = _followTaskItemViewList[i];
+                if (curItemView == _curAddTaskGuideItemView && filterTasks[i].taskId != guideTaskId)
+                {
+                    curItemView.HideEffect();
+                    _curAddTaskGuideItemView = null;
+                }
                 curItemView.Info = filterTasks[i];
                 curItemView.gameObject.SetActive(true);
                 curItemView.gameObject.name = "taskView" + filterTasks[i].taskId;
@@ -433,11 +439,25 @@ public class FollowTaskPanel
                         _curAddTaskGuideItemView.HideEffect();
                     }
                     _curAddTaskGuideItemView = curItemView;
-                    
+                    guideTaskId = curItemView.Info.taskId;
                 }
             }
 
+            if (guideTaskId != 0 && curItemView.Info.taskId == guideTaskId && curItemView != _curAddTaskGuideItemView)
+            {
+                if (_curAddTaskGuideItemView != null)
+                {
+                    _curAddTaskGuideItemView.HideEffect();
+                }
+                HideTaskGuide();
+                _curAddTaskGuideItemView = curItemView;
+            }
+
             panelHeight += curItemView.Height;
+        }
+        if (guideTaskId != 0 && _curAddTaskGuideItemView == null)
+        {
+            HideTaskGuide();
         }
         // Surplus rows are hidden, not destroyed, so they can be reused when the list grows again.
         if(_followTaskItemViewList.Count > filterTasks.Count)
@@ -515,6 +535,8 @@ public class FollowTaskPanel
                 UnityEngine.Object.Destroy(itemView.gameObject);
             }
             _followTaskItemViewList.Clear();
+            _curAddTaskGuideItemView = null;
+            HideTaskGuide();
             _tile.Reposition(false);
         }
         //--重新初始化数据
