@@ -46,9 +46,9 @@ public class FormationModel : ModelBase
         if (formationData != null)
             formationList = formationData.formationlist;
 
-        // formationList stays null when formation_data is null, so this line needs formation_data
-        // to be present.
-        FormaitonStruct formationDataVO = formationList.GetValue(id) as FormaitonStruct;
+        // formationList stays null when formation_data is null, and formationDataVO is then null
+        // as well.
+        FormaitonStruct formationDataVO = formationList != null ? formationList.GetValue(id) as FormaitonStruct : null;
         if (formationDataVO != null && formationDataVO.isopen == 1)
         {
             //先判断是否已解锁，解锁后进行时间加速
