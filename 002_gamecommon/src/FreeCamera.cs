@@ -135,6 +135,8 @@ public class FreeCamera : BaseCamera {
 		destOrthographicSize = freeCamera.destOrthographicSize;
 		orthographicSize = freeCamera.orthographicSize;
 		tweenTime = freeCamera.tweenTime;
+		startFieldOfView = freeCamera.startFieldOfView;
+		destFieldOfView = freeCamera.destFieldOfView;
 		fieldOfView = freeCamera.fieldOfView;
 		bgColor = freeCamera.bgColor;
 	}
