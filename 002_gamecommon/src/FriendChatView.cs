@@ -268,6 +268,7 @@ public class FriendChatItemView : BaseChatItemView
 
             HeaderUtil.SetHeadIcon(_selfHeaderIcon, _info.iconId, ImageShape.Square, SetImgSize.NotSetSize);
             _selfChatContentBg.rectTransform.pivot = new Vector2(1, 1);
+            _selfChatContentBg.gameObject.SetActive(true);
 
             // Text layout only applies when there is neither a voice id nor a red packet; voice
             // and red packet are checked separately below, so a message carrying both shows the
@@ -296,6 +297,7 @@ public class FriendChatItemView : BaseChatItemView
             _selfGo.SetActive(false);
             _otherGo.SetActive(true);
             _otherHeaderIcon.rectTransform.sizeDelta = _headerIconSize;
+            _otherChatContentBg.gameObject.SetActive(true);
             HeaderUtil.SetHeadIcon(_otherHeaderIcon, _info.iconId, ImageShape.Square, SetImgSize.NotSetSize);
 
             if (_info.chatVoice.voiceid == "" && _info.redPacketInfo.red_packet_uid == 0)
