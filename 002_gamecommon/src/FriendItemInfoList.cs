@@ -639,8 +639,10 @@ public class FriendItemInfoList
     public void UpdateFriendItemInfo(FriendStruct friendStruct, FriendType friendType)
     {
         Dictionary<uint, FriendItemInfo> friendListByFriendType = this.GetFriendListByFriendType(friendType);
-        // GetFriendListByFriendType returns null for types without a list, so callers must pass
-        // Friend, BlackList, RecentlyTeamer, RecentlyHelper or Enemy here.
+        // GetFriendListByFriendType returns null for types without a list, and then the update
+        // does nothing.
+        if (friendListByFriendType == null)
+            return;
         if (friendListByFriendType.ContainsKey(friendStruct.playerid))
         {
             // The recent-chat entry is refreshed first, so it matches the list entry before
@@ -666,6 +668,8 @@ public class FriendItemInfoList
     public void RemoveFriendItemInfo(FriendStruct friendStruct, FriendType friendType)
     {
         Dictionary<uint, FriendItemInfo> friendListByFriendType = this.GetFriendListByFriendType(friendType);
+        if (friendListByFriendType == null)
+            return;
         if (friendListByFriendType.ContainsKey(friendStruct.playerid))
         {
             friendListByFriendType.Remove(friendStruct.playerid);
