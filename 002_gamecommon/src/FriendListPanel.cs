@@ -237,9 +237,14 @@ public class FriendListPanel
         // key - transform  | value - LeftItemView
         if (_showItemDic.Count > 0)
         {
-            // This takes the first cached view in dictionary order, which is not necessarily row
-            // 0; the index argument is not used.
-            LeftFriendItemView itemView  = _showItemDic.First().Value;
+            // This takes the active cached view whose friend comes earliest in the current list;
+            // the index argument is not used.
+            List<FriendItemInfo> list = friendInfoList;
+            LeftFriendItemView itemView  = _showItemDic
+                .Where(p => p.Key != null && p.Key.gameObject.activeSelf && p.Value != null && list.Contains(p.Value.Info))
+                .OrderBy(p => list.IndexOf(p.Value.Info))
+                .Select(p => p.Value)
+                .FirstOrDefault();
             if ( itemView != null)
             {
                 ItemViewClickHandler(itemView);
