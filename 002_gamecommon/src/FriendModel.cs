@@ -581,14 +581,17 @@ public class FriendModel : ModelBase
         {
             string sysMsg = string.Format(sysInfo.Context, info.paramList);
             // Id 10000 is the key of the system conversation in the recent list. The first system
-            // message only creates the entry from SetSystemInfoToFriendItemInfo and does not
-            // append sysMsg. Later messages append "^[other]" plus the text.
+            // message creates the entry from SetSystemInfoToFriendItemInfo and then appends
+            // sysMsg. Every message appends "^[other]" plus the text.
             if (!friendItemInfoList.RecentlyConnectFriendList.ContainsKey(10000))//系统消息id为10000，且为第一条
             {
                 FriendItemInfo systemInfo = new FriendItemInfo();
                 systemInfo.messageState = MessageState.NotRead;
                 systemInfo.friendType = FriendType.System;
                 systemInfo.SetSystemInfoToFriendItemInfo();
+                systemInfo.chatContent += "^[other]" + sysMsg;
+                systemInfo.template = info.template;
+                systemInfo.paramList = info.paramList;
                 friendItemInfoList.RecentlyConnectFriendList.Add(10000, systemInfo);
             }
             else
