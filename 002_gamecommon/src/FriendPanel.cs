@@ -124,7 +124,7 @@ public class FriendPanel : BaseFriendPanel
     /// </summary>
     private void UpMoveBtnClickHandler(GameObject go)
     {
-        int index = friendTabItemInfoList.FindIndex(a => a.friendGroupItemInfo.friendGroupData.uid == Model.friendItemInfoList.curSelectMoveFriendGroupInfo.friendGroupItemInfo.friendGroupData.uid);
+        int index = friendTabItemInfoList.FindIndex(a => a.friendGroupItemInfo != null && a.friendGroupItemInfo.friendGroupData.uid == Model.friendItemInfoList.curSelectMoveFriendGroupInfo.friendGroupItemInfo.friendGroupData.uid);
         if (index > 0)
         {
             friendTabItemInfoList.RemoveAt(index);
@@ -135,7 +135,7 @@ public class FriendPanel : BaseFriendPanel
 
     private void DownMoveBtnClickHandler(GameObject go)
     {
-        int index = friendTabItemInfoList.FindIndex(a => a.friendGroupItemInfo.friendGroupData.uid == Model.friendItemInfoList.curSelectMoveFriendGroupInfo.friendGroupItemInfo.friendGroupData.uid);
+        int index = friendTabItemInfoList.FindIndex(a => a.friendGroupItemInfo != null && a.friendGroupItemInfo.friendGroupData.uid == Model.friendItemInfoList.curSelectMoveFriendGroupInfo.friendGroupItemInfo.friendGroupData.uid);
         // The move down is refused when the group is in either of the last two rows, so the final
         // row keeps its position.
         if (index > -1 && index < friendTabItemInfoList.Count - 2)
@@ -412,8 +412,8 @@ public class FriendPanel : BaseFriendPanel
                 if (_curGroupBtnItem != null)
                 {
                     // The list is reset and the cached groups are emptied. The current group is
-                    // then set to Select, and replaying its click runs the collapse branch on the
-                    // freshly loaded list.
+                    // then set to NotSelect, and replaying its click runs the expand branch on the
+                    // freshly loaded list; the reloaded header for that group is marked Select.
                     _curGroupItemInfo.friendGroupItemInfo.groupBtnState = GroupBtnState.NotSelect;
 
                     friendTabItemInfoList = Model.friendItemInfoList.GetFriendGroupInfoList();
@@ -484,9 +484,13 @@ public class FriendPanel : BaseFriendPanel
                 int key = e.Current.Key;
                 List<FriendItemInfo> itemInfoList = e.Current.Value;
 
-                // Inserts each cached group's rows at its key. Keys are group indexes, not row
-                // positions, so the rows land where they belong only while the two line up.
-                friendTabItemInfoList.InsertRange(key, itemInfoList);
+                // Inserts each cached group's rows right after the header whose group index
+                // matches its key.
+                int place = friendTabItemInfoList.FindIndex(a => a.friendGroupItemInfo != null && a.friendGroupItemInfo.friendGroupData != null && a.friendGroupItemInfo.friendGroupData.index == key);
+                if (place >= 0)
+                {
+                    friendTabItemInfoList.InsertRange(place + 1, itemInfoList);
+                }
             }
             _gridScroller.UpdateItemCount(friendTabItemInfoList.Count);
         }
