@@ -93,9 +93,8 @@ public class GambleRewardPanel : PanelBase
                 _showTimer.Stop();
                 return;
             }
-            // Draws of 1 or 10 show one icon per tick. For any other count except 50 no icon is
-            // shown and the index never moves.
-            if (count == 1 || count == 10)
+            // Every draw except a 50 draw shows one icon per tick.
+            if (count != 50)
             {
                 _rewardList[_showingIndex++].SetVisible(true);
                 // The effect path must match the item name given when the icon was cloned.
