@@ -22,6 +22,7 @@ public class GambleTipPanel : PanelBase
 	private int _gambleType;
 	private Canvas _canvas;
 	private int _changeRate;
+	private bool _waitAutoBuy;
 	#endregion
 
     #region Constructor
@@ -105,6 +106,7 @@ public class GambleTipPanel : PanelBase
 		// the flag set.
 		if (!RoleControl.SelfPlayerData.draw_data.draw_key_auto_buy)
 		{
+			_waitAutoBuy = true;
 			_gambleMsg.ReqChangeAutoBuyDrawKeyState();
 		}
 		else
@@ -128,8 +130,11 @@ public class GambleTipPanel : PanelBase
 
 	private void ListenGambleAutoBuyDrawKeyStateUpdate()
 	{
-		// The tick box is cleared before drawing, so every field update on draw_key_auto_buy,
-		// whatever its source, also starts a draw while this listener is registered.
+		// Only the update that answers this panel's own request and switches auto-buy on starts a
+		// draw; the tick box is cleared before drawing.
+		if (!_waitAutoBuy || !RoleControl.SelfPlayerData.draw_data.draw_key_auto_buy)
+			return;
+		_waitAutoBuy = false;
 		UpdateNoticeInfo();
 		DoGamble();
 	}
@@ -178,6 +183,7 @@ public class GambleTipPanel : PanelBase
     protected override void OnHide()
     {
         base.OnHide();
+		_waitAutoBuy = false;
     }
 
     public override void OnEndShow()
