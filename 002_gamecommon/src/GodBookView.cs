@@ -29,8 +29,8 @@ public class GodBookView : BaseSkillSubView
 	/// </summary>
 	private Dictionary<int, GodBookTabItem> _dicTabItem = new Dictionary<int, GodBookTabItem>();
 	/// <summary>
-	/// Index into the sorted _listData, not a book ID; re-sorting can make it point at a different
-	/// book.
+	/// Index into the sorted _listData, not a book ID; Refresh moves it to the selected book's new
+	/// position after re-sorting.
 	/// </summary>
 	private int selectKey;
 
@@ -214,6 +214,8 @@ public class GodBookView : BaseSkillSubView
 
 	private void Refresh()
 	{
+		bool keepSelected = GodBookModel.SelectId < 0 && selectKey >= 0 && selectKey < _listData.Count;
+		int selectedId = keepSelected ? _listData[selectKey].ID : 0;
 		if(GodBookModel.SelectId >= 0)
 		{
 			selectKey = GodBookModel.SelectId;
@@ -230,14 +232,17 @@ public class GodBookView : BaseSkillSubView
 				_listData.Add(cd);
 			}
 		}
-		// Sorting can shift books under a fixed selectKey, so the highlighted index stays the same
-		// while its book may differ.
+		// Sorting can shift books, so selectKey is moved to the selected book's new index.
 		_listData.Sort((a, b) =>
                {
                    var a1 = GetTypeSortValue(a);
                    var a2 = GetTypeSortValue(b);
                    return a1.CompareTo(a2);
                });
+		if(keepSelected)
+		{
+			selectKey = _listData.FindIndex(d => d.ID == selectedId);
+		}
 
 		_gridScroller.UpdateItemCount(_listData.Count);
 		UpdateBookList();
