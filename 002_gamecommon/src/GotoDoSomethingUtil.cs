@@ -144,15 +144,14 @@ public class GotoDoSomethingUtil
                     }
                     else if (wnd is WndPopup)
                     {
-                        // Length 2 passes this guard but then reads keys[2], which throws; three
-                        // entries are needed.
-                        if (keys.Length <= 1)
+                        // keys[2] is read below, so three entries are needed.
+                        if (keys.Length <= 2)
                             break;
                         (wnd as WndPopup).Show(StringUtil.Str2Int(extend), StringUtil.Str2Int(keys[2]));
                     }
                     else if (wnd is WndPopupII)
                     {
-                        if (keys.Length <= 1)
+                        if (keys.Length <= 2)
                             break;
                         (wnd as WndPopupII).Show(StringUtil.Str2Int(extend), StringUtil.Str2Int(keys[2]));
                     }
@@ -341,7 +340,7 @@ public class GotoDoSomethingUtil
                 ModelManager.Get<ChessGameModel>().MatchChessRequest(0);
                 break;
             case "url":
-                string value = splitKey[1];
+                string value = content.Substring(content.IndexOf(':') + 1);
                 Application.OpenURL(value);
                 break;
             case "GuildChuangong":
