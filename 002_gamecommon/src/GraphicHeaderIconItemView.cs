@@ -135,7 +135,8 @@ public class GraphicHeaderIconItemView
         {
             if (sp != null)
             {
-                _imgIcon.SetSprite(sp as Sprite);
+                if (_imgIcon != null)
+                    _imgIcon.SetSprite(sp as Sprite);
             }
         }, _recordItemInfo.recordCfg.HeadIcon);
 
@@ -144,7 +145,8 @@ public class GraphicHeaderIconItemView
         {
             if (sp != null)
             {
-                _imgNameBg.SetSprite(sp as Sprite);
+                if (_imgNameBg != null)
+                    _imgNameBg.SetSprite(sp as Sprite);
             }
         }, imgBgName);
 
