@@ -324,6 +324,10 @@ public class GraphicIdentifyPanel
             }
         }
         _showItemDic.Clear();
+        for (int i = 0; i < _attriItemViewList.Count; i++)
+        {
+            _attriItemViewList[i].SetActive(false);
+        }
         _attriItemViewList.Clear();
     }
 }
