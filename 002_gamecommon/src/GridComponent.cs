@@ -157,9 +157,10 @@ public class GridComponent : MonoBehaviour
 		// the rect.
 		int maxLine = Mathf.CeilToInt(_preferredHeight / (Size.y + SpaceSize.y)); // 改用PreferedHeight
 
-		// Cells per row, rounded up: e.g. a width of 500 with cells of 100 and spacing 10 gives
-		// ceil(500/110) = 5. A cell plus spacing of zero divides by zero here.
-		maxPerLine = Mathf.CeilToInt(_preferredWidth / (Size.x + SpaceSize.x));
+		// Cells per row that fit, rounded down and at least one; the last cell needs no trailing
+		// spacing, e.g. a width of 500 with cells of 100 and spacing 10 gives
+		// floor(510/110) = 4. A cell plus spacing of zero divides by zero here.
+		maxPerLine = Mathf.Max(1, Mathf.FloorToInt((_preferredWidth + SpaceSize.x) / (Size.x + SpaceSize.x)));
 		
 		int curLine = 0;  //当前行
 		int curRow = 0;//当前列
