@@ -74,6 +74,7 @@ public class GrowYingDaoPanel
         if (!_showItemDic.ContainsKey(trans))
         {
             GrowGuideItemView view = new GrowGuideItemView(trans.gameObject);
+            view.OnClick = GrowGuideItemViewClickHandler;
             _showItemDic.Add(trans, view);
         }            
         GrowGuideItemInfo info = growGuideItemInfoList[index];
@@ -110,6 +111,8 @@ public class GrowYingDaoPanel
         }
         _curItemView = itemView as GrowGuideItemView;
         _curItemView.Selected(true);
+        _currentInfo = _curItemView.Info;
+        _currentItem = _curItemView;
     }
 
 
