@@ -115,6 +115,11 @@ public class GuildBossModel : ModelBase
         }
         string text = LanguageManager.GetWord(25203);
         var configGuildBoss = ConfigManager.GetConfig<ConfigGuildbossconfig>(bossId);
+        if (configGuildBoss == null)
+        {
+            Log.LogError("ConfigGuildbossconfig表不存在ID为：" + bossId);
+            return;
+        }
         // The confirm text shows the first entry of the cost list, the cost for the first call,
         // whatever the count so far.
         text = string.Format(text,StringUtil.FormatStr2IntList(configGuildBoss.respectnedd,',')[0]);
