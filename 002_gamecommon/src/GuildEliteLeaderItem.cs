@@ -50,11 +50,11 @@ public class GuildEliteLeaderItem : BaseGuildView
 		GameActivityManager gameActivityManager = ModelManager.Get<GameActivityManager>();
 		bool flag = gameActivityManager.IsEnabled(GameActivityIDReq.GuildEliteBattleRank);
 		UGUITools.SetGray(this._button, !flag, null);
-		// When disabled an error tip is shown, yet the selection call below still runs in both
-		// cases.
+		// When disabled an error tip is shown and the selection call below is skipped.
 		if (!flag)
 		{
 			QuickTips.ShowErrorMsg(460510);
+			return;
 		}
 		UIManager.Instance.GetWndIntance<WndGuildEliteBattleSelectLeader>().SetIndexTeamLeader(this.index);
 	}
