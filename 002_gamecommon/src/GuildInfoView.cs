@@ -133,6 +133,10 @@ public class GuildInfoView : BaseGuildView
         {
             _viewList[_currentIndex].OnShow();
         }
+        else
+        {
+            Reset();
+        }
 
     }
 
