@@ -261,6 +261,10 @@ public class GuildListView : BaseGuildView
 
     private void OnApplyClickHandler(GameObject go)
     {
+        if (_model.IsInGuildByData())
+        {
+            return;
+        }
         if (_currentInfo != null)
         {
             if(CheckOptionInCd(OptionCDType.GuildApply))
