@@ -48,9 +48,9 @@ public class GuildManorCityVo
             }
             else
             {
-                // Ownership is judged by comparing OwnName with the player's guild name, and
-                // OwnName is only reassigned on the lines that follow.
-                Status = OwnName.Equals(RoleControl.SelfData.guildName)
+                // Ownership is judged by comparing the raw owner with the player's guild name;
+                // OwnName is reassigned on the lines that follow.
+                Status = manor.owner.Equals(RoleControl.SelfData.guildName)
                     ? GuildManorCityStatus.Ours
                     : GuildManorCityStatus.Others;
             }
