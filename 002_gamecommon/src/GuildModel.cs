@@ -1775,11 +1775,13 @@ public class GuildModel : ModelBase
         var res = msg as MsgResponseStoreEquip;
         StorageHelper.UpdateItemEquipInfo(res);
         // The callback entry is removed after it runs, so a later reply for the same cell without
-        // a new request triggers nothing. A null callback stored by ReqStorageItemEquip would
-        // throw here.
+        // a new request triggers nothing. A null callback stored by ReqStorageItemEquip is
+        // skipped.
         if (_getItemEquipInfoCallback.ContainsKey(res.cell_id))
         {
-            _getItemEquipInfoCallback[res.cell_id](res.cell_id);
+            Action<int> equipCallback = _getItemEquipInfoCallback[res.cell_id];
+            if (equipCallback != null)
+                equipCallback(res.cell_id);
             _getItemEquipInfoCallback.Remove(res.cell_id);
         }
     }
