@@ -41,6 +41,13 @@ public class GuildSecondaryMenu : BaseSubView
     private void UpdateBtns()
     {
         _btnList.Clear();
+        for (int i = _gridGo.transform.childCount - 1; i >= 0; i--)
+        {
+            GameObject child = _gridGo.transform.GetChild(i).gameObject;
+            if (child == _itemGo) continue;
+            child.SetActive(false);
+            UnityEngine.Object.Destroy(child);
+        }
 
         if (_infoList == null) return;
 
@@ -101,7 +108,7 @@ public class GuildSecondaryMenu : BaseSubView
 
         int index = _btnList.IndexOf(btn);
         // An entry with no callback only closes the menu.
-        if (_infoList.Count < index || _infoList[index].clickCallBack == null)
+        if (index < 0 || index >= _infoList.Count || _infoList[index].clickCallBack == null)
         {
             UIManager.Instance.HideWnd<WndGuildBtnMenu>();
             return;
