@@ -109,7 +109,7 @@ public class GuildSiegeData
 
     /// <summary>
     /// Setting sorts territories by ascending arena cup rank in place and rebuilds the member
-    /// dictionary; assigning null throws in InitHistoryAttackData.
+    /// dictionary; assigning null leaves the member dictionary empty.
     /// </summary>
     public GuildSiegeWarData SiegeData
     {
@@ -148,6 +148,10 @@ public class GuildSiegeData
         // 清历史战斗数据
         _historyAttackDic.Clear();
 
+        if (_siegeData == null)
+        {
+            return;
+        }
         List<GuildMemberSiegeWarData> records = _siegeData.member_siege_war_datas;
         for (int i = 0, l = records.Count; i < l; i++)
         {
