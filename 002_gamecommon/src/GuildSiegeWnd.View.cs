@@ -112,7 +112,7 @@ public class GuildSiegeTopView : BaseSubView
             // stateEndEtc is multiplied by 1000 before ServerTime.seconds is subtracted, and the
             // difference is scaled back by 0.001 into whole units for the countdown.
             long startOver = model.stateEndEtc * 1000;
-            int timer = (int)((float)((ulong)(startOver - (long)ServerTime.seconds)) * 0.001f);
+            int timer = Mathf.Max(0, (int)((float)(startOver - (long)ServerTime.seconds) * 0.001f));
             _countTime = timer;
             _txt_act_time.text = Util.FormatTime(_countTime, TimeFormatType.Hour_Min, LanguageManager.GetWord(1000515));
 
@@ -504,7 +504,7 @@ public class GuildSiegeMidView : BaseSubView
             var dataIndex = i + start;
             // Rooms whose data index passes end are hidden rather than cleared, so they keep their
             // last data.
-            if (end >= dataIndex)
+            if (datas.Count > 0 && end >= dataIndex)
             {
                 _rooms[i].SetData(dataIndex, datas[dataIndex]);
                 _rooms[i].Active = true;
