@@ -26,7 +26,7 @@ public class GuildSoftBtn : BaseSubView
 			}
 			else
 			{
-				_icon.transform.localRotation = new Quaternion(0,0,0,0);
+				_icon.transform.localRotation = Quaternion.identity;
 			}
 		}
 	}
