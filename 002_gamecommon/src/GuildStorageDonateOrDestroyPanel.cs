@@ -35,8 +35,8 @@ public class GuildStorageDonateOrDestroyPanel : PanelBase
     private List<ItemEquipInfo> _donateItemList;
     /// <summary>
     /// These three sets are static, so they are shared by every instance of this panel and survive
-    /// hiding it. OnShow clears only SelectedItemIdList. The two Force sets keep their contents
-    /// until a filter option is picked.
+    /// hiding it. OnShow clears all three. The two Force sets are also cleared when a filter
+    /// option is picked.
     /// </summary>
     private static readonly HashSet<int> SelectedItemIdList = new HashSet<int>();
     /// <summary>
@@ -567,6 +567,8 @@ public class GuildStorageDonateOrDestroyPanel : PanelBase
     {
         base.OnShow();
         SelectedItemIdList.Clear();
+        ForceSelectedItemIdList.Clear();
+        ForceUnSelectedItemIdList.Clear();
         // The rank and quality filters are not reset here. Their values carry over from the last
         // time the panel was shown.
         _curItemLevel = 0;
