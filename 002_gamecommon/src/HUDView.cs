@@ -170,6 +170,9 @@ public class HUDView
 	public void UpdateInfo(RoleBase rolePlayer) {
 		this._rolePlayer = rolePlayer;
 		this._uid = this._rolePlayer.RoleBaseData._id;
+		// A pooled view was disposed on release, so its events are registered again when it is
+		// rebound.
+		RegistEvent();
 	}
 	
 	// 显示名字
@@ -219,7 +222,7 @@ public class HUDView
 		// This offset is only non-zero when a blood bar already exists. ShowBloodAndEnergy then
 		// overwrites it with the bar height.
 		if (bloodInfo != null)
-			y = findItemInfo.height;
+			y = bloodInfo.height;
 
 		// Outside battle scenes no bar is shown, so the name sits right at the anchor.
 		if (!SceneControl.IsInBattleScene)
@@ -1425,6 +1428,11 @@ public class HUDView
 	}
 
     public void Dispose() {
+        EventManager.UnRegist(EventEnum.onSceneAbilityStateChange, UpdateAbility);
+        EventManager.UnRegist(EventEnum.OnSelfTeamInfoUpdate, OnTeamLeaderChange);
+        EventManager.UnRegist(EventEnum.OnPlayerNameChanged, OnPlayerNameChanged);
+        EventManager.UnRegist(EventEnum.OnShowLeaderIcon, UpdateImageOtherTeamLeader);
+        EventManager.UnRegist(EventEnum.OnMountIdChange, OnMountIdChange);
     }
 
     /// <summary>
