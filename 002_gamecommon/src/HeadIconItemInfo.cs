@@ -60,8 +60,8 @@ public class HeadIconItemInfo : BaseFashionItemInfo
                 int id = cfg.ID;
                 if (cfg != null && cfg.attribute != null)
                 {
-                    // Mirrors the chat bubble logic: collects stars at or above the current one.
-                    bool unLocked = cfg.Star >= _star;
+                    // Collects the unlocked stars: those at or below the current one.
+                    bool unLocked = cfg.Star <= _star;
                     if (unLocked)
                     {
                         AttriUtil.GetAttriInfoList(cfg.attribute, tempAttriInfoList);
