@@ -144,8 +144,8 @@ public class HeadIconPanel : BaseFashionPanel
 
     /// <summary>
     /// Background stars equal StarLimit. Missing objects are cloned, and any beyond the limit are
-    /// hidden. The else loop turns items at maxStart and above back on, but the loop that follows
-    /// hides them again.
+    /// hidden. Existing items below maxStart are turned back on, and the loop that follows hides
+    /// the rest.
     /// </summary>
     private void UpdateStarBgView()
     {
@@ -154,6 +154,10 @@ public class HeadIconPanel : BaseFashionPanel
         int forCount = _starBgGameObjectList.Count;
         if (maxStart > forCount)
         {
+            for (int i = 0; i < forCount; i++)
+            {
+                _starBgGameObjectList[i].SetActive(true);
+            }
             for (int i = forCount; i < maxStart; i++)
             {
                 var go = UGUITools.AddChild(_starBgGridGo, _starBgGo);
@@ -162,7 +166,7 @@ public class HeadIconPanel : BaseFashionPanel
         }
         else
         {
-            for (int i = maxStart; i < forCount; i++)
+            for (int i = 0; i < maxStart; i++)
             {
                 var go = _starBgGameObjectList[i];
                 go.SetActive(true);
@@ -423,6 +427,22 @@ public class HeadIconPanel : BaseFashionPanel
             if (nextCfg != null)
             {
                 var careerTransferNum = nextCfg.CareerTransferNum;
+                if (_fashionModel.curSelectFashionHeadIconItemInfo.UnlockByChangeCareer())
+                {
+                    if (!ModelManager.Get<TransferModel>().IsCareerTransferFinish(careerTransferNum))
+                    {
+                        QuickTips.ShowMsg(string.Format("角色完成{0}转解锁", careerTransferNum));
+                    }
+                    else if (ItemUtil.ItemsEnougth(nextCfg.Cost))
+                    {
+                        _fashionModel.MsgRequestUnlockOrUpgradeHeadIconFashion(_fashionModel.curSelectFashionHeadIconItemInfo.cfg.ID);
+                    }
+                    else
+                    {
+                        QuickTips.ShowMsg(LanguageManager.GetWord(1000604));
+                    }
+                    return;
+                }
                 var itemId = nextCfg.Cost[0][0];
                 var itenCost = nextCfg.Cost[0][1];
 
