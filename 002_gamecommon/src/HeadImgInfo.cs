@@ -117,7 +117,7 @@ public class HeadImgInfo
     //别人是否能看到自己的头像
     public bool CanSeeByOther
     {
-        get { return !string.IsNullOrEmpty(picUrl) || (!hideState && checkState == 1); }
+        get { return !string.IsNullOrEmpty(picUrl) && (!hideState && checkState == 1); }
     }
 
     public void Clear()
