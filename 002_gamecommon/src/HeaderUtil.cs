@@ -202,7 +202,7 @@ public class HeaderUtil
     public static void SetRoleHeadBg(Image img, int headBgCfgId, SetImgSize size = SetImgSize.NotSetSize,
             System.Action callback = null)
     {
-        // A null image still runs the callback; otherwise the callback is never called, even after
+        // A null image runs the callback at once; otherwise the callback is called after
         // the load.
         if (null == img)
         {
@@ -235,6 +235,10 @@ public class HeaderUtil
             if (size == SetImgSize.SetNativeSize)
             {
                 img.SetNativeSize();
+            }
+            if (null != callback)
+            {
+                callback();
             }
         }, strIcon);
     }
