@@ -129,6 +129,7 @@ public class HitedTrack
     {
         if (null == _timeLineMap || 0 == _timeLineMap.Count)
         {
+            _frame++;
             return;
         }
         if (_timeLineMap.ContainsKey(_frame))
