@@ -55,7 +55,14 @@ public class ImgDownloadManager
         // made.
         if (CheckNeedDownload(info)) return;
 
-        if (_downingInfo != null && info.url == _downingInfo.url) return;
+        if (_downingInfo != null && info.url == _downingInfo.url)
+        {
+            if (info != _downingInfo)
+            {
+                _downingInfo.onLoaded += loaded => info.OnCompleteFromFile(loaded.bytes);
+            }
+            return;
+        }
 
         // A repeated url is moved to the end of the queue, which gives it the highest priority.
         // Remove matches by reference, though, so a different info object with the same url is not
