@@ -73,7 +73,7 @@ public class InceptionRewardItemEx : BaseItemView
     {
         _nameText.text = "";
         //1～3名是图片，其余都是数字
-        if (_curData.Ranklist[0] < 4 && _curData.Ranklist[0] == _curData.Ranklist[1])
+        if (_curData.Ranklist[0] < 4 && (_curData.Ranklist.Count == 1 || _curData.Ranklist[0] == _curData.Ranklist[1]))
         {
             _rankIcon.gameObject.SetActive(true);
             _rankText.gameObject.SetActive(false);
