@@ -119,7 +119,12 @@ public class InterServiceBossInfoVo
     public void UpdateBossBaseInfo(InterServiceBossBaseInfo info)
     {
         NextBornTime = info.next_time;
-        Status = (WorldBossStatus)info.state;
+        var status = (WorldBossStatus)info.state;
+        if (status != Status)
+        {
+            _hasNotive = false;
+        }
+        Status = status;
     }
          
     public void UpdateHitKillInfo(List<InterServiceBossKillInfo> list)
@@ -159,7 +164,7 @@ public class InterServiceBossInfoVo
 
     public bool ShouldNotice()
     {
-        // True once per boss lifetime. For example, with lead 300, NextBornTime 10300 and server
+        // True once per death. For example, with lead 300, NextBornTime 10300 and server
         // time 10000, a watched, dead boss gives 300 <= 300 and raises the alert.
         return IsFocus && !IsNoReward() && !_hasNotive && Status == WorldBossStatus.Dead && NextBornTime - Util.GetServerTime() <= NoticeBeforeTime;
     }

@@ -280,7 +280,12 @@ public class WorldBossInfoVo
     public void UpdateBossBaseInfo(game_common.net_msg.WorldBossBaseInfo info)
     {
         NextBornTime = info.next_time;
-        Status = (WorldBossStatus)info.state;
+        var status = (WorldBossStatus)info.state;
+        if (status != Status)
+        {
+            _hasNotive = false;
+        }
+        Status = status;
     }
 
     //更新boss的击杀信息
@@ -329,7 +334,7 @@ public class WorldBossInfoVo
     public bool ShouldNotice()
     {
         // A reminder fires only for a focused, rewarding boss that is currently dead, and only
-        // once per instance. Nothing shown resets _hasNotive.
+        // once per death; a status change resets _hasNotive.
         if (!IsFocus || IsNoReward() || _hasNotive || Status != WorldBossStatus.Dead)
         {
             return false;
