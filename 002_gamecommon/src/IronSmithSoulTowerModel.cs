@@ -263,9 +263,9 @@ public class IronSmithSoulTowerModel : ModelBase
             SoulTowerList.Add(item);
         }
         TodayChallengeTimes = info.times;
-        // Max throws if the server sends an empty list; a floor value of 0 still moves up to floor
+        // An empty list from the server counts as floor 0; a floor value of 0 still moves up to floor
         // 1.
-        TheHighestUnLockTowerFloor = SoulTowerList.Max(v => v.floor);
+        TheHighestUnLockTowerFloor = SoulTowerList.Count > 0 ? SoulTowerList.Max(v => v.floor) : 0;
         bool isfull = CheckFullStarInFloor(TheHighestUnLockTowerFloor);
         // The next floor opens once the highest floor is fully starred, e.g. floor 2 with 9 stars
         // gives floor 3.
