@@ -329,7 +329,7 @@ public class ItemAttrInfoView
 	}
 
 	/// <summary>
-	/// Each socketed stone takes a name cell, a value cell and constraintCount - 1 hidden cells, so
+	/// Each socketed stone takes a name cell, a value cell and constraintCount - 2 hidden cells, so
 	/// the next stone starts on a fresh row.
 	/// </summary>
 	void AddStoneAttr(string title, Dictionary<int, StoneInfo> stoneMap)
@@ -390,11 +390,12 @@ public class ItemAttrInfoView
 
 					if (_grid.constraintCount > 1)
 					{
-						for (int j = 1; j < _grid.constraintCount; j++)
+						for (int j = 2; j < _grid.constraintCount; j++)
 						{
 							go = UGUITools.AddChild(grid, _attrbutePrefab);
 							txt = go.GetComponent<Text>();
 							txt.enabled = false;
+							lineIndex++;
 						}
 					}
 				}
