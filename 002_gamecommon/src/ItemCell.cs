@@ -123,7 +123,7 @@ public class ItemCell : CellBase
 		else if (roomType == 14 || roomType == 13)
 		{
             ConfigItemholyequip _holyEquip = star_equip == null ? null : (star_equip.template as ConfigItemholyequip);
-			SetStarVisible(star_equip != null && _holyEquip != null, star_equip != null ? _holyEquip.StarNum : 0);
+			SetStarVisible(star_equip != null && _holyEquip != null, _holyEquip != null ? _holyEquip.StarNum : 0);
 		}
         else if (star_equip != null && star_equip.template.Type == 36)
         {
