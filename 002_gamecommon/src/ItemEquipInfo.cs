@@ -699,10 +699,9 @@ public class ItemEquipInfo : ItemInfo
             && RoleControl.SelfData.SyncData.syncselfset.nei_gong_sync_data.neigongmap != null)
         {
             var localNeiGongMap = RoleControl.SelfData.SyncData.syncselfset.nei_gong_sync_data.neigongmap;
-            // The map entry is cast with as, so a missing type leaves it null before its level is
-            // read.
+            // The map entry is cast with as, so a missing type leaves it null and adds no level.
             var localGongFaInfo = localNeiGongMap.GetValue(type) as NeiGongSync;
-            ret = localGongFaInfo.nei_gong_level * 0.02f;
+            if (localGongFaInfo != null) { ret = localGongFaInfo.nei_gong_level * 0.02f; }
         }
         return ret;
     }
@@ -756,9 +755,9 @@ public class ItemEquipInfo : ItemInfo
         get
         {
             if (null == template) { return 0; }
-            // Non-equip templates make the cast null, so Rank is read on null for them.
+            // Non-equip templates make the cast null, so they have rank 0.
             var data = template as ConfigItemequip;
-            return data.Rank;
+            return null == data ? 0 : data.Rank;
         }
     }
 }
