@@ -179,6 +179,7 @@ public class ItemRoomView {
             if (_type == type && _roomType == roomType) {
                 return;
             } else {
+                _bag.GetRoom(_roomType).IsOpen = false;
                 _type = type;
                 _roomType = roomType;
             }
