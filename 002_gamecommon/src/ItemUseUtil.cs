@@ -731,22 +731,26 @@ public static class ItemUseUtil
     }
 
     /// <summary>
-    /// Walk-arrival callback. The pending state is cleared after running, so each walk runs its
+    /// Walk-arrival callback. The pending state is cleared before running, so each walk runs its
     /// next step at most once.
     /// </summary>
     private static void NextDeployByItem(object obj)
     {
-        if (null != _nextDeploy && null != _item)
-            HandleItemDeploy(_item, _nextDeploy);
+        var item = _item;
+        var next = _nextDeploy;
         _item = null;
         _nextDeploy = null;
+        if (null != next && null != item)
+            HandleItemDeploy(item, next);
     }
 
     private static void NextDeployByItemConfig(object obj)
     {
-        if (null != _nextDeploy && null != _cfgItem)
-            HandleItemDeploy(_cfgItem, _nextDeploy);
+        var cfgItem = _cfgItem;
+        var next = _nextDeploy;
         _cfgItem = null;
         _nextDeploy = null;
+        if (null != next && null != cfgItem)
+            HandleItemDeploy(cfgItem, next);
     }
 }
