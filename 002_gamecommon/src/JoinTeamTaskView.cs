@@ -144,7 +144,7 @@ public class JoinTeamTaskView : BaseTeamTaskView
 
     public void UpdatePersonTeamState()
     {
-        if(_model.IsTeamMatching())
+        if(!_model.IsTeamMatching())
         {
             foreach(var v in _itemList)
             {
