@@ -78,14 +78,15 @@ public class LeftPanel
             }
         }
 
-        // After every refresh the first button is selected and shown on the right. This also
-        // happens when it was hidden because the list is empty.
-        if (_itemViewList != null && _itemViewList.Count > 0)
+        // After every refresh the first button is selected and shown on the right. An empty list
+        // selects nothing and hides the right panel.
+        if (_itemViewList != null && configList.Count > 0)
         {
             _curSelectAnnoucementBtn = _itemViewList[0];
             _curSelectAnnoucementBtn.Selected(true);
             rightPanel.Template = _curSelectAnnoucementBtn.Template;
         }
+        rightPanel.Active = configList.Count > 0;
 
         float height = 0;
         // The grid height is set by hand to fit the visible items. For example, a cell of 60,
