@@ -38,7 +38,10 @@ public class LifeSkillListView : BaseSkillSubView
 		UpdateSkillList();
 		// Registered once at init and dropped in OnDispose; the reconnect handler adds it again
 		// for the newly created player data.
-		RoleControl.SelfData.SyncData.syncselfset.life_skill_sync_data.lifeskillmap.AddOnUpdateCallBack(OnLifeSkillUpdate);
+		if (RoleControl.SelfData.SyncData.syncselfset.life_skill_sync_data != null && RoleControl.SelfData.SyncData.syncselfset.life_skill_sync_data.lifeskillmap != null)
+		{
+			RoleControl.SelfData.SyncData.syncselfset.life_skill_sync_data.lifeskillmap.AddOnUpdateCallBack(OnLifeSkillUpdate);
+		}
         EventManager.Regist(EventEnum.selfPlayerCreated,OnReConnecttion);
 	}
 
@@ -56,7 +59,10 @@ public class LifeSkillListView : BaseSkillSubView
 	public override void OnDispose()
 	{
 		base.OnDispose();
-		RoleControl.SelfData.SyncData.syncselfset.life_skill_sync_data.lifeskillmap.RemoveOnUpdateCallBack(OnLifeSkillUpdate);
+		if (RoleControl.SelfData.SyncData.syncselfset.life_skill_sync_data != null && RoleControl.SelfData.SyncData.syncselfset.life_skill_sync_data.lifeskillmap != null)
+		{
+			RoleControl.SelfData.SyncData.syncselfset.life_skill_sync_data.lifeskillmap.RemoveOnUpdateCallBack(OnLifeSkillUpdate);
+		}
 		EventManager.UnRegist(EventEnum.selfPlayerCreated,OnReConnecttion);
 	}
 
