@@ -620,6 +620,11 @@ public class LoginSceneControlII : ControlBase
             _sceneGo = null;
             ResourceManager.RemoveRef(_scenePath, true);
         }
+        if (!string.IsNullOrEmpty(_lightmapPath))
+        {
+            ResourceManager.RemoveRef(_lightmapPath, true);
+            _lightmapPath = null;
+        }
 
         //角色进入场景的时候的效果
         _careerEnterSceneEffectDic.Clear();
