@@ -193,13 +193,15 @@ public class LostSkyRuinModel:ModelBase
         // Entry count is capped at 4, so the fourth cost applies to every entry after that.
         if (num > 4)
             num = 4;
+        if (num < 1)
+            num = 1;
 
         List<int> ccfgList = StringUtil.FormatStr2IntList(ConfigManager.GetConfig<ConfigConstconfig>(41007).ConstList);
 
         if (ccfgList == null || ccfgList.Count < 4)
             return 0;
 
-        // A ruin with num 0 or not in the list gives index -1 here, which throws.
+        // A ruin with num 0 or not in the list uses the first cost.
         return  ccfgList[num-1];
     }
 
