@@ -29,7 +29,7 @@ public class LoveModel : ModelBase {
 
     public int ProposePlayerID
     {
-        get { return _theOtherHalfPlayerID; }
+        get { return _proposePlayerID; }
     }
 
     public List<int> LoveToken
