@@ -240,6 +240,7 @@ public class LuaProtoUtility
         {
             table.push(L);
             SyncReadField(L, reader, translator, fieldInfo);
+            LuaDLL.Lua.lua_pop(L, 1);
             updateFieldFlag.Add(fieldInfo.member);
         }
     }
@@ -564,6 +565,7 @@ public class LuaProtoUtility
         {
             table.push(L);
             ReadField(L, reader, translator, fieldInfo);
+            LuaDLL.Lua.lua_pop(L, 1);
         }
     }
 
