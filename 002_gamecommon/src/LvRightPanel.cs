@@ -66,6 +66,10 @@ public class LvRightPanel
                 curView.Selected(true);
                 _currentItem = curView;
             }
+            else if (_currentItem == curView)
+            {
+                _currentItem = null;
+            }
         }
     }
     private void ItemvViewClickHandler(BaseItemView itemView)
