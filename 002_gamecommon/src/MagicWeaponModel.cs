@@ -151,7 +151,8 @@ public class MagicWeaponModel : ModelBase {
 				bool isFind = false;
 				ChangerStruct changerStruct = _changerList [i];
 				if (changerStruct != null) {
-					ConfigTrumpchanger trumpChanger = this.GetMagicWeaponConversionBaseData (changerStruct.type, changerStruct.star);
+					ConfigTrump ownerTrump = this.GetTrumpBaseDataByChangerId (changerStruct.type);
+					ConfigTrumpchanger trumpChanger = ownerTrump != null ? this.GetMagicWeaponConversionBaseData (ownerTrump.ID, changerStruct.star) : null;
 					if (trumpChanger != null) {
 						for (int j = 0; j < trumpChanger.AttrList.Count; j++) {
 							List<int> arr = trumpChanger.AttrList [j];
@@ -423,7 +424,7 @@ public class MagicWeaponModel : ModelBase {
 	public int UpgradeToLevelNeedExp(int level) {
 		int totalExp = 0;
 		List<ConfigBase> configList = ConfigManager.GetConfigs<ConfigTrumplevel>();
-		for (int i = 0; i < level; i++) {
+		for (int i = 0; i < level && i < configList.Count; i++) {
 			if (i != 0) {
 				var data = configList [i] as ConfigTrumplevel;
 				if (data != null) {
