@@ -322,6 +322,10 @@ public class FriendItemView : BaseItemView
     {
         RoleListMenuInfo roleListMenuInfo = new RoleListMenuInfo();
         FriendItemInfo friendInfo = ModelManager.Get<FriendModel>().friendItemInfoList.GetFriendItemInfoById(Info.friendStruct.playerid);
+        if (friendInfo == null)
+        {
+            return;
+        }
         roleListMenuInfo.playerId = friendInfo.friendStruct.playerid;
         roleListMenuInfo.career = friendInfo.friendStruct.career;
         roleListMenuInfo.lvl = friendInfo.friendStruct.lvl;
