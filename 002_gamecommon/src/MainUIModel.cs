@@ -264,6 +264,10 @@ public class MainUIModel : ModelBase
         // The list from the message is kept, not copied.
         _systemOpenAwardList = netMsg.reward_list;
         UpdateSystemInfo();
+        foreach (SystemOpenInfo info in systemOpenInfoDic.Values)
+        {
+            info.getAward = false;
+        }
         for (int i = 0; i < netMsg.reward_list.Count; i++)
         {
             int id = netMsg.reward_list[i];
