@@ -156,7 +156,7 @@ public class MarketListView : BaseMarketView
     void OnItemClickHandler(BaseTransactionSellItem item)
     {
         MarketItemView t_item = item as MarketItemView;
-        if (_currentItem == t_item)
+        if (_currentItem == t_item && _currentInfo == t_item.marketItemInfo)
         {
             return;
         }
