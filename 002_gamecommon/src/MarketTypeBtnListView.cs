@@ -168,6 +168,7 @@ public class MarketTypeBtnListView : BaseMarketView
             // Indexing throws if the sub-type has no entry in MarketItemIdMap or its list is
             // empty.
             MarketItemInfo info = MarketModel.MarketItemIdMap[subTypeList[i]][0];
+            list.Add(subTypeList[i]);
         }
 
         return list;
