@@ -118,6 +118,7 @@ public class MarketbagView : BaseMarketView
     protected override void InitEvent()
     {
         base.InitEvent();
+        EventManager.Regist(EventEnum.bagUpdate, OnRoomUpdate);
     }
 
     private void OnToggleClickHandler(NormalToggleView item)
@@ -232,8 +233,8 @@ public class MarketbagView : BaseMarketView
 
         _gridScroll.Reset();
 
-        UpdateItemRoomData();
         SetPage(0);
+        UpdateItemRoomData();
     }
 
 
@@ -317,7 +318,7 @@ public class MarketbagView : BaseMarketView
 
     public override void OnDispose()
     {
-        // bagUpdate is only unregistered here; this class never registers OnRoomUpdate.
+        // bagUpdate is registered in InitEvent and unregistered here.
         EventManager.UnRegist(EventEnum.bagUpdate, OnRoomUpdate);
         base.OnDispose();
     }
