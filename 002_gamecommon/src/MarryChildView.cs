@@ -278,14 +278,8 @@ public class MarryChildView : BaseSubView
         EventManager.Regist(EventEnum.OnMarryMateImmortalStar, UpdateView);
         if (RoleControl.SelfPlayerData.child_data != null)
         {
-            RoleControl.SelfPlayerData.child_data.RegisterFieldUpdateCallBack("trans", delegate ()
-            {
-                UpdateView();
-            });
-            RoleControl.SelfPlayerData.child_data.RegisterFieldUpdateCallBack("child_id", delegate ()
-            {
-                UpdateView();
-            });
+            RoleControl.SelfPlayerData.child_data.RegisterFieldUpdateCallBack("trans", OnChildFieldUpdate);
+            RoleControl.SelfPlayerData.child_data.RegisterFieldUpdateCallBack("child_id", OnChildFieldUpdate);
         }
     }
 
@@ -295,15 +289,14 @@ public class MarryChildView : BaseSubView
         EventManager.UnRegist(EventEnum.OnMarryMateImmortalStar, UpdateView);
         if (RoleControl.SelfPlayerData.child_data == null)
             return;
-        // A new delegate instance is passed here, not the one registered in AddEvent.
-        RoleControl.SelfPlayerData.child_data.RemoveFieldUpdateCallBack("trans", delegate ()
-        {
-            UpdateView();
-        });
-        RoleControl.SelfPlayerData.child_data.RemoveFieldUpdateCallBack("child_id", delegate ()
-        {
-            UpdateView();
-        });
+        // The same handler method registered in AddEvent is removed here.
+        RoleControl.SelfPlayerData.child_data.RemoveFieldUpdateCallBack("trans", OnChildFieldUpdate);
+        RoleControl.SelfPlayerData.child_data.RemoveFieldUpdateCallBack("child_id", OnChildFieldUpdate);
+    }
+
+    private void OnChildFieldUpdate()
+    {
+        UpdateView();
     }
 
     private void ActiveChild()
