@@ -71,7 +71,7 @@ public class MatrixControl : ControlBase
     {
         if(RoleControl.MainRole.RoleBaseData!=null && RoleControl.MainRole.RoleBaseData.SyncData!=null)
         {
-            if(RoleControl.MainRole.RoleBaseData.SyncData.player.refines !=null)
+            if(RoleControl.MainRole.RoleBaseData.SyncData.player != null && RoleControl.MainRole.RoleBaseData.SyncData.player.refines !=null)
             {
                 RoleControl.MainRole.RoleBaseData.SyncData.player.refines.AddOnAddCallBack(OnItemInfoChange);
                 RoleControl.MainRole.RoleBaseData.SyncData.player.refines.AddOnUpdateCallBack(OnItemInfoChange);
@@ -82,12 +82,11 @@ public class MatrixControl : ControlBase
         if (RoleControl.MainRole.RoleBaseData != null && RoleControl.MainRole.RoleBaseData.SyncData != null
                                                       && RoleControl.MainRole.RoleBaseData.SyncData.player != null)
         {
-			// The player null check here is not in the refines branch above, which reads player
-			// without checking it.
+			// The refines branch above applies the same player null check.
 			RoleControl.MainRole.RoleBaseData.SyncData.player.RegisterFieldUpdateCallBack("matrix",OnMatrixDetailInfoUpdate);
-        }
 
-        OnItemInfoChange(null,null);
+            OnItemInfoChange(null,null);
+        }
 
     }
     
