@@ -12,9 +12,8 @@ public class MeshGraphUtil {
         GameObject go = new GameObject("fan");
         var mf = go.AddComponent<MeshFilter>();
         var mr = go.AddComponent<MeshRenderer>();
-        // The arguments are passed as (radius, angle) while CreateSectorMesh takes (angle,
-        // radius).
-        CreateSectorMesh(mf.mesh, radius, angle, stepAngle);
+        // CreateSectorMesh takes (angle, radius).
+        CreateSectorMesh(mf.mesh, angle, radius, stepAngle);
         go.GetComponent<Renderer>().material = material;
         return go;
     }
@@ -141,7 +140,7 @@ public class MeshGraphUtil {
         uv[2] = new Vector2(0, 1);
         uv[3] = new Vector2(1, 1);
         mesh.uv = uv;
-        mesh.triangles = new int[] { 0, 1, 3, 0, 2, 3 };
+        mesh.triangles = new int[] { 0, 3, 1, 0, 2, 3 };
     }
 
     public static Mesh CreateRectangleMesh(float width, float height, float offsetW, float offsetH) {
@@ -232,8 +231,8 @@ public class MeshGraphUtil {
             }
 
             triangles[i * 6] = i * 2;
-            triangles[i * 6 + 1] = 1 + i * 2;
-            triangles[i * 6 + 2] = 3 + i * 2;
+            triangles[i * 6 + 1] = 3 + i * 2;
+            triangles[i * 6 + 2] = 1 + i * 2;
             triangles[i * 6 + 3] = i * 2;
             triangles[i * 6 + 4] = 2 + i * 2;
             triangles[i * 6 + 5] = 3 + i * 2;
