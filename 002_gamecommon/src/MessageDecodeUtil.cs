@@ -14,9 +14,8 @@ public class MessageDecodeUtil
     /// <summary>
     /// Keys are case-sensitive and matched exactly against the part before the first underscore in
     /// DecodeParam, so "SexId" and "sexid" need separate entries. A type not listed here falls
-    /// through to the Lua decoder. Every handler receives a boxed int, except
-    /// DecodeGuildNameWithServer, whose (string) cast throws when it is reached through
-    /// DecodeParam.
+    /// through to the Lua decoder. Every handler receives a boxed int through DecodeParam;
+    /// DecodeGuildNameWithServer also accepts a string.
     /// </summary>
     public static Dictionary<string, Func<object, string>> DecodeHandlerMap = new Dictionary<string, Func<object, string>>()
     {
@@ -622,7 +621,7 @@ public class MessageDecodeUtil
         // Expects a split list of at least three parts: [1] is a server id and [2] is the guild
         // name. For example, "x,7,Dragon" gives "<server 7 name>-Dragon". Shorter input is
         // returned unchanged.
-        string val = (string)id;
+        string val = id.ToString();
         List<string> strList = StringUtil.GetStrListSplitByChar(val);
         if(strList.Count >= 3)
         {
@@ -763,8 +762,8 @@ public class MessageDecodeUtil
     /// <summary>
     /// Maps each link's action (text before '%') to its '$'-separated params. The same dictionary
     /// instance is returned every call and is cleared at the start of the next, so callers must
-    /// copy it to keep it. Links without '%' are skipped. A repeated action in one message makes
-    /// Add throw.
+    /// copy it to keep it. Links without '%' are skipped. A repeated action in one message keeps
+    /// the last link's params.
     /// </summary>
     public static Dictionary<string, string[]> DeCodeChatParam(string content)
     {
@@ -780,7 +779,7 @@ public class MessageDecodeUtil
             {
                 string tStr = valAry[1];
                 string[] param = tStr.Split('$');
-                _tagLinkParamDic.Add(act, param);
+                _tagLinkParamDic[act] = param;
             }
         }
 
@@ -795,10 +794,9 @@ public class MessageDecodeUtil
         // the bracketed text. Both .* are greedy, so with several links the match runs to the last
         // '$' and the last brackets.
         Match match = Regex.Match(newText, @"\$link\:(\((\w*)\=(.*)\)).*\[(.+)\].*\$");
-        // A match failure still reports every group defined in the pattern, so this count never
-        // drops below 5, and a non-matching text yields five entries with empty groups rather than
-        // the one-entry result.
-        if (match.Groups.Count < 5)
+        // A match failure still reports every group defined in the pattern, so Success decides
+        // between the one-entry result and the five-entry result.
+        if (!match.Success)
         {
             results.Add(newText);
         }
@@ -828,9 +826,9 @@ public class MessageDecodeUtil
         string newText = content;
         List<string> results = new List<string>();
         // Greedy .* runs to the last "a>" in the text. The shape of the result is the same as
-        // DecodeLink, so the group-count test does not detect a failed match.
+        // DecodeLink, so a failed match gives the one-entry result.
         Match match = Regex.Match(newText, @"\<a href\=(\w*)\:(.*)a\>");  //_ 以1086543338776666113846424400@1 为例
-        if (match.Groups.Count < 3)
+        if (!match.Success)
         {
             results.Add(newText);
         }
@@ -852,7 +850,7 @@ public class MessageDecodeUtil
         List<string> results = new List<string>();
         // Tag format is <chatVoice=id:duration>, with both parts numeric and no spaces around '='.
         Match match = Regex.Match(newText, @"\<chatVoice\=(\d+)\:(\d+)\>"); //<chatVoice = 语音id:语音时长>
-        if (match.Groups.Count < 3)
+        if (!match.Success)
         {
             results.Add(newText);
         }
@@ -873,7 +871,7 @@ public class MessageDecodeUtil
         // The pattern comes from a localized word, so the group count and the meaning of group 1
         // depend on that text.
         Match match = Regex.Match(newText, LanguageManager.GetWord(1002398));
-        if (match.Groups.Count < 2)
+        if (!match.Success || match.Groups.Count < 2)
         {
             results.Add(newText);
         }
@@ -890,7 +888,7 @@ public class MessageDecodeUtil
         string newText = content;
         List<string> results = new List<string>();
         Match match = Regex.Match(newText, @"\<chatTime\=(\w*)\>");
-        if (match.Groups.Count < 2)
+        if (!match.Success)
         {
             results.Add(newText);
         }
@@ -907,7 +905,7 @@ public class MessageDecodeUtil
         string newText = content;
         List<string> results = new List<string>();
         Match match = Regex.Match(newText, @"\<chatItemInfo\=(\S*)\>"); //   <chatItemInfo = itemEntity:22037287624985312.103.2093.2098.20466.20505.1002 >
-        if (match.Groups.Count < 2)
+        if (!match.Success)
         {
             results.Add(newText);
         }
@@ -927,7 +925,7 @@ public class MessageDecodeUtil
         // Matches an emoji wrapped in a link, such as <link=abc>#12</link>. Only one- or two-digit
         // emoji numbers are accepted.
         Match match = Regex.Match(newText, @"\<link\=(\w*)>\#(\d{1,2})\</link\>");
-        if (match.Groups.Count < 3)
+        if (!match.Success)
         {
             results.Add(newText);
         }
@@ -946,7 +944,7 @@ public class MessageDecodeUtil
         List<string> results = new List<string>();
         // Group 1 is the value inside "(ship=...)", and group 0 keeps the parentheses.
         Match match = Regex.Match(newText, @"\(ship\=(\w*)\)"); //  | 上阵宠物成员[1006419(ship=123123123123)], 5158改相关  1006419
-        if (match.Groups.Count < 2)
+        if (!match.Success)
         {
             results.Add(newText);
         }
