@@ -175,7 +175,7 @@ public class MomentItem : BaseMomentItem
 			return;
     if(this._moment.hasImage)
     {
-      for(int i = 0; i < this._moment.momentData.pic_data.Count; i++)
+      for(int i = 0; i < this._moment.momentData.pic_data.Count && i < this._imgList.Count; i++)
       {
         string key = this._moment.momentData.pic_data[i].small_pic_url;
         // The event payload is the downloaded image's key; the matching picture index is also the
@@ -334,7 +334,7 @@ public class MomentItem : BaseMomentItem
     if (_moment.hasImage)
 		{
 			this._imgContainerRt.SetY(-allheight);
-			for (int i = 0; i < _moment.momentData.pic_data.Count; ++i)
+			for (int i = 0; i < _moment.momentData.pic_data.Count && i < this._imgList.Count; ++i)
 			{
         this._imgList[i].gameObject.SetActive(true);
         int index = i;
