@@ -351,7 +351,7 @@ public class MomentModel : ModelBase
             return;
         }
 
-        UpdateLoaction(StringUtil.Str2Int(locs[3]), StringUtil.Str2Int(locs[0]), locs[2], locs[4]);
+        UpdateLoaction(StringUtil.Str2Int(locs[3]), StringUtil.Str2Int(locs[0]), locs[4], locs[2]);
     }
 
     public void RemoveNotices()
