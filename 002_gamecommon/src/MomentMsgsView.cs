@@ -86,8 +86,8 @@ public class MomentMsgsView : BaseMonmentView
         }
     }
     /// <summary>
-    /// Only reacts to updates for the shown category or to All. Unlike the other handlers it does
-    /// not check dataMap first, so an update that arrives before that category has any data throws.
+    /// Only reacts to updates for the shown category or to All. Like the other handlers it checks
+    /// dataMap first, so nothing happens when that category has no data yet.
     /// </summary>
     private void OnMomentsUpdate(object obj)
     {
@@ -96,7 +96,10 @@ public class MomentMsgsView : BaseMonmentView
         {
             return;
         }
-        _scroll.Refresh(feu.dataMap[mediator.rightType].count, true);
+        if (feu.dataMap.ContainsKey(mediator.rightType))
+        {
+            _scroll.Refresh(feu.dataMap[mediator.rightType].count, true);
+        }
     }
 
     /// <summary>
