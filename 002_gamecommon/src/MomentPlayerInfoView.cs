@@ -253,7 +253,10 @@ public class MomentPlayerInfoView : BaseMonmentView
     public void RefreshView()
     {
         OnPlayerInfoUpdate(null);
-        UpdatePhotoView();
+        if (isSelf)
+        {
+            UpdatePhotoView();
+        }
     }
 
     /// <summary>
@@ -309,6 +312,7 @@ public class MomentPlayerInfoView : BaseMonmentView
             {
                 viewType = PhotoViewType.role;
             }
+            UpdatePhotoView();
         }
         else
         {
