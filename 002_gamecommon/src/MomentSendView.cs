@@ -423,9 +423,8 @@ public class MomentSendView : BaseMonmentView
             _isUploading = true;
             RecordUtility.UploadRecord(SpecialActivityType.Moment, MomentUtil.MomentRecordPath, (voiceId) =>
             {
-                // When photos are still to upload, the flag is cleared here; otherwise it stays
-                // set until SendMsg clears it.
-                _isUploading = uploadCount == 0;
+                // The flag stays set while any photos upload, until SendMsg clears it.
+                _isUploading = true;
                 // A failed voice upload, shown by an empty id, still sends the post, just without
                 // the voice clip.
                 if (!string.IsNullOrEmpty(voiceId))
