@@ -230,7 +230,7 @@ public class MonmentScrollView<T>: BaseSubView where T:BaseMomentItem
         UIUtil.SetHeight(_gridRt, _scrollHeight);
 
         // Head is kept where possible so the rebuilt list starts at the same data index.
-        if (head > maxCount)
+        if (head >= maxCount)
         {
             last = head = 0;
         }
