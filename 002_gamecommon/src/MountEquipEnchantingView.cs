@@ -204,8 +204,8 @@ public class MountEquipEnchantingView : MountSubView
 
     private void OnBagUpdate(object obj)
     {
-        // With a part already chosen, the list is rebuilt but the same row object is reselected,
-        // keeping the current part instead of jumping back to the first one.
+        // With a part already chosen, the list is rebuilt and the row now showing that part is
+        // reselected, keeping the current part instead of jumping back to the first one.
         if (null!= _strengEquipPartItem)
         {
             _equipPartDatas.Clear();
@@ -218,12 +218,35 @@ public class MountEquipEnchantingView : MountSubView
                 }
             }
             _equipPartScrollView.SetDatas(_equipPartDatas.Cast<object>().ToList(), false);
-            OnSelectEquipPart(_strengEquipPartItem);
+            MountEquipEnchantingCellItem selItem = FindShownPartItem(MountEquipModel.Select_Mount_Equip_Enchanting_Part);
+            if (null != selItem)
+            {
+                _rightPanel.SetActive(true);
+                m_objNoEquip.SetActive(false);
+                OnSelectEquipPart(selItem);
+            }
+            else
+            {
+                RefreshList();
+            }
         }
         else
         {
             RefreshList();
         }
+    }
+
+    private MountEquipEnchantingCellItem FindShownPartItem(int partIndex)
+    {
+        foreach (KeyValuePair<Transform, UIScrollItem> pair in _equipPartScrollView.GetShowItemDic())
+        {
+            MountEquipEnchantingCellItem cellItem = pair.Value as MountEquipEnchantingCellItem;
+            if (null != cellItem && pair.Key.gameObject.activeSelf && null != cellItem.GetDynamicData() && cellItem.EquipPartIndex == partIndex)
+            {
+                return cellItem;
+            }
+        }
+        return null;
     }
 
     public override void OnDispose()

@@ -412,7 +412,17 @@ public class MountEquipStrengView : MountSubView
                 }
             }
             _equipPartScrollView.SetDatas(_equipPartDatas.Cast<object>().ToList());
-            OnSelectEquipPart(_strengEquipPartItem);
+            MountNewEquipCell selCell = null;
+            foreach (KeyValuePair<Transform, UIScrollItem> pair in _equipPartScrollView.GetShowItemDic())
+            {
+                MountNewEquipCell cell = pair.Value as MountNewEquipCell;
+                if (cell != null && pair.Key.gameObject.activeSelf && cell.GetDynamicData() != null && cell.EquipPartIndex == MountEquipModel.Select_Mount_Equip_Streng_Part)
+                    selCell = cell;
+            }
+            if (selCell != null)
+                OnSelectEquipPart(selCell);
+            else
+                RefreshList();
         }
         else
         {

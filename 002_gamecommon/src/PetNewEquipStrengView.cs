@@ -319,8 +319,8 @@ public class PetNewEquipStrengView : PetNewSubView
     }
 
    /// <summary>
-   /// Keeps the current selection when one exists by reloading data and reapplying the same cell;
-   /// otherwise rebuilds and selects the first entry.
+   /// Keeps the current selection when one exists by reloading data and reselecting the row that
+   /// shows that part; otherwise rebuilds and selects the first entry.
    /// </summary>
    void OnBagUpdate(object obj)
     {
@@ -336,10 +336,17 @@ public class PetNewEquipStrengView : PetNewSubView
                 }
             }
             _equipPartScrollView.SetDatas(_equipPartDatas.Cast<object>().ToList(), false, false);
-            // Reuses the old cell object, which the scroll view may have rebound to new data in
-            // SetDatas.
-            OnSelectEquipPart(_strengEquipPartItem);
-            return;
+            // The row now showing the selected part is reselected; the old cell object may have been
+            // rebound to other data or hidden in SetDatas.
+            foreach (KeyValuePair<Transform, UIScrollItem> pair in _equipPartScrollView.GetShowItemDic())
+            {
+                PetNewEquipCell cell = pair.Value as PetNewEquipCell;
+                if (cell != null && pair.Key.gameObject.activeSelf && cell.GetDynamicData() != null && cell.EquipPartIndex == PetUtil.Select_Pet_Equip_Streng_Part)
+                {
+                    OnSelectEquipPart(cell);
+                    return;
+                }
+            }
         }
         RefreshList();
     }
