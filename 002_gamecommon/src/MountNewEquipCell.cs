@@ -61,9 +61,9 @@ public class MountNewEquipCell : UIScrollItem
     {
         base.SetData(data);
         _itemInfo = data as ItemInfo;
-        // PartType is 1-based, and _partIndex stores it 0-based. This line dereferences _itemInfo
-        // before the null check below, so data must be an ItemInfo.
-        _partIndex = (_itemInfo.template as ConfigItemmountequip).PartType - 1;
+        // PartType is 1-based, and _partIndex stores it 0-based. An empty slot keeps its current index.
+        if (_itemInfo != null)
+            _partIndex = (_itemInfo.template as ConfigItemmountequip).PartType - 1;
         gameObject.name = string.Format("item{0}", _partIndex + 1);
 
         Util.SetActiveExt(_iconHelper.GameObject, _itemInfo != null);
@@ -84,7 +84,7 @@ public class MountNewEquipCell : UIScrollItem
         {
             m_txtStrengLvl.text = _gridInfo.strength_lv == 0 ? "" : string.Format("+{0}", _gridInfo.strength_lv);
             // When a grid entry exists, the name carries the level suffix, for example "Saddle+2".
-            _nameText.text = string.Format("{0}{1}",_itemInfo.template.ItemName,m_txtStrengLvl.text);
+            _nameText.text = string.Format("{0}{1}",_nameText.text,m_txtStrengLvl.text);
         }
 
         UpdateSelect();
@@ -93,8 +93,8 @@ public class MountNewEquipCell : UIScrollItem
 
     public bool IsSelect
     {
-        // The getter checks the cell's own activeSelf, not the highlight object's.
-        get { return null != _selectGo && gameObject.activeSelf; }
+        // The getter checks the highlight object's activeSelf.
+        get { return null != _selectGo && _selectGo.activeSelf; }
         set
         {
             if (null != _selectGo)
