@@ -488,11 +488,13 @@ public sealed class MoveComponent : BehaviourComponent,IMoveComponent
 		float distance = Vector3Extension.XZSqrMagnitude(dstX, dstZ);
 
 		// Unlike MoveByPosAndSpeed this checks squared distance against 0.01, so targets under 0.1
-		// away are ignored, and stopDistance is not applied.
+		// away are ignored.
 		if (distance < 0.01f)
 		{
 			return;
 		}
+
+		this._stopDistance = stopDistance;
 
 		this._lastDstPos.x = this._dstPos.x;
 		this._lastDstPos.z = this._dstPos.z;
