@@ -84,7 +84,13 @@ public class NetManager : MonoBehaviour {
 
     public void BattleTcpConnectDirect()
     {
-        OnMsgCreateBattleHandShake(_lastMsgCreateBattleHandShake, null);
+        MsgCreateBattleHandShake msg = _lastMsgCreateBattleHandShake;
+        if (msg == null)
+            return;
+        _lastMsgCreateBattleHandShake = null;
+        OnMsgCreateBattleHandShake(msg, null);
+        if (_lastMsgCreateBattleHandShake == null)
+            _lastMsgCreateBattleHandShake = msg;
     }
 
 	void OnMsgConnectStateChange(Msg message, BaseConnector connector)
