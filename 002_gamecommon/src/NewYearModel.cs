@@ -12,6 +12,7 @@ public class NewYearModel : ModelBase, IGameAcivityHandler
 {
     private ConfigGameactivity _cfg;
     private bool _isOpen = false;
+    private HashSet<int> _openIds = new HashSet<int>();
 
     /// <summary>
     /// 已兑换的数量
@@ -77,6 +78,7 @@ public class NewYearModel : ModelBase, IGameAcivityHandler
         EventManager.UnRegist(EventEnum.NewDay, OnNewDay);
         base.ClearOnChangeRole();
         _isOpen = false;
+        _openIds.Clear();
         _numExchanged = 0;
         _numExchangedAdv = 0;
         _numGotAward = 0;
@@ -84,6 +86,7 @@ public class NewYearModel : ModelBase, IGameAcivityHandler
 
     public void OnEnableAcivityPlay(ConfigGameactivity cfg, ActivityInfo info)
     {
+        _openIds.Add(cfg.ActivityId);
         _isOpen = true;
         // The request is sent before _cfg is assigned. The response handler does not read _cfg.
         ReqNewYearInfo();
@@ -93,6 +96,9 @@ public class NewYearModel : ModelBase, IGameAcivityHandler
 
     public void OnDisableAcivityPlay(ConfigGameactivity cfg)
     {
+        _openIds.Remove(cfg.ActivityId);
+        if (_openIds.Count > 0)
+            return;
         _isOpen = false;
         _cfg = null;
         EventManager.UnRegist(EventEnum.NewDay, OnNewDay);
