@@ -85,25 +85,27 @@ public class NotVipView
     }
 
     /// <summary>
-    /// The grid reuses transforms, so items are keyed by transform. Data is bound only the first
-    /// time a transform appears, so a recycled transform keeps its first card and is not rebound
-    /// for a new index.
+    /// The grid reuses transforms, so items are keyed by transform. An item is created the first
+    /// time a transform appears, and its data is rebound each time the transform gets an index.
     /// </summary>
     private void OnScrollChange(Transform trans, int index)
     {
 
+        VipCardItem item;
         if (!_showItemDic.ContainsKey(trans))
         {
-            VipCardItem item;
-            if (!_showItemDic.ContainsKey(trans))
-            {
-                item = new VipCardItem(trans.gameObject);
-                item.clickCallback = VipCardClickCallback;
-                _showItemDic.Add(trans, item);
-            }
-            var curItem = _showItemDic[trans];
-            var tmpInfo = _model.vipCardCfgList[index];
-            curItem.info = tmpInfo;
+            item = new VipCardItem(trans.gameObject);
+            item.clickCallback = VipCardClickCallback;
+            _showItemDic.Add(trans, item);
+        }
+        var curItem = _showItemDic[trans];
+        var tmpInfo = _model.vipCardCfgList[index];
+        curItem.info = tmpInfo;
+        bool selected = _info != null && tmpInfo.ID == _info.ID;
+        curItem.Select(selected);
+        if (selected)
+        {
+            _curItem = curItem;
         }
     }
 
