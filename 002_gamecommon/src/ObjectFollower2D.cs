@@ -23,7 +23,7 @@ public class ObjectFollower2DInfo
     public bool visible;
 
     /// <summary>
-    /// rt must not be null. go is read from it here only; UpdateInfo does not change it.
+    /// rt must not be null. go is read from it here, and again in UpdateInfo when a new rt is given.
     /// </summary>
     public static ObjectFollower2DInfo CreateInstance(int type, uint uid, RectTransform rt, RoleBase roleBase)
     {
@@ -32,6 +32,10 @@ public class ObjectFollower2DInfo
     public void UpdateInfo(RectTransform rt, RoleBase roleBase)
     {
         this.rt = rt;
+        if (rt != null)
+        {
+            this.go = rt.gameObject;
+        }
         this.roleBase = roleBase;
     }
 
@@ -198,6 +202,10 @@ public class ObjectFollower2DManager : MonoBehaviour
 
     private void UpdateObjectFollowerItem(ObjectFollower2DInfo item)
     {
+        if (CheckTargetMissing(item))
+        {
+            return;
+        }
         item.UpdatePos();
     }
 
