@@ -198,6 +198,12 @@ public static class PartnerEquipUtil
 		}
 		int formulas = 0;
 		var formulaCfg = ConfigManager.GetConfig<ConfigFormulasconfig>(formulas);
+		if (formulaCfg == null)
+		{
+			coinid = (int)EPresetItem.Renown;
+			coincount = int.MaxValue;
+			return;
+		}
 
 		// Within the same band of ten levels it uses the flat cost; across bands it uses the
 		// difference of the two cumulative totals.
