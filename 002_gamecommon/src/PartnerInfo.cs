@@ -175,7 +175,7 @@ public class PartnerInfo
 	private static void DelaySendEquipEvent()
 	{
 		if (s_equipTick > 0) return;
-		TimerManager.Regist(0.2f, OnEquipTick, 1);
+		s_equipTick = TimerManager.Regist(0.2f, OnEquipTick, 1);
 	}
 
 	public static void ClearEquipTick()
