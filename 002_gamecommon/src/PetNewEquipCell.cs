@@ -78,7 +78,10 @@ public class PetNewEquipCell : UIScrollItem
       {
           base.SetData(data);
           _itemInfo = data as ItemInfo;
-          _partIndex = (_itemInfo.template as ConfigItempetequip).PartType - 1;
+          if (_itemInfo != null)
+          {
+              _partIndex = (_itemInfo.template as ConfigItempetequip).PartType - 1;
+          }
           gameObject.name = string.Format("item{0}", _partIndex + 1);
           Util.SetActiveExt(_iconHelper.GameObject, _itemInfo != null);
           if (_itemInfo != null)
@@ -97,7 +100,7 @@ public class PetNewEquipCell : UIScrollItem
           if (_gridInfo != null)
           {
               m_txtStrengLvl.text = _gridInfo.strength_lv == 0 ? "" : string.Format("+{0}", _gridInfo.strength_lv);
-              _nameText.text = string.Format("{0}{1}", _itemInfo.template.ItemName, m_txtStrengLvl.text);
+              _nameText.text = string.Format("{0}{1}", _nameText.text, m_txtStrengLvl.text);
           }
           UpdateSelect();
           RefreshRedPointState();
