@@ -183,9 +183,8 @@ public class MountEquipEnchantingView : MountSubView
     protected override void OnInvisible()
     {
         base.OnInvisible();
-        // OnDispose also unregisters events, so the RemoveEvent that follows repeats that
-        // unregistration.
-        OnDispose();
+        // Hiding only removes the events; the scroll view and cells are released in OnDispose,
+        // since InitView is not called again on a later show.
         RemoveEvent();
     }
     

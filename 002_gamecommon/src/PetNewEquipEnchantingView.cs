@@ -171,9 +171,8 @@ public class PetNewEquipEnchantingView : PetNewSubView
     protected override void OnInvisible()
     {
         base.OnInvisible();
-        // Hiding disposes the scroll view and the cells' bag listeners, while InitView is not
-        // called again on a later show.
-        OnDispose();
+        // Hiding only removes the events; the scroll view and cells are released in OnDispose,
+        // since InitView is not called again on a later show.
         RemoveEvent();
     }
 
@@ -191,11 +190,13 @@ public class PetNewEquipEnchantingView : PetNewSubView
     //响应背包刷新事件
     private void OnBagUpdate(object obj)
     {
-        // With a selection, the list is rebuilt without refocusing and the same selected row is
-        // rebound, so the right panel follows data changes without jumping back to the first
-        // piece.
+        // With a selection, the list is rebuilt without refocusing and the row showing the same
+        // part is rebound, so the right panel follows data changes without jumping back to the
+        // first piece.
         if (_strengEquipPartItem != null)
         {
+            int selectedPart = _strengEquipPartItem.EquipPartIndex;
+            _strengEquipPartItem = null;
             _equipPartDatas.Clear();
             for (int i = 0; i < 4; i++)
             {
@@ -205,7 +206,19 @@ public class PetNewEquipEnchantingView : PetNewSubView
                 }
             }
             _equipPartScrollView.SetDatas(_equipPartDatas.Cast<object>().ToList(), false, false);
-            OnSelectEquipPart(_strengEquipPartItem);
+            foreach (var kv in _equipPartScrollView.GetShowItemDic())
+            {
+                var row = kv.Value as PetNewEquipEnchantingCellItem;
+                if (row != null && kv.Key.gameObject.activeSelf && row.EquipPartIndex == selectedPart && row.GetDynamicData() != null)
+                {
+                    _strengEquipPartItem = row;
+                    break;
+                }
+            }
+            if (_strengEquipPartItem != null)
+                OnSelectEquipPart(_strengEquipPartItem);
+            else
+                RefreshList();
         }
         else
         {
