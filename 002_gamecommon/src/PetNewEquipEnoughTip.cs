@@ -20,6 +20,8 @@ public class PetNewEquipTypeSelectList
 	// 该组件挂在的物体
 	public GameObject gameObject;
 	private RectTransform _bgTrans;
+	// bg 的初始高度
+	private float _bgBaseHeight;
 
 	// 选择范围
 	private GameObject _grid;
@@ -48,6 +50,7 @@ public class PetNewEquipTypeSelectList
 		gameObject = go;
 
 		_bgTrans = UGUITools.GetComponent<RectTransform>(gameObject, "bg");
+		_bgBaseHeight = _bgTrans.sizeDelta.y;
 		_grid = UGUITools.Find(gameObject, "typeScroll/grid");
 		_templateItem = UGUITools.Find(gameObject, "typeScroll/grid/item");
 		
@@ -75,8 +78,7 @@ public class PetNewEquipTypeSelectList
 	
 	private void SetUpEquipTypeItem(List<List<string>> itemDict, SelectType selectType)
 	{	
-		// Cached rows beyond itemDict.Count are not hidden or cleared, so they keep their old
-		// text.
+		// Cached rows beyond itemDict.Count are hidden after this loop.
 		for(int i = 0; i < itemDict.Count; i++)
 		{
 			// Each entry is expected as [label, numeric id]. A missing or non-numeric id makes
@@ -94,6 +96,7 @@ public class PetNewEquipTypeSelectList
 			{
 				item = _cacheItems[i];
 			}
+			item.desc.transform.parent.gameObject.SetActive(true);
 			
 			item.desc.text = info[0];
 			item.id = int.Parse(info[1]);
@@ -104,14 +107,18 @@ public class PetNewEquipTypeSelectList
 				item.desc.color = ModelManager.Get<PetNewLogicMain>().GetQualityColor(item.id);
 			}
 		}
+		for(int i = itemDict.Count; i < _cacheItems.Count; i++)
+		{
+			_cacheItems[i].desc.transform.parent.gameObject.SetActive(false);
+		}
 		
 		// Only five rows count toward the height, so longer lists scroll inside the fixed box. The
-		// height is added to the current value, so each call grows the background again.
-		int showCount = _cacheItems.Count >= 5 ? 5 : _cacheItems.Count;
+		// height is added to the initial bg height, so repeated calls give the same box.
+		int showCount = itemDict.Count >= 5 ? 5 : itemDict.Count;
 		
 		// Reads _cacheItems[0], so an empty first call throws. With a row height of 40 and 7
-		// cached rows, the height grows by 40*5+20 = 220.
-		_bgTrans.sizeDelta = new Vector2(_bgTrans.sizeDelta.x, _bgTrans.sizeDelta.y + _cacheItems[0].height * showCount + 20);
+		// shown entries, the height is the initial height plus 40*5+20 = 220.
+		_bgTrans.sizeDelta = new Vector2(_bgTrans.sizeDelta.x, _bgBaseHeight + _cacheItems[0].height * showCount + 20);
 	}
 	
 	private void ClosePanel(GameObject go)
