@@ -47,12 +47,12 @@ public class PetNewLevelUp : PetNewSubView
         ConfigPetstarconfig nextExpData = ConfigManager.GetConfig<ConfigPetstarconfig>(configId);
         // The star bonus is a per-ten-thousand ratio of the level stat: 1500 with a level stat of
         // 400 adds 60, so 460 is shown.
-        int yitiStar = (int)((float)(curExpData.AttrList[0][1]) / 10000 * curConfig.AttrList[0][1]);
-        int tempCur = curConfig.AttrList[0][1];
+        int yitiStar = (curConfig == null || curExpData == null) ? 0 : (int)((float)(curExpData.AttrList[0][1]) / 10000 * curConfig.AttrList[0][1]);
+        int tempCur = curConfig == null ? 0 : curConfig.AttrList[0][1];
         _baseAttributesTxt[1].text = (tempCur + yitiStar).ToString();
         
         // The gain is hidden when the pet is at max level or any config is missing; this check
-        // comes after curConfig and curExpData have already been read.
+        // comes after the base stat has already been shown.
         if (curConfig == null || nextConfig == null || curExpData == null || nextExpData == null)
         {
             _upAttributesGo[1].SetActive(false);
