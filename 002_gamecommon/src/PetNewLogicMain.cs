@@ -243,11 +243,11 @@ public class PetNewLogicMain : ModelBase
                 nextSection++;
                 nextStar -= 10;
             }
-            // On a backward step nextSection is set to -1 before the check, so it always lands on
-            // key 0.
+            // On a backward step the first section lands on key 0, and a later section steps back
+            // into the previous section.
             if (upStar < 0)    //　减去星星数量的时候防止越界问题bug
             {
-                nextSection = -1;
+                nextSection = curSection;
                 if (nextSection <= 1) //　属性表的ConfigKey值之前从0开始
                 {
                     nextSection = 0;
