@@ -204,7 +204,7 @@ public class  PetNewModelInfo
                 modelRotationY = (int)StringUtil.Str2V3(roSrt).y;
             }
             _dyePetDisplay.ReAddMonsterModelThenDye(modelId, 15, 
-                0, 0, null, 
+                0, 0, ModelLoadFinish, 
                 400, 400, new Vector3(0, 0, 0), 
                 modelScale, modelPosY, 
                 modelRotationY, false, UIComModel.AnimationType.OnlyShow,
