@@ -292,7 +292,10 @@ public class PetNewView : PanelBase
         // Assumes a toggle is selected. Data events are registered only while shown, and OnShow
         // always selects one.
         var currentIndex = _toggleList.IndexOf(_currentItem);
-        _viewList[currentIndex].RefreshView();
+        if (currentIndex >= 0 && currentIndex < _viewList.Count)
+        {
+            _viewList[currentIndex].RefreshView();
+        }
         _modelInfo.UpdateView(false);
     }
     /// <summary>
