@@ -54,7 +54,7 @@ using BRIBETEC.Base.Utils;
             float targetH;
             float targetW;
             float standardScale =  GlobalDefine.UI_HEIGHT / GlobalDefine.UI_WIDTH;
-            float picScale = _localPhotoData.sourTexture.height / _localPhotoData.sourTexture.width;
+            float picScale = (float)_localPhotoData.sourTexture.height / _localPhotoData.sourTexture.width;
 
             // A picture relatively taller than the screen is limited by height. Otherwise it is
             // limited by width, and the other side is scaled to match.
@@ -103,7 +103,7 @@ using BRIBETEC.Base.Utils;
             float targetH;
             float targetW;
             float standardScale = GlobalDefine.UI_HEIGHT / GlobalDefine.UI_WIDTH;
-            float picScale = _photoData.height / _photoData.width;
+            float picScale = (float)_photoData.height / _photoData.width;
 
             if (standardScale < picScale)
             {
