@@ -43,8 +43,10 @@ public class PhotoUtil
         // LoadImage resizes the 2x2 texture to the decoded image. Null is returned when the bytes
         // can't be decoded.
         Texture2D tex = new Texture2D (2, 2, TextureFormat.RGB24, false);
-        if (!tex.LoadImage (bytes))
+        if (!tex.LoadImage (bytes)) {
+            UnityEngine.Object.Destroy (tex);
             return null;
+        }
 
         int offsetX, offsetY, newSize;
         if (tex.width > tex.height) {
@@ -61,8 +63,10 @@ public class PhotoUtil
         Texture2D newTex = new Texture2D (newSize, newSize, TextureFormat.RGB24, false);
         newTex.SetPixels (cs);
         newTex.Apply ();
+        UnityEngine.Object.Destroy (tex);
 
         byte[] data = ScaleTexture (newTex.EncodeToJPG (), width, height);
+        UnityEngine.Object.Destroy (newTex);
         return data;
     }
 
@@ -72,9 +76,12 @@ public class PhotoUtil
 
         if (tex.LoadImage (bytes)) {
             TextureScale.Bilinear (tex, width, height);
-            return tex.EncodeToJPG ();
+            byte[] data = tex.EncodeToJPG ();
+            UnityEngine.Object.Destroy (tex);
+            return data;
         }
 
+        UnityEngine.Object.Destroy (tex);
         return null;
     }
 
