@@ -121,14 +121,14 @@ public static class PlayerDamageInfo {
             while (hurtIt.MoveNext()) {
                 EnDefendMap(ref defendMap, hurtIt.Current.Key, hurtIt.Current.Value.value, hurtIt.Current.Value.name,
                     true,
-                    isSelf, hurtIt.Current.Value.masteruid);
+                    hurtIt.Current.Value.isSelf, hurtIt.Current.Value.masteruid);
             }
 
             var cureIt = cureMap.GetEnumerator();
             while (cureIt.MoveNext()) {
                 EnDefendMap(ref defendMap, cureIt.Current.Key, cureIt.Current.Value.value, cureIt.Current.Value.name,
                     true,
-                    isSelf, cureIt.Current.Value.masteruid);
+                    cureIt.Current.Value.isSelf, cureIt.Current.Value.masteruid);
             }
         }
     }
