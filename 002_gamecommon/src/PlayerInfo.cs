@@ -140,7 +140,10 @@ internal class PlayerInfo
 		FriendType friendTypeById = ModelManager.Get<FriendModel>().friendItemInfoList.GetFriendTypeById(this._infoDamage.playerId);
 		// The button shows only for other players who are strangers, not for the local player or
 		// existing friends.
-		this._goFriend.SetActive(reportInfo.playerId != RoleControl.SelfPlayerID && friendTypeById == FriendType.Stranger);
+		if (null != this._goFriend)
+		{
+			this._goFriend.SetActive(reportInfo.playerId != RoleControl.SelfPlayerID && friendTypeById == FriendType.Stranger);
+		}
 		this.SetDef(reportInfo.def, allDef);
 	}
 
