@@ -406,6 +406,14 @@ namespace ProtoBuf.Net
                     ProtoWriter.WriteFieldHeader(fieldId, WireType.Variant, mWriter);
                     ProtoWriter.WriteInt32(LuaDLL.xlua_tointeger(L, -1), mWriter);
                     break;
+                case MsgFieldType.Uint64:
+                    ProtoWriter.WriteFieldHeader(fieldId, WireType.Variant, mWriter);
+                    ProtoWriter.WriteUInt64(LuaDLL.lua_touint64(L, -1), mWriter);
+                    break;
+                case MsgFieldType.Int64:
+                    ProtoWriter.WriteFieldHeader(fieldId, WireType.Variant, mWriter);
+                    ProtoWriter.WriteInt64(LuaDLL.lua_toint64(L, -1), mWriter);
+                    break;
                 case MsgFieldType.String:
                     ProtoWriter.WriteFieldHeader(fieldId, WireType.String, mWriter);
                     ProtoWriter.WriteString(LuaDLL.lua_tostring(L, -1), mWriter);
