@@ -36,14 +36,14 @@ public class HotUpdateTests : IDisposable
 
     /// <summary>A package whose filelist holds the start window and "data/b.txt" (old), and a CDN at
     /// version 0.1.20.1 whose filelist holds the same start window and cdnB under crcB; runs the start.</summary>
-    string RunStart(byte[] oldB, byte[] cdnB, long crcB)
+    string RunStart(byte[] oldB, byte[] cdnB, long crcB, string versionInfo = "default 7")
     {
         byte[] wnd = File.ReadAllBytes(Path.Combine(_root, "002_gamecommon/data/StreamingAssets", WndPath));
         string streaming = Path.Combine(_dir, "streaming"), cdn = Path.Combine(_dir, "cdn"), persistent = Path.Combine(_dir, "persistent");
         Write(Path.Combine(streaming, WndPath), wnd);
         Write(Path.Combine(streaming, "filelist"), FilelistBundle("filelist", (WndPath, wnd, Crc(wnd)), ("data/b.txt", oldB, Crc(oldB))));
         Write(Path.Combine(cdn, "reviewinfo/reviewinfo.txt"), Encoding.UTF8.GetBytes("android_default 0.0.0.0"));
-        Write(Path.Combine(cdn, "versioninfo/versioninfo.txt"), Encoding.UTF8.GetBytes("default 7"));
+        Write(Path.Combine(cdn, "versioninfo/versioninfo.txt"), Encoding.UTF8.GetBytes(versionInfo));
         Write(Path.Combine(cdn, "android_7/version.txt"), Encoding.UTF8.GetBytes("0.1.20.1\n0.1.15.0"));
         var list = new[] { (WndPath, wnd, Crc(wnd)), ("data/b.txt", cdnB, crcB) };
         Write(Path.Combine(cdn, "android_7/filelist"), FilelistBundle("filelist", list));
@@ -74,6 +74,16 @@ public class HotUpdateTests : IDisposable
         Assert.Equal(newB, File.ReadAllBytes(Path.Combine(persistent, "data/b.txt")));
         Assert.False(File.Exists(Path.Combine(persistent, WndPath)));
         Assert.Equal("0.1.20.1\n0.1.15.0", File.ReadAllText(Path.Combine(persistent, "version.txt")));
+    }
+
+    [Fact]
+    public void AVersionInfoEndingInANewlineStillUpdates()
+    {
+        byte[] oldB = Encoding.UTF8.GetBytes("old b"), newB = Encoding.UTF8.GetBytes("new b, longer");
+
+        string persistent = RunStart(oldB, newB, Crc(newB), "default 7\n");
+
+        Assert.Equal(newB, File.ReadAllBytes(Path.Combine(persistent, "data/b.txt")));
     }
 
     [Fact]
