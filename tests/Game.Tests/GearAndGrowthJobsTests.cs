@@ -498,6 +498,41 @@ public class GearAndGrowthJobsTests
         }
     }
 
+    [Fact]
+    public void UndressingAWornEquipFromItsTipSendsItsSlotAndTheAnswerIsTold()
+    {
+        using (var world = new World())
+        {
+            // Worn on part 2 (slot 1): the bag window, opened from its main city icon, shows it in display cell 4; its tip's
+            // undress entry asks to take off slot 1 of the equip bag, and the server's answer is told.
+            Wear(world, 1);
+            Assert.True(EngineLoop.RunUntil(() => world.Model("BagModel").Equip.GetItem(1) != null, 10));
+            UIInput.Click(Icon(world, "WndBag"));
+            Transform cells = world.Shown("WndBag").FindChild("EquipView/cells");
+            Assert.True(EngineLoop.RunUntil(() => cells.childCount > 4, 10));
+            UIInput.Click(cells.GetChild(4).gameObject);
+            var undressWord = world.Word(1000234);
+            Transform undress = null;
+            Assert.True(EngineLoop.RunUntil(() =>
+            {
+                foreach (Transform menu in world.Shown("WndItemTip").FindChild("tip0/info/menusY"))
+                    if (menu.gameObject.activeSelf && menu.FindChild("Text").GetComponent<Text>().text == undressWord)
+                        undress = menu;
+                return undress != null;
+            }, 10));
+            UIInput.Click(undress.gameObject);
+            dynamic request = world.Read("MsgRequestUnDress");
+            Assert.Equal(3, request.src_item_pos.bag_type);
+            Assert.Equal(1, request.src_item_pos.bag_index);
+            dynamic answer = world.Msg("MsgResponseUnDress");
+            answer.result = 1;
+            world.Reply(answer);
+            var told = world.Word(1000729) + world.Word(1000170);
+            Transform tips = world.Shown("QuickTips");
+            Assert.True(EngineLoop.RunUntil(() => Array.Exists(tips.GetComponentsInChildren<Text>(), t => t.text == told), 10), told);
+        }
+    }
+
     /// <summary>Equip 30001 worn in the given slots, and every slot's grid (EquipPartEnum.Count), as the server syncs them.</summary>
     static void Wear(World world, params int[] slots)
     {
