@@ -672,8 +672,18 @@ public class SocialAndGuildJobsTests
             Transform team = null;
             Assert.True(EngineLoop.RunUntil(() => (team = grid.Cast<Transform>().FirstOrDefault(t => t.gameObject.activeSelf)) != null, 10));
 
-            // A team's button lists the members; picking one asks to make that member the team's leader, and the
-            // server's yes shows the leader in the team's row.
+            // A team's button lists the members while the elite battle's ranking activity is open (the server opens it; its
+            // config row is the test's own); picking one asks to make that member the team's leader, and the server's yes
+            // shows the leader in the team's row.
+            ((dynamic)world.Static("LuaManager", "Instance")).LuaEnv.DoString(
+                "local t = ConfigManager.GetConfigs('ConfigGameactivity') t[2] = { ActivityId = 1 }");
+            dynamic activity = world.Msg("ActivityInfo");
+            activity.id = 2;
+            activity.open_state = 1;
+            dynamic activities = world.Msg("MsgReponsetAllActivity");
+            activities.activity_list.Add(activity);
+            world.Reply(activities);
+            Assert.True(EngineLoop.RunUntil(() => (bool)world.Type("GameActivityManager").GetMethod("IsOpen").Invoke(null, new object[] { 1 }), 10));
             Click(team, "Button");
             Transform select = world.Shown("WndGuildEliteBattleSelectLeader");
             Transform member = null;
