@@ -672,6 +672,11 @@ public class SocialAndGuildJobsTests
             Transform team = null;
             Assert.True(EngineLoop.RunUntil(() => (team = grid.Cast<Transform>().FirstOrDefault(t => t.gameObject.activeSelf)) != null, 10));
 
+            // While the elite battle's ranking activity is closed, a team's button lists no members.
+            Click(team, "Button");
+            EngineLoop.Run(0.5f);
+            Assert.False(world.Game.Visible(world.View("WndGuildEliteBattleSelectLeader")));
+
             // A team's button lists the members while the elite battle's ranking activity is open (the server opens it; its
             // config row is the test's own); picking one asks to make that member the team's leader, and the server's yes
             // shows the leader in the team's row.
