@@ -729,6 +729,11 @@ public class PastimeAndSystemJobsTests : IDisposable
             Assert.Equal("a", content.text);
             UIInput.Click(rows[1].gameObject);
             Assert.Equal("b", content.text);
+
+            // The activity tab has no rows of its own: none shows, and no announcement is left on the right.
+            UIInput.Click(notes.FindChild("CommonTabBtns/btn2").gameObject);
+            Assert.DoesNotContain(notes.FindChild("leftPanel/scrollRect/grid").Cast<Transform>(), r => r.gameObject.activeSelf);
+            Assert.False(notes.FindChild("rightPanel").gameObject.activeSelf);
         }
     }
 }
