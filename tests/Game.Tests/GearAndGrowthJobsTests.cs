@@ -175,6 +175,11 @@ public class GearAndGrowthJobsTests
             Assert.True(EngineLoop.RunUntil(() => pack.NumOf(20001) == 1, 10));
             WindowRecipes.ShowThroughUi(world, "WndMountEquip", 2);
             InlayInFirstHole(world, "WndMountEquip", "Mount", 1, 4, 3, 5, () => model.GetMountEquipGridInfo(3));
+
+            // Grid 3's equip taken off while its part is picked: the enchant tab picks the part left, part 1.
+            Sync(world, "syncselfset.mount_equip_bag.baggrids", Server.MapRemoval(3));
+            Transform parts = world.Shown("WndMountEquip").FindChild("enchantingView/leftPanel/scroll/scrollGrid");
+            Assert.True(EngineLoop.RunUntil(() => parts.FindChild("item1/selectImg").gameObject.activeSelf, 10));
         }
     }
 
