@@ -55,10 +55,15 @@ public class BaseConnector
 
 	public virtual void Connect(string host, int port)
 	{
-		_received = 0;
-		_bufferOffset = 0;
-		_lastFragmentEndIndex = 0;
-		_bCloseFlag = false;
+		// Under the lock the worker's close of the old socket either finishes first or sees the
+		// flag cleared, so it never closes the socket this connect makes.
+		lock (_objLock)
+		{
+			_received = 0;
+			_bufferOffset = 0;
+			_lastFragmentEndIndex = 0;
+			_bCloseFlag = false;
+		}
 	}
 
 	void BeginSend()
@@ -212,10 +217,13 @@ public class BaseConnector
 	{
 		if (_socket == null)
 			return;
-		if (_bCloseFlag)
+		lock (_objLock)
 		{
-			CloseSocket();
-			return;
+			if (_bCloseFlag)
+			{
+				CloseSocket();
+				return;
+			}
 		}
 		if (!_socket.Connected)
 			return;
