@@ -217,7 +217,8 @@ public class MountEquipEnchantingView : MountSubView
                 }
             }
             _equipPartScrollView.SetDatas(_equipPartDatas.Cast<object>().ToList(), false);
-            MountEquipEnchantingCellItem selItem = FindShownPartItem(MountEquipModel.Select_Mount_Equip_Enchanting_Part);
+            MountEquipEnchantingCellItem selItem = _equipPartScrollView.FindShownItem<MountEquipEnchantingCellItem>(
+                cell => null != cell.GetDynamicData() && cell.EquipPartIndex == MountEquipModel.Select_Mount_Equip_Enchanting_Part);
             if (null != selItem)
             {
                 _rightPanel.SetActive(true);
@@ -233,19 +234,6 @@ public class MountEquipEnchantingView : MountSubView
         {
             RefreshList();
         }
-    }
-
-    private MountEquipEnchantingCellItem FindShownPartItem(int partIndex)
-    {
-        foreach (KeyValuePair<Transform, UIScrollItem> pair in _equipPartScrollView.GetShowItemDic())
-        {
-            MountEquipEnchantingCellItem cellItem = pair.Value as MountEquipEnchantingCellItem;
-            if (null != cellItem && pair.Key.gameObject.activeSelf && null != cellItem.GetDynamicData() && cellItem.EquipPartIndex == partIndex)
-            {
-                return cellItem;
-            }
-        }
-        return null;
     }
 
     public override void OnDispose()

@@ -412,13 +412,8 @@ public class MountEquipStrengView : MountSubView
                 }
             }
             _equipPartScrollView.SetDatas(_equipPartDatas.Cast<object>().ToList());
-            MountNewEquipCell selCell = null;
-            foreach (KeyValuePair<Transform, UIScrollItem> pair in _equipPartScrollView.GetShowItemDic())
-            {
-                MountNewEquipCell cell = pair.Value as MountNewEquipCell;
-                if (cell != null && pair.Key.gameObject.activeSelf && cell.GetDynamicData() != null && cell.EquipPartIndex == MountEquipModel.Select_Mount_Equip_Streng_Part)
-                    selCell = cell;
-            }
+            MountNewEquipCell selCell = _equipPartScrollView.FindShownItem<MountNewEquipCell>(
+                cell => cell.GetDynamicData() != null && cell.EquipPartIndex == MountEquipModel.Select_Mount_Equip_Streng_Part);
             if (selCell != null)
                 OnSelectEquipPart(selCell);
             else

@@ -206,15 +206,8 @@ public class PetNewEquipEnchantingView : PetNewSubView
                 }
             }
             _equipPartScrollView.SetDatas(_equipPartDatas.Cast<object>().ToList(), false, false);
-            foreach (var kv in _equipPartScrollView.GetShowItemDic())
-            {
-                var row = kv.Value as PetNewEquipEnchantingCellItem;
-                if (row != null && kv.Key.gameObject.activeSelf && row.EquipPartIndex == selectedPart && row.GetDynamicData() != null)
-                {
-                    _strengEquipPartItem = row;
-                    break;
-                }
-            }
+            _strengEquipPartItem = _equipPartScrollView.FindShownItem<PetNewEquipEnchantingCellItem>(
+                row => row.EquipPartIndex == selectedPart && row.GetDynamicData() != null);
             if (_strengEquipPartItem != null)
                 OnSelectEquipPart(_strengEquipPartItem);
             else

@@ -338,14 +338,12 @@ public class PetNewEquipStrengView : PetNewSubView
             _equipPartScrollView.SetDatas(_equipPartDatas.Cast<object>().ToList(), false, false);
             // The row now showing the selected part is reselected; the old cell object may have been
             // rebound to other data or hidden in SetDatas.
-            foreach (KeyValuePair<Transform, UIScrollItem> pair in _equipPartScrollView.GetShowItemDic())
+            PetNewEquipCell selCell = _equipPartScrollView.FindShownItem<PetNewEquipCell>(
+                cell => cell.GetDynamicData() != null && cell.EquipPartIndex == PetUtil.Select_Pet_Equip_Streng_Part);
+            if (selCell != null)
             {
-                PetNewEquipCell cell = pair.Value as PetNewEquipCell;
-                if (cell != null && pair.Key.gameObject.activeSelf && cell.GetDynamicData() != null && cell.EquipPartIndex == PetUtil.Select_Pet_Equip_Streng_Part)
-                {
-                    OnSelectEquipPart(cell);
-                    return;
-                }
+                OnSelectEquipPart(selCell);
+                return;
             }
         }
         RefreshList();

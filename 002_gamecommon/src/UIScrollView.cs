@@ -182,6 +182,23 @@ public class UIScrollView
     }
 
     /// <summary>
+    /// The first active shown cell of type T that match accepts, or null. Hidden cells still hold
+    /// their old data, so they are skipped.
+    /// </summary>
+    public T FindShownItem<T>(Func<T, bool> match) where T : UIScrollItem
+    {
+        foreach (KeyValuePair<Transform, UIScrollItem> item in _showItemDic)
+        {
+            T cell = item.Value as T;
+            if (cell != null && item.Key.gameObject.activeSelf && match(cell))
+            {
+                return cell;
+            }
+        }
+        return null;
+    }
+
+    /// <summary>
     /// Scrolls to index 0, then picks the active shown cell with the highest local y (the topmost),
     /// starting from -1000 so cells below that are never chosen.
     /// </summary>
