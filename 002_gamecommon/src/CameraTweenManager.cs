@@ -152,18 +152,12 @@ public class CameraTweenManager : MonoBehaviour
 						else if (v.GetType() == typeof(float))
 							value = float.Parse(value.ToString());
 						else if (v.GetType() == typeof(Vector3))
-							value = ParseVector3(value.ToString());
+							value = StringUtil.Str2V3(value.ToString());
 						fieldInfo.SetValue(tweenData, value);
 					}
 				}
 			}
 		}
-	}
-
-	private static Vector3 ParseVector3(string text)
-	{
-		string[] parts = text.Trim('(', ')', ' ').Split(',');
-		return new Vector3(float.Parse(parts[0]), float.Parse(parts[1]), float.Parse(parts[2]));
 	}
 
 	public void Play(int tweenDataID, bool finishReset = true)
