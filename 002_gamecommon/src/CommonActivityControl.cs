@@ -36,13 +36,7 @@ public class CommonActivityControl : ControlBase
         ModelManager.Get<OpenServicesModel>().ChangedRedPointStatus();
         _startTimer.Stop();
         _endTimer.Stop();
-        var now = Util.GetServerTime();
-        var listLatesteToday = 0;
-        foreach (var v in _commonActivityModel.ActivityHelper.GetActivityList(CommonActivityTypeEnum.CombineActivity))
-        {
-            if (v.ShowTime > now && (listLatesteToday == 0 || v.ShowTime < listLatesteToday))
-                listLatesteToday = v.ShowTime;
-        }
+        var listLatesteToday = EarliestToCome(v => v.ShowTime);
         int secondsLate = listLatesteToday - Util.GetServerTime();
         if (secondsLate > 0)
         {
@@ -53,12 +47,7 @@ public class CommonActivityControl : ControlBase
             _startTimer.Start();
         }
 
-        var listEarliestStarted = 0;
-        foreach (var v in _commonActivityModel.ActivityHelper.GetActivityList(CommonActivityTypeEnum.CombineActivity))
-        {
-            if (v.HideTime > now && (listEarliestStarted == 0 || v.HideTime < listEarliestStarted))
-                listEarliestStarted = v.HideTime;
-        }
+        var listEarliestStarted = EarliestToCome(v => v.HideTime);
         secondsLate = listEarliestStarted - Util.GetServerTime();
         if (secondsLate > 0)
         {
@@ -68,6 +57,21 @@ public class CommonActivityControl : ControlBase
             }, true, secondsLate);
             _endTimer.Start();
         }
+    }
+
+    /// <summary>
+    /// The earliest of the combine activities' times that is still to come, or 0 when none is.
+    /// </summary>
+    private int EarliestToCome(System.Func<CommonActivityVo, int> time)
+    {
+        var now = Util.GetServerTime();
+        var earliest = 0;
+        foreach (var v in _commonActivityModel.ActivityHelper.GetActivityList(CommonActivityTypeEnum.CombineActivity))
+        {
+            if (time(v) > now && (earliest == 0 || time(v) < earliest))
+                earliest = time(v);
+        }
+        return earliest;
     }
 
     //2.登录游戏请求所有活动信息
