@@ -277,6 +277,7 @@ public class RichText : Text
         this.sb.Length = 0;
         this.sb.EnsureCapacity(strToParse.Length);
         this.charsIdForClass.Clear();
+        this.areaForClass.Clear();
         foreach (string s in splittedStr)
         {
             keyBuilder.Remove(0, keyBuilder.Length);
@@ -547,7 +548,7 @@ public class RichText : Text
 							if (pair[0]>cTextGen.lines[i].startCharIdx && pair[0]<cTextGen.lines[i+1].startCharIdx) {
 								areaForClass[kv.Key][subCount].Add (new Rect(cTextGen.verts[pair[0]*4].position.x, cTextGen.verts[pair[0]*4+3].position.y, cTextGen.verts[(cTextGen.lines[i+1].startCharIdx-1)*4+1].position.x - cTextGen.verts[pair[0]*4].position.x,cTextGen.lines[i].height));
 							} else if (pair[1] > cTextGen.lines[i].startCharIdx && pair[1]<cTextGen.lines[i+1].startCharIdx) {
-								areaForClass[kv.Key][subCount].Add (new Rect(cTextGen.verts[pair[1]*4].position.x, cTextGen.verts[pair[1]*4+3].position.y, cTextGen.verts[pair[1]*4+1].position.x - cTextGen.verts[cTextGen.lines[i].startCharIdx*4].position.x, cTextGen.lines[i].height));
+								areaForClass[kv.Key][subCount].Add (new Rect(cTextGen.verts[cTextGen.lines[i].startCharIdx*4].position.x, cTextGen.verts[pair[1]*4+3].position.y, cTextGen.verts[pair[1]*4+1].position.x - cTextGen.verts[cTextGen.lines[i].startCharIdx*4].position.x, cTextGen.lines[i].height));
 								break;
 							} else if (pair[0]<cTextGen.lines[i+1].startCharIdx) {
 								areaForClass[kv.Key][subCount].Add(new Rect(cTextGen.verts[cTextGen.lines[i].startCharIdx*4].position.x, cTextGen.verts[cTextGen.lines[i].startCharIdx*4+3].position.y,cTextGen.verts[(cTextGen.lines[i+1].startCharIdx-1)*4+1].position.x-cTextGen.verts[cTextGen.lines[i].startCharIdx*4].position.x,cTextGen.lines[i].height));
