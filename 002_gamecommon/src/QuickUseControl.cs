@@ -107,13 +107,12 @@ public class QuickUseControl : ControlBase
 
     /// <summary>
     /// A new item in a slot that is already queued takes the place of the old entry. Re-adding the
-    /// same instance only moves nothing and returns, after it was removed from _list, so it is
-    /// dropped from the list but kept in _slotDic.
+    /// same instance leaves the queue as it is and returns.
     /// </summary>
     private void AddItem(ItemInfo item)
     {
         ItemInfo lastItem = null;
-        if (_slotDic.TryGetValue(item.slot, out lastItem))
+        if (_slotDic.TryGetValue(item.slot, out lastItem) && lastItem != item)
         {
             _list.Remove(lastItem);
         }
@@ -698,6 +697,7 @@ public class QuickUseControl : ControlBase
                         if (itemMon > myMoney)//钱不够
                         {
                             MoneyUtil.ShowNotEnoughTip(cfgMed.MoneyType);
+                            _autoUseMedicineAfterBuy = false;
                             return;
                         }
                         ModelManager.Get<StoreModel>().ReqShopBuy(1305006, 1);
