@@ -45,11 +45,12 @@ public class RequestBuyDetailItem : UIScrollItem
     public override void SetData(object obj)
     {
         // A null or wrong-type item leaves the row showing its previous data.
-        _dynamicData = (obj as StallWantedItem);
-        if (_dynamicData == null)
+        StallWantedItem data = obj as StallWantedItem;
+        if (data == null)
         {
             return;
         }
+        _dynamicData = data;
         _itemCell.templateId = _dynamicData.itemid;
         _itemCell.count = _dynamicData.num;
         _itemCell.SetOperateState(0);
