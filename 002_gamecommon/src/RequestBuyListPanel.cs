@@ -143,7 +143,12 @@ public class RequestBuyListPanel : BaseSubView
                 QuickTips.ShowMsg(LanguageManager.GetWord(1002203));
                 return;
             }
-            var data = _curDetailItem.GetDynamicData();
+            var data = _requestBuyModel.GetRequestBuySyncList().Find(d => Equals(d.key, RequestBuyModel.SelectDetailKey));
+            if (data == null)
+            {
+                QuickTips.ShowMsg(LanguageManager.GetWord(1002203));
+                return;
+            }
             if (_requestBuyModel.CheckSellState(data.itemid, data.num) != 0)
             {
                 QuickTips.ShowMsg(16043);
@@ -541,9 +546,8 @@ public class RequestBuyListPanel : BaseSubView
             }
             else
             {
-                // Subcategory lists are paged with no filters; only subtype 0 sends the filter
-                // values.
-                _requestBuyControl.RequestStallWantedList(_requestBuySubType, curPage, -1, -1, -1);
+                // Subcategory lists are paged with the same filter values as their first page.
+                _requestBuyControl.RequestStallWantedList(_requestBuySubType, curPage, RequestBuyModel.FilterQuality, RequestBuyModel.FilterRank, RequestBuyModel.FilterStar);
             }
         }
     }
