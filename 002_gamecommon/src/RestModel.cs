@@ -410,9 +410,9 @@ public class RestModel : ModelBase
     #region 打坐 sync
     public long GetExpRatioPerHour()
     {
-        // Integer division: with the default gap of 10 this gives 60 / 10 = 6, so the last drop's
-        // exp is scaled by 6. A gap above 60 gives 0, and a gap of 0 throws DivideByZeroException.
-        int ratioBase = 60 / _restDropGapTime;
+        // Integer division: with the default gap of 10 this gives 3600 / 10 = 360, so the last drop's
+        // exp is scaled by 360. A gap above 3600 gives 0, and a gap of 0 throws DivideByZeroException.
+        int ratioBase = 3600 / _restDropGapTime;
         // Uses the exp added since the previous drop, so callers must update _lastRestGetExp after
         // each drop, or the next delta grows with the running total.
         return ((_restGetExp - _lastRestGetExp) * ratioBase);
