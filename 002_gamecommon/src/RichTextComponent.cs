@@ -54,6 +54,10 @@ public class RichTextComponent
 
     public void Dispose()
     {
+        if (_block == null)
+        {
+            return;
+        }
         Game.TextEngine.GameObjectHelper.RemoveChild(_block.GameObject.transform);
         _block = null;
     }
