@@ -288,10 +288,11 @@ public class RightMailPanel
             }
             
             // Surplus cells are hidden, not destroyed. Example: with 5 cells and 2 attachments,
-            // cells 2-4 are hidden. This line reads attachs.Count even when attachs is null.
-            if ( _cellList.Count > _info.mailStruct.attachs.Count)
+            // cells 2-4 are hidden. A null attachs counts as zero attachments.
+            int attachCount = _info.mailStruct.attachs != null ? _info.mailStruct.attachs.Count : 0;
+            if ( _cellList.Count > attachCount)
             {
-                for ( int i = _info.mailStruct.attachs.Count; i<_cellList.Count; i++)
+                for ( int i = attachCount; i<_cellList.Count; i++)
                 {
                     _cellList[i].Active = false;
                 }
@@ -299,7 +300,7 @@ public class RightMailPanel
         }
         
         // The claim buttons appear only while the mail still has unclaimed attachments.
-        if ( _info.mailStruct.isgetattach == 1 || _info.mailStruct.attachs.Count == 0)
+        if ( _info.mailStruct.isgetattach == 1 || _info.mailStruct.attachs == null || _info.mailStruct.attachs.Count == 0)
         {
             _quickGetBtn.gameObject.SetActive( false);
             _normalGetBtn.gameObject.SetActive( false);
@@ -310,7 +311,7 @@ public class RightMailPanel
             _normalGetBtn.gameObject.SetActive( true);
         }
 
-        if (_info.mailStruct.attachs.Count == 0)
+        if (_info.mailStruct.attachs == null || _info.mailStruct.attachs.Count == 0)
         {
             _mailAttachs.SetActive( false);
             return;
