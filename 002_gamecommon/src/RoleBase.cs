@@ -610,7 +610,7 @@ public abstract class RoleBase : IMoveComponent, IBehaviourComponent
 				}
 			}
 
-			if (index < 0)
+			if (index <= 0)
 			{
 				_tmpMoveResultList.Clear();
 			}
@@ -1785,6 +1785,7 @@ public abstract class RoleBase : IMoveComponent, IBehaviourComponent
 			return;
 		}
 
+		_displayComponent.SetVisible(isVisible, false);
 		// A mount cached while hidden is loaded once the role becomes visible. Otherwise an
 		// existing mount simply follows the role's visibility.
 		if (null != _cachedMountResPath && isVisible != false)
@@ -1799,7 +1800,6 @@ public abstract class RoleBase : IMoveComponent, IBehaviourComponent
 				goMount.SetActive(isVisible);
 			}
 		}
-		_displayComponent.SetVisible(isVisible, false);
 	}
 
 	public virtual void LoadModels()
@@ -2677,6 +2677,7 @@ public abstract class RoleBase : IMoveComponent, IBehaviourComponent
 			return;
 		}
 		_roleBaseData.IsFixed = value;
+		UpdateMoveAndRotateState();
 		// Fixed state follows the same pause add and remove pairing as stun.
 		if (value)
 		{
@@ -2699,7 +2700,12 @@ public abstract class RoleBase : IMoveComponent, IBehaviourComponent
 		}
 		_roleBaseData.IsFreezed = value;
 		UpdateMoveAndRotateState();
-		if (!value)
+		if (value)
+		{
+			StopMove();
+			AddPauseMoveTimes();
+		}
+		else
 		{
 			ReducePauseMoveTimes();
 			if (GetMovePointCount() > 0)
