@@ -1530,6 +1530,7 @@ public class RoleControl : ControlBase
                 one = CreateRole<RoleCountryMonster>(uid);
             }
             role = one;
+            if (one == null) return;
             one.RoleBaseData._objType = ObjType.MONSTER;
             one.InitData(sp);
             one.InitConfigData();
@@ -1602,6 +1603,7 @@ public class RoleControl : ControlBase
             PlayerBody pb = syncObject as PlayerBody;
             RolePlayerBody one = CreateRole<RolePlayerBody>(uid);
             role = one;
+            if (one == null) return;
             if (one != null)
             {
                 one.InitData(pb);
