@@ -332,6 +332,10 @@ public class ClothPanel
                 itemView.Select(true);
                 _currentFashionItem = itemView;
             }
+            else if (_currentFashionItem == itemView)
+            {
+                _currentFashionItem = null;
+            }
         }
     }
 

@@ -241,6 +241,10 @@ public class RoleHeadBgPanel
                 fashionItemView.Select(true);
                 _currentFashionItem = fashionItemView;
             }
+            else if (_currentFashionItem == fashionItemView)
+            {
+                _currentFashionItem = null;
+            }
         }
     }
 
