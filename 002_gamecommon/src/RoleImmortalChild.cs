@@ -126,8 +126,9 @@ public class RoleImmortalChild : RolePet
 
         this.RoleBaseData.IconUrl = model_config.HeadIcon;
         this.RoleBaseData._url = "prefab/char/" + model_config.ResUrl;
-        // Here is_show == 1 means shown and any other value means hidden.
-        bool is_show = (this.RoleBaseData.SyncData.is_show == 1 ? true : false);
+        // With is_show 0, child_is_show == 1 means shown; otherwise is_show == 1 means shown and
+        // any other value means hidden.
+        bool is_show = (this.RoleBaseData.SyncData.is_show == 0 ? this.RoleBaseData.SyncData.child_is_show == 1 : this.RoleBaseData.SyncData.is_show == 1);
         this.RoleBaseData.isShowName = is_show;
         SetShowName(is_show, false);
         SetIsShow(is_show);
