@@ -479,9 +479,9 @@ public  class RoleModel : ModelBase
             TimerManager.UnRegist(timerId);
             timerId = -1;
         }
-        // The returned id is not stored in timerId, so the accept and refuse handlers unregister
-        // whatever timerId holds at that moment.
-        TimerManager.Regist(15, (int id) => // 隐藏倒计时窗口
+        // The returned id is stored in timerId, so the accept and refuse handlers unregister
+        // this countdown.
+        timerId = TimerManager.Regist(15, (int id) => // 隐藏倒计时窗口
         {
             UIManager.Instance.HideWnd<WndCommonConfirm>();
         }, 1);
