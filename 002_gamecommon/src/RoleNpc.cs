@@ -272,11 +272,11 @@ public class RoleNpc : RoleNpcBase
 				&& this._taskModel.curSelectedTaskInfo.dungeon2NpcId == _roleBaseData._templateId
 			    && cfgDialog != null)
             {
-                // The callback indexes npcLinkTaskList[0], so it needs at least one task linked to
-                // this NPC when the dialog ends.
+                // The callback enters the dungeon of the task selected when the dialog started.
+                int selectedDungeonId = this._taskModel.curSelectedTaskInfo.dungeonId;
                 ViewManager.Get<WndTaskTalk>().dialogFinishCallback = () =>
                 {
-                    RequestChangeSceneMust(npcLinkTaskList[0].dungeonId);
+                    RequestChangeSceneMust(selectedDungeonId);
                 };
                 UIManager.Instance.GetWndIntance<WndTaskTalk>().ShowDialogById(cfgDialog.IsSkip, cfgDialog.TalkSections);
             }
