@@ -715,8 +715,11 @@ public partial class RolePlayerBase : RoleBase
             RoleBaseData.SyncData.RemoveFieldUpdateCallBack("immortal_id", CheckImmortal);
             RoleBaseData.SyncData.RemoveFieldUpdateCallBack("chess_uid", CheckChessState);
             RoleBaseData.SyncData.RemoveFieldUpdateCallBack("weapon_model_id", OnWeaponIdChanged);
+            RoleBaseData.SyncData.RemoveFieldUpdateCallBack("state_id", OnAbilityStateChange);
             RoleBaseData.SyncData.RemoveFieldUpdateCallBack("rest_state", OnRestStateChange);
+            RoleBaseData.SyncData.RemoveFieldUpdateCallBack("matrix_id", OnMatrixIdChange);
             RoleBaseData.SyncData.RemoveFieldUpdateCallBack("mount_id", OnMountIdChange);
+            RoleBaseData.SyncData.RemoveFieldUpdateCallBack("kun_id", OnMountIdChange);
 
             RoleBaseData.SyncData.moveinfo.RemoveFieldUpdateCallBack("move_speed", OnMoveSpeedChange);
 
