@@ -400,7 +400,7 @@ public class RolePlayerBaseData : RoleBaseData
                     // Only a team leader with a non-zero team size gets the "(n/5)" count, e.g. a
                     // team of 3 shows "Job(3/5)". Cyan marks the main role's camp and orange marks
                     // the other camp.
-                    if (SyncData.teamdata.teamnum > 0 && SyncData.teamdata.isleader != 0)
+                    if (SyncData != null && SyncData.teamdata != null && SyncData.teamdata.teamnum > 0 && SyncData.teamdata.isleader != 0)
                     {
                         return isInSameCamp
                             ? string.Format("<color=#13dfdd>{0}({1}/5)</color>", jobInfo, SyncData.teamdata.teamnum)
@@ -415,7 +415,7 @@ public class RolePlayerBaseData : RoleBaseData
                 return jobInfo;
             }
 
-            if (SyncData.title_data == null)
+            if (SyncData == null || SyncData.title_data == null)
             {
                 return string.Empty;
             }
