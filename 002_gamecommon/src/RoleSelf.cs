@@ -740,16 +740,15 @@ public class RoleSelf : RolePlayerBase
 			if (RemoveSkill(skillSync))
 			{
 				_intPacker._i = skillSync.skill_id;
+				// onRemoveFightSkill is sent only when the removal succeeded.
+				EventManager.Send(EventEnum.onRemoveFightSkill, _intPacker);
 			}
-			// onRemoveFightSkill is sent whether or not the removal succeeded, so when it did not,
-			// the packer still holds whatever id was last written into it.
-			EventManager.Send(EventEnum.onRemoveFightSkill, _intPacker);
 		}
 		EventManager.Send(EventEnum.onUpdateSkill, key);
 		// The remaining CD is worked out in seconds from millisecond server time: a total CD of 8
 		// with the last cast 3000 ms ago gives 8 - 3 = 5. The result can be negative and is passed
 		// on as is.
-		float cd = GetSkillTotalCD(skillId) - (Util.GetServerMilliseconds() * 0.001f - skillSync.last_cast_time * 0.001f);
+		float cd = GetSkillTotalCD(skillId) - (float)(((double)Util.GetServerMilliseconds() - (double)skillSync.last_cast_time) * 0.001);
 		SetSkillCD(skillId, cd);
 	}
 
