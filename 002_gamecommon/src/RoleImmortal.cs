@@ -175,9 +175,9 @@ public class RoleImmortal : RoleNpcBase
             _targetPos = FixTargetPos();
         }
 
-        // Measures the owner's squared XZ distance to the target point, not the companion's; when
-        // the owner is within 0.5 units of the target the companion stops moving.
-        _curDistance = Vector3Extension.XZSqrMagnitude(_followTarget.GetPos(), _targetPos);
+        // Measures the companion's squared XZ distance to the target point; when it is within 0.5
+        // units of the target the companion stops moving.
+        _curDistance = Vector3Extension.XZSqrMagnitude(GetPos(), _targetPos);
         if (_curDistance >= 0.25f)
         {
             UpdateRotate(_followTarget.GetAngle());

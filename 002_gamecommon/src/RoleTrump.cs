@@ -185,9 +185,9 @@ public class RoleTrump : RoleNpcBase
             this._checkDetailTime = _checkTime;
             this._targetPos = this.FixTargetPos();
         }
-        // Squared XZ distance between owner and target point; below 0.25 (0.5 units) the object
-        // stays put so it does not jitter on a zero offset.
-        this._curDistance = Vector3Extension.XZSqrMagnitude(this._followTarget.GetPos(), this._targetPos);
+        // Squared XZ distance between this object and the target point; below 0.25 (0.5 units)
+        // the object stays put so it does not jitter once it is there.
+        this._curDistance = Vector3Extension.XZSqrMagnitude(this.GetPos(), this._targetPos);
         if (this._curDistance >= 0.25f)
         {
             this.UpdateRotate(this._followTarget.GetAngle());
