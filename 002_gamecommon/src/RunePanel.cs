@@ -155,6 +155,11 @@ public class RunePanel
         {
             return;
         }
+        if (_curSelectHoleItemCell.info.runeHoleState != RuneHoleState.Insert)
+        {
+            if (_curRunePanelType == RunePanelType.RuneUpgradeAndChangePanel) ShowTipPanel();
+            return;
+        }
         ShowRuneUpgradeAndChangeView();
     }
 
@@ -179,17 +184,17 @@ public class RunePanel
     }
 
     /// <summary>
-    /// Going back to the inlay tab reopens what showed before. After the break-down view, that is
-    /// the hint panel.
+    /// Going back to the inlay tab reopens the upgrade or all-attribute view if that showed before;
+    /// otherwise it shows the hint panel.
     /// </summary>
     private void UpdateViewByToggleIndex(int index)
     {
         switch (index)
         {
             case TOGGLE_XIANQIAN:
-                if (_LastRunePanelType == RunePanelType.RuneResolvePanel)  ShowTipPanel();
                 if (_LastRunePanelType == RunePanelType.RuneUpgradeAndChangePanel) ShowRuneUpgradeAndChangeView();
-                if (_LastRunePanelType == RunePanelType.RuneAllAttriPanel) ShowRuneAllAttrPanel();
+                else if (_LastRunePanelType == RunePanelType.RuneAllAttriPanel) ShowRuneAllAttrPanel();
+                else ShowTipPanel();
                 break;
             case TOGGLE_FENJIE:
                 ShowRuneResloveView();

@@ -274,6 +274,12 @@ public class GearAndGrowthJobsTests
                 if (row.gameObject.activeSelf) names.Add(row.FindChild("txtName").GetComponent<Text>().text);
             names.Sort();
             Assert.Equal(new[] { "Lv.1", "Lv.2" }, names);
+            // Back to the inlay toggle from the decompose list (opened from the hint panel): the hint panel shows again.
+            UIInput.Click(runes.FindChild("right/TopToggleList/Toggle0").gameObject);
+            Assert.False(resolve.gameObject.activeSelf);
+            Assert.True(runes.FindChild("right/tipPanel").gameObject.activeSelf);
+            UIInput.Click(runes.FindChild("right/TopToggleList/Toggle1").gameObject);
+            Assert.True(resolve.gameObject.activeInHierarchy);
 
             // The batch decompose window (as the rune bag opens it) selects the lowest qualities (1 and 2); its button
             // sends those runes.
