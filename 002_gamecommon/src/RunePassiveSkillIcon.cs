@@ -42,12 +42,16 @@ public class RunePassiveSkillIcon
     }
     private void OnRuneItemInfoUpdate(object obj) {
         _unlock = Unlock();
-        UpdateView();
+        if (_configRuneSuit != null) {
+            UpdateView();
+        }
     }
 
     private void OnRuneHoleItemInfoUpdate(object obj) {
         _unlock = Unlock();
-        UpdateView();
+        if (_configRuneSuit != null) {
+            UpdateView();
+        }
     }
 
     /// <summary>
