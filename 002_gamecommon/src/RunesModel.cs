@@ -110,6 +110,14 @@ public class RunesModel : ModelBase
         }
         var iter = runeholelist.GetMapIEnumerator();
         bool ChangePage = false;
+        while (iter.MoveNext())
+        {
+            if (iter.Current.Value != null)
+            {
+                ChangePage = true;
+                break;
+            }
+        }
         if (!ChangePage)
         {
             QuickTips.ShowMsg(LanguageManager.GetWord(1001873));//"当前符文页暂无符文"
