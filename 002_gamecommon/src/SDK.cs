@@ -191,8 +191,10 @@ public static class SDK
 		Debug.LogError(string.Format("ParseUser Length: {0}", strUserArr.Length));
 		for (int i = 0; i < strUserArr.Length; i++)
 		{
-			// A null slot throws at this line. A part without the separator gives an empty value
-			// rather than the whole part.
+			// A null slot is skipped and its field left as it was. A part without the separator
+			// gives an empty value rather than the whole part.
+			if (strUserArr[i] == null)
+				continue;
 			int tempIndex = strUserArr[i].IndexOf(PluginSDK.KeyValueSeparatorChar);
 			string tempValue = string.Empty;
 			if (tempIndex >= 0)
