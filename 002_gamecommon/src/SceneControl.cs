@@ -1555,7 +1555,7 @@ public class SceneControl : ControlBase
             // search restarts from it. Adjacent points (j = i+1) are never tested because grid
             // neighbours are always connected. The list receives only the turning points plus end,
             // never begin.
-            for (int i = 0; i < _tmpPosList.Count; i = j)
+            for (int i = 0; i < _tmpPosList.Count; )
             {
                 if (++cycle > MAX_LOOP_COUNT)
                 {
