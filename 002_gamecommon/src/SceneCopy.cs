@@ -112,14 +112,16 @@ public class SceneCopy : SceneBase {
 
     protected override void InitSceneEnd() {
         base.InitSceneEnd();
-        // Logging does not return, so a null MainRole still reaches the dereference on the next
-        // checks.
+        // Each check returns after logging, so a missing main role or role data never reaches
+        // the dereference in the next checks.
         if (RoleControl.MainRole == null) {
             Log.LogError("RoleControl.MainRole == null");
+            return;
         }
 
         if (RoleControl.MainRole.RoleBaseData == null) {
             Log.LogError("RoleControl.MainRole.RoleBaseData == null");
+            return;
         }
 
         if (RoleControl.MainRole.RoleBaseData.IsObserver) {
