@@ -105,6 +105,9 @@ public class SceneHunteFightCopy : SceneCopy {
         // The camera goes to the losing side's base: a red win looks at the blue base.
         int posId = mobaResultInfo.WinCamp == HunteUtil.Red_Camp ? HunteUtil.Blue_Base : HunteUtil.Red_Base;
         RoleMonster basePos = ControlManager.Get<RoleControl>().GetMonsterByTemplateId(posId);
+        if (basePos == null) {
+            return;
+        }
 
         ConfigMap cfg = configMap;
         // Sight indexes CameraSetting, so it must be below Count.
@@ -167,6 +170,19 @@ public class SceneHunteFightCopy : SceneCopy {
 
     void OnSelfCampChange(object obj) {
         InitConfig();
+        for (int i = 0; i < enemyTowerList.Count; i++) {
+            enemyTowerList[i].ShowAlertArea(false);
+            enemyTowerList[i].ShowAttackTargetLine(null);
+        }
+        enemyTowerList.Clear();
+        enemyTowerAttackTargetDic.Clear();
+        for (int i = 0; i < enemyTowerTempIdList.Count; i++) {
+            RoleMonster tower = ControlManager.Get<RoleControl>().GetMonsterByTemplateId(enemyTowerTempIdList[i]);
+            if (tower != null && !RoleControl.MainRole.IsSameCamp(tower)) {
+                tower.IsIgnoreLightingLink = true;
+                enemyTowerList.Add(tower);
+            }
+        }
         //重置镜头的视角
         Main.Instance.MainCamCtrl.SetThirdPersonCamera();
     }
