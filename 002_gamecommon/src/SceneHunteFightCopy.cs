@@ -260,7 +260,9 @@ public class SceneHunteFightCopy : SceneCopy {
         // The camera is restored to third person on the main role before the base disposes the
         // scene.
         Main.Instance.MainCamCtrl.SetCameraType(CameraType.ThirdPerson);
-        (Main.Instance.MainCamCtrl.cameraRunMode as ThirdPersonCamera).SetFocus(RoleControl.MainRole.gameObject);
+        if (RoleControl.MainRole != null) {
+            (Main.Instance.MainCamCtrl.cameraRunMode as ThirdPersonCamera).SetFocus(RoleControl.MainRole.gameObject);
+        }
         base.Dispose(disposePrefab, disposeLightmap, keepTime);
         UnRegistEvent();
         enemyTowerAttackTargetDic.Clear();

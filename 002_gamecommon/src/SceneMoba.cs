@@ -489,7 +489,10 @@ public class SceneMoba : SceneCopy
         // The camera is returned to third person on the main role before base disposal, which
         // undoes the free camera set at match end.
         Main.Instance.MainCamCtrl.SetCameraType(CameraType.ThirdPerson);
-        (Main.Instance.MainCamCtrl.cameraRunMode as ThirdPersonCamera).SetFocus(RoleControl.MainRole.gameObject);
+        if (RoleControl.MainRole != null)
+        {
+            (Main.Instance.MainCamCtrl.cameraRunMode as ThirdPersonCamera).SetFocus(RoleControl.MainRole.gameObject);
+        }
         base.Dispose(disposePrefab, disposeLightmap, keepTime);
         UnRegistEvent();
         DelTimer();
