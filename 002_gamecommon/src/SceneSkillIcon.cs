@@ -209,7 +209,7 @@ public class SceneSkillIcon : BaseSubView
     /// </summary>
     public void CheckBuffState()
     {
-        if(RoleControl.MainRole == null){
+        if(RoleControl.MainRole == null || Config == null){
             return;
         }
         if(RoleControl.MainRole.CanUseSkill(Config.ID))
@@ -486,8 +486,9 @@ public class SceneSkillIcon : BaseSubView
         }
         IsLocked = false;
         // Same skill and same total CD means only the forbid overlay needs refreshing.
-        if (_skillInfo != null && _skillInfo.ID == info.ID && total_cd == _totleCD)
+        if (_skillInfo != null && info != null && _skillInfo.ID == info.ID && total_cd == _totleCD)
         {
+            _canPress = _skillInfo.canPress == 1;
             CheckBuffState();
             return;
         }
@@ -553,7 +554,7 @@ public class SceneSkillIcon : BaseSubView
     {
         SetLeftTimeText(_currentCD);
         UpdateMask();
-        SetSkillIcon(_skillInfo.IconName);
+        SetSkillIcon(_skillInfo != null ? _skillInfo.IconName : null);
         UpdateSkillTypeName();
         
         CheckBuffState();
