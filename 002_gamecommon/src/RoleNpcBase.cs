@@ -656,7 +656,7 @@ public class RoleCountryMonster : RoleMonster
 
 		List<ConfigBase> sealList = ConfigManager.GetConfigs<ConfigSealdemon>();
 		// Only seal configs for the current map are checked; the first one whose DemonIndex
-		// contains the id ends the search, matched or not.
+		// holds the id ends the search.
 		for (int i = 0; i < sealList.Count; i++)
 		{
 			ConfigSealdemon sealconfig = sealList[i] as ConfigSealdemon;
@@ -688,8 +688,6 @@ public class RoleCountryMonster : RoleMonster
                         return;
                     }
 				}
-
-				break;
 			}
 		}
 	}

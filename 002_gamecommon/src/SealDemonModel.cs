@@ -124,7 +124,6 @@ public class SealDemonModel : ModelBase
         {
             return null;
         }
-        string idStr = monsterId.ToString();
         // The config list is loaded once and cached for this model.
         if (sealList == null) {
             sealList = ConfigManager.GetConfigs<ConfigSealdemon>();
@@ -132,16 +131,25 @@ public class SealDemonModel : ModelBase
         ConfigSealdemon sealdemon = null;
         foreach (ConfigSealdemon cs in sealList)
         {
-            if (cs.MapId == SceneControl.CurScene.SceneId)
+            if (cs.MapId == SceneControl.CurScene.SceneId && HoldsMonster(cs, monsterId))
             {
                 sealdemon = cs;
-                if (sealdemon.DemonIndex.IndexOf(idStr) >= 0)
-                {
-                    break;
-                }
+                break;
             }
         }
         return sealdemon;
+    }
+
+    private bool HoldsMonster(ConfigSealdemon cs, int monsterId)
+    {
+        foreach (List<int> l in StringUtil.FormatStr2Int2D(cs.DemonIndex))
+        {
+            if (l.Count == 3 && l[2] == monsterId)
+            {
+                return true;
+            }
+        }
+        return false;
     }
     /// <summary>
     /// 通过怪物id 获取副本id
