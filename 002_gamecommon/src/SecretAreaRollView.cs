@@ -354,6 +354,8 @@ public class WndSecretAreaRollView : WndBase
             Log.LogError("SDropItemInfo为空");
             return;
         }
+        RemoveCloseTimer();
+        hasCount = false;
         if (!IsVisible)
             IsVisible = true;
         PlayerRollInfo info = null;

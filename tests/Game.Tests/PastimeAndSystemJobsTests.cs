@@ -268,6 +268,12 @@ public class PastimeAndSystemJobsTests : IDisposable
             world.Reply(dices);
             Assert.True(EngineLoop.RunUntil(() => wnd.FindChild("Players/item_0/Score").GetComponent<UnityEngine.UI.Text>().text.StartsWith("4"), 10));
             Assert.Equal("6", wnd.FindChild("Players/item_1/Score").GetComponent<UnityEngine.UI.Text>().text);
+
+            // All have rolled, so the window closes two seconds on; the next box's drop comes in before that: the
+            // window stays open for the new roll.
+            world.Reply(roll);
+            EngineLoop.Run(3);
+            Assert.True(world.Game.Visible(world.View("WndSecretAreaRollView")));
         }
     }
 
