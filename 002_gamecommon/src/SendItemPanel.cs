@@ -121,8 +121,8 @@ public class SendItemPanel : BaseSendGiftPanel
     }
 
     /// <summary>
-    /// Any quantity from the dialog is added to an existing pending cell of the same template, or
-    /// to a new one while fewer than five kinds are pending.
+    /// Any quantity from the dialog is added to an existing pending cell of the same template and
+    /// slot, or to a new one while fewer than five kinds are pending.
     /// </summary>
     private void SelectNum(FriendCell itemCell)
     {
@@ -133,7 +133,7 @@ public class SendItemPanel : BaseSendGiftPanel
             SendItemCell cell = null;
             for (int i = 0; i < _sendItemCellList.Count; i++)
             {
-                if (_sendItemCellList[i].itemInfo.templateId == itemCell.itemInfo.templateId)
+                if (_sendItemCellList[i].itemInfo.templateId == itemCell.itemInfo.templateId && _sendItemCellList[i].itemInfo.slot == itemCell.itemInfo.slot)
                 {
                     hasThisItme = true;
                     cell = _sendItemCellList[i];
@@ -188,7 +188,7 @@ public class SendItemPanel : BaseSendGiftPanel
         SendItemCell cell1 = null;
         for (int i = 0; i < _sendItemCellList.Count; i++)
         {
-            if (_sendItemCellList[i].itemInfo.templateId == itemCell.itemInfo.templateId)
+            if (_sendItemCellList[i].itemInfo.templateId == itemCell.itemInfo.templateId && _sendItemCellList[i].itemInfo.slot == itemCell.itemInfo.slot)
             {
                 hasThisItme = true;
                 cell1 = _sendItemCellList[i];
