@@ -802,6 +802,7 @@ public class SettingModel : ModelBase
         if (1 == height % 2)
             height -= 1;
         Screen.SetResolution(width, height, true);
+        _screenResolutionScale = scale == 1 ? 1 : 0;
     }
 
     /// <summary>
