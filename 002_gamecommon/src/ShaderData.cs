@@ -192,6 +192,7 @@ public class ShaderData {
         get { return _additiveCol; }
         set {
             _additiveCol = value;
+            hasSet = true;
             if (hasAdditiveCol) {
                 material.SetColor(ShaderData.AdditiveColor, _additiveCol);
             }
@@ -201,6 +202,7 @@ public class ShaderData {
         get { return _lightCol; }
         set {
             _lightCol = value;
+            hasSet = true;
             if (hasLightCol) {
                 material.SetColor(ShaderData.LightColor, _lightCol);
             }
@@ -210,6 +212,7 @@ public class ShaderData {
         get { return _dirLightCol; }
         set {
             _dirLightCol = value;
+            hasSet = true;
             if (hasDirLightCol) {
                 material.SetColor(ShaderData.DIRLightColor, _dirLightCol);
             }
@@ -220,6 +223,7 @@ public class ShaderData {
         get { return _lightIntensity; }
         set {
             _lightIntensity = value;
+            hasSet = true;
             if (hasLightIntensity) {
                 material.SetFloat(ShaderData.LightIntensity, _lightIntensity);
             }
@@ -229,6 +233,7 @@ public class ShaderData {
         get { return _dirLightIntensity; }
         set {
             _dirLightIntensity = value;
+            hasSet = true;
             if (hasDirLightIntensity) {
                 material.SetFloat(ShaderData.DIRLightIntensity, _dirLightIntensity);
             }
@@ -239,6 +244,7 @@ public class ShaderData {
         get { return _ambient; }
         set {
             _ambient = value;
+            hasSet = true;
             if (hasAmbient) {
                 material.SetFloat(ShaderData.Ambient, _ambient);
             }
@@ -249,6 +255,7 @@ public class ShaderData {
         get { return _rimCol; }
         set {
             _rimCol = value;
+            hasSet = true;
             if (hasRimCol) {
                 material.SetColor(ShaderData.RimColor, _rimCol);
             }
@@ -259,6 +266,7 @@ public class ShaderData {
         get { return _rimIntensity; }
         set {
             _rimIntensity = value;
+            hasSet = true;
             if (hasRimIntensity) {
                 material.SetFloat(ShaderData.RimIntensity, _rimIntensity);
             }
@@ -269,6 +277,7 @@ public class ShaderData {
         get { return _rimFallOff; }
         set {
             _rimFallOff = value;
+            hasSet = true;
             if (hasRimFallOff) {
                 material.SetFloat(ShaderData.RimFalloff, _rimFallOff);
             }
@@ -282,6 +291,7 @@ public class ShaderData {
         get { return _lightPos; }
         set {
             _lightPos = value;
+            hasSet = true;
             if (hasLightPos) {
                 material.SetVector(ShaderData.LightPos, _lightPos);
             }
@@ -292,6 +302,7 @@ public class ShaderData {
         get { return _hlIntensity; }
         set {
             _hlIntensity = value;
+            hasSet = true;
             if (hasHlIntensity) {
                 material.SetFloat(ShaderData.HLIntensity, _hlIntensity);
             }
@@ -302,12 +313,11 @@ public class ShaderData {
     /// 重置回初始值
     /// </summary>
     public void ResetShader() {
-        // Returns without touching the material unless hasSet is true. Clearing the flag before
-        // the writes makes a second call a no-op.
+        // Returns without touching the material unless hasSet is true. Clearing the flag after
+        // the writes, which go through the setters, makes a second call a no-op.
         if (!hasSet) {
             return;
         }
-        hasSet = false;
         // Each line goes through the property setter, so a value is written to the material only
         // when the shader exposes that property.
         additiveCol = origin_additiveCol;
@@ -321,6 +331,7 @@ public class ShaderData {
         rimFallOff = origin_rimFallOff;
         lightPos = origin_lightPos;
         hlIntensity = origin_hlIntensity;
+        hasSet = false;
     }
 
     public enum  VectorType { X, Y, Z, W }; 
