@@ -330,7 +330,7 @@ public class ShapeMatrixChangePanel : BaseSubView
     void MatrixDetailInfoUpdate(object obj)
     {
         UpdateMatrixBaseData();
-        ConfigMatrix configMatrix = _curSelectItem.GetBaseData();
+        ConfigMatrix configMatrix = _curSelectItem?.GetBaseData();
         if (configMatrix != null)
         {
             UpdateModel(configMatrix.ID);
