@@ -26,11 +26,11 @@ public class ShipBox
     public ShipBox(GameObject go, Action<ShipBox> callBack)
     {
         this._go = go;
-        // The fields and child names are crossed: _full shows flag_finish and _finish shows
-        // flag_full, so UpdateView's Normal-and-enough case turns on flag_finish.
-        this._full = UGUITools.Find(this._go, "flag_finish");
+        // Each field holds the child flag of the matching name: _full shows flag_full and _finish shows
+        // flag_finish, so UpdateView's Normal-and-enough case turns on flag_full.
+        this._full = UGUITools.Find(this._go, "flag_full");
         this._help = UGUITools.Find(this._go, "flag_help");
-        this._finish = UGUITools.Find(this._go, "flag_full");
+        this._finish = UGUITools.Find(this._go, "flag_finish");
 
         this._callBack = callBack;
         var item = UGUITools.AddMissingComponent<UIButton>(this._go);
