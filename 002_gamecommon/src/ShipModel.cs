@@ -365,7 +365,7 @@ public class ShipModel : ModelBase
 
             // After a failed load on another player's boat, that boat is requested again to
             // refresh its state.
-            if (!IsMyShip)
+            if (!IsMyShip && playerBoatData != null)
             {
                 MsgRequestBoatList(playerBoatData.playerid, false);
             }
