@@ -541,6 +541,7 @@ public class SkillLearnModel : ModelBase
         ResetSkillLockState();
         // The total is rebuilt from zero on each refresh, so repeated calls do not add up.
         _skillTotalLv = 0;
+        _talentSkillLevelInfo = null;
         var enumerator = RoleControl.SelfData.SyncData.syncselfset.skill_sync_data.skillmap.GetMapIEnumerator();
         while (enumerator.MoveNext())
         {
@@ -551,8 +552,8 @@ public class SkillLearnModel : ModelBase
                 Log.LogError("没找到技能信息：Id = " + item.Key);
                 continue;
             }
-            // The talent skill info is built once and never refreshed here; later level or equip
-            // changes to it are not copied into _talentSkillLevelInfo.
+            // The talent skill info is rebuilt on each refresh from the first talent skill in the
+            // map, so level or equip changes reach _talentSkillLevelInfo.
             if (sConfig.SubType == (int)SkillSubType.SkillTallent && _talentSkillLevelInfo == null)
             {
                 _talentSkillLevelInfo = new SkillLevelInfo((int)item.Key);
@@ -958,6 +959,8 @@ public class SkillLearnModel : ModelBase
     private void InitPassiveSkills()
     {
         _passiveSkillCfgs.Clear();
+        _allPassiveSkills.Clear();
+        _place2PassiveSkillDic.Clear();
         int career = ModelManager.Get<RoleModel>().SelfScenePlayer.career;
         List<ConfigBase> configList = ConfigManager.GetConfigs<ConfigPassiveskill>();
         for (int i = 0; i < configList.Count; ++i)
@@ -965,8 +968,8 @@ public class SkillLearnModel : ModelBase
             ConfigPassiveskill passSkill = configList[i] as ConfigPassiveskill;
             if (passSkill.career == career)
             {
-                // The career lists are only appended to and never cleared, so calling this again
-                // for the same model adds duplicate entries.
+                // The career lists are cleared above, so calling this again does not keep old
+                // or duplicate entries.
                 _allPassiveSkills.Add(passSkill);
                 if (!_place2PassiveSkillDic.ContainsKey(passSkill.place))
                 {
