@@ -120,7 +120,7 @@ public class SkillLevelInfo
         {
             // Key is subtype times 1000 plus level, e.g. subtype 2 at level 15 gives 2015; missing
             // rows or short cost lists add nothing.
-            var template = ConfigManager.GetConfig<ConfigSkillupgrade>(SkillUpgradeTempalte.SubType * 1000 + i);
+            var template = ConfigManager.GetConfig<ConfigSkillupgrade>((SkillUpgradeTempalte != null ? SkillUpgradeTempalte.SubType : _configSkill.SubType) * 1000 + i);
             if (null != template && template.Cost.Count > index)
             {
                 totalCost += template.Cost[index][1];
