@@ -80,6 +80,15 @@ public class SkillMainLogic
 
         List< object> tmpList;
 
+        if (null != _skillIdBreakOrStopMap)
+        {
+            _skillIdBreakOrStopMap.Clear();
+        }
+        if (null != _behaviourBreakOrStopMap)
+        {
+            _behaviourBreakOrStopMap.Clear();
+        }
+
         if (null != _config.beforeAttackBreakParams)
         {
             tmpList = _config.beforeAttackBreakParams;
