@@ -282,9 +282,27 @@ public class SkillSubLogic {
 				} else {
 					_target.RemoveEffect(effectUid);
 					_effectLifeMap.Remove(effectUid);
+					RemoveEffectFlag(effectUid);
 				}
 			}
 			_tmpIntList.Clear();
+		}
+	}
+
+	private void RemoveEffectFlag(int effectUid) {
+		if (_effectFlagMap == null) {
+			return;
+		}
+		string removeFlag = null;
+		Dictionary<string, int>.Enumerator enumerator = _effectFlagMap.GetEnumerator();
+		while (enumerator.MoveNext()) {
+			if (enumerator.Current.Value == effectUid) {
+				removeFlag = enumerator.Current.Key;
+				break;
+			}
+		}
+		if (removeFlag != null) {
+			_effectFlagMap.Remove(removeFlag);
 		}
 	}
 
@@ -702,12 +720,9 @@ public class SkillSubLogic {
 				while (_operatorStack.Count > 0 && _operatorStack.Peek()._str != ")") {
 					_resultStaken.Push(_operatorStack.Pop());
 				}
-				// This pops the matching ")". If the stack becomes empty after that, parsing
-				// stops, and any tokens further left of this "(" are dropped.
+				// This pops the matching ")", and parsing continues with the tokens further left of
+				// this "(".
 				_operatorStack.Pop();
-				if (_operatorStack.Count <= 0) {
-					break;
-				}
 				continue;
 			}
 			if (token._type == TokenType.isOperator) {
@@ -795,7 +810,7 @@ public class SkillSubLogic {
 		}
 
 		/// <summary>
-		/// "%", "&amp;&amp;", "||", "!" and "負" fall through to 0. An unknown name reads as 0, and
+		/// "%", "!" and "負" fall through to 0. An unknown name reads as 0, and
 		/// float division by zero gives Infinity or NaN rather than throwing.
 		/// </summary>
 		private float InternalGetFloat() {
@@ -822,6 +837,10 @@ public class SkillSubLogic {
 					return _left.InternalGetFloat() == _right.InternalGetFloat() ? 1 : 0;
 				} else if ("!=" == str) {
 					return _left.InternalGetFloat() != _right.InternalGetFloat() ? 1 : 0;
+				} else if ("&&" == str) {
+					return (_left.InternalGetFloat() != 0f && _right.InternalGetFloat() != 0f) ? 1 : 0;
+				} else if ("||" == str) {
+					return (_left.InternalGetFloat() != 0f || _right.InternalGetFloat() != 0f) ? 1 : 0;
 				}
 			} else if (type == TokenType.isValue) {
 				if (_valueMap == null || !_valueMap.ContainsKey(str)) {
@@ -1139,8 +1158,8 @@ public class SkillSubLogic {
 			if (_effectFlagMap == null) {
 				_effectFlagMap = new Dictionary<string, int>();
 			}
-			// Add throws if a flag is reused while its effect is still registered. RemoveEffect
-			// frees the flag, but expiry through life countdown does not.
+			// Add throws if a flag is reused while its effect is still registered. RemoveEffect,
+			// RemoveAllEffect and expiry through life countdown free the flag.
 			_effectFlagMap.Add(flag, effectUid);
 		}
 		Vector3 rotation = Vector3.zero;
@@ -1223,6 +1242,9 @@ public class SkillSubLogic {
 				_target.RemoveEffect(effectUid);
 			}
 			_effectLifeMap.Clear();
+		}
+		if (_effectFlagMap != null) {
+			_effectFlagMap.Clear();
 		}
 	}
 
