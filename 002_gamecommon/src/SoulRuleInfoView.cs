@@ -407,7 +407,11 @@ public class SoulRuleInfoView : BaseSkillSubView
     }
     private void OnLevelChange(object data)
     {
+        int curplayerLv = RoleControl.MainRole.RoleBaseData.SyncData.player.level;
+        _curNeigongConditionCfg = ConfigManager.GetConfig<ConfigNeigongconditon>(curplayerLv);
+        _nextNeigongConditionCfg = ConfigManager.GetConfig<ConfigNeigongconditon>(curplayerLv + 1);
         _skillNameTxt.text = _desTemplate.Name + " Lv " + _template.Level + "/" + _curNeigongConditionCfg.NeiGongId; ;
+        UpdateLimitText();
     }
 
     //info信息
