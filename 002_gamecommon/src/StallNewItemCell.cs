@@ -96,7 +96,9 @@ public class StallNewItemCell
             _price1.text = Math.Ceiling(sync.price / (float)sync.num).ToString();
             _price2.text = sync.price.ToString();
         }
-        // Each refresh registers a new timer; only the last id is kept for OnHide.
+        // Each refresh stops the previous timer before registering a new one; the id is kept for
+        // OnHide.
+        TimerManager.UnRegist(_timerId);
         CountDownOpenTime(sync);
     }
     
@@ -139,7 +141,7 @@ public class StallNewItemCell
                 if (countDown <= 0)
                 {
                     QuickTips.ShowMsg(LanguageManager.GetWord(1002231));
-                    TimerManager.UnRegist(_timerId);
+                    TimerManager.UnRegist(timerId);
                     // When the countdown ends the row hides itself and a notice is shown.
                     _go.SetActive(false);
                     return;
