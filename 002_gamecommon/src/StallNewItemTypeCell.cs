@@ -72,6 +72,8 @@ public class StallNewItemTypeCell
 		if (subType2ConfigMap.ContainsKey(subtype))
 		{
 			ConfigStallnewconfig configStallnewconfig = subType2ConfigMap[subtype];
+			string oldPath = _path;
+			string oldAssetName = _assetName;
 			_name.text = configStallnewconfig.Name;
 			_path = configStallnewconfig.Folder;
 			_assetName = configStallnewconfig.Icon;
@@ -85,6 +87,18 @@ public class StallNewItemTypeCell
 			{
 				ResourceManager.AddRef(_assetName, false);
 				ResourceManager.LoadAsset(_assetName, OnIconLoaded, "");
+			}
+			// Releases the reference taken by the previous update, if any.
+			if (oldPath != null)
+			{
+				if (oldPath != string.Empty)
+				{
+					ResourceManager.RemoveRef(oldPath, true);
+				}
+				else
+				{
+					ResourceManager.RemoveRef(oldAssetName, true);
+				}
 			}
 		}
 	}
