@@ -197,6 +197,10 @@ public class StallNewSellView : BaseStallNewView
         {
             OnToggleChangeHandler(_toggleList[_toggleToShow]);
         }
+        else
+        {
+            UpdateBagItems(_toggleList.IndexOf(_currentItem));
+        }
 
         UIButton.Get(GetGameObject("getAllMoney")).onClick = GetAllSellMoney;
         UIButton.Get(GetGameObject("money/btnGold")).onClick = OpenAddGoldMoneyView;
@@ -800,8 +804,9 @@ public class StallNewSelfBagItem : StallNewTemplateItem
         _border.gameObject.SetActive(true);
         Quality.ShowImageByQuality(_border, item.quality);
 
-        // The ban mask is set only for equipment with equip data; other items keep whatever mask
-        // state the reused cell had.
+        // The ban mask is cleared first and set only for equipment with equip data inside its ban
+        // window.
+        _tipGo.SetActive(false);
         if (item is ItemEquipInfo)
         {
             ItemEquipInfo iei = item as ItemEquipInfo;
