@@ -79,16 +79,16 @@ public class StallNewTypeBtnListView : BaseStallNewView
             Log.LogError("找不到 type = " + type);
             type = 1;
         }
-        // Assumes each type button has a subtype list; a type whose subtypes were all filtered out
-        // would make this indexer throw.
-        BaseTypeBtnItem subItem = _subBtnsMap[type].Find(item => { return (int)item.data == subType; });
+        // A type whose subtypes were all filtered out has no subtype list and finds no subtype.
+        List<BaseTypeBtnItem> subItems = GetSubBtns(type);
+        BaseTypeBtnItem subItem = subItems.Find(item => { return (int)item.data == subType; });
         if (subItem == null)
         {
             Log.LogError("找不到subtype = " + subType);
             // Falls back to subtype 101; if that is also missing, subItem stays null and the
             // subtype handler returns early.
             subType = 101;
-            subItem = _subBtnsMap[type].Find(item => { return (int)item.data == subType; });
+            subItem = subItems.Find(item => { return (int)item.data == subType; });
         }
         _typeBtnMap[type].showChild = true;
         OnTypeBtnClickHandler(_typeBtnMap[type]);
@@ -116,10 +116,18 @@ public class StallNewTypeBtnListView : BaseStallNewView
 
 
 
+    /// <summary>
+    /// A type whose subtypes were all filtered out has no subtype list and gets an empty one.
+    /// </summary>
+    private List<BaseTypeBtnItem> GetSubBtns(int type)
+    {
+        return _subBtnsMap.ContainsKey(type) ? _subBtnsMap[type] : new List<BaseTypeBtnItem>();
+    }
+
     protected virtual void OnTypeBtnClickHandler(BaseTypeBtnItem item)
     {
         MarketTypeBtn typeItem = item as MarketTypeBtn;
-        List<BaseTypeBtnItem> subItems = _subBtnsMap[(int)typeItem.data];
+        List<BaseTypeBtnItem> subItems = GetSubBtns((int)typeItem.data);
         int i;
 
         // Shows or hides this type's subtype buttons according to its showChild flag.
@@ -143,7 +151,7 @@ public class StallNewTypeBtnListView : BaseStallNewView
         {
             _currentTypeBtn.isSelected = false;
             _currentTypeBtn.showChild = false;
-            subItems = _subBtnsMap[(int)_currentTypeBtn.data];
+            subItems = GetSubBtns((int)_currentTypeBtn.data);
             for (i = 0; i < subItems.Count; i++)
             {
                 subItems[i].isActive = _currentTypeBtn.showChild;
@@ -255,7 +263,7 @@ public class StallNewTypeBtnListView : BaseStallNewView
         // duplicates; SetIndexFromActiveItem depends on it matching _typeBtnMap.
         _typeList.Add(type);
         typeBtn.text = mallConfig.tabList[type];
-        typeBtn.gameObject.SetActive(false);
+        typeBtn.gameObject.SetActive(true);
     }
 
     private void CreateSubTypeBtn(int type, int subType1)

@@ -177,6 +177,9 @@ public class TradeAndActivityJobsTests
             // first sub type (101); the server has one kind (10101), which shows.
             Transform trade = world.Open("WndTransaction");
             Assert.Equal(101, world.Read("MsgRequestNewStallTypeList").type);
+            // The market's type tree shows its first type's button, named first in display order.
+            Transform types = trade.FindChild("stallNewView/stallNewBuyView/leftPanel/typeScroll/grid");
+            Assert.Contains(types.Cast<Transform>(), c => c.gameObject.activeSelf && c.name == "0");
             dynamic kind = world.Msg("StallTypeData");
             kind.subtype = 10101;
             kind.num = 1;
