@@ -216,46 +216,48 @@ public class StallOnSaleItemInfo
 
 	/// <summary>
 	/// Raises the price by 5% of the average, floored, and clamps it to MaxPrice and to
-	/// average*MaxPercent/100. For example, with average 1000 and MaxPercent 150, the step is 50
-	/// and the cap is 1500.
+	/// average*MaxPercent/100, both per unit, so times the count for the total price. For example,
+	/// with average 1000, MaxPercent 150 and 2 items, the step is 50 and the cap is 3000.
 	/// </summary>
 	public void IncreasePrice()
 	{
-		if ((float)sellPrice >= (float)averagePrice * ((float)stallCfg.MaxPercent / 100f) || sellPrice >= stallCfg.MaxPrice)
+		int num = itemData.num;
+		if ((float)sellPrice >= (float)averagePrice * num * ((float)stallCfg.MaxPercent / 100f) || sellPrice >= stallCfg.MaxPrice * num)
 		{
 			QuickTips.ShowMsg(LanguageManager.GetWord(16002));
 			return;
 		}
 		sellPrice += Mathf.FloorToInt((float)averagePrice * 0.05f);
-		if (sellPrice > stallCfg.MaxPrice)
+		if (sellPrice > stallCfg.MaxPrice * num)
 		{
-			sellPrice = stallCfg.MaxPrice;
+			sellPrice = stallCfg.MaxPrice * num;
 		}
-		else if (sellPrice > Mathf.FloorToInt((float)averagePrice * ((float)stallCfg.MaxPercent / 100f)))
+		else if (sellPrice > Mathf.FloorToInt((float)averagePrice * num * ((float)stallCfg.MaxPercent / 100f)))
 		{
-			sellPrice = Mathf.FloorToInt((float)averagePrice * ((float)stallCfg.MaxPercent / 100f));
+			sellPrice = Mathf.FloorToInt((float)averagePrice * num * ((float)stallCfg.MaxPercent / 100f));
 		}
 	}
 
 	/// <summary>
 	/// Lowers the price by the same step. The percent floor is rounded up, so the price never drops
-	/// below average*MinPercent/100.
+	/// below average*MinPercent/100 times the count.
 	/// </summary>
 	public void DecreasePrice()
 	{
-		if ((float)sellPrice <= (float)averagePrice * ((float)stallCfg.MinPercent / 100f) || sellPrice <= stallCfg.MinPrice)
+		int num = itemData.num;
+		if ((float)sellPrice <= (float)averagePrice * num * ((float)stallCfg.MinPercent / 100f) || sellPrice <= stallCfg.MinPrice * num)
 		{
 			QuickTips.ShowMsg(LanguageManager.GetWord(16003));
 			return;
 		}
 		sellPrice -= Mathf.FloorToInt((float)averagePrice * 0.05f);
-		if (sellPrice < stallCfg.MinPrice)
+		if (sellPrice < stallCfg.MinPrice * num)
 		{
-			sellPrice = stallCfg.MinPrice;
+			sellPrice = stallCfg.MinPrice * num;
 		}
-		else if (sellPrice < Mathf.CeilToInt((float)averagePrice * ((float)stallCfg.MinPercent / 100f)))
+		else if (sellPrice < Mathf.CeilToInt((float)averagePrice * num * ((float)stallCfg.MinPercent / 100f)))
 		{
-			sellPrice = Mathf.CeilToInt((float)averagePrice * ((float)stallCfg.MinPercent / 100f));
+			sellPrice = Mathf.CeilToInt((float)averagePrice * num * ((float)stallCfg.MinPercent / 100f));
 		}
 	}
 
