@@ -108,8 +108,8 @@ public class StallSubTypeItemsData
     }
 
     /// <summary>
-    /// FindIndex returns -1 for an unknown key, and indexing with -1 would throw. There is no guard
-    /// before Prase.
+    /// FindIndex returns -1 for an unknown key, and indexing with -1 would throw, so such items are
+    /// skipped before Prase.
     /// </summary>
     private void UpdateSingleData(List<StallItemSyncObj> changeItems)
     {
@@ -125,6 +125,11 @@ public class StallSubTypeItemsData
             page = _itemPage2PageMap[1];
             var arr = pageItems[page];
             index = arr.FindIndex((obj) => { return obj.key == changeItems[i].key; });
+            if (index < 0)
+            {
+                Log.LogError("删除未注册过的item ");
+                continue;
+            }
             //这里有性能问题
             Prase(pageItems[page][index],changeItems[i]);
         }
