@@ -273,6 +273,7 @@ public class StoneInlayPanel : EquipSubView
 			{
 				var ita = _scrollView.GetShowItemDic().GetEnumerator();
 				int count = -1;
+				bool found = false;
 				while (ita.MoveNext())
 				{
 					count++;
@@ -284,8 +285,17 @@ public class StoneInlayPanel : EquipSubView
 					{
 						_scrollView.FocusIndexToTop(count);
 						OnSelectEquipPart(tmpUIItem);
+						found = true;
 						break;
 					}
+				}
+				if (!found)
+				{
+					// The list holds parts 0 to 7 in order, so the slot is also the data index.
+					_scrollView.FocusIndexToTop(_curSelectEquipInlayInfo.slot);
+					UpdateSelect();
+					UpdateStoneData();
+					UpdateTargetData();
 				}
 			}
 			else
