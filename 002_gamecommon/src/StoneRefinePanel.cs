@@ -143,9 +143,9 @@ public class StoneRefinePanel : EquipSubView
                 return;
             }
 
-            // No null check on _curSelectBagItem; it relies on SelectDefaultBagGoodItem having
-            // picked a material.
-            int hasNum = BagModel.NumOwn(_curSelectBagItem.ItemId());
+            // With no selected material (SelectDefaultBagGoodItem found none), the owned count is
+            // taken as 0.
+            int hasNum = null == _curSelectBagItem ? 0 : BagModel.NumOwn(_curSelectBagItem.ItemId());
             if (hasNum <= 0)
             {
                 QuickTips.ShowMsg(LanguageManager.GetWord(1000687));
@@ -186,7 +186,7 @@ public class StoneRefinePanel : EquipSubView
                 return;
             }
 
-            int hasNum = BagModel.NumOwn(_curSelectBagItem.ItemId());
+            int hasNum = null == _curSelectBagItem ? 0 : BagModel.NumOwn(_curSelectBagItem.ItemId());
             if (hasNum <= 0)
             {
                 QuickTips.ShowMsg(LanguageManager.GetWord(1000687));
