@@ -72,7 +72,7 @@ public class Inlay_EquipPartItem : UIScrollItem
     {
         get
         {
-            return null != _selectGo && _root.activeSelf;
+            return null != _selectGo && _selectGo.activeSelf;
         }
         set
         {
@@ -134,11 +134,10 @@ public class Inlay_EquipPartItem : UIScrollItem
         }
 
         _gridInfo = EquipUtil.GetEquipGridInfo(_partIndex);
-
+        _stoneMap.Clear();
         if (_gridInfo != null)
         {
             Dictionary<int, StoneInfo> gridStones = _bagModel.Equip.GetGridStones(_partIndex);
-            _stoneMap.Clear();
             if (null != gridStones)
             {
                 var ita = gridStones.GetEnumerator();

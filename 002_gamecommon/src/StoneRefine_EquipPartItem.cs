@@ -70,9 +70,8 @@ public class StoneRefine_EquipPartItem : UIScrollItem
 
     public bool IsSelect
     {
-        // Reports whether the row's root is active, not the select border's own state; false only
-        // when no select border was found.
-        get { return null != _selectGo && _root.activeSelf; }
+        // Reports whether the select border is active; false when no select border was found.
+        get { return null != _selectGo && _selectGo.activeSelf; }
         set
         {
             if (null != _selectGo)
@@ -128,12 +127,11 @@ public class StoneRefine_EquipPartItem : UIScrollItem
         }
 
         _gridInfo = EquipUtil.GetEquipGridInfo(_partIndex);
+        // Cleared on every bind so a recycled row never keeps the previous slot's stones.
+        _stoneMap.Clear();
         if (null != _gridInfo)
         {
             Dictionary<int, StoneInfo> stones = _bagModel.Equip.GetGridStones(_partIndex);
-            // Cleared only when grid data exists; with no grid data the map keeps the stones of
-            // the slot this recycled row showed before.
-            _stoneMap.Clear();
             if (null != stones)
             {
                 foreach (var item in stones)

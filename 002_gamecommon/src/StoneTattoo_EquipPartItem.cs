@@ -71,9 +71,8 @@ public class StoneTattoo_EquipPartItem : UIScrollItem
     {
         get
         {
-            // Reports the row's own active state, not the border's, so any visible row with a
-            // border reads as selected.
-            return null != _selectGo && _root.activeSelf;
+            // Reports whether the select border is active; false when no select border was found.
+            return null != _selectGo && _selectGo.activeSelf;
         }
         set
         {
@@ -121,13 +120,12 @@ public class StoneTattoo_EquipPartItem : UIScrollItem
             _nameText.text = ItemUtil.GetEquipPartName((EquipEnum)(_partIndex + 1)) + "<color=#" + Quality.GetQualityColorStr(5) + LanguageManager.GetWord(1000676);
         }
 
-        // When the part has no grid info the map is left untouched, so the holes below keep
-        // whatever SetData last put in it.
+        // Cleared on every bind so a recycled row never keeps the previous slot's stones.
         _gridInfo = EquipUtil.GetEquipGridInfo(_partIndex);
+        _stoneMap.Clear();
         if (null != _gridInfo)
         {
             var dic = _bagModel.Equip.GetGridTattooStones(_partIndex);
-            _stoneMap.Clear();
             if (null != dic)
             {
                 var enumerator = dic.GetEnumerator();
