@@ -128,7 +128,7 @@ public static class StoneUtil
 
         int holeIndex = -1;
         //找一个空的玉孔
-        for (int index = 1; index <= StoneUtil.GetMaxHoleNum(); ++index)
+        for (int index = 0; index < StoneUtil.GetMaxHoleNum(); ++index)
         {
             StoneInfo stone = null;
             if ((!_gridStones.TryGetValue(index, out stone)) || (stone != null && stone.item_id == 0))
@@ -274,7 +274,7 @@ public static class StoneUtil
         if (_gridStones == null)
             return _attributeList;
 
-        // Holes are read from index 0 here, while the free-hole search above starts at 1.
+        // Holes are read from index 0 here, as in the free-hole search above.
         for (int holdIndex = 0; holdIndex < GetMaxHoleNum(systemType); holdIndex++)
         {
             StoneInfo stoneInfo = null;
