@@ -136,7 +136,7 @@ public class StoreItemView : BaseSubView
 		shopTemplate = template;
 		UpdateView();
 
-		RefreshNeedState();
+		if (shopTemplate != null && shopTemplate.itemCfg != null) RefreshNeedState();
 	}
 
 	public void RefreshNeedState()
@@ -224,6 +224,7 @@ public class StoreItemView : BaseSubView
         if (!shopTemplate.isLimit())
         {
 			_lvTxt.gameObject.SetActive(false);
+			DisableItem(false);
 			return;
 		}
         if (shopTemplate.limitNum > 0)
@@ -313,6 +314,7 @@ public class StoreItemView : BaseSubView
 		_lvTxt.text = "";
 
 		DisableItem(false);
+		OnItemUpHandler(null);
 		// Disposing the cell ends reuse of this view until a new cell is set up.
 		_cell.Dispose();
 	}
