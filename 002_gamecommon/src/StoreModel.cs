@@ -884,7 +884,7 @@ public class NeedItemInfo
         bool isNeedChange = CheckItemIsNeed(checkNeedChange);
         if (checkNeedChange)
         {
-            if (isNeedChange)
+            if (!isNeedChange)
             {
                 return templateId;
             }
