@@ -620,7 +620,7 @@ public class StringUtil{
  
 			if(fValue == null){ 
 				result += string.Format("{0}=null,", f.Name); 
-			}else if(fType.IsPrimitive || fType == typeof(string)){//bool,int,float,long 
+			}else if(fType.IsPrimitive || fType.IsEnum || fType == typeof(string)){//bool,int,float,long 
 				result += string.Format("{0}={1},", f.Name, fValue); 
 			}else{ 
 				if(fValue is System.Collections.IList){//List 
@@ -664,8 +664,8 @@ public class StringUtil{
 		int length = str.Length; 
 		int chineseLength = length; 
  
-		// Only the first char is examined (i < 1): one extra count is added when it is above 128.
-		for (int i = 0; i < 1; i++){ 
+		// Every char is examined: one extra count is added for each char above 128.
+		for (int i = 0; i < length; i++){ 
 			if (str[i] > 128 ) { 
 				chineseLength++; 
 			} 
@@ -787,7 +787,7 @@ public class StringUtil{
 				values = values.Substring(indexComma + 2); 
 				string[] strss = values.Split(split2); 
 				if(strss.Length > 1){ 
-					string valueStr = values.Substring(0, indexComma); 
+					string valueStr = values; 
 					var tk = GetValue(keyStr, tKeyType); 
 					List<TV> tvList = new List<TV>(); 
 					for(int j = 0; j < strss.Length; j++){ 
@@ -894,10 +894,10 @@ public class StringUtil{
 				string[] item = arrs[i].Split(','); 
 				int key = Str2Int(item[0]); 
 				string val = item[1]; 
-				// When the value holds commas, everything after the first two characters is kept
-				// instead. That assumes a one-digit key: "1,a,b" gives "a,b".
+				// When the value holds commas, everything after the first comma is kept
+				// instead: "1,a,b" gives "a,b".
 				if(item.Length >2) 
-					val = arrs[i].Substring(2); 
+					val = arrs[i].Substring(arrs[i].IndexOf(',') + 1); 
 				if(!dic.ContainsKey(key)) 
 				{ 
 					dic.Add(key, string.Intern(val)); 
@@ -1154,11 +1154,11 @@ public class StringUtil{
 	public static string GetCharSpellCode(string str) { 
 		long num;
  
-		// Uses the platform default encoding and takes the first two bytes as one code; the letter
-		// comes from which range that code falls in. A one-byte result, such as ASCII, is returned
-		// upper-cased.
-		byte[] zw = System.Text.Encoding.Default.GetBytes(str); 
-		if (1 == zw.Length) 
+		// Uses the GB2312 encoding and takes the first two bytes as one code; the letter
+		// comes from which range that code falls in. A result shorter than two bytes, such as
+		// one ASCII char, is returned upper-cased.
+		byte[] zw = System.Text.CodePagesEncodingProvider.Instance.GetEncoding("GB2312").GetBytes(str); 
+		if (zw.Length < 2) 
 			return str.ToUpper(); 
 		int i1 = (short)(zw[0]); 
 		int i2 = (short)(zw[1]); 
