@@ -96,6 +96,8 @@ public class SubmitItemDeployHandler : BaseDeplyHandler
         if (TaskConst.IsCareerTransferTask(taskId))
         {
             _taskItemInfo = ModelManager.Get<TaskModel>().taskItemInfoList.tasks[taskId];
+            _info = _taskItemInfo.deployItemInfo;
+            _handInCount = _info.param2;
             _bigItemTypeConfig = ConfigManager.GetConfig<ConfigBigtypeitem>(itemTemplateId);
             if (_taskItemInfo.TaskState != (int)game_common.TaskState.TASK_STATE_COMPLETION)
             {
