@@ -237,7 +237,7 @@ public class TaskConst
     public static bool IsGuildDailyTask(int taskId)
     {
         ConfigTaskconfig config = ConfigManager.GetConfig<ConfigTaskconfig>(taskId);
-        return config.SubTaskType == (int)SubTaskType.GuildDailyTask;
+        return config != null && config.SubTaskType == (int)SubTaskType.GuildDailyTask;
     }
 
     public static bool IsGuildDailyXunWuTask(int taskId)
@@ -258,7 +258,7 @@ public class TaskConst
     public static bool IsCareerTransferTask(int taskId)
     {
         ConfigTaskconfig config = ConfigManager.GetConfig<ConfigTaskconfig>(taskId);
-        return config.SubTaskType == (int)SubTaskType.CareerTransfer;
+        return config != null && config.SubTaskType == (int)SubTaskType.CareerTransfer;
     }
 
     public static bool IsVipTryTask(int taskId)
