@@ -306,9 +306,8 @@ public class TaskDetailView
                 return;
             }
             _countTime = diffTime;
-            // Registers with a repeat count equal to the seconds left, while ShipTimeCount(60)
-            // ticks once every 60. _countTime still drops by 1 per tick, so for those callers one
-            // unit means one tick.
+            // Registers with a repeat count equal to the seconds left. _countTime drops by 1 per
+            // tick, so one unit means one refresh interval.
             _timerId = TimerManager.Regist(refreshTime, DoShipTimeCount, _countTime);
         }
     }
@@ -448,7 +447,7 @@ public class TaskDetailView
         {
             int diffTime = _info.utc; 
             _titleDetailText.text = string.Format(_info.taskTemplate.ShortDescript.Replace("00ff00", "0d7a0b"), Util.FormatTime(diffTime, TimeFormatType.Min, LanguageManager.GetWord(1001417)));
-            ShipTimeCount(60);
+            ShipTimeCount(1);
         }
         else if (TaskConst.IsValentDayTask(_info.taskId))
         {
@@ -458,7 +457,7 @@ public class TaskDetailView
                 desc = _info.strParamList[1];
             }
             _titleDetailText.text = string.Format(_info.taskTemplate.ShortDescript.Replace("00ff00", "0d7a0b"), desc, Util.FormatTime(_info.utc, TimeFormatType.Min, LanguageManager.GetWord(1001417)));
-            ShipTimeCount(60);
+            ShipTimeCount(1);
         }
         else if (TaskConst.IsKillMulCountTask(_info.taskId))
         {
