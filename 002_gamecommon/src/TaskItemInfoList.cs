@@ -853,8 +853,8 @@ public class TaskItemInfoList
 	}
 
     /// <summary>
-    /// Each read appends fresh items for every config with AcceptType 1, so repeated reads grow the
-    /// lists with duplicates. When a type's list does not exist yet, that pass only creates it and
+    /// Each read appends an item for every config with AcceptType 1 whose task id is not yet in its
+    /// type's list. When a type's list does not exist yet, that pass only creates it and
     /// does not add the config that created it.
     /// </summary>
     public Dictionary<int, List<TaskItemInfo>> CanAcceptTaskList
@@ -873,7 +873,7 @@ public class TaskItemInfoList
                     {
                         _canAcceptTaskList.Add(taskInfoClient.TaskType, new List<TaskItemInfo>());
                     }
-                    else
+                    else if (!_canAcceptTaskList[taskInfoClient.TaskType].Exists(info => info.taskId == taskItemInfo.taskId))
                     {
                         _canAcceptTaskList[taskInfoClient.TaskType].Add(taskItemInfo);
                     }
