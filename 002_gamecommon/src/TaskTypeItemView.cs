@@ -276,9 +276,9 @@ public class TaskTypeItemView
             }
             else
             {
-                // Unlike UpdateView, this counts every pooled item, including inactive ones, so
-                // the expanded height can exceed the visible content.
-                height = _headBtnHightLightImg.rectTransform.rect.height + _titleItemViewList[0].height * _titleItemViewList.Count;
+                // Like UpdateView, this counts only active pooled items, so the expanded height
+                // matches the visible content.
+                height = _headBtnHightLightImg.rectTransform.rect.height + _titleItemViewList[0].height * _titleItemViewList.FindAll(FindActiveItem).Count;
             }
 
             _boxCollider.size = new Vector3(200, height, 0);
