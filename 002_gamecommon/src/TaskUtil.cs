@@ -129,11 +129,13 @@ public class TaskUtil
         ConfigTaskconfig taskCfg = null;
         // Candidates are templates of task type 2, sub type 10.
         List<ConfigTaskconfig> cfgList = model.taskItemInfoList.GetTaskTemplateByTypeAndSubTaskType(2, 10);
-        // Draws repeat until a template is found whose first precondition row has a third field at
-        // or below the player's level; templates without such a field are never returned.
-        while (true)
+        // One template is drawn at random from those whose first precondition row has a third field
+        // at or below the player's level; templates without such a field are never returned, and
+        // null is returned when none qualifies.
+        List<ConfigTaskconfig> validList = new List<ConfigTaskconfig>();
+        for (int i = 0; i < cfgList.Count; i++)
         {
-            taskCfg = cfgList[UnityEngine.Random.Range(0, cfgList.Count)];
+            taskCfg = cfgList[i];
             List<List<string>> preConList = StringUtil.FormatStr22DList(taskCfg.PreCondition, null, ',');
             if (preConList.Count > 0)
             {
@@ -144,11 +146,12 @@ public class TaskUtil
                     int minLv = int.Parse(preConList[0][2]);
                     if (RoleControl.MainRole.RoleBaseData.SyncData.player.level >= minLv)
                     {
-                        break;
+                        validList.Add(taskCfg);
                     }
                 }
             }
         }
+        taskCfg = validList.Count > 0 ? validList[UnityEngine.Random.Range(0, validList.Count)] : null;
         return taskCfg;
     }
 

@@ -494,6 +494,29 @@ public class AccountAndRoleJobsTests
     }
 
     [Fact]
+    public void TheTaskWindowsCanAcceptTabOpensWhenNoDailyTaskIsListed()
+    {
+        using (var world = new World())
+        {
+            // The server's accepted task 1001, which the task window lists on its first tab.
+            UpdateSelf(world, Nested(8, Nested(4, MapChange(1, (1001, Server.Field(1, 1001))))));
+            dynamic tasks = world.Model("TaskModel");
+            Assert.True(EngineLoop.RunUntil(() => tasks.taskItemInfoList.tasks.ContainsKey(1001), 10));
+            Transform wnd = world.Open("WndTask");
+            int Listed() => System.Linq.Enumerable.Count(wnd.FindChild("left").GetComponentsInChildren<Text>(), t => t.name == "titleText"
+                && t.gameObject.activeInHierarchy && t.gameObject.GetComponent(world.Type("UIEventListener")) != null);
+            Assert.Equal(1, Listed());
+
+            // A role of level 60 with no daily task may take one, but the config lists no daily task to draw: the
+            // can-accept tab still opens and lists none.
+            GearAndGrowthJobsTests.Sync(world, "player.level", 60);
+            Assert.True(EngineLoop.RunUntil(() => world.Model("RoleModel").SelfScenePlayer.player.level == 60, 10));
+            UIInput.Click(wnd.FindChild("CommonTabBtns/btn2").gameObject);
+            Assert.True(EngineLoop.RunUntil(() => Listed() == 0, 10));
+        }
+    }
+
+    [Fact]
     public void AnotherPlayersFormerNamesShowInTheirWindow()
     {
         using (var world = new World())
