@@ -287,7 +287,7 @@ public class TeamLevelScrollView : BaseSubView {
         _gridGo.transform.localPosition = pos;
         InitList (minLevel,maxLevel + 1);
         InitCurrentLevelInfo();
-        CenterOnItem (GetCurrentSelectNumIndex (minLevel,maxLevel + 1,current));
+        CenterOnItem (GetCurrentSelectNumIndex (minLevel,maxLevel,current));
     }
 
     /// <summary>
