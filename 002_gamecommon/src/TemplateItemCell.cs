@@ -79,7 +79,7 @@ public class TemplateItemCell : CellBase
         WndTemplateItemTip tip = ViewManager.Get<WndTemplateItemTip>();
         if (template != null)
         { 
-            tip.fakeQuality = fakeQulity;
+            tip.fakeQuality = template.Type == 36 ? 0 : fakeQulity;
             tip.Show(template, _autoShowMenus, TipCloseOptions.Out);
         }
     }
@@ -181,6 +181,10 @@ public class TemplateItemCell : CellBase
     {
         // The bundle set here is released by the next UpdateIcon or by Dispose, which keeps the
         // AddRef below balanced.
+        if (!string.IsNullOrEmpty(_bundleName))
+        {
+            ResourceManager.RemoveRef(_bundleName);
+        }
         _bundleName = "ui/common";
         _assetName = "s-tou";
 
@@ -234,14 +238,14 @@ public class TemplateItemCell : CellBase
             return;
         }
 
+        int quality = fakeQulity >= 0 ? fakeQulity : _template.Quality;
         if (_template != null && _template.Type == 36)
         {
-            // Type 36 forces quality 0 and overwrites fakeQulity, which then also applies to this
-            // cell's tooltip.
-            fakeQulity = 0;
+            // Type 36 always shows quality 0, in the frame and in this cell's tooltip.
+            quality = 0;
         }
 
-        Quality.ShowImageByQuality(_border, fakeQulity >= 0 ? fakeQulity : _template.Quality, setNative);
+        Quality.ShowImageByQuality(_border, quality, setNative);
     }
 
     protected override void UpdateText()
