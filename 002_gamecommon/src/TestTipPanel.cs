@@ -268,6 +268,12 @@ public class RoleUtil
                     Log.LogError("合并的mesh为空....");
                 }
                 combineInstances.Add(ci);
+                for (int s = 1; ci.mesh != null && s < ci.mesh.subMeshCount; s++)
+                {
+                    CombineInstance sci = ci;
+                    sci.subMeshIndex = s;
+                    combineInstances.Add(sci);
+                }
                 _matList.AddRange(smr.materials);
                 smr.gameObject.SetActive(false);
             }
@@ -285,6 +291,12 @@ public class RoleUtil
                         Log.LogError("合并的mesh为空....");
                     }
                     combineInstances.Add(ci);
+                    for (int s = 1; ci.mesh != null && s < ci.mesh.subMeshCount; s++)
+                    {
+                        CombineInstance sci = ci;
+                        sci.subMeshIndex = s;
+                        combineInstances.Add(sci);
+                    }
                     _matList.AddRange(_smr.materials);
                     _smr.gameObject.SetActive(false);
                 }
@@ -437,7 +449,7 @@ public class RoleUtil
         else if (fashionId != 0)
         {
             ConfigFashiondress dfashionCfg = ConfigManager.GetConfig<ConfigFashiondress>(fashionId);
-            ConfigResmodel resModelCfg = ConfigManager.GetConfig<ConfigResmodel>(dfashionCfg.modelPath);
+            ConfigResmodel resModelCfg = dfashionCfg == null ? null : ConfigManager.GetConfig<ConfigResmodel>(dfashionCfg.modelPath);
             if (resModelCfg != null)
             {
                 string path = "prefab/char/" + resModelCfg.ResUrl;

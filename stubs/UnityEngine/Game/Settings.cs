@@ -43,6 +43,7 @@ namespace UnityEngine
     public partial struct CombineInstance
     {
         public Mesh mesh { get; set; }
+        public int subMeshIndex { get; set; }
     }
 
     public static partial class Random
