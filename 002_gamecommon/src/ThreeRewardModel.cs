@@ -211,7 +211,7 @@ public class ThreeRewardModel : ModelBase
         {
             UseItemInfo itemParam = param as UseItemInfo;
             ItemUseUtil.UseItemHander(itemParam.item, itemParam.count, false, 1);
-            SendMsgToGuildMember(require_player_id);
+            SendMsgToGuildMember(0);
         };
         UIManager.Instance.GetWndIntance<WndAlert>().Show(LanguageManager.GetWord(32015),
                                     LanguageManager.GetWord(1000577), LanguageManager.GetWord(1000578), null, hander, true, useItem, true, 10, false, true, "");
