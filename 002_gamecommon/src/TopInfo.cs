@@ -266,7 +266,7 @@ public class TopInfo
         // Without a bubble background there is nothing to show, and the requested state is left
         // unchanged.
         if (_srtPopupTalkBg == null) return;
-        _srtPopupTalkBg.active = true;
+        _srtPopupTalkBg.active = _isVisible;
         _ShowTalkBgVisible = true;
         // Null or empty text hides the bubble and records it as hidden, so a later IsVisible
         // change keeps it hidden.
@@ -796,7 +796,8 @@ public class WndScreenTalk : WndBase
             li = this.talksObjList[i];
             if (li == null || li.Count == 0)
             {
-                continue;
+                toLine = i;
+                break;
             }
             lastObj = li[li.Count - 1];
 
@@ -842,7 +843,7 @@ public class WndScreenTalk : WndBase
                 {
                     li.RemoveAt(j);
                     chatObj.Dispose();
-                    if (li.Count <= 0)
+                    if (li.Count <= 0 && i == this.talksObjList.Count - 1)
                     {
                         this.talksObjList.RemoveAt(i);
                     }
