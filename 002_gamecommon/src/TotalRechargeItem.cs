@@ -51,7 +51,7 @@ public class TotalRechargeItem : UIScrollItem
         _getBtn.onClick.AddListener(() => {
             // With no server data for this task, the button sends the player to the shop to top
             // up.
-            if (_dynamicData == null)//还没有购买,跳到商城
+            if (_dynamicData == null || _dynamicData.id == 0)//还没有购买,跳到商城
             {
                 BuyUtil.GuildToGetCoin();
             }
