@@ -411,10 +411,10 @@ public class TowerDemonModel : ModelBase
             for (int i = 0; i < configChapter.Count; i++)
             {
                 ConfigTowerdemon cfg = configChapter[i];
-                // A chapter counts as finished when no floor id exceeds today's floor + 1.
-                // Example: today 19 means chapter 2, floors 11 to 20, is finished. A chapter
+                // A chapter counts as finished when no floor id exceeds today's floor.
+                // Example: today 20 means chapter 2, floors 11 to 20, is finished. A chapter
                 // without config is reported as finished.
-                if (cfg.ID > curDayTowerNum + 1)
+                if (cfg.ID > curDayTowerNum)
                 {
                     b = false;
                 }
