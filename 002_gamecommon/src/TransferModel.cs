@@ -192,8 +192,8 @@ public class TransferModel : ModelBase
 	}
 
 	/// <summary>
-	/// Returns the first task of the current stage's list that the task model holds, or 0. The
-	/// config lookup is not null-checked here.
+	/// Returns the first task of the current stage's list that the task model holds, or 0. A
+	/// missing config also gives 0.
 	/// </summary>
 	public int GetCurTaskId()
 	{
@@ -201,7 +201,7 @@ public class TransferModel : ModelBase
 		if (TransferLevel > 0)
 		{
 			ConfigCareertransfer transferData = GetTransferData(TransferLevel, TransferStage);
-			if (transferData.TaskList != null)
+			if (transferData != null && transferData.TaskList != null)
 			{
 				for (int i = 0; i < transferData.TaskList.Count; i++)
 				{
