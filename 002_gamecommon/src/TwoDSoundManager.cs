@@ -129,14 +129,14 @@ public class TwoDSoundManager : ControlBase
 
     public void SetMusicVolume(float volume)
     {
-        // Changes smaller than 0.01 are ignored; otherwise any running BGM fade is stopped so it
-        // cannot overwrite the new volume.
+        // Changes smaller than 0.01 are ignored; otherwise a running BGM fade-in is stopped so it
+        // cannot overwrite the new volume, while a fade-out runs on so the pending clip swap happens.
         if (Mathf.Abs(_musicVolume - volume) < 0.01f)
             return;
 
         this._musicVolume = volume;
 
-        if(null != _tweenerBGM && _tweenerBGM.enabled)
+        if(null != _tweenerBGM && _tweenerBGM.enabled && _bgmAudioSource.clip == _audioClipBGM)
         {
             _tweenerBGM.enabled = false;
         }
