@@ -395,7 +395,7 @@ public class UIColoringModel
             if (godWeaponId != 0)//只有神武的情况下
             {
                 //这个武器 显示的是神武的模型 
-                ConfigEquipmodelconfig weaponCfg = ConfigManager.GetConfig<ConfigEquipmodelconfig>(weaponId);  //武器模型资源
+                ConfigEquipmodelconfig weaponCfg = ConfigManager.GetConfig<ConfigEquipmodelconfig>(godWeaponId);  //武器模型资源
                 path = ResUtil.GetPlayerResUrl(weaponCfg.ModelId);
                 weaponDisplayType = WeaponDisplayType.godWeapon;
                 
@@ -424,7 +424,7 @@ public class UIColoringModel
         {
             // A failed load leaves the preview without a weapon and without calling
             // weaponLoadedCallback.
-            if (obj == null)
+            if (obj == null || _uiModel == null)
             {
                 return;
             }
@@ -544,7 +544,7 @@ public class UIColoringModel
         ResourceManager.AddRef(path);
         ResourceManager.LoadAsset(path, (obj, p) =>
         {
-            if (obj == null)
+            if (obj == null || _uiModel == null)
                 return;
             
             GameObject wingObject = UnityEngine.Object.Instantiate(obj) as GameObject;
