@@ -304,6 +304,9 @@ public class UIComModel : UIModel
         if (dispose || isDestory) {
             return;
         }
+        if (path != curPath) {
+            return;
+        }
 
         if (emptyGo != null) {
             emptyGo.SetActive(false);
