@@ -111,6 +111,10 @@ public class UIEffect
                     }
                     recycleData2.go = _go;
                     recycleData2.url = url;
+                    if (!ResUrlDefine.ResUrlDontUnoadDic.ContainsKey(url))
+                    {
+                        ResourceManager.AddRef(url, true);
+                    }
                     RecyclePoolControl.Recycle(RecyclePoolControl.GetApplyId(url), recycleData2, 30, true);
 
                     return;
@@ -172,6 +176,7 @@ public class UIEffect
     public void Dispose()
     {
         IsDisposed = true;
+        effectList.Remove(this);
         if (_go != null)
         {
             RecycleUIEffectData recycleData = RecyclePoolControl.GetDataStructObject<RecycleUIEffectData>();
