@@ -85,7 +85,6 @@ public class UIEventListener : MonoBehaviour, IPointerClickHandler, IPointerDown
                 _doubleClickTimerId = 0;
                 if (null != _current)
                 {
-                    _current.HandleClick();
                     _current = null;
                 }
 
