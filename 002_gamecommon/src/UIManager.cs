@@ -308,6 +308,7 @@ public class UIManager : MonoBehaviour
         this.HideWnd<WndAntiaddictionTimer>();
         this.HideWnd<WndRareAnimalsNum>();
         this.HideWnd<WndSceneSkill>();
+        this.HideWnd<WndWalkOrHandup>();
     }
 
     public void ShowFightUI()
