@@ -154,14 +154,13 @@ public class UIPage : UIHelper
     /// </summary>
     public void ResetItemsPos()
     {
-        // Positions are set by hand after the grid layout runs; this uses only i % _colItemCnt, so
-        // positions repeat every _colItemCnt items.
+        // Positions are set by hand after the grid layout runs; each row holds _colItemCnt items.
         float xP = 0f;
         float yP = 0f;
         for (int i = 0; i < _itemList.Count; i++)
         {
             xP = _leftMagin + (i % _colItemCnt) * _rowSpacing;
-            yP = _topMagin - (i % _colItemCnt) * _colSpacing;
+            yP = _topMagin - (i / _colItemCnt) * _colSpacing;
 
             UIUtil.SetXY(_itemList[i].GetRootRectTransform(), xP, yP);
 
