@@ -91,13 +91,13 @@ public class UISimpleScrollView : MonoBehaviour
     {
         if (_scrollDirType == (int)UIScrollViewScrollType.Horizontal)
         {
-            // The division is in float because cellSize is a float, so the ceiling rounds up a
+            // The division is in float because cellSize is a float, so the floor drops a
             // partly fitting row.
-            _factor = Mathf.CeilToInt(_scrollHeight / (_scrollGridLayoutGroup.cellSize.y + _scrollGridLayoutGroup.spacing.y));
+            _factor = Mathf.Max(1, Mathf.FloorToInt(_scrollHeight / (_scrollGridLayoutGroup.cellSize.y + _scrollGridLayoutGroup.spacing.y)));
         }
         else if (_scrollDirType == (int)UIScrollViewScrollType.Vertical)
         {
-            _factor = Mathf.CeilToInt(_scrollWidth / (_scrollGridLayoutGroup.cellSize.x + _scrollGridLayoutGroup.spacing.x));
+            _factor = Mathf.Max(1, Mathf.FloorToInt(_scrollWidth / (_scrollGridLayoutGroup.cellSize.x + _scrollGridLayoutGroup.spacing.x)));
         }
     }
 
