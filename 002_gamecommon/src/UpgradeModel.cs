@@ -89,7 +89,7 @@ public class UpgradeModel : ModelBase {
             return;
         UIManager.Instance.GetWndIntance<WndMiddleDialog>().Show(playerStayingPoint, nameText, contentText, middleContent,btnContent,nextGoWhere,iconType, BtnClickCallback,UpdateText
             ,mdtype:MiddleDialogType.common,closeCallback:()=>{
-                GlobalDefine.CloseOpenNailWnd = false;
+                GlobalDefine.CloseOpenNailWnd = true;
             });
         
     }
