@@ -1179,8 +1179,8 @@ public static class Util
     }
 
     /// <summary>
-    /// Nested lists get a new table that is filled but never stored in lt, so only non-list items
-    /// appear in the result.
+    /// Nested lists get a new table that is filled and stored in lt under the same key scheme as
+    /// the other items.
     /// </summary>
     private static void ObjList2LuaTableRecursively(LuaTable lt, List<object> list)
     {
@@ -1194,6 +1194,7 @@ public static class Util
             {
                 var inner_lt = LuaManager.Instance.LuaEnv.NewTable();
                 ObjList2LuaTableRecursively(inner_lt, obj as List<object>);
+                lt.Set<int, object>(i - 1, inner_lt);
             }
             else
             {
