@@ -427,6 +427,24 @@ public class VIPModel : ModelBase
         int cnt_type = reponse.cnt_type;
         int cnt = reponse.cnt;
 
+        bool found = false;
+        for (int i = 0; i < _vipPrivileges.Count; i++)
+        {
+            if (_vipPrivileges[i].cnt_type == cnt_type)
+            {
+                _vipPrivileges[i].cnt = cnt;
+                found = true;
+                break;
+            }
+        }
+        if (!found)
+        {
+            VipCostCnt info = new VipCostCnt();
+            info.cnt_type = cnt_type;
+            info.cnt = cnt;
+            _vipPrivileges.Add(info);
+        }
+
         EventManager.Send(EventEnum.OnBuyVipPrivligeRespose, cnt_type);
         QuickTips.ShowErrorMsg(2015);
     }
