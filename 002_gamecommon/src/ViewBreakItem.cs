@@ -34,6 +34,11 @@ public class ViewBreakPage : UIViewBase
 
     }
 
+    protected override void OnShow()
+    {
+        _grid.gameObject.SetActive(true);
+    }
+
     protected override void OnHide()
     {
 
