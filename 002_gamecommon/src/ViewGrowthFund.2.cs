@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using UnityEngine.UI;
 
 using System.Linq;
+using System.Globalization;
 using BRIBETEC.UI;
 using BRIBETEC.Base.Utils;
 
@@ -232,16 +233,16 @@ public class ViewGrowthFund : ToggleView
 				string rebateStr = rebate.ToString();
 				// For 1.5 the split gives "1" and "5"; for 12.5 it gives "12" and "5", shown as 5,
 				// 2, 1 in slots 0 to 2.
-				string[] multipleArray = multiple.ToString().Split('.');
+				string[] multipleArray = multiple.ToString(CultureInfo.InvariantCulture).Split('.');
 				// The dot image shows only when the printed multiple has a decimal point.
-				Util.SetActiveExt(_dotGo, !(multiple.ToString().IndexOf(".") == -1));
+				Util.SetActiveExt(_dotGo, !(multiple.ToString(CultureInfo.InvariantCulture).IndexOf(".") == -1));
 				if (multipleArray[0].Length > 2)
 				{
 						Debug.LogError("Error Multiple in ConfigPaygrowthfundelse");
 				}
 				else if (multipleArray[0].Length == 2)
 				{
-						if (multiple.ToString().IndexOf(".") != -1)
+						if (multiple.ToString(CultureInfo.InvariantCulture).IndexOf(".") != -1)
 						{
 								_zheKouImgList[0].SetIcon("ui/common", "common_digit" + multipleArray[1]);
 								_zheKouImgList[1].SetIcon("ui/common", "common_digit" + Mathf.Floor(multiple % 10));
@@ -283,9 +284,11 @@ public class ViewGrowthFund : ToggleView
 						_totalImgList[i].SetIcon("ui/common", "common_digit" + c);
 						_totalImgList[i].SetIconVisible(true);
 				}
-				// Only slot 4 is hidden when the rebate is short; slots 0 to 3 keep their last
-				// visibility.
-				_totalImgList[4].SetIconVisible(rebateStr.Length > 4);
+				// Every slot beyond the rebate's length is hidden.
+				for (int i = rebateStr.Length; i < _totalImgList.Count; i++)
+				{
+						_totalImgList[i].SetIconVisible(false);
+				}
 		}
 
 		private void SetState()
