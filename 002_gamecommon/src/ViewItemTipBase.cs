@@ -1628,14 +1628,17 @@ public abstract class ViewItemTipBase : UIViewBase
 
             // The load is asynchronous; if HideEffect ran or the view was torn down before it
             // finished, _effectPath or CachedGo is null and the loaded asset is not instantiated.
-            if (null == CachedGo || _effectPath == null)
+            if (null == CachedGo || _effectPath != path)
             {
                 return;
             }
 
-            // Only the latest request should win, but an earlier load that finishes after a later
-            // ShowEffect still instantiates here, because the check above tests only that some
-            // path is set.
+            // Only the latest request should win: a load for an older path bails out above, and
+            // any instance already shown is destroyed before the new one replaces it.
+            if (null != _goEffect)
+            {
+                UnityEngine.Object.Destroy(_goEffect);
+            }
             _goEffect = GameObject.Instantiate(o) as GameObject;
             if (null != _goEffect)
             {
