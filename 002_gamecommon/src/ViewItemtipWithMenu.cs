@@ -82,8 +82,10 @@ public abstract class ViewItemtipWithMenu : ViewItemTipBase
         {
             this._shownMenus[i].OnClose();
         }
-        // Closed buttons return to _allMenus for reuse by GetMenu instead of being destroyed.
+        // Closed buttons, except the fixed More button, return to _allMenus for reuse by GetMenu
+        // instead of being destroyed.
         this._allMenus.AddRange(this._shownMenus);
+        this._allMenus.Remove(this._menuMore);
         this._shownMenus.Clear();
         this._menuParentY.gameObject.SetActive(false);
         if (null != this._menuTypes)
