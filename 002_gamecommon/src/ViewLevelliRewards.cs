@@ -251,14 +251,13 @@ public class LevelYuanbaoItewView : BaseMomentItem
         {
             return;
         }
-        // The price is checked before the claim request; the request uses _rewardID, not
-        // _yuanbaoRewardID.
+        // The price is checked before the claim request; the request uses _yuanbaoRewardID.
         bool canBuy = BuyUtil.CheckBuy(1, cfg.Price, true, true);
         if (!canBuy) 
         {
             return;
         }
-        _mod.ReqGet(_rewardID);
+        _mod.ReqGet(_yuanbaoRewardID);
     }
 }
 
