@@ -88,9 +88,12 @@ public class ViewMobaPrepareRole : UIViewBase
 
     void RefreshSkills()
     {
-        // The name is guarded against missing SyncData, but the career line reads it directly.
+        // The name and the career icon are both guarded against missing SyncData.
         _textName.text = RoleControl.SelfData.SyncData == null ? string.Empty : RoleControl.SelfData.SyncData.name;
-        CareerUtil.GetCareerIconSprite(_careericon, RoleControl.SelfData.SyncData.player.career, "", false);
+        if (RoleControl.SelfData.SyncData != null)
+        {
+            CareerUtil.GetCareerIconSprite(_careericon, RoleControl.SelfData.SyncData.player.career, "", false);
+        }
         // Rebuilt every refresh so subtypes map only to the items now in use.
         _skillDict.Clear();
         int i = 0;
