@@ -56,6 +56,11 @@ public class ViewMobaTeamLoading
                 _playerDict[teamer.playerid] = item;
             }
         }
+        // Pooled slots beyond this team are hidden.
+        for (int i = memberlist != null ? memberlist.Count : 0; i < _items.Count; i++)
+        {
+            _items[i].SetInfo(null);
+        }
     }
 
     /// <summary>
