@@ -61,9 +61,9 @@ public class ViewSignIn : ToggleView
         int itemWidth = 90;
         int spaceNum = rewardId + 1;
         // Spreads the items over a 750-wide row. For example, 4 rewards: 750 - 90*5 = 300, and
-        // spacing is 300/4 = 75. A config with zero rewards would divide by zero here.
+        // spacing is 300/4 = 75. A config with zero rewards gets no spacing.
         int totalSpace = canvasX - itemWidth * spaceNum;
-        int spacingX = totalSpace / rewardId;
+        int spacingX = rewardId > 0 ? totalSpace / rewardId : 0;
         _rewardLayout.spacing = new Vector2(spacingX, 0);
         int count = _rewardItemList.Count;
         GameObject go = null;
@@ -82,7 +82,12 @@ public class ViewSignIn : ToggleView
                 _rewardLayout.AddChild(go, true);
                 _rewardItemList.Add(new RewardItem(go));
             }
+            _rewardItemList[i].SetVisible(true);
             _rewardItemList[i].SetData(rewardList[reverseIndex], reverseIndex + 1);
+        }
+        for (int i = rewardId; i < _rewardItemList.Count; i++)
+        {
+            _rewardItemList[i].SetVisible(false);
         }
         _txtDays.text = _rewardModel.numSignedDays.ToString();
         float x = 0;
@@ -90,7 +95,11 @@ public class ViewSignIn : ToggleView
         // 10, 20 and 7 signed days: part = 1/3, x = 1/3 + (1/3)/5*2 ≈ 0.467.
         float part = (float)1 / rewardId;
 
-        if (_rewardModel.numSignedDays >= rewardList.Last()[0])
+        if (rewardId == 0)
+        {
+            x = 0;
+        }
+        else if (_rewardModel.numSignedDays >= rewardList.Last()[0])
         {
             x = 1;
         }
