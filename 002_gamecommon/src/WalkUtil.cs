@@ -84,9 +84,11 @@ public static class WalkUtil
         _mapID = -1;
         if (_call!=null)
         {
-            _call(_param);
+            var call = _call;
+            var param = _param;
             _call = null;
             _param = null;
+            call(param);
         }
     }
     private static void OnChangeScene(object data)
@@ -292,22 +294,11 @@ public static class WalkUtil
         if (_showNpcWnd)
             OpenNpcWnd();
 
-        // Unlike WalkTo, the callback runs before the state reset below, so it can still read
-        // _npcID through OpenNpcWnd-style lookups.
-        if (_call2 != null)
-        {
-            _call2(_param2);
-        }
-
-
-
-
-        RoleNpc npc = GetRoleControl().GetNpcByTemplateId(_npcID);
-        if (npc != null)
-        {
-            npc.CheckInAreanDo();
-        }
-
+        // The state is copied and reset before the callback runs, so a walk started from the
+        // callback keeps its own target.
+        var call2 = _call2;
+        var param2 = _param2;
+        int npcID = _npcID;
         // All NPC walk state is cleared only on arrival; a failed or interrupted move keeps it for
         // a later scene-load replay.
         _npcID = -1;
@@ -315,6 +306,19 @@ public static class WalkUtil
         _call2 = null;
         _param2 = null;
         _transferPos = Vector3.zero;
+        if (call2 != null)
+        {
+            call2(param2);
+        }
+
+
+
+
+        RoleNpc npc = GetRoleControl().GetNpcByTemplateId(npcID);
+        if (npc != null)
+        {
+            npc.CheckInAreanDo();
+        }
     }
     private static void OpenNpcWnd()
     {
@@ -427,9 +431,12 @@ public static class WalkUtil
         if (result != MoveResult.isArrived)
             return;
         EventManager.Send(EventEnum.OnRemoveHandupOrAutoWalk);
-        // Only the uid is used here, so a walk started by tempId alone returns without triggering
-        // anything.
-        RoleInters inters = GetRoleControl().GetRole(_intersId) as RoleInters;
+        // The uid is used when set; otherwise the template id finds the object.
+        RoleInters inters = null;
+        if (_intersId != 0)
+            inters = GetRoleControl().GetRole(_intersId) as RoleInters;
+        else if (_intersTempId != 0)
+            inters = GetRoleControl().GetInterByTemplateId(_intersTempId);
         if (inters == null)
             return;
 
