@@ -314,7 +314,7 @@ public class WeaponPanel
     {
         WeaponFashionItem item = itemView as WeaponFashionItem;
         // Clicking the row that is already selected does nothing, so the list is not rebuilt.
-        if (_currentFashionItem != null && _currentFashionItem == item)
+        if (_currentFashionItem != null && _currentFashionItem == item && _currentFashionItemInfo == item.info)
         {
             return;
         }
@@ -345,8 +345,8 @@ public class WeaponPanel
             colorId = _fashionModel.curSelectWeaponItemInfo.coloringClothCfgs[0].ID;
         }
 
-        // If the chosen colour's row is not bound, the selection stays as it was. The preview
-        // below then uses the colour selected before.
+        // If the chosen colour's row is not bound, the colour is taken from the skin's colour
+        // list and no row is highlighted.
         if (_showColoringClothItemMap.ContainsKey(colorId))
         {
             var clothItemView = _showColoringClothItemMap[colorId];
@@ -363,9 +363,19 @@ public class WeaponPanel
                 _fashionModel.curSelectWeaponFashionDressDataCfg = _currentColoringClothInfo;
             }
         }
+        else
+        {
+            if (_currentColoringClothItem != null)
+            {
+                _currentColoringClothItem.Select(false);
+                _currentColoringClothItem = null;
+            }
+            _currentColoringClothInfo = _fashionModel.curSelectWeaponItemInfo.coloringClothCfgs.FirstOrDefault(c => c.ID == colorId);
+            _fashionModel.curSelectWeaponFashionDressDataCfg = _currentColoringClothInfo;
+        }
 
-        // The dye data comes from the model's selection, which may not have been updated above.
-        ChangeWeaponColor(_fashionModel.curSelectWeaponItemInfo.cfg.ID, _fashionModel.curSelectWeaponFashionDressDataCfg.DyeData);
+        // The model is rebuilt for the new skin and coloured from the model's selection once loaded.
+        ShowUIModel();
     }
 
     private void ClothItemClickHandler(BaseClothItemView itemView)
@@ -469,7 +479,7 @@ public class WeaponPanel
     }
 
     /// <summary>
-    /// Selects the current skin and its default colour row. It returns without selecting anything
+    /// Selects the current skin and its default colour row. It returns without highlighting a row
     /// if either row is not bound yet, such as when the row is outside the visible part of the
     /// list.
     /// </summary>
@@ -478,6 +488,8 @@ public class WeaponPanel
         int weaponId = _fashionModel.curSelectWeaponItemInfo.cfg.ID;
         // The default colour is used, not the equipped one.
         int curUsingWeaponColorId = _fashionModel.curSelectWeaponItemInfo.defaultClothCfg.ID;
+        _currentFashionItemInfo = _fashionModel.curSelectWeaponItemInfo;
+        _fashionModel.curSelectWeaponFashionDressDataCfg = _fashionModel.curSelectWeaponItemInfo.defaultClothCfg;
 
         if (!_showFashionItemMap.ContainsKey(weaponId))
         {
