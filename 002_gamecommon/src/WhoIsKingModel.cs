@@ -41,9 +41,9 @@ public class WhoIsKingModel : ModelBase
         if (_kingRewardListType1 == null)
             _kingRewardListType1 =
                 ConfigManager.GetConfigs<ConfigKingreward>().Cast<ConfigKingreward>().Where(v => v.Type == 2).ToList();
-        // A win count above the list size is clamped to Count - 1, then matched against Condition;
+        // A win count at or above the list size is clamped to Count - 1, then matched against Condition;
         // with no match null is returned.
-        if (winTimes > _kingRewardListType1.Count)
+        if (winTimes >= _kingRewardListType1.Count)
             winTimes = _kingRewardListType1.Count - 1;
         return _kingRewardListType1.FirstOrDefault(v => Convert.ToInt32(v.Condition) == winTimes);
     }
