@@ -251,7 +251,7 @@ public class WingPanel
     {
         WingFashionItem item = itemView as WingFashionItem;
         // Clicking the already selected wing does nothing, avoiding a reload of the model.
-        if (_currentFashionItem != null && _currentFashionItem == item)
+        if (_currentFashionItem != null && _currentFashionItem == item && _currentFashionItemInfo == item.info)
             return;
 
         if (_currentFashionItem != null)
@@ -280,8 +280,8 @@ public class WingPanel
             curColorId = _fashionModel.curSelectWingItemInfo.coloringClothCfgs[0].ID;
         }
 
-        // If the wanted colour is scrolled out of view, no colour item is selected and the
-        // previous colour config stays in the model.
+        // If the wanted colour is scrolled out of view, no colour item is highlighted but its
+        // config is still taken from the wing's colour list.
         if (_showColoringClothItemMap.ContainsKey(curColorId))
         {
             WingClothItemView selectClothItem = _showColoringClothItemMap[curColorId];
@@ -295,6 +295,15 @@ public class WingPanel
                 _currentColoringClothItem.Select(true);
                 _fashionModel.curSelectWingFashionDressDataCfg = _currentColoringClothInfo;
             }
+        }
+        else
+        {
+            if (_currentColoringClothItem != null)
+                _currentColoringClothItem.Select(false);
+
+            _currentColoringClothItem = null;
+            _currentColoringClothInfo = _fashionModel.curSelectWingItemInfo.coloringClothCfgs.Find(c => c.ID == curColorId);
+            _fashionModel.curSelectWingFashionDressDataCfg = _currentColoringClothInfo;
         }
 
         // Rebuilt last so the model load callback picks up the colour chosen above.
@@ -550,13 +559,15 @@ public class WingPanel
     }
 
     /// <summary>
-    /// Picks the model's current wing and its default colour, but only if both rows are currently
-    /// visible; otherwise the selection is left as is.
+    /// Picks the model's current wing and its default colour; their rows are highlighted only if
+    /// both are currently visible.
     /// </summary>
     private void DefaultSelectView()
     {
         int fashionId = _fashionModel.curSelectWingItemInfo.cfg.ID;
         int clothId = _fashionModel.curSelectWingItemInfo.defaultClothCfg.ID;
+        _currentFashionItemInfo = _fashionModel.curSelectWingItemInfo;
+        _fashionModel.curSelectWingFashionDressDataCfg = _fashionModel.curSelectWingItemInfo.defaultClothCfg;
         if (!_showFashionItemMap.ContainsKey(fashionId))
             return;
 
