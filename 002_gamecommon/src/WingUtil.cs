@@ -76,7 +76,7 @@ public class WingUtil
 
     /// <summary>
     /// Pools items: reuses and reactivates existing entries, then hides any surplus. Newly created
-    /// items are not added to itemList, so they are not reused on later calls. A null listdata
+    /// items are added to itemList, so they are reused on later calls. A null listdata
     /// returns early and leaves the old items visible.
     /// </summary>
     public static void CreateItembyActItemBase<T, U>(GameObject gridGo, GameObject gridItem, List<T> itemList, List<U> listdata) where T : DailyActivityItemBase
@@ -103,6 +103,7 @@ public class WingUtil
                 // gameObject is set only after construction, so T's constructor cannot depend on
                 // it.
                 item.gameObject = activity;
+                itemList.Add(item);
             }
 			item.SetDataObj(enumer.Current);
             index = index + 1;
@@ -117,7 +118,7 @@ public class WingUtil
 	
 	/// <summary>
 	/// Same pooling as the list overload, but over the map's values. Newly created items are
-	/// likewise not added to itemList.
+	/// likewise added to itemList.
 	/// </summary>
 	public static void CreateItembyActItemBase<T>(GameObject gridGo, GameObject gridItem, List<T> itemList, SyncMap listdata) where T : DailyActivityItemBase
 	{
@@ -141,6 +142,7 @@ public class WingUtil
                 GameObject activity = UGUITools.AddChild(gridGo, gridItem);
                 item = System.Activator.CreateInstance<T>();
                 item.gameObject = activity;
+                itemList.Add(item);
             }
 			item.SetDataObj(enumer.Current.Value);
             index = index + 1;
