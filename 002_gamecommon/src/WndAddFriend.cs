@@ -86,9 +86,8 @@ public class WndAddFriend : WndBase
 
     private void UpdateRecommendFriendList(object data)
     {
-        // _isSearchSuc is set by the recommendation reply, not by the search reply; the search
+        // _isSearchSuc is set by the search reply, not by the recommendation reply; the search
         // timer checks it.
-        _isSearchSuc = true;
         List<FriendStruct> list = Model.friendItemInfoList.RecommendFriendItemInfoList;
         for (int i = 0; i < list.Count; i++)
         {
@@ -147,6 +146,7 @@ public class WndAddFriend : WndBase
         if (IsVisible)
         {
             _blankPanelGo.SetActive(false);
+            _isSearchSuc = true;
 
             MsgFriendTempData tempData = data as MsgFriendTempData;
 
@@ -230,11 +230,11 @@ public class WndAddFriend : WndBase
         Model.SearchPlayerRequest(_nameOrIdInput.text);
         _isSearchSuc = false;
         TimerManager.UnRegist(_timerIndex);
-        // One-shot check 3 seconds after a search: a tip is shown only if a recommendation reply
+        // One-shot check 3 seconds after a search: a tip is shown only if no search reply
         // set _isSearchSuc in that time and the window is still open.
         _timerIndex = TimerManager.Regist(3f, (index) =>
         {
-            if (_isSearchSuc && IsVisible && CachedGo != null)
+            if (!_isSearchSuc && IsVisible && CachedGo != null)
             {
                 QuickTips.ShowMsg(LanguageManager.GetWord(8005));
                 TimerManager.UnRegist(index);
