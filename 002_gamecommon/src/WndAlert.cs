@@ -140,6 +140,7 @@ public class WndAlert : WndBase
         _mask.gameObject.SetActive(isShowMask);
         _closeBtn.gameObject.SetActive(isShowCloseBtn);
 
+        TimerManager.UnRegist(timerId);
         if (isCount)
         {
             _btn2Text.text = string.Format("{0}({1})", _btn2Name, countTime);
