@@ -76,7 +76,8 @@ public class WndAlertSetNum : WndBase
     {
         _titleText.text = _title;
         _contentText.text = _content;
-        _numTxt.text = curCount.ToString();
+        buyNum = curCount;
+        _lastNum = buyNum;
         _txtDesc.text = _desc;
 
         if (_seconds > 0)

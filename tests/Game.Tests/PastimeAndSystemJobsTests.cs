@@ -289,7 +289,8 @@ public class PastimeAndSystemJobsTests : IDisposable
             Assert.True(EngineLoop.RunUntil(() => model.CurAwardLv == 5 && model.LimitAwardLv == 3, 10));
 
             // The calendar's Tiangong activity (22) names the next award level; its accept button opens the limit
-            // window at the held limit; the keypad's 4 and the window's confirm send the new limit.
+            // window at the held limit, which the window's confirm alone sends; opened again, the keypad's 4 and the
+            // window's confirm send the new limit.
             Transform calendar = world.Open("WndDailyActivites");
             Transform item = calendar.FindChild("scrollView/inviteGrid/item_22");
             UnityEngine.UI.Text level = item.FindChild("texts/lblCount").GetComponent<UnityEngine.UI.Text>();
@@ -297,6 +298,10 @@ public class PastimeAndSystemJobsTests : IDisposable
             UIInput.Click(item.FindChild("acceptBtn").gameObject);
             Transform wnd = world.Shown("WndAlertSetNum");
             Assert.Equal("3", wnd.FindChild("bg1/numTxt").GetComponent<UnityEngine.UI.Text>().text);
+            UIInput.Click(wnd.FindChild("sureBtn").gameObject);
+            Assert.Equal(3, (int)world.Read("MsgModifyLimitTianGongClassRequest").limit_class);
+            UIInput.Click(item.FindChild("acceptBtn").gameObject);
+            wnd = world.Shown("WndAlertSetNum");
             UIInput.Click(wnd.FindChild("bg1/numTxt").gameObject);
             Transform keys = world.Shown("WndNumKeyboard");
             UIInput.Click(keys.FindChild("BtnGroup/numBtn4").gameObject);
