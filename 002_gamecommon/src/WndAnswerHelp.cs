@@ -92,13 +92,14 @@ public class WndAnswerHelp : WndBase {
             _grid.gameObject.SetActive(false);
             return;
         }
+        _grid.gameObject.SetActive(true);
         _name.text = LanguageManager.GetWord(31007, _info.name);
         _question.text = cfg.content;
         int count = 0;
         count += cfg.options.Count;
         List<int> randomIndexs = GetRandomIndex(cfg);
-        // Pooled items beyond the current option count are never hidden here, so a question with
-        // fewer options than the previous one leaves old items visible.
+        // Pooled items beyond the current option count are hidden after the loop, so a question
+        // with fewer options than the previous one shows no old items.
         for (int i = 0; i < randomIndexs.Count; i++) {
             AnswerItemView item = null;
             if (i < _options.Count) {
@@ -114,6 +115,9 @@ public class WndAnswerHelp : WndBase {
             item.flagActive = false;
             item.isselected = false;
             item.SetText(cfg.options[indx]);
+        }
+        for (int i = randomIndexs.Count; i < _options.Count; i++) {
+            _options[i].SetActive(false);
         }
     }
 
