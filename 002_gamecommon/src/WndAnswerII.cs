@@ -348,11 +348,12 @@ public class WndAnswerII : WndBase {
 
     private void Refresh(int delyTime = 0) {
         _currentIsSelected = false;
+        _curSelectItemView = null;
         // The countdown is restarted before the config is checked, so a missing question config
         // still gets a ticking timer and an empty option grid.
         _cfgInfo = ConfigManager.GetConfig<ConfigPuzzle>(_model.curQuestionId);
         UpdateLeftTime(delyTime);
-        _txtCurQuestionProgress.text = _model.curQusetionIndexId + "/20";
+        _txtCurQuestionProgress.text = _model.curQusetionIndexId + "/" + TOTAL_QUESTION_COUNT;
 
         int count = 0;
         if(_cfgInfo != null) {
@@ -446,7 +447,7 @@ public class WndAnswerII : WndBase {
         if (_model.answerQuestionState == 0) {
             _answerPanelDesGo.SetActive(true);
             _answerPanelGo.SetActive(false);
-        } else if (_model.answerQuestionState == 0) {
+        } else if (_model.answerQuestionState != 0) {
             _answerPanelDesGo.SetActive(false);
             _answerPanelGo.SetActive(true);
         }

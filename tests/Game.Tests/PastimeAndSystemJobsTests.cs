@@ -535,6 +535,23 @@ public class PastimeAndSystemJobsTests : IDisposable
     }
 
     [Fact]
+    public void QuizWindowOpenedWhileAnsweringShowsTheQuestionPanel()
+    {
+        using (var world = Enter())
+        {
+            // The quiz window asks for the quiz state; the server's answer: answering is on (state 1), so the question
+            // panel shows in place of the description.
+            Transform wnd = world.Open("WndAnswerII");
+            world.Read("MsgRequestAnswerInfo");
+            dynamic info = world.Msg("MsgResponseAnswerInfo");
+            info.state = 1;
+            world.Reply(info);
+            Assert.True(EngineLoop.RunUntil(() => wnd.FindChild("answerQuestionPanel").gameObject.activeSelf, 10));
+            Assert.False(wnd.FindChild("answerQuestionDesPanel").gameObject.activeSelf);
+        }
+    }
+
+    [Fact]
     public void AddictionDataOfAnUnverifiedPlayerIsStoredAndTheVerifyResultShowsItsTip()
     {
         using (var world = Enter())
