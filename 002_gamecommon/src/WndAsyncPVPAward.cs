@@ -47,9 +47,9 @@ public class WndAsyncPVPAward : WndBase {
         
         txtRule.rectTransform.sizeDelta = new Vector2(txtRule.preferredWidth, txtRule.preferredHeight);
 
-        // Content height is the award box height plus the rule text height, so the scroll range
+        // Content height is the award text's preferred height plus the rule text height, so the scroll range
         // covers both blocks.
-        rectT.sizeDelta = new Vector2(txtRule.rectTransform.sizeDelta.x, txtAward.rectTransform.sizeDelta.y + txtRule.preferredHeight);
+        rectT.sizeDelta = new Vector2(txtRule.rectTransform.sizeDelta.x, txtAward.preferredHeight + txtRule.preferredHeight);
     }
 
     void OnCloseBtnClickHandler()
