@@ -725,7 +725,19 @@ public class WndBase : ViewBase
 
         // src is hidden before dst is shown. If dst is already visible it is left as is and keeps
         // the link.
+        WndBase srcBack = null;
+        int srcBackTab = 0;
+        bool hasSrcBack = _backOpenWnd.TryGetValue(src, out srcBack);
+        _backOpenWndTab.TryGetValue(src, out srcBackTab);
+        _backOpenWnd.Remove(src);
+
         src.IsVisible = false;
+
+        if (hasSrcBack)
+        {
+            _backOpenWnd[src] = srcBack;
+            _backOpenWndTab[src] = srcBackTab;
+        }
 
         if (!dst.IsVisible)
         {
