@@ -35,13 +35,14 @@ public class WndBaseTips : WndBase
         float width = 0;
 
         width = _contentText.preferredWidth;
-        // Width is capped at 350 so long text wraps; the height is read after the text is set, so
-        // it covers the wrapped lines.
+        // Width is capped at 350 so long text wraps; the height is read after the text and width are
+        // set, so it covers the wrapped lines.
         if (width >= 350) 
         {
             width = 350;
         }
 
+        _contentText.rectTransform.sizeDelta = new Vector2(width, _contentText.rectTransform.sizeDelta.y);
         _contentText.rectTransform.sizeDelta = new Vector2(width, _contentText.preferredHeight);
 
         // The background adds 50 to the width and 20 to the height around the text, e.g. 350 wide
