@@ -45,9 +45,10 @@ public class WndBeProposed : WndBase
     public void Show(int playerid, string saying, int ringid)
     {
         FriendItemInfoList friendList = ModelManager.Get<FriendModel>().friendItemInfoList;
+        _friendInfo = null;
         if (friendList.FriendsItemInfoList != null)
         {
-            // _friendInfo keeps its earlier value when the friend list is null; TryGetValue sets
+            // _friendInfo stays null when the friend list is null; TryGetValue sets
             // it to null when the proposer is not a friend.
             friendList.FriendsItemInfoList.TryGetValue((uint)playerid, out _friendInfo);
         }
