@@ -146,6 +146,7 @@ public class WndBeautySelectImage : WndBase
             }
         }
         _isUploading = false;
+        _uploadCount = 0;
         IsVisible = false;
     }
 
@@ -171,18 +172,20 @@ public class WndBeautySelectImage : WndBase
                 if(!_isUploading)
                     _isUploading = true;
                 _uploadCount++;
-                // Copies the loop index so each callback writes to its own entry.
-                int outIndex = i;
+                // Keeps the entry itself so each callback writes to its own entry.
+                BeautyImageData outData = _model._selfUploadList[i];
                 ImgUploadUtil.HttpRequestUploadImg(1, 1, _model._selfUploadList[i].imageData, (string result) =>
                 {
+                    if (!_model._selfUploadList.Contains(outData))
+                        return;
                     _uploadCount--;
                     if (_uploadCount == 0)
                         _isUploading = false;
                     string url;
                     if (ImgUploadUtil.GetImgUrl(result, out url))
                     {
-                        _model._selfUploadList[outIndex].webUrl = url;
-                        _model._selfUploadList[outIndex].checkState = 0;
+                        outData.webUrl = url;
+                        outData.checkState = 0;
                     }
                     else
                     {
