@@ -188,6 +188,8 @@ public class WndBeautyUpload : WndBase
                 RecordUtility.Reset();
                 time = 0;
                 QuickTips.ShowMsg(110020);
+                SingModel.IsSingPlaying = false;
+                _model.recordState = SingRecordState.noRecord;
                 _canceler.IsVisible = false;
                 return;
             }
