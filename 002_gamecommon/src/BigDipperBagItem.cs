@@ -79,8 +79,8 @@ public class BigDipperBagItem:BaseItemView, IDisposable
                     }
                 }
 
-                // The +level label needs both a level and experience above 0.
-                if (vo.StrengthLV > 0 && vo.StrengthExp > 0)
+                // The +level label needs a level above 0, whatever the experience.
+                if (vo.StrengthLV > 0)
                 {
                     _icon.SetNum(string.Format("+{0}", vo.StrengthLV), 20, "ffffff", "854b25", TextAnchor.MiddleLeft);
                     _icon.SetNumVisible(true);

@@ -395,8 +395,8 @@ public class BigDipperSubEquipView : BaseSubView
                 _equipItemDic[i].SetStartNum(equip.EquipConfig.ExtendAttrNum);
                 _equipItemDic[i].SetIcon(equip.EquipConfig.Folder, equip.EquipConfig.Icon);
 
-                // The "+N" label appears only when both the level and the experience are positive.
-                if (equip.StrengthLV > 0 && equip.StrengthExp > 0)
+                // The "+N" label appears whenever the level is positive, whatever the experience.
+                if (equip.StrengthLV > 0)
                 {
                     _equipItemDic[i].SetNum(string.Format("+{0}", equip.StrengthLV), 20, "ffffff", "854b25", TextAnchor.MiddleLeft);
                     _equipItemDic[i].SetNumVisible(true);

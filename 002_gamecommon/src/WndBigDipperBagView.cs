@@ -550,9 +550,9 @@ public class WndBigDipperBagView : WndBase
                 _equipItemDic[i].SetIconBorderVisible(!(equip == null));
                 _equipItemDic[i].SetStartNum(equip.EquipConfig.ExtendAttrNum);
                 _equipItemDic[i].SetIcon(equip.EquipConfig.Folder, equip.EquipConfig.Icon);
-                // The "+N" strength label shows only when both the level and the exp are above
-                // zero. For example, level 3 with exp 0 shows no label.
-                if (equip.StrengthLV > 0 && equip.StrengthExp > 0)
+                // The "+N" strength label shows whenever the level is above zero, whatever the
+                // exp. For example, level 3 with exp 0 shows "+3".
+                if (equip.StrengthLV > 0)
                 {
                     _equipItemDic[i].SetNum(string.Format("+{0}", equip.StrengthLV),20, "ffffff", "854b25");
                     _equipItemDic[i].SetNumVisible(true);
