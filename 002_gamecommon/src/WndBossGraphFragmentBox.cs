@@ -370,10 +370,13 @@ public class WndBossGraphFragmentBox : WndBase
     {
         if (IsVisible)
         {
-            // Fragments may have been used up or added, so the list is rebuilt; the old selection
-            // is kept as is.
+            // Fragments may have been used up or added, so the list is rebuilt; only selected
+            // entries still in the list are kept.
             UpdateInfoList();
+            _selectItemInfoList.RemoveAll(info => !_bossBookResovleItemInfoList.Contains(info));
             _gridScroller.UpdateItemCount(_bossBookResovleItemInfoList.Count);
+            _txtDissGetExp.text = CurSelectTotalExp().ToString();
+            UpdateExpBarText();
             SetRedpointState();
         }
     }
