@@ -424,7 +424,7 @@ public class WndBossInfo : WndBase
             // Ordinary monsters show the fill within the current bar, while guild bosses and
             // players show the whole bar. E.g. maxHp 1000 over 4 bars is 250 per bar. With hp 620
             // that is bar ceil(2.48) = 3, filled 120 / 250 = 0.48.
-            float percent = _isMonster && !_isGuildBoss ? (float)(hp % singleBloodHp / singleBloodHp) : (float)(hp / maxHp);
+            float percent = _isMonster && !_isGuildBoss ? (float)((hp > 0 && hp % singleBloodHp == 0 ? singleBloodHp : hp % singleBloodHp) / singleBloodHp) : (float)(hp / maxHp);
             // 剩余血条数
             _bloodNum = Math.Min((int)Math.Ceiling(hp / singleBloodHp), _maxBloodNum);
             // Sprites cycle 1–10, so bar counts 10 and 20 use sprite 10 and count 11 uses sprite
