@@ -60,12 +60,13 @@ public class WndChangeAttackState : WndBase
         // players may pick a mode themselves (0 means no).
         string models = SceneControl.CurScene._configMapConfig.atkmode;
         List<int> strlist = StringUtil.FormatStr2ListInt(models, ',');
+        _canSelfSelectAtkMode = true;
         if (strlist.Count >= 2)
         {
             int canSelfChangeColor = strlist[0];
             _canSelfSelectAtkMode = (canSelfChangeColor == 0 ? false : true);
         }
-        // With fewer than two values the last result is kept, which starts as true, so a map
+        // With fewer than two values the result stays true, so a map
         // without that setting lets the player choose.
         return _canSelfSelectAtkMode;
     }
