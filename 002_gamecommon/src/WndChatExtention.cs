@@ -322,7 +322,7 @@ public class WndChatExtention : WndBase
 
     /// <summary>
     /// Opens the buy panel only when the bag holds no big loudspeaker. With one or more in the bag,
-    /// a click does nothing.
+    /// a click selects big loudspeaker mode.
     /// </summary>
     private void BigLouderSpeakerClickHandler(GameObject go)
     {
@@ -333,6 +333,10 @@ public class WndChatExtention : WndBase
         if (ModelManager.Get<BagModel>().Pack.NumOf(ChatUtil.bigLoudspeakerId) <= 0)
         {
             UIManager.Instance.GetWndIntance<WndBuyLoudSpeakerDetailInfo>().Show(OpenLoudSpeakerType.Big, BuyPanelSureBtnClickCallback, BuyPanelCloseBtnClickCallback);
+        }
+        else
+        {
+            SetBigLoudSpeaker();
         }
     }
 
