@@ -876,7 +876,7 @@ public class WndChessGame : WndBase
         if (goChessResult != null)
         {
             this.goChessResult.SetActive(receivedResultMsg != Result_MSG.Unknown);
-            if (_chessResult == ShowChessResult.None)
+            if (_chessResult != ShowChessResult.Win && _chessResult != ShowChessResult.Fail)
             {
                 this.imgResult.gameObject.SetActive(false);
             }
@@ -981,6 +981,7 @@ public class WndChessGame : WndBase
             // The movable-area highlight is cleared before state is dropped, so no lit cells
             // remain on the next game.
             ShowMovableArea(false);
+            curHighlightChess = null;
         }
         curMovingChess = null;
         model.IsObserver = false;
