@@ -230,7 +230,10 @@ public class WndClearFight : WndBase
         }
         // Each response schedules the next request after the interval; the timer id is kept so
         // stop and hide can cancel it.
-        _timerId = TimerManager.Regist(_sendReqTime, SendClearFightReq);
+        if (_clearFightState == ClearFightState.clearing)
+        {
+            _timerId = TimerManager.Regist(_sendReqTime, SendClearFightReq);
+        }
         float progress = ((float)towerNum / (float)_model.historyMaxTowerNum);
         UpdateProgress(progress);
         UpdateDesTextView();
