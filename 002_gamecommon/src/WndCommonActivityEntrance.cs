@@ -155,11 +155,17 @@ public class WndCommonActivityEntrance : WndBase
 
 
 
-            // Returning early here still reaches no SetVisible call, which is harmless because the
-            // button is already visible from the earlier pass.
+            // Returning early here still shows the button, because an earlier pass may have hidden
+            // it while the id stayed the same.
             if (_commonActivityModel.ActivityHelper.Config.ID == _curShowingActivityId)
 
+            {
+
+                _btnEntrance.SetVisible(true);
+
                 return;
+
+            }
 
 
 
