@@ -955,16 +955,11 @@ public class WndCommonActivityGashapon : WndBase
         usingList.Add(indexList[col1SecondNextIndex]);
         usingList.Add(indexList[col1ThirdNextIndex]);
         // The free list takes the ids after the fourth used slot and then the ids before the first
-        // used slot, so it continues in pool order. When the indices wrap, this cannot rebuild a
-        // full ring, and for very small pools the used ids can repeat.
-        if (col1ThirdNextIndex < curTotalCount - 1)
+        // used slot, so it continues in pool order. Counting on round the pool keeps each id that
+        // is not in use exactly once.
+        for (int k = 1; k <= curTotalCount - 4; k++)
         {
-            int freeCount = curTotalCount - col1ThirdNextIndex - 1;
-            freeIdList.AddRange(indexList.GetRange(col1ThirdNextIndex + 1, freeCount));
-        }
-        if (col1FirstPreIndex > 0)
-        {
-            freeIdList.AddRange(indexList.GetRange(0, col1FirstPreIndex));
+            freeIdList.Add(indexList[(col1ThirdNextIndex + k) % curTotalCount]);
         }
     }
 
