@@ -240,6 +240,7 @@ public class WndCommonActivityLimitedTimeOffer : WndBase
             _commonActivityMsg.RequestActivityLimitShopInfo(_offerVo.Id, _curTerm);
             _offerVo.RedPointShow = true;
         }
+        _lastState = _curState;
     }
 
     private void UpdateActivtiyText(int curTime)
