@@ -73,10 +73,12 @@ public class WndCommonConfirm : WndBase
             if(_confirmTickType == ConfirmTickType.Cancel)
             {
                 _txtCancel.text = string.Format(LanguageManager.GetWord(1001371), _seconds);
+                _txtSure.text = "确定";
             }
             else
             {
                 _txtSure.text =string.Format(LanguageManager.GetWord(1001380), _seconds);
+                _txtCancel.text = LanguageManager.GetWord(1000040);
             }
             // The timer is registered for exactly _seconds ticks, one per second, so OnTick
             // reaches zero on the last tick and fires the matching button handler.
