@@ -87,10 +87,10 @@ public class WndCommonWithItem : WndBase
 
 	private void CloseBtnClickHandler()
 	{
-        if (_displayItemType == DisplayItemType.Virtural)
+        if (_displayItemType == DisplayItemType.Virtural && ModelManager.Get<TaskModel>().curSelectedTaskInfo != null)
         {
-            // Closing a virtual item prompt resets the deploy step of the selected task; this
-            // assumes a task is selected.
+            // Closing a virtual item prompt resets the deploy step of the selected task, when
+            // one is selected.
             ModelManager.Get<TaskModel>().curSelectedTaskInfo.FinishDeployIndex = 0;
         }
 		TimerManager.UnRegist(_timerId);
