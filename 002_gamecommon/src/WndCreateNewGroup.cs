@@ -93,27 +93,16 @@ public class WndCreateNewGroup : WndBase
         // selection before the saved selection is applied again.
         FriendItemInfo friendItemInfo = _friendInfoList[index];
         NewGroupFriendItemView newGroupFriendItemView = _showItemDic[trans];
+        // Setting the row's data and toggle edits playerIdList through the toggle's handler, so the
+        // saved selection is read first.
+        bool selected = playerIdList.Contains(friendItemInfo.friendStruct.playerid);
 
         newGroupFriendItemView.Info = friendItemInfo;
         newGroupFriendItemView.SetSelect(false);
 
-        // Members of the edited group are added to the selection when their row first appears, so
-        // members never scrolled into view are never added.
-        if (!playerIdList.Contains(friendItemInfo.friendStruct.playerid))
-        {
-            if (_friendGroupData != null && _friendGroupData.uid == friendItemInfo.friendStruct.group_uid)
-            {
-                playerIdList.Add(friendItemInfo.friendStruct.playerid);
-            }
-        }
-
-        for (int i = 0; i < playerIdList.Count; i++)
-        {
-            if (newGroupFriendItemView.Info.friendStruct.playerid == playerIdList[i])
-            {
-                newGroupFriendItemView.SetSelect(true);
-            }
-        }
+        // Members of the edited group are added to the selection once in OnShow, so every member
+        // is included and a deselection is kept when the row is rebound.
+        newGroupFriendItemView.SetSelect(selected);
     }
 
 	protected override void OnShow ()
@@ -141,6 +130,10 @@ public class WndCreateNewGroup : WndBase
             for (int i = 0; i < infoList.Count; i++)
             {
                 _friendInfoList.Remove(infoList[i]);
+                if (!playerIdList.Contains(infoList[i].friendStruct.playerid))
+                {
+                    playerIdList.Add(infoList[i].friendStruct.playerid);
+                }
             }
             _friendInfoList.InsertRange(0,infoList);
         }
