@@ -503,11 +503,11 @@ public class WndCreateRoleII : WndBase
             return;
         }
 
-        // The first three values of the selected dye row are parsed as the RGB sent to the server.
-        // They must be parseable floats, or Parse throws.
-        float r = float.Parse(_curSelectCareerCfg.coloringData[_dyeColorIndex][0]);
-        float g = float.Parse(_curSelectCareerCfg.coloringData[_dyeColorIndex][1]);
-        float b = float.Parse(_curSelectCareerCfg.coloringData[_dyeColorIndex][2]);
+        // The first three values of the selected dye row are parsed, with the invariant culture, as
+        // the RGB sent to the server. They must be parseable floats, or Parse throws.
+        float r = float.Parse(_curSelectCareerCfg.coloringData[_dyeColorIndex][0], System.Globalization.CultureInfo.InvariantCulture);
+        float g = float.Parse(_curSelectCareerCfg.coloringData[_dyeColorIndex][1], System.Globalization.CultureInfo.InvariantCulture);
+        float b = float.Parse(_curSelectCareerCfg.coloringData[_dyeColorIndex][2], System.Globalization.CultureInfo.InvariantCulture);
 
         ModelManager.Get<LoginModel>().LogClickEnterAndSelectServerLog();
         _loginModel.OnMsgRequestCreateRoleII(name, _curSelectCareerCfg.ID, _curSelectCareerCfg.Sex, _curSelectCareerCfg.CareerId, r, g, b);

@@ -429,11 +429,11 @@ public class WndCreateRoleTemp : WndBase
         }
         int modelId = _curSelectedHeader.Info.ID + _curCareerItemView.Info.ID;
         ConfigCareerconfig configCareer = CareerUtil.GetCareerConfigByModelId(modelId);
-        // Each swatch has a row of three number strings (r, g, b), parsed with the current
+        // Each swatch has a row of three number strings (r, g, b), parsed with the invariant
         // culture.
-        float r = float.Parse(configCareer.coloringData[_dyeColorIndex][0]);
-        float g = float.Parse(configCareer.coloringData[_dyeColorIndex][1]);
-        float b = float.Parse(configCareer.coloringData[_dyeColorIndex][2]);
+        float r = float.Parse(configCareer.coloringData[_dyeColorIndex][0], System.Globalization.CultureInfo.InvariantCulture);
+        float g = float.Parse(configCareer.coloringData[_dyeColorIndex][1], System.Globalization.CultureInfo.InvariantCulture);
+        float b = float.Parse(configCareer.coloringData[_dyeColorIndex][2], System.Globalization.CultureInfo.InvariantCulture);
         ModelManager.Get<LoginModel>().OnMsgRequestCreateRole(_createRoleInfo.roleName, _curSelectedHeader.Info.ID, _createRoleInfo.currentSelectSex, _createRoleInfo.currentSelectCareer, r, g, b);
 
         // Kept disabled until the server answers; OnReponseError turns it back on.
@@ -466,9 +466,6 @@ public class WndCreateRoleTemp : WndBase
         _createRoleInfo.currentSelectCareer = _curCareerItemView.Info.ID;
         UGUITools.SetSprite(_imgLeida, ResourceManager.GetAsset("ui/login", _careerAttrNameList[(_curCareerItemView.Info.ID / 1000) - 1]) as Sprite);
 
-        UpdateColoringImg();
-        SetSelectColorImgPosition(0);
-        ChangeColor(0);
         if (_curSelectedHeader != null)
         {
             _curSelectedHeader.Select(false);
@@ -478,6 +475,9 @@ public class WndCreateRoleTemp : WndBase
         _curSelectedHeader = headerItemViewList[1];
         _createRoleInfo.currentSelectSex = _curSelectedHeader.Info.sex;
         _curSelectedHeader.Select(true);
+        UpdateColoringImg();
+        SetSelectColorImgPosition(0);
+        ChangeColor(0);
 
         int index = headerItemViewList.IndexOf(_curSelectedHeader);
         _createRoleInfo.currentSelectModelId = _createRoleInfo.modelId[index];
@@ -563,6 +563,7 @@ public class WndCreateRoleTemp : WndBase
         _createRoleInfo.currentSelectCareer = 0;
         _curSelectRoleIndex = index + 1;
         _lastSelectModelId = _createRoleInfo.currentSelectModelId;
+        int lastCareerId = _curCareerItemView.Info.ID;
 
         List<string> careerIdList = StringUtil.GetStrListSplitByChar(_curSelectedHeader.Info.descript, ',');
         for (int itemIndex = 0; itemIndex < careerIdList.Count; itemIndex++)
@@ -594,7 +595,7 @@ public class WndCreateRoleTemp : WndBase
         }
         // Keeps the same career if the new header also lists it; otherwise FindIndex gives -1 and
         // the lookup throws.
-        int pos = _careerItemViewList.FindIndex(info => info.Info.ID == _curCareerItemView.Info.ID);
+        int pos = _careerItemViewList.FindIndex(0, careerIdList.Count, info => info.Info.ID == lastCareerId);
         _curCareerItemView = _careerItemViewList[pos];
         _curCareerItemView.SetSelected(true);
         _createRoleInfo.currentSelectCareer = _curCareerItemView.Info.ID;
