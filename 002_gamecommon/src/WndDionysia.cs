@@ -490,7 +490,7 @@ public class WndDungonFail : WndBase
 
     /// <summary>
     /// Adds a copy of the item template for each ConfigMainui entry with ID 24 or 25, under the
-    /// grid. Nothing removes earlier copies, so each show adds another set.
+    /// grid. Copies from an earlier show are removed first.
     /// </summary>
     private void ShowNormalUI()
     {
@@ -501,6 +501,13 @@ public class WndDungonFail : WndBase
         GameObject heroParent = null;
         heroParent = _layerOut2Go;
         ConfigMainui cfgForShow = null;
+        foreach (Transform child in heroParent.transform)
+        {
+            if (child.gameObject != _itemGo)
+            {
+                GameObject.Destroy(child.gameObject);
+            }
+        }
         for (int i = 0; i < configs.Count; i++)
         {
             if (configs[i].ID == 24 || configs[i].ID == 25)
@@ -546,14 +553,11 @@ public class WndDungonFail : WndBase
     protected override void OnHide()
     {
         base.OnHide();
-        // The timer is removed only while the scene is still Asgard, since that is the only case
-        // where ShowAsgardFailUI started it.
-        if (SceneControl.IsInAsgardScene)
+        // The timer started by ShowAsgardFailUI is removed whenever the window hides, in any scene.
+        if(_timerId != -1)
         {
-            if(_timerId != -1)
-            {
-                TimerManager.RemoveTimer(_timerId);
-            }
+            TimerManager.RemoveTimer(_timerId);
+            _timerId = -1;
         }
     }
 
