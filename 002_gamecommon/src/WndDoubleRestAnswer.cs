@@ -96,7 +96,7 @@ public class WndDoubleRestAnswer : WndBase
     void OnDoubleRestQustionInfo(object obj)
     {
         _questionInfo = obj as DoubleRestQuestionInfo;
-        if(IsVisible)
+        if(IsVisible && _questionInfo != null)
         {
             Refresh();
         }
@@ -135,6 +135,11 @@ public class WndDoubleRestAnswer : WndBase
         int i_is_right = msg.is_right;
         int i_answer_id_first = msg.answer_id_first;
         int i_answer_id_second = msg.answer_id_second;
+        if (_curSelectItemView == null)
+        {
+            _isSelfFirstAnswer = false;
+            return;
+        }
         // The result carries two answer ids; whichever one the local pick is not is treated as the
         // other answer.
         int index = _curSelectItemView.index == i_answer_id_first ? i_answer_id_second : i_answer_id_first;
@@ -165,6 +170,7 @@ public class WndDoubleRestAnswer : WndBase
     void Refresh()
     {
         _currentIsSelected = false;
+        _curSelectItemView = null;
         _cfgInfo = ConfigManager.GetConfig<ConfigNoonpuzzle>(_questionInfo.curQuestionId);
         UpdateLeftTime();
         _txtCount.text = LanguageManager.GetWord(1000091);

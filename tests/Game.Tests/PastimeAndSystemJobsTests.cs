@@ -531,6 +531,16 @@ public class PastimeAndSystemJobsTests : IDisposable
             Assert.True(EngineLoop.RunUntil(() => option.FindChild("flagW").gameObject.activeSelf, 10));
             Assert.False(option.FindChild("flagR").gameObject.activeSelf);
             Assert.True(other.FindChild("flagR").gameObject.activeSelf);
+
+            // The third question clears the marks; the partner answers it and the server's result comes while this player
+            // picked nothing: no option is marked.
+            question.index_id = 3;
+            world.Reply(question);
+            Func<bool> marked = () => new[] { option, other }.Any(o => o.FindChild("flagR").gameObject.activeSelf || o.FindChild("flagW").gameObject.activeSelf);
+            Assert.True(World.Until(() => (int)model.curDoubleRestQuestionInfo.curQuestionIndexId == 3 && !marked()));
+            result.index_id = 3;
+            world.Reply(result);
+            Assert.False(World.Until(marked, 2));
         }
     }
 
