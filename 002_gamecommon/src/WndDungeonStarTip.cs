@@ -65,6 +65,7 @@ public class WndDungeonStarTip : WndBase
 
     private void OnUpdateTimeInfoHander(object obj)
     {
+        EndTimer();
         BeginTimer();
         UpdateText();
     }
