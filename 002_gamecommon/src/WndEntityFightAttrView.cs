@@ -237,7 +237,7 @@ public class WndEntityFightAttrView:WndBase  {
        
         // FormatAttr overloads assume attr and info are non-null once a role with SyncData is
         // registered.
-        string str = selectRole.RoleBaseData._name+LanguageManager.GetWord(1000611)+selectRole.RoleBaseData._level+"\n"+FormatAttr(attr)+FormatAttr(info);
+        string str = selectRole.RoleBaseData._name+LanguageManager.GetWord(1000611)+selectRole.RoleBaseData._level+"\n"+(attr != null ? FormatAttr(attr) : string.Empty)+(info != null ? FormatAttr(info) : string.Empty);
         content.text = str;
         // The text height is set first, then the scroll content gets 10 units of padding below it,
         // e.g. a preferred height of 300 gives content 310.
