@@ -87,7 +87,7 @@ public class EquipBuildSoulPanel : EquipSubView
             var needNum = _equipZhuLingNextData.Cost[0][1];
             if (ownNum < needNum)
             {
-                var cinfo = ConfigManager.GetConfig<ConfigItemmoney>(_equipZhuLingNextData.Cost[0][0]);
+                var cinfo = ConfigManager.GetConfig<ConfigItemBase>(_equipZhuLingNextData.Cost[0][0]);
                 QuickTips.ShowMsg($"{cinfo.ItemName}不足");
                 return;
             }

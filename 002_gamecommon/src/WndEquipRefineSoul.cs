@@ -97,10 +97,10 @@ public class WndEquipRefineSoul : WndBase
             int needCount = _nextData.Cost[0][1];
             if (ownCount < needCount)
             {
-                // The name shown in the shortage message comes from the money config of the cost
-                // id. If that id has no money config, moneyConfig is null here.
-                ConfigItemmoney moneyConfig = ConfigManager.GetConfig<ConfigItemmoney>(_nextData.Cost[0][0]);
-                QuickTips.ShowMsg(string.Format("{0}不足", moneyConfig.ItemName));
+                // The name shown in the shortage message comes from the item config of the cost
+                // id, whichever item table (money or other) holds it.
+                ConfigItemBase itemConfig = ConfigManager.GetConfig<ConfigItemBase>(_nextData.Cost[0][0]);
+                QuickTips.ShowMsg(string.Format("{0}不足", itemConfig.ItemName));
                 return;
             }
 
