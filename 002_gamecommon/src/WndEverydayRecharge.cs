@@ -60,6 +60,7 @@ public class WndEverydayRecharge : WndBase
         _simpleScrollView.SetDir(UIScrollViewScrollType.Vertical);
         _simpleScrollView.SetSpacing(30, 30);
         _scrollRoot = Search(_contentPanel, "scroll");
+        _templateGo = Search(_scrollRoot, "item");
         _scrollView = new UIScrollView(_scrollRoot, _templateGo, typeof(EverydayRechargeRewardItem2).Name, 272,415);
         _scrollView.SetSpacing(0, 1);
         _scrollView.SetDir(UIScrollViewScrollType.Vertical);
@@ -185,7 +186,7 @@ public class WndEverydayRecharge : WndBase
         List<game_common.net_msg.WeekDayTotalPay> dailyRechargeInfos = _everydayRechargeModel.DailyRechargeInfos;
         for (int i = 0; i < dailyRechargeInfos.Count; i++)
         {
-            int state = _everydayRechargeModel.GetDailyRewardState(dailyRechargeInfos[i].reward_id);
+            int state = _everydayRechargeModel.GetDailyRewardState(i + 1);
             if (state == 0 || state == 1)
             {
                 index = i;
