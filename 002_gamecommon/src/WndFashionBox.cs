@@ -235,7 +235,10 @@ public class WndFashionBox : WndBase
         // Bag changes are ignored while hidden, because OnShow rebuilds the list anyway.
         if (IsVisible) {
             this.UpdateInfoList ();
+            // Selected items that the rebuilt list no longer holds (used up or replaced) are dropped.
+            this._selectItemInfoList.RemoveAll (itemInfo => !_disassembleItemInfoList.Contains (itemInfo));
             this._gridScroller.UpdateItemCount (_disassembleItemInfoList.Count, false, false);
+            this._txtFanshionBoxExp.text = CurSelectTotalExp ().ToString ();
         }
     }
 
