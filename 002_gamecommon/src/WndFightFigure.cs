@@ -191,6 +191,8 @@ public class WndFightFigure : WndBase
                 // this same instance; Init must fully reset it.
                 RecycleManager.PushObj(FIGURE_ITEM_SAVE_KEY, figureItem, 10f);
                 figureItem.Dispose();
+                if (figureItem == ffiOnlyInScreen)
+                    ffiOnlyInScreen = null;
                 // Removing at i and stepping i back keeps the next item from being skipped; the
                 // loop reads Count each pass, so the shrinking list is safe to walk.
                 _fightFigureInfoList.RemoveAt(i);
