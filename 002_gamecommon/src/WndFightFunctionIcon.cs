@@ -273,6 +273,8 @@ public class WndFightFunctionIcon : WndBase
         }
 
 
+        RemoveDungeonTimer();
+        AddDungeonTimer();
         // Shows the current elapsed seconds at once instead of waiting for the next timer tick.
         _mapPosText.text = Util.FormatTime(_seconds, TimeFormatType.Min_Sec);
 
@@ -296,7 +298,7 @@ public class WndFightFunctionIcon : WndBase
         curShowTimeInDungeon = false;
         // Hiding stops the clock and zeroes the count, so the next show starts from zero.
         TimerManager.UnRegist(_lastTimerId);
-        _lastTimerId = 0;
+        _lastTimerId = -1;
         _seconds = 0;
 
         // Saves the panel state for the next OnHide/OnShow pair. Closing also unregisters the
