@@ -129,9 +129,9 @@ public class WndFindFault : WndBase
             _right.Mark(i);
         }
 
-        // Every click past the total, even a repeat, passes this check again and sends another
-        // finish request and timer.
-        if (_selectParts.Count >= _numPartsTotal)
+        // Once the delayed close is pending, further clicks send no more finish requests or
+        // timers.
+        if (_tick < 0 && _selectParts.Count >= _numPartsTotal)
         {
             // end
             if (null != _taskInfo)
