@@ -26,16 +26,18 @@ public class WndFloatText : WndBase
 		_txtContent =  GetComponent<Text> ("content/Text");
 
 		_timer = new BRIBETEC.Base.Utils.Timer ();
-		// The callback runs the caller's finish action before hiding. The timer is created here
-		// with whatever _stayTime holds at that moment.
-		_timer.Set (0.0f, (i) => 
-			{
-				if(_finishCallback!=null)
-				{
-					_finishCallback();
-				}
-				IsVisible = false;
-			}, false, _stayTime, string.Empty);
+		// The callback runs the caller's finish action before hiding. OnShow sets the timer
+		// again, so each show stays for the time asked for.
+		_timer.Set (0.0f, OnStayTimeUp, false, _stayTime, string.Empty);
+	}
+
+	private void OnStayTimeUp(int i)
+	{
+		if(_finishCallback!=null)
+		{
+			_finishCallback();
+		}
+		IsVisible = false;
 	}
 
 	protected override void OnShow()
@@ -45,6 +47,7 @@ public class WndFloatText : WndBase
 		if (_txtContent != null)
 		{
 			_txtContent.text = _content;
+			_timer.Set (0.0f, OnStayTimeUp, false, _stayTime, string.Empty);
 			// Starting only when the text exists means a missing Text never auto-hides.
 			_timer.Start ();
 		}
