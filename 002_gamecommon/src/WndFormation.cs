@@ -78,9 +78,8 @@ public class WndFormation : WndBase
         
         if (formationDataValue != null)
             structMapData = formationDataValue.formationlist;
-        // structMapData stays null when formation_data is null, and this call has no guard for
-        // that case.
-        FormaitonStruct dataStruct = structMapData.GetValue(_selectOpenFormationId) as FormaitonStruct;
+        // structMapData stays null when formation_data is null, and then no struct is read.
+        FormaitonStruct dataStruct = structMapData == null ? null : structMapData.GetValue(_selectOpenFormationId) as FormaitonStruct;
         if (dataStruct != null && dataStruct.isopen == 1)
         {
             _type = OpenType.UpLevelFormation;
@@ -400,7 +399,7 @@ public class WndFormation : WndBase
             string needItem = _typeSelectItem.structData.configData.NeedItem;
             List<List<int>> list = StringUtil.FormatStr2Int2D(needItem);
             // Each NeedItem row is read as [itemId, count].
-            var ItemUseList = list[useType];
+            var ItemUseList = list.Count > useType ? list[useType] : list[0];
             var itemConfig = ConfigManager.GetConfig<ConfigItemconsume>(ItemUseList[0]);
             var itemName = itemConfig.ItemName;
             var descStr = string.Format(LanguageManager.GetWord(1000855), ItemUseList[1], itemName);
@@ -428,7 +427,7 @@ public class WndFormation : WndBase
         string needItem = _typeSelectItem.structData.configData.NeedItem;
         List<List<int>> list = StringUtil.FormatStr2Int2D(needItem);
         // With a single NeedItem row, the second button shows the first row's count.
-        // FormationUseFunc(1) still indexes list[1], though.
+        // FormationUseFunc(1) then uses the first row as well.
         List<int> useOtherInfo = list.Count > 1 ? list[1] : list[0]; 
         MenuBtnInfo selfItem = new MenuBtnInfo() { text = LanguageManager.GetWord(1000856), clickCallBack = OpenFormationUseSelfItem, notClose = false };
         MenuBtnInfo otherItem = new MenuBtnInfo() { text = string.Format(LanguageManager.GetWord(1000857), useOtherInfo[1]), clickCallBack = OpenFormationUseOtherItem, notClose = false };
@@ -718,7 +717,8 @@ public class WndFormation : WndBase
 
                     // Outside a team, this uses the last pointer-down item, which is expected to
                     // be the dragged one.
-                    model.ReqSetAttendantFormationPos(_roleSelectItem.teamData.playerid, idx2);
+                    if (_roleSelectItem.teamData != null)
+                        model.ReqSetAttendantFormationPos(_roleSelectItem.teamData.playerid, idx2);
                 }
 
                 return;
