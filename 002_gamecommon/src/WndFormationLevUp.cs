@@ -198,6 +198,8 @@ public class WndFormationLevUp : WndBase
         if (_itemDict.ContainsKey(go.name))
         {
             FormationLevUpItem item = _itemDict[go.name];
+            if (item.curNum <= 0)
+                return;
             item.curNum--;
             // When the count is already at the server value it stays there, so subtracting never
             // drops below the stored experience.
@@ -220,12 +222,11 @@ public class WndFormationLevUp : WndBase
         if (_itemDict.ContainsKey(go.name))
         {
             FormationLevUpItem item = _itemDict[go.name];
-            item.curNum++;
 
-            // curNum can go one past sumNum, so the check here stops experience from being added
-            // for items the player does not hold.
-            if(item.curNum <= item.sumNum)
+            // The check here stops experience from being added for items the player does not hold.
+            if(item.curNum < item.sumNum)
             {
+                item.curNum++;
                 _curExp += item.exp;
                 AddUseItemToDict(item.info.templateId, 1);
                 UpdateProgress();
@@ -250,7 +251,7 @@ public class WndFormationLevUp : WndBase
 
         if (level > 1)
         {
-            ConfigFormationattridescconfig getLastLevConfig = ConfigManager.GetConfig<ConfigFormationattridescconfig>(id);
+            ConfigFormationattridescconfig getLastLevConfig = ConfigManager.GetConfig<ConfigFormationattridescconfig>(id - 1);
             nowSumExp = (getLastLevConfig != null) ? getLastLevConfig.Exp : 0;
         }
 
