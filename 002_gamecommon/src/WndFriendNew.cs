@@ -1975,6 +1975,12 @@ public class WndFriendNew : WndBase
         EventManager.UnRegist(EventEnum.OnHalfInputCommitInput, CommitInput);
         EventManager.UnRegist(EventEnum.OnGotGotKeyboardHeight, OnGotKeyboardHeightHandler);
         EventManager.UnRegist(EventEnum.OnUpdateNewMsg, OnNewMsg);
+        EventManager.UnRegist(EventEnum.OnHasNotReadMail, OnUpdateMailHandler);
+        EventManager.UnRegist(EventEnum.OnGotMailAttach, OnGotMailAttachHandler);
+        EventManager.UnRegist(EventEnum.OnAddEnemy, OnAddEnemy);
+        EventManager.UnRegist(EventEnum.OnRemoveEnemy, OnRemoveEnemy);
+        EventManager.UnRegist(EventEnum.OnUpdateFriendInfo, OnUpdateFriendInfo);
+        EventManager.UnRegist(EventEnum.OnReciveNewKillEnemy, OnReciveNewKillEnemy);
     }
 
     private void OnUpdateMailHandler(object obj)
