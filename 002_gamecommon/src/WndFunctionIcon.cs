@@ -836,7 +836,7 @@ public class WndFunctionIcon : WndBase
 
         if (RoleControl.SelfData != null && RoleControl.SelfData.isInCrossServer && !SceneControl.IsInSecretAreaActScene && !SceneControl.IsInSecretAreaReadyScene)
         {
-            _backSelfServerBtnGo.SetActive(false);
+            _backSelfServerBtnGo.SetActive(true);
         }
         else
         {
