@@ -179,7 +179,7 @@ public class WndGuide : WndBase
                 // finished. For example, word 1 with bit 3 set gives 1 * 32 + 3 + 1 = 36.
                 for (int j = 0; j < 32; ++j)
                 {
-                    int finish = (id >> j) % 2;
+                    int finish = (id >> j) & 1;
                     if (1 == finish)
                     {
                         int realFinishId = i * 32 + j + 1;
@@ -244,7 +244,7 @@ public class WndGuide : WndBase
             string _wndName = infos[0];
             _UIPath = infos[1];
             RectTransform t   = this.CachedTramsform.FindChild(_UIPath) as RectTransform;
-            GameObject go     = t.gameObject;
+            GameObject go     = null != t ? t.gameObject : null;
             if (null != go)
             {
                 OnBtnClick(go);
@@ -1366,7 +1366,7 @@ public class WndGuide : WndBase
         _imgCircle.color        = new Color(1, 1, 1, 0);
         _imgDescBg.gameObject.SetActive(false);
 
-        if (null != _tBtnParent)
+        if (null != _tBtnParent && go != _imgBg.gameObject)
         {
             t                   = go.transform;
             rT                  = go.GetComponent<RectTransform>();
@@ -1378,7 +1378,7 @@ public class WndGuide : WndBase
                 rT.anchoredPosition = _lastPos;
             }
         }
-        else
+        else if (go != _imgBg.gameObject)
         {
             Log.LogError("_tBtnParent == null");
         }
