@@ -297,7 +297,7 @@ public class WndGuildBattleRecordView : WndBase
     {
         GuildBattleRecordInfo info = model.Info;
         // With no record data every existing row is hidden rather than removed.
-        if (info == null)
+        if (info == null || info.data == null)
         {
             for (int i = 0, count = this.itemListL.Count; i < count; i++)
             {
