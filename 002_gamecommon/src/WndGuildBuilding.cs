@@ -236,7 +236,7 @@ public class WndGuildBuilding : WndBase
 
     void OnClickUpgrade(GameObject go)
     {
-        if (_select == null)
+        if (_select == null || _select.Info == null)
         {
             return;
         }
