@@ -378,12 +378,13 @@ public class WndHUDText : WndBase
             hud.Dispose();
         }
 
-        // Only the first queued entry for this uid is removed. HideName can queue the same role
+        // Every queued entry for this uid is removed. HideName can queue the same role
         // more than once.
         int index = _cacheNeedCreateRoleList.FindIndex(info => info._id == uid);
-        if (index > -1)
+        while (index > -1)
         {
             _cacheNeedCreateRoleList.RemoveAt(index);
+            index = _cacheNeedCreateRoleList.FindIndex(info => info._id == uid);
         }
     }
 
@@ -792,7 +793,10 @@ public class WndHUDText : WndBase
         {
             if (SceneControl.IsInGuildBattleScene)
             {
-                SetNameColorInGuildBattleScene(roleBase as RolePlayerBase);
+                if (roleBase is RolePlayerBase)
+                {
+                    SetNameColorInGuildBattleScene(roleBase as RolePlayerBase);
+                }
                 SetNameColorInGuildBattleScene(RoleControl.MainRole);
             }
             else
