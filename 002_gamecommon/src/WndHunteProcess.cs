@@ -83,6 +83,7 @@ public class WndHunteProcess : WndBase
             // instead.
             if(CachedGo != null)
             {
+                UpdateView();
                 Play();
             }
         }

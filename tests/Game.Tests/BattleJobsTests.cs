@@ -715,7 +715,18 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
             // back to normal, it hides.
             HuntState(_world, 1);
             Transform process = _world.Shown("WndHunteProcess");
-            Assert.True(process.FindChild("button2").gameObject.activeSelf);
+            GameObject leave = process.FindChild("button2").gameObject;
+            Assert.True(leave.activeSelf);
+            HuntState(_world, 0);
+            Assert.True(EngineLoop.RunUntil(() => !_world.Game.Visible(_world.View("WndHunteProcess")), 10));
+
+            // The server's yes to an attack on the holy fire shows the window for the attack (30 s here, the test's own
+            // row), without the leave button; put on defence while it shows, the window turns to defence and shows it.
+            ((dynamic)_world.Static("LuaManager", "Instance")).LuaEnv.DoString("ConfigManager.GetConfigs('ConfigConstconfig')[19322].ConstValue = 30");
+            _world.Reply(_world.Msg("MsgResponseAttackPatronSaint"));
+            Assert.True(EngineLoop.RunUntil(() => _world.Game.Visible(_world.View("WndHunteProcess")) && !leave.activeSelf, 10));
+            HuntState(_world, 1);
+            Assert.True(EngineLoop.RunUntil(() => leave.activeSelf, 10));
             HuntState(_world, 0);
             Assert.True(EngineLoop.RunUntil(() => !_world.Game.Visible(_world.View("WndHunteProcess")), 10));
         }
