@@ -12,6 +12,8 @@ public class WndHunteReward : WndBase
     protected MonmentScrollView<HunteRewardItem> _scroll;
     List<ConfigBase> _cfgs;
     HunteRewardItem _curSelectItem;
+    int _curSelectIndex = -1;
+    Dictionary<HunteRewardItem, int> _itemIndexes = new Dictionary<HunteRewardItem, int>();
 
     public override void Init()
     {
@@ -49,14 +51,22 @@ public class WndHunteReward : WndBase
             return;
         }
         item.onClick = OnClickItem;
+        _itemIndexes[item] = index;
 
 
-        // Rows are recycled, so selection is restored by comparing with the remembered item rather
-        // than trusted from the row.
-        if (item == _curSelectItem)
+        // Rows are recycled, so selection is restored by comparing with the remembered config index
+        // rather than trusted from the row.
+        if (index == _curSelectIndex)
+        {
+            _curSelectItem = item;
             item.Select(true);
+        }
         else
+        {
+            if (item == _curSelectItem)
+                _curSelectItem = null;
             item.Select(false);
+        }
 
     }
 
@@ -81,7 +91,10 @@ public class WndHunteReward : WndBase
         {
             _curSelectItem.Select(!_curSelectItem.isSelect);
             if (_curSelectItem.isSelect == false)
+            {
                 _curSelectItem = null;
+                _curSelectIndex = -1;
+            }
         }
         else
         {
@@ -90,11 +103,13 @@ public class WndHunteReward : WndBase
                 _curSelectItem.Select(false);
                 item.Select(true);
                 _curSelectItem = item;
+                _curSelectIndex = _itemIndexes[item];
             }
             else
             {
                 item.Select(true);
                 _curSelectItem = item;
+                _curSelectIndex = _itemIndexes[item];
             }
         }
         // Refresh is needed because row height depends on isSelect and the layout must be
