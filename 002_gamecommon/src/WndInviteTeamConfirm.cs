@@ -105,6 +105,7 @@ public class WndInviteTeamConfirm : WndBase
     {
         if (!_teamModel.RefuseList.Contains(_playerId) && _checker.IsOn)
             _teamModel.RefuseList.Add(_playerId);
+        _checker.IsOn = false;
         base.OnHide();
     }
 
