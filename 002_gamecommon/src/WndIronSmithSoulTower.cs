@@ -385,10 +385,10 @@ public class WndIronSmithSoulTower: WndBase
 
     private void OnGetSoulTowerInfoHandler(object obj)
     {
-        // This passes the floor number itself rather than floor-1 as every other caller does, so
-        // the page here is one further than StepLeft, StepRight and a short drag would choose for
-        // the same floor.
-        UpdateGridPos(_model.CurrentTowerFloor);
+        // The default floor is chosen first so that the page, floor-1 as for every other caller,
+        // is never taken from an unset floor.
+        SelectDefault();
+        UpdateGridPos(_model.CurrentTowerFloor - 1);
         RefreshUI();
     }
 
@@ -491,8 +491,8 @@ public class WndIronSmithSoulTower: WndBase
     }
 
     /// <summary>
-    /// Floor items are disposed on hide but remain in the dictionary, so the same instances are
-    /// reused when the cells are shown again.
+    /// Floor items are disposed on hide and removed from the dictionary, so new instances are
+    /// created when the cells are shown again.
     /// </summary>
     protected override void OnHide()
     {
@@ -502,6 +502,7 @@ public class WndIronSmithSoulTower: WndBase
         {
             enumator.Current.Value.Dispose();
         }
+        _showTowerItemDic.Clear();
     }
 
     public override void Dispose()
@@ -585,8 +586,12 @@ class SoulTowerLevelItem : BaseItemView
 
         _power.text = data.TowerInfo.FightNum.ToString();
 
-        // Only the first two buffs have icons. Icons are only ever switched on here, so a stage
-        // with fewer buffs keeps icons left visible from an earlier SetData.
+        // Only the first two buffs have icons. All icons are hidden first, so a stage with fewer
+        // buffs shows none left from an earlier SetData.
+        for (int i = 0; i < _buffs.Length; i++)
+        {
+            _buffs[i].SetVisible(false);
+        }
         if(Data.TowerInfo.BuffID != null)
         {
             for (int i = 0; i < Data.TowerInfo.BuffID.Count; i++)
