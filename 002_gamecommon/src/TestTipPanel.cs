@@ -212,6 +212,21 @@ public class RoleUtil
         };
     }
 
+    /// <summary>
+    /// Adds one combine instance per submesh of the instance's mesh, so each of the renderer's
+    /// materials keeps its own submesh.
+    /// </summary>
+    private static void AddEverySubMesh(List<CombineInstance> combineInstances, CombineInstance ci)
+    {
+        combineInstances.Add(ci);
+        for (int s = 1; ci.mesh != null && s < ci.mesh.subMeshCount; s++)
+        {
+            CombineInstance sci = ci;
+            sci.subMeshIndex = s;
+            combineInstances.Add(sci);
+        }
+    }
+
     public static void CombineInstanceBone(GameObject gameObject, GameObject weaponGo, SkinnedMeshRenderer _skinnedMeshRenderer, bool isSelf, bool isShowOnUI = false)
     {
         _matList.Clear();
@@ -267,13 +282,7 @@ public class RoleUtil
                 {
                     Log.LogError("合并的mesh为空....");
                 }
-                combineInstances.Add(ci);
-                for (int s = 1; ci.mesh != null && s < ci.mesh.subMeshCount; s++)
-                {
-                    CombineInstance sci = ci;
-                    sci.subMeshIndex = s;
-                    combineInstances.Add(sci);
-                }
+                AddEverySubMesh(combineInstances, ci);
                 _matList.AddRange(smr.materials);
                 smr.gameObject.SetActive(false);
             }
@@ -290,13 +299,7 @@ public class RoleUtil
                     {
                         Log.LogError("合并的mesh为空....");
                     }
-                    combineInstances.Add(ci);
-                    for (int s = 1; ci.mesh != null && s < ci.mesh.subMeshCount; s++)
-                    {
-                        CombineInstance sci = ci;
-                        sci.subMeshIndex = s;
-                        combineInstances.Add(sci);
-                    }
+                    AddEverySubMesh(combineInstances, ci);
                     _matList.AddRange(_smr.materials);
                     _smr.gameObject.SetActive(false);
                 }
