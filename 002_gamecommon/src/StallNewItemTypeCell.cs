@@ -49,15 +49,21 @@ public class StallNewItemTypeCell
 	public void OnDispose()
 	{
 		UIEventListener.Get(_go)._onClick = null;
-		// Releases the same resource AddRef used: the folder if one was set, otherwise the asset
-		// name.
-		if (_path != string.Empty)
+		RemoveIconRef(_path, _assetName);
+	}
+
+	/// <summary>
+	/// Releases the same resource AddRef used: the folder if one was set, otherwise the asset name.
+	/// </summary>
+	private static void RemoveIconRef(string path, string assetName)
+	{
+		if (path != string.Empty)
 		{
-			ResourceManager.RemoveRef(_path, true);
+			ResourceManager.RemoveRef(path, true);
 		}
 		else
 		{
-			ResourceManager.RemoveRef(_assetName, true);
+			ResourceManager.RemoveRef(assetName, true);
 		}
 	}
 
@@ -91,14 +97,7 @@ public class StallNewItemTypeCell
 			// Releases the reference taken by the previous update, if any.
 			if (oldPath != null)
 			{
-				if (oldPath != string.Empty)
-				{
-					ResourceManager.RemoveRef(oldPath, true);
-				}
-				else
-				{
-					ResourceManager.RemoveRef(oldAssetName, true);
-				}
+				RemoveIconRef(oldPath, oldAssetName);
 			}
 		}
 	}
