@@ -427,23 +427,14 @@ public class VIPModel : ModelBase
         int cnt_type = reponse.cnt_type;
         int cnt = reponse.cnt;
 
-        bool found = false;
-        for (int i = 0; i < _vipPrivileges.Count; i++)
+        VipCostCnt info = _vipPrivileges.Find(v => v.cnt_type == cnt_type);
+        if (info == null)
         {
-            if (_vipPrivileges[i].cnt_type == cnt_type)
-            {
-                _vipPrivileges[i].cnt = cnt;
-                found = true;
-                break;
-            }
-        }
-        if (!found)
-        {
-            VipCostCnt info = new VipCostCnt();
+            info = new VipCostCnt();
             info.cnt_type = cnt_type;
-            info.cnt = cnt;
             _vipPrivileges.Add(info);
         }
+        info.cnt = cnt;
 
         EventManager.Send(EventEnum.OnBuyVipPrivligeRespose, cnt_type);
         QuickTips.ShowErrorMsg(2015);
