@@ -43,12 +43,7 @@ public class PastimeAndSystemJobsTests : IDisposable
         using (var world = Enter())
         {
             // Voting is open (the server opens the vote activity).
-            dynamic activity = world.Msg("ActivityInfo");
-            activity.id = 83;
-            activity.open_state = 1;
-            dynamic activities = world.Msg("MsgReponsetAllActivity");
-            activities.activity_list.Add(activity);
-            world.Reply(activities);
+            WindowRecipes.OpenActivities(world, 83);
             Assert.True(EngineLoop.RunUntil(() => (bool)world.Type("GameActivityManager").GetMethod("IsOpen").Invoke(null, new object[] { 39 }), 10));
 
             // The contest NPC's menu opens its talk window for the beauty contest; its list button opens the
@@ -103,15 +98,7 @@ public class PastimeAndSystemJobsTests : IDisposable
         using (var world = Enter())
         {
             // The contest's sign-up and vote activities are open (templates 76, 77); one vote is left.
-            dynamic activities = world.Msg("MsgReponsetAllActivity");
-            foreach (int id in new[] { 76, 77 })
-            {
-                dynamic activity = world.Msg("ActivityInfo");
-                activity.id = id;
-                activity.open_state = 1;
-                activities.activity_list.Add(activity);
-            }
-            world.Reply(activities);
+            WindowRecipes.OpenActivities(world, 76, 77);
             WindowRecipes.KeyData(world, 32, 1);
             Assert.True(EngineLoop.RunUntil(() => (bool)world.Type("GameActivityManager").GetMethod("IsOpen").Invoke(null, new object[] { 36 }), 10));
 

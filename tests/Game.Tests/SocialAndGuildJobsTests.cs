@@ -682,12 +682,7 @@ public class SocialAndGuildJobsTests
             // shows the leader in the team's row.
             ((dynamic)world.Static("LuaManager", "Instance")).LuaEnv.DoString(
                 "local t = ConfigManager.GetConfigs('ConfigGameactivity') t[2] = { ActivityId = 1 }");
-            dynamic activity = world.Msg("ActivityInfo");
-            activity.id = 2;
-            activity.open_state = 1;
-            dynamic activities = world.Msg("MsgReponsetAllActivity");
-            activities.activity_list.Add(activity);
-            world.Reply(activities);
+            WindowRecipes.OpenActivities(world, 2);
             Assert.True(EngineLoop.RunUntil(() => (bool)world.Type("GameActivityManager").GetMethod("IsOpen").Invoke(null, new object[] { 1 }), 10));
             Click(team, "Button");
             Transform select = world.Shown("WndGuildEliteBattleSelectLeader");

@@ -141,6 +141,20 @@ static partial class WindowRecipes
         => w.SyncSelf(Server.Field(8, Server.Field(12, Server.Cat(Server.Field(1, 1), Server.Field(2, 1), Server.Field(1, key),
             Server.Field(2, value == 0 ? new byte[0] : Server.Field(1, value))))));
 
+    /// <summary>The server's list of open activities: these templates, each open.</summary>
+    public static void OpenActivities(World w, params int[] ids)
+    {
+        dynamic activities = w.Msg("MsgReponsetAllActivity");
+        foreach (int id in ids)
+        {
+            dynamic activity = w.Msg("ActivityInfo");
+            activity.id = id;
+            activity.open_state = 1;
+            activities.activity_list.Add(activity);
+        }
+        w.Reply(activities);
+    }
+
     static void VipTiers(World w)
     {
         dynamic tier = w.Msg("CustomerVipData");
