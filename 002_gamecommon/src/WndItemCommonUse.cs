@@ -187,6 +187,11 @@ public class ItemCommonUseCell
         UIEventListener.Get(_go)._onClick = null;
         UIEventListener.Get(_go)._onDown = null;
         UIEventListener.Get(_go)._onUp = null;
+        if (_timerId != -1)
+        {
+            TimerManager.UnRegist(_timerId);
+            _timerId = -1;
+        }
     }
 
     public void SetInfo(ConfigItemconsume config)
