@@ -352,9 +352,9 @@ public class WndLanternFestival : WndBase
 			int passTime = (int)Util.GetPassTime (startTime);
 			if (passTime <= _beforeTime) {
 				result = LanternState.before;
-			} else if (passTime > _beforeTime && passTime <= _beforeTime + _answerTime) {
+			} else if (passTime > _beforeTime && passTime < _beforeTime + _answerTime) {
 				result = LanternState.answer;
-			} else if (passTime > _beforeTime + _answerTime && passTime <= _beforeTime + _answerTime + _restTime) {
+			} else if (passTime >= _beforeTime + _answerTime && passTime <= _beforeTime + _answerTime + _restTime) {
 				result = LanternState.rest;
 			}
 		} else if (data.open_type == 0) {
