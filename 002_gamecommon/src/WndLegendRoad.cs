@@ -119,10 +119,10 @@ public partial class WndLegendRoad : WndBase
         // keep whatever selection state they last had.
         _showItemDic.Values.Foreach(item => item.SetSelect(id));
         
-        // The reward panel is shown for every selected stage, but only the task panel is told
+        // The reward panel is shown only for the reward stage 6, and only the task panel is told
         // which stage was selected.
-        _taskPanel.IsVisible = true;
-        _rewardPanel.IsVisible = true;
+        _taskPanel.IsVisible = id != 6;
+        _rewardPanel.IsVisible = id == 6;
         
         _taskPanel.UpdateLegendRoadStage(id);
     }
