@@ -148,7 +148,11 @@ public class WndLoading : WndBase
     private void OnSceneLoaded(object obj)
     {
         // Half a second of grace after the scene is ready before hiding. OnShow cancels this timer
-        // if the window is shown again first.
+        // if the window is shown again first. The split view hides itself once its tween ends.
+        if (_showType == ShowType.clouds)
+        {
+            return;
+        }
         _loadingTimer = TimerManager.Regist(0.5f, (i)=> 
         {
             ToHideWnd();
@@ -350,7 +354,10 @@ public class WndLoading : WndBase
                     _goSplitingEffect = go;
                 });
             }
-            _goSplitingEffect.SetActive(true);
+            if (null != _goSplitingEffect)
+            {
+                _goSplitingEffect.SetActive(true);
+            }
             _goLoading.SetActive(false);
             _goSplit.SetActive(true);
             // The halves, logos and alphas go back to their closed state, since the last split
@@ -376,10 +383,6 @@ public class WndLoading : WndBase
             UpdateTips();
             }, int.MaxValue);
         }
-
-        // Preload names collected before this point are dropped; LoadAssets only weighs assets
-        // added after the show.
-        _preLoadingAssetInfoList.Clear();
 
         EventManager.Send(EventEnum.onWndLoadingShow);
         LoadAssets();
@@ -449,6 +452,9 @@ public class WndLoading : WndBase
         }
 
         TimerManager.UnRegist(_tipsUpdateTimerId);
+        TimerManager.UnRegist(_splitingTimer);
+        // Preload names of this load are dropped on hide; names added later are kept for the next show.
+        _preLoadingAssetInfoList.Clear();
         if (null != _goSplitingEffect)
         {
             _goSplitingEffect.SetActive(false);
