@@ -58,9 +58,12 @@ public class WndLog:WndBase
             return;
         }
 
-        _strLog += condition + "\n" + stackTrace + "\n";
+        lock (_strLogList)
+        {
+            _strLog += condition + "\n" + stackTrace + "\n";
 
-        _strLogList.Add(condition + "\n" + stackTrace + "\n");
+            _strLogList.Add(condition + "\n" + stackTrace + "\n");
+        }
 
         IsVisible = true;
     }
@@ -70,6 +73,8 @@ public class WndLog:WndBase
         base.OnShow();
         // Each queued entry is stacked below the previous one by its preferred height; the content
         // area is at least 1280 by 720.
+        lock (_strLogList)
+        {
         while (_strLogList.Count != 0)
         {
             GameObject logGameObject = UnityEngine.Object.Instantiate(_txtLog.gameObject) as GameObject;
@@ -82,6 +87,7 @@ public class WndLog:WndBase
             _height += txtLog.preferredHeight;
             _width = Mathf.Max(_width, txtLog.preferredWidth);
             _strLogList.RemoveAt(0);
+        }
         }
         Vector2 size = _rtContent.sizeDelta;
         size.x = _width > 1280 ? _width : 1280;
