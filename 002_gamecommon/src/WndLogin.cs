@@ -14,7 +14,7 @@ class WndLogin : WndBase
         get
         {
             string url = "";
-            if (Define._isTest || Define._isReviewVersion)
+            if (Define._isTest)
             {
                 if (PlayerPrefs.HasKey("showAllTestServers") == true
                     && 1 == PlayerPrefs.GetInt("showAllTestServers"))
