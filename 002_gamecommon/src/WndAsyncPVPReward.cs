@@ -62,8 +62,8 @@ public class WndAsyncPVPReward : WndBase
             }
 
             var items = StringUtil.FormatStr2Int2D(Config.Reward, null, ',');
-            // Check uses > rather than >=, so index == Count still reaches items[index].
-            if (index > items.Count) return;
+            // Rows beyond the parsed rewards are skipped.
+            if (index >= items.Count) return;
             var data = _showItems[trans];
             data.templateId = items[index][0];
             data.count = items[index][1];
@@ -190,8 +190,8 @@ public class WndAsyncPVPReward : WndBase
             AwardItem item = new AwardItem(trans.gameObject);
             _showItems.Add(trans, item);
         }
-        // Check uses > rather than >=, so index == Count still reaches the list.
-        if (index > _configList.Count) return;
+        // Rows beyond the listed rewards are skipped.
+        if (index >= _configList.Count) return;
         var data = _showItems[trans];
         data.SetData(_configList[index]);
     }

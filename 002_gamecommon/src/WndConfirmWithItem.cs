@@ -70,9 +70,8 @@ public class WndConfirmWithItem : WndBase
             _showItems.Add(trans, tempItem);
         }
 
-        // This returns only when index is greater than Count; an index equal to Count still reads
-        // past the list end.
-        if (index > _itemList.Count)
+        // Rows beyond the listed items are skipped.
+        if (index >= _itemList.Count)
         {
             return;
         }

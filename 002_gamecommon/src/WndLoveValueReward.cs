@@ -183,8 +183,8 @@ public class LoveValueItem : BaseItemView
         // Reward format is "id,count,bind" per entry; a bind value of 1 shows the bound mark.
         List<List<int>> reward = StringUtil.FormatStr2Int2D(Config.Reward, null, ',');
 
-        // This guard lets through index == reward.Count, which would be out of range.
-        if (index > reward.Count)
+        // Rows beyond the parsed rewards are skipped.
+        if (index >= reward.Count)
         {
             return;
         }
