@@ -55,8 +55,7 @@ public class WndManualGiftPack : WndBase
 
 		var cell = GetGameObject("CommonItemCell");
 		var items = GetGameObject("items");
-		// Six cells are built once, so a pack listing more than six reward pairs would index past
-		// the end in Refresh.
+		// Six cells are built up front; Refresh adds more when a pack lists more reward pairs.
 		for (int i = 0; i < 6;i++)
 		{
 			var c = new TemplateItemCell();
@@ -90,6 +89,13 @@ public class WndManualGiftPack : WndBase
 			// Args holds flat (templateId, count) pairs, e.g. 4 entries give 2 cells; an odd
 			// trailing entry is ignored.
 			numTotal += _item.template.Args.Count/2;
+			while (_cells.Count < numTotal)
+			{
+				var c = new TemplateItemCell();
+				c.go = UGUITools.AddChild(GetGameObject("items"), GetGameObject("CommonItemCell"));
+				c._onClick = OnClickCell;
+				_cells.Add(c);
+			}
 		
 			for(;index < numTotal;index++)
 			{
