@@ -31,12 +31,13 @@ public class WndMarryAnniversary : WndBase
         wndType = WndType.NeedBg;
         // Window is disposed on scene change, which also clears the pooled rows.
         _disposeOnSceneDispose = true;
-        EventManager.Regist(EventEnum.OnMarrayGiftGetEd, OnMarrayGiftGetEdHander);
     }
 
     protected override void InitUI()
     {
         base.InitUI();
+        // Registered with each built UI and removed in Dispose along with it.
+        EventManager.Regist(EventEnum.OnMarrayGiftGetEd, OnMarrayGiftGetEdHander);
 
         _closeBtn = GetComponent<Button>("Close");
         _closeBtn.onClick.AddListener(CloseBtnClickHandler);
@@ -112,6 +113,7 @@ public class WndMarryAnniversary : WndBase
     }
     public override void Dispose()
     {
+        EventManager.UnRegist(EventEnum.OnMarrayGiftGetEd, OnMarrayGiftGetEdHander);
         base.Dispose();
         weeksList.Clear();
     }
