@@ -80,11 +80,12 @@ public class WndMarryLove : WndBase {
 	}
 
     /// <summary>
-    /// Answer 0 leaves the window open. Only answer 1 closes it here.
+    /// Answer 0 closes the window, as answer 1 does.
     /// </summary>
     private void SecondBtnClickHandler(GameObject go)
     {
         marryModel.OnMsgAnswerMarryRequest(0, loveModel.LoverID);
+        IsVisible = false;
     }
 
     private void ThirdBtnClickHandler(GameObject go)

@@ -705,6 +705,17 @@ public class TradeAndActivityJobsTests
             Until(() => world.Model("MarryMainModel").marryMainData != null);
             Until(() => marry.FindChild("GoMainView").GetComponentsInChildren<Text>().Any(t => t.text == "c"));
             World.SetVisible(world.View("WndMarryMainView"), false);
+
+            // The lover proposes marriage: the answer window's accept sends answer 0 for the lover and closes it.
+            dynamic marriage = world.Msg("MsgReceiveMarryResponse");
+            marriage.propose_id = 9;
+            world.Reply(marriage);
+            Transform answerWnd = world.Shown("WndMarryLove");
+            UIInput.Click(answerWnd.FindChild("secondBtn").gameObject);
+            dynamic marryAnswer = world.Read("MsgAnswerMarryRequest");
+            Assert.Equal(0, marryAnswer.is_accept);
+            Assert.Equal(9, marryAnswer.propose_id);
+            Assert.False(world.Game.Visible(world.View("WndMarryLove")));
         }
     }
 }
