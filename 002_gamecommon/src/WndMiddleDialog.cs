@@ -88,6 +88,13 @@ public class WndMiddleDialog : WndBase
             ItemInfo itemInfo = bagModel.Pack.GetItemByItemID((uint)_itemTemplateId);
             if (itemInfo != null)
             {
+                if (_itemCell == null || _itemCell.go != _cellGo)
+                {
+                    _itemCell = new ItemCell();
+                    _itemCell.go = _cellGo;
+                    _itemCell._onClick = CellClickHandler;
+                }
+                _cellGo.SetActive(true);
                 _itemCell.SetSlot(itemInfo, itemInfo.slot, itemInfo.roomType, true);
             }
             else
