@@ -375,6 +375,12 @@ public class WndMobaFight : WndBase
         propertyView.Reset();
         propertyView.Open(true);
         Util.GetPassTime(_model.startTime);
+        // A fight clock stopped by hiding resumes from the match start time.
+        if (fightTimerPaused)
+        {
+            fightTimerPaused = false;
+            StartFight(null);
+        }
         // A player who is already dead when the window opens gets the death handling right away.
         if (RoleControl.SelfData != null && RoleControl.SelfData.IsDead)
         {
@@ -442,6 +448,7 @@ public class WndMobaFight : WndBase
         {
             TimerManager.UnRegist(fightTimerId);
             fightTimerId = 0;
+            fightTimerPaused = true;
         }
         
         EventManager.UnRegist(EventEnum.MobaBattleDataUpdate, UpdateFightInfo);
@@ -457,6 +464,7 @@ public class WndMobaFight : WndBase
 
     int fightSec = 0;
     int fightTimerId = 0;
+    bool fightTimerPaused = false;
     private static System.Action fds;
     
     private void StartFight(object obj)
