@@ -207,8 +207,11 @@ public class WndMobaMatched : WndBase
 		public void SetInfo (game_common.net_msg.MobaTeamerData info)
 		{
 			_info = info;
-			_go.SetActive (_info != null);
 			if (null == _go) {
+				return;
+			}
+			_go.SetActive (_info != null);
+			if (null == _info) {
 				return;
 			}
 			if (!_go.activeSelf) {
