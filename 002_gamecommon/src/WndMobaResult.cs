@@ -503,6 +503,7 @@ public class WndMobaResult : WndBase
             FriendType friendType = friend.friendItemInfoList.GetFriendTypeById(reportInfo.player_id);
             // Only other players who are strangers get the button; friends, the own player and
             // blacklisted players do not.
+            if (null != _goFriend)
             if (reportInfo.player_id != RoleControl.SelfPlayerID && friendType == FriendType.Stranger)
             {
                 _goFriend.SetActive(true);
