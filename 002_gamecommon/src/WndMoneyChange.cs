@@ -330,7 +330,7 @@ public class WndMoneyChange : WndBase
                 list.Add(template);
                 if (_productID == template.ID)
                 {
-                    idx = template.ID;
+                    idx = list.Count - 1;
                 }
             }
         }
