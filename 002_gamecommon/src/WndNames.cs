@@ -1261,12 +1261,15 @@ public class WndNames : WndBase
         SetAllNameLayer();
 
         // Characters queued before the window's UI existed are created here.
-        Dictionary<uint, RoleBase>.Enumerator e = _cachedCharMap.GetEnumerator();
-        while (e.MoveNext())
+        if (null != SceneControl.CurScene)
         {
-            OnCreateChar(e.Current.Value);
+            Dictionary<uint, RoleBase>.Enumerator e = _cachedCharMap.GetEnumerator();
+            while (e.MoveNext())
+            {
+                OnCreateChar(e.Current.Value);
+            }
+            _cachedCharMap.Clear();
         }
-        _cachedCharMap.Clear();
 
         EventManager.Regist(EventEnum.AfterMainCameraUpdate, AfterMainCameraUpdate);
     }
@@ -1480,8 +1483,8 @@ public class WndNames : WndBase
         // OnSceneLoaded and InitUI replay and clear them.
         if (null == CachedGo || null == SceneControl.CurScene)
         {
-            // Dictionary.Add throws if the same id is queued twice before the queue is replayed.
-            _cachedCharMap.Add(tmp._id, tmp);
+            // Queuing the same id again keeps a single entry for it.
+            _cachedCharMap[tmp._id] = tmp;
             return;
         }
 
