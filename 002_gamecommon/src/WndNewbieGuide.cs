@@ -178,8 +178,8 @@ public class WndNewbieGuide : WndBase
         // control, moved control, auto questing and the battle timer.
         UnRegistEvent();
         CheckResetAi();
-        ClearClick();
         ClearDrag();
+        ClearClick();
         ResetAutoTask();
         if (_timeId != 0)
         {
@@ -466,12 +466,11 @@ public class WndNewbieGuide : WndBase
             }
         }
 
-        // Only reached if the window hides before the press; the control is looked up by its
-        // "goJoystick" name under this window, so a moved control with any other name stays
-        // reparented here.
+        // Only reached if the window hides before the press; the moved control is put back under
+        // its original parent.
         if (null != _sourParent)
         {
-            var imgTouchTr = GetChildTransform("goJoystick");
+            var imgTouchTr = null != _sourRt ? _sourRt : GetChildTransform("goJoystick");
             if (null != imgTouchTr)
             {
                 imgTouchTr.SetParent(_sourParent, true);
@@ -860,7 +859,7 @@ public class WndNewbieGuide : WndBase
 
     private void UpdateTextDes()
     {
-        _txtDesGo.SetActive(false);
+        _txtDesGo.SetActive(true);
         _txtDesc.text = _step.des;
 
         UIUtil.SetHeight(_txtDesc.rectTransform, _txtDesc.preferredHeight + 4);
