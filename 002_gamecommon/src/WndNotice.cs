@@ -162,9 +162,10 @@ public class WndNotice : WndBase
     protected override void OnShow()
     {
         base.OnShow();
-        for (int i = 0; i < _infoList.Count; i++)
+        List<NoticeInfo> infos = new List<NoticeInfo>(_infoList);
+        for (int i = 0; i < infos.Count; i++)
         {
-            AddItem(_infoList[i]);
+            AddItem(infos[i]);
         }
     }
 
