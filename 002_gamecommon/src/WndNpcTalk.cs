@@ -347,8 +347,7 @@ public class WndNpcTalk : WndBase
         if ("" == functions)
             return;
         // Every existing button is destroyed here, including task buttons added earlier in OnShow.
-        // That is why any button list rebuilt by the refresh handlers ends up holding only
-        // functions.
+        // That is why the refresh handlers rebuild the whole button list through RebuildButtons.
         for (int i = 0; i < _goBtnList.Count; i++)
         {
             GameObject.Destroy(_goBtnList[i]);
@@ -408,7 +407,7 @@ public class WndNpcTalk : WndBase
                         // timer alive.
                         _timerId = TimerManager.Regist(1.0f,(id)=>{
                             --_guildBossChallengeCD;
-                            AddFunctions();
+                            RebuildButtons();
                         },1);
                     }
                 }else if(funcParts[0] == "TrialNpcFunBtn")
@@ -596,14 +595,14 @@ public class WndNpcTalk : WndBase
                     strFunction = funcParts[2];
                 }
                 GameObject go = AddBtnItem(strFunction);
+                UIEventListener.Get(go)._param = _taskInfoList.Count + i;
 
                 // Greyed buttons are still clickable. OnBtnItemClick repeats the cross-server
                 // check and shows a tip instead of running the function.
                 UGUITools.SetGray(go, btnDisable || (isCrossServer && isCrossLimit == 1));
             }   
         }
-        // Same height rule as AddDynamicFunction. It is repeated because AddFunctions also runs
-        // alone when the live counts refresh.
+        // Same height rule as AddDynamicFunction.
         _rtBtns.sizeDelta = new Vector2(254f, WndNpcTalk.MIN_HEIGHT + (_gird.cellSize.y + _gird.spacing.y) * _goBtnList.Count + 10f);     
     }
     /// <summary>
@@ -814,6 +813,7 @@ public class WndNpcTalk : WndBase
     /// <param name="talkDataList"></param>
     public void ShowNpcTalkByNpcID(int npcId, List<TalkData> talkDataList, bool isWeekTaskLinkOpen = false, string content = "",bool isShowFunction = true)
     {
+        _showType = ShowType.normal;
         _isShowFunctions = isShowFunction;
         _isOpenByNpcId = true;
         _dynamicTalkDataList = talkDataList;
@@ -1072,7 +1072,7 @@ public class WndNpcTalk : WndBase
     {
         if (IsVisible && null != CachedGo)
         {
-            AddFunctions();
+            RebuildButtons();
         }
     }
     private void UpdateGuildBossCD(object obj)
@@ -1082,7 +1082,7 @@ public class WndNpcTalk : WndBase
         _guildBossChallengeCD = (int)obj;
         if(IsVisible && null != CachedGo)
         {
-            AddFunctions();
+            RebuildButtons();
         }
     }
 
@@ -1090,7 +1090,7 @@ public class WndNpcTalk : WndBase
     {
         if(IsVisible && null != CachedGo)
         {
-            AddFunctions();
+            RebuildButtons();
         }
     }
 
@@ -1098,7 +1098,7 @@ public class WndNpcTalk : WndBase
     {
         if(IsVisible && null != CachedGo)
         {
-            AddFunctions();
+            RebuildButtons();
         }
     }
 
@@ -1128,7 +1128,21 @@ public class WndNpcTalk : WndBase
     {
         if (IsVisible && null != CachedGo)//此时打开界面是因为场景推送需要隐藏菜单。
         {
+            RebuildButtons();
+        }
+    }
+
+    private void RebuildButtons()
+    {
+        if (_showType != ShowType.normal || _npcConfig == null)
+            return;
+        AddTasks();
+        if (_isShowFunctions)
+        {
             AddFunctions();
         }
+        AddNpcLinkTasks();
+        AddDynamicFunction();
+        _rtBtns.gameObject.SetActive(_goBtnList.Count != 0);
     }
 }

@@ -448,7 +448,10 @@ public class PastimeAndSystemJobsTests : IDisposable
         using (var world = Enter())
         {
             // A seal demon monster (1702, map 99's row: its NPC 1704, its dungeon 5) appears; tapped, it opens the NPC's
-            // talk window, whose seal button asks for the monster's dungeon.
+            // talk window, whose seal button asks for the monster's dungeon. The menu's first entry, a hero battlefield
+            // one, is left out while that activity has no task.
+            ((dynamic)world.Static("LuaManager", "Instance")).LuaEnv.DoString(
+                "ConfigManager.GetConfigs('ConfigNpc')[1704].Functions = 'herobattlefield::h|SealDemon::s'");
             world.AddObject(9u, "SceneMonster", Server.Cat(Server.FullSync(world.Type("game_common.net_msg.SceneMonster"), 2), Server.Field(1, 1702)));
             dynamic roles = world.Control("RoleControl");
             Assert.True(EngineLoop.RunUntil(() => roles.GetRole(9u) != null, 10));
