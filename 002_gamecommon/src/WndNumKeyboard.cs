@@ -191,9 +191,10 @@ public class WndNumKeyboard : WndBase
 	{
 		// Requires a non-empty buffer. The parse reads the field text, which the buttons keep
 		// equal to the buffer.
-		if (OnOkClickCallBack != null && _inputContent != null && _inputContent != string.Empty)
+		int value;
+		if (OnOkClickCallBack != null && _inputContent != null && _inputContent != string.Empty && int.TryParse(_inputField.text, out value))
 		{
-			OnOkClickCallBack (int.Parse(_inputField.text));
+			OnOkClickCallBack (value);
 		}
 	}
 
@@ -211,11 +212,12 @@ public class WndNumKeyboard : WndBase
 
             if (OnBlankOkClickCallback != null)
             {
-                // An empty entry shows a tip instead of reporting, but the window still closes
-                // below.
-                if (_inputContent != null && _inputContent != string.Empty)
+                // An empty or too large entry shows a tip instead of reporting, but the window still
+                // closes below.
+                int value;
+                if (_inputContent != null && _inputContent != string.Empty && int.TryParse(_inputField.text, out value))
                 {
-                    OnBlankOkClickCallback(int.Parse(_inputField.text));
+                    OnBlankOkClickCallback(value);
                 }
                 else
                 {
