@@ -529,14 +529,14 @@ public class WndOpenServices : WndBase
                     }
                 }
             });
-            // When a tier has five or more rewards and can be claimed, the icon at index
-            // rewardCount - 1 is hidden. With exactly five rewards that is the fifth slot. The
+            // When a tier has five or more rewards and can be claimed, the last icon slot is
+            // hidden. That is the fifth slot. The
             // claim button is shown at the same time.
             if (rewardCount >= 5)
             {
                 if (isRewardTime && openServiceRewardStatus == OpenServiceRewardStatus.Gettable)
                 {
-                    _rewardList[rewardCount - 1].SetVisible(false);
+                    _rewardList[_rewardList.Count - 1].SetVisible(false);
                 }
                 
             }
