@@ -29,7 +29,7 @@ public class WndOpenUI : WndBase
     private SpecialOpenFunctionView _speacialOpenFunctionView;
     private WndFunctionIcon _mainuiWnd;
     private TaskModel _taskModel;
-    private bool hasPlayUpgradeEffect = false;
+    private bool hasPlayUpgradeEffect = true;
     /// 提升后的界面特效关闭延时
     private int timerId = 0;
     /// <summary>
@@ -66,6 +66,10 @@ public class WndOpenUI : WndBase
     protected override void OnShow()
     {
         base.OnShow();
+        if (!hasPlayUpgradeEffect)
+        {
+            ShowUpradeEffect();
+        }
         ShowOpenUI();
     }
 
@@ -127,7 +131,7 @@ public class WndOpenUI : WndBase
 
     /// <summary>
     /// Takes the next queued config. If no main-menu icon matches its name, the entry is dropped
-    /// and nothing plays.
+    /// and Finish moves on.
     /// </summary>
     private void ShowOpenUI()
     {
@@ -138,6 +142,8 @@ public class WndOpenUI : WndBase
         var opendata = _opendFunctionDataList[0];
         _curOpenCfg = opendata;
         _opendFunctionDataList.RemoveAt(0);
+        _curFunctionIcon = null;
+        functionIconGo = null;
         var name = opendata.moduleName;
         if (opendata.subFunciton == 1)
         {
@@ -158,6 +164,8 @@ public class WndOpenUI : WndBase
             }
             else if (openType == 0)
             {
+                _curFunctionIcon = _mainuiWnd.FunctionIconDic[name];
+                functionIconGo = _curFunctionIcon.Go;
                 PlayIconAnimation(_curOpenCfg, () =>
                 {
                     Finish();
@@ -167,6 +175,14 @@ public class WndOpenUI : WndBase
             {
                 PlaySpecialAnimation(_curOpenCfg);
             }
+            else
+            {
+                Finish();
+            }
+        }
+        else
+        {
+            Finish();
         }
     }
 
