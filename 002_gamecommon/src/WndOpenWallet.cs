@@ -62,10 +62,13 @@ public class WndOpenWallet : WndBase {
     /// </summary>
     public void Show(RedPacketShow dynamicData) {
         _dynamicData = dynamicData;
-        // If the window is already visible, the new data is stored but OnShow does not run again,
-        // so the header and name stay stale.
+        // If the window is already visible, OnShow does not run again,
+        // so the header and name are refreshed here.
         if (!IsVisible) {
             IsVisible = true;
+        } else if (null != CachedGo) {
+            HeaderUtil.SetHeadIcon(_headerIcon, _dynamicData.head_show.head_id, ImageShape.Square, SetImgSize.NotSetSize, 0);
+            _nameText.text = _dynamicData.head_show.player_name;
         }
     }
 
