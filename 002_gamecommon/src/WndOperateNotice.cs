@@ -78,8 +78,11 @@ public class WndOperateNotice : WndBase
         {
             // After _leftSeconds (20 by default) the notice stops its tween and hides. With 0 it
             // stays until a button is pressed.
+            int timerId = ++_hideTimerId;
             Timer.StartTimeOut(_leftSeconds, (Int32 i) =>
             {
+                if (timerId != _hideTimerId)
+                    return;
                 _tweenUIPosition.StopAllCoroutines();
                 IsVisible = false;
             });
@@ -233,6 +236,7 @@ public class WndOperateNotice : WndBase
 
         RemoveEvent();
 
+        _hideTimerId++;
         _tweenUIPosition.StopAllCoroutines();
 
         // Sent on every hide, whether from a button or the timer.
