@@ -219,6 +219,11 @@ public class PetNewEquipEnchantingUpgrade_Item
 
                 _attribute.text = attrSB.ToString();
             }
+            else
+            {
+                _nameText.text = string.Empty;
+                _attribute.text = string.Empty;
+            }
         }
     }
 
