@@ -225,6 +225,8 @@ public class WndPetNewPreview : WndBase
 	{
 		// Uses _currentSelect, not the id passed to SetModel, so a selection change while loading
 		// applies the texture of the newer pet.
+		if(_currentSelect == null)
+			return;
 		List<string> modelTextureOrModelPath = _logicMain.GetModelTextureOrModelPath(_currentSelect.petId);
 		if(modelTextureOrModelPath == null)
 			return;
