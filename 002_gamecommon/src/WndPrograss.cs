@@ -42,7 +42,7 @@ public class WndPrograss : WndBase
         _slider.interactable = false;
         _slider.value = 0;
         // The tween runs for _loadingTime, which Show sets before the window opens. Both the tween
-        // and the timer call FinishCallback, so the callback can run twice.
+        // and the timer call FinishCallback, which runs the callback only once per show.
         TweenSliderValue a = TweenSliderValue.Begin(_slider.gameObject, this._loadingTime, 1.0f);
         a.SetFinishedCallback(this.FinishCallback);
         this._defPostion = CachedTramsform.anchoredPosition;
@@ -52,9 +52,11 @@ public class WndPrograss : WndBase
 
     private void FinishCallback()
     {
-        if (_callback != null)
+        System.Action<object> callback = _callback;
+        _callback = null;
+        if (callback != null)
         {
-            _callback(null);
+            callback(null);
         }
     }
 
