@@ -211,8 +211,8 @@ public class WndPuzzle : WndBase
     }
 
     /// <summary>
-    /// Redraws until the puzzle differs from the current one. With a single puzzle in config, a
-    /// second draw never ends.
+    /// Redraws until the puzzle differs from the current one. With a single puzzle in config, that
+    /// puzzle is drawn again.
     /// </summary>
     private ConfigPuzzle RandPuzzle()
     {
@@ -223,7 +223,7 @@ public class WndPuzzle : WndBase
             System.Random ran = new System.Random();
             int index = ran.Next(0, allPuzzles.Count);
             ConfigPuzzle temp = allPuzzles[index];
-            if (temp != _info)
+            if (temp != _info || allPuzzles.Count < 2)
             {
                 info = temp;
             }
