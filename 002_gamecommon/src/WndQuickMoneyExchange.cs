@@ -125,8 +125,9 @@ public class WndQuickMoneyExchange : WndBase
             // For a Zyb source the rate is source per target unit; spend is rounded down to a
             // multiple, e.g. rate 10 and 57 gives 5 and shows 50.
             _targetNumTxt.text = (_costNum/rate).ToString();
-            // The field shows 50 but _costNum stays 57, so the request sends the unrounded amount.
-            _input.text = ((_costNum/rate)*rate).ToString();
+            // The field shows 50 and _costNum is rounded to match, so the request sends that amount.
+            _costNum = (_costNum/rate)*rate;
+            _input.text = _costNum.ToString();
             _tragetNum = (_costNum / rate);
         }
         if (_targetMoneyType == (int)ItemType.GuildContribution)
