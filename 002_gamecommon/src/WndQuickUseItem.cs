@@ -170,9 +170,14 @@ public class WndQuickUseItem : WndBase
     }
     void Refresh()
     {
-        // _count is not reset here, so a new item swapped in while the popup is visible continues
-        // the running countdown.
+        // _count is only reset here once it has run out, so a new item swapped in while the popup
+        // is visible continues a running countdown.
         RemoveTick();
+        _countingTimer.Stop();
+        if (_count < 0)
+        {
+            _count = 5;
+        }
         if (_item != null)
         {
             // The name is laid out at 24 first and measured. Widths from 185 to 220 drop the size
