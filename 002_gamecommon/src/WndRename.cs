@@ -103,6 +103,11 @@ public class WndRename : WndBase
             // player can afford it.
             _tip1.text = LanguageManager.GetWord(39000, ColorUtil.ToHexString(ColorUtil.Colors32[BagModel.NumOwn((int) MainRoleDataType.Yuanbao, true) >= num ? 8 : 4]), num);
         }
+        else
+        {
+            _richGo.SetActive(false);
+            _tip1.text = LanguageManager.GetWord(39002);
+        }
     }
 
     protected override void OnHide()
