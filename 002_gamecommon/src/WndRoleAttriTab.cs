@@ -320,11 +320,12 @@ public class WndRoleAttriTab
     private void OnExpUpdate()
     {
         UpdateAtrrText();
+        UpdateExpHuoliHp();
     }
 
     /// <summary>
-    /// UpdateView also re-splits attributes and re-registers callbacks, so each fight-attribute
-    /// update adds one more registration.
+    /// UpdateView also re-splits attributes and registers the callbacks again; registering an
+    /// already registered callback replaces it, so registrations do not add up.
     /// </summary>
     private void OnResponseSelfPlayerData()
     {

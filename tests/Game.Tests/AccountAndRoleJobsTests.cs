@@ -534,7 +534,11 @@ public class AccountAndRoleJobsTests
             Transform role = world.Shown("WndRole");
             Assert.Equal("1234", role.FindChild("right/attribute/FightValue/fightValueText").GetComponent<Text>().text);
             Assert.Equal("Lv.60", role.FindChild("left/Role/levelText").GetComponent<Text>().text);
-            Assert.Equal("0/0", role.FindChild("right/attribute/exp/bg/expText").GetComponent<Text>().text);
+            Text exp = role.FindChild("right/attribute/exp/bg/expText").GetComponent<Text>();
+            Assert.Equal("0/0", exp.text);
+            // The server's experience (player experience) shows in the open window.
+            GearAndGrowthJobsTests.Sync(world, "player.experience", 5);
+            Assert.True(EngineLoop.RunUntil(() => exp.text == "5/0", 10));
 
             // The role menu asks for another player's former names; the answer opens their window, newest first.
             world.Model("RoleModel").MsgOtherPlayerNameRequest(8);
