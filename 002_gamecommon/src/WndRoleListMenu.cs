@@ -87,7 +87,7 @@ public class WndRoleListMenu : WndBase
 
         UIButton.Get(_careerIcon.gameObject)._onClick = delegate (GameObject gb)
         {
-            var data = ConfigManager.GetConfig<ConfigCareerconfig>(ModelManager.Get<RoleModel>().SelfScenePlayer.model_id);
+            var data = ConfigManager.GetConfig<ConfigCareerconfig>(_info.modelId);
             UIManager.Instance.GetWndIntance<WndPopup>().Show(LanguageManager.GetWord(1000218), data.Descript, false);
         };
         _mainBg.rectTransform.pivot = new Vector2(0f, 1f);
