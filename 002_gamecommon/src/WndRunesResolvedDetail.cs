@@ -82,7 +82,13 @@ public class RuneResolvedItem
         }
         _txtAttr.text = content;
         // The checkbox mirrors the model flag, so reused rows show that rune's own state.
-        _checkBox.SetSelect(_runeItemInfo.selectedToResolve);
+        SetSelect(_runeItemInfo.selectedToResolve);
+    }
+
+    public void SetSelect(bool value)
+    {
+        select = value;
+        _checkBox.SetSelect(value);
     }
 
     private T GetComponent<T>(string path) where T : Component
@@ -105,7 +111,7 @@ public class WndRunesResolvedDetail : WndBase
     private Text txtget;
     private GridScroller _gridScroller;
 
-    private Dictionary<int, RuneResolvedItem> _runeResolvedItemDic = new Dictionary<int, RuneResolvedItem>();
+    private Dictionary<int, bool> _selectDic = new Dictionary<int, bool>();
     private Dictionary<Transform,RuneResolvedItem> _showItemDic = new Dictionary<Transform, RuneResolvedItem>();
     private List<RuneItemInfo> _infoList = new List<RuneItemInfo>();
 
@@ -164,25 +170,22 @@ public class WndRunesResolvedDetail : WndBase
 
         RuneItemInfo info = _infoList[index];
         showItem.info = info;
-        // Maps the uid to the row currently showing it, replacing an older row that has since been
-        // recycled.
-        if (!_runeResolvedItemDic.ContainsKey(info.uid))
+        // Choices are kept by rune uid, so a recycled row shows and keeps the choice of the rune it
+        // now shows.
+        if (_selectDic.ContainsKey(info.uid))
         {
-            _runeResolvedItemDic.Add(info.uid, showItem);
-        }
-        else
-        {
-            _runeResolvedItemDic[info.uid] = showItem;
+            showItem.SetSelect(_selectDic[info.uid]);
         }
     }
 
     private void RuneResolvedStateChange(RuneResolvedItem runeResolvedItem)
     {
+        _selectDic[runeResolvedItem.info.uid] = runeResolvedItem.select;
     }
 
     /// <summary>
     /// Choices are written back only when the quality slot was selected, and only for runes whose
-    /// row was ever displayed.
+    /// checkbox was clicked.
     /// </summary>
     private void SureBtnClickHandler(GameObject go)
     {
@@ -192,9 +195,9 @@ public class WndRunesResolvedDetail : WndBase
             {
                 RuneItemInfo info = _infoList[i];
                 int uid = info.uid;
-                if (_runeResolvedItemDic.ContainsKey(uid))
+                if (_selectDic.ContainsKey(uid))
                 {
-                    info.selectedToResolve = _runeResolvedItemDic[uid].select;
+                    info.selectedToResolve = _selectDic[uid];
                 }
             }
         }
@@ -216,6 +219,7 @@ public class WndRunesResolvedDetail : WndBase
         _quality = quality;
         _select = select;
         _infoList = _model.GetRuneItemInfoListByQuality(_quality, true);
+        _selectDic.Clear();
         IsVisible = true;
     }
 
