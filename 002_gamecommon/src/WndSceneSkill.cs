@@ -470,11 +470,11 @@ public class WndSceneSkill : WndBase
 
     private void SetArtifactSkillIconActive()
     {
-        // Requires a current scene, and self data that is not null.
+        // Requires a current scene; self data that is null counts as not an observer.
         ConfigMapconfig mapconfig = SceneControl.CurScene._configMapConfig;
         //是否可见
         bool isArtifactVisible = true;
-        bool isObserver = RoleControl.SelfData.IsObserver;
+        bool isObserver = RoleControl.SelfData != null && RoleControl.SelfData.IsObserver;
         if (mapconfig != null)
         {
             // The artifact shows only when the map does not forbid it and self is not an observer.
