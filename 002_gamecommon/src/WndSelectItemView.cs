@@ -352,7 +352,7 @@ public class WndSelectItemView : WndBase
             total = 12;
         }
         SelectItemCell cell;
-        for (int i = 0; i < total; i++)
+        for (int i = 0; i < Math.Max(total, _cells.Count); i++)
         {
             cell = GetCell(i);
             if (i < _itemList.Count)
