@@ -53,16 +53,12 @@ public class WndSelectMultiPlayerView : WndBase
     /// </summary>
     private List<RolePlayerBase> sortRoleList(List<RolePlayerBase> roleList)
     {
-        // This comparer returns 1 for most pairs, including a pair with itself, so the resulting
-        // order is not well defined.
+        // Bodies come first, then players of other camps, then players of the main role's camp.
         roleList.Sort((a, b) =>
         {
-            if (!(a is RolePlayerBody))
-            {
-                if (!(b is RolePlayerBody)) return a.IsSameCamp(RoleControl.MainRole) ? 1 : -1;
-                else return 1;
-            }
-            return 1;
+            int ra = a is RolePlayerBody ? 0 : (a.IsSameCamp(RoleControl.MainRole) ? 2 : 1);
+            int rb = b is RolePlayerBody ? 0 : (b.IsSameCamp(RoleControl.MainRole) ? 2 : 1);
+            return ra.CompareTo(rb);
         });
         return roleList;
     }
@@ -155,6 +151,10 @@ public class WndSelectMultiPlayerView : WndBase
             if (SceneControl.IsInHunteScene)
             {
                 ModelManager.Get<HunteModel>().MsgRequestAttackHunter(playerid);
+            }
+            else
+            {
+                this.Do(playerid);
             }
             return true;
         }
