@@ -86,10 +86,14 @@ public class WndShowLoveWall : WndBase
         int page = model.GetPageByContentId(contentid);
         _curPage = page;
         // Setting visible runs OnShow, which draws the page chosen here; if the window is already
-        // visible, only _curPage changes until the next redraw.
+        // visible, the page is redrawn directly.
         if (!IsVisible)
         {
             IsVisible = true;
+        }
+        else
+        {
+            UpdatePageView();
         }
     }
     string tempStr = "";
