@@ -137,6 +137,7 @@ public class WndKillRecord : WndBase
         // Changing the filter drops every cached page and asks again from page 1. Otherwise pages
         // fetched under the old map set would stay mixed into the list.
         _friendModel.playerBeKillDataDic.Clear();
+        _pageIndex = 1;
         _friendModel.MsgRequestKillEnemies(1, _sortOrderMapIdList);
     }
 
