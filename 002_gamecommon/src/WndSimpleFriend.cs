@@ -71,6 +71,8 @@ public class WndSimpleFriend : WndBase
     protected override void OnHide()
     {
         base.OnHide();
+        _listBless.Clear();
+        _listPlayer.Clear();
     }
 
     private void InitScroll()
@@ -224,8 +226,7 @@ public class WndSimpleFriend : WndBase
 
     private void CloseHandler()
     {
-        // The lists are cleared only here, not in OnHide, so closing another way keeps old entries
-        // and the next show appends to them.
+        // The lists are cleared here and again in OnHide, so the next show starts from empty lists.
         _listBless.Clear();
         _listPlayer.Clear();
         _showItemDic.Clear();
