@@ -245,6 +245,12 @@ public class WndSingRecord : WndBase
             var confirmWnd = ViewManager.Get<WndCommonConfirm>();
             confirmWnd.SetInfo("", LanguageManager.GetWord(110021), () =>
             {
+                if (singPlayState == SingPlayState.playing)
+                {
+                    ClearPlayTimer();
+                    SingControl.StopPlayingSong();
+                    singPlayState = SingPlayState.normal;
+                }
                 recordTime = 0;
                 UpdateTimeText();
                 timeId = TimerManager.Regist(1, OnTimeUpdate, 100);
