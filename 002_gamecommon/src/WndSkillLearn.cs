@@ -295,11 +295,12 @@ public class WndSkillLearn : WndBase
         // tab is reselected.
         OnLevelChangeHandler(null);
 
+        bool reshowCurrent = _currentToggle != null && _currentToggle == _toggles[_model._lastOpenTab];
         UpdateView();
 
         // Only a toggle carried over from an earlier show re-runs OnShow here; OnHide clears it,
         // so after a hide SetIndex has already shown the view.
-        if (_currentToggle != null)
+        if (reshowCurrent)
         {
             _viewList[_model._lastOpenTab].OnShow();
         }
