@@ -125,7 +125,7 @@ public class WndSmallMap : WndBase
         int sceneId = SceneControl.CurScene.SceneId;
         ConfigMapconfig configMapconfig = ConfigManager.GetConfig<ConfigMapconfig>(sceneId);
         ConfigMap config = ConfigManager.GetConfig<ConfigMap>(configMapconfig.mapResourceId);
-        _hasSmallMap = config.worldLbPos == "" ? false : true;
+        _hasSmallMap = (config == null || config.worldLbPos == "") ? false : true;
         // Origin and ratio are read only when the map has a small map, so scenes without one keep
         // the previous values, which go unused because the window is hidden.
         if (HasSmallMap)
