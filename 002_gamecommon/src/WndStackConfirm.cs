@@ -42,6 +42,7 @@ public class WndStackConfirm : WndBase {
 
     private void OnBtnOkClick(object obj)
     {
+        _clickId = _info._id;
         if (_info._callbackOK != null)
         {
             _info._callbackOK(_info._id);
@@ -51,6 +52,7 @@ public class WndStackConfirm : WndBase {
 
     private void OnCalcelClick(object obj)
     {
+        _clickId = _info._id;
         if (_info._callbackCalcel != null)
         {
             _info._callbackCalcel(_info._id);
@@ -58,9 +60,11 @@ public class WndStackConfirm : WndBase {
         OnClick();
     }
 
+    private int _clickId;
+
     private void OnClick()
     {
-        Hide(_info._id);
+        Hide(_clickId);
     }
 
 
