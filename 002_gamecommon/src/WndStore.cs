@@ -394,18 +394,18 @@ public class WndStore : WndBase
 
         _storeCore = _storeModel.tabMap[store];
 
-        // Checked against the tab count only after the sub index lookup, which already indexes
-        // with this value.
+        // Checked against the tab count before the sub index lookup, which indexes with this
+        // value.
         _tabIndex = _storeCore.GetIndex(tabId);
-        _subIndex = _storeCore.storeTabList[_tabIndex].GetIndex(subTabId);
-        if (cfgId != 0)
-        {
-            _cfgId = cfgId;
-        }
         if (_tabIndex >= _storeCore.storeTabList.Count)
         {
             Log.LogError("未找到标签Id " + " storeId = " + store + " tabId =" + tabId);
             return;
+        }
+        _subIndex = _storeCore.storeTabList[_tabIndex].GetIndex(subTabId);
+        if (cfgId != 0)
+        {
+            _cfgId = cfgId;
         }
 
         // When hidden, setting IsVisible runs OnShow, which opens the chosen tab; when already
