@@ -128,7 +128,8 @@ public class WndSuggestion : WndBase
         }
 
         _curIndex = index;
-        _tabBtnList[_curIndex].isOn = true;
+        _curToggle = _tabBtnList[_curIndex];
+        _curToggle.isOn = true;
     }
 
     protected override void OnHide()

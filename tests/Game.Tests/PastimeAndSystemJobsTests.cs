@@ -686,6 +686,10 @@ public class PastimeAndSystemJobsTests : IDisposable
             UIInput.Click(Find(world.Shown("WndFunctionIcon"), "WndSetting").gameObject);
             UIInput.Click(world.Shown("WndSetting").FindChild("settingPanel/bottomBtnGroup/sendBugBtn").gameObject);
             Transform wnd = world.Shown("WndSuggestion");
+            // Its records tab and back: only the form's tab stays lit.
+            UIInput.Click(wnd.FindChild("tabBtns/btn2").gameObject);
+            UIInput.Click(wnd.FindChild("tabBtns/btn1").gameObject);
+            Assert.False(wnd.FindChild("tabBtns/btn2").GetComponent<UnityEngine.UI.Toggle>().isOn);
             UIInput.Click(wnd.FindChild("suggestionPanel/typeGrid/gameBug/checkBox1").gameObject);
             wnd.FindChild("suggestionPanel/inputField").GetComponent<UnityEngine.UI.InputField>().text = "b";
             UIInput.Click(wnd.FindChild("suggestionPanel/commitBtn").gameObject);
