@@ -49,6 +49,11 @@ public class WndSystemInfo : WndBase
     protected override void OnShow()
     {
         base.OnShow();
+        // Notices queued while the window was hidden or still loading start playing once it shows.
+        if (_systemState == SystemInfoState.AllEnd && _systemMsgList.Count > 0)
+        {
+            ShowSystemMessage();
+        }
     }
 
     private void OnPushSystemResponse(object data)
@@ -73,11 +78,14 @@ public class WndSystemInfo : WndBase
         // them up. The first notice starts playback when the state is AllEnd.
         if (_systemState == SystemInfoState.AllEnd)
         {
-            if (IsVisible)
+            if (!IsVisible)
             {
                 IsVisible = true;
             }
-            ShowSystemMessage();
+            else
+            {
+                ShowSystemMessage();
+            }
         }
     }
 

@@ -719,6 +719,31 @@ public class PastimeAndSystemJobsTests : IDisposable
     }
 
     [Fact]
+    public void BroadcastNoticesFromTheServerShowInTheNoticeBar()
+    {
+        using (var world = Enter())
+        {
+            // The server's two notices of a broadcast template (message type 1; its row is the test's own): the notice bar
+            // shows the first, then the second.
+            ((dynamic)world.Static("LuaManager", "Instance")).LuaEnv.DoString(
+                "local t = ConfigManager.GetConfigs('ConfigSystemmessage') t[7001] = { ID = 7001, MsgType = '1', Context = 'notice {0}' } package.loaded['Config.ConfigSystemmessage'] = t");
+            foreach (string name in new[] { "a", "b" })
+            {
+                dynamic notice = world.Msg("MsgSystemResponse");
+                notice.msgid = 7001;
+                notice.param1 = name;
+                world.Reply(notice);
+            }
+            Transform bar = world.Shown("WndSystemInfo");
+            Assert.True(EngineLoop.RunUntil(() => bar.FindChild("contentGo").gameObject.activeSelf
+                && bar.FindChild("contentGo").GetComponent<UnityEngine.UI.Text>().text.Contains("notice a"), 10));
+            // The queued second follows once the first has stayed its time.
+            Assert.True(EngineLoop.RunUntil(() => bar.FindChild("contentGo").gameObject.activeSelf
+                && bar.FindChild("contentGo").GetComponent<UnityEngine.UI.Text>().text.Contains("notice b"), 15));
+        }
+    }
+
+    [Fact]
     public void PlayerSettingsShowInTheSettingWindowAndAChangeGoesOut()
     {
         using (var world = Enter())
