@@ -247,14 +247,14 @@ public class WndTask : WndBase
     }
 
     /// <summary>
-    /// Used for both quest removal and quest addition, and always rebuilds from the current-quest
-    /// dictionary whichever tab is showing.
+    /// Used for both quest removal and quest addition, and rebuilds from the dictionary of the
+    /// tab that is showing; the current-quest dictionary is built anew on each read.
     /// </summary>
     private void OnRemoveTask(object data)
     {
         if (IsVisible)
         {
-            UpdateView(Model.taskItemInfoList.taskTemplateDic);
+            UpdateView(_curTabBtn == _tabBtnList[0] ? Model.taskItemInfoList.taskTemplateDic : _curTaskInfoDic);
         }
     }
 

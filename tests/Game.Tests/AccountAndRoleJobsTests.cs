@@ -513,6 +513,11 @@ public class AccountAndRoleJobsTests
             Assert.True(EngineLoop.RunUntil(() => world.Model("RoleModel").SelfScenePlayer.player.level == 60, 10));
             UIInput.Click(wnd.FindChild("CommonTabBtns/btn2").gameObject);
             Assert.True(EngineLoop.RunUntil(() => Listed() == 0, 10));
+
+            // A task the server adds then (1005) leaves that tab listing none.
+            UpdateSelf(world, Nested(8, Nested(4, MapChange(1, (1005, Server.Field(1, 1005))))));
+            Assert.True(EngineLoop.RunUntil(() => tasks.taskItemInfoList.tasks.ContainsKey(1005), 10));
+            Assert.Equal(0, Listed());
         }
     }
 
