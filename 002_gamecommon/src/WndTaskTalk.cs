@@ -275,6 +275,14 @@ public class WndTaskTalk : WndBase
         {
             this.IsVisible = true;
         }
+        else if (this.CachedGo != null)
+        {
+            // Already open: show the new first line here, since OnShow does not run again; while
+            // the window still loads, its OnShow shows it.
+            TimerManager.UnRegist(_timerIndex);
+            TimerManager.UnRegist(_onceTimerIndex);
+            ShowFirstLine();
+        }
     }
 
     /// <summary>
@@ -465,6 +473,16 @@ public class WndTaskTalk : WndBase
         {
             UIManager.Instance.HideWnd<WndNpcTalk>();
         }
+        ShowFirstLine();
+
+        // Set before the other windows are hidden; OnHide clears it again.
+        GlobalDefine.isTalking = true;
+
+        HideAllWnd();
+    }
+
+    private void ShowFirstLine()
+    {
         // Assumes ShowDialogById loaded at least one line.
         string firstInfo = this._contentList[0];
         if (_isSkip == 1)
@@ -480,11 +498,6 @@ public class WndTaskTalk : WndBase
         this._contentText.text = firstInfo;
 
         SetNameAndPos(_configTalkContentList[0], 0);
-
-        // Set before the other windows are hidden; OnHide clears it again.
-        GlobalDefine.isTalking = true;
-
-        HideAllWnd();
     }
 
     private void ShowAllWnd()
