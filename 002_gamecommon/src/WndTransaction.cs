@@ -12,8 +12,8 @@ public class WndTransaction : WndBase
 {
     private Dictionary<int, GameObject> _redDotDic = new Dictionary<int, GameObject>();
     /// <summary>
-    /// Static, so it outlives the window; Init adds keys 0 and 1 with Add, which throws if Init
-    /// runs again without the entries being removed.
+    /// Static, so it outlives the window; Init sets keys 0 and 1 by index, so running Init again
+    /// replaces the entries.
     /// </summary>
     public static Dictionary<int, CacheViewInfo> OpenViewCacheDic = new Dictionary<int, CacheViewInfo>();
     private List<NormalToggleView> _toggleList = new List<NormalToggleView>();
@@ -65,8 +65,8 @@ public class WndTransaction : WndBase
         cacheView2.param1 = 1;
         cacheView2.param2 = 0;
 
-        OpenViewCacheDic.Add(0, cacheView1);
-        OpenViewCacheDic.Add(1, cacheView2);
+        OpenViewCacheDic[0] = cacheView1;
+        OpenViewCacheDic[1] = cacheView2;
     }
 
     protected override void InitUI()
@@ -240,8 +240,12 @@ public class WndTransaction : WndBase
 
     public void OpenRequestBuyViewById(int goodId)
     {
+        lastOpenedTabId = 2;
         IsVisible = true;
-        SetIndex(2);
+        if (_toggleList.Count > 2)
+        {
+            OnToggleChangeHandler(_toggleList[2]);
+        }
     }
 
     protected override void SetParam(params object[] paramlist)
