@@ -359,8 +359,8 @@ public class WndVeins
         UpdateSection();
         UpdateVeinsState();
         UpdateAttribute();
-        // UpdateMat reads _baseData without a null check, so it is safe only once this method has
-        // set it.
+        // UpdateMat skips the refresh while _baseData is null, so it shows data only once this
+        // method has set it.
         UpdateMat(null);
         UpdateFightValue();
         UpdateOperate();
@@ -371,6 +371,10 @@ public class WndVeins
     private void UpdateMat(object obj = null)
     {
         // Owned count turns red when below the cost.
+        if (_baseData == null)
+        {
+            return;
+        }
         int cost = _baseData.Cost;
         int own = BagModel.NumOwn(9, true);
         _needNumText.text = cost.ToString();

@@ -381,12 +381,22 @@ public class GearAndGrowthJobsTests
             Sync(world, "player.state_id", 2);
             Assert.True(EngineLoop.RunUntil(() => statePower.text == "20", 10));
 
+            // The veins tab before the role has veins (meridian 0, no row): a silver change logs no error.
+            UIInput.Click(role.FindChild("tabBtns/tab3").gameObject);
+            int errors = 0;
+            Application.LogCallback onError = (condition, stack, type) => { if (type == LogType.Error) errors++; };
+            Application.logMessageReceived += onError;
+            Sync(world, "player.silver", 20);
+            dynamic self = world.Static("RoleControl", "SelfData");
+            Assert.True(EngineLoop.RunUntil(() => self.SyncData.player.silver == 20, 10));
+            Application.logMessageReceived -= onError;
+            Assert.Equal(0, errors);
+
             // The role's veins (meridian 1) as the player's sync brings them show their cost on the veins tab; its upgrade
             // button asks to open the next one, and the answer and the synced meridian 2 show that one's cost.
             Sync(world, "player.meridian_id", 1);
             dynamic veins = world.Model("VeinsModel");
             Assert.True(EngineLoop.RunUntil(() => veins.VeinsId == 1, 10));
-            UIInput.Click(role.FindChild("tabBtns/tab3").gameObject);
             Text veinsCost = role.FindChild("veinsPanel/rightPanel/upgradePanel/needText").GetComponent<Text>();
             Assert.True(EngineLoop.RunUntil(() => veinsCost.text == "0", 10));
             UIInput.Click(role.FindChild("veinsPanel/rightPanel/upgradePanel/upgradeBtn").gameObject);
