@@ -138,13 +138,12 @@ public class WndVipCustomerServiceIcon : WndBase
         string strKey = string.Format("saveVipIconShowTime_{0}_{1}_{2}", serviceId, playerId, info.payTotalMoney);
         int lastTime = LocalSaveUtil.GetLocalDateToInt(strKey, 0);
         int curTime = Util.GetServerTime();
-        // showHour * 60 is used as seconds, so 72 gives 4320 s, not 72 hours; CheckIconVisible
-        // then uses this same value.
-        _totalTime = info.showHour * 60;
+        // showHour is converted to seconds; CheckIconVisible then uses this same value.
+        _totalTime = info.showHour * 60 * 60;
         int showEndTime = lastTime + _totalTime;
         int leftTime = showEndTime - curTime;
         // Ticks once a minute and hides the icon once the counted-down time runs out. Example:
-        // shown 1000 s ago with a 4320 s window leaves 3320 s, which takes 56 ticks.
+        // shown 1000 s ago with a 7200 s (2-hour) window leaves 6200 s, which takes 104 ticks.
         _timerID = TimerManager.Regist(60f, (id) =>
         {
             leftTime -= 60;
