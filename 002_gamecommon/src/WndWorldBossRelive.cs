@@ -119,10 +119,6 @@ public class WndWorldBossRelive : WndBase
         _txtReliveTip = _go.Search<Text>("reliveTip");
         _imgCost = new IconHelper(_go.Search<Image>("imgCost"), true);
 
-        var itemBase = ConfigManager.GetConfig<ConfigItemBase>(_isInWorldBoss ? _worldBossModel.ReliveHelper.ReliveCostType : 
-            _interServiceBossModel.ReliveHelper.ReliveCostType) as ConfigItemmoney;
-        _imgCost.SetIcon("ui/" + itemBase.specialIcon[0], itemBase.specialIcon[1]);
-
         _btnRelive = new ButtonHelper(_go.Search("btnCancel"));
         _btnReliveEx = new ButtonHelper(_go.Search("btnConfirm"));
         _btnRelive.SetClickEvent(delegate
@@ -178,6 +174,9 @@ public class WndWorldBossRelive : WndBase
         var canNormalRelive = _isInWorldBoss ? _worldBossModel.ReliveHelper.CanNormalRelive : _interServiceBossModel.ReliveHelper.CanNormalRelive;
         var isInAbyssBoss = _worldBossModel.IsInAbyssBossBattleScene();
         _btnRelive.SetGray(!canNormalRelive || isInAbyssBoss, false);
+        var costItem = ConfigManager.GetConfig<ConfigItemBase>(_isInWorldBoss ? _worldBossModel.ReliveHelper.ReliveCostType :
+            _interServiceBossModel.ReliveHelper.ReliveCostType) as ConfigItemmoney;
+        _imgCost.SetIcon("ui/" + costItem.specialIcon[0], costItem.specialIcon[1]);
     }
 
     /// <summary>
