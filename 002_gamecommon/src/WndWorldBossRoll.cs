@@ -124,12 +124,20 @@ public class WndWorldBossRoll : WndBase
         _btnAllNeed.SetClickEvent(delegate
         {
             // Sends one op for every item in the current list, then closes.
-            _itemList.Foreach(v => worldBossMsg.SendWorldBossRollOp(v.RollId, v.ItemId, 0));
+            foreach (var v in new List<WorldBossRollItem>(_itemList))
+            {
+                _worldBossModel.RollHelper.DumpItem(v.ItemId);
+                worldBossMsg.SendWorldBossRollOp(v.RollId, v.ItemId, 0);
+            }
             IsVisible = false;
         });
         _btnAllAbandon.SetClickEvent(delegate
         {
-            _itemList.Foreach(v => worldBossMsg.SendWorldBossRollOp(v.RollId, v.ItemId, 1));
+            foreach (var v in new List<WorldBossRollItem>(_itemList))
+            {
+                _worldBossModel.RollHelper.DumpItem(v.ItemId);
+                worldBossMsg.SendWorldBossRollOp(v.RollId, v.ItemId, 1);
+            }
             IsVisible = false;
         });
 
