@@ -213,8 +213,9 @@ public class WndvigorGetTip:WndBase
         }
     }
 
-    public void Dispose()
+    public override void Dispose()
     {
         EventManager.UnRegist(EventEnum.OnMouseClickDown, MouseClickDownHandler);
+        base.Dispose();
     }
 }
