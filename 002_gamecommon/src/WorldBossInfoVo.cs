@@ -321,6 +321,10 @@ public class WorldBossInfoVo
         {
             return (AbyssBossConfig.norewardlvl <= RoleControl.SelfData._level);
         }
+        if (BossType == EnumBossType.Person)
+        {
+            return false;
+        }
         return BossConfig.norewardlvl <= RoleControl.SelfData._level;
     }
 
