@@ -34,6 +34,8 @@ namespace game_common.net_msg
         {
             // Cleared first so earlier unknown fields are not mixed into this read.
             this.extend = null;
+            this.activity_id = 0;
+            this.cross_day = 0;
             int field;
             while ((field = reader.ReadFieldHeader()) > 0)
             {
