@@ -26,6 +26,8 @@ namespace game_common.net_msg
 		public override void Read(ProtoReader reader)
 		{
 			extend = null;
+			if (rank_list != null)
+				rank_list.Clear();
 			while (true)
 			{
 				int fieldNum = reader.ReadFieldHeader();
