@@ -47,6 +47,8 @@ namespace game_common.net_msg
             // Clear any table left over from an earlier decode of this instance, so stale unknown
             // fields never survive into the next message.
             this.extend = null;
+            life_skill_id = default(int);
+            desc_item_id = default(int);
             int fieldNumber;
             while ((fieldNumber = reader.ReadFieldHeader()) > 0)
             {
@@ -102,6 +104,7 @@ namespace game_common.net_msg
         public override void Read(ProtoBuf.ProtoReader reader)
         {
             this.extend = null;
+            result = default(int);
             int fieldNumber;
             while ((fieldNumber = reader.ReadFieldHeader()) > 0)
             {
