@@ -34,9 +34,11 @@ namespace game_common.net_msg
         public override void Read(ProtoBuf.ProtoReader reader)
         {
 
-            // Only extend is reset; light_ids and new_charater_ids are appended to, so reusing an
-            // instance keeps old ids.
+            // extend, light_ids and new_charater_ids are reset, so a reused instance keeps no old
+            // ids.
             this.extend = null;
+            this.light_ids?.Clear();
+            this.new_charater_ids?.Clear();
             while (reader.ReadFieldHeader() > 0)
             {
                 switch (reader.FieldNumber)
@@ -84,8 +86,8 @@ namespace game_common.net_msg
                         break;
                     case 3:
                         var fieldNumber_3 = reader.FieldNumber;
-                        // Unlike the two int lists, rewards is cleared first, so only the last run
-                        // of field 3 is kept.
+                        // Unlike the two int lists, rewards is cleared on every run of field 3, so
+                        // only the last run of field 3 is kept.
                         this.rewards.Clear();
                         do
                         {
