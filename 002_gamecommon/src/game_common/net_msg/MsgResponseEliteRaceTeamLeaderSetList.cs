@@ -7,7 +7,7 @@ namespace game_common.net_msg
 	{
 		public XLua.LuaTable extend;
 		/// <summary>
-		/// Repeated nested team records; Read replaces the whole list when the field appears.
+		/// Repeated nested team records; Read replaces the whole list, emptying it when the field is absent.
 		/// </summary>
 		[ProtoBuf.ProtoMember(1, DataFormat=ProtoBuf.DataFormat.Default, Name="list")]
 		public List<SyncEliteRaceTeamInfo> list = new List<SyncEliteRaceTeamInfo>();
@@ -22,6 +22,10 @@ namespace game_common.net_msg
 		public override void Read(ProtoBuf.ProtoReader reader)
 		{
 			this.extend = null;
+			if (this.list != null)
+			{
+				this.list.Clear();
+			}
 			int num;
 			while ((num = reader.ReadFieldHeader()) > 0)
 			{
