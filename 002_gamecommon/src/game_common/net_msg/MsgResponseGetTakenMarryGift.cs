@@ -27,8 +27,8 @@ namespace game_common.net_msg
 
 		public override  void  Read (ProtoBuf.ProtoReader reader)
 		{
-			// The list is not cleared here, so decoding into a reused instance appends to ids
-			// already present.
+			// The list is cleared here, so decoding into a reused instance starts from no ids.
+			gift_id_list?.Clear();
 			extend = null;
 
 			int num;
