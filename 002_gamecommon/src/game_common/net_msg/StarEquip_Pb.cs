@@ -28,8 +28,9 @@ namespace game_common.net_msg
         {
             int num;
             SubItemToken token;
-            // Cleared so unknown fields from an earlier message on a reused object are dropped.
+            // Cleared so unknown fields and list items from an earlier message on a reused object are dropped.
             this.extend = null;
+            this.type_list.Clear();
             while ((num = reader.ReadFieldHeader()) > 0)
             {
                 switch (num)
