@@ -138,8 +138,7 @@ static partial class WindowRecipes
 
     /// <summary>One entry of the own player's key data (sync set 8, key data 12), added to those it holds.</summary>
     public static void KeyData(World w, uint key, int value)
-        => w.SyncSelf(Server.Field(8, Server.Field(12, Server.Cat(Server.Field(1, 1), Server.Field(2, 1), Server.Field(1, key),
-            Server.Field(2, value == 0 ? new byte[0] : Server.Field(1, value))))));
+        => w.SyncSelf(Server.Field(8, Server.Field(12, Server.MapDelta(((int)key, value == 0 ? new byte[0] : Server.Field(1, value))))));
 
     /// <summary>The server's list of open activities: these templates, each open.</summary>
     public static void OpenActivities(World w, params int[] ids)

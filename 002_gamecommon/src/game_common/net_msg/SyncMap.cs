@@ -121,9 +121,9 @@ namespace game_common.net_msg
         //--------------------------------------
         public void CopyFrom(SyncMap source)
         {
-            // Shares the source's dictionary instead of copying it, so later changes on either
-            // side show up in both.
-            m_map = source.m_map;
+            // Copies the source's entries into a new dictionary, so later changes on either
+            // side stay separate.
+            m_map = new Dictionary<object, object>(source.m_map);
         }
 
         //--------------------------------------
@@ -148,10 +148,11 @@ namespace game_common.net_msg
             // delta entries.
             reader.ReadFieldHeader();
             bool fullSync = reader.ReadBoolean();
-            // A full sync does not clear the map first; the listed entries are written on top and
+            // A full sync clears the map first; the listed entries are then written and
             // each fires OnAdd.
             if (fullSync)
             {
+                m_map.Clear();
                 reader.ReadFieldHeader();
                 uint size = reader.ReadUInt32();
                 for (uint i = 0; i < size; ++i)
