@@ -151,9 +151,9 @@ namespace game_common.net_msg
         //--------------------------------------
         public void CopyFrom(SyncVector source)
         {
-            // Shares both source lists, so later edits to either object show up in the other.
-            m_arrObj = source.m_arrObj;
-            m_arrId = source.m_arrId;
+            // Copies both source lists, so later edits to either object stay separate.
+            m_arrObj = new List<object>(source.m_arrObj);
+            m_arrId = new List<int>(source.m_arrId);
         }
 
         /// <summary>
@@ -172,10 +172,11 @@ namespace game_common.net_msg
         {
             reader.ReadFieldHeader();
             bool fullSync = reader.ReadBoolean();
-            // A full sync appends without clearing, so existing elements stay ahead of the new
-            // ones.
+            // A full sync clears existing elements before reading the new ones.
             if (fullSync)
             {
+                m_arrObj.Clear();
+                m_arrId.Clear();
                 reader.ReadFieldHeader();
                 uint size = reader.ReadUInt32();
                 for (int i = 0; i < size; ++i)
