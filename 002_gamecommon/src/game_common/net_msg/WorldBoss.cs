@@ -40,6 +40,11 @@ namespace game_common.net_msg
             // Cleared first so a reused instance does not keep unknown fields from an earlier
             // message.
             extend = null;
+            id = 0;
+            scene_id = 0;
+            npc_id = 0;
+            state = 0;
+            dungeon_uid = 0;
 			while (true)
 			{
 				int i = reader.ReadFieldHeader();
