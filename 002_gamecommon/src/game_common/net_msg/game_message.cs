@@ -559,6 +559,7 @@ namespace game_common.net_msg
         public override void Read(ProtoBuf.ProtoReader reader)
 		{
 			this.extend = null;
+			this.playerlist.Clear();
 			while(true)
             {
                 int fieldNumber = reader.ReadFieldHeader();
@@ -576,8 +577,8 @@ namespace game_common.net_msg
 						if(reader.WireType != ProtoBuf.WireType.String) {
                             int fieldNumberNext = reader.FieldNumber;
 							do {
-								// Unlike the other lists, this one is not cleared before reading,
-								// so a reused instance appends to old ids.
+								// The list is cleared once at the start of Read, so a reused
+								// instance does not keep old ids.
 								this.playerlist.Add(reader.ReadInt32());
 							} while (reader.TryReadFieldHeader(fieldNumberNext));
 							break;
