@@ -11,6 +11,7 @@ public class WndCommentConfirm : WndBase
     private Button _reviewBtn;
     private Button _cancelBtn;
     private bool _isShow;
+    private bool _isRetried;
 
     private string _forceUpdateUrl;
     private string _urlRoot;
@@ -95,6 +96,7 @@ public class WndCommentConfirm : WndBase
 
     private void JumpToDownLoadPage()
     {
+        _isRetried = false;
         Main.Instance.StartCoroutine(DownloadTextFile(_urlRoot + "forceurl.txt", DownUrlSuccess, Util.GetTimeStamp().ToString()));
     }
 
@@ -158,7 +160,11 @@ public class WndCommentConfirm : WndBase
         {
             Log.LogError(w3.error);
             w3.Dispose();
-            Main.Instance.StartCoroutine(DownloadTextFile(url, callBack, strVer));
+            if (!_isRetried)
+            {
+                _isRetried = true;
+                Main.Instance.StartCoroutine(DownloadTextFile(url, callBack, strVer));
+            }
         }
         else
         {
