@@ -215,9 +215,9 @@ public class WndGuildSendGift : WndBase
     {
         _selectMemberDic.Clear();
         selectCount = 0;
-        // Assumes OnShow has already run UpdatePlayerList; _dataList is null before the first
-        // rebuild.
-        _dataList.Clear();
+        // _dataList is null before the first rebuild.
+        if (_dataList != null)
+            _dataList.Clear();
         _sortIndex = 0;
         EventManager.UnRegist(EventEnum.OnSelfGuildDataUpdate, OnSelfGuildDataUpdate);
         EventManager.UnRegist(EventEnum.OnGuildMemberListUpdate, OnGuildMemberListUpdate);
@@ -238,7 +238,8 @@ public class WndGuildSendGift : WndBase
     {
         base.Dispose();
         _showItemDic.Clear();
-        _dataList.Clear();
+        if (_dataList != null)
+            _dataList.Clear();
         _closeBtn.Dispose();
         _sendBtn.Dispose();
     }
