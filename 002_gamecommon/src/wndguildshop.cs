@@ -24,7 +24,7 @@ public class WndGuildShop : WndBase
     /// </summary>
     private int _showingLevel;
     /// <summary>
-    /// Zero-based tab index opened on show; it is reset to 0 on hide and by SetParam.
+    /// Zero-based tab index opened on show; it is reset to 0 on hide and set by SetParam.
     /// </summary>
     private int _goingLevel;
 
@@ -80,8 +80,8 @@ public class WndGuildShop : WndBase
             {
                 HandleBtnClick(index);
             });
-            // Tabs start hidden; nothing here makes them visible.
-            btn.SetVisible(false);
+            // Every level tab is shown so each shop level can be selected.
+            btn.SetVisible(true);
             _btnList.Add(btn);
         }
 
@@ -172,7 +172,8 @@ public class WndGuildShop : WndBase
         base.SetParam(paramlist);
         if (paramlist.Length > 0)
         {
-            _goingLevel = 0;
+            // The parameter is the 1-based shop level (callers default to 1); the tab index is one less.
+            _goingLevel = Convert.ToInt32(paramlist[0]) - 1;
         }
     }
 

@@ -542,6 +542,27 @@ public class SocialAndGuildJobsTests
     }
 
     [Fact]
+    public void GuildShopOpenedByAnItemShowsTheItemsLevelAndEveryLevelTab()
+    {
+        using (var world = new World())
+        {
+            // In a guild, an item's use (ClientUse "OpenWnd", "WndGuildShop", level 2) opens the guild shop on level 2's tab.
+            WindowRecipes.JoinGuild(world);
+            var row = new System.Collections.Generic.List<string> { "OpenWnd", "WndGuildShop", "2" };
+            object deploy = world.Type("ItemDeploy").GetMethod("GetUseDeploy").Invoke(null, new object[] { new System.Collections.Generic.List<System.Collections.Generic.List<string>> { row } });
+            world.Type("ItemUseUtil").GetMethod("HandleItemDeploy", new[] { world.Type("ConfigItemBase"), world.Type("ItemDeploy") }).Invoke(null, new object[] { null, deploy });
+            Transform shop = world.Shown("WndGuildShop");
+            bool Lit(int tab) => Child(shop, "buttons/btn" + tab).GetComponentsInChildren<Transform>(true).Any(t => t.name == "hightLight" && t.gameObject.activeSelf);
+            Assert.True(Lit(1) && !Lit(0));
+
+            // Every level's tab shows; the fifth opens level 5.
+            Assert.All(Enumerable.Range(0, 5), i => Assert.True(Child(shop, "buttons/btn" + i).activeInHierarchy));
+            Click(shop, "buttons/btn4");
+            Assert.True(Lit(4) && !Lit(1));
+        }
+    }
+
+    [Fact]
     public void NewYearBossInTheMainCityOpensTheDamageWindowWhichAsksForRankAndHpAndTheLeagueShowsItsPairings()
     {
         using (var world = new World())
