@@ -1604,11 +1604,8 @@ public class RoleControl : ControlBase
             RolePlayerBody one = CreateRole<RolePlayerBody>(uid);
             role = one;
             if (one == null) return;
-            if (one != null)
-            {
-                one.InitData(pb);
-                one.RoleBaseData._objType = ObjType.PlayBody;
-            }
+            one.InitData(pb);
+            one.RoleBaseData._objType = ObjType.PlayBody;
             one.SetIsShow(!_settingModel.GetIsHidePlayer());
             if (pb.moveinfo != null && pb.moveinfo.cur_pos != null)
             {

@@ -177,11 +177,7 @@ public class SceneHunteFightCopy : SceneCopy {
         enemyTowerList.Clear();
         enemyTowerAttackTargetDic.Clear();
         for (int i = 0; i < enemyTowerTempIdList.Count; i++) {
-            RoleMonster tower = ControlManager.Get<RoleControl>().GetMonsterByTemplateId(enemyTowerTempIdList[i]);
-            if (tower != null && !RoleControl.MainRole.IsSameCamp(tower)) {
-                tower.IsIgnoreLightingLink = true;
-                enemyTowerList.Add(tower);
-            }
+            OnCreateMonster(ControlManager.Get<RoleControl>().GetMonsterByTemplateId(enemyTowerTempIdList[i]));
         }
         //重置镜头的视角
         Main.Instance.MainCamCtrl.SetThirdPersonCamera();

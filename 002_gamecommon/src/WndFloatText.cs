@@ -26,11 +26,12 @@ public class WndFloatText : WndBase
 		_txtContent =  GetComponent<Text> ("content/Text");
 
 		_timer = new BRIBETEC.Base.Utils.Timer ();
-		// The callback runs the caller's finish action before hiding. OnShow sets the timer
-		// again, so each show stays for the time asked for.
-		_timer.Set (0.0f, OnStayTimeUp, false, _stayTime, string.Empty);
 	}
 
+	/// <summary>
+	/// Runs the caller's finish action before hiding. OnShow sets the timer with it, so each show
+	/// stays for the time asked for.
+	/// </summary>
 	private void OnStayTimeUp(int i)
 	{
 		if(_finishCallback!=null)

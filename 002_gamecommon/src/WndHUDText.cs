@@ -380,12 +380,7 @@ public class WndHUDText : WndBase
 
         // Every queued entry for this uid is removed. HideName can queue the same role
         // more than once.
-        int index = _cacheNeedCreateRoleList.FindIndex(info => info._id == uid);
-        while (index > -1)
-        {
-            _cacheNeedCreateRoleList.RemoveAt(index);
-            index = _cacheNeedCreateRoleList.FindIndex(info => info._id == uid);
-        }
+        _cacheNeedCreateRoleList.RemoveAll(info => info._id == uid);
     }
 
     void OnRename(object obj)

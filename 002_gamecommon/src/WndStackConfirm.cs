@@ -42,29 +42,27 @@ public class WndStackConfirm : WndBase {
 
     private void OnBtnOkClick(object obj)
     {
-        _clickId = _info._id;
+        int clickId = _info._id;
         if (_info._callbackOK != null)
         {
             _info._callbackOK(_info._id);
         }
-        OnClick();
+        OnClick(clickId);
     }
 
     private void OnCalcelClick(object obj)
     {
-        _clickId = _info._id;
+        int clickId = _info._id;
         if (_info._callbackCalcel != null)
         {
             _info._callbackCalcel(_info._id);
         }
-        OnClick();
+        OnClick(clickId);
     }
 
-    private int _clickId;
-
-    private void OnClick()
+    private void OnClick(int clickId)
     {
-        Hide(_clickId);
+        Hide(clickId);
     }
 
 

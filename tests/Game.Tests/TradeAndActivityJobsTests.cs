@@ -706,7 +706,8 @@ public class TradeAndActivityJobsTests
             Until(() => marry.FindChild("GoMainView").GetComponentsInChildren<Text>().Any(t => t.text == "c"));
             World.SetVisible(world.View("WndMarryMainView"), false);
 
-            // The lover proposes marriage: the answer window's accept sends answer 0 for the lover and closes it.
+            // The lover proposes marriage: the answer window's second button refuses, sending answer 0 for the lover, and
+            // closes it.
             dynamic marriage = world.Msg("MsgReceiveMarryResponse");
             marriage.propose_id = 9;
             world.Reply(marriage);
