@@ -215,7 +215,7 @@ public class AchieveItem
         txtRate.text = string.Format("{0}/{1}", iProgress, maxProgress);
 
         sliderRate.SetActive(!isFinish);
-        sliderRate.value = (float)iProgress / (float)maxProgress;
+        sliderRate.value = iProgress / (float)maxProgress;
     }
 
     public void Dispose()

@@ -18,7 +18,7 @@ public class ArtifactPreviewAttributeItem:UIHelper
 
     public void SetData(int propId,int value)
     {
-        var cfg = ConfigManager.GetConfig<ConfigAttributedefinenew>(propId) as ConfigAttributedefinenew;
+        var cfg = ConfigManager.GetConfig<ConfigAttributedefinenew>(propId);
         // An unknown id keeps the previous name but still updates the value.
         if (cfg != null)
         {

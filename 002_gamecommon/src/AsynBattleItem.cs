@@ -93,7 +93,7 @@ public class AsynBattleItem
     protected T GetComponent<T>(string path) where T : UnityEngine.MonoBehaviour
     {
         Transform t = gameObject.transform.FindChild(path);
-        T o = (T)t.GetComponent<T>();
+        T o = t.GetComponent<T>();
         return o;
     }
 

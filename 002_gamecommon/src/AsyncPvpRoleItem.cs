@@ -124,7 +124,7 @@ public class AsyncPvpRoleItem
     protected T GetComponent<T>(string path) where T : UnityEngine.MonoBehaviour
     {
         Transform t = _t.FindChild(path);
-        T o = (T)t.GetComponent<T>();
+        T o = t.GetComponent<T>();
         return o;
     }
 

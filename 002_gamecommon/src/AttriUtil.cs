@@ -74,7 +74,7 @@ public class AttriUtil
                 // empty value.
                 if (attriFormat && (attridefine.attriFormat == 2))
                 {
-                    float percent = (float)attriValue / 100.0f;
+                    float percent = attriValue / 100.0f;
                     attriValueStr = percent + "%";
                 }
                 else
@@ -111,7 +111,7 @@ public class AttriUtil
                 attriName = attridefine.attriName;
                 if (attriFormat && (attridefine.attriFormat == 2))
                 {
-                    float percent = (float)attriValue / 100.0f;
+                    float percent = attriValue / 100.0f;
                     attriValueStr = percent + "%";
                 }
                 else
@@ -149,7 +149,7 @@ public class AttriUtil
             {
                 // Format-2 values are stored in ten-thousandths: 1234 gives "12.34%". Other
                 // formats print the raw int.
-                result = (((float)oriValue / 10000.0f) * 100).ToString("#0.00") + "%";
+                result = ((oriValue / 10000.0f) * 100).ToString("#0.00") + "%";
             }
         }
         return result;

@@ -178,7 +178,7 @@ public class AudioUtil
 
         int sampleRate = frequency;
         // Samples are assumed to be 16 bit, so each one takes 2 bytes.
-        int sampleNum = (int) (length/2);
+        int sampleNum = length / 2;
         bytes = System.BitConverter.GetBytes(channels);
         fileStream.Write(bytes, 0, 2);
         bytes = System.BitConverter.GetBytes(sampleRate);

@@ -122,7 +122,7 @@ public class BagComposeView : UIHelper
                 return;
             }
 
-            int silver = _bagModel.OwnMoney((int) MoneyType.Silver);
+            int silver = _bagModel.OwnMoney(MoneyType.Silver);
             // The cost string is split on commas, and index 1 is read as the silver price. For
             // example "x,200" costs 200 per combine.
             var costList = StringUtil.FormatStr2ListInt(composeData.Cost, ',');
@@ -182,7 +182,7 @@ public class BagComposeView : UIHelper
                 return;
             }
 
-            int silver = _bagModel.OwnMoney((int)MoneyType.Silver);
+            int silver = _bagModel.OwnMoney(MoneyType.Silver);
             var costList = StringUtil.FormatStr2ListInt(composeData.Cost, ',');
             int totalNum = 0;
             _curDoubleClickMergeNums.Foreach(t => totalNum += t);
@@ -494,7 +494,7 @@ public class BagComposeView : UIHelper
 
     public void OnMoneyUpdate(object obj)
     {
-        int silver = _bagModel.OwnMoney((int)MoneyType.Silver);
+        int silver = _bagModel.OwnMoney(MoneyType.Silver);
         _moneyTextList[2].text = silver.ToString();
     }
 

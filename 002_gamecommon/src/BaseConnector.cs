@@ -116,7 +116,7 @@ public class BaseConnector
 			tmp = BitConverter.GetBytes((UInt16)(fragLen + PACKAGE_HEADER_SIZE));
 			ms.Write(tmp, 0, tmp.Length);
 
-			tmp = BitConverter.GetBytes((int)0);
+			tmp = BitConverter.GetBytes(0);
 			ms.Write(tmp, 0, tmp.Length);
 
 			tmp = BitConverter.GetBytes(msg.MsgId);

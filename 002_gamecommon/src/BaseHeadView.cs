@@ -96,7 +96,7 @@ public class BaseHeadView : BaseSubView
         }
         curHp = cur;
         totalHp = total;
-        float value = (float)cur / (float)total;
+        float value = cur / (float)total;
         if (_hpBar.value > value)
         {
             TweenSliderValue.Begin(_hpBar.gameObject, 1f, value, null);

@@ -98,7 +98,7 @@ public class BaseItemView : IDisposable
     {
         // Unlike GetComponent and GetGameObject, this does not check bxm, so it throws if no
         // object has been set.
-        Transform t = (bxm.GetComponent<RectTransform>() as RectTransform).FindChild(path);
+        Transform t = bxm.GetComponent<RectTransform>().FindChild(path);
         return t as RectTransform;
     }
 

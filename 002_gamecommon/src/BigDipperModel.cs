@@ -833,7 +833,7 @@ public class BigDipperModel : ModelBase {
         MsgAddItemRep dataInfo = msg as MsgAddItemRep;
         foreach (var item in dataInfo.items)
         {
-            ConfigItemBase itemdata = ConfigManager.GetConfig<ConfigItemBase>((int)item.itemid);
+            ConfigItemBase itemdata = ConfigManager.GetConfig<ConfigItemBase>(item.itemid);
             if(itemdata!=null)
             {
                 // Any new star or star-equip item raises both flags. Setting BagRedFlag also

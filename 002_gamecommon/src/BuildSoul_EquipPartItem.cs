@@ -95,7 +95,7 @@ public class BuildSoul_EquipPartItem : UIScrollItem
                 if (_gridInfo.zhuling_id == 0)
                 {
                     Util.SetActiveExt(_oriImg.gameObject, true);
-                    _coreCell.SetSlot(null,_itemInfo.slot, (int)ModelConst.Room_Type_EquipBag, true);
+                    _coreCell.SetSlot(null,_itemInfo.slot, ModelConst.Room_Type_EquipBag, true);
                     _nextData = _equipModel.GetEquipZhuLingBaseDataBy(_partIndex, 1, 1);
                     // Ready to unlock when the condition is met; otherwise the condition text is
                     // shown.
@@ -111,7 +111,7 @@ public class BuildSoul_EquipPartItem : UIScrollItem
                 }
                 else {
                     Util.SetActiveExt(_dressFlag, true);
-                    _coreCell.SetSlot(_itemInfo, _itemInfo.slot, (int)ModelConst.Room_Type_EquipBag, true);
+                    _coreCell.SetSlot(_itemInfo, _itemInfo.slot, ModelConst.Room_Type_EquipBag, true);
                     
                     Util.SetActiveExt(_oriImg.gameObject, false);
 

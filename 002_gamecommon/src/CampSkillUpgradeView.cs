@@ -249,8 +249,8 @@ public class CampSkillUpgradeView : BaseSkillSubView
             if (skillUpLimitIndex != -1)
             {
                
-                int targetPlayerLv = (int)gdb.skillUpgradeLimitList[skillUpLimitIndex][0];
-                int targetSkillLv = (int)gdb.skillUpgradeLimitList[skillUpLimitIndex][1];
+                int targetPlayerLv = gdb.skillUpgradeLimitList[skillUpLimitIndex][0];
+                int targetSkillLv = gdb.skillUpgradeLimitList[skillUpLimitIndex][1];
                 int preLimitSkillLv = 1;
 
                 //处理重叠等级的
@@ -322,8 +322,8 @@ public class CampSkillUpgradeView : BaseSkillSubView
 
         if (skillUpLimitIndex != -1)
         {
-            int targetPlayerLv = (int)gdb.skillUpgradeLimitList[skillUpLimitIndex][0];
-            int targetSkillLv = (int)gdb.skillUpgradeLimitList[skillUpLimitIndex][1];
+            int targetPlayerLv = gdb.skillUpgradeLimitList[skillUpLimitIndex][0];
+            int targetSkillLv = gdb.skillUpgradeLimitList[skillUpLimitIndex][1];
             int preLimitSkillLv = 1;
 
             //处理重叠等级的

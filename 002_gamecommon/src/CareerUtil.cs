@@ -297,7 +297,7 @@ public static class ColorUtil
     {
         uint v = ((uint)c.r) << 16;
         v += (uint)c.g << 8;
-        v += (uint)c.b;
+        v += c.b;
         return (int)v;
     }
 

@@ -191,7 +191,7 @@ public class ChatBubblePanel : BaseFashionPanel
                 // Returns without selecting if the bubble's cell has not been created by the
                 // scroll list yet.
                 if (!_showFashionItemMap.ContainsKey(fashionId)) { return; }
-                var findFashionView = _showFashionItemMap[fashionId] as BaseFashionItemView;
+                var findFashionView = _showFashionItemMap[fashionId];
                 if (findFashionView != null && (findFashionView as ChatBubbleItemView).info.cfg.ID == fashionId) {
 
                         if (_currentFashionItem != null) {

@@ -361,7 +361,7 @@ public class ChatResponseInfo
         // The word supplies the opening of a color tag; the hex green color completes it before
         // ">{1}".
         var format = LanguageManager.GetWord(1000376) +
-            ColorUtil.ToHexString(ColorUtil.Colors32[(int)QualityType.Green]) + ">{1}</color>";
+            ColorUtil.ToHexString(ColorUtil.Colors32[QualityType.Green]) + ">{1}</color>";
 
         // paramint[1] is the puzzle id and paramint[2] indexes its options; paramstring[0] fills
         // {0}.

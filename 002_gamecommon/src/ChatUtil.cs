@@ -964,7 +964,7 @@ public class ChatUtil
     /// </summary>
     public enum LinkItemDataType
     {
-        称号 = (int)ChatLinkItemInfo.ItemType.Title,
+        称号 = ChatLinkItemInfo.ItemType.Title,
     }
 
 }//end class

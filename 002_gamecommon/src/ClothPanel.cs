@@ -418,7 +418,7 @@ public class ClothPanel
             }
         }
         RoleSelfData rsd = RoleControl.MainRole.RoleBaseData;
-    int wingId = (int)rsd.WingId;
+    int wingId = rsd.WingId;
     // If the player's wing asset is missing, the fixed wing id below is used instead, so the
     // preview still loads.
     if (!ResourceManager.HasAssets(rsd.WingUrl))
@@ -677,7 +677,7 @@ public class ClothPanel
                     // GetItemByItemID is expected to find a slot, because NumOwn has just reported
                     // enough of the item.
                     var itemInfo = _bagModel.Pack.GetItemByItemID((uint) consumeItemId);
-                    _bagModel.ReqUseItem((int) itemInfo.slot, (int) itemInfo.templateId, needCount);
+                    _bagModel.ReqUseItem(itemInfo.slot, itemInfo.templateId, needCount);
                 }
                 else
                 {

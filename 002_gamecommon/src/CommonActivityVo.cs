@@ -33,10 +33,10 @@ public class CommonActivityVo
 	public void CommonActivityVoSetData(CommonActivityData info){
         Id = info.uid;
         SortId = info.order;
-        ShowTime = (int)info.tag_start_time;
-        HideTime = (int)info.tag_end_time;
-        StartTime = (int)info.start_time;
-        EndTime = (int)info.end_time;
+        ShowTime = info.tag_start_time;
+        HideTime = info.tag_end_time;
+        StartTime = info.start_time;
+        EndTime = info.end_time;
         // A switch_ctrl of 0 hides the activity from both the activity and the show windows.
         IsHide = info.switch_ctrl == 0;
         Status = (CommonActivityStatus)info.state;

@@ -163,7 +163,7 @@ public class DailyActivityReward
         uint getRewardFlag = 0;
         if (RoleControl.SelfData.SyncData.syncselfset != null && RoleControl.SelfData.SyncData.syncselfset.activity != null)
         {
-            object obj = RoleControl.SelfData.SyncData.syncselfset.activity.GetValue((uint)CommonDataEnum.Vigor_box_flag);
+            object obj = RoleControl.SelfData.SyncData.syncselfset.activity.GetValue(CommonDataEnum.Vigor_box_flag);
             if (obj != null)
             {
                 getRewardFlag       = (uint)obj;

@@ -693,7 +693,7 @@ public sealed class DisplayComponent : BehaviourComponent
                 return;
             }
 
-            GameObject go = GameObject.Instantiate(obj as GameObject) as GameObject;
+            GameObject go = GameObject.Instantiate(obj as GameObject);
             subModelInfo.Go = go;
             InitSubModel(subModelInfo);
             subModelInfo.SetVisible(_isVisible);
@@ -804,7 +804,7 @@ public sealed class DisplayComponent : BehaviourComponent
             subModelInfo.Go.GetComponentsInChildren<SkinnedMeshRenderer>(true, _tmpSmrList);
             _tmpSmrList.Sort((SkinnedMeshRenderer a, SkinnedMeshRenderer b) =>
             {
-                return ((UnityEngine.Object)a).name.CompareTo(((UnityEngine.Object)b).name);
+                return a.name.CompareTo(b.name);
             });
             for (int i = 0; i < _tmpSmrList.Count; i++)
             {

@@ -539,7 +539,7 @@ public class DyeRoleDisplay
         }
         for (int i = 0; i < roleDyeSkinMeshRenderer.Length; i++)
         {
-            var roleSkinMeshRenderer = roleDyeSkinMeshRenderer[i] as SkinnedMeshRenderer;
+            var roleSkinMeshRenderer = roleDyeSkinMeshRenderer[i];
 
             // Renderer.materials gives per-renderer instances, which ClearMaterials destroys
             // later.

@@ -66,7 +66,7 @@ public  class DyeWardRobeItem  {
         {
             if (data != null && data.dye != null)
             {
-                return (int)data.dye.weapon_model_id;
+                return data.dye.weapon_model_id;
             }
             return -1;
         }

@@ -303,7 +303,7 @@ public class EquipAdvancePanel : EquipSubView
     /// </summary>
     private void ListRoomEquips(List<ItemEquipInfo> list)
     {
-        ItemRoom room = ModelManager.Get<BagModel>().GetRoom((int)ModelConst.Room_Type_EquipBag);
+        ItemRoom room = ModelManager.Get<BagModel>().GetRoom(ModelConst.Room_Type_EquipBag);
         if (null == room)
             return;
         room.Foreach((slot, info) =>
@@ -335,7 +335,7 @@ public class EquipAdvancePanel : EquipSubView
         {
             // The recipe is found from part, rank, extra attribute count and quality. A null
             // result means the piece is at its highest level.
-            _equipComposeBaseData = EquipComposeUtil.GetComposeBaseDataBy(EquipComposeUtil.ComposeType_JewelryAdvance, _curEquipBaseData.PartType, _curEquipBaseData.Rank, _curEquipBaseData.ExtendAttrNum, (int)_curEquipBaseData.Quality);
+            _equipComposeBaseData = EquipComposeUtil.GetComposeBaseDataBy(EquipComposeUtil.ComposeType_JewelryAdvance, _curEquipBaseData.PartType, _curEquipBaseData.Rank, _curEquipBaseData.ExtendAttrNum, _curEquipBaseData.Quality);
             _jinJieMatItemList[0].SetData(_curItemInfo.templateId, 1, _curItemInfo, _curItemInfo.isBind);
             // Both extra slots start locked, so a recipe with fewer than two costs leaves the
             // unused slots locked.

@@ -721,7 +721,7 @@ public static class EquipComposeUtil
         foreach (KeyValuePair<int, RuneItemInfo> item in packRoom)
         {
             RuneItemInfo itemInfo = item.Value;
-            ConfigRune rune = item.Value.runeCfg as ConfigRune;
+            ConfigRune rune = item.Value.runeCfg;
             // Runes that are already inserted are excluded, as are entries with no rune config.
             if (rune != null && !itemInfo.isInsert && IsCharmsEquipRightCondition(itemInfo, quality, equipParts))
             {

@@ -378,11 +378,11 @@ public class EquipComposeView:UIHelper
 					}
                     else if (_equipComposeBaseData.Type == EquipComposeUtil.ComposeType_PetEquip)
                     {
-                        type = (int)ModelConst.Room_Type_PetEquipBag;
+                        type = ModelConst.Room_Type_PetEquipBag;
                     }
                     else if (_equipComposeBaseData.Type == EquipComposeUtil.ComposeType_MountEquip)
                     {
-                        type = (int)ModelConst.Room_Type_MountEquipBag;
+                        type = ModelConst.Room_Type_MountEquipBag;
                     }
 					else if (_equipComposeBaseData.Type == EquipComposeUtil.ComposeType_CharmsCompose)
 					{

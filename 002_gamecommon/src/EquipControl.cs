@@ -181,7 +181,7 @@ public class EquipControl : ControlBase
 
         MsgRequestUnDress msg = new MsgRequestUnDress();
         msg.src_item_pos = new ItemPos();
-        msg.src_item_pos.bag_type = (int)ModelConst.Room_Type_EquipBag;
+        msg.src_item_pos.bag_type = ModelConst.Room_Type_EquipBag;
         msg.src_item_pos.bag_index = index;
         NetManager.SendMsg(msg);
     }
@@ -552,7 +552,7 @@ public class EquipControl : ControlBase
         for (int i = 0; i < slotList.Count; i++)
         {
             ItemPos item = new ItemPos();
-            item.bag_type = (int)ModelConst.Room_Type_Bag;
+            item.bag_type = ModelConst.Room_Type_Bag;
             item.bag_index = slotList[i];
             item.item_num = 1;
             list.Add(item);
@@ -597,7 +597,7 @@ public class EquipControl : ControlBase
         MsgRequestEquipJewelryAdvance msg = new MsgRequestEquipJewelryAdvance();
         msg.compose_id = composeId;
         ItemPos card = new ItemPos();
-        card.bag_type = (int)ModelConst.Room_Type_EquipBag;
+        card.bag_type = ModelConst.Room_Type_EquipBag;
         card.bag_index = curSlot;
         card.item_num = 1;
         msg.src_equip = card;
@@ -606,7 +606,7 @@ public class EquipControl : ControlBase
         for (int i = 0; i < slotList.Count; i++)
         {
             ItemPos item = new ItemPos();
-            item.bag_type = (int)ModelConst.Room_Type_EquipBag;
+            item.bag_type = ModelConst.Room_Type_EquipBag;
             item.bag_index = slotList[i];
             item.item_num = 1;
             list.Add(item);
@@ -616,7 +616,7 @@ public class EquipControl : ControlBase
         for (int i = 0; i < extraEquipSlot.Count; i++)
         {
             ItemPos item = new ItemPos();
-            item.bag_type = (int)ModelConst.Room_Type_Bag;
+            item.bag_type = ModelConst.Room_Type_Bag;
             item.bag_index = extraEquipSlot[i];
             item.item_num = 1;
             extraList.Add(item);
@@ -846,7 +846,7 @@ public class EquipControl : ControlBase
         MsgRequestEquipChangeSex msg = new MsgRequestEquipChangeSex();
         msg.item_id = itemId;
         msg.src_item_pos = new ItemPos();
-        msg.src_item_pos.bag_type = (int)ModelConst.Room_Type_Bag;
+        msg.src_item_pos.bag_type = ModelConst.Room_Type_Bag;
         msg.src_item_pos.bag_index = slot;
         msg.src_item_pos.item_num = 1;
         NetManager.SendMsg(msg);

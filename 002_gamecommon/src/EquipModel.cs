@@ -55,7 +55,7 @@ public class EquipModel : ModelBase
         BagEvent be = obj as BagEvent;
         // This acts only on a full reset of the main bag. The handler then unregisters itself so
         // it runs once, and every bag equipment that passes CheckUseItem is sent to be dressed.
-        if (be.isReset && be.roomType == (int)ModelConst.Room_Type_Bag)
+        if (be.isReset && be.roomType == ModelConst.Room_Type_Bag)
         {
             EventManager.UnRegist(EventEnum.bagUpdate, new Action<object>(OnBagInit));
             BagModel bagModel = ModelManager.Get<BagModel>();
@@ -524,7 +524,7 @@ public class EquipModel : ModelBase
     public void GetUpgradeStoneLackBaseStoneInfo(int equipPart, int hole_index, out int needBaseStoneNum, out int needMoneyType, out int needMoneyNum)
     {
         needBaseStoneNum = 0;
-        needMoneyType = (int)MoneyType.Gold;
+        needMoneyType = MoneyType.Gold;
         // -1 marks "no stone in this hole", which differs from 0 meaning there is no shop price.
         needMoneyNum = -1;
 
@@ -544,7 +544,7 @@ public class EquipModel : ModelBase
         int startBaseNum = EquipUtil.GetStoneItemPos(holdStoneInfo.item_id, startBaseCount, itemposList, out baseStoneID, StoneUtil.Stone);
 
         int needMoney = 0;
-        int moneyType = (int)MoneyType.Gold;
+        int moneyType = MoneyType.Gold;
         int stoneType = StoneUtil.StoneType(holdStoneInfo);
         int startStoneID = StoneUtil.GetStartStoneID(stoneType);
         ConfigItemstone starMat = ConfigManager.GetConfig<ConfigItemstone>(baseStoneID);
@@ -762,7 +762,7 @@ public class EquipModel : ModelBase
     public void GetUpgradeTattooStoneLackBaseStoneInfo(int equipPart, int hole_index, out int needBaseStoneNum, out int needMoneyType, out int needMoneyNum)
     {
         needBaseStoneNum = 0;
-        needMoneyType = (int)MoneyType.Gold;
+        needMoneyType = MoneyType.Gold;
         needMoneyNum = -1;
 
         StoneInfo holdStoneInfo = StoneUtil.GetStonInfoByHold_Tattoo(equipPart, hole_index);
@@ -780,7 +780,7 @@ public class EquipModel : ModelBase
         int startBaseNum = EquipUtil.GetStoneItemPos(holdStoneInfo.item_id, startBaseCount, itemposList, out baseStoneID, StoneUtil.Tattoo);
 
         int needMoney = 0;
-        int moneyType = (int)MoneyType.Gold;
+        int moneyType = MoneyType.Gold;
         int stoneType = StoneUtil.StoneType(holdStoneInfo);
         int startStoneID = StoneUtil.GetStartStoneID(stoneType);
         ConfigItemstone starMat = ConfigManager.GetConfig<ConfigItemstone>(baseStoneID);
@@ -870,7 +870,7 @@ public class EquipModel : ModelBase
         }
         bool result = false;
         BagModel bagModel = ModelManager.Get<BagModel>();
-        ItemRoom bagRoom = bagModel.GetRoom((int)ModelConst.Room_Type_Bag);
+        ItemRoom bagRoom = bagModel.GetRoom(ModelConst.Room_Type_Bag);
         if (bagRoom == null)
         {
             return result;
@@ -1266,7 +1266,7 @@ public class EquipModel : ModelBase
             return false;
         }
         ConfigItemequip cfg = itemInfo.template as ConfigItemequip;
-        ConfigEquipcompose composeCfg = EquipComposeUtil.GetComposeBaseDataBy(EquipComposeUtil.ComposeType_JewelryAdvance, cfg.PartType, cfg.Rank, cfg.ExtendAttrNum, (int)cfg.Quality);
+        ConfigEquipcompose composeCfg = EquipComposeUtil.GetComposeBaseDataBy(EquipComposeUtil.ComposeType_JewelryAdvance, cfg.PartType, cfg.Rank, cfg.ExtendAttrNum, cfg.Quality);
         if (composeCfg == null)
         {
             return false;
@@ -1318,7 +1318,7 @@ public class EquipModel : ModelBase
         }
         ConfigItemequip cfg = itemInfo.template as ConfigItemequip;
 
-        ConfigEquipcompose composeCfg = EquipComposeUtil.GetComposeBaseDataBy(EquipComposeUtil.ComposeType_JewlryUpgrade, cfg.PartType, cfg.Rank, cfg.ExtendAttrNum, (int)cfg.Quality);
+        ConfigEquipcompose composeCfg = EquipComposeUtil.GetComposeBaseDataBy(EquipComposeUtil.ComposeType_JewlryUpgrade, cfg.PartType, cfg.Rank, cfg.ExtendAttrNum, cfg.Quality);
         if (composeCfg == null)
         {
             return false;
@@ -1415,7 +1415,7 @@ public class EquipModel : ModelBase
             int nextZhuLingId = 0;
             // A zhuling id of 0 means no soul yet, so the next step is rank 1 level 1. Otherwise
             // the current row's NextId is used.
-            if (equipGridInfo.zhuling_id == (uint)0)
+            if (equipGridInfo.zhuling_id == 0)
             {
                 nextZhuLingId = GetEquipZhuLingBaseDataBy(equipPart, 1, 1).ID;
             }
@@ -1582,7 +1582,7 @@ public class EquipModel : ModelBase
             List<ItemEquipInfo> itemInfoList = new List<ItemEquipInfo>();
             for (int i = 0; i < datas.Count; i++)
             {
-                itemInfoList.Add((ItemEquipInfo)(datas[i]));
+                itemInfoList.Add(datas[i]);
             }
             _otherPlayerBodyEquipDynamicDatas.Add(key, itemInfoList);
         }

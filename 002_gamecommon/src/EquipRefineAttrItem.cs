@@ -161,7 +161,7 @@ public class EquipRefineAttrItem
                         // rate_value is in ten-thousandths of the gap between the base value and
                         // the upper limit. For example, base 100, limit 200 and rate 5000 give 100
                         // + floor(100*5000/10000) = 150.
-                        int attrValue = data.attr_value + Mathf.FloorToInt((1f * (upLimit - data.attr_value) * (float)equipExtendData.rate_value) / 10000f);
+                        int attrValue = data.attr_value + Mathf.FloorToInt((1f * (upLimit - data.attr_value) * equipExtendData.rate_value) / 10000f);
                         string curValue = AttriUtil.GetAttriValue(_attrId, attrValue);
                         str = string.Format(str, config.attriName, curValue);
                         _name.text = str;

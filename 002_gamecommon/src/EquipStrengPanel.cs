@@ -350,7 +350,7 @@ public class EquipStrengPanel : EquipSubView
         // A direct cast, so a non-BagEvent payload throws. Only changes to the equip bag refresh
         // the cells.
         BagEvent bagEvent = (BagEvent)obj;
-        if (bagEvent.roomType == (int)ModelConst.Room_Type_EquipBag)
+        if (bagEvent.roomType == ModelConst.Room_Type_EquipBag)
         {
             UpdateEquipView();
         }
@@ -392,7 +392,7 @@ public class EquipStrengPanel : EquipSubView
             { 
                 Util.GetComponent<Image>(_equipCellGoList[i].gameObject, "equipCell").gameObject.SetActive(true);
             }
-            cell.SetSlot(itemInfo, i, (int)ModelConst.Room_Type_EquipBag);
+            cell.SetSlot(itemInfo, i, ModelConst.Room_Type_EquipBag);
             cell.Index = _equipCellOrderList[i];
 
             EquipGridData data = EquipUtil.GetEquipGridInfo(_equipCellOrderList[i]);

@@ -346,7 +346,7 @@ public class EquipUpStarPanel : EquipSubView
             ItemEquipInfo equipInfo = info as ItemEquipInfo;
             // Only equipment-type items in the worn-equipment room are listed, and only if they
             // can advance and pass the star-upgrade display check.
-            if (equipInfo == null || info.template.Type != (int)BagModel.ItemType.EQUIP)
+            if (equipInfo == null || info.template.Type != BagModel.ItemType.EQUIP)
                 return;
 
             //是否可以升阶
@@ -377,7 +377,7 @@ public class EquipUpStarPanel : EquipSubView
             _curEquipBaseData.PartType,
             _curEquipBaseData.Rank,
             _curEquipBaseData.ExtendAttrNum,
-            (int)_curEquipBaseData.Quality);
+            _curEquipBaseData.Quality);
 
         for (int i = 0; i < 2; i++)
         {

@@ -677,7 +677,7 @@ public static class EquipUtil
     {
         int rsp = 0;
         Dictionary<int, StoneInfo> stonelist = new Dictionary<int, StoneInfo>();
-        ItemEquipInfo item = info as ItemEquipInfo;
+        ItemEquipInfo item = info;
         EquipGridData equipdata = null;
         // Another player's equipment carries its own grid data. The player's own equipment only
         // has grid data while it is equipped, so bag items count 0 gems.
@@ -725,7 +725,7 @@ public static class EquipUtil
     {
         int rsp = 0;
         Dictionary<int, StoneInfo> stonelist = new Dictionary<int, StoneInfo>();
-        ItemEquipInfo item = info as ItemEquipInfo;
+        ItemEquipInfo item = info;
         EquipGridData equipdata = null;
         if (item.otherEquip)
         {
@@ -857,7 +857,7 @@ public static class EquipUtil
         {
             // Only bag items with a gem config and a sub type this part and system accept are
             // kept. They are ordered by level, highest first.
-            if (IsStone(allItem[i].templateId) && supportTypeList.Contains((int)(allItem[i].template.SubType)))
+            if (IsStone(allItem[i].templateId) && supportTypeList.Contains(allItem[i].template.SubType))
             {
                 packStoneList.Add(allItem[i]);
             }

@@ -442,8 +442,8 @@ public class FashionModel : ModelBase
                 });
 
         //武器时装
-        _curUsingWeaponFashionId = (int)fashionData.using_weapon_fashion_id;
-        _curUsingWeaponColorId = (int)fashionData.using_weapon_color;
+        _curUsingWeaponFashionId = fashionData.using_weapon_fashion_id;
+        _curUsingWeaponColorId = fashionData.using_weapon_color;
 
         var start1 = fashionData.weaponfashions.GetMapIEnumerator();
         while(start1.MoveNext())
@@ -465,8 +465,8 @@ public class FashionModel : ModelBase
         }
 
         //翅膀时装
-        _curUsingWingFashionId = (int)fashionData.using_wing_fashion_id;
-        _curUsingWingColorId = (int)fashionData.using_wing_color;
+        _curUsingWingFashionId = fashionData.using_wing_fashion_id;
+        _curUsingWingColorId = fashionData.using_wing_color;
 
         var start2 = fashionData.wingfashions.GetMapIEnumerator();
         while (start2.MoveNext())
@@ -484,7 +484,7 @@ public class FashionModel : ModelBase
         }
 
         //头像框时装
-        _curUsingRoleHeadBgId = (int)fashionData.using_headframe;
+        _curUsingRoleHeadBgId = fashionData.using_headframe;
 
         var start3 = fashionData.headframefashions.GetMapIEnumerator();
         while (start3.MoveNext())
@@ -499,7 +499,7 @@ public class FashionModel : ModelBase
         }
 
         //聊天气泡时装
-        _curUsingChatBubbleId = (int)fashionData.using_chatbubble;
+        _curUsingChatBubbleId = fashionData.using_chatbubble;
 
         var start4 = fashionData.chatbubblefashions.GetMapIEnumerator();
         while (start4.MoveNext())
@@ -514,7 +514,7 @@ public class FashionModel : ModelBase
         }
 
         //头像时装
-        _curUsingHeadIconId = (int)fashionData.using_headicon;
+        _curUsingHeadIconId = fashionData.using_headicon;
 
         var start5 = fashionData.headiconfashions.GetMapIEnumerator();
         while (start5.MoveNext())
@@ -658,7 +658,7 @@ public class FashionModel : ModelBase
             curInfo = _roleHeadBgItemInfoList[index];
             // The server's level is stored as the star count. isEquip is only set, never cleared,
             // here.
-            curInfo.star = (int)data.lv;
+            curInfo.star = data.lv;
             curInfo.isGet = true;
 
             //是否标记装备中的item
@@ -693,7 +693,7 @@ public class FashionModel : ModelBase
         if (index > -1)
         {
             curInfo = _chatBubbleItemInfoList[index];
-            curInfo.star = (int)data.lv;
+            curInfo.star = data.lv;
             curInfo.isGet = true;
 
             //是否标记装备中的item
@@ -728,7 +728,7 @@ public class FashionModel : ModelBase
         if (index > -1)
         {
             curInfo = _headIconItemInfoList[index];
-            curInfo.star = (int)data.lv;
+            curInfo.star = data.lv;
             curInfo.isGet = true;
 
             //是否标记装备中的item

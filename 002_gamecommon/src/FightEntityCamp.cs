@@ -8,5 +8,5 @@ public class FightEntityCamp
     public static object Guild = ((uint)1);
     public static object Monster = ((uint)2);
     // A player's own camp; boxed as int, since players read it back with (int).
-    public static object Human = ((int)3);
+    public static object Human = 3;
 }

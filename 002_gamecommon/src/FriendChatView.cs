@@ -204,7 +204,7 @@ public class FriendChatItemView : BaseChatItemView
     {
         RoleListMenuInfo data = new RoleListMenuInfo();
         data.playerId = Info.playerId;
-        data.career = (int)Info.career;
+        data.career = Info.career;
         data.lvl = Info.level;
         data.name = Info.name;
         WndRoleListMenu.ShowMenu(DisplayMenuType.Chat, data, RoleListMenuItem.PrivateChat);
@@ -905,7 +905,7 @@ public class FriendInfoItemView : BaseItemView
         FriendItemInfo data = this._info;
 
         roleInfoData.playerId = data.friendStruct.playerid;
-        roleInfoData.career = (int)data.friendStruct.career;
+        roleInfoData.career = data.friendStruct.career;
         roleInfoData.lvl = data.friendStruct.lvl;
         roleInfoData.name = data.friendStruct.name;
         roleInfoData.friendType = data.friendType;
@@ -929,7 +929,7 @@ public class FriendInfoItemView : BaseItemView
     {
         HeaderUtil.SetHeadIcon(_headImg, Info.friendStruct.head_id, ImageShape.Square, SetImgSize.NotSetSize);
 
-        CareerUtil.GetCareerIconSprite((int) Info.friendStruct.career, (o, p) =>
+        CareerUtil.GetCareerIconSprite(Info.friendStruct.career, (o, p) =>
         {
             UGUITools.SetSprite(_careerImg, o as Sprite);
         });

@@ -187,7 +187,7 @@ public class FriendListPanel
                     {
                         // In spouse mode only the friend whose playerid matches the lover id is
                         // kept, so the list holds at most that entry.
-                        if ( (long)list[i].friendStruct.playerid == ModelManager.Get<MarryModel>().GetLoverId())
+                        if (list[i].friendStruct.playerid == ModelManager.Get<MarryModel>().GetLoverId())
                         {
                             _tempFriendList.Add( list[i]);
                         }
@@ -206,7 +206,7 @@ public class FriendListPanel
     public void SetSelectFriend(int playerID)
     {
         int index = 0;
-        index = friendInfoList.FindIndex(a => (long)a.friendStruct.playerid == playerID);
+        index = friendInfoList.FindIndex(a => a.friendStruct.playerid == playerID);
         if (index != -1)
         {
             _currentInfo = friendInfoList[index];
