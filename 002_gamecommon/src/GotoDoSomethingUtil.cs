@@ -304,7 +304,7 @@ public class GotoDoSomethingUtil
                             if (SceneControl.CurScene != null && SceneControl.CurScene.SceneId != data.MapId)
                             {
                                 SceneModel sceneModel = ModelManager.Get<SceneModel>();
-                                sceneModel.PassPlayer((int)data.MapId, Vector3.zero, null, ScenePassPlayerType.Normal, false);
+                                sceneModel.PassPlayer(data.MapId, Vector3.zero, null, ScenePassPlayerType.Normal, false);
                             }
                             else
                             {

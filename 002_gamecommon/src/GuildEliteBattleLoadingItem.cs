@@ -55,7 +55,7 @@ public class GuildEliteBattleLoadingItem : BaseSubView
 		{
 			// Starts 200 units off its resting place, left for the left side and right for the
 			// other, then bounces back in 0.3 seconds.
-			this.transform.localPosition = this.initPos + Vector3.left * 200f * (float)((!this.isLeft) ? -1 : 1);
+			this.transform.localPosition = this.initPos + Vector3.left * 200f * ((!this.isLeft) ? -1 : 1);
 			TweenPosition tweenPosition = TweenPosition.Begin(this.gameObject, 0.3f, this.initPos, new Action(this.tweenCallBack));
 			tweenPosition.method = Tweener.Method.BounceIn;
 			CareerUtil.GetCareerIconSprite(this.img_job, data.career, "ui/syncpvp", true);

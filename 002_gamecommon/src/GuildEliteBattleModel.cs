@@ -219,7 +219,7 @@ public class GuildEliteBattleModel : ModelBase, IGameAcivityHandler
             }           
             stlist.Add(playerInfo);
 
-            if (playerInfo.player_id == (long)RoleModel.PlayerId)
+            if (playerInfo.player_id == RoleModel.PlayerId)
             {
                 myKey = st;
             }

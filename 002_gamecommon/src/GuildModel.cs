@@ -457,15 +457,15 @@ public class GuildModel : ModelBase
         // since the last sync are overwritten.
         guildBanSpeackList = syncData.baned_players;
 
-        StudentNum = (int)syncData.apprentice_mem_size;
+        StudentNum = syncData.apprentice_mem_size;
 
         bool numMemberChange = false;
         // A refetch is forced when the member count changed or no members are cached yet;
         // otherwise ReqGuildMembers may skip the request while GuildControl is still in its
         // interval.
-        numMemberChange = GuildNum != (int)syncData.mem_size || _selfGuildData.members == null || _selfGuildData.members.Count == 0;
-        GuildNum = (int)syncData.mem_size;
-        OnlineNum = (int)syncData.online_mem_size;
+        numMemberChange = GuildNum != syncData.mem_size || _selfGuildData.members == null || _selfGuildData.members.Count == 0;
+        GuildNum = syncData.mem_size;
+        OnlineNum = syncData.online_mem_size;
 
         _selfGuildData.gift_num = syncData.gift_num;
 
@@ -1362,7 +1362,7 @@ public class GuildModel : ModelBase
             Action callback = () =>
             {
                 // The inviter id is narrowed from uint to int to fit the request field.
-                ReqApplyJoinGuild(new List<string> { msg.guild_name }, (int)msg.invite_player_id);
+                ReqApplyJoinGuild(new List<string> { msg.guild_name }, msg.invite_player_id);
             };
 
             WndCommonConfirm.ShowConfirm(LanguageManager.GetWord(1000972),
@@ -1419,7 +1419,7 @@ public class GuildModel : ModelBase
 
         Action callback = () =>
         {
-            ReqApplyJoinGuild(new List<string> { msg.guild_name }, (int)msg.invite_player_id);
+            ReqApplyJoinGuild(new List<string> { msg.guild_name }, msg.invite_player_id);
         };
 
         WndCommonConfirm.ShowConfirm(LanguageManager.GetWord(1000972), info.des, callback);

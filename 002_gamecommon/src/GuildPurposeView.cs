@@ -56,8 +56,8 @@ public class GuildPurposeView : BaseGuildPopupView
         {
             InputFieldII._callback = () =>
             {
-                var height = (int)Screen.height / 9;
-                var width = (int)Screen.width;
+                var height = Screen.height / 9;
+                var width = Screen.width;
                 SDK.ShowEditorBox(_input.text, "75", "0", "0", "30", width.ToString(), height.ToString());
             };
         };

@@ -39,8 +39,8 @@ public class GuildSendAllMsgView : BaseGuildPopupView
         {
             InputFieldII._callback = () =>
             {
-                var height = (int)Screen.height / 9;
-                var width = (int)Screen.width;
+                var height = Screen.height / 9;
+                var width = Screen.width;
                 // Same SDK editor box as the notice, passing "75" while this field is capped at
                 // 50.
                 SDK.ShowEditorBox(_input.text,"75","0","0","30", width.ToString(),height.ToString());

@@ -83,7 +83,7 @@ public class GuildSiegeTopView : BaseSubView
         // Both values are cast to float so the division is not truncated. For example, 45 of 60
         // gives 0.75 on the slider. The clamp keeps the slider within 0..1 when the score goes
         // past the maximum.
-        float percent = (float)model.SelfGuildSiegeData.SiegeData.total_score / (float)selfTotalScore;
+        float percent = model.SelfGuildSiegeData.SiegeData.total_score / (float)selfTotalScore;
         percent = Mathf.Clamp(percent, 0, 1);
         _sld_self_fight_score.value = percent;
         _txt_self_guild_fight_times.text = model.SelfGuildSiegeData.SiegeData.total_attack_times.ToString();
@@ -92,7 +92,7 @@ public class GuildSiegeTopView : BaseSubView
         _txt_enemy_guild_fight_score.text = string.Format("{0}/{1}", model.EnemyGuildSiegeData.SiegeData.total_score, emenyTotalScore);
         // This mirrors the self guild's ratio. The enemy score is divided by a maximum built from
         // the self guild's territory count.
-        float percent1 = (float)model.EnemyGuildSiegeData.SiegeData.total_score / (float)emenyTotalScore;
+        float percent1 = model.EnemyGuildSiegeData.SiegeData.total_score / (float)emenyTotalScore;
         percent1 = Mathf.Clamp(percent1, 0, 1);
         _sld_enemy_fight_score.value = percent1;
         _txt_enemy_guild_fight_times.text = model.EnemyGuildSiegeData.SiegeData.total_attack_times.ToString();
@@ -112,7 +112,7 @@ public class GuildSiegeTopView : BaseSubView
             // stateEndEtc is multiplied by 1000 before ServerTime.seconds is subtracted, and the
             // difference is scaled back by 0.001 into whole units for the countdown.
             long startOver = model.stateEndEtc * 1000;
-            int timer = Mathf.Max(0, (int)((float)(startOver - (long)ServerTime.seconds) * 0.001f));
+            int timer = Mathf.Max(0, (int)((startOver - (long)ServerTime.seconds) * 0.001f));
             _countTime = timer;
             _txt_act_time.text = Util.FormatTime(_countTime, TimeFormatType.Hour_Min, LanguageManager.GetWord(1000515));
 

@@ -415,7 +415,7 @@ public class GuildStorageDonateOrDestroyPanel : PanelBase
                         // If equip details exist they are preferred for the tip. The roomType is
                         // set so the tip treats the item as a storage item.
                         var info = vo.ItemEquipInfo ?? vo.ItemInfo;
-                        info.roomType = (int)ModelConst.Room_Type_ManorStorage;
+                        info.roomType = ModelConst.Room_Type_ManorStorage;
                         ViewManager.Get<WndItemTip>()
                                 .Show(info, null, 255.0f, 153.0f);
                     };
@@ -468,11 +468,11 @@ public class GuildStorageDonateOrDestroyPanel : PanelBase
             {
                 _donateItemList.Foreach((v) =>
                 {
-                    v.roomType = (int)ModelConst.Room_Type_Bag;
+                    v.roomType = ModelConst.Room_Type_Bag;
                 });
             }
             _donateItemList = _bagModel
-                            .GetRoom((int) ModelConst.Room_Type_Bag)
+                            .GetRoom(ModelConst.Room_Type_Bag)
                             .AllItems
                             .Where((v) =>
                             {
@@ -586,7 +586,7 @@ public class GuildStorageDonateOrDestroyPanel : PanelBase
         {
             _donateItemList.Foreach((v) =>
             {
-                v.roomType = (int)ModelConst.Room_Type_Bag;
+                v.roomType = ModelConst.Room_Type_Bag;
             });
         }
     }

@@ -97,7 +97,7 @@ public class GuildUpgradeView : BaseGuildView
         _currentMoneyTxt.text = guildData.guild_money.ToString("N0");
         _goldLevelTxt.text = _model.BuildingInfo.GetBuildItemInfo(GuildConhouseTypeEnum.PrestigeCenter).Level.ToString();
         // The bar shows funds as a fraction of the cap, e.g. 25,000 of 100,000 gives 0.25.
-        _expBar.value = (float)guildData.guild_money / (float)_model.MoneyMax;
+        _expBar.value = guildData.guild_money / (float)_model.MoneyMax;
     }
 
     void OnLevelBtnClickHandler()

@@ -684,7 +684,7 @@ public class HUDView
 		}
 		if (_rolePlayer == null) return;
         if (_rolePlayer._id == RoleControl.MainRole._id) {
-            bool bIsLeader = (long)_rolePlayer.RoleBaseData._id == _teamModel.TeamLeaderId;
+            bool bIsLeader = _rolePlayer.RoleBaseData._id == _teamModel.TeamLeaderId;
             SetImageLeader(bIsLeader);
         }
 	}
@@ -1180,7 +1180,7 @@ public class HUDView
         {
         if(null != _imgEnergy)
 		{
-			_imgEnergy.fillAmount = (float)_rolePlayer.RoleBaseData.Energy / (float)_rolePlayer.RoleBaseData.MaxEnergy;
+			_imgEnergy.fillAmount = _rolePlayer.RoleBaseData.Energy / (float)_rolePlayer.RoleBaseData.MaxEnergy;
 		}
         }
         else if (_rolePlayer is RolePlayerBase)
@@ -1188,7 +1188,7 @@ public class HUDView
             if (null != _imgEnergy)
             {
                 RolePlayerBaseData roleData = _rolePlayer.RoleBaseData as RolePlayerBaseData;
-                _imgEnergy.fillAmount = (float)roleData.hunteproactive / (float)HunteUtil.Max_Spirit;
+                _imgEnergy.fillAmount = roleData.hunteproactive / (float)HunteUtil.Max_Spirit;
             }
         }
 	}

@@ -411,7 +411,7 @@ public class HolyEquipModel : ModelBase
     {
         bool can = false;
         BagModel model = ModelManager.Get<BagModel>();
-        var curRoom = model.GetRoom((int)ModelConst.Room_Type_HolyEquipBag);
+        var curRoom = model.GetRoom(ModelConst.Room_Type_HolyEquipBag);
         var itemList = curRoom.AllItems;
         for (int i = 0; i < itemList.Count; ++i)
         {

@@ -186,7 +186,7 @@ public class HolyEquipView : UIHelper {
 	private void UpdateEquipView() {
 		for (int i = 0; i < 10; i++) {
 			var data = _bagModel.HolyEquip.GetItem(i);
-			_itmeList[i].SetData(data as ItemInfo);
+			_itmeList[i].SetData(data);
 		}
 		// Fight power is computed from the role-module attribute list, unlike the summary panel
 		// which uses the holy module.

@@ -179,7 +179,7 @@ public class HolyRoomView {
 		ItemRoom room = _bag.GetRoom(_roomType);
 		ItemInfo iInfo = room.GetItem(index);
 
-		var info = iInfo as ItemInfo;
+		var info = iInfo;
 		ic.SetSlot(info, index, _roomType);
 		// The cell object is renamed to its slot index each time it is rebound.
 		ic.go.name = index.ToString();

@@ -623,7 +623,7 @@ public class HuntePersonalScoreRankView : BaseSubView
             {
                 itemList[i].SetInfo(i, topList.list[i]);
                 // Compared as a long because player_id is a long.
-                if (topList.list[i].player_id == (long)RoleControl.SelfPlayerID)
+                if (topList.list[i].player_id == RoleControl.SelfPlayerID)
                 {
                     selfItem.SetInfo(i, topList.list[i]);
                 }

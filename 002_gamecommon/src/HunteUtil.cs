@@ -118,7 +118,7 @@ public class HunteUtil
             _cdPerCost = list[1];
         }
 
-        return (int)(((float)leftTime/(float)_cdFactor) * _cdPerCost);
+        return (int)((leftTime / (float)_cdFactor) * _cdPerCost);
     }
 
     public static Dictionary<int, int>  monsterToNpcMap;

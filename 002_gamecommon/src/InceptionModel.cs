@@ -216,7 +216,7 @@ public class InceptionModel : ModelBase
     public ConfigInceptionreward GetLastRewardData()
     {
         var rewardList = GetRewardList(IsCrossActivity());
-        return rewardList[rewardList.Count - 1] as ConfigInceptionreward;
+        return rewardList[rewardList.Count - 1];
     }
 
     //当前是否为跨服活动

@@ -3,5 +3,5 @@
 /// </summary>
 public enum ItemBodyEnum
 {
-    End = (int)EquipPartEnum.Count,
+    End = EquipPartEnum.Count,
 }

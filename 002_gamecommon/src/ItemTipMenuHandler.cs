@@ -346,7 +346,7 @@ public static class ItemTipMenuHandler
                     List<int> slots = new List<int>() { m.Info.slot };
                     // A confirmation is needed for orange or higher quality, or for purple or
                     // higher equipment with at least 3 stars.
-                    if (m.Info.quality >= (int)Quality.Orangle || (m.Info.quality >= (int)Quality.Purple && m.Info is ItemEquipInfo && (m.Info as ItemEquipInfo).starNum >= 3))
+                    if (m.Info.quality >= Quality.Orangle || (m.Info.quality >= Quality.Purple && m.Info is ItemEquipInfo && (m.Info as ItemEquipInfo).starNum >= 3))
                     {
                         ViewManager.Get<WndAlert>().Show(LanguageManager.GetWord(6258), LanguageManager.GetWord(1000040), LanguageManager.GetWord(1000041), null, (o) => ModelManager.Get<GuildModel>().ReqDestroyGuildStorageItem(slots));
                     }

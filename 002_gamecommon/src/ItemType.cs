@@ -11,8 +11,8 @@ public enum ItemType
     Zyb = 19,
     LingMengzhitan = 20,
     // Item big types (the Type column of the item configs), as the stall's sell lists compare them.
-    ItemType_Equip = (int)ItemEnum.Equip,
-    ItemType_PetEquip = (int)ItemEnum.PetEquip,
-    ItemType_MountEquip = (int)ItemEnum.MountEquip,
-    ItemType_HolyEquip = (int)ItemClass.ItemHolyEquip,
+    ItemType_Equip = ItemEnum.Equip,
+    ItemType_PetEquip = ItemEnum.PetEquip,
+    ItemType_MountEquip = ItemEnum.MountEquip,
+    ItemType_HolyEquip = ItemClass.ItemHolyEquip,
 }

@@ -112,7 +112,7 @@ public class KillRcordItemView
 
         string deadtime = Util.ConvertUTCTimeToStringTime((int)_info.kill_time,false);
         string mapname = "";
-        ConfigMapconfig configMapconfig = ConfigManager.GetConfig<ConfigMapconfig>((int)_info.map_id);
+        ConfigMapconfig configMapconfig = ConfigManager.GetConfig<ConfigMapconfig>(_info.map_id);
         if (configMapconfig != null)
         {
             mapname = configMapconfig.Name;
@@ -120,7 +120,7 @@ public class KillRcordItemView
 
         // A kill at or after the last kill-list request time counts as new and shows the "new"
         // tag.
-        if (_friendModel.lastRequestKillEnemiesTime <= (long)_info.kill_time)
+        if (_friendModel.lastRequestKillEnemiesTime <= _info.kill_time)
         {
             _imgNewTag.gameObject.SetActive(true);
         }

@@ -99,7 +99,7 @@ public class LifeSkillProduceView : BaseSkillSubView
         GameObject go = RecyclePoolControl.ReUse(RecycleId);
         // Cast to UnityEngine.Object so Unity's overloaded null check also treats destroyed
         // objects as absent.
-        if (null != (Object)go)
+        if (null != go)
         {
             itemCell.go = go;
             // worldPositionStays false keeps the pooled object's local layout under the grid.

@@ -41,7 +41,7 @@ public class LogModel : ModelBase
         mobileInfo.mobile_network_operators = mobileNetworkOperators;
         mobileInfo.networking_mode = netWorkingMode;
         mobileInfo.client_version = GlobalDefine._patchVer;
-        OnMsgLoginLogRequest((uint)playerId, mobileInfo);
+        OnMsgLoginLogRequest(playerId, mobileInfo);
     }
 
     public void OnMsgLoginLogRequest(uint playerID, MobileInfo info)

@@ -867,7 +867,7 @@ public class LoginModel : ModelBase
     {
         get
         {
-            return (int)PlayerPrefs.GetInt("port");
+            return PlayerPrefs.GetInt("port");
         }
     }
 

@@ -408,7 +408,7 @@ public class EnemyItemView : FriendItemView
     {
         int nowTime = Util.GetServerTime();
         uint endTime = _info.friendStruct.follow_end_time;
-        long leftTime = (long)endTime - nowTime;
+        long leftTime = endTime - nowTime;
         if (leftTime > 0)
         {
             SetRelationShipText((int)leftTime);
@@ -441,7 +441,7 @@ public class EnemyItemView : FriendItemView
         base.UpdateView(false);
         int nowTime = Util.GetServerTime();
         uint endTime = _info.friendStruct.follow_end_time;
-        long leftTime = (long)endTime - nowTime;
+        long leftTime = endTime - nowTime;
         if (leftTime > 0)
         {
             DoFollowTimeCD();

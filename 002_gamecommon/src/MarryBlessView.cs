@@ -377,10 +377,10 @@ public class MarryBlessView : BaseSubView {
                 // This expects the lover to appear in the friend list under the same id.
                 info.playerId = itemInfo.friendStruct.playerid;
                 info.career = itemInfo.friendStruct.career;
-                info.lvl = (int)itemInfo.friendStruct.lvl;
+                info.lvl = itemInfo.friendStruct.lvl;
                 info.name = itemInfo.friendStruct.name;
                 info.friendType = itemInfo.friendType;
-                info.modelId = (int)itemInfo.friendStruct.modelid;
+                info.modelId = itemInfo.friendStruct.modelid;
                 info.headId = itemInfo.friendStruct.head_id;
                 WndRoleListMenu.ShowMenu(DisplayMenuType.Friend, info, RoleListMenuItem.PrivateChat);
             } else {

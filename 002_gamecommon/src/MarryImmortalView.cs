@@ -562,7 +562,7 @@ public class MarryImmortalView : BaseSubView
             _levelPer.text = string.Format("{0}/{1}", model.ImmortalData.exp, curConfig.NeedExp);
             // Fill ratio from current exp over this star's NeedExp: 50 of 200 gives 0.25, so the
             // bar is 320 * 0.25 = 80 wide. A NeedExp of 0 would give a non-finite width.
-            float value = (float)model.ImmortalData.exp/(float)curConfig.NeedExp;
+            float value = model.ImmortalData.exp / (float)curConfig.NeedExp;
             _levelBar.rectTransform.sizeDelta = new Vector2(320 * value, 27.2f);
         }
         else

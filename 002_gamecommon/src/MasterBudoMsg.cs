@@ -156,13 +156,13 @@ public class MasterBudoMsg : ModelBase
         // The end time is the start plus the time limit of the dungeon whose id is held in a
         // constant config.
         _masterBudoModel.BattleInfoHelper.BattleStartTime = castMsg.start_time;
-        _masterBudoModel.BattleInfoHelper.BattleEndTime = castMsg.start_time + (int)ConfigManager.GetConfig<ConfigDungeonconfig>((int)ConfigManager.GetConfig<ConfigConstconfig>(180022).ConstValue).LimitTime;
+        _masterBudoModel.BattleInfoHelper.BattleEndTime = castMsg.start_time + ConfigManager.GetConfig<ConfigDungeonconfig>((int)ConfigManager.GetConfig<ConfigConstconfig>(180022).ConstValue).LimitTime;
         EventManager.Send(EventEnum.OnMasterBudoBattleMatchInfoUpdate);
         // The start event starts the control's one-second timer, so the times above must be set
         // first.
         EventManager.Send(EventEnum.OnMasterBudoBattleStart);
 
-        Log.LogNormal(string.Format("@@@@ ListenMasterBudoMatchSuccess battleStartTime = {0} battleEndTime = {1}", castMsg.start_time, castMsg.start_time + (int)ConfigManager.GetConfig<ConfigDungeonconfig>((int)ConfigManager.GetConfig<ConfigConstconfig>(180022).ConstValue).LimitTime));
+        Log.LogNormal(string.Format("@@@@ ListenMasterBudoMatchSuccess battleStartTime = {0} battleEndTime = {1}", castMsg.start_time, castMsg.start_time + ConfigManager.GetConfig<ConfigDungeonconfig>((int)ConfigManager.GetConfig<ConfigConstconfig>(180022).ConstValue).LimitTime));
     }
 
     void ListenMasterBudoMatchLuckyWin(Msg msg, BaseConnector connector)

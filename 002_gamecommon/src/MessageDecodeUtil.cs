@@ -1080,15 +1080,15 @@ public class MessageDecodeUtil
             // BagType values replace the span with an empty string.
             ConfigItemBase itemEntity = ConfigManager.GetConfig<ConfigItemBase>(linkInfo.linkItemInfo.templateId);
             //依次是道具ID，AssetType，参数（TemplateId+静态数据+绑定状态+使用次数）
-            if (linkInfo.linkItemInfo.itemType== (int)BagType.Package)
+            if (linkInfo.linkItemInfo.itemType== BagType.Package)
             {
                 addInfo +="<a href=goodsId%"+ linkInfo.linkItemInfo.templateId.ToString() + ">[" + itemEntity.ItemName + "]</a>";
             }
-            else if (linkInfo.linkItemInfo.itemType == (int)BagType.Equip)
+            else if (linkInfo.linkItemInfo.itemType == BagType.Equip)
             {
                 addInfo +="<a href=equipId%"+ linkInfo.linkItemInfo.param3.ToString() + ">[" + itemEntity.ItemName + "]</a>";
             }
-            else if(linkInfo.linkItemInfo.itemType== (int)BagType.Title)
+            else if(linkInfo.linkItemInfo.itemType== BagType.Title)
             {
                 // Title links carry two '$'-separated params, sparam4 and then templateId, and
                 // show sparam4 as the text.

@@ -584,11 +584,11 @@ public class MobaBuyMedicineView : BaseSubView
                         }
                         else if (type == MobaMedicineType.NORMAL)
                         {
-                            index = Mathf.RoundToInt((float)count * 0.2f);
+                            index = Mathf.RoundToInt(count * 0.2f);
                         }
                         else if (type == MobaMedicineType.LOW)
                         {
-                            index = Mathf.RoundToInt((float)count * 0.8f);
+                            index = Mathf.RoundToInt(count * 0.8f);
                         }
                         if (index != -1)
                         {

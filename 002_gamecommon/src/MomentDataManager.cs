@@ -478,8 +478,8 @@ public class MomentUploadImageData
   {
     // Progress is weighted by byte size; with a 10 KB thumb and a 90 KB source, thumb 100% and
     // source 50% give 0.1 + 0.45 = 0.55.
-    float p = (float)thumbBytes.Length/(float)(thumbBytes.Length+sourceBytes.Length)*this._thumbUploadInfo.process
-      + (float)sourceBytes.Length/(float)(thumbBytes.Length+sourceBytes.Length)*this._sourImgUploadInfo.process;
+    float p = thumbBytes.Length / (float)(thumbBytes.Length+sourceBytes.Length)*this._thumbUploadInfo.process
+      + sourceBytes.Length / (float)(thumbBytes.Length+sourceBytes.Length)*this._sourImgUploadInfo.process;
     if(this.onProcess != null)
       this.onProcess(p);
   }

@@ -531,7 +531,7 @@ public class MomentSendView : BaseMonmentView
         };
         btns.Add(info);
 
-        Vector3 pos = (Vector3)PositionUtil.ScreenPos2UIPos(Input.mousePosition);
+        Vector3 pos = PositionUtil.ScreenPos2UIPos(Input.mousePosition);
         // UI coordinates are shifted to be centred on the screen, then the menu is offset by (150,
         // 80) from the touch point.
         float x = pos.x - GlobalDefine.UI_WIDTH / 2f;

@@ -511,7 +511,7 @@ public class MonmentScrollView<T>: BaseSubView where T:BaseMomentItem
         else
         {
             item = Activator.CreateInstance<T>();
-            GameObject go = (GameObject)UGUITools.AddChild(_gridRt.gameObject, itemGo);
+            GameObject go = UGUITools.AddChild(_gridRt.gameObject, itemGo);
             item.gameObject = go;
         }
         item.isActive = true;

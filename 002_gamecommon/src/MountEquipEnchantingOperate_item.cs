@@ -56,7 +56,7 @@ public class MountEquipEnchantingOperate_item : UIScrollItem
             var tempAttriConfig = ConfigManager.GetConfig<ConfigMountrongzhulevel>(_dynamicData.templateId * 100 + 1);
             if (tempAttriConfig != null)
             {
-                var config = tempAttriConfig as ConfigMountrongzhulevel;
+                var config = tempAttriConfig;
                 var list = config.AttriList;
                 var name = string.Format("<color=#9d6242>{0}</color>", _cell.template.ItemName);
                 _itemNameText.text = name;

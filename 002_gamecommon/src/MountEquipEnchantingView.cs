@@ -63,7 +63,7 @@ public class MountEquipEnchantingView : MountSubView
         // UpdateSelect, so it must be set before UpdateSelect runs.
         MountEquipModel.Select_Mount_Equip_Enchanting_Part = _strengEquipPartItem.EquipPartIndex;
         // _curEquipInfo is read in UpdateEnchantAttrItem, so it has to be assigned first.
-        _curEquipInfo = _strengEquipPartItem.GetDynamicData() as ItemInfo;
+        _curEquipInfo = _strengEquipPartItem.GetDynamicData();
         UpdateSelect();
         UpdateEnchantAttrItem();
     }

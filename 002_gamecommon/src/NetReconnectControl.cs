@@ -333,7 +333,7 @@ public class NetReconnectControl : ControlBase
         if (connectWay == ReConnectWay.NormalServer)
         {
             ip = serverInfo.loginServerInfo.ip;
-            port = (int)serverInfo.loginServerInfo.port;
+            port = serverInfo.loginServerInfo.port;
         }
         else
         {

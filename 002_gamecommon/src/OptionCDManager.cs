@@ -97,7 +97,7 @@ public class OptionCDManager {
             var optionInfo = _optionCdMap[type].Find((OptionCDInfo info) => { return info.playerId == playerId; });
             var timer = TimerManager.GetLeftTime(optionInfo.timerId);
 
-            return (int)(Mathf.CeilToInt((int)Mathf.CeilToInt(timer)));
+            return Mathf.CeilToInt(Mathf.CeilToInt(timer));
         }
 
         return 0;

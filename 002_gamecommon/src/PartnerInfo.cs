@@ -104,9 +104,9 @@ public class PartnerInfo
 		if (info == null) return;
 
 		ItemPartnerEquipInfo equipInfo = new ItemPartnerEquipInfo();
-		equipInfo.templateId = (int)info.item_id;
-		equipInfo.slot = (int)info.pos;
-		equipInfo.uid = (int)info.uid;
+		equipInfo.templateId = info.item_id;
+		equipInfo.slot = info.pos;
+		equipInfo.uid = info.uid;
 		equipInfo.SetPartnerID(_attendantdata.attendant_id);
 		// Keyed by slot, so a second item in the same slot replaces the first.
 		_equipDict[equipInfo.slot] = equipInfo;
@@ -143,9 +143,9 @@ public class PartnerInfo
 			var grid = m.GetValue(k) as AttendantEquipBagGrid;
 			if (grid != null)
 			{
-				info.templateId = (int)grid.item_id;
-				info.slot = (int)grid.pos;
-				info.uid = (int)grid.uid;
+				info.templateId = grid.item_id;
+				info.slot = grid.pos;
+				info.uid = grid.uid;
 			}
 		}
 		DelaySendEquipEvent();

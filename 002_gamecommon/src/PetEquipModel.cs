@@ -145,7 +145,7 @@ public class PetEquipModel : ModelBase
         }
 
         // A successful inlay closes the enchanting upgrade window.
-        WndPetNewEquipEnchantingUpgrade panel = UIManager.Instance.GetWndIntance<WndPetNewEquipEnchantingUpgrade>() as WndPetNewEquipEnchantingUpgrade;
+        WndPetNewEquipEnchantingUpgrade panel = UIManager.Instance.GetWndIntance<WndPetNewEquipEnchantingUpgrade>();
         panel.IsVisible = false;    //关闭界面
     }
     private void OnMsgRespPetEquipStrengthHole(Msg m, BaseConnector connector)

@@ -71,7 +71,7 @@ public class PetNewChangePetCell {
         _isActiveGo.SetActive (!isActive || !isCanJoinTrans);
         List<List<int>> costs = GetLevelUpCostId ();
         int itemId = costs[0][0];
-        int itemCount = (int) _bagRoom.NumOf (itemId);
+        int itemCount = _bagRoom.NumOf(itemId);
         _headCell.templateId = itemId;
         _isLockText.text = LanguageManager.GetWord (1001701);
         if (!isCanJoinTrans) {
@@ -102,7 +102,7 @@ public class PetNewChangePetCell {
         List<List<int>> costs = GetLevelUpCostId ();
         int itemId = costs[0][0];
         int star = GetPetStar ();
-        int itemCount = (int) _bagRoom.NumOf (itemId);
+        int itemCount = _bagRoom.NumOf(itemId);
         _headCell.templateId = itemId;
         _redPointGo.SetActive ((star < 5) && isCanJoinTrans && costs[0][1] != 0 && itemCount >= costs[0][1]);
     }

@@ -83,7 +83,7 @@ public class PetNewEquipTypeSelectList
 		{
 			// Each entry is expected as [label, numeric id]. A missing or non-numeric id makes
 			// int.Parse throw.
-			List<string> info = (List<string>)itemDict[i];
+			List<string> info = itemDict[i];
 			PetNewEquipTypeSelectItem item;
 			// 没有就 add
 			if(i >= _cacheItems.Count)

@@ -72,14 +72,14 @@ public class PetNewEquipStrengView : PetNewSubView
         {
             if (_curEquipInfo != null)
             {
-                ViewManager.Get<WndItemTip>().Show(_curEquipInfo, (System.Action<ItemMenu>)null, -430f, 186f, TipCloseOptions.Out, ItemMenuType.None);
+                ViewManager.Get<WndItemTip>().Show(_curEquipInfo, null, -430f, 186f, TipCloseOptions.Out, ItemMenuType.None);
             }
         });
         m_nextEquip.SetClickEvent(go =>
         {
             if (_curEquipInfo != null)
             {
-                ViewManager.Get<WndItemTip>().Show(_curEquipInfo, (System.Action<ItemMenu>)null, -230f, 186f, TipCloseOptions.Out, ItemMenuType.None);
+                ViewManager.Get<WndItemTip>().Show(_curEquipInfo, null, -230f, 186f, TipCloseOptions.Out, ItemMenuType.None);
             }
         });
         _useItem.SetClickEvent(go =>

@@ -308,7 +308,7 @@ public class PetNewLogicMain : ModelBase
         // A maxExp of 0 gives 0 rather than dividing by zero, and the result is capped at 1.
         if (maxExp != 0)
         {
-            ratio = (float)curExp / (float)maxExp;
+            ratio = curExp / (float)maxExp;
         }
         if (ratio >= 1.0f)
         {
@@ -328,7 +328,7 @@ public class PetNewLogicMain : ModelBase
         float ratio = 0.0f;
         if (maxExp != 0)
         {
-            ratio = (float)curExp / (float)maxExp;
+            ratio = curExp / (float)maxExp;
         }
         if (ratio >= 1.0f)
         {

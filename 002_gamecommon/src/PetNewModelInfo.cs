@@ -295,7 +295,7 @@ public class  PetNewModelInfo
 
     private void SetStar(int star)
     {
-        _starImage.sizeDelta = new Vector2((float)(star * _starWidth), _starImage.sizeDelta.y);
+        _starImage.sizeDelta = new Vector2(star * _starWidth, _starImage.sizeDelta.y);
     }
 
     private void SetFightPoint(PetClientStruct data)

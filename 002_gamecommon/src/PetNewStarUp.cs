@@ -216,8 +216,8 @@ public class PetNewStarUp :PetNewSubView
         // Uses just enough items to fill the star, capped by the count owned; e.g. needing 250 exp
         // at 100 exp per item rounds up to 3.
         int needExp = maxExpValue - curExpValue;
-        int curUseNum =(int)_itemRoom.NumOf(_curSelectItem.templateId,true);
-        int useNum = Mathf.CeilToInt((float)needExp / (float)itemExp);
+        int curUseNum = _itemRoom.NumOf(_curSelectItem.templateId, true);
+        int useNum = Mathf.CeilToInt(needExp / (float)itemExp);
         int result = curUseNum <= useNum ? curUseNum : useNum;
         MsgRequestUpStar(result);
     }

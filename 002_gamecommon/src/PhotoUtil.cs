@@ -97,8 +97,8 @@ public class PhotoUtil
         int canH = Mathf.Max (tex.height, defaultHeight);
         // Example: a 1000x500 image with a 400x300 default gives canRatio 2 and ratio about 1.333.
         // The else branch then gives canHH 500, canHW 666 and stepX 167, so the output is 666x500.
-        float canRatio = (float)canW / (float)canH;
-        float ratio = (float)defaultWidth / (float)defaultHeight;
+        float canRatio = canW / (float)canH;
+        float ratio = defaultWidth / (float)defaultHeight;
 
         int stepX = 0;
         int stepY = 0;
@@ -108,12 +108,12 @@ public class PhotoUtil
         if (canRatio <= ratio) { //画布偏瘦
             stepX = 0;
             canHW = canW;
-            canHH = Mathf.FloorToInt ((float)canHW / (float)ratio); //画布调整大小
+            canHH = Mathf.FloorToInt (canHW / (float)ratio); //画布调整大小
             stepY = (canH - canHH) / 2;
         } else {
             stepY = 0;
             canHH = canH;
-            canHW = Mathf.FloorToInt ((float)canHH * (float)ratio);
+            canHW = Mathf.FloorToInt (canHH * (float)ratio);
             stepX = (canW - canHW) / 2;
         }
 

@@ -15,7 +15,7 @@ public class PloughModel : ModelBase
     {
         base.Init();
 
-        MsgRouter.instance.AddMsgListener<MsgModifyLimitTianGongClassResponse>((MsgHandler)ModifyLimitTianGongClassResponse);
+        MsgRouter.instance.AddMsgListener<MsgModifyLimitTianGongClassResponse>(ModifyLimitTianGongClassResponse);
     }
 
     /// <summary>
@@ -28,7 +28,7 @@ public class PloughModel : ModelBase
         {
             if (RoleControl.SelfData != null && RoleControl.SelfData.SyncData != null && RoleControl.SelfData.SyncData.player != null)
             {
-                return (int)RoleControl.SelfData.SyncData.player.tian_gang_class;
+                return RoleControl.SelfData.SyncData.player.tian_gang_class;
             }
             return 0;
         }
@@ -40,7 +40,7 @@ public class PloughModel : ModelBase
         {
             if (RoleControl.SelfData != null && RoleControl.SelfData.SyncData != null && RoleControl.SelfData.SyncData.player != null)
             {
-                return (int)RoleControl.SelfData.SyncData.player.limit_tian_gang_class;
+                return RoleControl.SelfData.SyncData.player.limit_tian_gang_class;
             }
             return 0;
         }

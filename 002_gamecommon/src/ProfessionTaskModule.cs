@@ -8,6 +8,6 @@ public static class ProfessionTaskModule
     /// </summary>
     public enum TaskType
     {
-        主线 = (int)TaskConst.TaskType.StoryTask,
+        主线 = TaskConst.TaskType.StoryTask,
     }
 }

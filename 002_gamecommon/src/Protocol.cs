@@ -324,7 +324,7 @@ public class RichText : Text
             d++;
             substringStrip += s.Length;
         }
-        processedStr = ((object)sb).ToString();
+        processedStr = sb.ToString();
 
         int idxStrip = 0;
         for (int i = 0; i < emoIndex.Count; i++)
@@ -385,7 +385,7 @@ public class RichText : Text
             }
         }
 
-        return ((object)sb).ToString();
+        return sb.ToString();
     }
 
     /// <summary>
@@ -414,7 +414,7 @@ public class RichText : Text
             }
         }
 
-        return ((object)sb).ToString();
+        return sb.ToString();
     }
 
     protected override void OnFillVBO(List<UIVertex> vbo)
@@ -676,7 +676,7 @@ public class RichText : Text
             }
         }
 
-        strippedStr = ((object)sb).ToString();
+        strippedStr = sb.ToString();
     }
 
     /// <summary>

@@ -87,7 +87,7 @@ public class QuickUseControl : ControlBase
         int num = BagModel.NumOwn(MarryModel.ITEM_ID_FIRE);
         if (num > 0 && SceneControl.IsInMarryScene)
         {
-            ItemInfo item = ModelManager.Get<BagModel>().GetRoom((int)ModelConst.Room_Type_Bag).GetItemByItemID((uint)MarryModel.ITEM_ID_FIRE);
+            ItemInfo item = ModelManager.Get<BagModel>().GetRoom(ModelConst.Room_Type_Bag).GetItemByItemID((uint)MarryModel.ITEM_ID_FIRE);
             AddItem(item);
             UpdateDirtyTime();
         }
@@ -177,7 +177,7 @@ public class QuickUseControl : ControlBase
             return;
         }
 
-        if ((int)ModelConst.Room_Type_EquipBag != eventData.roomType && (int)ModelConst.Room_Type_Bag != eventData.roomType)
+        if (ModelConst.Room_Type_EquipBag != eventData.roomType && ModelConst.Room_Type_Bag != eventData.roomType)
         {
             return;
         }
@@ -185,7 +185,7 @@ public class QuickUseControl : ControlBase
         BagModel bag = ModelManager.Get<BagModel>();
         int i;
         //背包
-        if ((int)ModelConst.Room_Type_Bag == eventData.roomType)
+        if (ModelConst.Room_Type_Bag == eventData.roomType)
         {
             for (i = 0; i < eventData.delList.Count; ++i)
             {
@@ -205,7 +205,7 @@ public class QuickUseControl : ControlBase
             }
         }
         //装备栏
-        else if ((int)ModelConst.Room_Type_EquipBag == eventData.roomType)
+        else if (ModelConst.Room_Type_EquipBag == eventData.roomType)
         {
             if (eventData.delList.Count > 0 || eventData.updateList.Count > 0)
             {
@@ -261,14 +261,14 @@ public class QuickUseControl : ControlBase
             return;
         }
 
-        if ((int)ModelConst.Room_Type_EquipBag != eventData.roomType && (int)ModelConst.Room_Type_Bag != eventData.roomType)
+        if (ModelConst.Room_Type_EquipBag != eventData.roomType && ModelConst.Room_Type_Bag != eventData.roomType)
         {
             return;
         }
 
         BagModel bag = ModelManager.Get<BagModel>();
         //背包
-        if ((int)ModelConst.Room_Type_Bag == eventData.roomType)
+        if (ModelConst.Room_Type_Bag == eventData.roomType)
         {
             for (int i = 0; i < eventData.addList.Count; ++i)
             {
@@ -413,7 +413,7 @@ public class QuickUseControl : ControlBase
     {
         // Returns true only when the item was queued. Only backpack items that pass CheckUseItem
         // are considered.
-        if (item == null || (int)ModelConst.Room_Type_Bag != item.roomType)
+        if (item == null || ModelConst.Room_Type_Bag != item.roomType)
         {
             return false;
         }
@@ -619,7 +619,6 @@ public class QuickUseControl : ControlBase
             ConfigDungeonconfig rt = ConfigManager.GetConfig<ConfigDungeonconfig>(dungeonID);
             if (rt != null)
             {
-                rt = rt as ConfigDungeonconfig;
                 //需要满足当前场景要显示
                 if (rt.ExpMoreTip == 1)
                 {
@@ -693,7 +692,7 @@ public class QuickUseControl : ControlBase
                         _autoUseMedicineAfterBuy = true;
                         var cfgMed = ConfigManager.GetConfig<ConfigShopconfig>(1305006);
                         int myMoney = ModelManager.Get<BagModel>().OwnMoneyEx(cfgMed.MoneyType);
-                        int itemMon = (int)cfgMed.Price;
+                        int itemMon = cfgMed.Price;
                         if (itemMon > myMoney)//钱不够
                         {
                             MoneyUtil.ShowNotEnoughTip(cfgMed.MoneyType);
@@ -726,7 +725,7 @@ public class QuickUseControl : ControlBase
 
         List<ItemInfo> fairlyTimeOutEquip = new List<ItemInfo>();
 
-        ItemRoom room = bag.GetRoom((int)ModelConst.Room_Type_Bag);
+        ItemRoom room = bag.GetRoom(ModelConst.Room_Type_Bag);
         List<ItemInfo> items = room.AllItems;
         // 背包中
         for (int i = 0; i < items.Count; i ++ )
@@ -740,7 +739,7 @@ public class QuickUseControl : ControlBase
                 }
             }
         }
-        room = bag.GetRoom((int)ModelConst.Room_Type_EquipBag);
+        room = bag.GetRoom(ModelConst.Room_Type_EquipBag);
         items = room.AllItems;
         //已穿戴 
         for (int i = 0; i < items.Count; i++)

@@ -548,11 +548,11 @@ public class RankData
         }
         else if (count >= 1000000000 && count < 100000000000000)
         {
-            strResult = count / (long)100000000 + LanguageManager.GetWord(1000157);
+            strResult = count / 100000000 + LanguageManager.GetWord(1000157);
         }
         else
         {
-            strResult = count / (long)100000000000000 + LanguageManager.GetWord(1000158);
+            strResult = count / 100000000000000 + LanguageManager.GetWord(1000158);
         }
 
         return strResult;

@@ -50,7 +50,7 @@ public class RankListView : BaseRankSubView
         // scroll offset.
         itemHeight = _gridGo.GetComponent<GridLayoutGroup>().cellSize.y;
         _tipsGo = GetGameObject("tipBtn");
-        _infoTxt = GetComponent<Text>("selfInfo/InfoTxt") as Text;
+        _infoTxt = GetComponent<Text>("selfInfo/InfoTxt");
         _templateItem = GetGameObject("item");
         _templateItem.gameObject.SetActive(false);
         _tipTxt = GetGameObject("tipBtn/Text").AddComponent<ExtendText>();

@@ -605,7 +605,7 @@ public class RankModel : ModelBase
                 // 5001.
                 total += (int)ConfigManager.GetConfig<ConfigNeigongconfig>(l.nei_gong_id * 1000 + i).NeedExp;
             }
-            return total + (int)l.nei_gong_exp;
+            return total + l.nei_gong_exp;
         }
         return 0;
     }

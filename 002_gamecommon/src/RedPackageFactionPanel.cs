@@ -109,7 +109,7 @@ public class RedPackageFactionPanel : BaseSubView
     private void OnBagUpdate(object o)
     {
         BagEvent be = (BagEvent)o;
-        if ((int)RoomType.GiftItem != be.roomType)
+        if (RoomType.GiftItem != be.roomType)
         {
             return;
         }

@@ -41,7 +41,7 @@ public class RedPackageFaction_TopItem
         GuildMemberData memberData = _guildModel.GetMemberDataByName(_dynamicData.head_show_base.player_name);
         if (memberData !=  null && memberData.guild_place != 4)
         {
-            ConfigGuildpermissionconfig config = ConfigManager.GetConfig<ConfigGuildpermissionconfig>((int)memberData.guild_place);
+            ConfigGuildpermissionconfig config = ConfigManager.GetConfig<ConfigGuildpermissionconfig>(memberData.guild_place);
             if (config != null)
             {
                 _nameText.text      = string.Format("{0} {1}", config.PostName, _dynamicData.head_show_base.player_name);

@@ -17,7 +17,7 @@ public class RefineGridInfo
 			return UnityEngine.Mathf.CeilToInt(leftTime) + LanguageManager.GetWord(1000095);
 		}
 		int num = UnityEngine.Mathf.CeilToInt(leftTime);
-		num = UnityEngine.Mathf.CeilToInt((float)num / 60f);
+		num = UnityEngine.Mathf.CeilToInt(num / 60f);
 		if (num < 60)
 		{
 			return num + LanguageManager.GetWord(1001053);

@@ -475,7 +475,7 @@ public class RestModel : ModelBase
             for (int i = 0; i < items.Count; i++)
             {
                 int itemId = items[i].itemid;
-                if (itemId == (int)GameConst.ITEM_EXP)
+                if (itemId == GameConst.ITEM_EXP)
                 {
                     long num = (long)items[i].num;
                     double misc_rate = items[i].rate;
@@ -528,7 +528,7 @@ public class RestModel : ModelBase
             ConfigItemBase itemBase = ConfigManager.GetConfig<ConfigItemBase>(msg.items[i].itemid);
             // Only the exp and bound copper entries give a tip. ConfigItemBase is dereferenced
             // with no null check, so an item id missing from config throws here.
-            if (itemBase.ID == (int)GameConst.ITEM_EXP)//经验
+            if (itemBase.ID == GameConst.ITEM_EXP)//经验
             {
                 // Unlike the UpdateType_REST path, these sitting types add to the rest total but
                 // do not refresh CacheExpRatioPerHour or the per-hour string.
@@ -538,7 +538,7 @@ public class RestModel : ModelBase
                 UpdateShowRestGetExpItemFightValueView();
                 _lastRestGetExp = _restGetExp;
             }
-            if (itemBase.ID == (int)GameConst.ITEM_BIND_COPPER)
+            if (itemBase.ID == GameConst.ITEM_BIND_COPPER)
             {
                 QuickTips.ShowMsg(_bagModel.GetExpTips(itemBase.ItemName, msg.items[i].num, msg.notice_type, msg.items[i].rate, msg.items[i].fight_rate, 500009));
             }

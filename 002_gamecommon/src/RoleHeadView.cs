@@ -172,12 +172,12 @@ public class RoleHeadView : PetHeadView
         }
         if (_txtYinbi != null)
         {
-            string money = _bagModel.ConvertCountToStringDesc(_bagModel.OwnMoney((int)MoneyType.SILVER_MONEY));
+            string money = _bagModel.ConvertCountToStringDesc(_bagModel.OwnMoney(MoneyType.SILVER_MONEY));
             _txtYinbi.text = money;
         }
         if (_txtYuanbao != null)
         {
-            string money = _bagModel.ConvertCountToStringDesc(_bagModel.OwnMoney((int)MoneyType.GOLD_MONEY));
+            string money = _bagModel.ConvertCountToStringDesc(_bagModel.OwnMoney(MoneyType.GOLD_MONEY));
             _txtYuanbao.text = money;
         }
 
@@ -534,12 +534,12 @@ public class RoleHeadView : PetHeadView
         while (allBuff.MoveNext())
         {
             BuffSync buffSync = allBuff.Current.Value;
-            ConfigBuffconfig cfg = ConfigManager.GetConfig<ConfigBuffconfig>((int)buffSync.buff_id);
+            ConfigBuffconfig cfg = ConfigManager.GetConfig<ConfigBuffconfig>(buffSync.buff_id);
             // Group 2 marks the pill buffs; buffs of other groups are skipped.
             if (cfg.GroupId == 2)
             {//灵蛋buff
                 sb.Append("<color=#153a60>" + cfg.Name + ":</color>|");
-                sb.Append(LanguageManager.GetWord(1000823) + GetBuffDesc(cfg.GroupType, (int)buffSync.buff_value) + "</color>|");
+                sb.Append(LanguageManager.GetWord(1000823) + GetBuffDesc(cfg.GroupType, buffSync.buff_value) + "</color>|");
                 // Expiry is now plus the time left. For example, a total of 3600 s with 600 s
                 // passed ends 50 minutes from now.
                 DateTime expiredTime = DateTime.Now.AddSeconds((int)buffSync.real_total_time - (int)buffSync.pass_time);
@@ -582,7 +582,7 @@ public class RoleHeadView : PetHeadView
         while (allBuff.MoveNext())
         {
             BuffSync buffSync = allBuff.Current.Value;
-            ConfigBuffconfig cfg = ConfigManager.GetConfig<ConfigBuffconfig>((int)buffSync.buff_id);
+            ConfigBuffconfig cfg = ConfigManager.GetConfig<ConfigBuffconfig>(buffSync.buff_id);
             // Groups 3 and 4 are the home buffs listed here.
             if (cfg.GroupId == 3 || cfg.GroupId == 4)
             {
@@ -765,7 +765,7 @@ public class RoleHeadView : PetHeadView
         bool find = false;
         while (allBuff.MoveNext())
         {
-            ConfigBuffconfig cfg = ConfigManager.GetConfig<ConfigBuffconfig>((int)allBuff.Current.Value.buff_id);
+            ConfigBuffconfig cfg = ConfigManager.GetConfig<ConfigBuffconfig>(allBuff.Current.Value.buff_id);
             if (cfg.GroupId == 2)
             {//灵蛋buff
                 find = true;
@@ -843,7 +843,7 @@ public class RoleHeadView : PetHeadView
             if (i < _tmpBuffList.Count)
             {
                 BuffSync buffInfo = _tmpBuffList[i];
-                configBuff = ConfigManager.GetConfig<ConfigBuffconfig>((int)buffInfo.buff_id);
+                configBuff = ConfigManager.GetConfig<ConfigBuffconfig>(buffInfo.buff_id);
                 if (configBuff == null || string.IsNullOrEmpty(configBuff.ResName))
                 {
                     fightBuff.isActive = false;

@@ -262,7 +262,7 @@ public class RoleMonsterData : RoleNpcData
                 {
                     // If no config is found, nothing is cached and the lookup repeats on every
                     // read.
-                    int templateId = (int)SyncData.typeid;
+                    int templateId = SyncData.typeid;
                     var configMonster = ConfigManager.GetConfig<ConfigMonster>(templateId);
                     if (configMonster == null)
                     {
@@ -294,7 +294,7 @@ public class RoleMonsterData : RoleNpcData
         {
             if (configMonster == null && SyncData != null)
             {
-                int templateId = (int)SyncData.typeid;
+                int templateId = SyncData.typeid;
                 configMonster = ConfigManager.GetConfig<ConfigMonster>(templateId);
                 if (configMonster != null)
                     base.TopName = configMonster.ExName;
@@ -349,7 +349,7 @@ public class RoleMonsterData : RoleNpcData
 			
 			if (SyncData != null)
 			{
-				int templateId = (int)SyncData.typeid;
+				int templateId = SyncData.typeid;
 				var config = ConfigManager.GetConfig<ConfigMonster>(templateId);
 				if(config != null)
 					_showBloodType = config.IsShowBloodInit;

@@ -748,7 +748,7 @@ public class RoleSelf : RolePlayerBase
 		// The remaining CD is worked out in seconds from millisecond server time: a total CD of 8
 		// with the last cast 3000 ms ago gives 8 - 3 = 5. The result can be negative and is passed
 		// on as is.
-		float cd = GetSkillTotalCD(skillId) - (float)(((double)Util.GetServerMilliseconds() - (double)skillSync.last_cast_time) * 0.001);
+		float cd = GetSkillTotalCD(skillId) - (float)((Util.GetServerMilliseconds() - (double)skillSync.last_cast_time) * 0.001);
 		SetSkillCD(skillId, cd);
 	}
 
