@@ -598,7 +598,7 @@ public static class SDK
 	/// </summary>
 	public static int GetTotalUsedMemKb()
 	{
-		var unityPlayerClass = (AndroidJavaClass)new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+		var unityPlayerClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 		AndroidJavaObject currentActivity = unityPlayerClass.GetStatic<AndroidJavaObject>("currentActivity");
 		AndroidJavaClass contextClass = new AndroidJavaClass("android.content.Context");
 		var context = contextClass.GetStatic<string>("ACTIVITY_SERVICE");

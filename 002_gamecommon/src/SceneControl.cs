@@ -341,7 +341,7 @@ public class SceneControl : ControlBase
         {
             if (_curScene != null)
             {
-                if (_curScene.SceneId == (int)SceneConst.Scene_Moba_5v5 || _curScene.SceneId == (int)SceneConst.Scene_Moba_3v3)
+                if (_curScene.SceneId == SceneConst.Scene_Moba_5v5 || _curScene.SceneId == SceneConst.Scene_Moba_3v3)
                     return true;
             }
 
@@ -375,7 +375,7 @@ public class SceneControl : ControlBase
     {
         get
         {
-            if (_curScene != null && _curScene.SceneId == (int)SceneConst.Scene_Single_SyncPvp)
+            if (_curScene != null && _curScene.SceneId == SceneConst.Scene_Single_SyncPvp)
                 return true;
             else
                 return false;
@@ -388,7 +388,7 @@ public class SceneControl : ControlBase
         {
             if (_curScene != null)
             {
-                if (_curScene.SceneId == (int)SceneConst.Scene_Moba_5v5 || _curScene.SceneId == (int)SceneConst.Scene_Moba_3v3)
+                if (_curScene.SceneId == SceneConst.Scene_Moba_5v5 || _curScene.SceneId == SceneConst.Scene_Moba_3v3)
                     return true;
             }
             return false;
@@ -398,7 +398,7 @@ public class SceneControl : ControlBase
     {
         get
         {
-            if (_curScene != null && _curScene.SceneId == (int)SceneConst.Scene_LanternFestival)
+            if (_curScene != null && _curScene.SceneId == SceneConst.Scene_LanternFestival)
                 return true;
             else
                 return false;
@@ -420,7 +420,7 @@ public class SceneControl : ControlBase
     {
         get
         {
-            if (_curScene != null && _curScene.SceneId == (int)SceneConst.Scene_Marry_Id)
+            if (_curScene != null && _curScene.SceneId == SceneConst.Scene_Marry_Id)
                 return true;
             else
                 return false;
@@ -431,7 +431,7 @@ public class SceneControl : ControlBase
     {
         get
         {
-            if (_curScene != null && _curScene.SceneId == (int)SceneConst.Scene_Suit_Copy_Lv70)
+            if (_curScene != null && _curScene.SceneId == SceneConst.Scene_Suit_Copy_Lv70)
                 return true;
             else
                 return false;
@@ -442,7 +442,7 @@ public class SceneControl : ControlBase
     {
         get
         {
-            if (_curScene != null && _curScene.SceneId == (int)SceneConst.Scene_Suit_Copy_Lv80)
+            if (_curScene != null && _curScene.SceneId == SceneConst.Scene_Suit_Copy_Lv80)
                 return true;
             else
                 return false;
@@ -459,7 +459,7 @@ public class SceneControl : ControlBase
     {
         get
         {
-            if (_curScene != null && _curScene.SceneId == (int)SceneConst.Scene_SyncPvp)
+            if (_curScene != null && _curScene.SceneId == SceneConst.Scene_SyncPvp)
                 return true;
             else
                 return false;
@@ -513,7 +513,7 @@ public class SceneControl : ControlBase
     {
         get
         {
-            if (_curScene != null && _curScene.SceneId == (int)IDStaticDefine.MAP_GuildEliteReadyScene)
+            if (_curScene != null && _curScene.SceneId == IDStaticDefine.MAP_GuildEliteReadyScene)
                 return true;
             else
                 return false;
@@ -524,7 +524,7 @@ public class SceneControl : ControlBase
     {
         get
         {
-            if (_curScene != null && _curScene.SceneId == (int)IDStaticDefine.MAP_GuildEliteBattleScene)
+            if (_curScene != null && _curScene.SceneId == IDStaticDefine.MAP_GuildEliteBattleScene)
                 return true;
             else
                 return false;
@@ -535,7 +535,7 @@ public class SceneControl : ControlBase
     {
         get 
         {
-            if (_curScene != null && _curScene.SceneId == (int)SceneConst.Scene_Hunte_Fight)
+            if (_curScene != null && _curScene.SceneId == SceneConst.Scene_Hunte_Fight)
                 return true;
             else 
                 return false;
@@ -546,7 +546,7 @@ public class SceneControl : ControlBase
     {
         get
         {
-            if (_curScene != null && _curScene.SceneId == (int)SceneConst.Scene_Hunte)
+            if (_curScene != null && _curScene.SceneId == SceneConst.Scene_Hunte)
                 return true;
             else
                 return false;
@@ -556,7 +556,7 @@ public class SceneControl : ControlBase
     {
         get
         {
-            if (_curScene != null && _curScene.SceneId == (int)SceneConst.Scene_Demon_Tower_Ready)
+            if (_curScene != null && _curScene.SceneId == SceneConst.Scene_Demon_Tower_Ready)
                 return true;
             else
                 return false;
@@ -567,7 +567,7 @@ public class SceneControl : ControlBase
     {
         get
         {
-            if (_curScene != null && _curScene.SceneId == (int)SceneConst.Scene_Demon_Tower_Fight)
+            if (_curScene != null && _curScene.SceneId == SceneConst.Scene_Demon_Tower_Fight)
                 return true;
             else
                 return false;
@@ -578,7 +578,7 @@ public class SceneControl : ControlBase
     {
         get
         {
-            if (_curScene != null && _curScene.SceneId == (int)SceneConst.Scene_PvpWait_ID)
+            if (_curScene != null && _curScene.SceneId == SceneConst.Scene_PvpWait_ID)
                 return true;
             else
                 return false;
@@ -589,7 +589,7 @@ public class SceneControl : ControlBase
     {
         get 
         {
-            if (_curScene != null && _curScene.SceneId == (int)SceneConst.Scene_WhoIsKing_Match)
+            if (_curScene != null && _curScene.SceneId == SceneConst.Scene_WhoIsKing_Match)
                 return true;
             else
                 return false;
@@ -600,7 +600,7 @@ public class SceneControl : ControlBase
     {
         get
         {
-            if (_curScene != null && _curScene.SceneId == (int)SceneConst.Scene_WhoIsKing_Battle)
+            if (_curScene != null && _curScene.SceneId == SceneConst.Scene_WhoIsKing_Battle)
                 return true;
             else
                 return false;
@@ -612,7 +612,7 @@ public class SceneControl : ControlBase
     {
         get
         {
-            if (_curScene != null && _curScene.SceneId == (int)SceneConst.Scene_MasterBudo_Match)
+            if (_curScene != null && _curScene.SceneId == SceneConst.Scene_MasterBudo_Match)
                 return true;
             else
                 return false;
@@ -623,7 +623,7 @@ public class SceneControl : ControlBase
     {
         get
         {
-            if (_curScene != null && _curScene.SceneId == (int)SceneConst.Scene_MasterBudo_Battle)
+            if (_curScene != null && _curScene.SceneId == SceneConst.Scene_MasterBudo_Battle)
                 return true;
             else
                 return false;
@@ -634,7 +634,7 @@ public class SceneControl : ControlBase
     {
         get
         {
-            if (_curScene != null && _curScene.SceneId == (int)SceneConst.Scene_GuildManor_Ready)
+            if (_curScene != null && _curScene.SceneId == SceneConst.Scene_GuildManor_Ready)
                 return true;
             else
                 return false;

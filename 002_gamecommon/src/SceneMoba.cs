@@ -321,7 +321,7 @@ public class SceneMoba : SceneCopy
 
         //镜头固定基地位置
         int targetTempId = info.WinCamp == Red_Camp ? Blue_Base : Red_Base;
-        RoleMonster role = (RoleMonster)ControlManager.Get<RoleControl>().GetMonsterByTemplateId(targetTempId);
+        RoleMonster role = ControlManager.Get<RoleControl>().GetMonsterByTemplateId(targetTempId);
         if (role != null)
         {
             ConfigMap mapdata = configMap;
@@ -380,7 +380,7 @@ public class SceneMoba : SceneCopy
             {
                 continue;
             }
-            roleplay = roleplaylist[i] as RolePlayerBase;
+            roleplay = roleplaylist[i];
             roleplay.StopMove();
             roleplay.BanControl = true;
             roleplay.CrossFade(roleplay.RoleBaseData._side == winCamp ? "Base Layer.rest1" : "Base Layer.die", 1);

@@ -579,7 +579,7 @@ public class SceneSkillIcon : BaseSubView
                 _currentCD = Mathf.Round(curCD *10) /10f;
                 // Divides by the total without clamping; a total of 0 gives an infinite or NaN
                 // fill.
-                _mask.fillAmount = (float)_currentCD / _totleCD;
+                _mask.fillAmount = _currentCD / _totleCD;
 
                 if(0 != _currentCD)
                 {
@@ -710,15 +710,15 @@ public class SceneSkillIcon : BaseSubView
         {
             _currentCD = _totleCD;
         }
-        _mask.fillAmount =(float) _currentCD / _totleCD;
+        _mask.fillAmount = _currentCD / _totleCD;
     }
 
     private float _curShowAnger;
     private void OnAngerValueUpdate(object data)
     {
         //更新怒气能量值
-        var angerValue = (float)RoleControl.MainRole.RoleBaseData.SyncData.final_fight_attr.anger_value;
-        var maxAngerValue = (float)RoleControl.MainRole.RoleBaseData.SyncData.final_fight_attr.anger_value_max;
+        var angerValue = RoleControl.MainRole.RoleBaseData.SyncData.final_fight_attr.anger_value;
+        var maxAngerValue = RoleControl.MainRole.RoleBaseData.SyncData.final_fight_attr.anger_value_max;
         // Guards against division by zero; a zero max is treated as 1.
         if (maxAngerValue == 0)
         {

@@ -81,7 +81,7 @@ public class SecondGridView
 
         if (UIManager.Instance.GetWndIntance<WndChat>().CurChannel == 20)
         {
-            sendChannel = (int)ChatChannel.InTeam;
+            sendChannel = ChatChannel.InTeam;
         }
         else
         {
@@ -96,7 +96,7 @@ public class SecondGridView
 
         // On the team path the player must be in a guild, or a confirm dialog opens the guild
         // window instead.
-        if (_type == (int)ChatTaskBaseWnd.SEND_TEAM)
+        if (_type == ChatTaskBaseWnd.SEND_TEAM)
         {
             if (!ModelManager.Get<GuildModel>().IsInGuildByGuildId())
             {
@@ -107,7 +107,7 @@ public class SecondGridView
                 return;
             }
 
-            if (taskItemView.Info.taskTemplate.TaskCategory == (int)TaskCategory.队伍)
+            if (taskItemView.Info.taskTemplate.TaskCategory == TaskCategory.队伍)
             {
                 // Creates a team, then sends after a one-shot 0.5 s timer so the send follows the
                 // create request. The timer does not wait for any reply.
@@ -124,14 +124,14 @@ public class SecondGridView
                     ModelManager.Get<TaskHelpModel>().OnMsgFuncChatRequest((int)FuncConst.Msg_Request_Task, intparamList, stringparamList, sendChannel, 0, 1);
                 }
             }
-            else if (taskItemView.Info.taskTemplate.TaskCategory == (int)TaskCategory.个人)
+            else if (taskItemView.Info.taskTemplate.TaskCategory == TaskCategory.个人)
             {
                 // The checks read WndChat's channel, which can differ from sendChannel.
                 if(ChatUtil.CheckSendTaskCanSend(wndChat.CurChannel))
                     ModelManager.Get<TaskHelpModel>().OnMsgFuncChatRequest((int)FuncConst.Msg_Request_Task, intparamList, stringparamList, sendChannel, 0, 1);
             }
         }
-        else if (_type == (int)ChatTaskBaseWnd.SEND_FRIEND)
+        else if (_type == ChatTaskBaseWnd.SEND_FRIEND)
         {
             FriendModel friendModel = ModelManager.Get<FriendModel>();
             // Defaults to target 0 when no friend is selected. The player id is cast to int.

@@ -293,7 +293,7 @@ public class SendItemPanel : BaseSendGiftPanel
     {
         if (Info != null)
         {
-            float progres = (float)Info.friendStruct.sendgifttimes / (float)_todaySendMaxCount;
+            float progres = Info.friendStruct.sendgifttimes / (float)_todaySendMaxCount;
             if (_sendTimesImg != null)
             {
                 _todayItemText.text = Info.friendStruct.sendgifttimes.ToString() + "/" + _todaySendMaxCount;

@@ -399,8 +399,8 @@ public class ShanHaiZhiModel : ModelBase
     int SortValue(RecordItemInfo a)
     {
         int sortValue = 0;
-        int lvValue = (int)a.lv * 10000;
-        int qualityValue = (int)a.recordCfg.Quality * -1000;
+        int lvValue = a.lv * 10000;
+        int qualityValue = a.recordCfg.Quality * -1000;
         sortValue = lvValue + qualityValue;
         return sortValue;
     }

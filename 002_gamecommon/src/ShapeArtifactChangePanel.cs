@@ -537,7 +537,7 @@ public class ShapeArtifactChangePanel : BaseSubView
             _progressText.text = string.Format("{0}/{1}", curNum, itemMaxNum);
             // Progress toward the next cost, e.g. 3 owned of 5 needed gives 0.6, a 210.6 wide bar;
             // clamped so owning more never overflows 351.
-            float ratio = (float)curNum / (float)itemMaxNum;
+            float ratio = curNum / (float)itemMaxNum;
             ratio = Mathf.Clamp01(ratio);
             _progressBar.rectTransform.sizeDelta = new Vector2(351 * ratio, 30);
         }

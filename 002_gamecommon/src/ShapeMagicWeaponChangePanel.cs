@@ -136,7 +136,7 @@ public class ShapeMagicWeaponChangePanel : BaseSubView
                 // Action 1 unlocks; an existing record upgrades. This must agree with the star
                 // chosen for the config above.
                 int act = changerStruct == null ? 1 : (int)ConversionActType.ConversionACT_PROGRESS;
-                _magicWeaponControl.RequestChangerUp((int)config.ChangerId, act);
+                _magicWeaponControl.RequestChangerUp(config.ChangerId, act);
             }
             else
             {

@@ -462,7 +462,7 @@ public class WingAttributeItem
         _nextAttr = UGUITools.Find(_root,"nextLevel");
         _nextAddValue  = UGUITools.GetComponent<Text>(_nextAttr,"value");
 
-        _wingModel = ModelManager.Get<WingModel>() as WingModel;
+        _wingModel = ModelManager.Get<WingModel>();
     }
 
 

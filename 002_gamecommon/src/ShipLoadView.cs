@@ -168,7 +168,7 @@ public class ShipLoadView : BaseSubView
         this.StopCount();
         // endtime is in seconds and scaled to milliseconds, then the difference is scaled back by
         // 0.001; for example endtime 1000 with ServerTime.seconds at 940000 gives 60 seconds left.
-        int totalCount = (int)((float)(_model.playerBoatData.endtime * 1000 - (long)ServerTime.seconds) * 0.001f);
+        int totalCount = (int)((_model.playerBoatData.endtime * 1000 - (long)ServerTime.seconds) * 0.001f);
         // No timer is started once the departure time has passed, and StopCount above has already
         // cleared any earlier one.
         if (totalCount > 0)

@@ -139,7 +139,7 @@ public class ShipModel : ModelBase
             return;
         }
 
-        ModelManager.Get<TaskHelpModel>().OnMsgFuncChatGetTaskInfoRequest((int) FuncChatDataConst.Ship, playerId,
+        ModelManager.Get<TaskHelpModel>().OnMsgFuncChatGetTaskInfoRequest(FuncChatDataConst.Ship, playerId,
             msgId, type);
     }
 

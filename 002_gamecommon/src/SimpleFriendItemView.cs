@@ -97,7 +97,7 @@ public class SimpleFriendItemView : BaseItemView
         else
         _relationShipText.text ="同帮";
 
-        HeaderUtil.SetHeadIcon(_headerIcon, (int)_info.head_id, ImageShape.Square);
+        HeaderUtil.SetHeadIcon(_headerIcon, _info.head_id, ImageShape.Square);
         CareerUtil.GetCareerIconSprite(_info.career, (UnityEngine.Object obj, string p) =>
         {
             UGUITools.SetSprite(_careerImg, obj as Sprite);

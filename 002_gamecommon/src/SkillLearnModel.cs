@@ -55,7 +55,7 @@ public class SkillLearnModel : ModelBase
         _skillUpgradeLimitCfg = ConfigManager.GetConfig<ConfigConstconfig>((int)ConstName.SKILL_UPGRADE_LIMIT_KEY);
         // Each comma-split entry becomes a row of ints; the other methods read index 0 as a player
         // level and index 1 as a skill level cap, and assume the rows ascend by player level.
-        skillUpgradeLimitList = StringUtil.FormatStr2Int2D(_skillUpgradeLimitCfg.ConstList, null, (char)',');
+        skillUpgradeLimitList = StringUtil.FormatStr2Int2D(_skillUpgradeLimitCfg.ConstList, null, ',');
 
 
         EventManager.Regist(EventEnum.selfPlayerCreated, OnSelfDataInit);
@@ -676,7 +676,7 @@ public class SkillLearnModel : ModelBase
         {
             // Shows the prompt once the player's experience reaches 80% of the amount needed for
             // this level, with 80 of 100 giving 0.8.
-            float percent = (float)RoleControl.MainRole.RoleBaseData.SyncData.player.experience / (float)pCfg.NeedExp;
+            float percent = RoleControl.MainRole.RoleBaseData.SyncData.player.experience / (float)pCfg.NeedExp;
             if (percent >= 0.8f)
             {
                 
@@ -771,7 +771,7 @@ public class SkillLearnModel : ModelBase
         {
             return false;
         }
-        ConfigNeigongconfig pCfg = ConfigManager.GetConfig<ConfigNeigongconfig>((int)data.nei_gong_id * 1000 + (int)data.nei_gong_level);
+        ConfigNeigongconfig pCfg = ConfigManager.GetConfig<ConfigNeigongconfig>(data.nei_gong_id * 1000 + data.nei_gong_level);
         if (null == pCfg)
         {
             return false;

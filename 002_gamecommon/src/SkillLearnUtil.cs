@@ -120,7 +120,7 @@ public class SkillLearnUtil {
 		// NeiGongLevel 8 gives 8.
 		if (player.guid_id != 0)
         {
-            ConfigGuildlevelconfig cfgLevel = ConfigManager.GetConfig<ConfigGuildlevelconfig>((int)player.guild_level);
+            ConfigGuildlevelconfig cfgLevel = ConfigManager.GetConfig<ConfigGuildlevelconfig>(player.guild_level);
 			if (cfgLevel != null)
 			{
 				return Mathf.Min(RoleSoulRuleMaxLevel, cfgLevel.NeiGongLevel);

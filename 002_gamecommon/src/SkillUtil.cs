@@ -413,7 +413,7 @@ public class SkillUtil
         objs[0] = roleBase;
         objs[1] = paramsObjs;
         objs[2] = tzOrder;
-        EventManager.Send(EventEnum.onCharDivHp, (object)objs);
+        EventManager.Send(EventEnum.onCharDivHp, objs);
         return noShoHit;
 	}
 

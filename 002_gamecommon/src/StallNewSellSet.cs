@@ -307,7 +307,7 @@ public class StallNewSellSet : BaseSubView
         _txtList[0].text = _data.sellPrice.ToString();
         // Unit price rounds up, e.g. 100 for 3 items shows 34. A quantity of 0 makes the division
         // infinite before the int cast.
-        _txtList[3].text = ((int) Mathf.Ceil((float) _data.sellPrice / (float) _data.itemData.num)).ToString();
+        _txtList[3].text = ((int) Mathf.Ceil(_data.sellPrice / (float) _data.itemData.num)).ToString();
     }
 
     public int GetMoneyCost()
@@ -315,7 +315,7 @@ public class StallNewSellSet : BaseSubView
         ConfigManager.GetConfig<ConfigConstconfig>(9001);
         // Ten times the total price, rounded up; the config value on the line above is read but
         // not used.
-        int num = Mathf.CeilToInt((float) (_data.GetTotalPrice() * 10));
+        int num = Mathf.CeilToInt(_data.GetTotalPrice() * 10);
 
         // Without a rate the cost is a flat 1000.
         if (!_isRate)
@@ -357,7 +357,7 @@ public class StallNewSellSet : BaseSubView
 
     void UpdatePercentTxt()
     {
-        _percent.text = (Mathf.CeilToInt((float) _data.sellPrice/(float) _data.averagePrice*100)) + "%";
+        _percent.text = (Mathf.CeilToInt(_data.sellPrice / (float) _data.averagePrice*100)) + "%";
     }
 
     void ShowHideCountBtn(bool show)

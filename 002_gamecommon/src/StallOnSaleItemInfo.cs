@@ -222,19 +222,19 @@ public class StallOnSaleItemInfo
 	public void IncreasePrice()
 	{
 		int num = itemData.num;
-		if ((float)sellPrice >= (float)averagePrice * num * ((float)stallCfg.MaxPercent / 100f) || sellPrice >= stallCfg.MaxPrice * num)
+		if (sellPrice >= (float)averagePrice * num * (stallCfg.MaxPercent / 100f) || sellPrice >= stallCfg.MaxPrice * num)
 		{
 			QuickTips.ShowMsg(LanguageManager.GetWord(16002));
 			return;
 		}
-		sellPrice += Mathf.FloorToInt((float)averagePrice * 0.05f);
+		sellPrice += Mathf.FloorToInt(averagePrice * 0.05f);
 		if (sellPrice > stallCfg.MaxPrice * num)
 		{
 			sellPrice = stallCfg.MaxPrice * num;
 		}
-		else if (sellPrice > Mathf.FloorToInt((float)averagePrice * num * ((float)stallCfg.MaxPercent / 100f)))
+		else if (sellPrice > Mathf.FloorToInt((float)averagePrice * num * (stallCfg.MaxPercent / 100f)))
 		{
-			sellPrice = Mathf.FloorToInt((float)averagePrice * num * ((float)stallCfg.MaxPercent / 100f));
+			sellPrice = Mathf.FloorToInt((float)averagePrice * num * (stallCfg.MaxPercent / 100f));
 		}
 	}
 
@@ -245,19 +245,19 @@ public class StallOnSaleItemInfo
 	public void DecreasePrice()
 	{
 		int num = itemData.num;
-		if ((float)sellPrice <= (float)averagePrice * num * ((float)stallCfg.MinPercent / 100f) || sellPrice <= stallCfg.MinPrice * num)
+		if (sellPrice <= (float)averagePrice * num * (stallCfg.MinPercent / 100f) || sellPrice <= stallCfg.MinPrice * num)
 		{
 			QuickTips.ShowMsg(LanguageManager.GetWord(16003));
 			return;
 		}
-		sellPrice -= Mathf.FloorToInt((float)averagePrice * 0.05f);
+		sellPrice -= Mathf.FloorToInt(averagePrice * 0.05f);
 		if (sellPrice < stallCfg.MinPrice * num)
 		{
 			sellPrice = stallCfg.MinPrice * num;
 		}
-		else if (sellPrice < Mathf.CeilToInt((float)averagePrice * num * ((float)stallCfg.MinPercent / 100f)))
+		else if (sellPrice < Mathf.CeilToInt((float)averagePrice * num * (stallCfg.MinPercent / 100f)))
 		{
-			sellPrice = Mathf.CeilToInt((float)averagePrice * num * ((float)stallCfg.MinPercent / 100f));
+			sellPrice = Mathf.CeilToInt((float)averagePrice * num * (stallCfg.MinPercent / 100f));
 		}
 	}
 
@@ -267,8 +267,8 @@ public class StallOnSaleItemInfo
 	/// </summary>
 	public bool SetPrice(int inputPrice, int inputCount)
 	{
-		int num = Mathf.CeilToInt((float)averagePrice * ((float)stallCfg.MinPercent / 100f));
-		int val = Mathf.FloorToInt((float)averagePrice * ((float)stallCfg.MaxPercent / 100f));
+		int num = Mathf.CeilToInt(averagePrice * (stallCfg.MinPercent / 100f));
+		int val = Mathf.FloorToInt(averagePrice * (stallCfg.MaxPercent / 100f));
 		int num2 = ((num > stallCfg.MinPrice) ? num : stallCfg.MinPrice);
 		_ = val > stallCfg.MaxPrice;
 		if (inputPrice < num2)

@@ -246,7 +246,7 @@ public class StoneInlayPanel : EquipSubView
 	
 	private void OnBagUpdate(object obj)
 	{
-		BagModel model = (BagModel)ModelManager.Get<BagModel>();
+		BagModel model = ModelManager.Get<BagModel>();
 		
 		RefreshList();
 	}

@@ -34,7 +34,7 @@ public class StoneRefine_BagGoodItem : UIScrollItem
 
         _selectIcon = Search<UnityEngine.UI.Image>(_root, "select");
 
-        _bagModel = (BagModel)ModelManager.Get<BagModel>();
+        _bagModel = ModelManager.Get<BagModel>();
 
 
         SetSelect(false);

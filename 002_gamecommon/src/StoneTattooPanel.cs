@@ -80,7 +80,7 @@ public class StoneTattooPanel : EquipSubView
         _targetCell.go = cellGo;
         _targetCell._onClick = (CellBase go) =>
         {
-            ItemCellUtil.OnClickCell(_targetCell as ItemCell, ItemMenuType.None, TipCloseOptions.Out);
+            ItemCellUtil.OnClickCell(_targetCell, ItemMenuType.None, TipCloseOptions.Out);
         };
         _itemPanel = UGUITools.Find(_centerPanel, "items");
         // Exactly five hole widgets item1..item5 are expected under items, indexed 0..4.
@@ -304,7 +304,7 @@ public class StoneTattooPanel : EquipSubView
     void RefreshList(object obj = null)
     {
         _tempList.Clear();
-        var room = _bagModel.GetRoom((int)ModelConst.Room_Type_EquipBag);
+        var room = _bagModel.GetRoom(ModelConst.Room_Type_EquipBag);
         // Always lists all eight parts, worn or empty; the fetched item is not used.
         for (int i = 0; i < 8; i++)
         {

@@ -383,11 +383,11 @@ public class StoreModel : ModelBase
                     RoleControl.SelfPlayerData.resource_list.Add(newResource);
                 }
             }
-            else if (resp.target_money_type == (int)MoneyType.GOLD)
+            else if (resp.target_money_type == MoneyType.GOLD)
             {
                 player.gold += resp.target_num;
             }
-            else if (resp.target_money_type == (int)MoneyType.SILVER)
+            else if (resp.target_money_type == MoneyType.SILVER)
             {
                 player.silver += resp.target_num;
             }

@@ -1160,8 +1160,8 @@ public class StringUtil{
 		byte[] zw = System.Text.CodePagesEncodingProvider.Instance.GetEncoding("GB2312").GetBytes(str); 
 		if (zw.Length < 2) 
 			return str.ToUpper(); 
-		int i1 = (short)(zw[0]); 
-		int i2 = (short)(zw[1]); 
+		int i1 = zw[0]; 
+		int i2 = zw[1]; 
 		num = i1 * 256 + i2; 
  
 		if (num < 45217) 

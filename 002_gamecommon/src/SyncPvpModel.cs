@@ -84,7 +84,7 @@ public class SyncPvpModel : ModelBase
         get
         {
             // A teamLeader of 0 (no leader in the last list) never matches a real player id.
-            return teamLeader == (long)RoleModel.PlayerId;
+            return teamLeader == RoleModel.PlayerId;
         }
     }
     public override void Init()

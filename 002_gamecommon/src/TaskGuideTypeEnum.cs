@@ -1,5 +1,5 @@
 // GrowGuideTask is the guide sub task type of TaskConst.SubTaskType.
 public enum TaskGuideTypeEnum
 {
-    GrowGuideTask = (int)TaskConst.SubTaskType.Guide,
+    GrowGuideTask = TaskConst.SubTaskType.Guide,
 }

@@ -1260,7 +1260,7 @@ public class TaskItemInfoList
             var enumerator = tasks.GetEnumerator();
             while (enumerator.MoveNext())
             {
-                TaskItemInfo item = enumerator.Current.Value as TaskItemInfo;
+                TaskItemInfo item = enumerator.Current.Value;
                 if (item.taskId == 0)
                     continue;
                 if (item.taskTemplate != null && item.taskTemplate .DisplayPara == 2 )

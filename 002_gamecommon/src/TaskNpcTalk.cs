@@ -84,7 +84,7 @@ public class TaskNpcTalk
 	{
 		// The cost rises by 10 every 20 rings, e.g. ring 1 gives 60 and 300, ring 21 gives 70 and
 		// 350; ring 0 gives 50.
-		int num = 60 + (int)Mathf.Floor((float)(taskModel.weekTaskLinkRing - 1) / 20f) * 10;
+		int num = 60 + (int)Mathf.Floor((taskModel.weekTaskLinkRing - 1) / 20f) * 10;
 		int num2 = num * 5;
 		List<TalkData> list = new List<TalkData>();
 		TalkData talkData = new TalkData();

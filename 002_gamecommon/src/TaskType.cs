@@ -5,6 +5,6 @@
 public enum TaskType
 {
     SnowMountainOld = TaskConst.WEEK_TASK_LINK,
-    HERO_PRIEST_COMPETITION = (int)TaskConst.SubTaskType.HeroBattleFieldTask,
+    HERO_PRIEST_COMPETITION = TaskConst.SubTaskType.HeroBattleFieldTask,
     TASK_TYPE_GUILD_WANTED_TASK = TaskConst.GUILD_WANTED,
 }

@@ -82,7 +82,7 @@ public class TcpConnector : BaseConnector
 		// Repeats every 0.1 s up to int.MaxValue times, in effect until StopTimer.
 		this._checkConnectedTimerId = TimerManager.Regist(0.1f, new Action<int>(this.OnCheckConnected), true, 2147483647);
 		// Fires once after CONNECTING_TIMEOUT seconds unless a result was seen first.
-		this._connectingTimeouTimerId = TimerManager.Regist((float)Define.CONNECTING_TIMEOUT, new Action<int>(this.OnConnectingTimeout), true, 1);
+		this._connectingTimeouTimerId = TimerManager.Regist(Define.CONNECTING_TIMEOUT, new Action<int>(this.OnConnectingTimeout), true, 1);
 	}
 
 	private void StopTimer()

@@ -101,7 +101,7 @@ public class TeamMainUIItemView : BaseSubView
         if(info.fullhp==0)
             _bloodBar.value = 1;
         else
-            _bloodBar.value =(float)info.hp/(float)info.fullhp;
+            _bloodBar.value = info.hp / (float)info.fullhp;
     }
 
     public void UpdateLevel(int level)
@@ -145,7 +145,7 @@ public class TeamMainUIItemView : BaseSubView
         if (teamPlayerInfo.fullhp == 0)
             _bloodBar.value = 1;
         else
-            _bloodBar.value = (float)teamPlayerInfo.hp / (float)teamPlayerInfo.fullhp;
+            _bloodBar.value = teamPlayerInfo.hp / (float)teamPlayerInfo.fullhp;
 
         // An hp of zero is also drawn as a full bar, so a member at 0 hp looks the same as one at
         // full health.

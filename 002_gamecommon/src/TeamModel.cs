@@ -268,7 +268,7 @@ public class TeamModel : ModelBase
     {
         var resp = m as MsgTeamResponseStopMatch;
 
-        var cfg = ConfigManager.GetConfig<ConfigActivity>((int)resp.target_id);
+        var cfg = ConfigManager.GetConfig<ConfigActivity>(resp.target_id);
 
         // In a battle scene the notice is deferred. OnSceneLoaded shows it later, using the team's
         // current target id rather than resp.target_id.
@@ -278,7 +278,7 @@ public class TeamModel : ModelBase
         }
         else
         {
-            ShowNotice((int)resp.target_id);
+            ShowNotice(resp.target_id);
         }
     }
     
@@ -1193,7 +1193,7 @@ public class TeamModel : ModelBase
         }
         // Relies on the list being sorted by index so that the captain comes first. This is the
         // first entry, not a lookup of teamLeaderId.
-        return (uint)selfTeamPlayerList[0].playerid;
+        return selfTeamPlayerList[0].playerid;
     }
 
     public string GetCaptainName()

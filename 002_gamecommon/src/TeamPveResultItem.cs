@@ -84,7 +84,7 @@ public class TeamPveResultItem : BaseSubView
         // fills half the bar. A zero maximum shows an empty bar instead of dividing by zero.
         if (maxHurt != 0)
         {
-            sld_damage.value = data.hurtcout < maxHurt ? (float)data.hurtcout / (float)maxHurt : 1;
+            sld_damage.value = data.hurtcout < maxHurt ? data.hurtcout / (float)maxHurt : 1;
         }
         else
         {

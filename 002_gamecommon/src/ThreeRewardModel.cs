@@ -130,7 +130,7 @@ public class ThreeRewardModel : ModelBase
         if (tempTaskInfo != null && tempTaskInfo.acceptTaskInfo != null)
         {
             // task_owner is a long on the wire, so the uint id is widened before comparison.
-            if ((long)ownerId == tempTaskInfo.acceptTaskInfo.task_owner)
+            if (ownerId == tempTaskInfo.acceptTaskInfo.task_owner)
             {
                 return true;
             }

@@ -309,7 +309,7 @@ public class TopInfo
         {
             go.name = sp.name;
         }
-        Image img = go.AddComponent<Image>() as Image;
+        Image img = go.AddComponent<Image>();
         img.SetSprite(sp);
         img.SetNativeSize();
 

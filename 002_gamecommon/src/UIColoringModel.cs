@@ -159,7 +159,7 @@ public class UIColoringModel
         // The list is copied to an array, so the dye helper sees a snapshot. Materials added later
         // are not recoloured.
         Material[] materials = this.GetColoringMatList(type).ToArray();
-        ShaderChangeUtil.ChangeRole(dyeType, (List<string>)listData, materials, false);
+        ShaderChangeUtil.ChangeRole(dyeType, listData, materials, false);
     }
 
     /// <summary>
@@ -168,7 +168,7 @@ public class UIColoringModel
     public void ColoringShader(DyeType type, string dyeType, List<string> listData)
     {
         Material[] materials = this.GetColoringMatList(type).ToArray();
-        ShaderChangeUtil.ChangeColoringWingShader(dyeType, (List<string>)listData, materials);
+        ShaderChangeUtil.ChangeColoringWingShader(dyeType, listData, materials);
     }
 
 

@@ -91,7 +91,7 @@ public class UIScrollView
     public void SetDir(UIScrollViewScrollType dir)
     {
         _scrollDirType = (int)dir;
-        if((int)dir == (int)UIScrollViewScrollType.Horizontal)
+        if(dir == (int)UIScrollViewScrollType.Horizontal)
         {
             _gridScroller.MoveType = UIPageViewScrollType.Horizontal;
         }

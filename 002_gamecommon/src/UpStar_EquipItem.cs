@@ -68,7 +68,7 @@ public class UpStar_EquipItem : UIScrollItem
 
         if (_itemInfo != null)
         {
-            _coreCell.SetSlot(_itemInfo, _itemInfo.slot,(int)ModelConst.Room_Type_EquipBag);
+            _coreCell.SetSlot(_itemInfo, _itemInfo.slot, ModelConst.Room_Type_EquipBag);
 
             // Stays 0 when the slot has no grid data, so the name then ends in "+0".
             uint strengthLevel = 0;

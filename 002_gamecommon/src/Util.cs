@@ -684,7 +684,7 @@ public static class Util
         ulong utc = (ulong)time;
         // Compares seconds as floats, which lose precision for large times, so values close to now
         // can compare wrongly.
-        return (float)utc < ServerTime.seconds * 0.001f;
+        return utc < ServerTime.seconds * 0.001f;
     }
 
     public static int GetLoginSucTime()

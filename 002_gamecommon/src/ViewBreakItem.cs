@@ -255,7 +255,7 @@ public class ViewBreakItem : UIViewBase
     /// </summary>
     void OnUpdateItem(int num, BreakItemInfo breakitem)
     {
-        var page = (int)breakitem.index / BatchBreakProxy.PAGE_SIZE;
+        var page = breakitem.index / BatchBreakProxy.PAGE_SIZE;
         if (Math.Abs(page - _curPage) > 1)
         {
             return;

@@ -164,7 +164,7 @@ public class ViewBreakSelection : UIViewBase
 		// Width is n cells plus n-1 gaps plus 12 of padding; with 3 cells of 100 and spacing 10
 		// that is 300 + 20 + 12 = 332.
 		_lastIndex = _spawnCells.Count;
-		float num = (float)_lastIndex * _grid.cellSize.x + (float)Math.Max(0, _lastIndex - 1) * _grid.spacing.x;
+		float num = _lastIndex * _grid.cellSize.x + Math.Max(0, _lastIndex - 1) * _grid.spacing.x;
 		num += 12f;
 		UIUtil.SetWidth((_grid.transform as RectTransform), num);
 	}

@@ -190,7 +190,7 @@ public class ViewItemTip : ViewItemtipWithMenu
         }
         // Displayed price is the ceiling of the mean of the non-zero buylist entries. Example:
         // buylist {30, 0, 45} sums to 75 over 2 entries, 37.5, shown as 38.
-        this._shopSell.text = LanguageManager.GetWord(16001) + "   " + Mathf.CeilToInt((float)num / (float)num2);
+        this._shopSell.text = LanguageManager.GetWord(16001) + "   " + Mathf.CeilToInt(num / (float)num2);
         this.SetY(this._shopSellGo.GetComponent<RectTransform>(), -this._scrollContentHeight + 2f);
         this._scrollContentHeight += this.GetTextHeight(this._shopSell) - 2f;
     }
@@ -541,8 +541,8 @@ public class ViewItemTip : ViewItemtipWithMenu
         }
         // The grid is treated as one column, so height grows by one cell per attribute. Example:
         // cell height 24, 3 attributes, spacing 4 gives 24 * 3 + 2 * 4 = 80.
-        int num = Mathf.CeilToInt((float)attrMap.Count);
-        float num2 = component4.cellSize.y * (float)num + (float)Math.Max(0, num - 1) * component4.spacing.y;
+        int num = Mathf.CeilToInt(attrMap.Count);
+        float num2 = component4.cellSize.y * num + Math.Max(0, num - 1) * component4.spacing.y;
         this._scrollContentHeight += num2;
     }
 
@@ -581,11 +581,11 @@ public class ViewItemTip : ViewItemtipWithMenu
             component2.color = this._contentColor;
             int num = list[0];
             string attriNameById = AttriUtil.GetAttriNameById(num);
-            string attriValue = AttriUtil.GetAttriValue(num, (int)((float)list[1] * (1f + additionalAttr / 100f)));
+            string attriValue = AttriUtil.GetAttriValue(num, (int)(list[1] * (1f + additionalAttr / 100f)));
             component2.text = string.Format("{0} +{1}", attriNameById, attriValue);
         }
-        int num2 = Mathf.CeilToInt((float)attrList.Count);
-        float num3 = component4.cellSize.y * (float)num2 + (float)Math.Max(0, num2 - 1) * component4.spacing.y;
+        int num2 = Mathf.CeilToInt(attrList.Count);
+        float num3 = component4.cellSize.y * num2 + Math.Max(0, num2 - 1) * component4.spacing.y;
         this._scrollContentHeight += num3;
     }
 
@@ -654,9 +654,9 @@ public class ViewItemTip : ViewItemtipWithMenu
                         // random upper limit by rate_value in ten-thousandths, floored. Example:
                         // attr_value 100, upLimit 200, rate_value 2500 gives 100 + floor(100 *
                         // 0.25) = 125.
-                        int num = attrInfo.attr_value + Mathf.FloorToInt(1f * ((float)upLimit - (float)attrInfo.attr_value) * (float)equipExtendData.rate_value / 10000f);
+                        int num = attrInfo.attr_value + Mathf.FloorToInt(1f * (upLimit - (float)attrInfo.attr_value) * equipExtendData.rate_value / 10000f);
                         string attriNameById = AttriUtil.GetAttriNameById(attrInfo.attr_id);
-                        string attriValue = AttriUtil.GetAttriValue(attrInfo.attr_id, (int)((float)num * (1f + additionalAttr / 100f)));
+                        string attriValue = AttriUtil.GetAttriValue(attrInfo.attr_id, (int)(num * (1f + additionalAttr / 100f)));
                         text = string.Format(text, attriNameById, attriValue);
                         component2.text = text;
                     }
@@ -665,15 +665,15 @@ public class ViewItemTip : ViewItemtipWithMenu
             else
             {
                 string attriNameById2 = AttriUtil.GetAttriNameById(attrInfo.attr_id);
-                string attriValue2 = AttriUtil.GetAttriValue(attrInfo.attr_id, (int)((float)attrInfo.attr_value * (1f + additionalAttr / 100f)));
+                string attriValue2 = AttriUtil.GetAttriValue(attrInfo.attr_id, (int)(attrInfo.attr_value * (1f + additionalAttr / 100f)));
                 // Without grid data the line is coloured with quality 0's colour and shows the
                 // unrolled value.
                 string text2 = "<color=#" + Quality.GetQualityColorStr(0) + ">{0}  +{1}</color>";
                 component2.text = string.Format(text2, attriNameById2, attriValue2);
             }
         }
-        int num2 = Mathf.CeilToInt((float)attrMap.Count);
-        float num3 = component4.cellSize.y * (float)num2 + (float)Math.Max(0, num2 - 1) * component4.spacing.y;
+        int num2 = Mathf.CeilToInt(attrMap.Count);
+        float num3 = component4.cellSize.y * num2 + Math.Max(0, num2 - 1) * component4.spacing.y;
         this._scrollContentHeight += num3;
     }
 
@@ -753,7 +753,7 @@ public class ViewItemTip : ViewItemtipWithMenu
             }
         }
         // Height counts one cell per filled socket, matching the one line added per stone.
-        float num2 = component3.cellSize.y * (float)num + (float)Math.Max(0, num - 1) * component3.spacing.y;
+        float num2 = component3.cellSize.y * num + Math.Max(0, num - 1) * component3.spacing.y;
         this._scrollContentHeight += num2;
     }
 
@@ -867,7 +867,7 @@ public class ViewItemTip : ViewItemtipWithMenu
                 }
             }
         }
-        float num2 = component3.cellSize.y * (float)num + (float)Math.Max(0, num - 1) * component3.spacing.y;
+        float num2 = component3.cellSize.y * num + Math.Max(0, num - 1) * component3.spacing.y;
         this._scrollContentHeight += num2;
     }
 
@@ -921,7 +921,7 @@ public class ViewItemTip : ViewItemtipWithMenu
                         PlayerEquipGridAllData playerEquipGridAllData = enumerator.Current.Value as PlayerEquipGridAllData;
                         // Only entries in bag type 3 count as worn; suit ids are compared as long
                         // because suit_id is unsigned.
-                        if (playerEquipGridAllData.equip_data != null && playerEquipGridAllData.equip_data.bag_type == 3 && (long)((ulong)playerEquipGridAllData.equip_data.suit_id) == (long)suitId)
+                        if (playerEquipGridAllData.equip_data != null && playerEquipGridAllData.equip_data.bag_type == 3 && (long)((ulong)playerEquipGridAllData.equip_data.suit_id) == suitId)
                         {
                             num2++;
                         }
@@ -939,7 +939,7 @@ public class ViewItemTip : ViewItemtipWithMenu
                     for (int i = 0; i < otherBodyEquipDynamicDatas.Count; i++)
                     {
                         ItemEquipInfo itemEquipInfo2 = otherBodyEquipDynamicDatas[i];
-                        if (itemEquipInfo2 != null && (long)((ulong)itemEquipInfo2.equipInfo.suit_id) == (long)suitId)
+                        if (itemEquipInfo2 != null && (long)((ulong)itemEquipInfo2.equipInfo.suit_id) == suitId)
                         {
                             num2++;
                         }
@@ -958,7 +958,7 @@ public class ViewItemTip : ViewItemtipWithMenu
         text.text = string.Format("{0}({1}/{2})", EquipUtil.GetEquipFixNameBySuitType(config2.Type, true) + config.Name, num, totalSuitNum);
         int num3 = 0;
         num3 += this.AddSuitExtAttr(gameObject, num, config, attrs);
-        float num4 = gridLayoutGroup.cellSize.y * (float)num3 + (float)Math.Max(0, num3 - 1) * gridLayoutGroup.spacing.y;
+        float num4 = gridLayoutGroup.cellSize.y * num3 + Math.Max(0, num3 - 1) * gridLayoutGroup.spacing.y;
         this._scrollContentHeight += num4;
     }
 
@@ -1073,7 +1073,7 @@ public class ViewItemTip : ViewItemtipWithMenu
         text.text = string.Format("{0}({1}/{2})", ModelManager.Get<HolyEquipModel>().GetSuitNameByStar(starNum), ModelManager.Get<HolyEquipModel>().GetBodyHolyEquipNumByStar(starNum), 10);
         int num = 0;
         num += this.AddHolyExtAttr(gameObject, suitEffectByStarNumEx, dictionary, attrs);
-        float num2 = gridLayoutGroup.cellSize.y * (float)num + (float)Math.Max(0, num - 1) * gridLayoutGroup.spacing.y;
+        float num2 = gridLayoutGroup.cellSize.y * num + Math.Max(0, num - 1) * gridLayoutGroup.spacing.y;
         this._scrollContentHeight += num2;
     }
 
@@ -1151,7 +1151,7 @@ public class ViewItemTip : ViewItemtipWithMenu
         text.text = string.Format("{0}({1}/{2})", suitBaseDataBySuitId.Name, ModelManager.Get<GodMarkModel>().GetBodySuitNumBySuitId(suitId), suitBaseDataBySuitId.SuitMembers.Count);
         int num = 0;
         num += this.AddGodMarkExtAttr(gameObject, suitId, attrs);
-        float num2 = gridLayoutGroup.cellSize.y * (float)num + (float)Math.Max(0, num - 1) * gridLayoutGroup.spacing.y;
+        float num2 = gridLayoutGroup.cellSize.y * num + Math.Max(0, num - 1) * gridLayoutGroup.spacing.y;
         this._scrollContentHeight += num2;
     }
 
@@ -1232,10 +1232,10 @@ public class ViewItemTip : ViewItemtipWithMenu
             this._txtTime.text = string.Format(LanguageManager.GetWord(1000280), LanguageManager.GetWord(1000281));
         }
         int num = 10;
-        float num2 = this.GetTextHeight(this._txtTime) + (float)num;
+        float num2 = this.GetTextHeight(this._txtTime) + num;
         // The line is placed 10 units below the current content and the height advanced by text
         // height plus those 10.
-        this.SetY(this._txtTime.rectTransform, -this._scrollContentHeight - (float)num);
+        this.SetY(this._txtTime.rectTransform, -this._scrollContentHeight - num);
         this._scrollContentHeight += num2;
     }
 

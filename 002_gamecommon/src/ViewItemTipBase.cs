@@ -564,7 +564,7 @@ public abstract class ViewItemTipBase : UIViewBase
         // or other items, show the plain number.
         if (_template.petItemType == (int)GameUtil.PetCardType.EPetCard && _template.Level <= 4)
         {
-            _dynamicText.text = LanguageManager.GetWord(1000284) + PetNewDefine.numberToString[(int)_template.Level] + LanguageManager.GetWord(1000285);
+            _dynamicText.text = LanguageManager.GetWord(1000284) + PetNewDefine.numberToString[_template.Level] + LanguageManager.GetWord(1000285);
         }
         else
         {

@@ -116,7 +116,7 @@ public class ViewLottery : ToggleView
 				// Angle for item index: index 0 gives 45*8-22 = 338; index 8 and up returns 0
 				// early.
 				int result = 45 * (8 - index) - 22;
-				float _result = (float)(result);
+				float _result = result;
 				if (_result < 0)
 				{
 						return _result + 360;

@@ -307,7 +307,7 @@ public class ViewSuit : EquipSubView
     private void OnSelectEquipItem(object obj)
     {
         var view = obj as Suit_EquipItem;
-        _curSelectEquipItem = (Suit_EquipItem)view;
+        _curSelectEquipItem = view;
         Util.SetActiveExt(_noEquipPanel, _curSelectEquipItem == null);
         Util.SetActiveExt(_rightPanel, _curSelectEquipItem != null);
         // Select_Equip_Suit_Part is set only when the item has data; otherwise it keeps its last

@@ -487,7 +487,7 @@ public class WingModel : ModelBase
             ConfigWinglevelconfig baseData = ConfigManager.GetConfig<ConfigWinglevelconfig>(WingDetailInfo.level);
             if (baseData != null)
             {
-                ConfigWinglevelconfig data = baseData as ConfigWinglevelconfig;
+                ConfigWinglevelconfig data = baseData;
                 List<int> skillList = StringUtil.FormatStr2IntList(data.WingSkillList);
                 if (skillList.Contains(skillId))
                 {

@@ -30,7 +30,7 @@ public class WingRunes : DailyActivityItemBase
         for (int i = 0; i < 2; i++)
         {
             listTo.Add(this.GetComponent<Toggle>("togglesruns/Toggle" + i));
-            UIEventListener.Get(listTo[i].gameObject)._param = (int)i;
+            UIEventListener.Get(listTo[i].gameObject)._param = i;
             UIEventListener.Get(listTo[i].gameObject)._onClick = ClickMerege;
 
         }

@@ -57,7 +57,7 @@ public class AnswerBoxItemView
 			}
 			_name.text = element.ItemName;
 			_cell.templateId = _itemid;
-			_cell.count = (long)(1);
+			_cell.count = 1;
 
 		}
 	}

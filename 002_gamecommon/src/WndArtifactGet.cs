@@ -192,7 +192,7 @@ public class WndArtifactGet:WndBase
         var str = Util.ConvertToVerticalStr(_baseData.ArtifactName);
         _artifactNameText.text = str;
 
-        var  gangCApcfg = ConfigManager.GetConfig<ConfigCareerinstroduce>(RoleControl.SelfData.CareerId) as ConfigCareerinstroduce;
+        var  gangCApcfg = ConfigManager.GetConfig<ConfigCareerinstroduce>(RoleControl.SelfData.CareerId);
        var  gangName = Util.ConvertToVerticalStr(gangCApcfg.career);
         _gangNameText.text = gangName;
 

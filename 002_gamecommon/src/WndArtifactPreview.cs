@@ -157,7 +157,7 @@ using BRIBETEC.UI;
                 var attr = _baseData.BaseAttrs[i];
                 _attributeItems[i].SetData(attr[0],attr[1]);
             }
-            ConfigSkillconfig cfg = ConfigManager.GetConfig<ConfigSkillconfig>(_baseData.SkillId) as ConfigSkillconfig;
+            ConfigSkillconfig cfg = ConfigManager.GetConfig<ConfigSkillconfig>(_baseData.SkillId);
             _skillDescText.text = cfg.Desc;
             _skillIcon.SetIcon("ui/skillicon", cfg.IconName);
             _artifactNameText.text = _baseData.ArtifactName;

@@ -125,7 +125,7 @@ public class WndAsyncPVP : BaseSubView {
         // example, slot 4 sits at -382 + 4 * 190 = 378.
         for (int idx = 0; idx < 5; ++idx) {
             RoleInfo roleInfo = new RoleInfo();
-            GameObject go = GameObject.Instantiate(_goItem) as GameObject;
+            GameObject go = GameObject.Instantiate(_goItem);
             go.name = "item_" + idx;
             RectTransform rt = go.GetComponent<RectTransform>();
             // worldPositionStays false keeps the prefab's local layout so anchoredPosition below

@@ -104,7 +104,7 @@ public class WndBag : WndBase
         _cellTemplate = GetGameObject("CommonItemCell");
         _goSelectBorder = GetGameObject("selectBorder");
 
-        _bagView = new ItemRoomView((int)ModelConst.Room_Type_Bag);
+        _bagView = new ItemRoomView(ModelConst.Room_Type_Bag);
         _bagView.needUpdateTipState = false;
         _bagView.onArrange = OnArrangeRoom;
         _bagView.onHide = OnHideRoom;
@@ -117,7 +117,7 @@ public class WndBag : WndBase
         _equipGo = GetGameObject("EquipView");
         Util.SetActiveExt(_equipGo, false);
 
-        _warehouseView = new ItemRoomView((int)ModelConst.Room_Type_Storage);
+        _warehouseView = new ItemRoomView(ModelConst.Room_Type_Storage);
         _warehouseView.onArrange = OnArrangeRoom;
         _warehouseView.onHide = OnHideRoom;
         _warehouseView.onClickCell = OnClickCell;
@@ -482,7 +482,7 @@ public class WndBag : WndBase
         if (_tab == (int)BagTab.Bag)
         {
             _equipView.Show();
-            _bagView.Show((int)ModelConst.Room_Type_Bag);
+            _bagView.Show(ModelConst.Room_Type_Bag);
             _warehouseView.Hide();
             _bagComposeView.Hide();
             _equipComposeView.Hide();
@@ -491,8 +491,8 @@ public class WndBag : WndBase
         else if (_tab == (int)BagTab.Warehouse)
         {
             _equipView.Hide();
-            _bagView.Show((int)ModelConst.Room_Type_Bag);
-            _warehouseView.Show((int)ModelConst.Room_Type_Storage);
+            _bagView.Show(ModelConst.Room_Type_Bag);
+            _warehouseView.Show(ModelConst.Room_Type_Storage);
             _bagComposeView.Hide();
             _equipComposeView.Hide();
             _holyEquipView.Hide();

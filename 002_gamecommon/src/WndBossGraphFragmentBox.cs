@@ -258,7 +258,7 @@ public class WndBossGraphFragmentBox : WndBase
         UpdateExpBarText();
         // Fill ratio of current exp to the level's exp cap, e.g. 30/120 gives 0.25. A zero cap
         // gives a non-finite value.
-        percent = (float)curExp / (float)maxExp;
+        percent = curExp / (float)maxExp;
         _imgCurLvExp.fillAmount = percent;
         UpdateNormalAttriView();
     }

@@ -357,7 +357,7 @@ public class WndBossInfo : WndBase
                 }
 
                 _imgBloodMinus.SetActive(true);
-                float percent = (float)(_minusEndTime - ServerTime.seconds) / minusTime;
+                float percent = (_minusEndTime - ServerTime.seconds) / minusTime;
                 var newColor = _imgBloodMinus.color;
                 newColor.a = percent;
                 _imgBloodMinus.color = newColor;

@@ -211,7 +211,7 @@ public class WndChangeHeadIcon : WndBase
     {
         BagEvent e = (BagEvent)o;
         // Only item-bag changes can alter the cost item count, so other bags are ignored.
-        if ((int)ModelConst.Room_Type_Bag != e.roomType)
+        if (ModelConst.Room_Type_Bag != e.roomType)
         {
             return;
         }

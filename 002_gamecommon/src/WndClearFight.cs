@@ -166,7 +166,7 @@ public class WndClearFight : WndBase
         SendClearFightReq(0);
         // With no best floor the divisor is 0, so the float division yields NaN or Infinity
         // instead of throwing.
-        float progress = ((float)_model.curDayTowerNum / (float)_model.historyMaxTowerNum);
+        float progress = (_model.curDayTowerNum / (float)_model.historyMaxTowerNum);
         UpdateProgress(progress);
         UpdateDesTextView();
     }
@@ -234,7 +234,7 @@ public class WndClearFight : WndBase
         {
             _timerId = TimerManager.Regist(_sendReqTime, SendClearFightReq);
         }
-        float progress = ((float)towerNum / (float)_model.historyMaxTowerNum);
+        float progress = (towerNum / (float)_model.historyMaxTowerNum);
         UpdateProgress(progress);
         UpdateDesTextView();
         // Reaching the best floor ends clearing; SendClearFightReq then finds no next floor and

@@ -473,7 +473,7 @@ public class WndCommonActivityNewYear : WndBase
                     // flight. The fraction (endTime - now) / (_dur * 1000) goes from 1 down to 0.
                     // With a start scale of 1 and _endScale of 0.179, halfway through gives 0.5 *
                     // 0.821 + 0.179 = 0.590.
-                    var resultDis = (float)(endTime - ServerTime.seconds) / ((float)_dur * 1000) * dis + _endScale;
+                    var resultDis = (endTime - ServerTime.seconds) / ((float)_dur * 1000) * dis + _endScale;
                     copyGo.transform.localScale = resultDis;
                 });
 

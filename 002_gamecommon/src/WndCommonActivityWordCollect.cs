@@ -267,7 +267,7 @@ public class WndCommonActivityWordCollect : WndBase
                     }
 
                     _itemList[index].SetNumVisible(true);
-                    _itemList[index].SetQuality((byte) itemConfig.Quality);
+                    _itemList[index].SetQuality(itemConfig.Quality);
                     _itemList[index].SetIconBorderVisible(true);
 
                     // info[2] == 1 marks a bound reward; the marker is shown only for the gift

@@ -288,7 +288,7 @@ public class WndDailyActivites : WndBase
     {
         // The cast to object tests for a real null reference without Unity's overloaded equality;
         // the list becomes null only after Dispose.
-        if (IsVisible && (object)activitesList != null)
+        if (IsVisible && activitesList != null)
         {
             if (RoleControl.SelfData != null)
             {
@@ -303,7 +303,7 @@ public class WndDailyActivites : WndBase
 
     private void OnPoughLimitLvChangeHander(object obj)
     {
-        if (IsVisible && (object)activitesList != null)
+        if (IsVisible && activitesList != null)
         {
             if (RoleControl.SelfData != null)
             {
@@ -346,7 +346,7 @@ public class WndDailyActivites : WndBase
         _checkTime = 0.5f;
 
 
-        if ((object)activitesList != null)
+        if (activitesList != null)
         {
             foreach (var item in activitesList)
             {
@@ -354,7 +354,7 @@ public class WndDailyActivites : WndBase
             }
         }
 
-        if ((object)activityTypeList != null)
+        if (activityTypeList != null)
         {
             DailyActivitesModel dailyActivityModel = ModelManager.Get<DailyActivitesModel>();
             
@@ -545,7 +545,7 @@ public class WndDailyActivites : WndBase
 
     void OnDoubleActivityChangeHander(object obj)
     {
-        if ((object)activitesList != null)
+        if (activitesList != null)
         {
             foreach (var item in activitesList)
             {
@@ -617,7 +617,7 @@ public class WndDailyActivites : WndBase
         if (IsVisible)
         {
             int state = ControlManager.Get<AnswerControl>().state;
-            if ((object)activitesList != null)
+            if (activitesList != null)
             {
                 foreach (var item in activitesList)
                 {
@@ -639,7 +639,7 @@ public class WndDailyActivites : WndBase
         {
             conReward.Dispose();
         }
-        if ((object)activitesList != null)
+        if (activitesList != null)
         {
             foreach (var item in activitesList)
             {

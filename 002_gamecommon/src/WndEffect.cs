@@ -289,7 +289,7 @@ public class WndEffect : WndBase
 		{
 			for(int i = 0 ; i < needNum ; i++)
 			{
-				GameObject obj = (GameObject)GameObject.Instantiate(list[0].gameObject);
+				GameObject obj = GameObject.Instantiate(list[0].gameObject);
 				if(obj != null)
 				{
 					obj.name = (list.Count + 2 + i).ToString();

@@ -182,7 +182,7 @@ public class WndExpProgressBar : WndBase
             ConfigManager.GetConfig<ConfigPlayergrowth>(_roleModel.SelfScenePlayer.player.level);
         if (config != null)
         {
-            float percent = (float) (ModelManager.Get<RoleModel>().SelfScenePlayer.player.experience)/
+            float percent = ModelManager.Get<RoleModel>().SelfScenePlayer.player.experience /
                             (float) (config.NeedExp);
             _initPercent = percent;
         }
@@ -194,7 +194,7 @@ public class WndExpProgressBar : WndBase
         {
             ConfigPlayergrowth config =
                 ConfigManager.GetConfig<ConfigPlayergrowth>(_roleModel.SelfScenePlayer.player.level);
-            float percent = (float) (_roleModel.SelfScenePlayer.player.experience)/(float) (config.NeedExp);
+            float percent = _roleModel.SelfScenePlayer.player.experience / (float) (config.NeedExp);
             // On a level-up, the bar first fills to 1 over one second. The timer then restarts it
             // from 0 at the new level's ratio.
             if (_lastLv != _roleModel.SelfScenePlayer.player.level)
@@ -232,7 +232,7 @@ public class WndExpProgressBar : WndBase
     {
         ConfigPlayergrowth config =
             ConfigManager.GetConfig<ConfigPlayergrowth>(_roleModel.SelfScenePlayer.player.level);
-        float percent = (float) (_roleModel.SelfScenePlayer.player.experience)/(float) (config.NeedExp);
+        float percent = _roleModel.SelfScenePlayer.player.experience / (float) (config.NeedExp);
         _expSlider.value = 0;
         if (null != _effectGo)
         {

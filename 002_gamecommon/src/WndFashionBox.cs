@@ -210,7 +210,7 @@ public class WndFashionBox : WndBase
             needExpStr = this._fashionModel.fashionBoxItemInfo.nextLvFashionDressWardrobe.NeedExp.ToString ();
             this._txtcurLvFashionExp.text = nowExpStr + "/" + needExpStr;
             // Fraction of the next level's NeedExp. For example, 300/1200 gives a fill of 0.25.
-            lvPercent = (float)this._fashionModel.fashionBoxItemInfo.exp / (float)this._fashionModel.fashionBoxItemInfo.nextLvFashionDressWardrobe.NeedExp;            
+            lvPercent = _fashionModel.fashionBoxItemInfo.exp / (float)this._fashionModel.fashionBoxItemInfo.nextLvFashionDressWardrobe.NeedExp;            
         } else {
             this._txtcurLvFashionExp.text = nowExpStr;
         }

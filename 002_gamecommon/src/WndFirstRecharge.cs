@@ -147,7 +147,7 @@ public class WndFirstRecharge : WndBase
         var rewardGoodsStr2DList = StringUtil.FormatStr2Int2D(sex == 0 ? _firstRechargeData.MaleItemList : _firstRechargeData.FemaleItemList);
         var showData = ModelManager.Get<PayModel>().GetPayTaskRewardList(rewardGoodsStr2DList);
         //show items
-        _scrollView.SetDatas(((IEnumerable)showData).Cast<object>().ToList());
+        _scrollView.SetDatas(showData.Cast<object>().ToList());
         //根据活动数据判断领取领取提示
         _firstDynamicData = _payModel.GetTotalRechargeDataById(_firstRechargeData.ID);
         // A record with id 0 counts as no top-up, so the recharge button shows instead of claim.

@@ -407,7 +407,7 @@ public class WndFormation : WndBase
             {
                 // The bag count is checked again only when the player confirms, since the bag can
                 // change while the dialog is open.
-                var itemNum = ModelManager.Get<BagModel>().GetRoom((int)ModelConst.Room_Type_Bag).NumOf(ItemUseList[0]);
+                var itemNum = ModelManager.Get<BagModel>().GetRoom(ModelConst.Room_Type_Bag).NumOf(ItemUseList[0]);
                 if (itemNum < ItemUseList[1])
                 {
                     QuickTips.ShowMsg(itemName + LanguageManager.GetWord(1000604));
@@ -462,7 +462,7 @@ public class WndFormation : WndBase
 
         if (structMapData == null || structMapData.count <= 1) return;
         BagModel bagModel = ModelManager.Get<BagModel>();
-        ItemRoom room = bagModel.GetRoom((int)ModelConst.Room_Type_Bag);
+        ItemRoom room = bagModel.GetRoom(ModelConst.Room_Type_Bag);
 
         uint startId = 11001;
         for (uint i = 0; i < 11; i++)

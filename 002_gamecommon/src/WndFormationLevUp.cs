@@ -299,7 +299,7 @@ resName);
         FormationModel model = ModelManager.Get<FormationModel>();
         List<FormationAddExpUseItem> items = new List<FormationAddExpUseItem>();
         // Copies the selections into a list, because the request takes a list.
-        IDictionaryEnumerator it = (IDictionaryEnumerator)_itemUseDict.GetEnumerator();
+        IDictionaryEnumerator it = _itemUseDict.GetEnumerator();
         while (it.MoveNext())
         {
             FormationAddExpUseItem item = it.Entry.Value as FormationAddExpUseItem;

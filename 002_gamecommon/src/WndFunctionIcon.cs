@@ -1261,7 +1261,7 @@ public class WndFunctionIcon : WndBase
     {
         if (_go != null)
         {
-            OnRecordCanFeed((object)true);
+            OnRecordCanFeed(true);
         }
     }
 
@@ -1725,7 +1725,7 @@ public class WndFunctionIcon : WndBase
         if (_curState == TaskTeamDisplayState.Hide)
         {
             _ctrBtnIcon.transform.localEulerAngles = new Vector3(0, 0, 270);
-            _grid3.gameObject.transform.localPosition = _grid3OriPos + new Vector3(0, (float)(count * 85 + 10), 0);
+            _grid3.gameObject.transform.localPosition = _grid3OriPos + new Vector3(0, count * 85 + 10, 0);
         }
         else if (_curState == TaskTeamDisplayState.Display)
         {
@@ -1749,13 +1749,13 @@ public class WndFunctionIcon : WndBase
         {
             _curState = TaskTeamDisplayState.Hide;
             tp.from = _grid3OriPos;
-            tp.to = _grid3OriPos + new Vector3(0, (float)(count * 85 + 10), 0);
+            tp.to = _grid3OriPos + new Vector3(0, count * 85 + 10, 0);
             MainUIModel.Grid3Operation = 0;
         }
         else if (_curState == TaskTeamDisplayState.Hide)
         {
             _curState = TaskTeamDisplayState.Display;
-            tp.from = _grid3OriPos + new Vector3(0, (float)(count * 85 + 10), 0);
+            tp.from = _grid3OriPos + new Vector3(0, count * 85 + 10, 0);
             tp.to = _grid3OriPos;
             MainUIModel.Grid3Operation = 1;
         }

@@ -136,11 +136,11 @@ public class WndGainWay : WndBase
         WndItemTipBase tip = null;
         if (_item == null)
         {
-            tip = ViewManager.Get<WndTemplateItemTip>() as WndItemTipBase;
+            tip = ViewManager.Get<WndTemplateItemTip>();
         }
         else
         {
-            tip = ViewManager.Get<WndItemTip>() as WndItemTipBase;
+            tip = ViewManager.Get<WndItemTip>();
         }
 
         if (null == tip)

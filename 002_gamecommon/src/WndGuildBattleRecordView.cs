@@ -122,7 +122,7 @@ public class WndGuildBattleRecordView : WndBase
     private void ClickTips()
     {
         WndPopup dialog = ViewManager.Get<WndPopup>();
-        dialog.Show(LanguageManager.GetWord(1001064), LanguageManager.GetWord(61010), false, (Dictionary<string, Action<string>>)null);
+        dialog.Show(LanguageManager.GetWord(1001064), LanguageManager.GetWord(61010), false, null);
     }
 
     private void SetView()

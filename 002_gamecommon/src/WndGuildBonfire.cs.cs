@@ -188,7 +188,7 @@ public class WndGuildBonfire : WndBase
                 addition = config.addition;
             }
         }
-        float fill = (float)bonfireHelper.guildCount / totalTime;
+        float fill = bonfireHelper.guildCount / totalTime;
         _imgBarFg.fillAmount = fill;
         int fireNeedCount = (int)ConfigManager.GetConfig<ConfigConstconfig>(60801).ConstValue;
         int timeCount = (int)ConfigManager.GetConfig<ConfigConstconfig>(60802).ConstValue;

@@ -31,7 +31,7 @@ public class WndGuildContributionExchange : WndBase
         _totalTxt = GetComponent<UnityEngine.UI.Text>("totalTxt");
 
         _icon = GetComponent<UnityEngine.UI.Image>("bgs/icon1");
-        MoneyUtil.GetMoneyIconSprite(_icon, (int)MoneyType.GUILD_CONTRIBUTION, false);
+        MoneyUtil.GetMoneyIconSprite(_icon, MoneyType.GUILD_CONTRIBUTION, false);
 
         _ownMoney = GetComponent<UnityEngine.UI.Text>("money");
         InitData();
@@ -46,7 +46,7 @@ public class WndGuildContributionExchange : WndBase
         // Shows what is left this week as max minus the weekly activity already used, for example
         // 1000 - 300 gives "700/1000".
         _totalTxt.text = (max - CommonDataManager.Get(CommonDataEnum.OnGuildWeeklyActivity).int_value) + "/" + max;
-        _ownMoney.text = BagModel.NumOwn((int)MoneyType.GUILD_CONTRIBUTION).ToString();
+        _ownMoney.text = BagModel.NumOwn(MoneyType.GUILD_CONTRIBUTION).ToString();
         for (int i = 0; i < _constCfgIds.Count; i++)
 		{
             GameObject ItemGo = GetGameObject("grid/item" + i);
@@ -68,7 +68,7 @@ public class WndGuildContributionExchange : WndBase
         // The Unity object truth check skips the update once the text has been destroyed.
         if (_ownMoney)
         {
-            _ownMoney.text = BagModel.NumOwn((int)MoneyType.GUILD_CONTRIBUTION).ToString();
+            _ownMoney.text = BagModel.NumOwn(MoneyType.GUILD_CONTRIBUTION).ToString();
         }
     }
 

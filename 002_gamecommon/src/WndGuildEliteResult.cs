@@ -65,14 +65,14 @@ public class WndGuildEliteResult : WndBase
 
             //左边
             info = new PlayerInfo();
-            id = UnityEngine.Object.Instantiate(playerprefab) as GameObject;
+            id = UnityEngine.Object.Instantiate(playerprefab);
             id.transform.SetParent(team1, false);
             info.Init(id);
             _bluePlayerInfoList.Add(info);
             info.IsVisible = false;
 
             info = new PlayerInfo();
-            id = UnityEngine.Object.Instantiate(playerprefab2) as GameObject;
+            id = UnityEngine.Object.Instantiate(playerprefab2);
             id.transform.SetParent(team2, false);
             info.Init(id);
             _redPlayerInfoList.Add(info);
@@ -183,7 +183,7 @@ public class WndGuildEliteResult : WndBase
         // Order follows dictionary enumeration, not the amount of damage.
         foreach (var item in DataList)
         {
-            DamageGuildEliateBattleInfoData Item = item.Value as DamageGuildEliateBattleInfoData;
+            DamageGuildEliateBattleInfoData Item = item.Value;
             if (Item.isInmyteam)
             {
                 if (blueIndex < 5)
@@ -223,7 +223,7 @@ public class WndGuildEliteResult : WndBase
 
         foreach (var item in allData)
         {
-            DamageGuildEliateBattleInfoData Item = item.Value as DamageGuildEliateBattleInfoData;
+            DamageGuildEliateBattleInfoData Item = item.Value;
             if (Item.isInmyteam)
             {
                 allDamageMy += Item.att;

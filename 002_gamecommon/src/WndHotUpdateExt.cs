@@ -87,7 +87,7 @@ public class WndHotUpdateExt : WndBase
         {
             // TotalBytes is non-zero here, because an empty list sets IsAllLoaded and returns
             // above.
-            float progress = (float)_control.LoadedBytes / (float)_control.TotalBytes;
+            float progress = _control.LoadedBytes / (float)_control.TotalBytes;
             _txtProgress.text = string.Format(_language2, _control.LoadedCount,_control.TotalCount, (int)(progress * 100));
             _imgProgressFront.fillAmount = progress;
             _txtLoadedSize.text = string.Format(_language3,

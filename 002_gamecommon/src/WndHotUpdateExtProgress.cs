@@ -67,7 +67,7 @@ public class WndHotUpdateExtProgress : WndBase
         }
         if(_control.IsLoading || force)
         {
-            float progress = (float)_control.LoadedBytes / (float)_control.TotalBytes;
+            float progress = _control.LoadedBytes / (float)_control.TotalBytes;
             _imgFront.fillAmount = progress;
             // Truncated percentage, e.g. 0.996 shows 99%.
             int p = (int)(progress * 100);

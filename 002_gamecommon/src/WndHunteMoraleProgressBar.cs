@@ -64,7 +64,7 @@ public class WndHunteMoraleProgressBar : WndBase
         bool is_red = RoleControl.SelfData._side == HunteUtil.Red_Camp;
         // Example: a morale of 300 against a maximum of 1000 gives a fill of 0.3; values outside
         // the range are clamped to 0 to 1.
-        float percent = (float)(is_red ? model.sceneInfo.red_morale : model.sceneInfo.blue_morale) / (float)HunteUtil.Max_Morale;
+        float percent = (is_red ? model.sceneInfo.red_morale : model.sceneInfo.blue_morale) / (float)HunteUtil.Max_Morale;
         percent = Mathf.Clamp01(percent);
         _expSlider.value = percent;
     }

@@ -161,7 +161,7 @@ public class WndHunteProcess : WndBase
         {
             ConfigConstconfig config = ConfigManager.GetConfig<ConfigConstconfig>(19322);
             // The attack bar runs for a configured time and then calls back to end itself.
-            tw_process = TweenSliderValue.Begin(((Component)sld_process).gameObject, (int)config.ConstValue,1, AttackTweenCallBack);
+            tw_process = TweenSliderValue.Begin(sld_process.gameObject, (int)config.ConstValue,1, AttackTweenCallBack);
             tw_process.style = Tweener.Style.Once;
             tw_process.ResetToBeginning();
             tw_process.enabled = true;
@@ -170,7 +170,7 @@ public class WndHunteProcess : WndBase
         {
             ConfigConstconfig config = ConfigManager.GetConfig<ConfigConstconfig>(19323);
             // The defend bar has no end callback and loops until the window is hidden.
-            tw_process = TweenSliderValue.Begin(((Component)sld_process).gameObject, (float)config.ConstValue,1, null);
+            tw_process = TweenSliderValue.Begin(sld_process.gameObject, (float)config.ConstValue,1, null);
             tw_process.style = Tweener.Style.Loop;
             tw_process.ResetToBeginning();
             tw_process.enabled = true;

@@ -40,7 +40,7 @@ public class InceptionRankItem : UIScrollItem
         string str = null;
         if (time >= 60)
         {
-            str = Util.FormatTime((float)time, TimeFormatType.Min_Sec, "{0}分{1}秒");
+            str = Util.FormatTime(time, TimeFormatType.Min_Sec, "{0}分{1}秒");
         }
         else
         {

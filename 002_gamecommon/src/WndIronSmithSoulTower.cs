@@ -277,7 +277,7 @@ public class WndIronSmithSoulTower: WndBase
 
     private void OnButtonHelpClicked()
     {
-        ViewManager.Get<WndPopup>().Show(LanguageManager.GetWord(1000343), LanguageManager.GetWord(425), false, (Dictionary<string, Action<string>>)null);
+        ViewManager.Get<WndPopup>().Show(LanguageManager.GetWord(1000343), LanguageManager.GetWord(425), false, null);
     }
 
 
@@ -465,7 +465,7 @@ public class WndIronSmithSoulTower: WndBase
             return;
 
         _itemCell.templateId = rewardData[0];
-        _itemCell.count = (int)rewardData[1];
+        _itemCell.count = rewardData[1];
     }
 
 

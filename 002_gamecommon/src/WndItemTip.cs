@@ -186,7 +186,7 @@ public class WndItemTip:WndItemTipBase
         {
             return null;
         }
-        if (_info.template.Type == (int)ItemEnum.PetArmour || _info.roomType == (int)RoomType.PET_ARMOR)
+        if (_info.template.Type == (int)ItemEnum.PetArmour || _info.roomType == RoomType.PET_ARMOR)
         {
             return null;
         }
@@ -211,7 +211,7 @@ public class WndItemTip:WndItemTipBase
             }
             return null;
         }
-        else if (_info.template.Type == (int)ItemEnum.PetEquip && _info.roomType == (int)ModelConst.Room_Type_PetEquipBag)
+        else if (_info.template.Type == (int)ItemEnum.PetEquip && _info.roomType == ModelConst.Room_Type_PetEquipBag)
         {
             var pet = ModelManager.Get<PetEquipModel>();
             if (pet == null)
@@ -226,7 +226,7 @@ public class WndItemTip:WndItemTipBase
             var equipInfo = ModelManager.Get<BagModel>().PetEquip.GetItem(template.PartType - 1) as ItemEquipInfo;
             return equipInfo;
         }
-        else if (_info.template.Type == (int)ItemEnum.MountEquip && _info.roomType == (int)ModelConst.Room_Type_MountEquipBag)
+        else if (_info.template.Type == (int)ItemEnum.MountEquip && _info.roomType == ModelConst.Room_Type_MountEquipBag)
         {
             var pet = ModelManager.Get<MountEquipModel>();
             if (pet == null)
@@ -241,7 +241,7 @@ public class WndItemTip:WndItemTipBase
             var equipInfo1 = ModelManager.Get<BagModel>().MountEquip.GetItem(template.PartType - 1) as ItemEquipInfo;
             return equipInfo1;
         }
-        else if (_info.template.Type == (int)ItemEnum.HOLYEQUIP && _info.roomType == (int)ModelConst.Room_Type_HolyBag)
+        else if (_info.template.Type == (int)ItemEnum.HOLYEQUIP && _info.roomType == ModelConst.Room_Type_HolyBag)
         {
             if (!(_info is ItemEquipInfo))
                 return null;
@@ -253,7 +253,7 @@ public class WndItemTip:WndItemTipBase
             var holyEquipInfo = ModelManager.Get<BagModel>().HolyEquip.GetItem(template.PartType - 1) as ItemEquipInfo;
             return holyEquipInfo;
         }
-        else if (_info.template.Type == (int)ItemEnum.GodMark && _info.template.SubType == 0 && _info.roomType == (int)ModelConst.Room_Type_ShenyinBag)
+        else if (_info.template.Type == (int)ItemEnum.GodMark && _info.template.SubType == 0 && _info.roomType == ModelConst.Room_Type_ShenyinBag)
         {
             if (!(_info is ItemEquipInfo))
                 return null;
@@ -269,9 +269,9 @@ public class WndItemTip:WndItemTipBase
         {
             // Ordinary equipment compares only from the bag with equipment open, or from the
             // listed bag range while the guild window is shown.
-            if (_info.roomType != (int)ModelConst.Room_Type_Bag || !BagModel.IsEquipOpen)//随身背包
+            if (_info.roomType != ModelConst.Room_Type_Bag || !BagModel.IsEquipOpen)//随身背包
             {
-                if (_info.roomType < (int)RoomType.BAG_CHAOS && _info.roomType > (int)RoomType.BAG_ARENA || !ViewManager.Get<WndGuild>().IsVisible)
+                if (_info.roomType < RoomType.BAG_CHAOS && _info.roomType > RoomType.BAG_ARENA || !ViewManager.Get<WndGuild>().IsVisible)
                 {
                     return null;
                 }
@@ -330,7 +330,7 @@ public class WndItemTip:WndItemTipBase
         var room = bm.GetRoom(_info.roomType);
         if (room != null)
         {
-            _info = room.GetItem(_info.slot) as ItemInfo;
+            _info = room.GetItem(_info.slot);
 
             if (_info == null || _info.count <= 0 || be.delList.Contains(_info.slot))
             {

@@ -88,7 +88,7 @@ public class WndItemTipArrow : WndBase
         _leftBtn.onClick.AddListener(LeftBtnClick);
         _rightBtn.onClick.AddListener(RightBtnClick);
 
-        _room = ModelManager.Get<BagModel>().GetRoom((int)ModelConst.Room_Type_Bag);
+        _room = ModelManager.Get<BagModel>().GetRoom(ModelConst.Room_Type_Bag);
     }
     public override void Update()
     {

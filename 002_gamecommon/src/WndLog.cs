@@ -77,7 +77,7 @@ public class WndLog:WndBase
         {
         while (_strLogList.Count != 0)
         {
-            GameObject logGameObject = UnityEngine.Object.Instantiate(_txtLog.gameObject) as GameObject;
+            GameObject logGameObject = UnityEngine.Object.Instantiate(_txtLog.gameObject);
             logGameObject.AddComponent<Canvas>();
             logGameObject.SetActive(true);
             Text txtLog = logGameObject.GetComponent<Text>();

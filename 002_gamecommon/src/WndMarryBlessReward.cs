@@ -116,7 +116,7 @@ public class WndMarryBlessReward : WndBase
 
             IconHelper rewardItemIconHelper = _rewardList[i];
             rewardItemIconHelper.SetIcon(cfg.Icon);
-            rewardItemIconHelper.SetQuality((int)cfg.Quality);
+            rewardItemIconHelper.SetQuality(cfg.Quality);
             rewardItemIconHelper.SetNum(_rewardVoList[i].num.ToString());
             rewardItemIconHelper.SetNumVisible(_rewardVoList[i].num > 1);
             rewardItemIconHelper.SetVisible(false);

@@ -291,7 +291,7 @@ public class WndMarryImmortalChange : WndBase
             return;
         }
 
-        ConfigImmortalappearance cfgData = _curSelectItem.GetBaseData() as ConfigImmortalappearance;
+        ConfigImmortalappearance cfgData = _curSelectItem.GetBaseData();
         if (cfgData != null)
         {
             ShowModelEffect(cfgData.ID);

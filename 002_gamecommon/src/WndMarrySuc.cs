@@ -64,8 +64,8 @@ public class WndMarrySuc : WndBase
     {
         base.OnShow();
 
-        HeaderUtil.SetHeadIcon(_imgHeadA, (int)RoleControl.SelfPlayerData.head_id, ImageShape.Square);
-        HeaderUtil.SetHeadIcon(_imgHeadB, (int)ModelManager.Get<LoveModel>().LoverHeadId, ImageShape.Square);
+        HeaderUtil.SetHeadIcon(_imgHeadA, RoleControl.SelfPlayerData.head_id, ImageShape.Square);
+        HeaderUtil.SetHeadIcon(_imgHeadB, ModelManager.Get<LoveModel>().LoverHeadId, ImageShape.Square);
 
         bool hasFinish = LoveUtil.HasFinishTwicePurpose();
 

@@ -649,7 +649,7 @@ public class WndMobaFight : WndBase
                 txt_blue_tower_blood.gameObject.SetActive(true);
             }
             // Truncates to two decimals as a percentage: 0.56789 gives 5678 / 100 = 56.78%.
-            txt_blue_tower_blood.text = string.Format("{0}%", (float)(int)(hp * 10000) / 100f);
+            txt_blue_tower_blood.text = string.Format("{0}%", (int)(hp * 10000) / 100f);
 
             sld_blue_tower_blood.value = hp;
         }
@@ -660,7 +660,7 @@ public class WndMobaFight : WndBase
                 go_red_tower_blood.SetActive(true);
                 txt_red_tower_blood.gameObject.SetActive(true);
             }
-            txt_red_tower_blood.text = string.Format("{0}%", (float)(int)(hp * 10000) / 100f);
+            txt_red_tower_blood.text = string.Format("{0}%", (int)(hp * 10000) / 100f);
 
             sld_red_tower_blood.value = hp;
         }

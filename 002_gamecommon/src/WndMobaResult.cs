@@ -445,9 +445,9 @@ public class WndMobaResult : WndBase
             if (totalBear== 0)
                 totalBear = 1;
 
-            float exporterPer = (float)reportInfo.total_hurt_value / (float)totalExport;
-            float damagePer = (float)reportInfo.hurt_player_value / (float)totalDamage;
-            float bearPer = (float)reportInfo.hurted_value / (float)totalBear;
+            float exporterPer = reportInfo.total_hurt_value / (float)totalExport;
+            float damagePer = reportInfo.hurt_player_value / (float)totalDamage;
+            float bearPer = reportInfo.hurted_value / (float)totalBear;
 
             _sldExport.value = exporterPer;
             _sldDamage.value = damagePer;

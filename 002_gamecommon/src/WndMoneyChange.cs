@@ -393,7 +393,7 @@ public class WndMoneyChange : WndBase
     /// </summary>
     private void MoneyChangeHandler(ConfigShopconfig template)
     {
-        if (!BuyUtil.CheckBuy((int)template.MoneyType, template.Price))
+        if (!BuyUtil.CheckBuy(template.MoneyType, template.Price))
         {
             return;
         }

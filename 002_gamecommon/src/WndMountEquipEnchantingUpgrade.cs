@@ -65,7 +65,7 @@ public class WndMountEquipEnchantingUpgrade : WndBase
                 return;
             }
             // The request carries the part and the gem socket index passed in through SetParam.
-            _equipModel.OnMsgRequestMountEquipAttachGhost((uint)_equiPart, (int)this._curghostInfo.index);
+            _equipModel.OnMsgRequestMountEquipAttachGhost((uint)_equiPart, _curghostInfo.index);
             IsVisible = false;
         });
 
@@ -176,7 +176,7 @@ public class MountEquipEnchantingUpgrade_Item
         {
             _cell.templateId = data.item_id;
             // Same key scheme as the operate list: item_id * 100 + lv.
-            var config = ConfigManager.GetConfig<ConfigMountrongzhulevel>((int)data.item_id * 100 + data.lv);
+            var config = ConfigManager.GetConfig<ConfigMountrongzhulevel>(data.item_id * 100 + data.lv);
             if (config != null)
             {
                 _nameText.text = config.Name;

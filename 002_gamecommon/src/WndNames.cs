@@ -1157,7 +1157,7 @@ public class WndNames : WndBase
                 if (null != topInfo._imgEnergy)
                 {
                     RolePlayerBaseData player = data as RolePlayerBaseData;
-                    topInfo._imgEnergy.fillAmount = (float)player.hunteproactive / (float)HunteUtil.Max_Spirit;
+                    topInfo._imgEnergy.fillAmount = player.hunteproactive / (float)HunteUtil.Max_Spirit;
                 }
             }
         }
@@ -1189,7 +1189,7 @@ public class WndNames : WndBase
         // compares against the current value and plays no animation.
         if (topInfo.lastAbsort <= 0)
         {
-            topInfo.lastAbsort = (float)data.AbosorbHP;
+            topInfo.lastAbsort = data.AbosorbHP;
         }
         if (null != topInfo._imgBlood)
         {
@@ -1216,7 +1216,7 @@ public class WndNames : WndBase
                 // The shield bar is drawn behind the blood bar, so it shows as the segment from
                 // life to life plus shield. Example: life 500, shield 200, max 1000 gives a blood
                 // fill of 0.5 and a shield fill of 0.7.
-                topInfo._imgBloodDun.fillAmount = ((float)data.Life + (float)data.AbosorbHP) / (float)data.MaxLife;
+                topInfo._imgBloodDun.fillAmount = ((float)data.Life + data.AbosorbHP) / (float)data.MaxLife;
                 // The loss animation runs on combined life plus shield, so damage that only eats
                 // shield still animates.
                 if (topInfo.lastHp + topInfo.lastAbsort != data.Life + data.AbosorbHP)
@@ -1230,7 +1230,7 @@ public class WndNames : WndBase
             }
         }
         // This is stored after drawing so the next update can compare against it.
-        topInfo.lastAbsort = (float)data.AbosorbHP;
+        topInfo.lastAbsort = data.AbosorbHP;
     }
 
     protected override void InitUI()

@@ -611,7 +611,7 @@ public class WndNationWar : WndBase
 
             // The name background depends on the origin server, not on the current owner. The
             // logged-in server's own origin city gets the "_0012_1" image.
-            _imgServerNameBg.SetIcon("ui/nationwar", cityVo.OriginServiceId == (uint)ModelManager.Get<LoginModel>().loginedServerForeId ? "qita_0012_1" : "qita_0010_1");
+            _imgServerNameBg.SetIcon("ui/nationwar", cityVo.OriginServiceId == ModelManager.Get<LoginModel>().loginedServerForeId ? "qita_0012_1" : "qita_0010_1");
             var noneOwn = cityVo.Camp == (int) NationWarControl.NationWarCityType.Battle;
             _txtServerName.SetActive(!noneOwn);
             _imgServerNameBg.SetVisible(!noneOwn);

@@ -672,7 +672,7 @@ public class WndNpcTalk : WndBase
     /// </summary>
     private GameObject AddBtnItem(string name, Action callback = null)
     {
-        GameObject go = GameObject.Instantiate(_goBtn) as GameObject;
+        GameObject go = GameObject.Instantiate(_goBtn);
         go.transform.SetParent(_goBtn.transform.parent, false);
         Util.GetComponent<Text>(go, "txt").text = name;
         go.SetActive(true);
@@ -680,7 +680,7 @@ public class WndNpcTalk : WndBase
         // The button's index in _goBtnList becomes its click parameter. OnBtnItemClick reads the
         // first _taskInfoList.Count indices as tasks and the rest as positions in _strFuncList, so
         // buttons must be added in that same order.
-        l._param = (int)_goBtnList.Count;
+        l._param = _goBtnList.Count;
         if (null == callback)
         {
             l._onClick = OnBtnItemClick;

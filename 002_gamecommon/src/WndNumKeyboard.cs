@@ -83,7 +83,7 @@ public class WndNumKeyboard : WndBase
 		_jiantou.gameObject.SetActive (_showTriangle);
 
 		if (_autoSetPos) {
-			Vector3 pos = (Vector3)PositionUtil.ScreenPos2UIPos(Input.mousePosition);
+			Vector3 pos = PositionUtil.ScreenPos2UIPos(Input.mousePosition);
 			// Subtracting half the UI size turns a bottom-left based UI position into one relative
 			// to the centre. For example, with a width of 1280, x 640 becomes 0.
 			float x = pos.x - GlobalDefine.UI_WIDTH / 2f;

@@ -79,7 +79,7 @@ public class WndOnceNames : WndBase
         // UpdateItemCount.
         _gridScroller.UpdateItemCount(_contents.Count);
 
-        Vector3 mousePos = (Vector3)PositionUtil.ScreenPos2UIPos(Input.mousePosition);
+        Vector3 mousePos = PositionUtil.ScreenPos2UIPos(Input.mousePosition);
         // Mouse position converted to centre-relative coordinates, the same way as the number pad.
         float x  = mousePos.x - GlobalDefine.UI_WIDTH / 2f;
         float y = mousePos.y - GlobalDefine.UI_HEIGHT / 2f;

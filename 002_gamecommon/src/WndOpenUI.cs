@@ -364,7 +364,7 @@ public class WndOpenUI : WndBase
             _mainuiWnd.Grid(functionIconGo.name).Reposition(true, null);
         }
         // For zoneId 2 while MainUIState is 0, the icon flies to the strength button instead.
-        if (_curOpenCfg.zoneId == 2 && (int)GlobalDefine.MainUIState == 0)
+        if (_curOpenCfg.zoneId == 2 && GlobalDefine.MainUIState == 0)
         {
             ts = ViewManager.Get<WndFunctionIcon>().strengthBtnTr;
         }

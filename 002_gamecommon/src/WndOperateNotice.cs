@@ -113,7 +113,7 @@ public class WndOperateNotice : WndBase
                 }
                 else if (jumpArr2[1] == "WndReward")
                 {
-                    ViewManager.Get<WndReward>().Show((int)(value));
+                    ViewManager.Get<WndReward>().Show(value);
                 }
             }
         }

@@ -56,7 +56,7 @@ public class WndPersonalsDeclaration : WndBase {
         var roleModel = ModelManager.Get<RoleModel>();
 
         _intput.text = "";
-        HeaderUtil.SetHeadIcon(_iconImg, (int)roleModel.SelfScenePlayer.head_id, ImageShape.Cycle, SetImgSize.SetNativeSize);
+        HeaderUtil.SetHeadIcon(_iconImg, roleModel.SelfScenePlayer.head_id, ImageShape.Cycle, SetImgSize.SetNativeSize);
 
         // Constant 96015 holds "itemId,count". The toggle label shows the count and the item's
         // name.

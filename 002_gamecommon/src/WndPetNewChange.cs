@@ -215,7 +215,7 @@ public class WndPetNewChange : WndBase {
         List<int> singleCost = costs[0];
         // The first cost entry is [itemId, count]; only that item is shown and checked.
         _useItem.templateId = singleCost[0];
-        int currentItemCount = (int) _itemRoom.NumOf (_useItem.templateId, true);
+        int currentItemCount = _itemRoom.NumOf(_useItem.templateId, true);
 
         // Config ids are 1000 * petId + level, so id + 1 is the next level; when that is missing
         // the pet is maxed and "0/0" is shown.

@@ -182,7 +182,7 @@ public class WndPetNewEquipSelect : WndBase
                     ConfigItemBase tConfigItemEquip = ConfigManager.GetConfig<ConfigItemBase>(itemInfo.templateId);
                     int baseExp = tConfigItemEquip.PetExp*itemInfo.count;
                     // Bonus is truncated per item: base 150 at 0.1 adds 15, giving 165.
-                    _expPoint += baseExp + (int)((float)baseExp * _addPrecent);
+                    _expPoint += baseExp + (int)(baseExp * _addPrecent);
                     // Callers clear the dictionary first, so the branches here only guard
                     // duplicate uids within one pass.
                     if (!_selectEquipDict.ContainsKey(itemInfo.uid))

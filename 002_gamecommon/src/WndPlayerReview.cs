@@ -175,7 +175,7 @@ public class WndPlayerReview : WndBase
 				Util.GetComponent<Image>(_equipCellGoList[pos].gameObject, "equipCell").gameObject.SetActive(false);
 				_tempList.Add(itemInfo);
 			}
-			roleEquipCell.SetSlot(itemInfo, pos, (int)ModelConst.Room_Type_EquipBag, true);
+			roleEquipCell.SetSlot(itemInfo, pos, ModelConst.Room_Type_EquipBag, true);
 			// Operate state 0 hides action hints, since another player's gear can't be used.
 			roleEquipCell.SetOperateState(0);	// 去掉操作提示符
 			
@@ -229,7 +229,7 @@ public class WndPlayerReview : WndBase
 	void OnBagUpdate(object obj)
 	{
 		BagEvent bagEvent = (BagEvent)obj;
-		if((int)ModelConst.Room_Type_EquipBag == bagEvent.roomType)
+		if(ModelConst.Room_Type_EquipBag == bagEvent.roomType)
 		{
 			UpdateEquipView();
 		}

@@ -69,7 +69,7 @@ public class WndPreviewNextTerm : WndBase
 
             ConfigItemBase itemConfig = ConfigManager.GetConfig<ConfigItemBase>(_shopConfig.ItemID);
             _icon.SetIcon(itemConfig.Folder, itemConfig.Icon, false);
-            _icon.SetQuality((byte)itemConfig.Quality);
+            _icon.SetQuality(itemConfig.Quality);
             _txtName.text = itemConfig.ItemName;
             _txtMoney.text = _shopConfig.Price.ToString();
             _txtDiscount.text = _shopConfig.Discount.ToString();

@@ -184,7 +184,7 @@ public class WndQuickStallView : WndBase
         // Unit price is rounded up: 101 for 10 items shows 11.
         _txtList[1].text = Mathf.Ceil((float)_data.sellPrice / _data.itemData.num).ToString();
         // The stored unit price is multiplied by ten and rounded up for the third field.
-        string singleItemPrice = Mathf.CeilToInt((float)(_data.itemData.price * 10)).ToString();
+        string singleItemPrice = Mathf.CeilToInt(_data.itemData.price * 10).ToString();
         _txtList[2].text = singleItemPrice;
 	}
 

@@ -115,7 +115,7 @@ public class WndRequestBuyTip : WndBase
 			num = (int)config.ConstValue;
 		}
 		// Payout rounds down: price 1234 at 20% tax gives floor(1234 * 80 / 100) = 987.
-		int num2 = Mathf.FloorToInt((float)(_totalPrice * (100 - num)) / 100f);
+		int num2 = Mathf.FloorToInt(_totalPrice * (100 - num) / 100f);
 		_descText.text = string.Format(LanguageManager.GetWord(1002213), num2);
 		// Non-VIPs are shown as VIP level 0.
 		_taxText.text = string.Format(LanguageManager.GetWord(1002214), _vipModel.isVip ? _vipModel.vipLv : 0, num);

@@ -276,7 +276,7 @@ public class WndRoleAttriTab
         {
             _expText.text = AttriInfo.curExp.ToString() + "/" + configPlayergrowth.NeedExp.ToString();
             // Example: 300 of 1200 experience fills the bar to 0.25.
-            _expImage.fillAmount = (float)AttriInfo.curExp / (float)configPlayergrowth.NeedExp;
+            _expImage.fillAmount = AttriInfo.curExp / (float)configPlayergrowth.NeedExp;
         }
 
         _qiexueImage.rectTransform.sizeDelta = new Vector2(_qiXueImgOriWidth * percent, _qiexueImage.rectTransform.rect.height);

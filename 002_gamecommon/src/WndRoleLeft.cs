@@ -333,7 +333,7 @@ public class WndRoleLeft
         BagEvent e = (BagEvent)obj;
         // Only equip-room changes redraw the slots. The fashion red dot is refreshed for every bag
         // change, because bag contents feed FashionNeedShowRedPoint.
-        if ((int)ModelConst.Room_Type_EquipBag == e.roomType)
+        if (ModelConst.Room_Type_EquipBag == e.roomType)
         {
             UpdateEquipView();
         }
@@ -398,7 +398,7 @@ public class WndRoleLeft
             Util.GetComponent<Image>(_equipCellGoList[i].gameObject, "equipCell").gameObject.SetActive(null == item);
             // The cell gets its display position i as its slot. The item itself comes from the
             // remapped slot in _equipCellOrderList.
-            cell.SetSlot(item, i, (int)ModelConst.Room_Type_EquipBag, true);
+            cell.SetSlot(item, i, ModelConst.Room_Type_EquipBag, true);
             cell.SetIconRaycast(!(item == null));
             EquipGridData equipGridData = EquipUtil.GetEquipGridInfo(_equipCellOrderList[i]);
             // The strength level is only set when grid data exists. Otherwise the cell keeps
@@ -426,7 +426,7 @@ public class WndRoleLeft
                 // Slot 14 goes into the first special cell. That cell is built without the level
                 // and strength badges.
                 item1 = bagModel.Equip.GetItem(14);
-                cell1.SetSlot(item1, 14, (int)ModelConst.Room_Type_EquipBag, true);
+                cell1.SetSlot(item1, 14, ModelConst.Room_Type_EquipBag, true);
             }
 
             if (null != item1)

@@ -70,8 +70,8 @@ public class WndRoleListMenu : WndBase
     public override void Init()
     {
         base.Init();
-        _selfCanReportLv = (int)ConstManager.GetConstCfgIntValue(740003, 100);
-        _theReporterLv = (int)ConstManager.GetConstCfgIntValue(740004, 100);
+        _selfCanReportLv = ConstManager.GetConstCfgIntValue(740003, 100);
+        _theReporterLv = ConstManager.GetConstCfgIntValue(740004, 100);
         _friendModel = ModelManager.Get<FriendModel>();
         _roleModel = ModelManager.Get<RoleModel>();
         EventManager.Regist(EventEnum.OnMouseClickDown, MouseClickDownHandler);
@@ -743,7 +743,7 @@ public class WndRoleListMenu : WndBase
                         {
                             var channels = ConfigManager.GetConfig<ConfigDailyactivites>(35);
                             if (channels != null)
-                                GlobalDefine.ChessLV = (int) channels.MinLevel;
+                                GlobalDefine.ChessLV = channels.MinLevel;
                         }
 
                     }
@@ -1183,7 +1183,7 @@ public class WndRoleListMenu : WndBase
                 return;
             }
             // The player id is narrowed to uint for the report window.
-            uint pid = (uint)_info.playerId;
+            uint pid = _info.playerId;
             string pName = _info.name;
             UIManager.Instance.GetWndIntance<WndReportII>().Show(pid, pName);
         }

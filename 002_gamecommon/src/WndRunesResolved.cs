@@ -180,7 +180,7 @@ public class WndRunesResolved : WndBase
         var iter = _runeModel.getRuneItemInfoDic.GetEnumerator();
         while (iter.MoveNext())
         {
-            var item = iter.Current.Value as RuneItemInfo;
+            var item = iter.Current.Value;
             if (item.selectedToResolve && item.isInsert == false)
             {
                 if (item.runeLvCfg != null&&item.runeLvCfg.DecomposeExp.Count>=2)

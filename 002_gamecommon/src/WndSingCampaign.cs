@@ -137,7 +137,7 @@ public class WndSingCampaign : WndBase
                 return;
             }
             ChatLinkRequestInfo data = new ChatLinkRequestInfo();
-            data.channel = (short)ChatChannel.Club;
+            data.channel = ChatChannel.Club;
             // The chat message is built from a system message template, with the competitor ID as
             // its first format argument.
             data.content = string.Format(ConfigManager.GetConfig<ConfigSystemmessage>(19200).Context, _competitor.competitor_id);

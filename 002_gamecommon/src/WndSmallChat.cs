@@ -732,11 +732,11 @@ public class WndSmallChat : WndBase
         {
             // Both branches give the same result: the window shows only when the main UI state is
             // Display, whether or not in battle.
-            if (SceneControl.IsInBattleScene && (int)GlobalDefine.MainUIState == (int)TaskTeamDisplayState.Display)
+            if (SceneControl.IsInBattleScene && GlobalDefine.MainUIState == (int)TaskTeamDisplayState.Display)
             {
                 _containerRT.anchoredPosition3D = _showPos;
             }
-            else if ((int)GlobalDefine.MainUIState == (int)TaskTeamDisplayState.Display)
+            else if (GlobalDefine.MainUIState == (int)TaskTeamDisplayState.Display)
             {
                 _containerRT.anchoredPosition3D = _showPos;
             }

@@ -272,7 +272,7 @@ public class WndSmallMap : WndBase
                 Transport t = roleList[i];
                 Vector3 pos = t.GetPos();
                 Vector2 uiPos = WorldPos2UIPos(pos);
-                go = GameObject.Instantiate(_imgTransport.gameObject) as GameObject;
+                go = GameObject.Instantiate(_imgTransport.gameObject);
                 go.SetActive(true);
                 Image img = go.GetComponent<Image>();
                 RectTransform rt = img.rectTransform;
@@ -286,7 +286,7 @@ public class WndSmallMap : WndBase
                 Transport t = roleList[i];
                 Vector3 pos = t.GetPos();
                 Vector2 uiPos = WorldPos2UIPos(pos);
-                go = GameObject.Instantiate(_txtName.gameObject) as GameObject;
+                go = GameObject.Instantiate(_txtName.gameObject);
                 go.SetActive(true);
                 Text txt = go.GetComponent<Text>();
                 txt.rectTransform.SetParent(_rtTxtNames, false);
@@ -305,7 +305,7 @@ public class WndSmallMap : WndBase
                 {
                     Vector3 pos = npc.GetPos();
                     Vector2 uiPos = WorldPos2UIPos(pos);
-                    go = GameObject.Instantiate(_txtName.gameObject) as GameObject;
+                    go = GameObject.Instantiate(_txtName.gameObject);
                     go.SetActive(true);
                     Text txt = go.GetComponent<Text>();
                     txt.rectTransform.SetParent(_rtTxtNames, false);
@@ -327,7 +327,7 @@ public class WndSmallMap : WndBase
                     pos.z = System.Convert.ToSingle(oneInfo[1]);
                     Vector2 uiPos = WorldPos2UIPos(pos);
 
-                    go = GameObject.Instantiate(_imgBoss.gameObject) as GameObject;
+                    go = GameObject.Instantiate(_imgBoss.gameObject);
                     go.SetActive(true);
                     Image img = go.GetComponent<Image>();
                     RectTransform rt = img.rectTransform;
@@ -335,7 +335,7 @@ public class WndSmallMap : WndBase
                     rt.anchoredPosition = uiPos;
                     _imgBossList.Add(img);
 
-                    go = GameObject.Instantiate(_txtName.gameObject) as GameObject;
+                    go = GameObject.Instantiate(_txtName.gameObject);
                     go.SetActive(true);
                     Text txt = go.GetComponent<Text>();
                     txt.rectTransform.SetParent(_rtTxtNames, false);
@@ -553,7 +553,7 @@ public class WndSmallMap : WndBase
         {
             GameObject go = null;
 
-            go = GameObject.Instantiate(_imgPoint.gameObject) as  GameObject;
+            go = GameObject.Instantiate(_imgPoint.gameObject);
             _goPosList.Add(go);
             go.name = i.ToString();
             go.SetActive(true);

@@ -148,7 +148,7 @@ public class WndStallBuyConfirm : WndBase
     {
         // The total is cast to int, so counts and prices are expected to keep the product in int
         // range.
-        int lackMoney = MoneyUtil.CheckLackMoneyNum(_config.MoneyType, (int)(_count * _syncObj.price));
+        int lackMoney = MoneyUtil.CheckLackMoneyNum(_config.MoneyType, _count * _syncObj.price);
         if(lackMoney > 0 && MoneyUtil.IsCanExchange(_config.MoneyType))
         {
             // The keyboard is closed first so the exchange window is not covered by it.

@@ -65,7 +65,7 @@ public class WndStoryDesc : WndBase
     {
         StoryDescData data = (StoryDescData)obj;
         word = data.content;
-        closeTime = (float)data.closeTime;
+        closeTime = data.closeTime;
         clickBack = data.callBack;
         // A new caption cancels the previous close timer, so the countdown restarts from this
         // caption's closeTime.

@@ -331,7 +331,7 @@ public class WndTeamCopy : WndBase
 			var listSettings = ModelManager.Get<SettingModel>().GetMergeChallenageTimesSetting(_dailyActivityId);
 			if (listSettings == null)
 				return;
-			ModelManager.Get<SettingModel>().RequestModifyPlayerSettingData((int)listSettings[0], 0);
+			ModelManager.Get<SettingModel>().RequestModifyPlayerSettingData(listSettings[0], 0);
 		}
 	}
 

@@ -369,7 +369,7 @@ public class WndTeamPanel : WndBase
             {
                 return;
             }
-            _model.ReqSetTarget((int)activityid, activity.MinLevel);
+            _model.ReqSetTarget(activityid, activity.MinLevel);
             _model.ReqTeamAutoMatch();
             QuickTips.ShowMsg(LanguageManager.GetWord( 4058));//自动匹配中
         }
@@ -400,7 +400,7 @@ public class WndTeamPanel : WndBase
         {
             return;
         }
-        _model.ReqSetTarget((int)activityId, activity.MinLevel);
+        _model.ReqSetTarget(activityId, activity.MinLevel);
         _model.ReqTeamAutoMatch();
         QuickTips.ShowMsg(LanguageManager.GetWord(4058));//自动匹配中
         IsVisible = true;

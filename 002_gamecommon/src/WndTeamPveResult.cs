@@ -363,7 +363,7 @@ public class WndTeamPveResult : WndBase
 			int createNum = totalNum-rewardItemList.Count;
 			for(int i=0;i<createNum;i++)
 			{
-				GameObject go = GameObject.Instantiate(go_reward) as GameObject;
+				GameObject go = GameObject.Instantiate(go_reward);
 				go.transform.parent = go_rewards.transform;
 				go.transform.localPosition = Vector3.zero;
 				go.transform.localScale = Vector3.one;

@@ -224,7 +224,7 @@ public class WndWantMarry : WndBase {
             return;
         }
         // A result above 0 is the amount of currency still missing for the ring.
-        int curNum = (int)MoneyUtil.CheckLackMoneyNum(_curSel.Ring.CoinID,_curSel.Ring.CoinCount);
+        int curNum = MoneyUtil.CheckLackMoneyNum(_curSel.Ring.CoinID, _curSel.Ring.CoinCount);
 
         // When the player lacks money and the currency can be exchanged, the exchange window opens
         // instead of buying.

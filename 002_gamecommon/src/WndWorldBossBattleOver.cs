@@ -32,12 +32,12 @@ public class WndWorldBossBattleOver : WndBase
             var nowTime = Util.GetServerTime();
             // The timer stops once the close time has passed, so the last shown value stays on
             // screen.
-            if ((long)_worldBossModel.WorldBossDungeonCloseTime < nowTime)
+            if (_worldBossModel.WorldBossDungeonCloseTime < nowTime)
             {
                 _timer.Stop();
                 return;
             }
-            txtTime.text = string.Format(LanguageManager.GetWord(1002301), Util.FormatTime((long)_worldBossModel.WorldBossDungeonCloseTime - nowTime, TimeFormatType.Min_Sec, "{0}:{1}"));
+            txtTime.text = string.Format(LanguageManager.GetWord(1002301), Util.FormatTime(_worldBossModel.WorldBossDungeonCloseTime - nowTime, TimeFormatType.Min_Sec, "{0}:{1}"));
         });
     }
 

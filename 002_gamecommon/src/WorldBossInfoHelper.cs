@@ -245,7 +245,7 @@ public class WorldBossInfoHelper
 			id = list.First().Id;
 		} else {
 			var list = BossInfoList.Where((WorldBossInfoVo v) => {
-				return ((int)v.BossType == 0) && (v.BossConfig.Floor == floor);
+				return (v.BossType == 0) && (v.BossConfig.Floor == floor);
 			}).OrderBy((WorldBossInfoVo v) => {
 				return v.Id;
 			}).ToList<WorldBossInfoVo>();

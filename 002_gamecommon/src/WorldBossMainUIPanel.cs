@@ -51,12 +51,12 @@ public class WorldBossMainUIPanel: PanelBase
                     if (time > 0)
                     {
                         _txtBossStatus.text = Util.FormatTime(_vo.NextBornTime - Util.GetServerTime(), TimeFormatType.Hour_Min_Sec_EX);
-                        ((Graphic)_txtBossStatus).color = color1;
+                        _txtBossStatus.color = color1;
                     }
                     else
                     {
                         _timer.Stop();
-                        ((Graphic)_txtBossStatus).color = color2;
+                        _txtBossStatus.color = color2;
                         _txtBossStatus.text = LanguageManager.GetWord(1001243);
                     }
                 }
@@ -75,7 +75,7 @@ public class WorldBossMainUIPanel: PanelBase
             _vo = vo;
             // Index 2 pads the name; both branches currently use the same padding.
             _txtBossInfo.text = string.Format("{0}{2} Lv.{1}", vo.Name, vo.Level,vo.Name.Length <= 2 ?"  ":"  " );
-            ((Graphic)_txtBossStatus).color = ColorUtil.HtmlColorToUnityColor("#20df3b");
+            _txtBossStatus.color = ColorUtil.HtmlColorToUnityColor("#20df3b");
             _txtBossStatus.text = LanguageManager.GetWord(1001243);
             // Rows are reused by the scroller, so the timer must be stopped for live bosses or it
             // would keep ticking for the row's previous boss.

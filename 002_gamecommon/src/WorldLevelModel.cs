@@ -95,7 +95,7 @@ public class WorldLevelModel : ModelBase
             ConfigWorldleveleffect iter = list[i] as ConfigWorldleveleffect;
             if (disLv >= iter.DvalueLeft && disLv <= iter.DvalueRight)
             {
-                _expRatio = (float)iter.Value / 100.0f;
+                _expRatio = iter.Value / 100.0f;
                 break;
             }
         }
@@ -107,7 +107,7 @@ public class WorldLevelModel : ModelBase
             ConfigWorldleveleffect iter = list[i] as ConfigWorldleveleffect;
             if (disLv >= iter.DvalueLeft && disLv <= iter.DvalueRight)
             {
-                _upGradeSkillRatio = (float)iter.ExVaule / 100.0f;
+                _upGradeSkillRatio = iter.ExVaule / 100.0f;
                 break;
             }
         }
@@ -124,7 +124,7 @@ public class WorldLevelModel : ModelBase
         get
         {
             DateTime serverOpenUI08 = ServerOpenDate;
-            DateTime oriDataUI08 = _zeroDate.AddSeconds((double)(ServerTime.seconds / 1000));
+            DateTime oriDataUI08 = _zeroDate.AddSeconds(ServerTime.seconds / 1000);
             TimeSpan diff = oriDataUI08 - serverOpenUI08;
             int diffDay = diff.Days + 1;
             return diffDay;

@@ -3,7 +3,7 @@
 /// </summary>
 public enum eCurrencyID
 {
-    Sliver = (int)MONEY_TYPE.MONEY_TYPE_COIN,
-    YuanBao = (int)MONEY_TYPE.MONEY_TYPE_YUANBAO,
-    BindYuanBao = (int)MONEY_TYPE.MONEY_TYPE_BIND_YUANBAO,
+    Sliver = MONEY_TYPE.MONEY_TYPE_COIN,
+    YuanBao = MONEY_TYPE.MONEY_TYPE_YUANBAO,
+    BindYuanBao = MONEY_TYPE.MONEY_TYPE_BIND_YUANBAO,
 }

@@ -41,7 +41,7 @@ public class PlayerSettings
         s.StrExt = doc.GetProperty("strExt").GetString();
         s.MaxSeconds = doc.GetProperty("maxSeconds").GetSingle();
         foreach (var d in doc.GetProperty("device").EnumerateObject())
-            s.Device[d.Name] = d.Value.ValueKind == JsonValueKind.Number ? (object)d.Value.GetInt64() : d.Value.GetString();
+            s.Device[d.Name] = d.Value.ValueKind == JsonValueKind.Number ? d.Value.GetInt64() : d.Value.GetString();
         return s;
     }
 }
