@@ -1037,9 +1037,9 @@ public class EquipComposeView:UIHelper
 		for (var i = 0; i < _toggleList.Count; i++)
 		{
 			int lv_limit = GetLevelLimit(i);
-			var b = level >= lv_limit;
-			Util.SetActiveExt(_toggleList[i].gameObject, b);
-			if (b)
+			var unlocked = level >= lv_limit;
+			Util.SetActiveExt(_toggleList[i].gameObject, unlocked);
+			if (unlocked)
 			{
 				count++;
 			}

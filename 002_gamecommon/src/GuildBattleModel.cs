@@ -156,13 +156,13 @@ public class GuildBattleModel : ModelBase, IGameAcivityHandler
         }
         if (removeList.Count > 0)
         {
-            var t = removeList.GetEnumerator();
-            while (t.MoveNext())
+            var removeIter = removeList.GetEnumerator();
+            while (removeIter.MoveNext())
             {
-                dicPlayerFightOverTime.Remove(t.Current);
+                dicPlayerFightOverTime.Remove(removeIter.Current);
                 // Each expired player gets a change event so the name colour can be refreshed once
                 // the cooldown ends.
-                EventManager.Send(EventEnum.GuildBattlePlayerCdChange, t.Current);
+                EventManager.Send(EventEnum.GuildBattlePlayerCdChange, removeIter.Current);
                 //ReceiveGuildBattlePlayerCd退战变色处理
             }
         }

@@ -422,15 +422,15 @@ public class GuildBossModel : ModelBase
             NetManager.SendMsg(msg);
         };
 
-        BanType b = BanOperatorManager.CheckOperator(BanOperator.EnterGuildBossScene);
+        BanType banType = BanOperatorManager.CheckOperator(BanOperator.EnterGuildBossScene);
         // Confirm means the player must agree before the enter request goes out; Forbid blocks it
         // with a tip.
-        if (b == BanType.Confirm)
+        if (banType == BanType.Confirm)
         {
             WndCommonConfirm.ShowConfirm(LanguageManager.GetWord(1000042), LanguageManager.GetError(460119), callback);
             return;
         }
-        else if (b == BanType.Forbid)
+        else if (banType == BanType.Forbid)
         {
             QuickTips.ShowMsg(LanguageManager.GetWord(1000074));
             return;

@@ -16,12 +16,12 @@ public static class StringBuilderCache
         // cached one in place.
         if (capacity <= MaxBuilderSize)
 		{
-			StringBuilder tmp = StringBuilderCache.CachedInstance;
-			if (tmp != null && capacity <= tmp.Capacity)
+			StringBuilder cached = StringBuilderCache.CachedInstance;
+			if (cached != null && capacity <= cached.Capacity)
             {                
 				StringBuilderCache.CachedInstance = null;
-				tmp.Length = 0; // We're stealing the cached instance, so need to clear it
-				return tmp;
+				cached.Length = 0; // We're stealing the cached instance, so need to clear it
+				return cached;
 			}
 		}
 		return new StringBuilder(capacity);
