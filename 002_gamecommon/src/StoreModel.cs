@@ -164,8 +164,7 @@ public class StoreModel : ModelBase
     public static ConfigShopconfig GetShopConfigByItemId(int id)
     {
         List<ConfigBase> configs = ConfigManager.GetConfigs<ConfigShopconfig>();
-        ConfigShopconfig item = configs.Find((ConfigBase i) => (i as ConfigShopconfig).ItemID == id) as ConfigShopconfig;
-        return item;
+        return configs.Find((ConfigBase i) => (i as ConfigShopconfig).ItemID == id) as ConfigShopconfig;
     }
 
     /// <summary>

@@ -86,12 +86,10 @@ public class StoreTab
     }
     public StoreSubTab GetSubTabById(int subTabId)
     {
-        var subTab = subTabList.Find((obj) =>
+        return subTabList.Find((obj) =>
         {
             return obj.subTabId == subTabId;
         });
-
-        return subTab;
     }
 }
 
