@@ -171,26 +171,26 @@ public class ViewItemTip : ViewItemtipWithMenu
             return;
         }
         this._shopSellGo.SetActive(true);
-        int num = 0;
-        int num2 = 0;
+        int priceSum = 0;
+        int priceCount = 0;
         for (int i = 0; i < this._item.buylist.Count; i++)
         {
             if (this._item.buylist[i] != 0)
             {
-                num += this._item.buylist[i];
-                num2++;
+                priceSum += this._item.buylist[i];
+                priceCount++;
             }
         }
         // Reached only if every entry after the first is zero too and the sum is zero; kept as a
         // second guard against dividing by a zero count.
-        if (num2 == 0 || num == 0)
+        if (priceCount == 0 || priceSum == 0)
         {
             this._shopSellGo.gameObject.SetActive(false);
             return;
         }
         // Displayed price is the ceiling of the mean of the non-zero buylist entries. Example:
         // buylist {30, 0, 45} sums to 75 over 2 entries, 37.5, shown as 38.
-        this._shopSell.text = LanguageManager.GetWord(16001) + "   " + Mathf.CeilToInt(num / (float)num2);
+        this._shopSell.text = LanguageManager.GetWord(16001) + "   " + Mathf.CeilToInt(priceSum / (float)priceCount);
         this.SetY(this._shopSellGo.GetComponent<RectTransform>(), -this._scrollContentHeight + 2f);
         this._scrollContentHeight += this.GetTextHeight(this._shopSell) - 2f;
     }
@@ -201,16 +201,16 @@ public class ViewItemTip : ViewItemtipWithMenu
         {
             // Items whose template is not ConfigItemequip fall back to the constant read from
             // config 1213 as their storage cost.
-            int num = this._specialPoint;
+            int storageCost = this._specialPoint;
             ConfigItemequip configItemequip = this._template as ConfigItemequip;
             if (configItemequip != null)
             {
-                num = configItemequip.HousePrice;
+                storageCost = configItemequip.HousePrice;
             }
             // Room types 6 and 7 always show green; for 8 and 9 the cost turns red when the
             // guild's storage points are below it.
-            Color color = (this.itemRoomType <= 7 || ModelManager.Get<GuildModel>().StorageHelper.GuildStoragePoint >= num) ? this._greenColor : this._redColor;
-            this._txtGuildStorePoint.text = num.ToString();
+            Color color = (this.itemRoomType <= 7 || ModelManager.Get<GuildModel>().StorageHelper.GuildStoragePoint >= storageCost) ? this._greenColor : this._redColor;
+            this._txtGuildStorePoint.text = storageCost.ToString();
             this._txtGuildStorePoint.color = color;
             this.SetY(this._goGuildStorePoint.GetComponent<RectTransform>(), -this._scrollContentHeight - 20f);
             this._scrollContentHeight += this.GetTextHeight(this._txtGuildStorePoint) + 20f;
@@ -250,7 +250,7 @@ public class ViewItemTip : ViewItemtipWithMenu
             // This lookup can still return null; every later use of equipGridData checks for it.
             equipGridData = EquipUtil.GetEquipGridInfo(configItemequip.PartType - 1);
         }
-        Dictionary<int, AttrInfo> dictionary = new Dictionary<int, AttrInfo>();
+        Dictionary<int, AttrInfo> baseAttrMap = new Dictionary<int, AttrInfo>();
         if (this.template.Type == 30)
         {
             ConfigItemstarsequip configItemstarsequip = this._template as ConfigItemstarsequip;
@@ -296,8 +296,8 @@ public class ViewItemTip : ViewItemtipWithMenu
             // (PartType - 1), not from the item itself, so the same numbers appear whichever item
             // of that part is inspected.
             PetEquipGridData petEquipGridInfo = ModelManager.Get<PetEquipModel>().GetPetEquipGridInfo(configItempetequip.PartType - 1);
-            Dictionary<int, AttrInfo> dictionary2 = new Dictionary<int, AttrInfo>();
-            Dictionary<int, int> dictionary3 = new Dictionary<int, int>();
+            Dictionary<int, AttrInfo> ghostAttrMap = new Dictionary<int, AttrInfo>();
+            Dictionary<int, int> ghostAttrSums = new Dictionary<int, int>();
             foreach (PetEquipGridGhost petEquipGridGhost in petEquipGridInfo.ghostlist)
             {
                 // Ghost entries at level 0 add nothing and are skipped before the config lookup.
@@ -311,39 +311,37 @@ public class ViewItemTip : ViewItemtipWithMenu
                             // Bonuses for the same attribute id from several ghosts are summed
                             // into one line. Example: two ghosts giving attribute 5 as +10 and +15
                             // show a single +25.
-                            if (dictionary3.ContainsKey(attriList[i][0]))
+                            if (ghostAttrSums.ContainsKey(attriList[i][0]))
                             {
-                                Dictionary<int, int> dictionary4;
-                                int key;
-                                (dictionary4 = dictionary3)[key = attriList[i][0]] = dictionary4[key] + attriList[i][1];
+                                ghostAttrSums[attriList[i][0]] += attriList[i][1];
                             }
                             else
                             {
-                                dictionary3.Add(attriList[i][0], attriList[i][1]);
+                                ghostAttrSums.Add(attriList[i][0], attriList[i][1]);
                             }
                         }
                     }
                 }
             }
-            if (dictionary3.Count > 0)
+            if (ghostAttrSums.Count > 0)
             {
-                int num = 0;
-                using (Dictionary<int, int>.Enumerator enumerator2 = dictionary3.GetEnumerator())
+                int index = 0;
+                using (Dictionary<int, int>.Enumerator sumEnumerator = ghostAttrSums.GetEnumerator())
                 {
-                    while (enumerator2.MoveNext())
+                    while (sumEnumerator.MoveNext())
                     {
                         // Keys are a running index 0, 1, 2 so AddAttr lists the summed attributes
                         // in enumeration order.
                         AttrInfo value = new AttrInfo
                         {
-                            attr_id = enumerator2.Current.Key,
-                            attr_value = enumerator2.Current.Value
+                            attr_id = sumEnumerator.Current.Key,
+                            attr_value = sumEnumerator.Current.Value
                         };
-                        dictionary2.Add(num, value);
-                        num++;
+                        ghostAttrMap.Add(index, value);
+                        index++;
                     }
                 }
-                this.AddAttr("淬灵属性", dictionary2, 0, 0f, null);
+                this.AddAttr("淬灵属性", ghostAttrMap, 0, 0f, null);
             }
             this._scrollContentHeight += 10f;
         }
@@ -353,13 +351,13 @@ public class ViewItemTip : ViewItemtipWithMenu
             List<List<int>> baseAttr = configItemmountequip.BaseAttr;
             this.AddAttr(LanguageManager.GetWord(1000270), baseAttr, this.GetBaseAttributeArrowState(), 0f);
             this._scrollContentHeight += 10f;
-            List<List<int>> list2 = StringUtil.FormatStr2Int2D(configItemmountequip.ExtendAttr, null, ',');
-            this.AddAttr(LanguageManager.GetWord(1000273), list2, this.GetBaseAttributeArrowState(), 0f);
+            List<List<int>> mountExtendAttr = StringUtil.FormatStr2Int2D(configItemmountequip.ExtendAttr, null, ',');
+            this.AddAttr(LanguageManager.GetWord(1000273), mountExtendAttr, this.GetBaseAttributeArrowState(), 0f);
             // Same scheme as the pet branch above: the viewer's mount grid for slot PartType - 1
             // supplies the bonuses, summed per attribute id.
             MountEquipGridData mountEquipGridInfo = ModelManager.Get<MountEquipModel>().GetMountEquipGridInfo(configItemmountequip.PartType - 1);
-            Dictionary<int, AttrInfo> dictionary5 = new Dictionary<int, AttrInfo>();
-            Dictionary<int, int> dictionary6 = new Dictionary<int, int>();
+            Dictionary<int, AttrInfo> mountGhostAttrMap = new Dictionary<int, AttrInfo>();
+            Dictionary<int, int> mountGhostAttrSums = new Dictionary<int, int>();
             foreach (MountEquipGridGhost mountEquipGridGhost in mountEquipGridInfo.ghostlist)
             {
                 if (mountEquipGridGhost.lv != 0u)
@@ -369,37 +367,35 @@ public class ViewItemTip : ViewItemtipWithMenu
                     {
                         for (int j = 0; j < attriList2.Count; j++)
                         {
-                            if (dictionary6.ContainsKey(attriList2[j][0]))
+                            if (mountGhostAttrSums.ContainsKey(attriList2[j][0]))
                             {
-                                Dictionary<int, int> dictionary4;
-                                int key;
-                                (dictionary4 = dictionary6)[key = attriList2[j][0]] = dictionary4[key] + attriList2[j][1];
+                                mountGhostAttrSums[attriList2[j][0]] += attriList2[j][1];
                             }
                             else
                             {
-                                dictionary6.Add(attriList2[j][0], attriList2[j][1]);
+                                mountGhostAttrSums.Add(attriList2[j][0], attriList2[j][1]);
                             }
                         }
                     }
                 }
             }
-            if (dictionary6.Count > 0)
+            if (mountGhostAttrSums.Count > 0)
             {
-                int num2 = 0;
-                using (Dictionary<int, int>.Enumerator enumerator4 = dictionary6.GetEnumerator())
+                int index = 0;
+                using (Dictionary<int, int>.Enumerator mountSumEnumerator = mountGhostAttrSums.GetEnumerator())
                 {
-                    while (enumerator4.MoveNext())
+                    while (mountSumEnumerator.MoveNext())
                     {
                         AttrInfo value2 = new AttrInfo
                         {
-                            attr_id = enumerator4.Current.Key,
-                            attr_value = enumerator4.Current.Value
+                            attr_id = mountSumEnumerator.Current.Key,
+                            attr_value = mountSumEnumerator.Current.Value
                         };
-                        dictionary5.Add(num2, value2);
-                        num2++;
+                        mountGhostAttrMap.Add(index, value2);
+                        index++;
                     }
                 }
-                this.AddAttr("熔铸属性", dictionary5, 0, 0f, null);
+                this.AddAttr("熔铸属性", mountGhostAttrMap, 0, 0f, null);
             }
             this._scrollContentHeight += 10f;
         }
@@ -417,11 +413,11 @@ public class ViewItemTip : ViewItemtipWithMenu
                         attr_id = baseAttr[k][0],
                         attr_value = baseAttr[k][1]
                     };
-                    dictionary.Add(k, value3);
+                    baseAttrMap.Add(k, value3);
                 }
                 // strengthAttrMap lets AddAttr append an enhancement value to any base attribute
                 // whose id appears in it.
-                this.AddAttr(LanguageManager.GetWord(1000270), dictionary, this.GetBaseAttributeArrowState(), 0f, itemEquipInfo.strengthAttrMap);
+                this.AddAttr(LanguageManager.GetWord(1000270), baseAttrMap, this.GetBaseAttributeArrowState(), 0f, itemEquipInfo.strengthAttrMap);
             }
         }
         else
@@ -439,7 +435,7 @@ public class ViewItemTip : ViewItemtipWithMenu
         // from the grid, so PerfectAttr must hold at least two entries.
         if (equipGridData != null && equipGridData.perfectattr != null && equipGridData.perfectattr.attr_id != 0 && equipGridData.perfectattr.attr_index != -1)
         {
-            Dictionary<int, AttrInfo> dictionary7 = new Dictionary<int, AttrInfo>();
+            Dictionary<int, AttrInfo> perfectAttrMap = new Dictionary<int, AttrInfo>();
             AttrInfo perfectattr = equipGridData.perfectattr;
             AttrInfo value4 = new AttrInfo
             {
@@ -450,12 +446,12 @@ public class ViewItemTip : ViewItemtipWithMenu
                 attr_value = configItemequip.PerfectAttr[1]
             };
             // The single entry is keyed 1; the key only affects ordering within this one-item map.
-            dictionary7.Add(1, value4);
-            this.AddAttr(LanguageManager.GetWord(1000272), dictionary7, 0, 0f, null);
+            perfectAttrMap.Add(1, value4);
+            this.AddAttr(LanguageManager.GetWord(1000272), perfectAttrMap, 0, 0f, null);
         }
         if (configItemequip != null && configItemequip.GodEquipAttr != null && configItemequip.GodEquipAttr.Count > 0)
         {
-            Dictionary<int, AttrInfo> dictionary8 = new Dictionary<int, AttrInfo>();
+            Dictionary<int, AttrInfo> godAttrMap = new Dictionary<int, AttrInfo>();
             for (int l = 0; l < configItemequip.GodEquipAttr.Count; l++)
             {
                 AttrInfo value5 = new AttrInfo
@@ -463,9 +459,9 @@ public class ViewItemTip : ViewItemtipWithMenu
                     attr_id = configItemequip.GodEquipAttr[l][0],
                     attr_value = configItemequip.GodEquipAttr[l][1]
                 };
-                dictionary8.Add(l, value5);
+                godAttrMap.Add(l, value5);
             }
-            this.AddAttr(LanguageManager.GetWord(1000273), dictionary8, 0, 0f, null);
+            this.AddAttr(LanguageManager.GetWord(1000273), godAttrMap, 0, 0f, null);
         }
         if (EquipUtil.GetGridStoneNum(itemEquipInfo) > 0)
         {
@@ -504,27 +500,27 @@ public class ViewItemTip : ViewItemtipWithMenu
         GameObject gameObject;
         GameObject item = gameObject = UGUITools.AddChild(this._attrListGo, this._attrGroupTemplate);
         this._attrGroups.Add(item);
-        RectTransform component = gameObject.GetComponent<RectTransform>();
-        this.SetY(component, -this._scrollContentHeight);
-        Text component2 = UGUITools.GetComponent<Text>(gameObject, "title");
-        component2.color = this._titleColor;
-        component2.text = title;
-        this._scrollContentHeight += this.GetTextHeight(component2) + 2f;
-        Image component3 = UGUITools.GetComponent<Image>(gameObject, "imgArrow");
-        this.UpdateArrowImage(component3, arrowState);
-        GameObject gameObject2 = UGUITools.Find(gameObject, "grid");
-        GridLayoutGroup component4 = gameObject2.GetComponent<GridLayoutGroup>();
-        Vector2 spacing = component4.spacing;
+        RectTransform groupRect = gameObject.GetComponent<RectTransform>();
+        this.SetY(groupRect, -this._scrollContentHeight);
+        Text label = UGUITools.GetComponent<Text>(gameObject, "title");
+        label.color = this._titleColor;
+        label.text = title;
+        this._scrollContentHeight += this.GetTextHeight(label) + 2f;
+        Image arrowImage = UGUITools.GetComponent<Image>(gameObject, "imgArrow");
+        this.UpdateArrowImage(arrowImage, arrowState);
+        GameObject gridGo = UGUITools.Find(gameObject, "grid");
+        GridLayoutGroup grid = gridGo.GetComponent<GridLayoutGroup>();
+        Vector2 spacing = grid.spacing;
         spacing.y = 4f;
-        component4.spacing = spacing;
+        grid.spacing = spacing;
         Dictionary<int, AttrInfo>.Enumerator enumerator = attrMap.GetEnumerator();
         while (enumerator.MoveNext())
         {
             AttrInfo attrInfo = enumerator.Current.Value;
-            GameObject gameObject3 = UGUITools.AddChild(gameObject2, this._attrTemplate);
-            this._attrs.Add(gameObject3);
-            component2 = gameObject3.GetComponent<Text>();
-            component2.color = this._contentColor;
+            GameObject lineGo = UGUITools.AddChild(gridGo, this._attrTemplate);
+            this._attrs.Add(lineGo);
+            label = lineGo.GetComponent<Text>();
+            label.color = this._contentColor;
             string attriNameById = AttriUtil.GetAttriNameById(attrInfo.attr_id);
             string attriValue = AttriUtil.GetAttriValue(attrInfo.attr_id, (int)(attrInfo.attr_value * (1f + additionalAttr / 100f)));
             // Attributes that also have a strengthening entry use the localised three-value format
@@ -532,18 +528,18 @@ public class ViewItemTip : ViewItemtipWithMenu
             if (strengthAttrMap != null && strengthAttrMap.ContainsKey(attrInfo.attr_id))
             {
                 AttrInfo attrInfo2 = strengthAttrMap[attrInfo.attr_id];
-                component2.text = string.Format(LanguageManager.GetWord(1000276), attriNameById, attriValue, attrInfo2.attr_value);
+                label.text = string.Format(LanguageManager.GetWord(1000276), attriNameById, attriValue, attrInfo2.attr_value);
             }
             else
             {
-                component2.text = string.Format("{0} +{1}", attriNameById, attriValue);
+                label.text = string.Format("{0} +{1}", attriNameById, attriValue);
             }
         }
         // The grid is treated as one column, so height grows by one cell per attribute. Example:
         // cell height 24, 3 attributes, spacing 4 gives 24 * 3 + 2 * 4 = 80.
-        int num = Mathf.CeilToInt(attrMap.Count);
-        float num2 = component4.cellSize.y * num + Math.Max(0, num - 1) * component4.spacing.y;
-        this._scrollContentHeight += num2;
+        int rowCount = Mathf.CeilToInt(attrMap.Count);
+        float gridHeight = grid.cellSize.y * rowCount + Math.Max(0, rowCount - 1) * grid.spacing.y;
+        this._scrollContentHeight += gridHeight;
     }
 
     /// <summary>
@@ -559,34 +555,34 @@ public class ViewItemTip : ViewItemtipWithMenu
         GameObject gameObject;
         GameObject item = gameObject = UGUITools.AddChild(this._attrListGo, this._attrGroupTemplate);
         this._attrGroups.Add(item);
-        RectTransform component = gameObject.GetComponent<RectTransform>();
-        this.SetY(component, -this._scrollContentHeight);
-        Text component2 = UGUITools.GetComponent<Text>(gameObject, "title");
-        component2.color = this._titleColor;
-        component2.text = title;
-        this._scrollContentHeight += this.GetTextHeight(component2) + 2f;
-        Image component3 = UGUITools.GetComponent<Image>(gameObject, "imgArrow");
-        this.UpdateArrowImage(component3, arrowState);
-        GameObject gameObject2 = UGUITools.Find(gameObject, "grid");
-        GridLayoutGroup component4 = gameObject2.GetComponent<GridLayoutGroup>();
-        Vector2 spacing = component4.spacing;
+        RectTransform groupRect = gameObject.GetComponent<RectTransform>();
+        this.SetY(groupRect, -this._scrollContentHeight);
+        Text label = UGUITools.GetComponent<Text>(gameObject, "title");
+        label.color = this._titleColor;
+        label.text = title;
+        this._scrollContentHeight += this.GetTextHeight(label) + 2f;
+        Image arrowImage = UGUITools.GetComponent<Image>(gameObject, "imgArrow");
+        this.UpdateArrowImage(arrowImage, arrowState);
+        GameObject gridGo = UGUITools.Find(gameObject, "grid");
+        GridLayoutGroup grid = gridGo.GetComponent<GridLayoutGroup>();
+        Vector2 spacing = grid.spacing;
         spacing.y = 4f;
-        component4.spacing = spacing;
+        grid.spacing = spacing;
         for (int i = 0; i < attrList.Count; i++)
         {
             List<int> list = attrList[i];
-            GameObject gameObject3 = UGUITools.AddChild(gameObject2, this._attrTemplate);
-            this._attrs.Add(gameObject3);
-            component2 = gameObject3.GetComponent<Text>();
-            component2.color = this._contentColor;
-            int num = list[0];
-            string attriNameById = AttriUtil.GetAttriNameById(num);
-            string attriValue = AttriUtil.GetAttriValue(num, (int)(list[1] * (1f + additionalAttr / 100f)));
-            component2.text = string.Format("{0} +{1}", attriNameById, attriValue);
+            GameObject lineGo = UGUITools.AddChild(gridGo, this._attrTemplate);
+            this._attrs.Add(lineGo);
+            label = lineGo.GetComponent<Text>();
+            label.color = this._contentColor;
+            int attrId = list[0];
+            string attriNameById = AttriUtil.GetAttriNameById(attrId);
+            string attriValue = AttriUtil.GetAttriValue(attrId, (int)(list[1] * (1f + additionalAttr / 100f)));
+            label.text = string.Format("{0} +{1}", attriNameById, attriValue);
         }
-        int num2 = Mathf.CeilToInt(attrList.Count);
-        float num3 = component4.cellSize.y * num2 + Math.Max(0, num2 - 1) * component4.spacing.y;
-        this._scrollContentHeight += num3;
+        int rowCount = Mathf.CeilToInt(attrList.Count);
+        float gridHeight = grid.cellSize.y * rowCount + Math.Max(0, rowCount - 1) * grid.spacing.y;
+        this._scrollContentHeight += gridHeight;
     }
 
     /// <summary>
@@ -598,27 +594,27 @@ public class ViewItemTip : ViewItemtipWithMenu
         GameObject gameObject;
         GameObject item = gameObject = UGUITools.AddChild(this._attrListGo, this._attrGroupTemplate);
         this._attrGroups.Add(item);
-        RectTransform component = gameObject.GetComponent<RectTransform>();
-        this.SetY(component, -this._scrollContentHeight);
-        Text component2 = UGUITools.GetComponent<Text>(gameObject, "title");
-        component2.color = this._titleColor;
-        component2.text = title;
-        this._scrollContentHeight += this.GetTextHeight(component2) + 2f;
-        Image component3 = UGUITools.GetComponent<Image>(gameObject, "imgArrow");
-        this.UpdateArrowImage(component3, arrowState);
-        GameObject gameObject2 = UGUITools.Find(gameObject, "grid");
-        GridLayoutGroup component4 = gameObject2.GetComponent<GridLayoutGroup>();
-        Vector2 spacing = component4.spacing;
+        RectTransform groupRect = gameObject.GetComponent<RectTransform>();
+        this.SetY(groupRect, -this._scrollContentHeight);
+        Text label = UGUITools.GetComponent<Text>(gameObject, "title");
+        label.color = this._titleColor;
+        label.text = title;
+        this._scrollContentHeight += this.GetTextHeight(label) + 2f;
+        Image arrowImage = UGUITools.GetComponent<Image>(gameObject, "imgArrow");
+        this.UpdateArrowImage(arrowImage, arrowState);
+        GameObject gridGo = UGUITools.Find(gameObject, "grid");
+        GridLayoutGroup grid = gridGo.GetComponent<GridLayoutGroup>();
+        Vector2 spacing = grid.spacing;
         spacing.y = 4f;
-        component4.spacing = spacing;
+        grid.spacing = spacing;
         Dictionary<int, AttrInfo>.Enumerator enumerator = attrMap.GetEnumerator();
         while (enumerator.MoveNext())
         {
             AttrInfo attrInfo = enumerator.Current.Value;
-            GameObject gameObject3 = UGUITools.AddChild(gameObject2, this._attrTemplate);
-            this._attrs.Add(gameObject3);
-            component2 = gameObject3.GetComponent<Text>();
-            component2.color = this._contentColor;
+            GameObject lineGo = UGUITools.AddChild(gridGo, this._attrTemplate);
+            this._attrs.Add(lineGo);
+            label = lineGo.GetComponent<Text>();
+            label.color = this._contentColor;
             // The grid data is resolved again for every attribute with the same rule as
             // UpdateEquipAttr; it depends only on the item, so the result is the same on each
             // pass.
@@ -645,7 +641,7 @@ public class ViewItemTip : ViewItemtipWithMenu
                     // of a name and value.
                     if (config == null)
                     {
-                        component2.text = LanguageManager.GetWord(1000277) + attrInfo.attr_id;
+                        label.text = LanguageManager.GetWord(1000277) + attrInfo.attr_id;
                     }
                     else
                     {
@@ -654,11 +650,11 @@ public class ViewItemTip : ViewItemtipWithMenu
                         // random upper limit by rate_value in ten-thousandths, floored. Example:
                         // attr_value 100, upLimit 200, rate_value 2500 gives 100 + floor(100 *
                         // 0.25) = 125.
-                        int num = attrInfo.attr_value + Mathf.FloorToInt(1f * (upLimit - (float)attrInfo.attr_value) * equipExtendData.rate_value / 10000f);
+                        int extendValue = attrInfo.attr_value + Mathf.FloorToInt(1f * (upLimit - (float)attrInfo.attr_value) * equipExtendData.rate_value / 10000f);
                         string attriNameById = AttriUtil.GetAttriNameById(attrInfo.attr_id);
-                        string attriValue = AttriUtil.GetAttriValue(attrInfo.attr_id, (int)(num * (1f + additionalAttr / 100f)));
+                        string attriValue = AttriUtil.GetAttriValue(attrInfo.attr_id, (int)(extendValue * (1f + additionalAttr / 100f)));
                         text = string.Format(text, attriNameById, attriValue);
-                        component2.text = text;
+                        label.text = text;
                     }
                 }
             }
@@ -668,13 +664,13 @@ public class ViewItemTip : ViewItemtipWithMenu
                 string attriValue2 = AttriUtil.GetAttriValue(attrInfo.attr_id, (int)(attrInfo.attr_value * (1f + additionalAttr / 100f)));
                 // Without grid data the line is coloured with quality 0's colour and shows the
                 // unrolled value.
-                string text2 = "<color=#" + Quality.GetQualityColorStr(0) + ">{0}  +{1}</color>";
-                component2.text = string.Format(text2, attriNameById2, attriValue2);
+                string lineFormat = "<color=#" + Quality.GetQualityColorStr(0) + ">{0}  +{1}</color>";
+                label.text = string.Format(lineFormat, attriNameById2, attriValue2);
             }
         }
-        int num2 = Mathf.CeilToInt(attrMap.Count);
-        float num3 = component4.cellSize.y * num2 + Math.Max(0, num2 - 1) * component4.spacing.y;
-        this._scrollContentHeight += num3;
+        int rowCount = Mathf.CeilToInt(attrMap.Count);
+        float gridHeight = grid.cellSize.y * rowCount + Math.Max(0, rowCount - 1) * grid.spacing.y;
+        this._scrollContentHeight += gridHeight;
     }
 
     /// <summary>
@@ -689,19 +685,19 @@ public class ViewItemTip : ViewItemtipWithMenu
         this._attrGroups.Add(item);
         RectTransform rectTransform = gameObject.transform as RectTransform;
         UIUtil.SetY(rectTransform, -this._scrollContentHeight);
-        Text component = UGUITools.GetComponent<Text>(gameObject, "title");
-        component.color = this._titleColor;
-        component.text = title;
-        this._scrollContentHeight += this.GetTextHeight(component) + 2f;
-        Image component2 = UGUITools.GetComponent<Image>(gameObject, "imgArrow");
-        this.UpdateArrowImage(component2, arrowState);
-        GameObject gameObject2 = UGUITools.Find(gameObject, "grid");
-        GridLayoutGroup component3 = gameObject2.GetComponent<GridLayoutGroup>();
-        Vector2 spacing = component3.spacing;
+        Text titleText = UGUITools.GetComponent<Text>(gameObject, "title");
+        titleText.color = this._titleColor;
+        titleText.text = title;
+        this._scrollContentHeight += this.GetTextHeight(titleText) + 2f;
+        Image arrowImage = UGUITools.GetComponent<Image>(gameObject, "imgArrow");
+        this.UpdateArrowImage(arrowImage, arrowState);
+        GameObject gridGo = UGUITools.Find(gameObject, "grid");
+        GridLayoutGroup grid = gridGo.GetComponent<GridLayoutGroup>();
+        Vector2 spacing = grid.spacing;
         spacing.y = 4f;
-        component3.spacing = spacing;
+        grid.spacing = spacing;
         ItemEquipInfo itemEquipInfo = this._item as ItemEquipInfo;
-        Dictionary<int, StoneInfo> dictionary = new Dictionary<int, StoneInfo>();
+        Dictionary<int, StoneInfo> stoneMap = new Dictionary<int, StoneInfo>();
         EquipGridData equipGridData = null;
         if (itemEquipInfo.otherEquip)
         {
@@ -715,22 +711,22 @@ public class ViewItemTip : ViewItemtipWithMenu
         {
             SyncMap stonelist = equipGridData.stonelist;
             Dictionary<object, object>.Enumerator mapIEnumerator = stonelist.GetMapIEnumerator();
-            Dictionary<int, StoneInfo> dictionary2 = new Dictionary<int, StoneInfo>();
+            Dictionary<int, StoneInfo> socketedStones = new Dictionary<int, StoneInfo>();
             while (mapIEnumerator.MoveNext())
             {
-                dictionary2.Add((int)mapIEnumerator.Current.Key, mapIEnumerator.Current.Value as StoneInfo);
+                socketedStones.Add((int)mapIEnumerator.Current.Key, mapIEnumerator.Current.Value as StoneInfo);
             }
-            dictionary = dictionary2;
+            stoneMap = socketedStones;
         }
-        Dictionary<int, StoneInfo>.Enumerator enumerator = dictionary.GetEnumerator();
-        int num = 0;
+        Dictionary<int, StoneInfo>.Enumerator enumerator = stoneMap.GetEnumerator();
+        int stoneCount = 0;
         while (enumerator.MoveNext())
         {
             StoneInfo stoneInfo = enumerator.Current.Value;
             // Empty sockets have item_id 0 and neither add a line nor count toward the height.
             if (stoneInfo.item_id > 0)
             {
-                num++;
+                stoneCount++;
                 ConfigItemstone configItemstone = StoneUtil.StoneTemplate(stoneInfo);
                 List<List<float>> attrList = configItemstone.AttrList;
                 for (int i = 0; i < attrList.Count; i++)
@@ -745,16 +741,16 @@ public class ViewItemTip : ViewItemtipWithMenu
                     string text = configItemstone.ItemName + "    ";
                     // The tip-specific name is preferred; the plain attribute name is used when it
                     // is empty.
-                    string text2 = string.IsNullOrEmpty(config.attriTipsName) ? config.attriName : config.attriTipsName;
+                    string attrName = string.IsNullOrEmpty(config.attriTipsName) ? config.attriName : config.attriTipsName;
                     string attriValue = AttriUtil.GetAttriValue((int)attrList[i][0], (int)attrList[i][1]);
-                    text = text + text2 + " +" + attriValue;
-                    this.AddToLine(gameObject2, text, null, 1);
+                    text = text + attrName + " +" + attriValue;
+                    this.AddToLine(gridGo, text, null, 1);
                 }
             }
         }
         // Height counts one cell per filled socket, matching the one line added per stone.
-        float num2 = component3.cellSize.y * num + Math.Max(0, num - 1) * component3.spacing.y;
-        this._scrollContentHeight += num2;
+        float gridHeight = grid.cellSize.y * stoneCount + Math.Max(0, stoneCount - 1) * grid.spacing.y;
+        this._scrollContentHeight += gridHeight;
     }
 
     /// <summary>
@@ -767,17 +763,17 @@ public class ViewItemTip : ViewItemtipWithMenu
         this._attrGroups.Add(item);
         RectTransform rectTransform = gameObject.transform as RectTransform;
         UIUtil.SetY(rectTransform, -this._scrollContentHeight);
-        Text component = UGUITools.GetComponent<Text>(gameObject, "title");
-        component.color = this._titleColor;
-        component.text = title;
-        this._scrollContentHeight += this.GetTextHeight(component) + 2f;
-        Image component2 = UGUITools.GetComponent<Image>(gameObject, "imgArrow");
-        this.UpdateArrowImage(component2, arrowState);
-        GameObject gameObject2 = UGUITools.Find(gameObject, "grid");
-        GridLayoutGroup component3 = gameObject2.GetComponent<GridLayoutGroup>();
-        Vector2 spacing = component3.spacing;
+        Text titleText = UGUITools.GetComponent<Text>(gameObject, "title");
+        titleText.color = this._titleColor;
+        titleText.text = title;
+        this._scrollContentHeight += this.GetTextHeight(titleText) + 2f;
+        Image arrowImage = UGUITools.GetComponent<Image>(gameObject, "imgArrow");
+        this.UpdateArrowImage(arrowImage, arrowState);
+        GameObject gridGo = UGUITools.Find(gameObject, "grid");
+        GridLayoutGroup grid = gridGo.GetComponent<GridLayoutGroup>();
+        Vector2 spacing = grid.spacing;
         spacing.y = 4f;
-        component3.spacing = spacing;
+        grid.spacing = spacing;
         ItemEquipInfo itemEquipInfo = this._item as ItemEquipInfo;
         EquipGridData equipGridData = null;
         ConfigItemequip configItemequip = itemEquipInfo.template as ConfigItemequip;
@@ -790,12 +786,12 @@ public class ViewItemTip : ViewItemtipWithMenu
         {
             float stoneAttributeFactorByGridData = StoneUtil.GetStoneAttributeFactorByGridData(equipGridData, 0);
             string text = string.Format(LanguageManager.GetWord(1000278), ((stoneAttributeFactorByGridData - 1f) * 100f).ToString("#0"));
-            this.AddToLine(gameObject2, text, null, 1);
+            this.AddToLine(gridGo, text, null, 1);
         }
         // Exactly one row of height is added even when no grid data is found and no line is
         // written.
-        float num = component3.cellSize.y + component3.spacing.y;
-        this._scrollContentHeight += num;
+        float rowHeight = grid.cellSize.y + grid.spacing.y;
+        this._scrollContentHeight += rowHeight;
     }
 
     /// <summary>
@@ -809,19 +805,19 @@ public class ViewItemTip : ViewItemtipWithMenu
         this._attrGroups.Add(item);
         RectTransform rectTransform = gameObject.transform as RectTransform;
         UIUtil.SetY(rectTransform, -this._scrollContentHeight);
-        Text component = UGUITools.GetComponent<Text>(gameObject, "title");
-        component.color = this._titleColor;
-        component.text = title;
-        this._scrollContentHeight += this.GetTextHeight(component) + 2f;
-        Image component2 = UGUITools.GetComponent<Image>(gameObject, "imgArrow");
-        this.UpdateArrowImage(component2, arrowState);
-        GameObject gameObject2 = UGUITools.Find(gameObject, "grid");
-        GridLayoutGroup component3 = gameObject2.GetComponent<GridLayoutGroup>();
-        Vector2 spacing = component3.spacing;
+        Text titleText = UGUITools.GetComponent<Text>(gameObject, "title");
+        titleText.color = this._titleColor;
+        titleText.text = title;
+        this._scrollContentHeight += this.GetTextHeight(titleText) + 2f;
+        Image arrowImage = UGUITools.GetComponent<Image>(gameObject, "imgArrow");
+        this.UpdateArrowImage(arrowImage, arrowState);
+        GameObject gridGo = UGUITools.Find(gameObject, "grid");
+        GridLayoutGroup grid = gridGo.GetComponent<GridLayoutGroup>();
+        Vector2 spacing = grid.spacing;
         spacing.y = 4f;
-        component3.spacing = spacing;
+        grid.spacing = spacing;
         ItemEquipInfo itemEquipInfo = this._item as ItemEquipInfo;
-        Dictionary<int, StoneInfo> dictionary = new Dictionary<int, StoneInfo>();
+        Dictionary<int, StoneInfo> stoneMap = new Dictionary<int, StoneInfo>();
         EquipGridData equipGridData = null;
         if (itemEquipInfo.otherEquip)
         {
@@ -835,21 +831,21 @@ public class ViewItemTip : ViewItemtipWithMenu
         {
             SyncMap jadestonelist = equipGridData.jadestonelist;
             Dictionary<object, object>.Enumerator mapIEnumerator = jadestonelist.GetMapIEnumerator();
-            Dictionary<int, StoneInfo> dictionary2 = new Dictionary<int, StoneInfo>();
+            Dictionary<int, StoneInfo> socketedStones = new Dictionary<int, StoneInfo>();
             while (mapIEnumerator.MoveNext())
             {
-                dictionary2.Add((int)mapIEnumerator.Current.Key, mapIEnumerator.Current.Value as StoneInfo);
+                socketedStones.Add((int)mapIEnumerator.Current.Key, mapIEnumerator.Current.Value as StoneInfo);
             }
-            dictionary = dictionary2;
+            stoneMap = socketedStones;
         }
-        Dictionary<int, StoneInfo>.Enumerator enumerator = dictionary.GetEnumerator();
-        int num = 0;
+        Dictionary<int, StoneInfo>.Enumerator enumerator = stoneMap.GetEnumerator();
+        int stoneCount = 0;
         while (enumerator.MoveNext())
         {
             StoneInfo stoneInfo = enumerator.Current.Value;
             if (stoneInfo.item_id > 0)
             {
-                num++;
+                stoneCount++;
                 ConfigItemstone configItemstone = StoneUtil.StoneTemplate(stoneInfo);
                 List<List<float>> attrList = configItemstone.AttrList;
                 for (int i = 0; i < attrList.Count; i++)
@@ -860,15 +856,15 @@ public class ViewItemTip : ViewItemtipWithMenu
                     }
                     ConfigAttributedefinenew config = ConfigManager.GetConfig<ConfigAttributedefinenew>((int)attrList[i][0]);
                     string text = configItemstone.ItemName + "    ";
-                    string text2 = string.IsNullOrEmpty(config.attriTipsName) ? config.attriName : config.attriTipsName;
+                    string attrName = string.IsNullOrEmpty(config.attriTipsName) ? config.attriName : config.attriTipsName;
                     string attriValue = AttriUtil.GetAttriValue((int)attrList[i][0], (int)attrList[i][1]);
-                    text = text + text2 + " +" + attriValue;
-                    this.AddToLine(gameObject2, text, null, 1);
+                    text = text + attrName + " +" + attriValue;
+                    this.AddToLine(gridGo, text, null, 1);
                 }
             }
         }
-        float num2 = component3.cellSize.y * num + Math.Max(0, num - 1) * component3.spacing.y;
-        this._scrollContentHeight += num2;
+        float gridHeight = grid.cellSize.y * stoneCount + Math.Max(0, stoneCount - 1) * grid.spacing.y;
+        this._scrollContentHeight += gridHeight;
     }
 
     /// <summary>
@@ -886,16 +882,16 @@ public class ViewItemTip : ViewItemtipWithMenu
         GameObject gameObject = null;
         GridLayoutGroup gridLayoutGroup = null;
         Text text = null;
-        Text component = null;
+        Text titleText = null;
         item = UGUITools.AddChild(this._attrListGo, this._attrGroupTemplate);
         this._attrGroups.Add(item);
-        RectTransform component2 = item.GetComponent<RectTransform>();
-        this.SetY(component2, -this._scrollContentHeight);
-        text = (component = UGUITools.GetComponent<Text>(item, "title"));
-        component.color = this._titleColor;
-        this._scrollContentHeight += this.GetTextHeight(component) + 2f;
-        Image component3 = UGUITools.GetComponent<Image>(item, "imgArrow");
-        this.UpdateArrowImage(component3, 0);
+        RectTransform groupRect = item.GetComponent<RectTransform>();
+        this.SetY(groupRect, -this._scrollContentHeight);
+        text = (titleText = UGUITools.GetComponent<Text>(item, "title"));
+        titleText.color = this._titleColor;
+        this._scrollContentHeight += this.GetTextHeight(titleText) + 2f;
+        Image arrowImage = UGUITools.GetComponent<Image>(item, "imgArrow");
+        this.UpdateArrowImage(arrowImage, 0);
         gameObject = UGUITools.Find(item, "grid");
         gridLayoutGroup = gameObject.GetComponent<GridLayoutGroup>();
         UIUtil.SetX(gameObject.transform as RectTransform, 0f);
@@ -904,13 +900,13 @@ public class ViewItemTip : ViewItemtipWithMenu
         spacing.y = 4f;
         gridLayoutGroup.spacing = spacing;
         int totalSuitNum = EquipUtil.GetTotalSuitNum(suitId);
-        int num = EquipUtil.GetBodySuitNum(suitId);
+        int ownCount = EquipUtil.GetBodySuitNum(suitId);
         ItemEquipInfo itemEquipInfo = this._item as ItemEquipInfo;
         // For equipment of another player the owned count is recomputed from that player's data
         // found by findKey, replacing the viewer's own body count.
         if (itemEquipInfo.otherEquip && !string.IsNullOrEmpty(itemEquipInfo.findKey))
         {
-            int num2 = 0;
+            int wornCount = 0;
             PlayerChatShowEquipGridAllData otherEquipDynamicData = ModelManager.Get<EquipModel>().GetOtherEquipDynamicData(itemEquipInfo.findKey);
             if (otherEquipDynamicData != null)
             {
@@ -923,11 +919,11 @@ public class ViewItemTip : ViewItemtipWithMenu
                         // because suit_id is unsigned.
                         if (playerEquipGridAllData.equip_data != null && playerEquipGridAllData.equip_data.bag_type == 3 && (long)((ulong)playerEquipGridAllData.equip_data.suit_id) == suitId)
                         {
-                            num2++;
+                            wornCount++;
                         }
                     }
                 }
-                num = num2;
+                ownCount = wornCount;
             }
             else
             {
@@ -941,25 +937,25 @@ public class ViewItemTip : ViewItemtipWithMenu
                         ItemEquipInfo itemEquipInfo2 = otherBodyEquipDynamicDatas[i];
                         if (itemEquipInfo2 != null && (long)((ulong)itemEquipInfo2.equipInfo.suit_id) == suitId)
                         {
-                            num2++;
+                            wornCount++;
                         }
                     }
-                    num = num2;
+                    ownCount = wornCount;
                 }
                 else
                 {
-                    num = 0;
+                    ownCount = 0;
                 }
             }
         }
         // The prefix comes from the item's own suit id, which can differ from suitId if a caller
         // passes another id.
         ConfigEquipsuit config2 = ConfigManager.GetConfig<ConfigEquipsuit>((int)itemEquipInfo.equipInfo.suit_id);
-        text.text = string.Format("{0}({1}/{2})", EquipUtil.GetEquipFixNameBySuitType(config2.Type, true) + config.Name, num, totalSuitNum);
-        int num3 = 0;
-        num3 += this.AddSuitExtAttr(gameObject, num, config, attrs);
-        float num4 = gridLayoutGroup.cellSize.y * num3 + Math.Max(0, num3 - 1) * gridLayoutGroup.spacing.y;
-        this._scrollContentHeight += num4;
+        text.text = string.Format("{0}({1}/{2})", EquipUtil.GetEquipFixNameBySuitType(config2.Type, true) + config.Name, ownCount, totalSuitNum);
+        int lineCount = 0;
+        lineCount += this.AddSuitExtAttr(gameObject, ownCount, config, attrs);
+        float gridHeight = gridLayoutGroup.cellSize.y * lineCount + Math.Max(0, lineCount - 1) * gridLayoutGroup.spacing.y;
+        this._scrollContentHeight += gridHeight;
     }
 
     /// <summary>
@@ -974,28 +970,28 @@ public class ViewItemTip : ViewItemtipWithMenu
         {
             return 0;
         }
-        Dictionary<int, List<int>> dictionary = new Dictionary<int, List<int>>();
+        Dictionary<int, List<int>> tierAttrs = new Dictionary<int, List<int>>();
         List<List<float>> attributes = cfgEquipSuit.Attributes;
         for (int i = 0; i < attributes.Count; i++)
         {
             List<float> list = attributes[i];
-            if (dictionary.ContainsKey((int)list[0]))
+            if (tierAttrs.ContainsKey((int)list[0]))
             {
-                dictionary[(int)list[0]].Add((int)list[1]);
-                dictionary[(int)list[0]].Add((int)list[2]);
+                tierAttrs[(int)list[0]].Add((int)list[1]);
+                tierAttrs[(int)list[0]].Add((int)list[2]);
             }
             else
             {
-                dictionary.Add((int)list[0], new List<int>
+                tierAttrs.Add((int)list[0], new List<int>
                 {
                     (int)list[1],
                     (int)list[2]
                 });
             }
         }
-        int num = 0;
+        int lineCount = 0;
         string text = string.Empty;
-        using (Dictionary<int, List<int>>.Enumerator enumerator = dictionary.GetEnumerator())
+        using (Dictionary<int, List<int>>.Enumerator enumerator = tierAttrs.GetEnumerator())
         {
             while (enumerator.MoveNext())
             {
@@ -1004,22 +1000,22 @@ public class ViewItemTip : ViewItemtipWithMenu
                 List<int> value = enumerator.Current.Value;
                 text = string.Format(LanguageManager.GetWord(1000188), key);
                 int i = 0;
-                int num2 = 0;
+                int valueIndex = 0;
                 while (i < value.Count / 2)
                 {
-                    int id = value[num2];
+                    int id = value[valueIndex];
                     string attriNameById = AttriUtil.GetAttriNameById(id);
-                    string attriValue = AttriUtil.GetAttriValue(id, value[num2 + 1]);
+                    string attriValue = AttriUtil.GetAttriValue(id, value[valueIndex + 1]);
                     // Only the first line of each tier carries the "needs N pieces" label; later
                     // lines are indented with spaces to line up under it.
                     text = string.Format("{0}{1}+{2}", (i == 0) ? text : "             ", attriNameById, attriValue);
                     this.AddSuitText(text, ownNum, key, gridGo, attrs);
-                    num++;
+                    lineCount++;
                     i++;
-                    num2 += 2;
+                    valueIndex += 2;
                 }
             }
-            return num;
+            return lineCount;
         }
     }
 
@@ -1030,12 +1026,12 @@ public class ViewItemTip : ViewItemtipWithMenu
         {
             attrs.Add(gameObject);
         }
-        Text component = gameObject.GetComponent<Text>();
-        component.color = this._contentColor;
-        component.text = text;
+        Text lineText = gameObject.GetComponent<Text>();
+        lineText.color = this._contentColor;
+        lineText.text = text;
         // A tier is green once the owned count reaches its required count, grey otherwise; this
         // overrides the content colour set above.
-        component.color = ((ownCount >= targetCount) ? this._greenColor : this._grayColor);
+        lineText.color = ((ownCount >= targetCount) ? this._greenColor : this._grayColor);
     }
 
     /// <summary>
@@ -1043,8 +1039,8 @@ public class ViewItemTip : ViewItemtipWithMenu
     /// </summary>
     protected void ShowHolySuit(int starNum, List<GameObject> attrs)
     {
-        Dictionary<int, int> dictionary;
-        Dictionary<int, List<List<int>>> suitEffectByStarNumEx = ModelManager.Get<HolyEquipModel>().GetSuitEffectByStarNumEx(starNum, out dictionary);
+        Dictionary<int, int> actInfo;
+        Dictionary<int, List<List<int>>> suitEffectByStarNumEx = ModelManager.Get<HolyEquipModel>().GetSuitEffectByStarNumEx(starNum, out actInfo);
         if (suitEffectByStarNumEx == null)
         {
             return;
@@ -1053,16 +1049,16 @@ public class ViewItemTip : ViewItemtipWithMenu
         GameObject gameObject = null;
         GridLayoutGroup gridLayoutGroup = null;
         Text text = null;
-        Text component = null;
+        Text titleText = null;
         item = UGUITools.AddChild(this._attrListGo, this._attrGroupTemplate);
         this._attrGroups.Add(item);
-        RectTransform component2 = item.GetComponent<RectTransform>();
-        this.SetY(component2, -this._scrollContentHeight);
-        text = (component = UGUITools.GetComponent<Text>(item, "title"));
-        component.color = this._titleColor;
-        this._scrollContentHeight += this.GetTextHeight(component) + 2f;
-        Image component3 = UGUITools.GetComponent<Image>(item, "imgArrow");
-        this.UpdateArrowImage(component3, 0);
+        RectTransform groupRect = item.GetComponent<RectTransform>();
+        this.SetY(groupRect, -this._scrollContentHeight);
+        text = (titleText = UGUITools.GetComponent<Text>(item, "title"));
+        titleText.color = this._titleColor;
+        this._scrollContentHeight += this.GetTextHeight(titleText) + 2f;
+        Image arrowImage = UGUITools.GetComponent<Image>(item, "imgArrow");
+        this.UpdateArrowImage(arrowImage, 0);
         gameObject = UGUITools.Find(item, "grid");
         gridLayoutGroup = gameObject.GetComponent<GridLayoutGroup>();
         UIUtil.SetX(gameObject.transform as RectTransform, 0f);
@@ -1071,15 +1067,15 @@ public class ViewItemTip : ViewItemtipWithMenu
         spacing.y = 4f;
         gridLayoutGroup.spacing = spacing;
         text.text = string.Format("{0}({1}/{2})", ModelManager.Get<HolyEquipModel>().GetSuitNameByStar(starNum), ModelManager.Get<HolyEquipModel>().GetBodyHolyEquipNumByStar(starNum), 10);
-        int num = 0;
-        num += this.AddHolyExtAttr(gameObject, suitEffectByStarNumEx, dictionary, attrs);
-        float num2 = gridLayoutGroup.cellSize.y * num + Math.Max(0, num - 1) * gridLayoutGroup.spacing.y;
-        this._scrollContentHeight += num2;
+        int lineCount = 0;
+        lineCount += this.AddHolyExtAttr(gameObject, suitEffectByStarNumEx, actInfo, attrs);
+        float gridHeight = gridLayoutGroup.cellSize.y * lineCount + Math.Max(0, lineCount - 1) * gridLayoutGroup.spacing.y;
+        this._scrollContentHeight += gridHeight;
     }
 
     private int AddHolyExtAttr(GameObject gridGo, Dictionary<int, List<List<int>>> tempSuitAttrDic, Dictionary<int, int> actInfo, List<GameObject> attrs)
     {
-        int num = 0;
+        int lineCount = 0;
         string text = string.Empty;
         Dictionary<int, List<List<int>>>.Enumerator enumerator = tempSuitAttrDic.GetEnumerator();
         List<int> activeAttrList = ModelManager.Get<HolyEquipModel>().GetActiveAttrList();
@@ -1099,10 +1095,10 @@ public class ViewItemTip : ViewItemtipWithMenu
                 // tier is green when its activation id is in the active list.
                 Color color = activeAttrList.Contains(actInfo[key]) ? this._greenColor : this._grayColor;
                 this.AddHolySuitText(text, color, gridGo, attrs);
-                num++;
+                lineCount++;
             }
         }
-        return num;
+        return lineCount;
     }
 
     private void AddHolySuitText(string text, Color color, GameObject gridGo, List<GameObject> attrs)
@@ -1112,10 +1108,10 @@ public class ViewItemTip : ViewItemtipWithMenu
         {
             attrs.Add(gameObject);
         }
-        Text component = gameObject.GetComponent<Text>();
-        component.color = this._contentColor;
-        component.text = text;
-        component.color = color;
+        Text lineText = gameObject.GetComponent<Text>();
+        lineText.color = this._contentColor;
+        lineText.text = text;
+        lineText.color = color;
     }
 
     protected void ShowGodMarkSuit(int suitId, List<GameObject> attrs)
@@ -1129,16 +1125,16 @@ public class ViewItemTip : ViewItemtipWithMenu
         GameObject gameObject = null;
         GridLayoutGroup gridLayoutGroup = null;
         Text text = null;
-        Text component = null;
+        Text titleText = null;
         item = UGUITools.AddChild(this._attrListGo, this._attrGroupTemplate);
         this._attrGroups.Add(item);
-        RectTransform component2 = item.GetComponent<RectTransform>();
-        this.SetY(component2, -this._scrollContentHeight);
-        text = (component = UGUITools.GetComponent<Text>(item, "title"));
-        component.color = this._titleColor;
-        this._scrollContentHeight += this.GetTextHeight(component) + 2f;
-        Image component3 = UGUITools.GetComponent<Image>(item, "imgArrow");
-        this.UpdateArrowImage(component3, 0);
+        RectTransform groupRect = item.GetComponent<RectTransform>();
+        this.SetY(groupRect, -this._scrollContentHeight);
+        text = (titleText = UGUITools.GetComponent<Text>(item, "title"));
+        titleText.color = this._titleColor;
+        this._scrollContentHeight += this.GetTextHeight(titleText) + 2f;
+        Image arrowImage = UGUITools.GetComponent<Image>(item, "imgArrow");
+        this.UpdateArrowImage(arrowImage, 0);
         gameObject = UGUITools.Find(item, "grid");
         gridLayoutGroup = gameObject.GetComponent<GridLayoutGroup>();
         UIUtil.SetX(gameObject.transform as RectTransform, 0f);
@@ -1149,15 +1145,15 @@ public class ViewItemTip : ViewItemtipWithMenu
         ConfigGodmarksuit suitBaseDataBySuitId = ModelManager.Get<GodMarkModel>().GetSuitBaseDataBySuitId(suitId);
         // Total members come from the suit's SuitMembers list; the title reads name(worn/total).
         text.text = string.Format("{0}({1}/{2})", suitBaseDataBySuitId.Name, ModelManager.Get<GodMarkModel>().GetBodySuitNumBySuitId(suitId), suitBaseDataBySuitId.SuitMembers.Count);
-        int num = 0;
-        num += this.AddGodMarkExtAttr(gameObject, suitId, attrs);
-        float num2 = gridLayoutGroup.cellSize.y * num + Math.Max(0, num - 1) * gridLayoutGroup.spacing.y;
-        this._scrollContentHeight += num2;
+        int lineCount = 0;
+        lineCount += this.AddGodMarkExtAttr(gameObject, suitId, attrs);
+        float gridHeight = gridLayoutGroup.cellSize.y * lineCount + Math.Max(0, lineCount - 1) * gridLayoutGroup.spacing.y;
+        this._scrollContentHeight += gridHeight;
     }
 
     private int AddGodMarkExtAttr(GameObject gridGo, int suitId, List<GameObject> attrs)
     {
-        int num = 0;
+        int lineCount = 0;
         string text = string.Empty;
         if (suitId != 0)
         {
@@ -1182,12 +1178,12 @@ public class ViewItemTip : ViewItemtipWithMenu
                         // of pieces.
                         Color color = (bodySuitNumBySuitId >= key) ? this._greenColor : this._grayColor;
                         this.AddGodSuitText(text, color, gridGo, attrs);
-                        num++;
+                        lineCount++;
                     }
                 }
             }
         }
-        return num;
+        return lineCount;
     }
 
     private void AddGodSuitText(string text, Color color, GameObject gridGo, List<GameObject> attrs)
@@ -1197,10 +1193,10 @@ public class ViewItemTip : ViewItemtipWithMenu
         {
             attrs.Add(gameObject);
         }
-        Text component = gameObject.GetComponent<Text>();
-        component.color = this._contentColor;
-        component.text = text;
-        component.color = color;
+        Text lineText = gameObject.GetComponent<Text>();
+        lineText.color = this._contentColor;
+        lineText.text = text;
+        lineText.color = color;
     }
 
     protected override void UpdateState()
@@ -1231,12 +1227,12 @@ public class ViewItemTip : ViewItemtipWithMenu
         {
             this._txtTime.text = string.Format(LanguageManager.GetWord(1000280), LanguageManager.GetWord(1000281));
         }
-        int num = 10;
-        float num2 = this.GetTextHeight(this._txtTime) + num;
+        int topMargin = 10;
+        float lineHeight = this.GetTextHeight(this._txtTime) + topMargin;
         // The line is placed 10 units below the current content and the height advanced by text
         // height plus those 10.
-        this.SetY(this._txtTime.rectTransform, -this._scrollContentHeight - num);
-        this._scrollContentHeight += num2;
+        this.SetY(this._txtTime.rectTransform, -this._scrollContentHeight - topMargin);
+        this._scrollContentHeight += lineHeight;
     }
 
     /// <summary>
@@ -1245,18 +1241,18 @@ public class ViewItemTip : ViewItemtipWithMenu
     public static string ConvertUTCTimeToStringTime(int utc)
     {
         DateTime dateTime = Util.ConvertDatetime(utc);
-        string text = dateTime.Year.ToString();
-        string text2 = (dateTime.Month >= 10) ? dateTime.Month.ToString() : ("0" + dateTime.Month);
-        string text3 = (dateTime.Day >= 10) ? dateTime.Day.ToString() : ("0" + dateTime.Day);
-        string text4 = (dateTime.Hour >= 10) ? dateTime.Hour.ToString() : ("0" + dateTime.Hour);
-        string text5 = (dateTime.Minute >= 10) ? dateTime.Minute.ToString() : ("0" + dateTime.Minute);
+        string year = dateTime.Year.ToString();
+        string month = (dateTime.Month >= 10) ? dateTime.Month.ToString() : ("0" + dateTime.Month);
+        string day = (dateTime.Day >= 10) ? dateTime.Day.ToString() : ("0" + dateTime.Day);
+        string hour = (dateTime.Hour >= 10) ? dateTime.Hour.ToString() : ("0" + dateTime.Hour);
+        string minute = (dateTime.Minute >= 10) ? dateTime.Minute.ToString() : ("0" + dateTime.Minute);
         return string.Format("{0}/{1}/{2} {3}:{4}", new object[]
         {
-            text,
-            text2,
-            text3,
-            text4,
-            text5
+            year,
+            month,
+            day,
+            hour,
+            minute
         });
     }
 
@@ -1653,8 +1649,8 @@ public class ViewItemTip : ViewItemtipWithMenu
         this._attrGroups.Add(item);
         RectTransform rt = item.GetComponent<RectTransform>();
         this.SetY(rt, -this._scrollContentHeight);
-        Text component = UGUITools.GetComponent<Text>(item, "title");
-        component.color = ColorUtil.Colors[15];
+        Text titleText = UGUITools.GetComponent<Text>(item, "title");
+        titleText.color = ColorUtil.Colors[15];
         this._sliderPetExp.gameObject.SetActive(true);
         RectTransform rectTransform = this._sliderPetExp.transform as RectTransform;
         this.SetY(rectTransform, -this._scrollContentHeight);
