@@ -257,8 +257,8 @@ public class PartnerModel : ModelBase {
         int startStoneID = StoneUtil.GetStartStoneID(stonetype);
         // A positive return is the shortfall of starting stones; the item's name is shown with a
         // tip.
-        int num = PartnerEquipUtil.GetCostItemPos(startStoneID, costNum, items);
-        if (num > 0)
+        int shortfall = PartnerEquipUtil.GetCostItemPos(startStoneID, costNum, items);
+        if (shortfall > 0)
         {
             ConfigItemBase cfgItem =  ConfigManager.GetConfig<ConfigItemBase>(startStoneID);
             QuickTips.ShowMsg(cfgItem.ItemName + LanguageManager.GetWord(1000152));

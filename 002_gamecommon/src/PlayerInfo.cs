@@ -83,13 +83,12 @@ internal class PlayerInfo
 		this._txtMoney = Util.GetComponent<Text>(transform, "equipView/txtMoney");
 		for (int i = 0; i < 6; i++)
 		{
-			Image component = Util.GetComponent<Image>(transform, string.Format("equipView/grid/item{0}/equipImg", i));
-			this._imgEquipList.Add(component);
+			this._imgEquipList.Add(Util.GetComponent<Image>(transform, string.Format("equipView/grid/item{0}/equipImg", i)));
 		}
-		Transform transform2 = transform.Find("imgJobIcon");
-		if (null != transform2)
+		Transform jobIconTrans = transform.Find("imgJobIcon");
+		if (null != jobIconTrans)
 		{
-			this._goFriend = transform2.gameObject;
+			this._goFriend = jobIconTrans.gameObject;
 		}
 		// The friend button is optional in the prefab; when it is absent no click handler is
 		// wired.
@@ -134,9 +133,9 @@ internal class PlayerInfo
 		{
 			allDamge = 1.0;
 		}
-		float num = (float)reportInfo.att / (float)allDamge;
-		this._sldDamage.value = num;
-		this._txtDamagePercent.text = string.Format("{0}%", (num * 100f).ToString("f1"));
+		float damageShare = (float)reportInfo.att / (float)allDamge;
+		this._sldDamage.value = damageShare;
+		this._txtDamagePercent.text = string.Format("{0}%", (damageShare * 100f).ToString("f1"));
 		FriendType friendTypeById = ModelManager.Get<FriendModel>().friendItemInfoList.GetFriendTypeById(this._infoDamage.playerId);
 		// The button shows only for other players who are strangers, not for the local player or
 		// existing friends.
@@ -157,9 +156,9 @@ internal class PlayerInfo
 		{
 			totalBear = 1.0;
 		}
-		float num = (float)defValue / (float)totalBear;
-		this._sldBear.value = num;
-		this._txtBearPercent.text = string.Format("{0}%", (num * 100f).ToString("f1"));
+		float bearShare = (float)defValue / (float)totalBear;
+		this._sldBear.value = bearShare;
+		this._txtBearPercent.text = string.Format("{0}%", (bearShare * 100f).ToString("f1"));
 	}
 
 	private void OnClickAddFriend(GameObject go)

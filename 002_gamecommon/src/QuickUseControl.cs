@@ -84,8 +84,8 @@ public class QuickUseControl : ControlBase
 
     private void CheckMarrigeBoonUse()
     {
-        int num = BagModel.NumOwn(MarryModel.ITEM_ID_FIRE);
-        if (num > 0 && SceneControl.IsInMarryScene)
+        int fireCount = BagModel.NumOwn(MarryModel.ITEM_ID_FIRE);
+        if (fireCount > 0 && SceneControl.IsInMarryScene)
         {
             ItemInfo item = ModelManager.Get<BagModel>().GetRoom(ModelConst.Room_Type_Bag).GetItemByItemID((uint)MarryModel.ITEM_ID_FIRE);
             AddItem(item);

@@ -406,7 +406,7 @@ public class RankModel : ModelBase
                 return combatProp.player.rfnumber;
 
             case (int)RankType.Demon:
-                int num = 0;
+                int selfValue = 0;
                 // Throws if Demon has no list yet; the loop also removes the player's own row when
                 // its position is -1, skipping the following element.
                 List<RankData> list = rankDataDic[(int)RankType.Demon];
@@ -414,14 +414,14 @@ public class RankModel : ModelBase
                 {
                     if (RoleModel.PlayerId == list[i].playerId)
                     {
-                        num = (int)list[i].data.value;
+                        selfValue = (int)list[i].data.value;
                         if (-1 == list[i].position)
                         {
                             list.RemoveAt(i);
                         }
                     }
                 }
-                return num;
+                return selfValue;
             case (int)RankType.XinDe:
                 return combatProp.player.answer_value;
             case (int)RankType.GuildActivationValue:

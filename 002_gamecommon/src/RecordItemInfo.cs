@@ -55,8 +55,8 @@ public class RecordItemInfo
         int fragmentId = recordCfg.FragmentId;
         int foodId = recordCfg.FoodId;
 
-        int num = _bagModel.Pack.NumOf(foodId);
-        result = num > 0;
+        int foodCount = _bagModel.Pack.NumOf(foodId);
+        result = foodCount > 0;
         return result;
     }
 
@@ -80,7 +80,7 @@ public class RecordItemInfo
         int fragmentId = recordCfg.FragmentId;
         int foodId = recordCfg.FoodId;
 
-        int num = _bagModel.Pack.NumOf(foodId);
+        int foodCount = _bagModel.Pack.NumOf(foodId);
 
         int myLv = RoleControl.MainRole.RoleBaseData._level;
 
@@ -91,7 +91,7 @@ public class RecordItemInfo
         ConfigRecordfood fragmentRecordFoodCfg = ConfigManager.GetConfig<ConfigRecordfood>(fragmentId);
         ConfigRecordfood foodRecordFoodCfg = ConfigManager.GetConfig<ConfigRecordfood>(foodId);
 
-        int value = num * foodRecordFoodCfg.Exp;
+        int value = foodCount * foodRecordFoodCfg.Exp;
 
         bool canFeed = value >= needExp;
 

@@ -202,20 +202,20 @@ public class RedPackageModel : ModelBase
     /// </summary>
     public int GetRedPackageNum(int packageType)
     {
-        int num = 0;
+        int packageCount = 0;
         if (packageType == GlobalDefine.Guild_RedPackage)
         {
-            num = GetPackAllGuildRedPackageItem().Count;
+            packageCount = GetPackAllGuildRedPackageItem().Count;
         }
         else if (packageType == GlobalDefine.FullServer_RedPackage)
         {
-            num = GetPackAllFullServerRedPackageItem().Count;
+            packageCount = GetPackAllFullServerRedPackageItem().Count;
         }
         else if (packageType == GlobalDefine.All_RedPackage)
         {
-            num = GetPackAllGuildRedPackageItem().Count + GetPackAllFullServerRedPackageItem().Count;
+            packageCount = GetPackAllGuildRedPackageItem().Count + GetPackAllFullServerRedPackageItem().Count;
         }
-        return num;
+        return packageCount;
     }
 
     /// <summary>
@@ -365,19 +365,19 @@ public class RedPackageModel : ModelBase
     /// </summary>
     public bool IsCanTakeFullServerRedPackage(bool isCombineService)
     {
-        bool flag = false;
+        bool hasUntaken = false;
         for (int i = 0; i < _fullServerRedPackageDynamicList.Count; i++)
         {
             RedPacketShow data = _fullServerRedPackageDynamicList[i];
             if (data.finish_time == 0 && data.is_taken == 0)
             {
-                flag = true;
+                hasUntaken = true;
                 break;
             }
         }
         bool flagTime = ModelManager.Get<CommonActivityModel>().IsInCommonActivityTime(isCombineService ? CommonActivityTypeEnum.CombineActivity : CommonActivityTypeEnum.CommonActivity,
                                                                                       (int)CommonActivityEnum.GlobalRedPack);
-        return flag && flagTime;
+        return hasUntaken && flagTime;
     }
 
 

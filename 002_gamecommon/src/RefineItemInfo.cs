@@ -74,8 +74,7 @@ public class RefineItemInfo
 
 	private void AddToWaiting(RefineGridInfo grid)
 	{
-		int num = _waitingList.IndexOf(grid.index);
-		if (num < 0)
+		if (_waitingList.IndexOf(grid.index) < 0)
 		{
 			_waitingList.Add(grid.index);
 		}

@@ -424,8 +424,7 @@ public class RequestBuyModel : ModelBase
 
     public int GetDefaultNum(int itemId)
     {
-        int num = 1;
-        return num;
+        return 1;
     }
 
 

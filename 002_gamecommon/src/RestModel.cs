@@ -477,11 +477,11 @@ public class RestModel : ModelBase
                 int itemId = items[i].itemid;
                 if (itemId == GameConst.ITEM_EXP)
                 {
-                    long num = (long)items[i].num;
+                    long expGain = (long)items[i].num;
                     double misc_rate = items[i].rate;
-                    _restGetExp += num;
+                    _restGetExp += expGain;
                     string addRate = ((misc_rate - 1) * 100).ToString("f0");
-                    ShowChaoticTips(num, addRate);
+                    ShowChaoticTips(expGain, addRate);
                     // Read the per-hour rate before _lastRestGetExp moves up to the new total at
                     // the end of this block, because the rate is worked out from the gap between
                     // them.
@@ -969,7 +969,7 @@ public class RestModel : ModelBase
 
     private void SetDoubleRestLoadingProgreddView(bool needShowReadyStepCountTimeWnd = false)
     {
-        bool flag = false;
+        bool started = false;
         int restStartTime = RoleControl.MainRole.RoleBaseData.SyncData.double_rest_start_time;
         int nowTime = Util.GetServerTime();
         int totalTime = this._doubleRestTotalTime;
@@ -978,9 +978,9 @@ public class RestModel : ModelBase
         int leftTime = totalTime - (Util.GetServerTime() - restStartTime);
         if (restStartTime > 0 && leftTime > 0)
         {
-            flag = StartDoubleRest(leftTime);
+            started = StartDoubleRest(leftTime);
         }
-        if (flag)
+        if (started)
         {
             if (needShowReadyStepCountTimeWnd)
             {

@@ -848,9 +848,9 @@ public class RewardModel : ModelBase, IGameAcivityHandler
 
     public int GetNumOpenServerProductBought(int productID)
     {
-        int num = 0;
-        _openServerBuyCountMap.TryGetValue(productID, out num);
-        return num;
+        int boughtCount = 0;
+        _openServerBuyCountMap.TryGetValue(productID, out boughtCount);
+        return boughtCount;
     }
     /// <summary>
     /// 检查开服活动内容
@@ -883,11 +883,11 @@ public class RewardModel : ModelBase, IGameAcivityHandler
         {
             return;
         }
-        int num = 0;
-        _openServerBuyCountMap.TryGetValue(productID, out num);
+        int boughtCount = 0;
+        _openServerBuyCountMap.TryGetValue(productID, out boughtCount);
         // Checked on the client before the price check; the server still answers with its own
         // result.
-        if (num >= cfg.BuyLimitCount)
+        if (boughtCount >= cfg.BuyLimitCount)
         {
             QuickTips.ShowMsg(LanguageManager.GetWord(1001800));
             return;
@@ -941,9 +941,9 @@ public class RewardModel : ModelBase, IGameAcivityHandler
         for (int i = 0; i < msgResponse.reward_info.reward_data.Count; i++)
         {
             int id = (int)msgResponse.reward_info.reward_data[i].reward_id;
-            int num = (int)msgResponse.reward_info.reward_data[i].num;
+            int rewardCount = (int)msgResponse.reward_info.reward_data[i].num;
             // Add throws if the server sends the same reward_id twice.
-            _dicRushLvCount.Add(id, num);
+            _dicRushLvCount.Add(id, rewardCount);
         }
         EventManager.Send(EventEnum.RushLevelRewardUpdate);
     }

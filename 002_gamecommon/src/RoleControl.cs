@@ -1723,14 +1723,14 @@ public class RoleControl : ControlBase
     /// </summary>
     private void CheckIsInView()
     {
-        int num = SettingModel.ScreenTotalPerson;
+        int screenTotalPerson = SettingModel.ScreenTotalPerson;
         if (_mainRole == null || _settingModel.GetIsHidePlayer())
         {
             return;
         }
         uint selfId = _mainRole._id;
 
-        if (num == 0)
+        if (screenTotalPerson == 0)
         {
             uint mytrumpId = 0;
             _playerTrumpMap.TryGetValue(selfId, out mytrumpId);
@@ -1774,7 +1774,7 @@ public class RoleControl : ControlBase
             // Dictionary.Add throws if two pets report the same master.
             _role2PetMap.Add(playerId, petId);
         }
-        int petMaxCount = num;
+        int petMaxCount = screenTotalPerson;
         //排序
         _playerIdSortedDistanceList.Add(selfId);
         // With fewer players than the limit, everyone fits, so sorting is skipped.

@@ -38,17 +38,17 @@ public class RoleTrap : RoleNpcBase
             return;
         }
 
-        var vector3 = this.GetPos();
-        var vector2 = role.GetPos();
+        var trapPos = this.GetPos();
+        var rolePos = role.GetPos();
 
-        var vector4 = vector2.x - vector3.x;
-        var vector5 = vector2.z - vector3.z;
+        var deltaX = rolePos.x - trapPos.x;
+        var deltaZ = rolePos.z - trapPos.z;
 
         // Squared XZ distance, compared against the squared radius to avoid a square root; with
         // _sqrCheckDis of 1 the range is 1 unit.
-        var num = ((vector5 * vector5) + (vector4 * vector4));
+        var sqrDistance = ((deltaZ * deltaZ) + (deltaX * deltaX));
 
-        if (num <= this._sqrCheckDis) {
+        if (sqrDistance <= this._sqrCheckDis) {
             this._isIn = true;
             return;
         } 

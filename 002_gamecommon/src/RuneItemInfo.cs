@@ -48,9 +48,8 @@ public class RuneItemInfo
         {
             int costId = runeLvCfg.NeedExp[0];
             int costNum = runeLvCfg.NeedExp[1];
-            int num = BagModel.NumOwn(costId);
-            bool result = num >= costNum;
-            return result;
+            int ownCount = BagModel.NumOwn(costId);
+            return ownCount >= costNum;
         }
         else
         {

@@ -381,8 +381,8 @@ public class RunePanel
 
     private void UpdateRuneFreeRedDot(object obj)
     {
-        bool b = ModelManager.Get<WingModel>().IsCanFreeGetWingStone();
-        Util.SetActiveExt(_freeGetRedDot, b);
+        bool canFreeGet = ModelManager.Get<WingModel>().IsCanFreeGetWingStone();
+        Util.SetActiveExt(_freeGetRedDot, canFreeGet);
     }
 
     /// <summary>

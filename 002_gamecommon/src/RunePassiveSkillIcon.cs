@@ -60,9 +60,9 @@ public class RunePassiveSkillIcon
     private bool Unlock() {
         if (_configRuneSuit != null) {
             int type = _configRuneSuit.Quality;
-            int num = _configRuneSuit.Num;
+            int needCount = _configRuneSuit.Num;
             int count = _runeModel.GetInsertHoleRuneItemInfoListByMoreOrEqualQuality(type).Count;
-            if (count >= num) {
+            if (count >= needCount) {
                 return true;
             } else {
                 return false;

@@ -298,9 +298,9 @@ public static class SDK
 		return PluginSDK.Call<T>(funcName, args);
 	}
 
-	public static void SetDebug(bool b)
+	public static void SetDebug(bool debug)
 	{
-		Call("setDebug", b ? "true" : "false");
+		Call("setDebug", debug ? "true" : "false");
 	}
 
 	public static void SetGoName(string name)

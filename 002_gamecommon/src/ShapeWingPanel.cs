@@ -419,8 +419,8 @@ public class ShapeWingPanel : BaseSubView
 
     private void HandleHuaLingRedTip(object obj = null)
     {
-        bool b = _wingModel.IsCanHuaLing();
-        _rightToggleRedTips[1].SetActiveExt(b);
+        bool canHuaLing = _wingModel.IsCanHuaLing();
+        _rightToggleRedTips[1].SetActiveExt(canHuaLing);
     }
     
     private void UpdateWingName()
