@@ -434,11 +434,11 @@ public class RichText : Text
         base.cachedTextGenerator.Populate(processedStr, genSetting);
 
         Rect rect = this.rectTransform.rect;
-        Vector2 vector = Text.GetTextAnchorPivot(this.alignment);
-        Vector2 vector2 = Vector2.zero;
-        vector2.x = ((vector.x != 1f) ? rect.xMin : rect.xMax);
-        vector2.y = ((vector.y != 0f) ? rect.yMax : rect.yMin);
-        Vector2 vector3 = base.PixelAdjustPoint(vector2) - vector2;
+        Vector2 pivot = Text.GetTextAnchorPivot(this.alignment);
+        Vector2 refPoint = Vector2.zero;
+        refPoint.x = ((pivot.x != 1f) ? rect.xMin : rect.xMax);
+        refPoint.y = ((pivot.y != 0f) ? rect.yMax : rect.yMin);
+        Vector2 roundingOffset = base.PixelAdjustPoint(refPoint) - refPoint;
         IList<UIVertex> verts = cachedTextGenerator.verts;
         float unitsPerPixel = 1 / this.pixelsPerUnit;
         int charIndex = 0;
@@ -446,14 +446,14 @@ public class RichText : Text
         
         // Pixel snapping shifts every vertex only when the snap offset is non-zero. Otherwise the
         // loop is the same as below.
-        if (vector3 != Vector2.zero)
+        if (roundingOffset != Vector2.zero)
         {
             for (int i = 0; i < verts.Count; i++)
             {
                 UIVertex vertex = verts[i];
                 vertex.position *= unitsPerPixel;
-                vertex.position.x += vector3.x;
-                vertex.position.y += vector3.y;
+                vertex.position.x += roundingOffset.x;
+                vertex.position.y += roundingOffset.y;
                 // The text generator emits four vertices per character, so i/4 is the character
                 // index. Four consecutive vertices of an emoticon's placeholder take the four UVs
                 // of its sprite, and then the next emoticon is matched.
@@ -726,7 +726,7 @@ public class RichText : Text
         List<Vector2> uv;
         string emoStr;
 
-        Sprite item0 = null;
+        Sprite emoSprite = null;
         Rect rect;
         // Sprite rects are divided by these values as the atlas width and height. The four UVs run
         // top-left, top-right, bottom-right, bottom-left.
@@ -735,9 +735,9 @@ public class RichText : Text
         for (int i = 0; i < m_EmoticonStr.Count; i++)
         {
             emoStr = m_EmoticonStr[i];
-            item0 = m_EmoticonObj[i];
+            emoSprite = m_EmoticonObj[i];
 
-            rect = item0.rect;
+            rect = emoSprite.rect;
             imageSourceWidth = 107.0f;
             imageSourceHeight = 134.0f;
             uv = new List<Vector2>();

@@ -426,13 +426,13 @@ public class PlayerInfoItem : BaseItemView
             this.name.text = info.name;
             // The team leader's shown score leaves out a 5-point leader bonus outside dungeons,
             // e.g. 12 is shown as 7 followed by a green +5, clamped at 0.
-            int num = info.isTeamLeader && !isDungeon ? info.diceNum - 5 : info.diceNum;
-            if (num < 0)
+            int shownScore = info.isTeamLeader && !isDungeon ? info.diceNum - 5 : info.diceNum;
+            if (shownScore < 0)
             {
-                num = 0;
+                shownScore = 0;
             }
             // The +5 tag is only added when the base score is above zero.
-            score.text = num.ToString() + ((info.isTeamLeader && (num > 0) && !isDungeon) ? "<color=#0fa21b>+5</color>" : "");
+            score.text = shownScore.ToString() + ((info.isTeamLeader && (shownScore > 0) && !isDungeon) ? "<color=#0fa21b>+5</color>" : "");
         }
         else
         {

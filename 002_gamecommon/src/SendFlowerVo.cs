@@ -22,15 +22,15 @@ public class SendFlowerVo
         for (int i = 0; i < items.Count; ++i)
         {
             ConfigItemconsume config = items[i];
-            int num = BagModel.NumOwn(config.ID, config.cfgPresent.IsGift > 0 ? true : false);
-            _ownDic[config.ID] = num;
+            int ownCount = BagModel.NumOwn(config.ID, config.cfgPresent.IsGift > 0 ? true : false);
+            _ownDic[config.ID] = ownCount;
             int itemid = config.ID;
             int n = 0;
             // If the bag now holds fewer than are selected, the selection shrinks to the owned
             // count.
-            if (_selectDic.TryGetValue(itemid, out n) && n > num)
+            if (_selectDic.TryGetValue(itemid, out n) && n > ownCount)
             {
-                Unselect(itemid, n - num);
+                Unselect(itemid, n - ownCount);
             }
         }
     }
@@ -47,15 +47,15 @@ public class SendFlowerVo
 
     public void Unselect(int itemid, int count)
     {
-        int num;
-        if (!_selectDic.TryGetValue(itemid, out num))
+        int selectedCount;
+        if (!_selectDic.TryGetValue(itemid, out selectedCount))
         {
             return;
         }
-        num -= count;
-        if (num > 0)
+        selectedCount -= count;
+        if (selectedCount > 0)
         {
-            _selectDic[itemid] = num;
+            _selectDic[itemid] = selectedCount;
         }
         else
         {
@@ -76,9 +76,9 @@ public class SendFlowerVo
 
     public int NumSelect(int itemid)
     {
-        int num;
-        _selectDic.TryGetValue(itemid, out num);
-        return num;
+        int selectedCount;
+        _selectDic.TryGetValue(itemid, out selectedCount);
+        return selectedCount;
     }
 
     public int NumVote(SpecialActivityType type)
@@ -130,8 +130,8 @@ public class SendFlowerVo
     /// </summary>
     public int NumOwn(int itemid)
     {
-        int num;
-        _ownDic.TryGetValue(itemid, out num);
-        return num;
+        int ownCount;
+        _ownDic.TryGetValue(itemid, out ownCount);
+        return ownCount;
     }
 }

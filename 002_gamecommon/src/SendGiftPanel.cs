@@ -187,8 +187,8 @@ public class SendGiftPanel : BaseSendGiftPanel
         // Only this template asks for a quantity; every other gift adds one per click.
         if (itemCell.templateId == 1027)
         {
-            int num = (int)itemCell.count;
-            UIManager.Instance.GetWndIntance<WndSelectNum>().Show("赠送道具数量", num, num, count =>
+            int ownCount = (int)itemCell.count;
+            UIManager.Instance.GetWndIntance<WndSelectNum>().Show("赠送道具数量", ownCount, ownCount, count =>
             {
                 action1(count);
             });

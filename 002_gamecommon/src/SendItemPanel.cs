@@ -126,8 +126,8 @@ public class SendItemPanel : BaseSendGiftPanel
     /// </summary>
     private void SelectNum(FriendCell itemCell)
     {
-        int num = (int)itemCell.count;
-        UIManager.Instance.GetWndIntance<WndSelectNum>().Show("赠送道具数量", num, num, count =>
+        int ownCount = (int)itemCell.count;
+        UIManager.Instance.GetWndIntance<WndSelectNum>().Show("赠送道具数量", ownCount, ownCount, count =>
         {
             bool hasThisItme = false;
             SendItemCell cell = null;

@@ -118,9 +118,9 @@ public class ShapeMatrixChangePanel : BaseSubView
                     return;
                 }
                 int itemId = matrixTransBaseData.ItemCost[0][0];
-                int num2 = matrixTransBaseData.ItemCost[0][1];
-                int num = BagModel.NumOwn(itemId);
-                if (num < num2)
+                int costCount = matrixTransBaseData.ItemCost[0][1];
+                int ownCount = BagModel.NumOwn(itemId);
+                if (ownCount < costCount)
                 {
                     QuickTips.ShowMsg(LanguageManager.GetWord(1000351));
                     return;
@@ -264,12 +264,12 @@ public class ShapeMatrixChangePanel : BaseSubView
         if (nextMatrixData != null)
         {
             int itemId = nextMatrixData.ItemCost[0][0];
-            int num2 = nextMatrixData.ItemCost[0][1];
-            int num = BagModel.NumOwn(itemId);
+            int costCount = nextMatrixData.ItemCost[0][1];
+            int ownCount = BagModel.NumOwn(itemId);
             _itemIcon.templateId = itemId;
             _itemIcon.SetText(string.Empty);
-            _progressText.text = $"{num}/{num2}";
-            float percent = 1f * num / num2;
+            _progressText.text = $"{ownCount}/{costCount}";
+            float percent = 1f * ownCount / costCount;
             percent = Mathf.Clamp01(percent);
             _progressBar.rectTransform.sizeDelta = new Vector2(351 * percent, 30);
         }

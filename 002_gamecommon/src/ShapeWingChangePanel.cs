@@ -725,9 +725,9 @@ public class WingChangeItem : UIScrollItem
     {
         _baseData = data as ConfigAttributeitem;
         _coreCell.templateId = _baseData.ID;
-        int num = BagModel.NumOwn(_baseData.ID,true);
-        _coreCell.SetText(num.ToString());
-        _coreCell.SetTextColor(num>0?Color.white:Color.red);
+        int ownCount = BagModel.NumOwn(_baseData.ID,true);
+        _coreCell.SetText(ownCount.ToString());
+        _coreCell.SetTextColor(ownCount>0?Color.white:Color.red);
 
         object useObj = _wingModel.WingItemUseCntInfo.GetValue(_baseData.ID);
         int useCnt = 0 ;
@@ -748,13 +748,13 @@ public class WingChangeItem : UIScrollItem
         _nameText.text = string.Format("{0}{1}阶{2}",_coreCell.template.ItemName,itemLevel.Rank,attr);
 
         //数量
-        int num1 = _attributeItemModel.GetLengthBetween(itemLevel.ItemID,itemLevel.TimeLimit[0],itemLevel.TimeLimit[1]);
+        int rankUseRange = _attributeItemModel.GetLengthBetween(itemLevel.ItemID,itemLevel.TimeLimit[0],itemLevel.TimeLimit[1]);
         // Progress counts uses inside the current rank's range. For example, with 7 uses,
         // TimeLimit[0] = 5 and 10 uses in the range, the text reads 2/10 and the bar width is 305
         // × 0.2 = 61.
-        _proText.text = string.Format("{0}/{1}",useCnt - itemLevel.TimeLimit[0],num1);
+        _proText.text = string.Format("{0}/{1}",useCnt - itemLevel.TimeLimit[0],rankUseRange);
 
-        float radio = 1.0f * (useCnt - itemLevel.TimeLimit[0]) / num1;
+        float radio = 1.0f * (useCnt - itemLevel.TimeLimit[0]) / rankUseRange;
         radio = Mathf.Clamp01(radio);
         _proBar.rectTransform.sizeDelta = new Vector2(305 * radio,24);
 

@@ -402,8 +402,8 @@ public class ShapeWingPanel : BaseSubView
     }
 
     private void HandleHuaXingRedTip(object obj = null) {
-        var b = _wingModel.IsCanHuaXing();
-        _huaXingRedTipGo.SetActiveExt(b);
+        var canHuaXing = _wingModel.IsCanHuaXing();
+        _huaXingRedTipGo.SetActiveExt(canHuaXing);
     }
 
 

@@ -33,10 +33,10 @@ public class ShipBox
         this._finish = UGUITools.Find(this._go, "flag_finish");
 
         this._callBack = callBack;
-        var item = UGUITools.AddMissingComponent<UIButton>(this._go);
-        item._scalingFactor = 0.7f;
-        var item2 = UGUITools.AddMissingComponent<UIEventListener>(this._go);
-        item2._onClick = this.OnClick;
+        var button = UGUITools.AddMissingComponent<UIButton>(this._go);
+        button._scalingFactor = 0.7f;
+        var eventListener = UGUITools.AddMissingComponent<UIEventListener>(this._go);
+        eventListener._onClick = this.OnClick;
     }
 
     public bool isEnough

@@ -489,10 +489,10 @@ public class SkillManager : ControlBase
             for (int i = 0; i < _tmpSkillMainMapList.Count; ++i)
             {
                 Dictionary<uint,SkillMainLogic> map = _tmpSkillMainMapList[i];
-                var enumerator2 = map.GetEnumerator();
-                while(enumerator2.MoveNext())
+                var mapEnumerator = map.GetEnumerator();
+                while(mapEnumerator.MoveNext())
                 {
-                    _tmpSkillMainList.Add(enumerator2.Current.Value);
+                    _tmpSkillMainList.Add(mapEnumerator.Current.Value);
                 }
                 
                 for(int j = 0; j< _tmpSkillMainList.Count;++j)

@@ -112,48 +112,48 @@ public class StallNewItemTypeView : BaseStallNewView
 	private void OnStallNewTypeInfoChange(object obj)
 	{
 		MsgResponseNewStallTypeList infoUpdate = obj as MsgResponseNewStallTypeList;
-		StallNewItemTypeCell stallNewItemTypeCell = null;
+		StallNewItemTypeCell cellToOpen = null;
 		List<StallTypeData> typeList = infoUpdate.type_list;
 		// Sorted by subtype so the cell order is stable between responses.
 		typeList.Sort((StallTypeData data1, StallTypeData data2) => data1.subtype.CompareTo(data2.subtype));
-		int num = 0;
+		int shownCount = 0;
 		for (int i = 0; i < typeList.Count; i++)
 		{
-			StallNewItemTypeCell stallNewItemTypeCell2;
+			StallNewItemTypeCell cell;
 			// Cells are pooled: new ones are cloned from the template only when the list grows
 			// past the pool.
 			if (i >= _cacheList.Count)
 			{
 				GameObject go = UGUITools.AddChild(_grid, _itemTemplete);
-				stallNewItemTypeCell2 = new StallNewItemTypeCell(go);
-				_cacheList.Add(stallNewItemTypeCell2);
+				cell = new StallNewItemTypeCell(go);
+				_cacheList.Add(cell);
 			}
 			else
 			{
-				stallNewItemTypeCell2 = _cacheList[i];
+				cell = _cacheList[i];
 			}
-			stallNewItemTypeCell2.go.SetActive(true);
-			stallNewItemTypeCell2.UpdateView(typeList[i]);
-			num++;
+			cell.go.SetActive(true);
+			cell.UpdateView(typeList[i]);
+			shownCount++;
 			// The last cell matching _showSubType2 is remembered and opened after the whole list
 			// is built.
-			if (stallNewItemTypeCell2.data.subtype == _showSubType2)
+			if (cell.data.subtype == _showSubType2)
 			{
-				stallNewItemTypeCell = stallNewItemTypeCell2;
+				cellToOpen = cell;
 			}
 		}
-		if (stallNewItemTypeCell != null)
+		if (cellToOpen != null)
 		{
-			stallNewItemTypeCell.OnSelfClicked();
+			cellToOpen.OnSelfClicked();
 			// After this, CheckPreOpen finds nothing more to open unless _showSubType2 is still
 			// set.
 			SetTabInfoToDefault();
 		}
 		// Pooled cells beyond the new list length are hidden, not destroyed, for reuse.
-		for (int j = num; j < _cacheList.Count; j++)
+		for (int j = shownCount; j < _cacheList.Count; j++)
 		{
-			StallNewItemTypeCell stallNewItemTypeCell3 = _cacheList[j];
-			stallNewItemTypeCell3.go.SetActive(false);
+			StallNewItemTypeCell unusedCell = _cacheList[j];
+			unusedCell.go.SetActive(false);
 		}
 		CheckPreOpen();
 	}

@@ -401,11 +401,11 @@ public class StallNewItemView : BaseStallNewView
 
     private void BuyHandle(uint inputCode)
     {
-        int num = _selectCell.syncStruct.num;
+        int buyCount = _selectCell.syncStruct.num;
         // Listing price is checked against the balance in the currency set by the stall config of
         // the item.
         ConfigStallnewconfig stallnewCfg = ConfigManager.GetConfig<ConfigStallnewconfig>(_selectCell.syncStruct.itemid);
-        int ownerNum = MoneyUtil.CheckLackMoneyNum(stallnewCfg.MoneyType, num * _selectCell.syncStruct.price);
+        int ownerNum = MoneyUtil.CheckLackMoneyNum(stallnewCfg.MoneyType, buyCount * _selectCell.syncStruct.price);
         // When the shortfall can be covered by exchange, the keypad is closed and the exchange
         // window opens with the currency and missing amount.
         if (ownerNum > 0 && MoneyUtil.IsCanExchange(stallnewCfg.MoneyType))

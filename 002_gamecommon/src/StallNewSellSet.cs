@@ -315,15 +315,15 @@ public class StallNewSellSet : BaseSubView
         ConfigManager.GetConfig<ConfigConstconfig>(9001);
         // Ten times the total price, rounded up; the config value on the line above is read but
         // not used.
-        int num = Mathf.CeilToInt(_data.GetTotalPrice() * 10);
+        int cost = Mathf.CeilToInt(_data.GetTotalPrice() * 10);
 
         // Without a rate the cost is a flat 1000.
         if (!_isRate)
         {
-            num = 1000;
+            cost = 1000;
         }
 
-        return num;
+        return cost;
     }
 
     void UpdateCountButtonsState()

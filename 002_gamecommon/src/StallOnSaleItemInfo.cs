@@ -221,20 +221,20 @@ public class StallOnSaleItemInfo
 	/// </summary>
 	public void IncreasePrice()
 	{
-		int num = itemData.num;
-		if (sellPrice >= (float)averagePrice * num * (stallCfg.MaxPercent / 100f) || sellPrice >= stallCfg.MaxPrice * num)
+		int itemCount = itemData.num;
+		if (sellPrice >= (float)averagePrice * itemCount * (stallCfg.MaxPercent / 100f) || sellPrice >= stallCfg.MaxPrice * itemCount)
 		{
 			QuickTips.ShowMsg(LanguageManager.GetWord(16002));
 			return;
 		}
 		sellPrice += Mathf.FloorToInt(averagePrice * 0.05f);
-		if (sellPrice > stallCfg.MaxPrice * num)
+		if (sellPrice > stallCfg.MaxPrice * itemCount)
 		{
-			sellPrice = stallCfg.MaxPrice * num;
+			sellPrice = stallCfg.MaxPrice * itemCount;
 		}
-		else if (sellPrice > Mathf.FloorToInt((float)averagePrice * num * (stallCfg.MaxPercent / 100f)))
+		else if (sellPrice > Mathf.FloorToInt((float)averagePrice * itemCount * (stallCfg.MaxPercent / 100f)))
 		{
-			sellPrice = Mathf.FloorToInt((float)averagePrice * num * (stallCfg.MaxPercent / 100f));
+			sellPrice = Mathf.FloorToInt((float)averagePrice * itemCount * (stallCfg.MaxPercent / 100f));
 		}
 	}
 
@@ -244,20 +244,20 @@ public class StallOnSaleItemInfo
 	/// </summary>
 	public void DecreasePrice()
 	{
-		int num = itemData.num;
-		if (sellPrice <= (float)averagePrice * num * (stallCfg.MinPercent / 100f) || sellPrice <= stallCfg.MinPrice * num)
+		int itemCount = itemData.num;
+		if (sellPrice <= (float)averagePrice * itemCount * (stallCfg.MinPercent / 100f) || sellPrice <= stallCfg.MinPrice * itemCount)
 		{
 			QuickTips.ShowMsg(LanguageManager.GetWord(16003));
 			return;
 		}
 		sellPrice -= Mathf.FloorToInt(averagePrice * 0.05f);
-		if (sellPrice < stallCfg.MinPrice * num)
+		if (sellPrice < stallCfg.MinPrice * itemCount)
 		{
-			sellPrice = stallCfg.MinPrice * num;
+			sellPrice = stallCfg.MinPrice * itemCount;
 		}
-		else if (sellPrice < Mathf.CeilToInt((float)averagePrice * num * (stallCfg.MinPercent / 100f)))
+		else if (sellPrice < Mathf.CeilToInt((float)averagePrice * itemCount * (stallCfg.MinPercent / 100f)))
 		{
-			sellPrice = Mathf.CeilToInt((float)averagePrice * num * (stallCfg.MinPercent / 100f));
+			sellPrice = Mathf.CeilToInt((float)averagePrice * itemCount * (stallCfg.MinPercent / 100f));
 		}
 	}
 
@@ -267,14 +267,14 @@ public class StallOnSaleItemInfo
 	/// </summary>
 	public bool SetPrice(int inputPrice, int inputCount)
 	{
-		int num = Mathf.CeilToInt(averagePrice * (stallCfg.MinPercent / 100f));
+		int percentFloor = Mathf.CeilToInt(averagePrice * (stallCfg.MinPercent / 100f));
 		int val = Mathf.FloorToInt(averagePrice * (stallCfg.MaxPercent / 100f));
-		int num2 = ((num > stallCfg.MinPrice) ? num : stallCfg.MinPrice);
+		int minAllowedPrice = ((percentFloor > stallCfg.MinPrice) ? percentFloor : stallCfg.MinPrice);
 		_ = val > stallCfg.MaxPrice;
-		if (inputPrice < num2)
+		if (inputPrice < minAllowedPrice)
 		{
-			QuickTips.ShowMsg(LanguageManager.GetWord(1002233) + num2);
-			sellPrice = num2;
+			QuickTips.ShowMsg(LanguageManager.GetWord(1002233) + minAllowedPrice);
+			sellPrice = minAllowedPrice;
 			return false;
 		}
 		sellPrice = inputPrice;

@@ -184,16 +184,16 @@ public static class StoneUtil
     {
         // Stone equipment has 6 holes, Tattoo 5; other types get 0, so loops over holes do
         // nothing.
-        int num = 0;
+        int holeCount = 0;
         if (type == Stone)
         {
-            num = 6;
+            holeCount = 6;
         }
         else if (type == Tattoo)
         {
-            num = 5;
+            holeCount = 5;
         }
-        return num;
+        return holeCount;
     }
 
     /// <summary>

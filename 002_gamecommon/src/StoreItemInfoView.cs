@@ -147,7 +147,7 @@ public class StoreItemInfoView : BaseSubView {
 	/// </summary>
 	private int maxCanBuyNum_limit() {
 		// Non-limited items fall through with 1.
-		int num = 1;
+		int maxNum = 1;
 
 		// For limited items the default count is what the owned currency can pay for, capped by
 		// the shop limit. Example: own 250, price 100, limit 2 gives 250/100 = 2, then min(2, 2) =
@@ -156,13 +156,13 @@ public class StoreItemInfoView : BaseSubView {
 			//根据拥有的特许证限制
 			int own = BagModel.NumOwn(shopTemplate.shopCfg.MoneyType);
 			int count = own / shopTemplate.Price;
-			num = count;
+			maxNum = count;
 
-			if (num > shopTemplate.limitNum)
-				num = shopTemplate.limitNum;
+			if (maxNum > shopTemplate.limitNum)
+				maxNum = shopTemplate.limitNum;
 		}
 
-		return num;
+		return maxNum;
 	}
 
 	public StoreItemInfoView(GameObject go = null)

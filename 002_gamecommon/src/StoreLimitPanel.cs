@@ -50,19 +50,19 @@ public class StoreLimitItem : UIScrollItem
 			}
 			// Number of currency units still missing for one purchase; zero or less means the
 			// player can afford it.
-			int num = MoneyUtil.CheckLackMoneyNum(_baseData.MoneyType, _baseData.Price);
-			if (num > 0 && MoneyUtil.IsCanExchange(_baseData.MoneyType))
+			int lackAmount = MoneyUtil.CheckLackMoneyNum(_baseData.MoneyType, _baseData.Price);
+			if (lackAmount > 0 && MoneyUtil.IsCanExchange(_baseData.MoneyType))
 			{
 
 				UIManager.Instance.ShowWnd<WndChangeMoney>(new object[]
 				{
 					_baseData.MoneyType,
-					num
+					lackAmount
 				});
 			}
 			else
 			{
-				if (num > 0)
+				if (lackAmount > 0)
 				{
 					MoneyUtil.ShowNotEnoughTip(_baseData.MoneyType);
 				}

@@ -1152,7 +1152,7 @@ public class StringUtil{
 		return list; 
 	} 
 	public static string GetCharSpellCode(string str) { 
-		long num;
+		long charCode;
  
 		// Uses the GB2312 encoding and takes the first two bytes as one code; the letter
 		// comes from which range that code falls in. A result shorter than two bytes, such as
@@ -1162,56 +1162,56 @@ public class StringUtil{
 			return str.ToUpper(); 
 		int i1 = zw[0]; 
 		int i2 = zw[1]; 
-		num = i1 * 256 + i2; 
+		charCode = i1 * 256 + i2; 
  
-		if (num < 45217) 
+		if (charCode < 45217) 
 			return "?"; 
-		if (num <= 45252) 
+		if (charCode <= 45252) 
 			return "A"; 
-		if (num <= 45760) 
+		if (charCode <= 45760) 
 			return "B"; 
-		if (num <= 46317) 
+		if (charCode <= 46317) 
 			return "C"; 
-		if (num <= 46825) 
+		if (charCode <= 46825) 
 			return "D"; 
-		if (num <= 47009) 
+		if (charCode <= 47009) 
 			return "E"; 
-		if (num <= 47296) 
+		if (charCode <= 47296) 
 			return "F"; 
-		if (num <= 47613) 
+		if (charCode <= 47613) 
 			return "G"; 
-		if (num <= 48118) 
+		if (charCode <= 48118) 
 			return "H"; 
-		if (num <= 49061) 
+		if (charCode <= 49061) 
 			return "J"; 
-		if (num <= 49323) 
+		if (charCode <= 49323) 
 			return "K"; 
-		if (num <= 49895) 
+		if (charCode <= 49895) 
 			return "L"; 
-		if (num <= 50370) 
+		if (charCode <= 50370) 
 			return "M"; 
-		if (num <= 50613) 
+		if (charCode <= 50613) 
 			return "N"; 
-		if (num <= 50621) 
+		if (charCode <= 50621) 
 			return "O"; 
-		if (num <= 50905) 
+		if (charCode <= 50905) 
 			return "P"; 
-		if (num <= 51386) 
+		if (charCode <= 51386) 
 			return "Q"; 
-		if (num <= 51445) 
+		if (charCode <= 51445) 
 			return "R"; 
-		if (num <= 52217) 
+		if (charCode <= 52217) 
 			return "S"; 
-		if (num <= 52697) 
+		if (charCode <= 52697) 
 			return "T"; 
 		// The range goes straight from T to W: codes from 52698 to 52979 map to W.
-		if ((num >= 52698) && (num <= 52979)) 
+		if ((charCode >= 52698) && (charCode <= 52979)) 
 			return "W"; 
-		if (num <= 53640) 
+		if (charCode <= 53640) 
 			return "X"; 
-		if (num <= 54480) 
+		if (charCode <= 54480) 
 			return "Y"; 
-		if (num <= 55289) 
+		if (charCode <= 55289) 
 			return "Z"; 
  
 		return "?"; 

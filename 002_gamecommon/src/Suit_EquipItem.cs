@@ -86,28 +86,28 @@ public class Suit_EquipItem : UIScrollItem
 
         _baseData = null;
         var equipInfo = _itemInfo.template as ConfigItemequip;
-        List<int> list = equipInfo.EquipSuitMakeId;
+        List<int> suitMakeIds = equipInfo.EquipSuitMakeId;
         _curSuitType = EquipUtil.GetSuitTypeBySuitId((int)_itemInfo.equipInfo.suit_id);
         _toSuitType = EquipUtil.GetNextSuitType((_itemInfo.template as ConfigItemequip).PartType, _curSuitType);
-        // list and list2 are read by position: suit type 1 uses index 0, type 2 index 1, type 3
+        // suitMakeIds and suitIds are read by position: suit type 1 uses index 0, type 2 index 1, type 3
         // index 2.
-        List<int> list2 = EquipUtil.GetToSuitList(list);
+        List<int> suitIds = EquipUtil.GetToSuitList(suitMakeIds);
         // For any other target type _suitId and _suitMakeId keep the previous item's values, since
         // scroll items get reused.
         if (_toSuitType == EquipUtil.SUIT_TYPE_1)
         {
-            _suitId = list2[0];
-            _suitMakeId = list[0];
+            _suitId = suitIds[0];
+            _suitMakeId = suitMakeIds[0];
         }
         else if (_toSuitType == EquipUtil.SUIT_TYPE_2)
         {
-            _suitId = list2[1];
-            _suitMakeId = list[1];
+            _suitId = suitIds[1];
+            _suitMakeId = suitMakeIds[1];
         }
         else if (_toSuitType == EquipUtil.SUIT_TYPE_3)
         {
-            _suitId = list2[2];
-            _suitMakeId = list[2];
+            _suitId = suitIds[2];
+            _suitMakeId = suitMakeIds[2];
         }
 
         _baseData = _equipModel.GetEquipSuitMakeConfig(_suitMakeId);

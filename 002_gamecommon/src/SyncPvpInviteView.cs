@@ -158,12 +158,12 @@ public class SyncPvpInviteView : BaseSubView
     /// </summary>
     private void CheckCreateItems(int count, GameObject parent, GameObject child)
     {
-        var num = parent.transform.childCount;
+        var childCount = parent.transform.childCount;
         GameObject go = null;
         //创建新的gameObject
-        if (num < count)
+        if (childCount < count)
         {
-            for (int i = 0, length = count - num; i < length; i++)
+            for (int i = 0, length = count - childCount; i < length; i++)
             {
                 go = UGUITools.AddChild(listRoot, item);
                 itemList.Add(new SyncPvpInviteItem(go));
