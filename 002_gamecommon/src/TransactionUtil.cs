@@ -46,15 +46,15 @@ public class TransactionUtil
 	/// </summary>
 	public static int GetStallLeftCanSellGridNum()
 	{
-		int num = ModelManager.Get<StallModel>().sellStallItems.Count;
-		int num2 = 0;
+		int onSaleCount = ModelManager.Get<StallModel>().sellStallItems.Count;
+		int openedGrids = 0;
 		if (RoleControl.SelfData != null && RoleControl.SelfData.SyncData != null)
 		{
-			num2 = RoleControl.SelfData.SyncData.player.stall_opengrids;
+			openedGrids = RoleControl.SelfData.SyncData.player.stall_opengrids;
 		}
-		// This 20 matches STALL_DEFAULT_GRID_NUM.
-		int num3 = num2 + 20;
-		return num3 - num;
+		// The default grids are added to those the player has opened.
+		int totalGrids = openedGrids + STALL_DEFAULT_GRID_NUM;
+		return totalGrids - onSaleCount;
 	}
 
 	/// <summary>
