@@ -289,9 +289,9 @@ public class TaskItemInfo
                  progress = progressInfo.num;
 			}
 
-			var enumerator1 = taskFinishMark.GetEnumerator();
-			while (enumerator1.MoveNext ()) {
-				var isFinish = enumerator1.Current.Value;
+			var finishMarkEnumerator = taskFinishMark.GetEnumerator();
+			while (finishMarkEnumerator.MoveNext ()) {
+				var isFinish = finishMarkEnumerator.Current.Value;
 
 				// Any unfinished target takes the task out of the finished state, which also
 				// resets the finish step index.

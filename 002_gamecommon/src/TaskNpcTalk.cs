@@ -16,9 +16,9 @@ public class TaskNpcTalk
 	public void OnNeedCreateBtn(object data)
 	{
 		// This unboxing cast throws if the event payload is not a boxed int.
-		int num = (int)data;
+		int npcId = (int)data;
 		// Only NPC 127 gets the dynamic accept and rules buttons.
-		if (num == 127)
+		if (npcId == 127)
 		{
 			CreateWeekTaskLinkBtn();
 		}
@@ -56,8 +56,7 @@ public class TaskNpcTalk
 		talkData.clickCallBack = delegate
 		{
 			// Players outside a guild are sent to the guild window instead of accepting.
-			bool flag = ModelManager.Get<GuildModel>().IsInGuildByGuildId();
-			if (!flag)
+			if (!ModelManager.Get<GuildModel>().IsInGuildByGuildId())
 			{
                 WndCommonConfirm.ShowConfirm(LanguageManager.GetWord(1000042), LanguageManager.GetWord(1000512), delegate
 				{
@@ -84,16 +83,15 @@ public class TaskNpcTalk
 	{
 		// The cost rises by 10 every 20 rings, e.g. ring 1 gives 60 and 300, ring 21 gives 70 and
 		// 350; ring 0 gives 50.
-		int num = 60 + (int)Mathf.Floor((taskModel.weekTaskLinkRing - 1) / 20f) * 10;
-		int num2 = num * 5;
+		int firstCost = 60 + (int)Mathf.Floor((taskModel.weekTaskLinkRing - 1) / 20f) * 10;
+		int secondCost = firstCost * 5;
 		List<TalkData> list = new List<TalkData>();
 		TalkData talkData = new TalkData();
-		talkData.name = string.Format(LanguageManager.GetWord(2025), num);
+		talkData.name = string.Format(LanguageManager.GetWord(2025), firstCost);
 		talkData.clickCallBack = delegate
 		{
 			// The finish request is sent only when this returns false.
-			bool flag = TaskUtil.IsCanDoWeekTaskLinkAndGiveTips();
-			if (!flag)
+			if (!TaskUtil.IsCanDoWeekTaskLinkAndGiveTips())
 			{
 				// The second argument, 1 or 2, selects which of the two priced options was
 				// clicked.
@@ -102,11 +100,10 @@ public class TaskNpcTalk
 		};
 		list.Add(talkData);
 		TalkData talkData2 = new TalkData();
-		talkData2.name = string.Format(LanguageManager.GetWord(2026), num2);
+		talkData2.name = string.Format(LanguageManager.GetWord(2026), secondCost);
 		talkData2.clickCallBack = delegate
 		{
-			bool flag = TaskUtil.IsCanDoWeekTaskLinkAndGiveTips();
-			if (!flag)
+			if (!TaskUtil.IsCanDoWeekTaskLinkAndGiveTips())
 			{
 				taskModel.RequestFinishTask(taskModel.taskItemInfoList.CurWeekTasLinkTask.taskId, 2);
 			}
@@ -124,17 +121,16 @@ public class TaskNpcTalk
 		talkData.name = LanguageManager.GetWord(1002113);
 		talkData.clickCallBack = delegate
 		{
-			bool flag = TaskUtil.IsCanDoWeekTaskLinkAndGiveTips();
-			if (!flag)
+			if (!TaskUtil.IsCanDoWeekTaskLinkAndGiveTips())
 			{
 				int bigItemType = info.deployItemInfo.param1;
-				bool flag2 = false;
-				bool flag3 = false;
+				bool hasHighQuality = false;
+				bool isSelectable = false;
 				List<ItemInfo> itemsByBigType = ModelManager.Get<BagModel>().Pack.GetItemsByBigType(bigItemType);
 				ConfigBigtypeitem config = ConfigManager.GetConfig<ConfigBigtypeitem>(bigItemType);
 				if (config != null)
 				{
-					flag3 = config.IsSelected == 1;
+					isSelectable = config.IsSelected == 1;
 				}
 				for (int i = 0; i < itemsByBigType.Count; i++)
 				{
@@ -142,13 +138,13 @@ public class TaskNpcTalk
 					bool isHighQuality = itemInfo.IsHighQuality;
 					if (isHighQuality)
 					{
-						flag2 = true;
+						hasHighQuality = true;
 						break;
 					}
 				}
 				// Manual picking is used if any bag item of the type is high quality or the config
 				// marks the type as selectable; otherwise items are handed in automatically.
-				if (flag2 || flag3)
+				if (hasHighQuality || isSelectable)
 				{
 					WeekTaskLinkSubmitRareItem();
 				}
@@ -218,12 +214,12 @@ public class TaskNpcTalk
                     item.bag_index = infoList[i].slot;
                     list.Add(item);
                 }
-                List<SBigTypeItemInfo> list2 = new List<SBigTypeItemInfo>();
-                SBigTypeItemInfo item2 = new SBigTypeItemInfo();
-                item2.big_type_itemId = bigItemType;
-                item2.items = list;
-                list2.Add(item2);
-                taskModel.OnMsgRequestHandInItem(list2);
+                List<SBigTypeItemInfo> bigTypeItems = new List<SBigTypeItemInfo>();
+                SBigTypeItemInfo bigTypeItem = new SBigTypeItemInfo();
+                bigTypeItem.big_type_itemId = bigItemType;
+                bigTypeItem.items = list;
+                bigTypeItems.Add(bigTypeItem);
+                taskModel.OnMsgRequestHandInItem(bigTypeItems);
             });
 		}
 	}
@@ -260,8 +256,7 @@ public class TaskNpcTalk
 
 	private void WeekTaskLinkTaskStartFight()
 	{
-		bool flag = TaskUtil.IsCanDoWeekTaskLinkAndGiveTips();
-		if (!flag)
+		if (!TaskUtil.IsCanDoWeekTaskLinkAndGiveTips())
 		{
 			TaskItemInfo curWeekTasLinkTask = taskModel.taskItemInfoList.CurWeekTasLinkTask;
 			// The task is null-checked only after the tips check has passed.
@@ -299,8 +294,7 @@ public class TaskNpcTalk
 		if (taskItemInfo != null)
 		{
 			list.Add(taskItemInfo.taskId);
-			bool flag = !ModelManager.Get<GuildModel>().IsInGuildByGuildId();
-			if (flag)
+			if (!ModelManager.Get<GuildModel>().IsInGuildByGuildId())
 			{
 				var instance = UIManager.Instance;
 				WndCommonConfirm wndCommonConfirm = instance.ShowWnd<WndCommonConfirm>();
@@ -312,8 +306,7 @@ public class TaskNpcTalk
 			}
 			else
 			{
-				bool flag2 = teamModel.IsInTeam();
-				if (flag2)
+				if (teamModel.IsInTeam())
 				{
 					ModelManager.Get<TaskHelpModel>().OnMsgFuncChatRequest(1, list, new List<string>(), 4, 0, 1);
 				}

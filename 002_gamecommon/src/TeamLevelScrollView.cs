@@ -95,13 +95,13 @@ public class TeamLevelScrollView : BaseSubView {
     /// </summary>
     private void InitList(int minLevel,int maxLevel)
     {
-        int num = maxLevel - minLevel;
+        int levelCount = maxLevel - minLevel;
 
-        if (num <= _textList.Count)
+        if (levelCount <= _textList.Count)
         {
             for (int i = 0; i < _textList.Count; i++)
             {
-                if (i < num)
+                if (i < levelCount)
                 {
                     _textList [i].text = (minLevel + i).ToString ();
                     _textList [i].gameObject.SetActive(true);
@@ -116,7 +116,7 @@ public class TeamLevelScrollView : BaseSubView {
         }
         else
         {
-            for (int i = 0; i < num; i++)
+            for (int i = 0; i < levelCount; i++)
             {
                 if (i < _textList.Count) {
                     _textList [i].text = (minLevel + i).ToString ();
@@ -128,11 +128,11 @@ public class TeamLevelScrollView : BaseSubView {
             }
         }
 
-        _listNum = num;
+        _listNum = levelCount;
 
         // Height is rows times cell plus one viewport minus one cell, so the first and last rows
         // can both scroll to the centre.
-        _gridGo.GetComponent<RectTransform> ().sizeDelta = new Vector2 (_cellWidth,_cellHeight * num + _scrollHeight - _cellHeight);
+        _gridGo.GetComponent<RectTransform> ().sizeDelta = new Vector2 (_cellWidth,_cellHeight * levelCount + _scrollHeight - _cellHeight);
 
         var _pos = _gridGo.transform.localPosition;
         _pos.y = 0;

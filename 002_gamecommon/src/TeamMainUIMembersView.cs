@@ -328,12 +328,12 @@ public class TeamMainUIMembersView : BaseSubView {
             _itemViewList[i].SetInfo(teamPlayers[i]);
         }
 
-        int num = teamPlayers.Count;
-        UpdateItemNums(num);
+        int memberCount = teamPlayers.Count;
+        UpdateItemNums(memberCount);
 
         for (int y = 0; y < 5; y++)
         {
-            if (y < num)
+            if (y < memberCount)
             {
                 _teamHeadGoList[y].SetActive(true);
             }
@@ -345,9 +345,9 @@ public class TeamMainUIMembersView : BaseSubView {
 
         // Bonus text is skipped for zero members or when the count exceeds the bonus list, so the
         // previous text stays.
-        if (_teamExpList != null && _teamExpList.Count >= num && num >= 1)
+        if (_teamExpList != null && _teamExpList.Count >= memberCount && memberCount >= 1)
         {
-            string teamExp = _teamExpList[num - 1];
+            string teamExp = _teamExpList[memberCount - 1];
             _txtExp.text = LanguageManager.GetWord(4106, teamExp);
         }
     }

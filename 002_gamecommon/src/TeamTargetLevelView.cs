@@ -52,8 +52,7 @@ public class TeamTargetLevelView : BaseSubView {
         //***没有添加就添加，否则自动激活
         if (currentAc.LevelSelect.Count > _itemList.Count)
         {
-            int num = _itemList.Count;
-            for (int i = num; i < currentAc.LevelSelect.Count; i++)
+            for (int i = _itemList.Count; i < currentAc.LevelSelect.Count; i++)
             {
                 NormalToggleView item = new NormalToggleView(OnToggleClick);
                 item.gameObject = UGUITools.AddChild (_gridGo, _itemGo);

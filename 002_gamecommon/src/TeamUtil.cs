@@ -58,15 +58,15 @@ public static class TeamUtil
     {
         // Uses server time, so the weekday follows the server clock rather than the device clock.
         System.DateTime dt = Util.GetServerDataTime();
-        int num = (int)dt.DayOfWeek;
+        int dayOfWeek = (int)dt.DayOfWeek;
 
         // DayOfWeek counts Sunday as 0; it is remapped to 7 so the result runs 1 (Monday) to 7
         // (Sunday), the numbering that OpenDay lists are matched against in CheckWeekDay.
-        if(num == 0)
+        if(dayOfWeek == 0)
         {
-            num = 7;
+            dayOfWeek = 7;
         }
-        return num;
+        return dayOfWeek;
     }
 
 

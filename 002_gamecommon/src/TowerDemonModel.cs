@@ -371,8 +371,7 @@ public class TowerDemonModel : ModelBase
     /// <returns></returns>
     public bool ForwardChapterHasNotTakeAward(int chapter)
     {
-        bool b = false;
-        return b;
+        return false;
     }
 
     /// <summary>
@@ -382,8 +381,7 @@ public class TowerDemonModel : ModelBase
     /// <returns></returns>
     public bool AfterforwarChapterHasNotTakeAward(int chapter)
     {
-        bool b = false;
-        return b;
+        return false;
     }
 
     public int GetChapterByTowerId(int id)
@@ -404,7 +402,7 @@ public class TowerDemonModel : ModelBase
     /// <returns></returns>
     public bool CurChapterIsAllFinish(int chapter)
     {
-        bool b = true;
+        bool allFinished = true;
         if (this.chapter2TowerDemonsCfgDic.ContainsKey(chapter)) 
         {
             List<ConfigTowerdemon> configChapter = this.chapter2TowerDemonsCfgDic[chapter];
@@ -416,12 +414,12 @@ public class TowerDemonModel : ModelBase
                 // without config is reported as finished.
                 if (cfg.ID > curDayTowerNum)
                 {
-                    b = false;
+                    allFinished = false;
                 }
             }
         }
    
-        return b;
+        return allFinished;
     }
     /// <summary>
     ///当前打到的妖塔所消耗体力

@@ -113,10 +113,10 @@ public class TransferModel : ModelBase
 	/// </summary>
 	private void OnTaskItemInfoUpdate(object obj)
 	{
-		int num = (int)obj;
-		if (TaskConst.IsCareerTransferTask(num))
+		int taskId = (int)obj;
+		if (TaskConst.IsCareerTransferTask(taskId))
 		{
-			ModelManager.Get<TaskModel>().taskItemInfoList.tasks.TryGetValue(num, out var value);
+			ModelManager.Get<TaskModel>().taskItemInfoList.tasks.TryGetValue(taskId, out var value);
 			if (value != null && value.TaskState == 4)
 			{
 				EventManager.Send(EventEnum.OnCareerTransferTipUpdate, true);
@@ -126,8 +126,8 @@ public class TransferModel : ModelBase
 
 	private void OnTaskSubmitFinish(object obj)
 	{
-		int num = (int)obj;
-		if (LastFinishTaskId == num)
+		int taskId = (int)obj;
+		if (LastFinishTaskId == taskId)
 		{
 			EventManager.Send(EventEnum.OnCareerTransferTipUpdate, false);
 		}
@@ -230,7 +230,7 @@ public class TransferModel : ModelBase
 
 	public int GetMaxStage(int tLevel)
 	{
-		int num = 0;
+		int maxStage = 0;
 		int career = ModelManager.Get<RoleModel>().SelfScenePlayer.player.career;
 		int sex = ModelManager.Get<RoleModel>().SelfScenePlayer.player.sex;
 		List<ConfigBase> configs = ConfigManager.GetConfigs<ConfigCareertransfer>();
@@ -239,12 +239,12 @@ public class TransferModel : ModelBase
 			ConfigCareertransfer configCareertransfer = configs[i] as ConfigCareertransfer;
 			// Takes the highest stage among configs that match career, sex and level. It returns 0
 			// if none match.
-			if (configCareertransfer.CareerId == career && configCareertransfer.Sex == sex && configCareertransfer.TransferNum == tLevel && configCareertransfer.Stage > num)
+			if (configCareertransfer.CareerId == career && configCareertransfer.Sex == sex && configCareertransfer.TransferNum == tLevel && configCareertransfer.Stage > maxStage)
 			{
-				num = configCareertransfer.Stage;
+				maxStage = configCareertransfer.Stage;
 			}
 		}
-		return num;
+		return maxStage;
 	}
 
 	/// <summary>
@@ -273,7 +273,7 @@ public class TransferModel : ModelBase
 	/// </summary>
 	public Dictionary<int, int> GetAllAttValues(int tLevel, int stage = 100)
 	{
-		Dictionary<int, int> dictionary = new Dictionary<int, int>();
+		Dictionary<int, int> attValues = new Dictionary<int, int>();
 		int career = ModelManager.Get<RoleModel>().SelfScenePlayer.player.career;
 		int sex = ModelManager.Get<RoleModel>().SelfScenePlayer.player.sex;
 		List<ConfigBase> configs = ConfigManager.GetConfigs<ConfigCareertransfer>();
@@ -286,40 +286,40 @@ public class TransferModel : ModelBase
 			}
 			for (int j = 0; j < configCareertransfer.AttriList.Count; j++)
 			{
-				int num = configCareertransfer.AttriList[j][0];
-				int num2 = configCareertransfer.AttriList[j][1];
-				if (dictionary.ContainsKey(num))
+				int attrId = configCareertransfer.AttriList[j][0];
+				int attrValue = configCareertransfer.AttriList[j][1];
+				if (attValues.ContainsKey(attrId))
 				{
-					dictionary[num] += num2;
+					attValues[attrId] += attrValue;
 				}
 				else
 				{
-					dictionary.Add(num, num2);
+					attValues.Add(attrId, attrValue);
 				}
 			}
 		}
-		return dictionary;
+		return attValues;
 	}
 
 	public Dictionary<int, int> GetCurStageAttValues(int tLevel, int stage)
 	{
-		Dictionary<int, int> dictionary = new Dictionary<int, int>();
+		Dictionary<int, int> attValues = new Dictionary<int, int>();
 		ConfigCareertransfer transferData = GetTransferData(tLevel, stage);
 		// This throws if no config matches the level and stage.
 		for (int i = 0; i < transferData.AttriList.Count; i++)
 		{
-			int num = transferData.AttriList[i][0];
-			int num2 = transferData.AttriList[i][1];
-			if (dictionary.ContainsKey(num))
+			int attrId = transferData.AttriList[i][0];
+			int attrValue = transferData.AttriList[i][1];
+			if (attValues.ContainsKey(attrId))
 			{
-				dictionary[num] += num2;
+				attValues[attrId] += attrValue;
 			}
 			else
 			{
-				dictionary.Add(num, num2);
+				attValues.Add(attrId, attrValue);
 			}
 		}
-		return dictionary;
+		return attValues;
 	}
 
 	public bool IsCareerTransferTask(int taskId)
@@ -375,9 +375,9 @@ public class TransferModel : ModelBase
 		if (transferLuckLightNum < transferDatasByRounds.Count)
 		{
 			int itemId = transferDatasByRounds[transferLuckLightNum].Cost[0][0];
-			int num = transferDatasByRounds[transferLuckLightNum].Cost[0][1];
-			int num2 = BagModel.NumOwn(itemId);
-			return num2 >= num;
+			int costCount = transferDatasByRounds[transferLuckLightNum].Cost[0][1];
+			int ownCount = BagModel.NumOwn(itemId);
+			return ownCount >= costCount;
 		}
 		return false;
 	}
@@ -401,39 +401,39 @@ public class TransferModel : ModelBase
 		if (transferSoulLightNum < transferDatasByRounds.Count)
 		{
 			int itemId = transferDatasByRounds[transferSoulLightNum].Cost[0][0];
-			int num = transferDatasByRounds[transferSoulLightNum].Cost[0][1];
-			int num2 = BagModel.NumOwn(itemId);
-			return num2 >= num;
+			int costCount = transferDatasByRounds[transferSoulLightNum].Cost[0][1];
+			int ownCount = BagModel.NumOwn(itemId);
+			return ownCount >= costCount;
 		}
 		return false;
 	}
 
 	public int GetTransferLuckLightNum()
 	{
-		int num = 0;
+		int litCount = 0;
 		List<ConfigCareertransferinfo> transferDatasByRounds = GetTransferDatasByRounds(TRANSFER_FOUR_LEVEL, 1);
 		for (int i = 0; i < transferDatasByRounds.Count; i++)
 		{
 			if (IsLighted(transferDatasByRounds[i].ID))
 			{
-				num++;
+				litCount++;
 			}
 		}
-		return num;
+		return litCount;
 	}
 
 	public int GetTransferSoulLightNum(int round)
 	{
-		int num = 0;
+		int litCount = 0;
 		List<ConfigCareertransferinfo> transferDatasByRounds = GetTransferDatasByRounds(TRANSFER_FIVE_LEVEL, round);
 		for (int i = 0; i < transferDatasByRounds.Count; i++)
 		{
 			if (IsLighted(transferDatasByRounds[i].ID))
 			{
-				num++;
+				litCount++;
 			}
 		}
-		return num;
+		return litCount;
 	}
 
 	public ConfigCareertransferinfo GetCareerTransferData(int transferLv, int round, int index)

@@ -59,25 +59,25 @@ public class VeinsModel : ModelBase
     /// </summary>
     public bool IsCanUpdate()
     {
-        bool flag = false;
+        bool canUpdate = false;
         ConfigVeins veinsBaseData = GetVeinsBaseData(VeinsId);
         if (veinsBaseData == null || veinsBaseData.NextId == 0)
         {
-            return flag;
+            return canUpdate;
         }
         int condition = (int)ConfigManager.GetConfig<ConfigConstconfig>(7051).ConstValue;
         bool allPower = ModelManager.Get<TransferModel>().IsCareerTransferFinish(condition);
         if (allPower == false)
         {
-            return flag;
+            return canUpdate;
         }
         int owneNum = BagModel.NumOwn(9, true, 0);
         int requestNum = veinsBaseData.Cost;
         if (owneNum >= requestNum)
         {
-            flag = true;
+            canUpdate = true;
         }
-        return flag;
+        return canUpdate;
     }
 
     public ConfigVeins GetVeinsBaseData(int id)

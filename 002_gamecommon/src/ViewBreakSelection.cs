@@ -119,23 +119,23 @@ public class ViewBreakSelection : UIViewBase
 	private void Refresh()
 	{
 		ClearItems();
-		int num = 0;
-		// Cells are assigned in selection order, so position num always reuses pool slot num.
-		for (; num < BatchBreakProxy.Instance.selecttion.Count; num++)
+		int cellIndex = 0;
+		// Cells are assigned in selection order, so position cellIndex always reuses pool slot cellIndex.
+		for (; cellIndex < BatchBreakProxy.Instance.selecttion.Count; cellIndex++)
 		{
-			BreakItemInfo byBagIndex = BatchBreakProxy.Instance.GetByBagIndex(BatchBreakProxy.Instance.selecttion[num]);
-			BreakSelectCell cell = GetCell(num, byBagIndex);
+			BreakItemInfo byBagIndex = BatchBreakProxy.Instance.GetByBagIndex(BatchBreakProxy.Instance.selecttion[cellIndex]);
+			BreakSelectCell cell = GetCell(cellIndex, byBagIndex);
 			cell.SetInfo(byBagIndex);
 			_spawnCells[byBagIndex.item.slot] = cell;
 		}
-		int num2 = (int)((_scroll.transform as RectTransform).sizeDelta.x / (_grid.cellSize.x + _grid.spacing.x));
-		for (; num < num2; num++)
+		int visibleCount = (int)((_scroll.transform as RectTransform).sizeDelta.x / (_grid.cellSize.x + _grid.spacing.x));
+		for (; cellIndex < visibleCount; cellIndex++)
 		{
 		}
 		// Pooled cells past the selection count are hidden rather than destroyed.
-		for (; num < _allCells.Count; num++)
+		for (; cellIndex < _allCells.Count; cellIndex++)
 		{
-			_allCells[num].IsVisible = false;
+			_allCells[cellIndex].IsVisible = false;
 		}
 		UpdateGrid();
 	}
@@ -164,9 +164,9 @@ public class ViewBreakSelection : UIViewBase
 		// Width is n cells plus n-1 gaps plus 12 of padding; with 3 cells of 100 and spacing 10
 		// that is 300 + 20 + 12 = 332.
 		_lastIndex = _spawnCells.Count;
-		float num = _lastIndex * _grid.cellSize.x + Math.Max(0, _lastIndex - 1) * _grid.spacing.x;
-		num += 12f;
-		UIUtil.SetWidth((_grid.transform as RectTransform), num);
+		float gridWidth = _lastIndex * _grid.cellSize.x + Math.Max(0, _lastIndex - 1) * _grid.spacing.x;
+		gridWidth += 12f;
+		UIUtil.SetWidth((_grid.transform as RectTransform), gridWidth);
 	}
 
 	/// <summary>
@@ -204,18 +204,18 @@ public class ViewBreakSelection : UIViewBase
 			wndBatchBreak.IsVisible = false;
 			return;
 		}
-		bool flag = false;
+		bool hasRare = false;
 		// Any single rare item is enough to require the confirmation dialog.
 		Dictionary<int, BreakSelectCell>.Enumerator enumerator = _spawnCells.GetEnumerator();
 		while (enumerator.MoveNext())
 		{
 			if (enumerator.Current.Value.isZhenpin)
 			{
-				flag = true;
+				hasRare = true;
 				break;
 			}
 		}
-		if (flag)
+		if (hasRare)
 		{
 			string word = LanguageManager.GetWord(1001250);
 			UIManager.Instance.ShowWnd<WndCommonConfirm>(word).SetInfo(LanguageManager.GetWord(1000253), word, delegate

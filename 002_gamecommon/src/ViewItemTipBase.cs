@@ -1205,9 +1205,9 @@ public abstract class ViewItemTipBase : UIViewBase
             _scrollContentHeight += GetTextHeight(attrText) + 2;
         }
 
-        int num = requirements.Count;
+        int requirementCount = requirements.Count;
         int validNum = 0;
-        for (int i = 0; i < num; i++)
+        for (int i = 0; i < requirementCount; i++)
         {
             string text = GetRequireDesc(requirements[i]);
             if (string.IsNullOrEmpty(text))
@@ -1221,8 +1221,8 @@ public abstract class ViewItemTipBase : UIViewBase
 
         // Only entries that produced text count toward the height; unknown requirement kinds are
         // skipped.
-        float oneLine = glgEquipAttr.cellSize.y * validNum + Math.Max(0, validNum - 1) * glgEquipAttr.spacing.y;
-        _scrollContentHeight += oneLine;
+        float linesHeight = glgEquipAttr.cellSize.y * validNum + Math.Max(0, validNum - 1) * glgEquipAttr.spacing.y;
+        _scrollContentHeight += linesHeight;
         return true;
     }
 

@@ -80,13 +80,13 @@ public class ViewMobaPreparePetSkillTab : UIViewBase
 
         // Rows = ceil(count / columns): 5 skills in 3 columns gives 2 rows, and width uses min(5,
         // 3) = 3 cells.
-        int num = (int)System.Math.Ceiling(i / (float)(_grid.constraintCount));
+        int lineCount = (int)System.Math.Ceiling(i / (float)(_grid.constraintCount));
         //高度
-        resulth = num * _grid.cellSize.y + Mathf.Max(1, num - 1) * _grid.spacing.y;
+        resulth = lineCount * _grid.cellSize.y + Mathf.Max(1, lineCount - 1) * _grid.spacing.y;
         //宽度
-        num = System.Math.Min(i, _grid.constraintCount);
+        lineCount = System.Math.Min(i, _grid.constraintCount);
         // Max(1, n - 1) always counts at least one spacing gap, even for a single row or column.
-        resultw = num * _grid.cellSize.x + Mathf.Max(1, num - 1) * _grid.spacing.x;
+        resultw = lineCount * _grid.cellSize.x + Mathf.Max(1, lineCount - 1) * _grid.spacing.x;
 
         UIUtil.SetWH(_grid.transform as RectTransform, resultw, resulth);
 

@@ -99,8 +99,8 @@ public class ViewMobaPrepareRole : UIViewBase
         int i = 0;
         MobaPrepareVo vo = MobaPrepareVo.Instance;
         List<SkillSubType> skilltypes = MobaPrepareVo.CanSelectSkillTypes;
-        int num = skilltypes.Count;
-        for (i = 0; i < num; i++)
+        int skillTypeCount = skilltypes.Count;
+        for (i = 0; i < skillTypeCount; i++)
         {
             MobaPrepareRoleSkillItemView item = null;
             if (i < _items.Count)
