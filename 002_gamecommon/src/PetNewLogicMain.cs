@@ -376,8 +376,7 @@ public class PetNewLogicMain : ModelBase
         }
         List<List<string>> strResList2DList = StringUtil.FormatStr22DList(strResList);
         int index = 1;
-        List<string> res = strResList2DList[index];
-        return res;
+        return strResList2DList[index];
     }
 
 

@@ -6,8 +6,7 @@ public class RPNUtil
     public static bool GetFormulaResult(string target, out object output, object param = null)
     {
         string realFormula = FromatNormalRPNParams(target, param);
-        bool result = Evaluate(realFormula, out output);
-        return result;
+        return Evaluate(realFormula, out output);
     }
 
     public static bool Evaluate(string formula, out object output)

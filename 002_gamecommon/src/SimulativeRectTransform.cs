@@ -247,8 +247,7 @@ public class SimulativeRectTransform
 		{
 			return null;
 		}
-		var t = srt._rt.GetComponent<T>();
-		return t;
+		return srt._rt.GetComponent<T>();
 	}
 	
 	public void Dispose()

@@ -1066,8 +1066,7 @@ public class SkillLearnModel : ModelBase
 
     public bool CheckNeiGongCanUpgrade()
     {
-        bool ret = false;
-        return ret;
+        return false;
     }
 
     public SkillLevelInfo GetSkillLevelInfoBySubSkillId(int subId)

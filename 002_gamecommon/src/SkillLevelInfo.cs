@@ -225,8 +225,7 @@ public class SkillLevelInfo
         // Id is skill subtype times 10000 plus career plus level, e.g. subtype 3, career 100,
         // level 5 gives 30105.
         updateId = skill * 10000 + career + skillLv;
-        var ret = ConfigManager.GetConfig<ConfigSkillupgradenew>(updateId);
-        return ret;
+        return ConfigManager.GetConfig<ConfigSkillupgradenew>(updateId);
     }
 
     //下一级
@@ -236,8 +235,7 @@ public class SkillLevelInfo
         var career = RoleControl.SelfData.SyncData.player.career;
         // Same key plus one, so it is the row for level + 1.
         updateId = skill * 10000 + career + skillLv + 1;
-        var ret = ConfigManager.GetConfig<ConfigSkillupgradenew>(updateId);
-        return ret;
+        return ConfigManager.GetConfig<ConfigSkillupgradenew>(updateId);
     }
 
     public bool IsSecondCol()

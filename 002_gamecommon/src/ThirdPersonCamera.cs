@@ -62,8 +62,7 @@ public class ThirdPersonCamera : FreeCamera {
 			destPos = focus.transform.position + Vector3.up * eyeHeight - v * distance;
 		}
 
-		Vector3 ret = base.GetPosition();
-		return ret;
+		return base.GetPosition();
 	}
 
 	public override float GetOrthographicSize()

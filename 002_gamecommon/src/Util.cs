@@ -191,8 +191,7 @@ public static class Util
     public static int GetBinaryBitByIndex(int num, int index)
     {
         // The shift is unsigned, so bit 31 of a negative number reads as 1 with no sign extension.
-        int result = (int)(((uint)num) >> index) & 1;
-        return result;
+        return (int)(((uint)num) >> index) & 1;
     }
     
     /// <summary>

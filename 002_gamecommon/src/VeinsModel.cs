@@ -82,8 +82,7 @@ public class VeinsModel : ModelBase
 
     public ConfigVeins GetVeinsBaseData(int id)
     {
-        ConfigVeins info = ConfigManager.GetConfig<ConfigVeins>(id);
-        return info;
+        return ConfigManager.GetConfig<ConfigVeins>(id);
     }
 
     /// <summary>
