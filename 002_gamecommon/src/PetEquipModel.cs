@@ -504,7 +504,7 @@ public class PetEquipModel : ModelBase
             return list;
         }
         // Gems come from bag room 1 and must match the inlay item listed for this hole.
-        ItemRoom room = ModelManager.Get<BagModel>().GetRoom(1);
+        ItemRoom room = ModelManager.Get<BagModel>().GetRoom(ModelConst.Room_Type_Bag);
         List<ItemInfo> petItems = room.AllItems;
         for (int i = 0; i < petItems.Count; i++)
         {

@@ -56,7 +56,7 @@ public class PetNewEquipEnchantingCellItem : UIScrollItem
           _gameObject = go;
           _bagModel = ModelManager.Get<BagModel>();
           _petEquipModel = ModelManager.Get<PetEquipModel>();
-          _bagRoom = _bagModel.GetRoom(1);
+          _bagRoom = _bagModel.GetRoom(ModelConst.Room_Type_Bag);
           _logicMain = ModelManager.Get<PetNewLogicMain>();
           _nameText = UGUITools.GetComponent<UnityEngine.UI.Text>(go, "name");
           _iconHelper = new BRIBETEC.UI.IconHelper(Search(gameObject, new string[] { "CommonItemCell" }), true);

@@ -27,7 +27,7 @@ public class PetNewLogicMain : ModelBase
         PetNewDefine.Init();
 
         _bagModel     = ModelManager.Get<BagModel>();
-        _itemRoom     = _bagModel.GetRoom(1);
+        _itemRoom     = _bagModel.GetRoom(ModelConst.Room_Type_Bag);
         _offlineModel = ModelManager.Get<OfflineModel>();
         _proto        = new PetNewProto();
         petInfo       = new PetClientStruct();

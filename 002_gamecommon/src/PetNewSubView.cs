@@ -15,7 +15,7 @@ public class PetNewSubView : BaseSubView
         _logicMain = ModelManager.Get<PetNewLogicMain>();
         _bagModel = ModelManager.Get<BagModel>();
         _petEquipModel = ModelManager.Get<PetEquipModel>();
-        _itemRoom = _bagModel.GetRoom(1);
+        _itemRoom = _bagModel.GetRoom(ModelConst.Room_Type_Bag);
     }
 
     /// <summary>

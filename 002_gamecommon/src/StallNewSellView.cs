@@ -342,7 +342,7 @@ public class StallNewSellView : BaseStallNewView
     void CreateItemFromBagRoom(bool isEquip)
     {
         int rowIndex = 0;
-        ItemRoom ar = ModelManager.Get<BagModel>().GetRoom(1);
+        ItemRoom ar = ModelManager.Get<BagModel>().GetRoom(ModelConst.Room_Type_Bag);
         for (int i = 0; i < ar.RoomSize; i++)
         {
             ItemInfo ii = ar.GetItem(i);

@@ -569,7 +569,7 @@ public class StoneRefinePanel : EquipSubView
         List<object> showItems = new List<object>();
 
         _equipPartDatas.Clear();
-        ItemRoom equipRoom = _bagModel.GetRoom(3);
+        ItemRoom equipRoom = _bagModel.GetRoom(ModelConst.Room_Type_EquipBag);
 
         // Equipment room 3 is scanned for slots 0–7; only occupied slots are listed.
         for (int i = 0; i < 8; ++i)

@@ -245,7 +245,7 @@ public class ViewItemTip : ViewItemtipWithMenu
         // When the item carries no grid data, is the viewer's own and sits in room type 3, the
         // grid info is looked up by equip slot index PartType - 1 (PartType is one-based).
         // Equipment seen on another player never takes this path.
-        if (equipGridData == null && !itemEquipInfo.otherEquip && itemEquipInfo.roomType == 3)
+        if (equipGridData == null && !itemEquipInfo.otherEquip && itemEquipInfo.roomType == ModelConst.Room_Type_EquipBag)
         {
             // This lookup can still return null; every later use of equipGridData checks for it.
             equipGridData = EquipUtil.GetEquipGridInfo(configItemequip.PartType - 1);
@@ -622,7 +622,7 @@ public class ViewItemTip : ViewItemtipWithMenu
             ConfigItemequip configItemequip = itemEquipInfo.template as ConfigItemequip;
             EquipGridData equipGridData = null;
             equipGridData = itemEquipInfo.equipGridData;
-            if (equipGridData == null && !itemEquipInfo.otherEquip && itemEquipInfo.roomType == 3)
+            if (equipGridData == null && !itemEquipInfo.otherEquip && itemEquipInfo.roomType == ModelConst.Room_Type_EquipBag)
             {
                 equipGridData = EquipUtil.GetEquipGridInfo(configItemequip.PartType - 1);
             }
@@ -778,7 +778,7 @@ public class ViewItemTip : ViewItemtipWithMenu
         EquipGridData equipGridData = null;
         ConfigItemequip configItemequip = itemEquipInfo.template as ConfigItemequip;
         equipGridData = itemEquipInfo.equipGridData;
-        if (equipGridData == null && !itemEquipInfo.otherEquip && itemEquipInfo.roomType == 3)
+        if (equipGridData == null && !itemEquipInfo.otherEquip && itemEquipInfo.roomType == ModelConst.Room_Type_EquipBag)
         {
             equipGridData = EquipUtil.GetEquipGridInfo(configItemequip.PartType - 1);
         }
@@ -917,7 +917,7 @@ public class ViewItemTip : ViewItemtipWithMenu
                         PlayerEquipGridAllData playerEquipGridAllData = enumerator.Current.Value as PlayerEquipGridAllData;
                         // Only entries in bag type 3 count as worn; suit ids are compared as long
                         // because suit_id is unsigned.
-                        if (playerEquipGridAllData.equip_data != null && playerEquipGridAllData.equip_data.bag_type == 3 && (long)((ulong)playerEquipGridAllData.equip_data.suit_id) == suitId)
+                        if (playerEquipGridAllData.equip_data != null && playerEquipGridAllData.equip_data.bag_type == ModelConst.Room_Type_EquipBag && (long)((ulong)playerEquipGridAllData.equip_data.suit_id) == suitId)
                         {
                             wornCount++;
                         }
