@@ -47,18 +47,18 @@ public class PuzzleItemView
         }
     }
 
-    public void SetActive(bool b)
+    public void SetActive(bool active)
     {
-        _go.SetActive(b);
+        _go.SetActive(active);
     }
 
     /// <summary>
-    /// Shows exactly one of the two marks: the right mark when b is true, otherwise the wrong mark.
+    /// Shows exactly one of the two marks: the right mark when isRight is true, otherwise the wrong mark.
     /// </summary>
-    public void SetFlag(bool b)
+    public void SetFlag(bool isRight)
     {
-        _flagR.gameObject.SetActive(b);
-        _flagW.gameObject.SetActive(!b);
+        _flagR.gameObject.SetActive(isRight);
+        _flagW.gameObject.SetActive(!isRight);
     }
 
     public void SetText(string text)

@@ -54,9 +54,9 @@ public class RequestBuyBtnItem : UIScrollItem
         }
     }
 
-    public void SetRedDotVisible(bool flag)
+    public void SetRedDotVisible(bool visible)
     {
-        Util.SetActiveExt(_tip, flag);
+        Util.SetActiveExt(_tip, visible);
     }
 
 

@@ -50,9 +50,9 @@ public class RequestOperateBtnItem : UIScrollItem
         }
     }
 
-    public void SetRedDotVisible(bool flag)
+    public void SetRedDotVisible(bool visible)
     {
-        Util.SetActiveExt(_tip, flag);
+        Util.SetActiveExt(_tip, visible);
     }
     
     public override void SetData(object data)

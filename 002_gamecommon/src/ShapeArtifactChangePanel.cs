@@ -54,9 +54,9 @@ public class ShapeArtifactChangeItem : UIScrollItem
     }
 
     #region 公共接口
-    public void SetSelect(bool flag)
+    public void SetSelect(bool selected)
     {
-        SetActive(_selectGo, flag);
+        SetActive(_selectGo, selected);
     }
 
     /// <summary>
@@ -197,9 +197,9 @@ public class ShapeArtifactAttributeItem
         _nextLevelText = UGUITools.GetComponent<Text>(_nextLevelPanel, "value");
     }
 
-    public void SetVisible(bool flag)
+    public void SetVisible(bool visible)
     {
-        Util.SetActiveExt(_root, flag);
+        Util.SetActiveExt(_root, visible);
     }
 
     /// <summary>

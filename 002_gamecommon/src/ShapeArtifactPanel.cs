@@ -471,10 +471,10 @@ public class ShapeArtifactPanel : BaseSubView
     /// Hiding, or a null config, returns after only toggling the panel, keeping the previous tip
     /// content.
     /// </summary>
-    public void SetSkillTipVisible(bool flag, ConfigArtifactpassive config = null, bool active = false)
+    public void SetSkillTipVisible(bool visible, ConfigArtifactpassive config = null, bool active = false)
     {
-        Util.SetActiveExt(_skillTipPanel, flag);
-        if (!flag || config == null)
+        Util.SetActiveExt(_skillTipPanel, visible);
+        if (!visible || config == null)
         {
             return;
         }

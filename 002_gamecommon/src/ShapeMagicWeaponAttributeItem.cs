@@ -26,9 +26,9 @@ public class ShapeMagicWeaponAttributeItem
         _nextLevelText = UGUITools.GetComponent<Text>(_nextLevelPanel, "value");
     }
 
-    public void SetVisible(bool flag)
+    public void SetVisible(bool visible)
     {
-        Util.SetActiveExt(_root, flag);
+        Util.SetActiveExt(_root, visible);
     }
 
     /// <summary>

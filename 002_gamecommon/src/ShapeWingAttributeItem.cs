@@ -24,9 +24,9 @@ public class ShapeWingAttributeItem
         _nextLevelText = UGUITools.GetComponent<Text>(_nextLevelPanel, "value");
     }
 
-    public void SetVisible(bool flag)
+    public void SetVisible(bool visible)
     {
-        Util.SetActiveExt(_root, flag);
+        Util.SetActiveExt(_root, visible);
     }
 
     //下个等级加的属性

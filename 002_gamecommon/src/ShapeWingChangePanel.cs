@@ -532,9 +532,9 @@ public class WingAttributeItem
     }
 
 
-    public void SetVisible(bool flag)
+    public void SetVisible(bool visible)
     {
-        Util.SetActiveExt(_root,flag);
+        Util.SetActiveExt(_root,visible);
     }
 
     public void Dispose()
@@ -615,10 +615,10 @@ public class WingBagGoodItem : UIScrollItem
     }
 
 
-    public void SetSelect(bool flag)
+    public void SetSelect(bool selected)
     {
-        _isSelect = flag;
-        SetActive(_selectIcon.gameObject,flag);
+        _isSelect = selected;
+        SetActive(_selectIcon.gameObject,selected);
     }
 
     /// <summary>

@@ -759,9 +759,9 @@ public class MatrixNameItem : UIScrollItem
         SetSelect(false);
     }
 
-    public void SetSelect(bool flag)
+    public void SetSelect(bool selected)
     {
-        SetActive(_selectGo, flag);
+        SetActive(_selectGo, selected);
     }
     
     public override void SetData(object data)
@@ -804,9 +804,9 @@ public class MatrixFingerAttributeItem
         _attributeValueText.text = "+" + attrValue;
     }
 
-    public void SetVisible(bool flag)
+    public void SetVisible(bool visible)
     {
-        _root.SetActiveExt(flag);
+        _root.SetActiveExt(visible);
     }
 
     public void Dispose()

@@ -84,9 +84,9 @@ public class StoneRefine_AttributeItem
         }
     }
 
-    public void SetVisible(bool flag)
+    public void SetVisible(bool visible)
     {
-        Util.SetActiveExt(_root, flag);
+        Util.SetActiveExt(_root, visible);
     }
 
     public void Dispose()

@@ -41,10 +41,10 @@ public class StoneRefine_BagGoodItem : UIScrollItem
     
     }
 
-    public void SetSelect(bool flag)
+    public void SetSelect(bool selected)
     {
-        _isSelect = flag;
-        SetActive(_selectIcon.gameObject, flag);
+        _isSelect = selected;
+        SetActive(_selectIcon.gameObject, selected);
     }
 
     public override void SetData(object data)

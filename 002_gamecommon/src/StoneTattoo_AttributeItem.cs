@@ -44,9 +44,9 @@ public class StoneTattoo_AttributeItem
         _attrValue.text = AttriUtil.GetAttriValue(attrData[0], value);
     }
 
-    public void SetVisible(bool flag)
+    public void SetVisible(bool visible)
     {
-        Util.SetActiveExt(_root, flag);
+        Util.SetActiveExt(_root, visible);
     }
 
     public void Dispose()

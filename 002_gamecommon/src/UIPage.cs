@@ -167,9 +167,9 @@ public class UIPage : UIHelper
         }
     }
 
-    public void SetVisible(bool flag)
+    public void SetVisible(bool visible)
     {
-        SetActive(_root, flag);
+        SetActive(_root, visible);
     }
 
 

@@ -81,9 +81,9 @@ public class VeinsAttributeItem
         SetAttrAdd(attrData[0]);
     }
 
-    public void SetVisible(bool flag)
+    public void SetVisible(bool visible)
     {
-        Util.SetActiveExt(_root,flag);
+        Util.SetActiveExt(_root,visible);
     }
 
     public void Dispose()

@@ -103,9 +103,9 @@ public class VeinsLevelAddAttrPanel
         }
     }
     
-    public void SetVisible(bool flag)
+    public void SetVisible(bool visible)
     {
-        Util.SetActiveExt(_root,flag);
+        Util.SetActiveExt(_root,visible);
     }
 
     public void Dispose()

@@ -104,9 +104,9 @@ public class VeinsLevelAddAttrTip
         }
     }
     
-    public void SetVisible(bool flag)
+    public void SetVisible(bool visible)
     {
-        Util.SetActiveExt(_root,flag);
+        Util.SetActiveExt(_root,visible);
     }
 
     public void Dispose()

@@ -71,9 +71,9 @@ public abstract class ViewItemtipWithMenu : ViewItemTipBase
 
     private bool _isShowMenus = true;
 
-    public void SetMenusShowState(bool flag = true)
+    public void SetMenusShowState(bool show = true)
     {
-        this._isShowMenus = flag;
+        this._isShowMenus = show;
     }
 
     private void ResetMenus()
