@@ -34,39 +34,39 @@ public class ViewRequestBuy : BaseStallNewView
 		base.InitView();
 		// The panel names must match the child objects, and position i here is tab i, since
 		// HandleTabChange activates _subViewList by the same index.
-		string[] array = new string[2] { "requestBuyListPanel", "requestBuyOperatePanel" };
-		for (int i = 0; i < array.Length; i++)
+		string[] panelNames = new string[2] { "requestBuyListPanel", "requestBuyOperatePanel" };
+		for (int i = 0; i < panelNames.Length; i++)
 		{
-			GameObject gameObject = UGUITools.Find(_gameObject, array[i]);
-			gameObject.SetActiveExt(false);
-			_subGoList.Add(gameObject);
+			GameObject panelGo = UGUITools.Find(_gameObject, panelNames[i]);
+			panelGo.SetActiveExt(false);
+			_subGoList.Add(panelGo);
 			BaseSubView baseSubView = null;
-			if (array[i].Equals("requestBuyListPanel"))
+			if (panelNames[i].Equals("requestBuyListPanel"))
 			{
 				baseSubView = new RequestBuyListPanel(null);
 			}
-			else if (array[i].Equals("requestBuyOperatePanel"))
+			else if (panelNames[i].Equals("requestBuyOperatePanel"))
 			{
 				baseSubView = new RequestBuyOperatePanel(null);
 			}
-			baseSubView.gameObject = gameObject;
+			baseSubView.gameObject = panelGo;
 			_subViewList.Add(baseSubView);
 		}
-		string[] array2 = new string[2]
+		string[] tabNames = new string[2]
 		{
 			LanguageManager.GetWord(1002211),
 			LanguageManager.GetWord(1002212)
 		};
-		for (int k = 0; k < array2.Length; k++)
+		for (int k = 0; k < tabNames.Length; k++)
 		{
 			// Copied so each click handler captures its own tab index rather than the shared loop
 			// variable.
 			int index = k;
 			// Tab buttons are found as "toggles/btn0", "toggles/btn1", one per label, and each
 			// owns a "tip" red-dot child.
-			GameObject gameObject2 = UGUITools.Find(_gameObject, "toggles/btn" + k);
-			ButtonHelper buttonHelper = new ButtonHelper(gameObject2);
-			buttonHelper.SetName(array2[k]);
+			GameObject tabBtnGo = UGUITools.Find(_gameObject, "toggles/btn" + k);
+			ButtonHelper buttonHelper = new ButtonHelper(tabBtnGo);
+			buttonHelper.SetName(tabNames[k]);
 			buttonHelper.SetClickEvent(delegate
 			{
 				// Clicking the current tab does nothing; a tab above the player's level shows the
@@ -85,9 +85,9 @@ public class ViewRequestBuy : BaseStallNewView
 				}
 			});
 			_tabBtns.Add(buttonHelper);
-			GameObject item = UGUITools.Find(gameObject2, "tip");
-			item.SetActiveExt(false);
-			_tabRedDotDic.Add(k, item);
+			GameObject redDot = UGUITools.Find(tabBtnGo, "tip");
+			redDot.SetActiveExt(false);
+			_tabRedDotDic.Add(k, redDot);
 		}
 		_moneyText = UGUITools.GetComponent<Text>(_gameObject, "moneyPanel/txt/money");
 		UIButton.Get(UGUITools.Find(_gameObject, "moneyPanel/btnGold"))._onClick = delegate
@@ -150,11 +150,11 @@ public class ViewRequestBuy : BaseStallNewView
 	/// </summary>
 	private void UpdateRedDot(object obj = null)
 	{
-		bool value = ModelManager.Get<RequestBuyModel>().IsShowHolyEquipOpenTip();
+		bool showListTabDot = ModelManager.Get<RequestBuyModel>().IsShowHolyEquipOpenTip();
 		// Keys 0 and 1 are the red dots added in InitView for the two tabs.
-		_tabRedDotDic[0].SetActiveExt(value);
-		bool value2 = ModelManager.Get<RequestBuyModel>().IsShowHolyEquipOpenTipEx();
-		_tabRedDotDic[1].SetActiveExt(value2);
+		_tabRedDotDic[0].SetActiveExt(showListTabDot);
+		bool showOperateTabDot = ModelManager.Get<RequestBuyModel>().IsShowHolyEquipOpenTipEx();
+		_tabRedDotDic[1].SetActiveExt(showOperateTabDot);
 	}
 
 	protected override void OnVisible()

@@ -101,24 +101,24 @@ public class WndRequestBuyTip : WndBase
 		_nameText.text = _cell.template.ItemName;
 		_totalPriceText.text = _totalPrice.ToString();
 		// Default rate, overwritten by one of the branches below.
-		int num = 20;
+		int taxPercent = 20;
 		if (_vipModel.isVip)
 		{
 			// For VIPs the tax percent comes from privilege 9 of their VIP level, as a string
 			// parsed to an int.
 			string vipLvClientPrivilegeCount = _vipModel.GetVipLvClientPrivilegeCount(_vipModel.vipLv, 9);
-			num = StringUtil.Str2Int(vipLvClientPrivilegeCount);
+			taxPercent = StringUtil.Str2Int(vipLvClientPrivilegeCount);
 		}
 		else
 		{
 			ConfigConstconfig config = ConfigManager.GetConfig<ConfigConstconfig>(8006);
-			num = (int)config.ConstValue;
+			taxPercent = (int)config.ConstValue;
 		}
 		// Payout rounds down: price 1234 at 20% tax gives floor(1234 * 80 / 100) = 987.
-		int num2 = Mathf.FloorToInt(_totalPrice * (100 - num) / 100f);
-		_descText.text = string.Format(LanguageManager.GetWord(1002213), num2);
+		int payout = Mathf.FloorToInt(_totalPrice * (100 - taxPercent) / 100f);
+		_descText.text = string.Format(LanguageManager.GetWord(1002213), payout);
 		// Non-VIPs are shown as VIP level 0.
-		_taxText.text = string.Format(LanguageManager.GetWord(1002214), _vipModel.isVip ? _vipModel.vipLv : 0, num);
+		_taxText.text = string.Format(LanguageManager.GetWord(1002214), _vipModel.isVip ? _vipModel.vipLv : 0, taxPercent);
 	}
 
 	/// <summary>

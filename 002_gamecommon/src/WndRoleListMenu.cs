@@ -244,18 +244,18 @@ public class WndRoleListMenu : WndBase
 
         var rectTransform = _mainBg.rectTransform;
         var position = _pos;
-        // num and num2 are the margins between the window rect and its background, so the clamped
+        // marginX and marginY are the margins between the window rect and its background, so the clamped
         // position keeps the whole background on screen.
-        var num = this._rectTransform.rect.width - rectTransform.rect.width;
-        var num2 = this._rectTransform.rect.height - rectTransform.rect.height;
-        position.y -= num2;
+        var marginX = this._rectTransform.rect.width - rectTransform.rect.width;
+        var marginY = this._rectTransform.rect.height - rectTransform.rect.height;
+        position.y -= marginY;
         if (_pos.x + rectTransform.rect.width > GlobalDefine.UI_WIDTH)
         {
-            position.x = GlobalDefine.UI_WIDTH - rectTransform.rect.width - num;
+            position.x = GlobalDefine.UI_WIDTH - rectTransform.rect.width - marginX;
         }
         if (_pos.y + rectTransform.rect.height > GlobalDefine.UI_HEIGHT)
         {
-            position.y = GlobalDefine.UI_HEIGHT - rectTransform.rect.height - num2;
+            position.y = GlobalDefine.UI_HEIGHT - rectTransform.rect.height - marginY;
         }
         this._rectTransform.anchoredPosition = position;
     }

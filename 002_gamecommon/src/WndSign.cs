@@ -73,8 +73,8 @@ public class WndKillRecord : WndBase
         _sortItemGo = GetGameObject("sort/grid/item");
         _sortGo.SetActive(false);
         _sortItemGo.SetActive(false);
-        GameObject go2 = GetGameObject("CommonCloseBtn");
-        UIButton.Get(go2)._onClick = delegate
+        GameObject closeBtnGo = GetGameObject("CommonCloseBtn");
+        UIButton.Get(closeBtnGo)._onClick = delegate
         {
             base.IsVisible = false;
         };
@@ -143,11 +143,11 @@ public class WndKillRecord : WndBase
 
     private void OnScrollChange(Transform trans, int index)
     {
-        KillRcordItemView value;
+        KillRcordItemView newView;
         if (!_showItemDic.ContainsKey(trans))
         {
-            value = new KillRcordItemView(trans.gameObject);
-            _showItemDic.Add(trans, value);
+            newView = new KillRcordItemView(trans.gameObject);
+            _showItemDic.Add(trans, newView);
         }
         KillRcordItemView killRcordItemView = _showItemDic[trans];
         PlayerBeKillData info = _infoList[index];
@@ -200,8 +200,7 @@ public class WndKillRecord : WndBase
         // cover clicks that arrive before InitUI or after the window object is gone.
         if (!(CachedGo == null) && _imgSortBg != null && _imgSortBg.transform != null)
         {
-            bool flag = RectTransformUtility.RectangleContainsScreenPoint(_imgSortBg.rectTransform, Input.mousePosition, Main.Instance.UICamera);
-            if (!flag)
+            if (!RectTransformUtility.RectangleContainsScreenPoint(_imgSortBg.rectTransform, Input.mousePosition, Main.Instance.UICamera))
             {
                 _sortGo.SetActive(false);
             }
@@ -219,8 +218,8 @@ public class WndKillRecord : WndBase
         }
         // The scroller is told about the new count while the filter panel is closed. The two flags
         // passed depend on whether that panel is currently open.
-        bool flag = !_sortGo.activeSelf;
-        _gridScroller.UpdateItemCount(_infoList.Count, flag, !flag);
+        bool sortClosed = !_sortGo.activeSelf;
+        _gridScroller.UpdateItemCount(_infoList.Count, sortClosed, !sortClosed);
     }
 
     protected override void OnHide()
@@ -335,24 +334,23 @@ public class WndGM : WndBase
 
     private void OnShowNewItemCallback(Transform _willVisibleItemRT, int itemIdx)
     {
-        GMBtn value;
+        GMBtn gmBtn;
         if (!_gmBtnShownDic.ContainsKey(_willVisibleItemRT))
         {
-            value = new GMBtn(_willVisibleItemRT.gameObject);
-            value._btnClick = BtnClickHandler;
-            _gmBtnShownDic.Add(_willVisibleItemRT, value);
+            gmBtn = new GMBtn(_willVisibleItemRT.gameObject);
+            gmBtn._btnClick = BtnClickHandler;
+            _gmBtnShownDic.Add(_willVisibleItemRT, gmBtn);
         }
         else
         {
-            value = _gmBtnShownDic[_willVisibleItemRT];
+            gmBtn = _gmBtnShownDic[_willVisibleItemRT];
         }
-        value.Info = _configGMList[itemIdx] as ConfigGm;
+        gmBtn.Info = _configGMList[itemIdx] as ConfigGm;
     }
 
     private void ShowAllTestServers(string strParam)
     {
-        int num = StringUtil.Str2Int(strParam);
-        PlayerPrefs.SetInt("showAllTestServers", num);
+        PlayerPrefs.SetInt("showAllTestServers", StringUtil.Str2Int(strParam));
         PlayerPrefs.Save();
     }
 
@@ -366,10 +364,10 @@ public class WndGM : WndBase
 
     private void ChangeFrame(string strParam)
     {
-        int num = StringUtil.Str2Int(strParam);
+        int frameRate = StringUtil.Str2Int(strParam);
         // Sets both the stored default and Unity's live target frame rate to the same value.
-        GlobalDefine.DEFAULT_TARGET_FRAME = num;
-        Application.targetFrameRate = num;
+        GlobalDefine.DEFAULT_TARGET_FRAME = frameRate;
+        Application.targetFrameRate = frameRate;
     }
 
     private void SetAutoFight(string strParam)
@@ -389,20 +387,19 @@ public class WndGM : WndBase
     {
         // The input must hold at least five comma-separated parts or the indexing throws. Only the
         // first part, the model name, is used.
-        string[] array = str.Split(',');
-        string value = array[0];
-        StringUtil.Str2Int(array[1]);
-        StringUtil.Str2Int(array[2]);
-        StringUtil.Str2Int(array[3]);
-        StringUtil.Str2Int(array[4]);
-        RoleControl.MainRole.LoadMainModel(value);
+        string[] modelParts = str.Split(',');
+        string modelName = modelParts[0];
+        StringUtil.Str2Int(modelParts[1]);
+        StringUtil.Str2Int(modelParts[2]);
+        StringUtil.Str2Int(modelParts[3]);
+        StringUtil.Str2Int(modelParts[4]);
+        RoleControl.MainRole.LoadMainModel(modelName);
     }
 
     private void UpdateConfigs(string strConfigNames)
     {
         // Each comma-separated name is reloaded in turn.
-        string[] array = strConfigNames.Split(',');
-        foreach (string configName in array)
+        foreach (string configName in strConfigNames.Split(','))
         {
             ConfigManager.UpdateConfig(configName);
         }
@@ -415,15 +412,15 @@ public class WndGM : WndBase
         // first word. Input with fewer than three parts is ignored.
         if (inputStr.StartsWithSimple("!c "))
         {
-            string[] array = inputStr.Split(' ');
-            if (array.Length < 3)
+            string[] cmdParts = inputStr.Split(' ');
+            if (cmdParts.Length < 3)
             {
                 return;
             }
-            string key = array[1];
+            string key = cmdParts[1];
             if (_clientGMCallMap.ContainsKey(key))
             {
-                _clientGMCallMap[key](array[2]);
+                _clientGMCallMap[key](cmdParts[2]);
                 _chatModel.SaveInput(inputStr);
                 Log.LogNormal("客户端指令执行成功!");
             }
@@ -448,11 +445,11 @@ public class WndGM : WndBase
             SDK.HW_UnLockAchievement(gameServerId);
             ConfigTaskconfig config = ConfigManager.GetConfig<ConfigTaskconfig>(configId);
             string gameServerRankId = ModelManager.Get<GameServerModel>().GetGameServerRankId(configId);
-            int num = ModelManager.Get<GameServerModel>().HasFinishGameServerTaskNum(config.SubTaskType);
+            int finishNum = ModelManager.Get<GameServerModel>().HasFinishGameServerTaskNum(config.SubTaskType);
             // The submitted rank value is the finished-task count plus one.
-            num++;
-            SDK.HW_SubmitGameServerRank(gameServerRankId, num.ToString());
-            LogUtil.Log($"#### GM @@@@HW_UnLockAchievement, HW_SubmitGameServerRankserverId={gameServerId}gameServerRankId={gameServerRankId}finishNum{num}");
+            finishNum++;
+            SDK.HW_SubmitGameServerRank(gameServerRankId, finishNum.ToString());
+            LogUtil.Log($"#### GM @@@@HW_UnLockAchievement, HW_SubmitGameServerRankserverId={gameServerId}gameServerRankId={gameServerRankId}finishNum{finishNum}");
         }
         if (inputStr.Contains("showMainUI"))
         {
@@ -859,23 +856,23 @@ public class GambleModel : ModelBase
         if (times == 1)
         {
             var costInfo = configDraw.DrawCost1.FormatStr2ListInt(',');
-            var num = BagModel.NumOwn(costInfo[0], true);
+            var ownedNum = BagModel.NumOwn(costInfo[0], true);
             // The tiers split on the owned amount of the cost item, so only one of 1, 10 or 50
             // shows a dot. For example, owning 12 lights only the 10-draw. Owning 45 or more
             // lights only the 50-draw.
-            return num >= costInfo[1] && num < 10;
+            return ownedNum >= costInfo[1] && ownedNum < 10;
         }
         if (times == 10)
         {
             var costInfo = configDraw.DrawCost10.FormatStr2ListInt(',');
-            var num = BagModel.NumOwn(costInfo[0], true);
-            return num >= 10 && num < 45;
+            var ownedNum = BagModel.NumOwn(costInfo[0], true);
+            return ownedNum >= 10 && ownedNum < 45;
         }
         if (times == 50)
         {
             var costInfo = configDraw.DrawCost50.FormatStr2ListInt(',');
-            var num = BagModel.NumOwn(costInfo[0], true);
-            return num >= 45;
+            var ownedNum = BagModel.NumOwn(costInfo[0], true);
+            return ownedNum >= 45;
         }
         // Any other times value never shows a dot.
         return false;

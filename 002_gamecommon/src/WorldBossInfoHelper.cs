@@ -278,21 +278,21 @@ public class WorldBossInfoHelper
 	/// Sums the price of each purchase from the next one onward; purchases past the end of the list
 	/// all cost the last price. Example: prices 10,20,30, bought 2, buying 3 gives 30+30+30=90.
 	/// </summary>
-	public int GetRewardBuyCost(int num)
+	public int GetRewardBuyCost(int buyCount)
 	{
-		var num2 = 0;
+		var totalCost = 0;
 		var count = _rewardBuyCostList.Count;
 		// Throws if the price list is empty after the currency type was removed.
-		var num3 = _rewardBuyCostList[count - 1];
-		var num4 = RewardBuyTimes + num;
-		for (var i = RewardBuyTimes; i < num4; i++) {
+		var lastPrice = _rewardBuyCostList[count - 1];
+		var endTimes = RewardBuyTimes + buyCount;
+		for (var i = RewardBuyTimes; i < endTimes; i++) {
 			if (i >= count) {
-				num2 += num3;
+				totalCost += lastPrice;
 			} else {
-				num2 += _rewardBuyCostList[i];
+				totalCost += _rewardBuyCostList[i];
 			}
 		}
-		return num2;
+		return totalCost;
 	}
 
 	/// <summary>
