@@ -71,8 +71,8 @@ public class WingControl : ControlBase
         // device.
         var prefsName = string.Format("{0}_{1}_todayBuyWingStoneNum", RoleControl.SelfPlayerID, year);
 
-        var num = PlayerPrefs.GetInt(prefsName, 0);
-        PlayerPrefs.SetInt(prefsName, num + 1);
+        var todayBuyNum = PlayerPrefs.GetInt(prefsName, 0);
+        PlayerPrefs.SetInt(prefsName, todayBuyNum + 1);
 
         // The counter is increased and the event sent even when the reply is not of the expected
         // type.

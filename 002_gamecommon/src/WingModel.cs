@@ -601,10 +601,10 @@ public class WingModel : ModelBase
         int exp = 0;
         for (int i = 0; i < items.Count; i++)
         {
-            int num = BagModel.NumOwn(items[i][0]);
-            if (num > 0)
+            int ownNum = BagModel.NumOwn(items[i][0]);
+            if (ownNum > 0)
             {
-                exp += num * items[i][1];
+                exp += ownNum * items[i][1];
             }
         }
         // Total accumulated exp equals the cumulative cost of the current level plus progress
@@ -682,9 +682,9 @@ public class WingModel : ModelBase
         if (cost != null)
         {
             int needLevel = cost.NeedLevel;
-            int num = BagModel.NumOwn(cost.ItemCost[0][0]);
+            int ownNum = BagModel.NumOwn(cost.ItemCost[0][0]);
             int need = cost.ItemCost[0][1];
-            if (level >= needLevel && num >= need)
+            if (level >= needLevel && ownNum >= need)
             {
                 result = true;
             }
@@ -703,8 +703,7 @@ public class WingModel : ModelBase
         }
         for (int i = 0; i < wingDatas.Count; i++)
         {
-            bool flag = IsCanHuaXing(wingDatas[i]);
-            if (flag)
+            if (IsCanHuaXing(wingDatas[i]))
             {
                 result = true;
                 break;
@@ -831,9 +830,9 @@ public class WingModel : ModelBase
             if (cost != null)
             {
                 int needLevel = cost.NeedLevel;
-                int num = BagModel.NumOwn(cost.ItemCost[0][0]);
+                int ownNum = BagModel.NumOwn(cost.ItemCost[0][0]);
                 int need = cost.ItemCost[0][1];
-                if (level >= needLevel && num >= need)
+                if (level >= needLevel && ownNum >= need)
                 {
                     result = true;
                 }

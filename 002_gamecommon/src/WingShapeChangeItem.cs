@@ -126,8 +126,8 @@ public class WingShapeChangeItem : UIScrollItem
             }
         }   
 
-        bool flag = _wingModel.IsCanHuaXing(_baseData);
-        Util.SetActiveExt(_tipGo, flag);
+        bool canHuaXing = _wingModel.IsCanHuaXing(_baseData);
+        Util.SetActiveExt(_tipGo, canHuaXing);
     }
     public ConfigWingconfig GetBaseData()
     {

@@ -87,10 +87,10 @@ public class WingStoneGetPanel : BaseSubView
             if (config != null)
             {
                 // Price_c[0] is the cost item id and Price_c[1] is the amount needed.
-                int num = BagModel.NumOwn(config.Price_c[0]);
+                int ownNum = BagModel.NumOwn(config.Price_c[0]);
                 int needNum = config.Price_c[1];
 
-                if (num >= needNum)
+                if (ownNum >= needNum)
                 {
                     ControlManager.Get<WingControl>().RequestBuyRune(config.ID);
 					// The request is sent first. A full bag only adds a jump back to the buy

@@ -168,11 +168,11 @@ public class WndWingStoneBuy : WndBase
 
     public void UpdateGoodNum(object obj)
     {
-        int num0 = BagModel.NumOwn(142081);
-        _ownMoneyText0.text = num0.ToString();
+        int ownNum0 = BagModel.NumOwn(142081);
+        _ownMoneyText0.text = ownNum0.ToString();
 
-        int num = BagModel.NumOwn(142082);
-        _ownMoneyText.text = num.ToString();
+        int ownNum = BagModel.NumOwn(142082);
+        _ownMoneyText.text = ownNum.ToString();
     }
 
     public void UpdateCountNum(object obj)
@@ -184,10 +184,10 @@ public class WndWingStoneBuy : WndBase
         // The key is per player and per day, so a new day or another role starts reading from 0.
         // This method only reads the count.
         string _saveKeyStr = string.Format("{0}_{1}_todayBuyWingStoneNum", RoleControl.SelfPlayerID, timeKey);
-        int num = PlayerPrefs.GetInt(_saveKeyStr, 0);
+        int todayBuyNum = PlayerPrefs.GetInt(_saveKeyStr, 0);
         // The double constant is truncated to int for display.
         double countMax = ConfigManager.GetConfig<ConfigConstconfig>(4054).ConstValue;
-        _countText.text = string.Format("今日已抽取次数:{0}/{1}", num, (int)countMax);
+        _countText.text = string.Format("今日已抽取次数:{0}/{1}", todayBuyNum, (int)countMax);
     }
 
     public void ShowGetPanel(List<int> ids)
