@@ -173,10 +173,9 @@ public class WndCreateRoleTemp : WndBase
         _lastSelectModelId = _createRoleInfo.currentSelectModelId;
         _careerIntroduceText.text = _curCareerItemView.Info.descript;
         _imgEvent = GetComponent<Image>("imgEvent");
-        GameObject obj1 = _imgEvent.gameObject;
+        GameObject imgEventGo = _imgEvent.gameObject;
         _imgBehindEvent = GetComponent<Image>("imgBehindEvent");
-        GameObject obj2 = _imgBehindEvent.gameObject;
-        UIEventListener.Get(obj2)._onClick = ClickBehindModle;
+        UIEventListener.Get(_imgBehindEvent.gameObject)._onClick = ClickBehindModle;
 
         // The swatch sprites depend on the header and career chosen above, so this must come after
         // them. The highlight then starts on swatch 0.

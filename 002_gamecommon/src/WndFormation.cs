@@ -219,9 +219,9 @@ public class WndFormation : WndBase
         string descConfig;
         // _typeSelectItem is read here before the null check further down, so callers must have
         // selected an item first.
-        int num = lev != -1 ? lev : _typeSelectItem.structData.syncData == null || _typeSelectItem.structData.syncData.level == 0 ? 1 : _typeSelectItem.structData.syncData.level;
+        int showLevel = lev != -1 ? lev : _typeSelectItem.structData.syncData == null || _typeSelectItem.structData.syncData.level == 0 ? 1 : _typeSelectItem.structData.syncData.level;
 
-        int key = _typeSelectItem.structData.configData.ID * 1000 + num;
+        int key = _typeSelectItem.structData.configData.ID * 1000 + showLevel;
         
         ConfigFormationattridescconfig attriConfig = ConfigManager.GetConfig<ConfigFormationattridescconfig>(key);
         if (attriConfig == null)
@@ -329,11 +329,11 @@ public class WndFormation : WndBase
     private void PreviewLeftBtnClick()
     {
         FormaitonStruct syncData = _typeSelectItem.structData.syncData;
-        int num = syncData == null || syncData.level == 0 ? 1 : syncData.level;
+        int curLevel = syncData == null || syncData.level == 0 ? 1 : syncData.level;
         // The preview level stays within 1..5 and never moves for ID 11. Text 1000853 marks the
         // current level, and other levels get 1000854 appended.
         _preLevel = _preLevel <= 1 || _typeSelectItem.structData.configData.ID == 11 ? _preLevel : _preLevel - 1;
-        _preTxt.text = _preLevel == num ? LanguageManager.GetWord(1000853) : _preLevel + LanguageManager.GetWord(1000854);
+        _preTxt.text = _preLevel == curLevel ? LanguageManager.GetWord(1000853) : _preLevel + LanguageManager.GetWord(1000854);
         UpdateBottomInfoItems(_preLevel);
         UpdateDesc(_toggleList.IndexOf(_currentItem),_preLevel);
     }
@@ -341,9 +341,9 @@ public class WndFormation : WndBase
     private void PreviewRightBtnClick()
     {
         FormaitonStruct syncData = _typeSelectItem.structData.syncData;
-        int num = syncData == null || syncData.level == 0 ? 1 : syncData.level;
+        int curLevel = syncData == null || syncData.level == 0 ? 1 : syncData.level;
         _preLevel = _preLevel >= 5 || _typeSelectItem.structData.configData.ID == 11 ? _preLevel : _preLevel + 1;
-        _preTxt.text = _preLevel == num ? LanguageManager.GetWord(1000853) : _preLevel + LanguageManager.GetWord(1000854);
+        _preTxt.text = _preLevel == curLevel ? LanguageManager.GetWord(1000853) : _preLevel + LanguageManager.GetWord(1000854);
         UpdateBottomInfoItems(_preLevel);
         UpdateDesc(_toggleList.IndexOf(_currentItem),_preLevel);
     }
@@ -351,8 +351,7 @@ public class WndFormation : WndBase
     private void PreviewReset()
     {
         FormaitonStruct syncData = _typeSelectItem.structData.syncData;
-        int num = syncData == null || syncData.level == 0 ? 1 : syncData.level;
-        _preLevel = num;
+        _preLevel = syncData == null || syncData.level == 0 ? 1 : syncData.level;
         _preTxt.text = LanguageManager.GetWord(1000853);
     }
 
@@ -559,9 +558,9 @@ public class WndFormation : WndBase
             _typeSelectItem.Selected(true);
         }
 
-        int num = syncData == null || syncData.level == 0 ? 1 : syncData.level;
+        int curLevel = syncData == null || syncData.level == 0 ? 1 : syncData.level;
 
-        int key = data.ID * 1000 + num;
+        int key = data.ID * 1000 + curLevel;
 
         ConfigFormationattridescconfig attriConfig = ConfigManager.GetConfig<ConfigFormationattridescconfig>(key);
 
@@ -747,9 +746,9 @@ public class WndFormation : WndBase
         {
             return;
         }
-        int num = lev != -1 ? lev : _typeSelectItem.structData.syncData == null || _typeSelectItem.structData.syncData.level == 0 ? 1 : _typeSelectItem.structData.syncData.level;
+        int showLevel = lev != -1 ? lev : _typeSelectItem.structData.syncData == null || _typeSelectItem.structData.syncData.level == 0 ? 1 : _typeSelectItem.structData.syncData.level;
 
-        int key = _typeSelectItem.structData.configData.ID * 1000 + num;
+        int key = _typeSelectItem.structData.configData.ID * 1000 + showLevel;
 
         ConfigFormationattridescconfig attriConfig = ConfigManager.GetConfig<ConfigFormationattridescconfig>(key);
         if (attriConfig == null)

@@ -257,10 +257,10 @@ public class WndPetNewPreview : WndBase
 				List<int> attr = playerAttrList[i];
 				ConfigAttributedefinenew attributedefinenew = ConfigManager.GetConfig<ConfigAttributedefinenew>(attr[0]);
 				
-				Text text1 = _attributeName[i];
-				Text text2 = _attributeTexts[i];
-				text1.text = attributedefinenew.attriName + ":";
-				text2.text = attr[1].ToString();
+				Text nameText = _attributeName[i];
+				Text valueText = _attributeTexts[i];
+				nameText.text = attributedefinenew.attriName + ":";
+				valueText.text = attr[1].ToString();
 			}
 		}
 	}

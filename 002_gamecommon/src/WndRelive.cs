@@ -111,9 +111,9 @@ public class WndRelive: WndBase
     /// </summary>
     bool InSpecialDungeonScene()
     {
-        bool b1 = ModelManager.Get<DungeonGradientRewardModel>().IsInSnowMoutainScene();
-        bool b2 = ModelManager.Get<DungeonGradientRewardModel>().IsInDesertScene();
-        return SceneControl.IsInInceptionScene || b1 || b2;
+        bool inSnowMountain = ModelManager.Get<DungeonGradientRewardModel>().IsInSnowMoutainScene();
+        bool inDesert = ModelManager.Get<DungeonGradientRewardModel>().IsInDesertScene();
+        return SceneControl.IsInInceptionScene || inSnowMountain || inDesert;
     }
 
     private List<int> _advanceIdList;
@@ -323,17 +323,17 @@ public class WndRelive: WndBase
         _timer.Start(false);
 
         UpdateGoodInfo();
-        bool b1 = ModelManager.Get<DungeonGradientRewardModel>().IsInSnowMoutainScene();
-        bool b2 = ModelManager.Get<DungeonGradientRewardModel>().IsInDesertScene();
-        if (b1 || b2)
+        bool inSnowMountain = ModelManager.Get<DungeonGradientRewardModel>().IsInSnowMoutainScene();
+        bool inDesert = ModelManager.Get<DungeonGradientRewardModel>().IsInDesertScene();
+        if (inSnowMountain || inDesert)
         {
             _btnRelive.SetVisible(false);
             _btnReliveEx.SetName(LanguageManager.GetWord(1001758));
-            if (b1)
+            if (inSnowMountain)
             {
                 _countTime = (int) ConfigManager.GetConfig<ConfigConstconfig>(370013).ConstValue;
             }
-            else if (b2)
+            else if (inDesert)
             {
                 _countTime = (int) ConfigManager.GetConfig<ConfigConstconfig>(370010).ConstValue;
             }

@@ -123,8 +123,7 @@ public class WndRunesResolved : WndBase
         // is i.
         for (int i = 1; i <= 5; i++)
         {
-            var go2 = GetGameObject("grid/item" + i);
-            var item = new RunesResolvedItem(go2, i);
+            var item = new RunesResolvedItem(GetGameObject("grid/item" + i), i);
             item.clickCallback = ItemClickHandler;
             item.detailBtnClickCallback = DetailBtnClickCallback;
             _runeResolveItemList.Add(item);

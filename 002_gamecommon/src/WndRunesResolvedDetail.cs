@@ -32,8 +32,7 @@ public class RuneResolvedItem
         _checkBox = new CheckBox(go, true);
         _checkBox.valueChangeCallback =CheckBoxValueChanged;
 
-        var go2 = GetGameObject("itemrune");
-        _runeCell = new RuneCell(go2);
+        _runeCell = new RuneCell(GetGameObject("itemrune"));
 
         _txtAttr = GetComponent<Text>("txtAtt");
         _txtName = GetComponent<Text>("txtName");
@@ -136,22 +135,20 @@ public class WndRunesResolvedDetail : WndBase
         _closeBtn.onClick.AddListener(CloseBtnClickHandler);
 
         var go = GetGameObject("scroll");
-        var go2 = GetGameObject("scroll/grid");
-        var go3 = GetGameObject("scroll/grid/item");
-        go3.SetActive(false);
+        var gridGo = GetGameObject("scroll/grid");
+        var itemGo = GetGameObject("scroll/grid/item");
+        itemGo.SetActive(false);
 
 
         _gridScroller = go.AddMissingComponent<GridScroller>();
         _gridScroller.MoveType = UIPageViewScrollType.Vertical;
-        _gridScroller._itemPrefab = go3;
-        _gridScroller._grid = go2.GetComponent<RectTransform>();
+        _gridScroller._itemPrefab = itemGo;
+        _gridScroller._grid = gridGo.GetComponent<RectTransform>();
         _gridScroller.Init(this.OnScrollChange, 0, new Vector2(0, 0));
 
-        var go4 = GetGameObject("btnconfirm");
-        UIButton.Get(go4)._onClick = SureBtnClickHandler;
+        UIButton.Get(GetGameObject("btnconfirm"))._onClick = SureBtnClickHandler;
 
-        var go5 = GetGameObject("btncancel");
-        UIButton.Get(go5)._onClick = CancleBtnClickHandler;
+        UIButton.Get(GetGameObject("btncancel"))._onClick = CancleBtnClickHandler;
     }
 
     /// <summary>
