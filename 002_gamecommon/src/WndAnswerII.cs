@@ -285,8 +285,8 @@ public class WndAnswerII : WndBase {
             // alongside the 0.8 s move toward the score label.
             _scaleTimerId = TimerManager.Regist(0.01f, (id) => {
                 count++;
-                float num = 1 - count * 0.01f;
-                _txtAddScore.rectTransform.localScale = new Vector3(num, num,num);
+                float scale = 1 - count * 0.01f;
+                _txtAddScore.rectTransform.localScale = new Vector3(scale, scale,scale);
                 if(count == 80) {
                     TimerManager.UnRegist(_scaleTimerId);
                 }

@@ -107,13 +107,13 @@ class WndBigDipperExtendPopup : WndBase
         List<ItemInfo> cost_list = bagModel.Pack.GetItemsByID(matchBattleNum[1]);
         if (cost_list != null)
         {
-            int num = 0;
+            int ownCount = 0;
             for (int i = 0; i < cost_list.Count; i++)
             {
-                num += cost_list[i].count;
+                ownCount += cost_list[i].count;
             }
-            _cell.SetText(string.Format("{0}/{1}", num, matchBattleNum[2]));
-            _isEnough = num >= matchBattleNum[2];
+            _cell.SetText(string.Format("{0}/{1}", ownCount, matchBattleNum[2]));
+            _isEnough = ownCount >= matchBattleNum[2];
         }
         else
         {

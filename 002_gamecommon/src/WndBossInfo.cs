@@ -506,8 +506,8 @@ public class WndBossInfo : WndBase
         {
             // Digits are drawn left to right from the count's string. Items are cloned from the
             // first one and kept for reuse, and extras are only deactivated.
-            string num = bloodNum.ToString();
-            int len = num.Length;
+            string digits = bloodNum.ToString();
+            int len = digits.Length;
             if (len > _bloodNumItemList.Count)
             {
                 // When growing, all existing items are activated before clones are added.
@@ -528,7 +528,7 @@ public class WndBossInfo : WndBase
 
             for (int i = 0; i < len; i++)
             {
-                _imgBloodNumList[i].SetIcon("ui/num", $"num{num[i]}", true);
+                _imgBloodNumList[i].SetIcon("ui/num", $"num{digits[i]}", true);
             }
         }
 

@@ -282,11 +282,11 @@ public class WndCommonActivityNewYear : WndBase
         // opens with the missing count.
         if (BagModel.NumOwn(itemId) >= need || (BagModel.NumOwn(itemId) < need && curTime <= PlayerPrefs.GetInt(string.Format("{0}-{1}", RoleControl.SelfPlayerID, CommonActivityModel.LightAutoBuyNoticeKey), 0)))
         {
-            // When the bag already covers the need, num is zero or below, so the price check below
+            // When the bag already covers the need, lackNum is zero or below, so the price check below
             // cannot block the request.
-            var num = need - BagModel.NumOwn(itemId);
+            var lackNum = need - BagModel.NumOwn(itemId);
             var shop = ConfigManager.GetConfig<ConfigShopconfig>(ConfigManager.GetConfig<ConfigFastbuyitem>(itemId).ShopId);
-            if (shop.Price * num > ModelManager.Get<BagModel>().OwnMoney(shop.MoneyType))
+            if (shop.Price * lackNum > ModelManager.Get<BagModel>().OwnMoney(shop.MoneyType))
             {
                 UIManager.Instance.GetWndIntance<WndMoneyChange>().Show(MoneyChangeTabIndex.Recharge, MoneyChangeType.Recharge);
                 QuickTips.ShowMsg(LanguageManager.GetError(108));
@@ -878,7 +878,7 @@ public class WndCommonActivityNewYear : WndBase
                 return;
             }
             //限制数量显示
-            var num = vo.GetRewardTookNum(_config.ID);
+            var tookNum = vo.GetRewardTookNum(_config.ID);
             var globalMax = vo.GetPersonLimitMaxNum(_config.ID);
 
             var globalNum = vo.GetGlobalRewardNumLeft(_config.ID);
@@ -886,7 +886,7 @@ public class WndCommonActivityNewYear : WndBase
 
             // globalMax here is the personal limit, and the text shows the claims left. A limit of
             // 5 with 2 taken shows "3/5". Limits of 0 hide the text and its label.
-            _txtLimitNum.text = string.Format("{0}/{1}", globalMax - num, globalMax);
+            _txtLimitNum.text = string.Format("{0}/{1}", globalMax - tookNum, globalMax);
             _txtGlobalNum.text = globalNum.ToString();
 
             _txtLimitNum.SetActive(globalMax > 0);
@@ -895,7 +895,7 @@ public class WndCommonActivityNewYear : WndBase
             _txtTextList[0].SetActive(globalMax > 0);
             _txtTextList[1].SetActive(globalMaxNum > 0);
 
-            if (globalMax > 0 && num >= globalMax)
+            if (globalMax > 0 && tookNum >= globalMax)
             {
                 _txtLimitNum.text = "已领取";
             }

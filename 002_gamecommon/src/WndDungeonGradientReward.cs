@@ -132,11 +132,11 @@ public class WndDungeonGradientReward : WndBase
                 _tip.SetActive(true);
             _tip.GetComponent<Text>().text = LanguageManager.GetWord(520002);
             _content.text = LanguageManager.GetWord(520006);
-            int num = (int)ConfigManager.GetConfig<ConfigConstconfig>(370005).ConstValue;
+            int killTarget = (int)ConfigManager.GetConfig<ConfigConstconfig>(370005).ConstValue;
             // Progress stops updating once kills exceed the configured target, leaving the display
             // at target/target.
-            if (model.SnowMountMonsterDeadCnt <= num)
-                _killInfo.text = model.SnowMountMonsterDeadCnt + "/" + num;
+            if (model.SnowMountMonsterDeadCnt <= killTarget)
+                _killInfo.text = model.SnowMountMonsterDeadCnt + "/" + killTarget;
             
         }
         else if(model.IsInDesertScene())
@@ -145,9 +145,9 @@ public class WndDungeonGradientReward : WndBase
                 _tip.SetActive(true);
             _tip.GetComponent<Text>().text = LanguageManager.GetWord(520002);
             _content.text = LanguageManager.GetWord(520001);
-            int num = (int)ConfigManager.GetConfig<ConfigConstconfig>(370001).ConstValue;
-            if (model.DesertMountMonsterDeadCnt <= num)
-                _killInfo.text = model.DesertMountMonsterDeadCnt + "/" + num;
+            int killTarget = (int)ConfigManager.GetConfig<ConfigConstconfig>(370001).ConstValue;
+            if (model.DesertMountMonsterDeadCnt <= killTarget)
+                _killInfo.text = model.DesertMountMonsterDeadCnt + "/" + killTarget;
         }
         else if(model.IsInLostSkyRuin())
         {

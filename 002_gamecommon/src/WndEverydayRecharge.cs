@@ -209,12 +209,12 @@ public class WndEverydayRecharge : WndBase
         }
         // Today's amount is converted by Money_Rate and clamped to the largest limit. For example,
         // with limits 6/30/68, 1000 × 0.1 = 100 is shown as 68/68.
-        float num = ModelManager.Get<PayModel>().numFillToday * GlobalDefine.Money_Rate;
-        if (num > _maxFillNum)
+        float todayFill = ModelManager.Get<PayModel>().numFillToday * GlobalDefine.Money_Rate;
+        if (todayFill > _maxFillNum)
         {
-            num = _maxFillNum;
+            todayFill = _maxFillNum;
         }
-        _progressText.text = string.Format(LanguageManager.GetWord(1000746), num, _maxFillNum);
+        _progressText.text = string.Format(LanguageManager.GetWord(1000746), todayFill, _maxFillNum);
     }
 
     public void SetWeekData(object obj = null)

@@ -220,14 +220,14 @@ public class WndGamble : WndBase
     void UpdateTabList()
     {
         int count = _btnTabs.Count;
-        int num = 0;
+        int unlockedCount = 0;
         List<ConfigDraw> list = ConfigManager.GetConfigs<ConfigDraw>().Cast<ConfigDraw>().Where(v => v.Level <= RoleControl.SelfData._level).OrderBy(v => v.ID).ToList();
         // Hide every tab first so that tabs whose level requirement is no longer met stay hidden;
         // the loop below shows only the unlocked ones.
         _btnTabs.Foreach(v => v.SetVisible(false));
         list.Foreach(v =>
         {
-            ++num;
+            ++unlockedCount;
             // A new tab is cloned only when this ID exceeds the tab count taken before the loop;
             // IDs are visited in ascending order, so each missing tab is appended in ID order and
             // its list index equals ID - 1.

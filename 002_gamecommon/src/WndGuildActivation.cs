@@ -109,11 +109,11 @@ public class WndGuildActivation : WndBase
         _rankItemList.Clear();
 
         // At most 5 rows, fewer when the guild has fewer members.
-        int num = Mathf.Min(_model.GuildNum, 5);
+        int rowCount = Mathf.Min(_model.GuildNum, 5);
         List<GuildMemberData> merberList = _model.selfGuildData.members;
         // Sorts the model's own member list in place, so other views reading it see this order.
         merberList.Sort(GuildUtil.CompareWithGuildActivity);
-        for (int i = 0; i < num; i++)
+        for (int i = 0; i < rowCount; i++)
         {
             GuildActivationRankitem pActivationRankitem = CreateItem<GuildActivationRankitem>(_rankGridGo, _rankItem);
             pActivationRankitem.SetInfo(i + 1, merberList[i].name, merberList[i].weekly_guild_act);

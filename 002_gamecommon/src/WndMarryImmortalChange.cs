@@ -245,7 +245,7 @@ public class WndMarryImmortalChange : WndBase
 
             // Only the first cost entry is checked: [0][0] is the item template id, [0][1] the
             // count.
-            int num = BagModel.NumOwn(curlevelData.Costs[0][0]);
+            int ownNum = BagModel.NumOwn(curlevelData.Costs[0][0]);
             int needNum = curlevelData.Costs[0][1];
             // When a next level exists its count replaces the current level's. Example: own 8,
             // current needs 5, next needs 10, so the upgrade is refused.
@@ -253,7 +253,7 @@ public class WndMarryImmortalChange : WndBase
             {
                 needNum = baseData.Costs[0][1];
             }
-            if (num < needNum)
+            if (ownNum < needNum)
             {
 
                 QuickTips.ShowMsg(LanguageManager.GetWord(1000351));

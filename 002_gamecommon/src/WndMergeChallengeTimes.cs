@@ -215,8 +215,8 @@ class WndMergeChallengeTimes : WndBase
         }
         // The display total is unit cost times count, for example 20 × 3 shows 60. It is skipped
         // when no setting list exists.
-        int num = cost[1] * _times;
-        _cost.text = string.Format("{0}元宝/绑定元宝",num);
+        int totalCost = cost[1] * _times;
+        _cost.text = string.Format("{0}元宝/绑定元宝",totalCost);
     }
 
     protected override void OnHide()

@@ -1390,10 +1390,10 @@ public class WndNames : WndBase
                 topInfo._txtTopName = info;
             }
 
-            int num = roleBase.RoleBaseData.SyncData.teamdata.teamnum;
+            int teamNum = roleBase.RoleBaseData.SyncData.teamdata.teamnum;
             // Zero members is shown as a solo team (1/1). Otherwise the count is shown against a
             // fixed size of 5.
-            info.text = num == 0 ? "(1/1)" : string.Format("({0}/5)", num);
+            info.text = teamNum == 0 ? "(1/1)" : string.Format("({0}/5)", teamNum);
             topInfo.SetTopDataVisible(visibleName(roleBase._id, true));
         }
     }

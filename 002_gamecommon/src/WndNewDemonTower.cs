@@ -507,19 +507,19 @@ public class WndNewDemonTower : WndBase
          List<int> awardList = new List<int>();
          awardList = cfg.ChapterAwardList;
 
-         int num = 0;
+         int awardCount = 0;
          if (awardList == null || awardList.Count == 0)
          {
             _txtChapterAwardName.gameObject.SetActive(false);
-            num = 0;
+            awardCount = 0;
          }
          else
          {
             _txtChapterAwardName.gameObject.SetActive(true);
-            num = awardList.Count;
+            awardCount = awardList.Count;
          }
 
-         for (int i = 0; i < num; i++)
+         for (int i = 0; i < awardCount; i++)
          {
             TowerAwardCell cell = null;
             if (_chapterAwardCells.Count <= i)
@@ -546,7 +546,7 @@ public class WndNewDemonTower : WndBase
             }
          }
 
-         for (int i = num; i < _chapterAwardCells.Count; i++)
+         for (int i = awardCount; i < _chapterAwardCells.Count; i++)
          {
             _chapterAwardCells[i].go.SetActive(false);
          }

@@ -465,13 +465,13 @@ public class WndNpcTalk : WndBase
                         strFunction = string.Format(strFunction,numOfPlant);
                     }else
                     {
-                        int num = 20;
+                        int defaultPlantNum = 20;
                         ConfigConstconfig constConfig = ConfigManager.GetConfig<ConfigConstconfig>(5030);
                         if(constConfig != null)
                         {
-                            num = (int)constConfig.ConstValue;
+                            defaultPlantNum = (int)constConfig.ConstValue;
                         }
-                        strFunction = string.Format(strFunction, num + LanguageManager.GetWord(1001383));
+                        strFunction = string.Format(strFunction, defaultPlantNum + LanguageManager.GetWord(1001383));
                     }
                 }else if(funcParts[0] == "observer")
                 {

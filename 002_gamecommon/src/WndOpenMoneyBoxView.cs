@@ -103,9 +103,9 @@ public class WndMoneyOpenBox : WndBase
         _sureBtn.onClick.AddListener(()=>{
             // _baseData is [currency id, original amount, required amount]; opening is refused
             // when owned currency is below the required amount.
-            int num = BagModel.NumOwn(_baseData[0], true);
+            int ownNum = BagModel.NumOwn(_baseData[0], true);
             int needNum = _baseData[2];
-            if(num < needNum) {
+            if(ownNum < needNum) {
                 ConfigItemBase config = ConfigManager.GetConfig<ConfigItemBase>(_baseData[0]);
                 QuickTips.ShowMsg(config.ItemName + LanguageManager.GetWord(1000004));
                 return;

@@ -96,7 +96,7 @@ public class WndPuzzle : WndBase
         model.taskItemInfoList.tasks.TryGetValue(taskID, out taskItem);
 
         // Falls back to a single question when the task is not found.
-        int num = 1;
+        int needCorrectNum = 1;
         if (null == taskItem)
         {
             QuickTips.ShowMsg(LanguageManager.GetWord(1001744) + taskID);
@@ -104,17 +104,17 @@ public class WndPuzzle : WndBase
         else
         {
             // Key 17 of totalTaskDic gives the number of correct answers needed.
-            num = taskItem.totalTaskDic[17];
+            needCorrectNum = taskItem.totalTaskDic[17];
         }
 
         //如果问题不够回答 外部要自动提交任务完成等处理 这里只有提示
-        if (num > allPuzzles.Count)
+        if (needCorrectNum > allPuzzles.Count)
         {
-            QuickTips.ShowMsg(LanguageManager.GetWord(1001745) + taskItem.taskId + LanguageManager.GetWord(1001746) + num + "/" + allPuzzles.Count);
+            QuickTips.ShowMsg(LanguageManager.GetWord(1001745) + taskItem.taskId + LanguageManager.GetWord(1001746) + needCorrectNum + "/" + allPuzzles.Count);
         }
 
         _taskInfo = taskItem;
-        ShowUntil(num);
+        ShowUntil(needCorrectNum);
     }
 
     /// <summary>

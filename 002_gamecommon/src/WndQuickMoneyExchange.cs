@@ -102,7 +102,7 @@ public class WndQuickMoneyExchange : WndBase
 
     void OnEndEditor(string text)
     {
-        int num = StringUtil.Str2Int(text);
+        int inputNum = StringUtil.Str2Int(text);
         int rate = GetExchangeRate(_targetMoneyType, _selectType);
         // An unsupported currency pair has rate 0; the input is left unchanged.
         if (rate == 0)
@@ -110,7 +110,7 @@ public class WndQuickMoneyExchange : WndBase
 
         int max = GetMaxTargetNum(_targetMoneyType, _selectType);
         // Input is clamped to the pair's maximum, e.g. 5000 becomes 1000 for Zyb bought with gold.
-        _costNum = Mathf.Min(max, num);
+        _costNum = Mathf.Min(max, inputNum);
         _input.text = _costNum.ToString();
 
         if (_selectType != (int)ItemType.Zyb)

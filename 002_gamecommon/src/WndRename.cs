@@ -98,10 +98,10 @@ public class WndRename : WndBase
             _tip2.gameObject.SetActive(true);
             _richGo.SetActive(true);
             GameObjectHelper.RemoveChild(_richGo.transform);
-            int num = RenameModel.NumYuanbaoToRename();
+            int yuanbaoCost = RenameModel.NumYuanbaoToRename();
             // The price colour switches between palette entries 8 and 4 depending on whether the
             // player can afford it.
-            _tip1.text = LanguageManager.GetWord(39000, ColorUtil.ToHexString(ColorUtil.Colors32[BagModel.NumOwn((int) MainRoleDataType.Yuanbao, true) >= num ? 8 : 4]), num);
+            _tip1.text = LanguageManager.GetWord(39000, ColorUtil.ToHexString(ColorUtil.Colors32[BagModel.NumOwn((int) MainRoleDataType.Yuanbao, true) >= yuanbaoCost ? 8 : 4]), yuanbaoCost);
         }
         else
         {
@@ -199,9 +199,9 @@ public class WndRename : WndBase
         RenameModel model = ModelManager.Get<RenameModel>();
         if (null == _iteminfo)
         {
-            int num = RenameModel.NumYuanbaoToRename();
+            int yuanbaoCost = RenameModel.NumYuanbaoToRename();
             // On failure CheckBuy handles the feedback itself; the dialog stays open.
-            if (!BuyUtil.CheckBuy((int)MainRoleDataType.Yuanbao, num, true, true, false))
+            if (!BuyUtil.CheckBuy((int)MainRoleDataType.Yuanbao, yuanbaoCost, true, true, false))
             {
                 return;
             }

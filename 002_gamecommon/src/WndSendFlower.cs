@@ -145,10 +145,10 @@ public class WndSendFlower : WndBase
             cell.templateId = flowerList[i].ID;
             // Shows how many remain to pick, for example 5 owned minus 2 selected shows 3; this is
             // clamped at 0 in case owned drops below selected after a bag update.
-            int num = _vo.NumOwn(flowerList[i].ID) - _vo.NumSelect(flowerList[i].ID);
-            if (num < 0)
-                num = 0;
-            cell.SetText(num.ToString());
+            int leftNum = _vo.NumOwn(flowerList[i].ID) - _vo.NumSelect(flowerList[i].ID);
+            if (leftNum < 0)
+                leftNum = 0;
+            cell.SetText(leftNum.ToString());
         }
 
         int j = 0;

@@ -266,14 +266,14 @@ public class WndShipHelpForFriendView : WndBase
     /// <returns></returns>
     private List<GameObject> CheckCreateItems(int count, GameObject parent, GameObject child)
     {
-        int num = parent.transform.childCount;
+        int existingCount = parent.transform.childCount;
         GameObject go = null;
         List<GameObject> newObjList = new List<GameObject>();
         // Compares against the child count of the parent, not the cell list length, so the two
         // must stay equal for indices to line up.
-        if (num < count)
+        if (existingCount < count)
         {
-            int i = 0, j = count - num;
+            int i = 0, j = count - existingCount;
             for (; i < j; i++)
             {
                 go = UGUITools.AddChild(parent, child);

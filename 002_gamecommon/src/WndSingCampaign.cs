@@ -343,7 +343,7 @@ public class WndSingCampaign : WndBase
 
     void OnRemainVoteChange(object obj)
     {
-        int num = CommonDataManager.Get(CommonDataEnum.SingRemainVoteNum).int_value;
+        int remainVoteNum = CommonDataManager.Get(CommonDataEnum.SingRemainVoteNum).int_value;
 
         if (isSelf)
         {
@@ -353,7 +353,7 @@ public class WndSingCampaign : WndBase
         {
             // For other players the vote button is enabled only while remaining votes are above 0;
             // your own view always keeps it enabled.
-            enableZan = num > 0;
+            enableZan = remainVoteNum > 0;
         }
         
     }

@@ -314,12 +314,12 @@ public class WndSingleChallenge : WndBase
         // Required power is a quadratic in player level times the tier's HardNum; at level 100 it
         // is 230000 - 300000 + 192000 = 122000 before scaling. Keep this formula identical to
         // SingleChallengeItem.UpdateNeedFight so the shown requirement matches the check.
-        double num = 23 * Math.Pow(level, 2) - 3000 * level + 192000;
-        num *= _selectItem.itemConfig.HardNum;
+        double needFight = 23 * Math.Pow(level, 2) - 3000 * level + 192000;
+        needFight *= _selectItem.itemConfig.HardNum;
 
         // The comparison truncates the scaled value to int, the same truncation used for the
         // displayed number.
-        if (combat < (int)num)
+        if (combat < (int)needFight)
         {
             QuickTips.ShowErrorMsg(660001);
             return;
@@ -399,11 +399,11 @@ public class SingleChallengeItem
     private void UpdateNeedFight()
     {
         int level = ModelManager.Get<RoleModel>().SelfScenePlayer.player.level;
-        double num = 23 * Math.Pow(level, 2) - 3000 * level + 192000;
-        num *= itemConfig.HardNum;
+        double needFight = 23 * Math.Pow(level, 2) - 3000 * level + 192000;
+        needFight *= itemConfig.HardNum;
 
-        _textFight.text = string.Format(LanguageManager.GetWord(661001), (int)num);
-        _textFight1.text = string.Format(LanguageManager.GetWord(661001), (int)num);
+        _textFight.text = string.Format(LanguageManager.GetWord(661001), (int)needFight);
+        _textFight1.text = string.Format(LanguageManager.GetWord(661001), (int)needFight);
     }
 
     private void OnEnterCopyBtnClicked(GameObject go)

@@ -315,12 +315,12 @@ public class WndSmallMap : WndBase
                 }
             }
 
-            int num = smallMapInfo.Count;
-            if (num > 0)
+            int infoCount = smallMapInfo.Count;
+            if (infoCount > 0)
             {
                 Vector3 pos = Vector3.zero;
                 Vector2 nameOffset = new Vector2(0, 18);
-                for (int i = 0; i < num; i++)
+                for (int i = 0; i < infoCount; i++)
                 {
                     List<string> oneInfo = smallMapInfo[i];
                     pos.x = System.Convert.ToSingle(oneInfo[0]);

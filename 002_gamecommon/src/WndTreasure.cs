@@ -233,10 +233,10 @@ public class WndTreasure : WndBase
         List<int> nums = new List<int>();
         do
         {
-            int num = Random.Range(start, end);
-            if (!nums.Contains(num))
+            int randomNum = Random.Range(start, end);
+            if (!nums.Contains(randomNum))
             {
-                nums.Add(num);
+                nums.Add(randomNum);
             }  
         } while (nums.Count < count);
 
