@@ -433,27 +433,27 @@ public class WndFunctionIcon : WndBase
             // check on the parsed list here.
             int conditionType = int.Parse(strList[0]);
 
-            List<int> num = new List<int>();
+            List<int> conditionValues = new List<int>();
             for (int j = 1; j < strList.Count; j++)
             {
-                num.Add(int.Parse(strList[j]));
+                conditionValues.Add(int.Parse(strList[j]));
             }
 
             if (conditionType == 1)
             {
                 // 等级判断
-                if (RoleControl.MainRole != null && (ModelManager.Get<RoleModel>().SelfScenePlayer.player.level >= num[0]))
+                if (RoleControl.MainRole != null && (ModelManager.Get<RoleModel>().SelfScenePlayer.player.level >= conditionValues[0]))
                 {
                     OpenFunctionUIManager.Instance.hadOpenedFunction.Add(config.moduleName);
                 }
             }
             else if (conditionType == 2)
             {
-                for (int j = 0; j < num.Count; j++)
+                for (int j = 0; j < conditionValues.Count; j++)
                 {
                     // A function is added once for every finished task that matches, so it can be
                     // added more than once if the collection allows duplicates.
-                    if (ModelManager.Get<TaskModel>().IsFinishTask(num[j]))
+                    if (ModelManager.Get<TaskModel>().IsFinishTask(conditionValues[j]))
                     {
                         OpenFunctionUIManager.Instance.hadOpenedFunction.Add(config.moduleName);
                     }
@@ -625,16 +625,16 @@ public class WndFunctionIcon : WndBase
                 if (strList != null)
                 {
                     int conditionType = int.Parse(strList[0]);
-                    List<int> num = new List<int>();
+                    List<int> conditionValues = new List<int>();
                     for (int j = 1; j < strList.Count; j++)
                     {
-                        num.Add(int.Parse(strList[j]));
+                        conditionValues.Add(int.Parse(strList[j]));
                     }
                     if (conditionType == 1)
                     {
                         if (RoleControl.MainRole != null)
                         {
-                            if (ModelManager.Get<RoleModel>().SelfScenePlayer.player.level >= num[0])
+                            if (ModelManager.Get<RoleModel>().SelfScenePlayer.player.level >= conditionValues[0])
                             {
                                 icon.Active = true;
                             }
@@ -677,9 +677,9 @@ public class WndFunctionIcon : WndBase
                         // Under condition type 2 the icon starts hidden, and any single finished
                         // task turns it on.
                         icon.Active = false;
-                        for (int j = 0; j < num.Count; j++)
+                        for (int j = 0; j < conditionValues.Count; j++)
                         {
-                            if (ModelManager.Get<TaskModel>().IsFinishTask(num[j]))
+                            if (ModelManager.Get<TaskModel>().IsFinishTask(conditionValues[j]))
                             {
                                 icon.Active = true;
                             }
@@ -1335,10 +1335,10 @@ public class WndFunctionIcon : WndBase
                     if (strList != null)
                     {
                         int conditionType = int.Parse(strList[0]);
-                        List<int> num = new List<int>();
+                        List<int> conditionValues = new List<int>();
                         for (int j = 1; j < strList.Count; j++)
                         {
-                            num.Add(int.Parse(strList[j]));
+                            conditionValues.Add(int.Parse(strList[j]));
                         }
                         if (conditionType == 1)
                         {
@@ -1346,7 +1346,7 @@ public class WndFunctionIcon : WndBase
                             // missing player hides level-gated icons and does not throw.
                             if (ModelManager.Get<RoleModel>().SelfScenePlayer != null &&
                                 ModelManager.Get<RoleModel>().SelfScenePlayer.player != null &&
-                                ModelManager.Get<RoleModel>().SelfScenePlayer.player.level >= num[0])
+                                ModelManager.Get<RoleModel>().SelfScenePlayer.player.level >= conditionValues[0])
                             {
                                 icon.Active = true;
                             }
@@ -1384,9 +1384,9 @@ public class WndFunctionIcon : WndBase
                         else if (conditionType == 2)
                         {
                             icon.Active = false;
-                            for (int j = 0; j < num.Count; j++)
+                            for (int j = 0; j < conditionValues.Count; j++)
                             {
-                                if (ModelManager.Get<TaskModel>().IsFinishTask(num[j]))
+                                if (ModelManager.Get<TaskModel>().IsFinishTask(conditionValues[j]))
                                 {
                                     icon.Active = true;
                                 }
