@@ -434,8 +434,8 @@ public class VipView
 
     private void HandleRedDot(object obj = null)
     {
-        var flag = _model.IsShowVipTipByLv(_vipLvCfg.lv);
-        Util.SetActiveExt(_giftRedDotGo, flag);
+        var showGiftDot = _model.IsShowVipTipByLv(_vipLvCfg.lv);
+        Util.SetActiveExt(_giftRedDotGo, showGiftDot);
     }
 
 

@@ -383,18 +383,18 @@ public class WndAnswer : WndBase
 			_selections.Add(item.index);
 		}
 
-		bool flag = _info.answer.Contains (item.index);
-        item.SetFlag(flag);
+		bool isRight = _info.answer.Contains (item.index);
+        item.SetFlag(isRight);
 
         // A wrong pick ends the question at once and reveals every correct option. A right pick
         // ends it only when the number of distinct picks equals the answer count. Only the first
         // pick is submitted.
-        if (!flag || _selections.Count == _info.answer.Count)
+        if (!isRight || _selections.Count == _info.answer.Count)
         {
             for (int i = 0; i < _options.Count; i ++)
             {
 				_options[i].isselected = true;
-				if(!flag && _info.answer.Contains(_options[i].index))
+				if(!isRight && _info.answer.Contains(_options[i].index))
 				{
 					_options[i].SetFlag(true);
 				}

@@ -207,14 +207,14 @@ public class WndAnswerBox : WndBase
 			_t1 = 0;
 			// The remaining boxes alternate between show1_id and show2_id, with a random one going
 			// first, so the two non-picked boxes show different items.
-			bool b = new System.Random().Next(0,2) == 1;
+			bool useShow1 = new System.Random().Next(0,2) == 1;
 			for(int i=0; i<_boxlist.Count; i++)
 			{
 				if(_boxlist[i] != _curbox)
 				{
-					_boxlist[i].itemid = _msg == null ? 0 : b ? _msg.show1_id : _msg.show2_id;
+					_boxlist[i].itemid = _msg == null ? 0 : useShow1 ? _msg.show1_id : _msg.show2_id;
 					_boxlist[i].isopen = true;
-					b = !b;
+					useShow1 = !useShow1;
 				}
 			}
 			_t2 = TimerManager.Regist(2f, (int tt) => {

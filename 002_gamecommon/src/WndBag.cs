@@ -440,8 +440,8 @@ public class WndBag : WndBase
     {
         // A result of 1 from the Lua hook cancels the switch; 2 lets it run and then calls the
         // follow-up hook at the end.
-        int flag = _uiTab.CheckLuaFunc("HandleTabChange", index.ToString());
-        if (flag == 1)
+        int luaResult = _uiTab.CheckLuaFunc("HandleTabChange", index.ToString());
+        if (luaResult == 1)
             return;
 
         if (index < 0)
@@ -531,7 +531,7 @@ public class WndBag : WndBase
         //置空，防止当前界面开着，又打开一个其他界面，此时这个标识已经无用
         _param = -1;
 
-        if (flag == 2)
+        if (luaResult == 2)
         {
             _uiTab.CheckLuaFunc("HandleTabChangeed", index.ToString());
         }

@@ -136,8 +136,7 @@ public class WndBossGraphDetail : WndBase
     {
         // Bag changes only affect whether activation is possible, so just the red point is
         // refreshed here; the cost grid keeps its old values.
-        bool flag = _info.CheckCanActive();
-        SetRedPointActive(flag);
+        SetRedPointActive(_info.CheckCanActive());
     }
 
     void UpdateView()
@@ -230,8 +229,7 @@ public class WndBossGraphDetail : WndBase
         _txtGetWay.text = string.Format("{0}获得", _info.bossBookCfg.get_way);
 
         // Red point shows the same condition the unlock button checks.
-        bool flag = _info.CheckCanActive();
-        SetRedPointActive(flag);
+        SetRedPointActive(_info.CheckCanActive());
     }
 
     void ActiveBtnClickHandler(GameObject go)

@@ -220,8 +220,7 @@ public class WndBossGraphFragmentBox : WndBase
             var info = _bagModel.HandBook.NumOf(itemCfg.ID);
             if (info > 0)
             {
-                var flag = _model.CurFragmentIsInvalid(itemCfg);
-                if (flag)
+                if (_model.CurFragmentIsInvalid(itemCfg))
                 {
                     List<ItemInfo> itemInfoList = _bagModel.HandBook.GetItemsByID(itemCfg.ID);
                     _bossBookResovleItemInfoList.AddRange(itemInfoList);
@@ -510,10 +509,10 @@ public class WndBossGraphFragmentBox : WndBase
 
     void SetRedpointState()
     {
-        bool flag = _model.CheckFragmentCanUpgradeOneLv();
+        bool canUpgrade = _model.CheckFragmentCanUpgradeOneLv();
         if(_redPointGo != null)
         {
-            _redPointGo.SetActive(flag);
+            _redPointGo.SetActive(canUpgrade);
         }
     }
 

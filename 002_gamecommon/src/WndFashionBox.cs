@@ -256,8 +256,7 @@ public class WndFashionBox : WndBase
             int itemId = itemCfg.ID;
             int ownNum = BagModel.NumOwn (itemId);
             if (ownNum > 0) {
-                bool flag = _fashionModel.IsTransFullLevel (belong, appId);
-                if (flag) {
+                if (_fashionModel.IsTransFullLevel (belong, appId)) {
                     var items = _bagModel.Pack.GetItemsByID (itemId);
                     this._disassembleItemInfoList.AddRange (items);
                 }

@@ -638,8 +638,7 @@ public class WndFriendNew : WndBase
                 {
                     // Following costs follwEnemyCost of currency type 2, checked only when the
                     // player confirms.
-                    bool flag = MoneyUtil.CheckIsEnough(2, _friendModel.follwEnemyCost);
-                    if (!flag)
+                    if (!MoneyUtil.CheckIsEnough(2, _friendModel.follwEnemyCost))
                     {
                         QuickTips.ShowMsg(LanguageManager.GetError(1100008));
                        

@@ -88,9 +88,9 @@ public class WndInterGuildManor : WndBase
         InterGuildManorActivityStatusVo vo = _interGuildManorModel.ActivityStatusHelper.GetInterGuildManorTimeVoNow();
         // Publish, ready and battle all count as matchup phases; the info and matchup panels are
         // always shown exclusively.
-        bool flag = vo.IsInPublish() || vo.IsInReady() || vo.IsInBattle();
-        _interGuildManorInfoPanel.SetVisible(!flag);
-        _interGuildManorVsPanel.SetVisible(flag);
+        bool showVsPanel = vo.IsInPublish() || vo.IsInReady() || vo.IsInBattle();
+        _interGuildManorInfoPanel.SetVisible(!showVsPanel);
+        _interGuildManorVsPanel.SetVisible(showVsPanel);
         // The order tip always starts hidden and only opens from an order click.
         _interGuildManorOrderTipPanel.SetVisible(false);
     }

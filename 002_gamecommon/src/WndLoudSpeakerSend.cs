@@ -147,9 +147,9 @@ public class WndLoudSpeakerSend : WndBase
 		// 这个content会跨界面传。
 		string content = model.chatLinkRequestInfo.content;
 		// 去掉一些符号的内容
-		string str1 = UITextHelper.StripSymbols(_inputField.text);
-		str1 = MessageDecodeUtil.ReplaceItemStr(str1, this.model.chatLinkRequestInfo);
-        model.chatLinkRequestInfo.content = str1;
+		string sendText = UITextHelper.StripSymbols(_inputField.text);
+		sendText = MessageDecodeUtil.ReplaceItemStr(sendText, this.model.chatLinkRequestInfo);
+        model.chatLinkRequestInfo.content = sendText;
 		// 发送喇叭消息
 		if (_openType == OpenLoudSpeakerType.SMALLLOUDSPEAKERS)
 		{

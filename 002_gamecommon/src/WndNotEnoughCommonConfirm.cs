@@ -122,8 +122,7 @@ public class WndNotEnoughCommonConfirm : WndBase
 	{
 		if (_mainBg != null) {
 			// Clicks inside the background keep the popup open; any other click closes it.
-			bool b = RectTransformUtility.RectangleContainsScreenPoint (_mainBg.rectTransform, Input.mousePosition, Main.Instance.UICamera);
-			if (b) {
+			if (RectTransformUtility.RectangleContainsScreenPoint (_mainBg.rectTransform, Input.mousePosition, Main.Instance.UICamera)) {
 				return;
 			}
 

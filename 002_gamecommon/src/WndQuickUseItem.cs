@@ -259,8 +259,7 @@ public class WndQuickUseItem : WndBase
     }
     void OnMouseDown(object obj)
     {
-        bool b = RectTransformUtility.RectangleContainsScreenPoint(CachedTramsform, (Vector2)Input.mousePosition, Main.Instance.UICamera);
-        if (!b)
+        if (!RectTransformUtility.RectangleContainsScreenPoint(CachedTramsform, (Vector2)Input.mousePosition, Main.Instance.UICamera))
         {
             IsVisible = false;
         }

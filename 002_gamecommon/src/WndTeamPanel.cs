@@ -146,15 +146,15 @@ public class WndTeamPanel : WndBase
     {
         // A result of 1 means Lua handled the click and the C# switch is skipped; 2 means Lua is
         // called again after switching.
-        int flag = _uiTab.CheckLuaFunc("OnTabBtnClickHandler", index.ToString());
-        if (flag == 1)
+        int luaResult = _uiTab.CheckLuaFunc("OnTabBtnClickHandler", index.ToString());
+        if (luaResult == 1)
         {
             return;
         }
         SetIndex(index);
-        if (flag == 2)
+        if (luaResult == 2)
         {
-            flag = _uiTab.CheckLuaFunc("OnTabBtnClickHandler", index.ToString());
+            luaResult = _uiTab.CheckLuaFunc("OnTabBtnClickHandler", index.ToString());
         }
     }
 
