@@ -352,9 +352,9 @@ public class WndCommonActivityGashapon : WndBase
         }
 
         ConfigCommonactivitycapsulereward data = _curGashponVo.getAwardCfgList[index];
-        ReceiveAwardItem item1 = _rightShowItemDic[trans];
-        item1.SetActiveVo(_curGashponVo);
-        item1.info = data;
+        ReceiveAwardItem itemView = _rightShowItemDic[trans];
+        itemView.SetActiveVo(_curGashponVo);
+        itemView.info = data;
     }
 
     private void OnStoreBuySuccess(object obj)

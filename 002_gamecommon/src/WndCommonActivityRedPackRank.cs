@@ -226,8 +226,8 @@ public class WndCommonActivityRedPackRank : WndBase
 			item = new RewardItem(trans.gameObject);
 			_showItemDic.Add(trans, item);
 		}
-		var item1 = _showItemDic[trans];
-		item1.SetData(_curCommonActivityVo, index);
+		var itemView = _showItemDic[trans];
+		itemView.SetData(_curCommonActivityVo, index);
 	}
 
 	private void UpdateRedPackRankInfo()

@@ -90,8 +90,8 @@ public class WndCommonActivityWordCollect : WndBase
             _showItemDic.Add(trans, item);
         }
 
-        var item1 = _showItemDic[trans];
-        item1.SetData(_curCommonActivityVo, index);
+        var itemView = _showItemDic[trans];
+        itemView.SetData(_curCommonActivityVo, index);
     }
     
     private void UpdateList()

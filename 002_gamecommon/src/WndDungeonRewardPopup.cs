@@ -130,11 +130,11 @@ public class WndDungeonRewardPopup : WndBase
         {
             return;
         }
-        var item1 = model.RewardList[index];
+        var reward = model.RewardList[index];
 
         var cell = _showItemDic[trans];
-        cell.templateId = item1.itemid;
-        cell.count = item1.num;
+        cell.templateId = reward.itemid;
+        cell.count = reward.num;
 
     }
 

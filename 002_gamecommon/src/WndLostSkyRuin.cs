@@ -131,8 +131,8 @@ public class WndLostSkyRuin : WndBase
             }
             i++;
         }
-        var item1 = _showStarRewardItems[trans];
-        item1.SetData(pair, _totalStar, index);
+        var itemView = _showStarRewardItems[trans];
+        itemView.SetData(pair, _totalStar, index);
     }
 
     /// <summary>

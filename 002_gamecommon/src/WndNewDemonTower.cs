@@ -319,8 +319,8 @@ public class WndNewDemonTower : WndBase
          _showItemDic.Add(trans, item);
       }
       var templates = _model.chapter2TowerDemonsCfgDic[index + 1];
-      var item1 = _showItemDic[trans];
-      item1.SetInfo(templates);
+      var itemView = _showItemDic[trans];
+      itemView.SetInfo(templates);
    }
 
    /// <summary>
