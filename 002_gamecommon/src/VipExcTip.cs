@@ -26,8 +26,8 @@ public class VipExcTip
         _contentText.rectTransform.sizeDelta = new Vector2(_contentText.rectTransform.rect.width, _contentText.preferredHeight);
     }
 
-    public void SetVisible(bool flag)
+    public void SetVisible(bool visible)
     {
-        Util.SetActiveExt(_gameObject, flag);
+        Util.SetActiveExt(_gameObject, visible);
     }
 }

@@ -45,9 +45,9 @@ public class WingShapeChangeItem : UIScrollItem
         Util.SetActiveExt(_tipGo, false);
         _wingModel = ModelManager.Get<WingModel>();
     }
-    public void SetSelect(bool flag)
+    public void SetSelect(bool selected)
     {
-        SetActive(_selectGo, flag);
+        SetActive(_selectGo, selected);
     }
 
     public string GetBorderName(int quality)

@@ -228,19 +228,19 @@ public class WingStoneGetItem
     /// <summary>
     /// Only hiding is handled; passing true leaves everything as it is.
     /// </summary>
-    public void SetVisible(bool flag)
+    public void SetVisible(bool visible)
     {
-        if (flag == true)
+        if (visible == true)
         {
             return;
         }
         if (_go != null)
         {
-            Util.SetActiveExt(_bgGo, flag);
-            Util.SetActiveExt(_borderGo, flag);
-            Util.SetActiveExt(_iconGo, flag);
-            Util.SetActiveExt(_textGo, flag);
-            Util.SetActiveExt(_lvGo, flag);
+            Util.SetActiveExt(_bgGo, visible);
+            Util.SetActiveExt(_borderGo, visible);
+            Util.SetActiveExt(_iconGo, visible);
+            Util.SetActiveExt(_textGo, visible);
+            Util.SetActiveExt(_lvGo, visible);
         }
     }
 

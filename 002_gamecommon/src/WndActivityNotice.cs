@@ -316,9 +316,9 @@ public class WndActivityNotice : WndBase
             }
         }
 
-        public void SetVisible(bool flag)
+        public void SetVisible(bool visible)
         {
-            Util.SetActiveExt(_go, flag);
+            Util.SetActiveExt(_go, visible);
         }
 
         public void Dispose()

@@ -359,12 +359,12 @@ public class WndBag : WndBase
         return isCanExchange;
     }
 
-    void OnToggleChange(bool b)
+    void OnToggleChange(bool isOn)
     {
         OnClickMask(null);
         // Every toggle change also fires for the one turning off; only the one turning on is
         // handled.
-        if (!b)
+        if (!isOn)
         {
             return;
         }

@@ -34,16 +34,16 @@ public class ChangeHeacIconItem : UIScrollItem
         SetOwn(false);
     }
 
-    public void SetSelect(bool flag)
+    public void SetSelect(bool selected)
     {
-        _isSelect = flag;
+        _isSelect = selected;
 
-        SetActive(_selectIcon.gameObject, flag);
+        SetActive(_selectIcon.gameObject, selected);
     }
 
-    public void SetOwn(bool flag)
+    public void SetOwn(bool own)
     {
-        SetActive(_hasGo, flag);
+        SetActive(_hasGo, own);
     }
 
     public void Reset()

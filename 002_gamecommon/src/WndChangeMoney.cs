@@ -305,9 +305,9 @@ public class ChangeBtnItem : UIHelper
         MoneyUtil.GetMoneyIconSprite(_moneyIcon, _fromMoneyType);
     }
 
-    public void SetVisible(bool flag)
+    public void SetVisible(bool visible)
     {
-        _root.SetActive(flag);
+        _root.SetActive(visible);
     }
 
     public void Dispose()

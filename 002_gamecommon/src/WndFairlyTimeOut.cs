@@ -23,9 +23,9 @@ public class FairlyTimeOutItem
         _text.text = show;
     }
 
-    public void SetVisible(bool flag)
+    public void SetVisible(bool visible)
     {
-        Util.SetActiveExt(_root, flag);
+        Util.SetActiveExt(_root, visible);
     }
 }
 

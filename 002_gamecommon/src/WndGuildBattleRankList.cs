@@ -103,20 +103,20 @@ public class WndGuildBattleRankList : WndBase
         UIManager.Instance.GetWndIntance<WndPopupWithBg>().SetContent(LanguageManager.GetWord(1001003), list, 534, 360.0f, false);
     }
 
-    void ClickToggleVs(bool b)
+    void ClickToggleVs(bool isOn)
     {
         // onValueChanged also fires with false on the toggle being turned off. Only the toggle
         // turned on switches the tab.
-        if (b)
+        if (isOn)
         {
             Tab = 0;
             UpdateView();
         }
     }
 
-    void ClickToggleHistory(bool b)
+    void ClickToggleHistory(bool isOn)
     {
-        if (b)
+        if (isOn)
         {
             Tab = 1;
             UpdateView();

@@ -64,18 +64,18 @@ public class WndHunteChangeJob : WndBase
     /// <summary>
     /// Toggles also fire with false when switched off; only the true call changes the page.
     /// </summary>
-    void ClickOne(bool b)
+    void ClickOne(bool isOn)
     {
-        if (b)
+        if (isOn)
         {
             page = PageType.Job;
             ChangeView(PageType.Job);
         }
     }
 
-    void ClickTwo(bool b)
+    void ClickTwo(bool isOn)
     {
-        if (b)
+        if (isOn)
         {
             page = PageType.Spirit;
             ChangeView(PageType.Spirit);

@@ -70,20 +70,20 @@ public class WndHunteEnterView : WndBase
         IsVisible = false;
     }
 
-    private void ClickEntrance(bool b)
+    private void ClickEntrance(bool isOn)
     {
         // Toggles in a group fire for both the toggle turning off and the one turning on; only the
         // "on" call switches the tab.
-        if(b)
+        if(isOn)
         {
             tab = 0;
             UpdateView();
         }
     }
 
-    private void ClickArmy(bool b)
+    private void ClickArmy(bool isOn)
     {
-        if (b)
+        if (isOn)
         {
             tab = 1;
             UpdateView();

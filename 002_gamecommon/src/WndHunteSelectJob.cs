@@ -52,10 +52,10 @@ public class HunteSelectJobView : BaseSubView
     /// Writing isActive only on change avoids re-triggering the view when it is already in that
     /// state.
     /// </summary>
-    public void Open(bool b)
+    public void Open(bool active)
     {
-        if (isActive != b)
-            isActive = b;
+        if (isActive != active)
+            isActive = active;
     }
     Text txt_1;
     Text txt_2;

@@ -506,9 +506,9 @@ public class MarryImmortalChangeItem : UIScrollItem
     List<GameObject> _starList;
     GameObject _tipGo;
     MarryMainModel _model;
-	public void SetSelect(bool flag)
+	public void SetSelect(bool selected)
 	{
-		SetActive(_selectGo, flag);
+		SetActive(_selectGo, selected);
 	}
     public string GetBorderName(int quality)
     {
@@ -612,9 +612,9 @@ public class MarryImmortalAttributeItem
         _nextLevelText = UGUITools.GetComponent<Text>(_nextLevelPanel, "value");
     }
 
-    public void SetVisible(bool flag)
+    public void SetVisible(bool visible)
     {
-        Util.SetActiveExt(_root, flag);
+        Util.SetActiveExt(_root, visible);
     }
 
     /// <summary>

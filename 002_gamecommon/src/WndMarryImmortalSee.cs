@@ -287,9 +287,9 @@ public class ImmortalNameItem:UIScrollItem
         SetSelect(false);
     }
 
-    public void SetSelect(bool flag)
+    public void SetSelect(bool selected)
     {
-        SetActive(_selectGo, flag);
+        SetActive(_selectGo, selected);
     }
 
     public override void SetData(object data)
@@ -330,9 +330,9 @@ public class ImmortalSeeAttributeItem
         _attributeValueText.text = "+" + attrValue;
     }
 
-    public void SetVisible(bool flag)
+    public void SetVisible(bool visible)
     {
-        Util.SetActiveExt(_root, flag);
+        Util.SetActiveExt(_root, visible);
     }
 
     public void Dispose()

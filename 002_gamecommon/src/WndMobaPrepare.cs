@@ -199,11 +199,11 @@ public class WndMobaPrepare : WndBase
         }
     }
 
-    void OnToggled(bool b)
+    void OnToggled(bool isOn)
     {
         // Each change fires for both the toggle turned off and the one turned on; only the turn-on
         // is handled.
-        if (!b) return;
+        if (!isOn) return;
         int index = 0;
         for (; index < _toggles.Count; index++)
         {

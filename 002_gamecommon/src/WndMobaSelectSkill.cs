@@ -38,11 +38,11 @@ public class MobaSelectSkillItemView
         UIButton.Get(_go).onClick = OnClick;
     }
 
-    public void SetActive(bool b)
+    public void SetActive(bool active)
     {
         if (null != _go)
         {
-            _go.SetActive(b);
+            _go.SetActive(active);
         }
     }
 

@@ -54,9 +54,9 @@ public class WndRoleRight
         wndRole.roleLeft.Active = false;
     }
 
-    public void SetAttriVisible(bool flag)
+    public void SetAttriVisible(bool visible)
     {
-        _atrriGo.SetActive(flag);
+        _atrriGo.SetActive(visible);
     }
 
     public void UpdateAttriView()

@@ -54,9 +54,9 @@ public class SelectOpenBox_Item : UIScrollItem
         return _id;
     }
 
-    public void Select(bool flag)
+    public void Select(bool selected)
     {
-        Util.SetActiveExt(_selectGo, flag);
+        Util.SetActiveExt(_selectGo, selected);
     }
 }
 

@@ -115,9 +115,9 @@ public class ThreeRewardItemView
         }
     }
 
-    public void SetActive(bool b)
+    public void SetActive(bool active)
     {
-        _go.SetActive(b);
+        _go.SetActive(active);
     }
     
     public void SetText(string text)

@@ -27,9 +27,9 @@ public class WingNameItem : UIScrollItem
         SetSelect(false);
     }
 
-    public void SetSelect(bool flag)
+    public void SetSelect(bool selected)
     {
-        SetActive(_selectGo, flag);
+        SetActive(_selectGo, selected);
     }
     
     public override void SetData(object data)
@@ -74,9 +74,9 @@ public class WingFingerAttributeItem
         _attributeValueText.text = "+" + attrValue;
     }
 
-    public void SetVisible(bool flag)
+    public void SetVisible(bool visible)
     {
-        Util.SetActiveExt(_root, flag);
+        Util.SetActiveExt(_root, visible);
     }
 
     public void Dispose()
