@@ -218,11 +218,11 @@ public class WndAlertSetNum : WndBase
         clickNum = 0;
     }
 
-    private void OnNumClickCallback(int num)
+    private void OnNumClickCallback(int digit)
     {
         // Digits are appended in decimal: typing 1 then 2 gives 12. The value is clamped on each
         // step, so it never grows beyond the max.
-        clickNum = clickNum * 10 + num;
+        clickNum = clickNum * 10 + digit;
         buyNum = clickNum;
     }
 

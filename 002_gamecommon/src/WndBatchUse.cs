@@ -202,19 +202,19 @@ public class WndBatchUse : WndBase
         }
     }
 
-    void NumberClickCallback(int num)
+    void NumberClickCallback(int digit)
     {
         //键盘弹出后点击输入按钮
         //第一次点击输入数值将之前的数值覆盖掉
         if (_isFirstInput)
         {
-            _count = num;
+            _count = digit;
             _isFirstInput = false;
         }
         else
         {
             // Later digits are appended in decimal: 1 then 5 gives 15, clamped to the item count.
-            _count = _count * 10 + num;
+            _count = _count * 10 + digit;
         }
         if (_count > _item.count)
         {

@@ -130,18 +130,18 @@ public class WndBlessBatchBuy : WndBase
     /// Keypad digit input: after a reset the first digit replaces the count, later digits are
     /// appended, e.g. 1 then 2 gives 12, capped at _restCount.
     /// </summary>
-    private void NumberClickCallback(int num)
+    private void NumberClickCallback(int digit)
     {
         if (_replaceOnInput)
         {
-            _count = num;
+            _count = digit;
             _replaceOnInput = false;
         }
         else
         {
             // Appending is clamped only from above, so a restCount of 0 also forces the count to
             // 0.
-            _count = _count * 10 + num;
+            _count = _count * 10 + digit;
         }
 
         if (_count > _restCount)

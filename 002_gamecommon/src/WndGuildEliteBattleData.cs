@@ -350,9 +350,9 @@ public class WndGuildEliteBattleData : WndBase
     /// Builds the number digit by digit, e.g. 1 then 2 gives 12. The setter then clamps buyNum to
     /// 11 or to fightCount.
     /// </summary>
-    void OnNumClickCallback(int num)
+    void OnNumClickCallback(int digit)
     {
-        clickNum = (clickNum * 10) + num;
+        clickNum = (clickNum * 10) + digit;
         buyNum = clickNum;
     }
 

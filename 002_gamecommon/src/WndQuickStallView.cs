@@ -212,10 +212,10 @@ public class WndQuickStallView : WndBase
         UIManager.Instance.GetWndIntance<WndNumKeyboard>().Show(pos, 8, PriceNumClickCallBack);
     }
 
-    private void PriceNumClickCallBack(int num)
+    private void PriceNumClickCallBack(int price)
     {
         // On a rejected price the keypad is reset to the current price and stays open.
-        bool bResult = _data.SetPrice(num, _data.itemData.num);
+        bool bResult = _data.SetPrice(price, _data.itemData.num);
         if (!bResult)
         {
             ViewManager.Get<WndNumKeyboard>().SetInputContent(_data.sellPrice.ToString());

@@ -138,18 +138,18 @@ public class WndSell : WndBase
         }
     }
 
-    void NumberClickCallback(int num)
+    void NumberClickCallback(int digit)
     {
         if (_bribetec)
         {
-            _count = num;
+            _count = digit;
             _bribetec = false;
         }
         else
         {
             // Later digits append, e.g. count 2 then digit 5 gives 25, capped at the stack size
             // below.
-            _count = _count * 10 + num;
+            _count = _count * 10 + digit;
         }
 
         if (_count > maxCount)

@@ -109,9 +109,9 @@ public class WndShowLoveWall : WndBase
     /// example, with 12 pages, typing 5 then 0 gives "50", which becomes 12. Typing 0 first gives
     /// 1.
     /// </summary>
-    void NumberClickCallback(int num)
+    void NumberClickCallback(int digit)
     {
-        tempStr += num;
+        tempStr += digit;
         _curPageText.text = tempStr + "/" + model.totalShowLoveCount.ToString();
         _curPage = int.Parse(tempStr);
         if (_curPage == 0)

@@ -186,16 +186,16 @@ public class WndStallBuyConfirm : WndBase
         }
     }
 
-    private void OkBtnClickCallBack(int num)
+    private void OkBtnClickCallBack(int inputNum)
     {
-        string temp = num.ToString();
+        string temp = inputNum.ToString();
         // Inputs longer than 6 digits are rejected with a tip instead of being sent.
         if (temp.Length > 6)
         {
             QuickTips.ShowMsg(LanguageManager.GetWord(1002171));
             return;
         }
-        BuyHandle((uint)num);
+        BuyHandle((uint)inputNum);
 
     }
 
