@@ -289,7 +289,7 @@ public class ViewSuit : EquipSubView
 
     private void ListRoomEquips(List<ItemEquipInfo> list)
     {
-        ItemRoom room = _bagModel.GetRoom(3);
+        ItemRoom room = _bagModel.GetRoom(ModelConst.Room_Type_EquipBag);
         if (room == null) return;
 
         room.Foreach((slot, item) =>

@@ -87,7 +87,7 @@ public class WndArtifactGet:WndBase
             TaskItemInfo taskInfo = ModelManager.Get<ArtifactModel>().GetArtifactTaskDynamicDataByTaskId(110005);//主线任务 获得神器
             if (taskInfo != null)
             {
-                if (taskInfo.TaskState == 4)
+                if (taskInfo.TaskState == TaskItemInfo.CAN_COMPLETE)
                 {
                     ModelManager.Get<TaskModel>().RequestFinishTask(taskInfo.taskId, 0);
                 }

@@ -109,7 +109,7 @@ public class WndChaoticTip : WndBase
     {
         var ev = obj as BagEvent;
         // Only bag room type 1 changes the pill bonus, so other bag updates skip the refresh.
-        if (ev.roomType == 1)
+        if (ev.roomType == ModelConst.Room_Type_Bag)
             _listTxtInfo[4].text = string.Format("{0}%", GetExpPillAddition());
     }
 

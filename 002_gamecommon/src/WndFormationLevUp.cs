@@ -124,7 +124,7 @@ public class WndFormationLevUp : WndBase
         // level 0 is treated as level 1.
         int id = _selectId * 1000 + level;
         // Room 1 is the bag these upgrade items are taken from.
-        ItemRoom room = ModelManager.Get<BagModel>().GetRoom(1);
+        ItemRoom room = ModelManager.Get<BagModel>().GetRoom(ModelConst.Room_Type_Bag);
         ConfigFormationattridescconfig template = ConfigManager.GetConfig<ConfigFormationattridescconfig>(id);
         string useItemString = template.UseItems;
         // UseItems is parsed into pairs of item id and experience per item.
@@ -322,7 +322,7 @@ resName);
     {
         if (!_itemUseDict.ContainsKey(itemId))
         {
-            ItemRoom room = ModelManager.Get<BagModel>().GetRoom(1);
+            ItemRoom room = ModelManager.Get<BagModel>().GetRoom(ModelConst.Room_Type_Bag);
 
             FormationAddExpUseItem item = new FormationAddExpUseItem();
             item.item_id = itemId;

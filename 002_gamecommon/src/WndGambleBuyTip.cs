@@ -92,7 +92,7 @@ public class WndGambleBuyTip : WndBase {
             }
             // Needs at least one free slot in bag room 1; a full bag stops the purchase before any
             // request is sent.
-            var room = ModelManager.Get<BagModel>().GetRoom(1);
+            var room = ModelManager.Get<BagModel>().GetRoom(ModelConst.Room_Type_Bag);
             if (room.EmptySize == 0) {
                 QuickTips.ShowErrorMsg(1130001);
                 return;

@@ -88,7 +88,7 @@ public class WndItemCommonUse : WndBase {
         base.InitUI();
         _gridGo = GetGameObject("scroll/grid");
         _itemTemplate = GetGameObject("scroll/grid/item");
-        _room = ModelManager.Get<BagModel>().GetRoom(1);
+        _room = ModelManager.Get<BagModel>().GetRoom(ModelConst.Room_Type_Bag);
     }
 
     void CreateItemsWithIds()
@@ -172,7 +172,7 @@ public class ItemCommonUseCell
     public ItemCommonUseCell(GameObject go)
     {
         _go = go;
-        _room = ModelManager.Get<BagModel>().GetRoom(1);
+        _room = ModelManager.Get<BagModel>().GetRoom(ModelConst.Room_Type_Bag);
         _name = UGUITools.GetComponent<Text>(_go, "name");
         _desc = UGUITools.GetComponent<Text>(_go, "num");
         _cell = new TemplateItemCell() { go = UGUITools.Find(_go, "item") };

@@ -79,7 +79,7 @@ public class WndOffline : WndBase
             var firstCfg = items.FirstOrDefault(v => BagModel.NumOwn(v.ID) > 0);
             if (firstCfg != null)
             {
-                var expItemVo = ModelManager.Get<BagModel>().GetRoom(1).GetItemByItemID((uint)firstCfg.ID);
+                var expItemVo = ModelManager.Get<BagModel>().GetRoom(ModelConst.Room_Type_Bag).GetItemByItemID((uint)firstCfg.ID);
                 ViewManager.Get<WndBatchUse>().Show(expItemVo);
                 return;
             }
@@ -292,7 +292,7 @@ public class WndOffline : WndBase
                     var firstCfg = items.FirstOrDefault(v => BagModel.NumOwn(v.ID) > 0);
                     if (firstCfg != null)
                     {
-                        var expItemVo = ModelManager.Get<BagModel>().GetRoom(1).GetItemByItemID((uint)firstCfg.ID);
+                        var expItemVo = ModelManager.Get<BagModel>().GetRoom(ModelConst.Room_Type_Bag).GetItemByItemID((uint)firstCfg.ID);
                         ViewManager.Get<WndQuickUseItem>().Show(expItemVo);
                         return;
                     }

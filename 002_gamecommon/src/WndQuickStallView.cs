@@ -111,7 +111,7 @@ public class WndQuickStallView : WndBase
 
     private void OnOffSaleBtnClickHandler(GameObject go)
     {
-        ItemRoom bag = ModelManager.Get<BagModel>().GetRoom(1);
+        ItemRoom bag = ModelManager.Get<BagModel>().GetRoom(ModelConst.Room_Type_Bag);
         // Taking an item off sale needs a free bag slot, so a full bag shows a tip instead.
         if (bag.UsedSize == bag.RoomSize)
         {

@@ -105,7 +105,7 @@ public class WndSendFlower : WndBase
         BagEvent e = obj as BagEvent;
         // Only bag updates with roomType 1 trigger a reload; other rooms leave the owned counts as
         // they are.
-        if (e.roomType == 1)
+        if (e.roomType == ModelConst.Room_Type_Bag)
         {
             // 更新列表
             _vo.UpdateOwns();

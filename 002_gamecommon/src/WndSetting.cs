@@ -102,7 +102,7 @@ public class WndSetting : WndBase
                 {
                     // Room 1 of the bag is searched for the owned item, and its info is passed to
                     // the batch-use window.
-                    var info = ModelManager.Get<BagModel>().GetRoom(1).GetItemByItemID((uint) cfg.ID);
+                    var info = ModelManager.Get<BagModel>().GetRoom(ModelConst.Room_Type_Bag).GetItemByItemID((uint) cfg.ID);
                     ViewManager.Get<WndBatchUse>().Show(info);
                 }
                 else

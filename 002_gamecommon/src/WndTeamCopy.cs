@@ -288,7 +288,7 @@ public class WndTeamCopy : WndBase
     void UpdateKeyInfo(object obj)
     {
         var e = obj as BagEvent;
-        if (e.roomType == 1)
+        if (e.roomType == ModelConst.Room_Type_Bag)
         {
             int ownKeyCount = BagModel.NumOwn(_listKeyConfig[0]);
             _txtTipKey.text = String.Format(LanguageManager.GetWord(1000039), ownKeyCount, _listKeyConfig[1]);
