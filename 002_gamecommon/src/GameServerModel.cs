@@ -32,14 +32,14 @@ public class GameServerModel : ModelBase
     // 该任务是否是游戏服任务
     public bool IsGameServerTask(int taskId)
     {
-        bool flag = false;
+        bool found = false;
         for (int k = 0; k < _gameServerTaskList.Count; k++) {
             if (_gameServerTaskList[k].ID == taskId) {
-                flag = true;
+                found = true;
                 break;
             }
         }
-        return flag;
+        return found;
     }
 
     // 获取该游戏服任务对应的gameserverId

@@ -207,27 +207,27 @@ public class GraphicIdentifyDetailPanel
         {
             int cell1Id = _info.recordCfg.FragmentId;
             int cell2Id = _info.recordCfg.FoodId;
-            int num1 = _bagModel.Pack.NumOf(cell1Id, true);
-            int num2 = _bagModel.Pack.NumOf(cell2Id, true);
+            int cell1Count = _bagModel.Pack.NumOf(cell1Id, true);
+            int cell2Count = _bagModel.Pack.NumOf(cell2Id, true);
 
 
-            if (num1 == 0)
+            if (cell1Count == 0)
             {
-                _txtCell1Count.text = string.Format("{0}{1}/{2}{3}", "<color=#b50d0d>", num1,
+                _txtCell1Count.text = string.Format("{0}{1}/{2}{3}", "<color=#b50d0d>", cell1Count,
                 1, "</color>");
             }
             else
             {
-                _txtCell1Count.text = string.Format("{0}/{1}", num1, 1);
+                _txtCell1Count.text = string.Format("{0}/{1}", cell1Count, 1);
             }
-            if (num2 == 0)
+            if (cell2Count == 0)
             {
-                _txtCell2Count.text = string.Format("{0}{1}/{2}{3}", "<color=#b50d0d>", num2,
+                _txtCell2Count.text = string.Format("{0}{1}/{2}{3}", "<color=#b50d0d>", cell2Count,
                 1, "</color>");
             }
             else
             {
-                _txtCell2Count.text = string.Format("{0}/{1}", num2, 1);
+                _txtCell2Count.text = string.Format("{0}/{1}", cell2Count, 1);
             }
         }
     }
@@ -290,16 +290,16 @@ public class GraphicIdentifyDetailPanel
         int cell2Id = _info.recordCfg.FoodId;
         _itemCell1.templateId = cell1Id;
         _itemCell2.templateId = cell2Id;
-        int num1 = _bagModel.Pack.NumOf(cell1Id, true);
-        int num2 = _bagModel.Pack.NumOf(cell2Id, true);
+        int cell1Count = _bagModel.Pack.NumOf(cell1Id, true);
+        int cell2Count = _bagModel.Pack.NumOf(cell2Id, true);
 
         // The first owned food is preselected, cell 1 before cell 2. If neither is owned, cell 1
         // is selected so _curSelectCell is never null.
-        if (num1 > 0)
+        if (cell1Count > 0)
         {
             _curSelectCell = _itemCell1;
         }
-        else if (num2 > 0)
+        else if (cell2Count > 0)
         {
             _curSelectCell = _itemCell2;
         }

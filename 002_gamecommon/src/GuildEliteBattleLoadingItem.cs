@@ -99,8 +99,8 @@ public class GuildEliteBattleLoadingItem : BaseSubView
 			return;
 		}
 		// Duration is twice the gap, so going from 0.2 to 0.7 takes 1 second.
-		float num = (this.cacheProgress - this.sld_progress.value) * 2f;
-		TweenSliderValue.Begin(this.go_progress, num, this.cacheProgress, null);
+		float duration = (this.cacheProgress - this.sld_progress.value) * 2f;
+		TweenSliderValue.Begin(this.go_progress, duration, this.cacheProgress, null);
 	}
 
 	public override void OnDispose()

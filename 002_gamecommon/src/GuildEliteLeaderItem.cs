@@ -41,17 +41,17 @@ public class GuildEliteLeaderItem : BaseGuildView
 		this.txt2.text = vo.fight.ToString();
 		GameActivityManager gameActivityManager = ModelManager.Get<GameActivityManager>();
 		// The button is greyed while the ranking activity is disabled.
-		bool flag = gameActivityManager.IsEnabled(GameActivityIDReq.GuildEliteBattleRank);
-		UGUITools.SetGray(this._button, !flag, null);
+		bool rankEnabled = gameActivityManager.IsEnabled(GameActivityIDReq.GuildEliteBattleRank);
+		UGUITools.SetGray(this._button, !rankEnabled, null);
 	}
 
 	private void OnClickHandler(GameObject go)
 	{
 		GameActivityManager gameActivityManager = ModelManager.Get<GameActivityManager>();
-		bool flag = gameActivityManager.IsEnabled(GameActivityIDReq.GuildEliteBattleRank);
-		UGUITools.SetGray(this._button, !flag, null);
+		bool rankEnabled = gameActivityManager.IsEnabled(GameActivityIDReq.GuildEliteBattleRank);
+		UGUITools.SetGray(this._button, !rankEnabled, null);
 		// When disabled an error tip is shown and the selection call below is skipped.
-		if (!flag)
+		if (!rankEnabled)
 		{
 			QuickTips.ShowErrorMsg(460510);
 			return;

@@ -60,11 +60,11 @@ public class GuildManorDetailsPanel : PanelBase
 			{
 				for (int i = 0; i < v.Count; i++)
 				{
-					var num = vo.RewardList[ii].Count;
+					var rewardCount = vo.RewardList[ii].Count;
 
-					v[i].SetVisible(i < num);
+					v[i].SetVisible(i < rewardCount);
 
-					if (i < num)
+					if (i < rewardCount)
 					{
 						var itemConfig = ConfigManager.GetConfig<ConfigItemBase>(vo.RewardList[ii][i]);
 

@@ -333,15 +333,15 @@ public class GuildModel : ModelBase
     }
     public int GetPlaceNum(int palce)
     {
-        int num = 0;
+        int count = 0;
         if (null == selfGuildData || null == selfGuildData.members)
-            return num;
+            return count;
         for (int i = 0; i < selfGuildData.members.Count; ++i)
         {
             if (selfGuildData.members[i].guild_place == palce)
-                num++;
+                count++;
         }
-        return num;
+        return count;
     }
     public void GoToGuildScene(Action callBack = null)
     {

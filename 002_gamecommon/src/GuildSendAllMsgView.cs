@@ -63,9 +63,9 @@ public class GuildSendAllMsgView : BaseGuildPopupView
     {
         // Remaining = 50 − counted length; 12 typed gives 38, and a negative number shows when
         // over.
-        int num = 50 - StringUtil.GetStringCount(str);
+        int remaining = 50 - StringUtil.GetStringCount(str);
 
-        _canInputNum.text = string.Format(ConfigManager.GetConfig<ConfigLanguage>(9014).Descript, num);
+        _canInputNum.text = string.Format(ConfigManager.GetConfig<ConfigLanguage>(9014).Descript, remaining);
     }
 
     #region 事件注册处理

@@ -31,13 +31,13 @@ public class GuildSetTeamGrid : BaseGuildView
 		// The cast yields null for any other type, and the next line would then throw.
 		List<GuildEliteDataVO> list = obj as List<GuildEliteDataVO>;
 		List<GuildEliteDataVO>.Enumerator enumerator = list.GetEnumerator();
-		int num = 0;
+		int shownCount = 0;
 		GuildEliteLeaderItem guildEliteLeaderItem = null;
 		while (enumerator.MoveNext())
 		{
-			if (num < this._itemDataList.Count)
+			if (shownCount < this._itemDataList.Count)
 			{
-				guildEliteLeaderItem = this._itemDataList[num];
+				guildEliteLeaderItem = this._itemDataList[shownCount];
 				guildEliteLeaderItem.gameObject.SetActive(true);
 			}
 			else
@@ -48,10 +48,10 @@ public class GuildSetTeamGrid : BaseGuildView
 				this._itemDataList.Add(guildEliteLeaderItem);
 			}
 			guildEliteLeaderItem.SetInfo(enumerator.Current, state);
-			num++;
+			shownCount++;
 		}
 		// Rows beyond the current data count are hidden so later, longer lists can reuse them.
-		for (int i = num; i < this._itemDataList.Count; i++)
+		for (int i = shownCount; i < this._itemDataList.Count; i++)
 		{
 			this._itemDataList[i].gameObject.SetActive(false);
 		}

@@ -32,7 +32,7 @@ public class GuildTopGuildGrid : BaseGuildView
 		// The sort changes the caller's list order, because the list is sorted in place.
 		list.Sort(new Comparison<GuildEliteDataVO>(ModelManager.Get<GuildEliteBattleModel>().compareGuildRank));
 		List<GuildEliteDataVO>.Enumerator enumerator = list.GetEnumerator();
-		int num = 0;
+		int shownCount = 0;
 		GuildEliteGuildRankItem guildEliteGuildRankItem = null;
 		while (enumerator.MoveNext())
 		{
@@ -40,9 +40,9 @@ public class GuildTopGuildGrid : BaseGuildView
 			// rows.
 			if (enumerator.Current.show)
 			{
-				if (num < this._itemDataList.Count)
+				if (shownCount < this._itemDataList.Count)
 				{
-					guildEliteGuildRankItem = this._itemDataList[num];
+					guildEliteGuildRankItem = this._itemDataList[shownCount];
 					guildEliteGuildRankItem.gameObject.SetActive(true);
 				}
 				else
@@ -53,12 +53,12 @@ public class GuildTopGuildGrid : BaseGuildView
 					guildEliteGuildRankItem.OnClick = new Action<BaseItemView>(this.ItemClickHandler);
 					this._itemDataList.Add(guildEliteGuildRankItem);
 				}
-				guildEliteGuildRankItem.SetItem(enumerator.Current, type, num + 1);
-				num++;
+				guildEliteGuildRankItem.SetItem(enumerator.Current, type, shownCount + 1);
+				shownCount++;
 			}
 		}
 		// Rows left over from a longer earlier list are hidden but kept for reuse.
-		for (int i = num; i < this._itemDataList.Count; i++)
+		for (int i = shownCount; i < this._itemDataList.Count; i++)
 		{
 			this._itemDataList[i].gameObject.SetActive(false);
 		}

@@ -32,13 +32,13 @@ public class GuildTopTeamGrid : BaseGuildView
 		// enumeration throws.
 		List<GuildEliteDataVO> list = obj as List<GuildEliteDataVO>;
 		List<GuildEliteDataVO>.Enumerator enumerator = list.GetEnumerator();
-		int num = 0;
+		int shownCount = 0;
 		GuildEliteTeamItem guildEliteTeamItem = null;
 		while (enumerator.MoveNext())
 		{
-			if (num < this._itemDataList.Count)
+			if (shownCount < this._itemDataList.Count)
 			{
-				guildEliteTeamItem = this._itemDataList[num];
+				guildEliteTeamItem = this._itemDataList[shownCount];
 				guildEliteTeamItem.gameObject.SetActive(true);
 			}
 			else
@@ -49,11 +49,11 @@ public class GuildTopTeamGrid : BaseGuildView
 				guildEliteTeamItem.OnClick = new Action<BaseItemView>(this.ItemClickHandler);
 				this._itemDataList.Add(guildEliteTeamItem);
 			}
-			guildEliteTeamItem.SetItem(enumerator.Current, type, num + 1);
-			num++;
+			guildEliteTeamItem.SetItem(enumerator.Current, type, shownCount + 1);
+			shownCount++;
 		}
 		// Surplus rows from earlier, longer lists are hidden but kept for reuse.
-		for (int i = num; i < this._itemDataList.Count; i++)
+		for (int i = shownCount; i < this._itemDataList.Count; i++)
 		{
 			this._itemDataList[i].gameObject.SetActive(false);
 		}

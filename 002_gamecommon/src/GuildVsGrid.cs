@@ -33,13 +33,13 @@ public class GuildVsGrid : BaseGuildView
 		// enumeration throws.
 		List<GuildEliteDataVO> list = obj as List<GuildEliteDataVO>;
 		List<GuildEliteDataVO>.Enumerator enumerator = list.GetEnumerator();
-		int num = 0;
+		int shownCount = 0;
 		GuildEliteVsItem guildEliteVsItem = null;
 		while (enumerator.MoveNext())
 		{
-			if (num < this._itemDataList.Count)
+			if (shownCount < this._itemDataList.Count)
 			{
-				guildEliteVsItem = this._itemDataList[num];
+				guildEliteVsItem = this._itemDataList[shownCount];
 				guildEliteVsItem.gameObject.SetActive(true);
 			}
 			else
@@ -51,10 +51,10 @@ public class GuildVsGrid : BaseGuildView
 				this._itemDataList.Add(guildEliteVsItem);
 			}
 			guildEliteVsItem.SetItem(enumerator.Current, type, state);
-			num++;
+			shownCount++;
 		}
 		// Surplus rows are hidden rather than destroyed so they can be reused.
-		for (int i = num; i < this._itemDataList.Count; i++)
+		for (int i = shownCount; i < this._itemDataList.Count; i++)
 		{
 			this._itemDataList[i].gameObject.SetActive(false);
 		}

@@ -86,12 +86,12 @@ public class HWControl : ControlBase
         string infoStr = info as string;
         // Needs at least five comma-separated fields or the indexing throws; a comma inside the
         // title or description moves the later fields.
-        string[] array = infoStr.Split(',');
-        _shortUrl = array[0];
-        _longUrl = array[1];
-        _iconUrl = array[2];
-        _shareTitle = array[3];
-        _shareDesc = array[4];
+        string[] fields = infoStr.Split(',');
+        _shortUrl = fields[0];
+        _longUrl = fields[1];
+        _iconUrl = fields[2];
+        _shareTitle = fields[3];
+        _shareDesc = fields[4];
     }
 
     void OnShareSuccess(object obj)

@@ -34,7 +34,7 @@ public class HolyEquipModel : ModelBase
     //获取身上穿戴圣装星数 等于该星数+的数量
     public int GetBodyHolyEquipNumByStar(int starNum)
     {
-        int num = 0;
+        int count = 0;
         for (int i = 0; i < 10; i++)
         {
             ItemInfo item = ModelManager.Get<BagModel>().HolyEquip.GetItem(i);
@@ -43,11 +43,11 @@ public class HolyEquipModel : ModelBase
                 ConfigItemholyequip cfg = item.template as ConfigItemholyequip;
                 if (cfg.StarNum >= starNum)
                 {
-                    num++;
+                    count++;
                 }
             }
         }
-        return num;
+        return count;
     }
 
     public List<HolyEquipStarVo> GetBodyStarNumInfo()
@@ -78,11 +78,11 @@ public class HolyEquipModel : ModelBase
         while (it.MoveNext())
         {
             var kv = it.Current;
-            int num = kv.Key;
-            int star = it.Current.Value;
+            int star = kv.Key;
+            int pieceCount = it.Current.Value;
             HolyEquipStarVo vo = new HolyEquipStarVo();
-            vo.star = num;
-            vo.num = star;
+            vo.star = star;
+            vo.num = pieceCount;
             _bodyStarList.Add(vo);
         }
         // The order is star descending. GetActiveAttrList and IsAttachCondition rely on this to
@@ -111,7 +111,7 @@ public class HolyEquipModel : ModelBase
             var info = bodyList[i];
             int star = info.star;
             int curAccumCount = lastCount + info.num;
-            int num = info.num;
+            int pieceCount = info.num;
             List<ConfigEquipholysuit> equipHolySuitList = GetEquipHolyListByStar(star);
             for (int j = 0; j < equipHolySuitList.Count; ++j)
             {
@@ -121,7 +121,7 @@ public class HolyEquipModel : ModelBase
                     activeIdCache.Add(suitCfg.ID);
                 }
             }
-            lastCount += num;
+            lastCount += pieceCount;
         }
 
         //多个板子中同星数相同可能加成的套装数目相同 如10个六星 可能会加成2个4件,导致可能会重复激活的 这里做一下判断
@@ -292,8 +292,8 @@ public class HolyEquipModel : ModelBase
         while (it.MoveNext())
         {
             string itemStr = string.Empty;
-            int num = it.Current.Key;
-            itemStr += string.Format(LanguageManager.GetWord(1000188), num);
+            int suitNum = it.Current.Key;
+            itemStr += string.Format(LanguageManager.GetWord(1000188), suitNum);
             var infoList = it.Current.Value;
             for (int i = 0; i < infoList.Count; ++i)
             {
@@ -308,7 +308,7 @@ public class HolyEquipModel : ModelBase
 
             // Uses _hasActiveAttrList from the last GetActiveAttrList call, so it reflects state
             // as of the last attribute calculation, not a fresh one.
-            if (_hasActiveAttrList.Contains(orginIdMap[num]))
+            if (_hasActiveAttrList.Contains(orginIdMap[suitNum]))
             {
                 itemStr = string.Format("<color=#098e2b>{0}</color>", itemStr);
             }
@@ -465,13 +465,13 @@ public class HolyEquipModel : ModelBase
             var info = bodyList[i];
             int star = info.star;
             int curAccumCount = lastCount + info.num;
-            int num = info.num;
+            int pieceCount = info.num;
             if (star >= targetStarNum && curAccumCount >= conditionNum)
             {
                 isOk = true;
                 break;
             }
-            lastCount += num;
+            lastCount += pieceCount;
         }
         return isOk;
     }

@@ -119,10 +119,10 @@ using System.Collections.Generic;
             {
                 return false;
             }
-            var flag = StringUtil.Str2Int(data[UploadResultKey].ToString());
-            if (flag != 1)
+            var resultCode = StringUtil.Str2Int(data[UploadResultKey].ToString());
+            if (resultCode != 1)
             {
-                Log.LogError(ImgUploadUtil.GetUploadFailedStr(flag));
+                Log.LogError(ImgUploadUtil.GetUploadFailedStr(resultCode));
                 return false;
             }
             if (!data.ContainsKey(UploadMsgKey))

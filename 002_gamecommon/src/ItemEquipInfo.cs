@@ -351,10 +351,10 @@ public class ItemEquipInfo : ItemInfo
         // Without the BigDipper model the strength map stays empty while base and extend maps are
         // already filled.
         if (bd == null) { return; }
-        List<List<int>> list2 = bd.GetStrengthAttributes(_starequipInfo);
-        if (null != list2)
+        List<List<int>> strengthAttrs = bd.GetStrengthAttributes(_starequipInfo);
+        if (null != strengthAttrs)
         {
-            foreach (List<int> list in list2)
+            foreach (List<int> list in strengthAttrs)
             {
                 AttrInfo info = new AttrInfo();
                 info.attr_id = list[0];

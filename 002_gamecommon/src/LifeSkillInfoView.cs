@@ -223,8 +223,8 @@ public class LifeSkillInfoView : BaseSkillSubView
 			return;
 		}
 
-		int num1 = GetMoneyInfo(1, 1);
-		if (_bagModel.OwnMoney(GetMoneyInfo(1, 0)) < num1)
+		int secondMoneyCost = GetMoneyInfo(1, 1);
+		if (_bagModel.OwnMoney(GetMoneyInfo(1, 0)) < secondMoneyCost)
 		{
 			// Players without a guild are offered the guild window; guild members are sent to
 			// guild page 3 instead.
@@ -256,8 +256,8 @@ public class LifeSkillInfoView : BaseSkillSubView
 			return;
 		}
 
-		int num0 = GetMoneyInfo(1, 1);
-		if (_bagModel.OwnMoney(GetMoneyInfo(1, 0)) < num0)
+		int secondMoneyCost = GetMoneyInfo(1, 1);
+		if (_bagModel.OwnMoney(GetMoneyInfo(1, 0)) < secondMoneyCost)
 		{
 			if (!ModelManager.Get<GuildModel>().IsInGuildByGuildId())
 			{

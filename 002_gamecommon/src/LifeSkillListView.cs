@@ -27,8 +27,8 @@ public class LifeSkillListView : BaseSkillSubView
 		base.InitView();
 
         // Fixed count; the prefab must contain grid/item0 to grid/item7.
-        uint num0 = 8;
-        for (int i = 0; i < num0; ++i)
+        uint iconCount = 8;
+        for (int i = 0; i < iconCount; ++i)
         {
             GameObject itemGo = GetGameObject("grid/item" + i);
             LifeSkillIcon icon = new LifeSkillIcon(itemGo);

@@ -995,12 +995,12 @@ public class LoginModel : ModelBase
             // The first port is picked from the sum of the character codes in the SDK uid, modulo
             // the port count. The same account always starts on the same port. origiIndex keeps
             // that starting choice.
-            char[] array2 = userId.ToCharArray();
+            char[] uidChars = userId.ToCharArray();
             //result hashId
             int hashId = 0;
-            for (int i = 0; i < array2.Length; i++)
+            for (int i = 0; i < uidChars.Length; i++)
             {
-                int asciiIndex = array2[i];
+                int asciiIndex = uidChars[i];
                 hashId += asciiIndex;
             }
             firstIndex = hashId % serverInfo.loginServerInfo.portList.Count;

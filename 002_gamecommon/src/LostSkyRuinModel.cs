@@ -181,20 +181,20 @@ public class LostSkyRuinModel:ModelBase
 
     public int GetCostMoney(int ruinId)
     {
-        int num = 0;
+        int entryCount = 0;
         for (int i = 0; i < _RuinDataList.Count;i++)
         {
             if(_RuinDataList[i].id == ruinId)
             {
-                num = _RuinDataList[i].num;
+                entryCount = _RuinDataList[i].num;
                 break;
             }
         }
         // Entry count is capped at 4, so the fourth cost applies to every entry after that.
-        if (num > 4)
-            num = 4;
-        if (num < 1)
-            num = 1;
+        if (entryCount > 4)
+            entryCount = 4;
+        if (entryCount < 1)
+            entryCount = 1;
 
         List<int> ccfgList = StringUtil.FormatStr2IntList(ConfigManager.GetConfig<ConfigConstconfig>(41007).ConstList);
 
@@ -202,7 +202,7 @@ public class LostSkyRuinModel:ModelBase
             return 0;
 
         // A ruin with num 0 or not in the list uses the first cost.
-        return  ccfgList[num-1];
+        return  ccfgList[entryCount-1];
     }
 
 

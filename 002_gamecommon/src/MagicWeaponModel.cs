@@ -178,20 +178,20 @@ public class MagicWeaponModel : ModelBase {
 			foreach (var item in _refineDic) {
 				Refine accessory = item.Value;
 				int itemId = accessory.item_id;
-				int num = accessory.num;
+				int refineCount = accessory.num;
 				ConfigAttributeitem attributeItem = ConfigManager.GetConfig<ConfigAttributeitem> (itemId);
 				for (int i = 0; i < attributeItem.AttrList.Count; i++) {
 					List<int> arr = attributeItem.AttrList[i];
 					find = false;
 					for (int j = 0; j < _attributeList.Count; j++) {
 						if (_attributeList[j][0] == arr[0]) {
-							_attributeList[j][1] += arr[1] * num;
+							_attributeList[j][1] += arr[1] * refineCount;
 							find = true;
 						}
 					}
 					if (!find) {
-						List<int> arr2 = new List<int> { arr[0], arr[1]*num };
-						_attributeList.Add (arr2);
+						List<int> newRow = new List<int> { arr[0], arr[1]*refineCount };
+						_attributeList.Add (newRow);
 					}
 				}
 			}
@@ -319,9 +319,9 @@ public class MagicWeaponModel : ModelBase {
 
 		int totalAddExp = 0;
 		for (int j = 0; j < pelletsArray.Count; j++) {
-			int num = BagModel.NumOwn(pelletsArray [j] [0], true);
-			if (num > 0) {
-				totalAddExp += (pelletsArray [j] [1] * num);
+			int ownCount = BagModel.NumOwn(pelletsArray [j] [0], true);
+			if (ownCount > 0) {
+				totalAddExp += (pelletsArray [j] [1] * ownCount);
 			}
 		}
 

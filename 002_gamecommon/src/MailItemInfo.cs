@@ -219,7 +219,7 @@ public class MailItemInfoList
     public int GetNotGetAttachMailCount()
     {
         var emil = _mailItemInfoList.GetEnumerator();
-        int num = 0;
+        int count = 0;
         while (emil.MoveNext())
         {
             var info = emil.Current.Value;
@@ -227,10 +227,10 @@ public class MailItemInfoList
             // needs a non-null attachment list.
             if (info.mailStruct.isgetattach == 0 && info.mailStruct.attachs.Count > 0)
             {
-                num++;
+                count++;
             }
         }
-        return num;
+        return count;
     }
 
     /// <summary>

@@ -37,9 +37,9 @@ public class MarketBagPageView : BaseTransactionView
         });
 
         // 16 cells per page; page 4 shows only 11, so the five pages together hold 75 cells.
-        const int num = 16;
-        int start = page * num;
-        for (int i = 0; i < num + ((page == 4) ? -5 : 0); i++)
+        const int cellsPerPage = 16;
+        int start = page * cellsPerPage;
+        for (int i = 0; i < cellsPerPage + ((page == 4) ? -5 : 0); i++)
         {
             var cell = GetCell(i);
             // Slots past the end of the sellable list get a null info, which renders as an empty

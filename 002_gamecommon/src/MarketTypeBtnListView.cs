@@ -228,20 +228,20 @@ public class MarketTypeBtnListView : BaseMarketView
     /// </summary>
     private void ClearItems()
     {
-        Dictionary<int, List<BaseTypeBtnItem>>.Enumerator enumerator = _subBtnsMap.GetEnumerator();
-        while (enumerator.MoveNext())
+        Dictionary<int, List<BaseTypeBtnItem>>.Enumerator subBtnsEnumerator = _subBtnsMap.GetEnumerator();
+        while (subBtnsEnumerator.MoveNext())
         {
-            for (int i = 0; i < enumerator.Current.Value.Count; i++)
+            for (int i = 0; i < subBtnsEnumerator.Current.Value.Count; i++)
             {
-                RecyclePoolControl.Recycle(SubTypeRecyleId, enumerator.Current.Value[i].gameObject, 30f, true);
+                RecyclePoolControl.Recycle(SubTypeRecyleId, subBtnsEnumerator.Current.Value[i].gameObject, 30f, true);
             }
         }
 
         _subBtnsMap.Clear();
-        Dictionary<int, MarketTypeBtn>.Enumerator enumerator2 = _typeBtnMap.GetEnumerator();
-        while (enumerator2.MoveNext())
+        Dictionary<int, MarketTypeBtn>.Enumerator typeBtnsEnumerator = _typeBtnMap.GetEnumerator();
+        while (typeBtnsEnumerator.MoveNext())
         {
-            RecyclePoolControl.Recycle(TypeRecyleId, enumerator2.Current.Value.gameObject, 30f, true);
+            RecyclePoolControl.Recycle(TypeRecyleId, typeBtnsEnumerator.Current.Value.gameObject, 30f, true);
         }
 
         _typeBtnMap.Clear();

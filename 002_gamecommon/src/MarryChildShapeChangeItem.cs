@@ -103,7 +103,7 @@ public class MarryChildShapeChangeItem : UIScrollItem
 
         // Unactivated forms show the hint only when they can be unlocked and the player is
         // married.
-        bool flag = _marryMainModel.IsCanHuaXingChild(_baseData) && ModelManager.Get<LoveModel>().isMarried;
+        bool showTip = _marryMainModel.IsCanHuaXingChild(_baseData) && ModelManager.Get<LoveModel>().isMarried;
 
         if (_childTrans == null)  
         {
@@ -114,10 +114,10 @@ public class MarryChildShapeChangeItem : UIScrollItem
             _stateText.text = string.Format("{0}阶", _childTrans.lv);//已激活
 
             //显示箭头
-            flag = (_childTrans != null && _marryMainModel.CanChildLevelUp(_childTrans));
+            showTip = (_childTrans != null && _marryMainModel.CanChildLevelUp(_childTrans));
         }
 
-        _tipGo.SetActiveExt(flag);
+        _tipGo.SetActiveExt(showTip);
     }
 
     public ConfigImmortalchild GetBaseData()

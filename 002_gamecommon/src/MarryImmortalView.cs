@@ -582,12 +582,12 @@ public class MarryImmortalView : BaseSubView
             {
                 _breakCostItems[i].go.SetActive(true);
                 int materialId = data.Consumables[i][0];
-                int num = data.Consumables[i][1];
+                int needCount = data.Consumables[i][1];
                 int cnt = BagModel.NumOwn(materialId);
                 _breakCostItems[i].templateId = materialId;
-                _breakCostItems[i].SetText(string.Format("{0}/{1}", cnt, num));
+                _breakCostItems[i].SetText(string.Format("{0}/{1}", cnt, needCount));
                 // Green only when the owned count covers the need in full.
-                _breakCostItems[i].SetTextColor(cnt >= num ? Color.green : Color.red);
+                _breakCostItems[i].SetTextColor(cnt >= needCount ? Color.green : Color.red);
             }
             else
             {

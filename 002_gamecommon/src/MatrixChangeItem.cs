@@ -50,10 +50,10 @@ public class MatrixChangeItem : UIScrollItem
     {
         _baseData = data as ConfigAttributeitem;
         _coreCell.templateId = _baseData.ID;
-        int num = BagModel.NumOwn(_baseData.ID);
-        _coreCell.SetText(num.ToString());
+        int ownCount = BagModel.NumOwn(_baseData.ID);
+        _coreCell.SetText(ownCount.ToString());
         // Red count when none are owned.
-        _coreCell.SetTextColor(num>0? Color.white : Color.red);
+        _coreCell.SetTextColor(ownCount>0? Color.white : Color.red);
 
         int useCount = _matrixModel.GetHuanLingUseCntById(_baseData.ID);
         int currentUseCnt = 0;
@@ -91,9 +91,9 @@ public class MatrixChangeItem : UIScrollItem
         _proBar.rectTransform.sizeDelta = new Vector2(305 * percent, 24);
 
         // The tip shows only while uses are under the item's cap and at least one is owned.
-        bool flag = _currentUseCnt < _baseData.TimeLimit;
-        bool flag2 = BagModel.NumOwn(_baseData.ID) > 0;
-        Util.SetActiveExt(_tipGo, flag && flag2);
+        bool belowUseLimit = _currentUseCnt < _baseData.TimeLimit;
+        bool isOwned = BagModel.NumOwn(_baseData.ID) > 0;
+        Util.SetActiveExt(_tipGo, belowUseLimit && isOwned);
     }
     public TemplateItemCell GetCell()
     {

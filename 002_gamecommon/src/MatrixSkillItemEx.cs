@@ -28,8 +28,8 @@ public class MatrixSkillItemEx : UIScrollItem
         // Grey state is set in the icon-load callback so it applies to the loaded image.
         _iconHelper.SetIcon("ui/skillicon", skillData.IconName, false, ()=>
         {
-            bool flag = _matirxModel.IsSkillActive(_skillId);
-            _icon.SetGray(!flag);
+            bool isActive = _matirxModel.IsSkillActive(_skillId);
+            _icon.SetGray(!isActive);
         });
     }
 

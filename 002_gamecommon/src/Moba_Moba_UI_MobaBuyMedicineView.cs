@@ -163,8 +163,8 @@ public class MobaBuyMedicineView : BaseSubView
             {
                 // Ownership is checked again on confirm, since the bag may change while the dialog
                 // is open.
-                int num = BagModel.NumOwn((int)re_cfg.ConstValue);
-                if (num < re_cfg.ConstValueEx)
+                int ownCount = BagModel.NumOwn((int)re_cfg.ConstValue);
+                if (ownCount < re_cfg.ConstValueEx)
                 {
                     QuickTips.ShowMsg(ConfigManager.GetConfig<ConfigItemBase>((int)re_cfg.ConstValue).ItemName + LanguageManager.GetWord(1000152));
                 }

@@ -303,12 +303,12 @@ public class MomentSendView : BaseMonmentView
     {
         // Remaining characters are clamped at zero, so 150 counted characters shows "0/140" rather
         // than a negative number.
-        int num = 140 - StringUtil.GetStringCount(str);
-        if (num < 0)
+        int remaining = 140 - StringUtil.GetStringCount(str);
+        if (remaining < 0)
         {
-            num = 0;
+            remaining = 0;
         }
-        _numTxt.text = string.Format("{0}/{1}", num, 140);
+        _numTxt.text = string.Format("{0}/{1}", remaining, 140);
     }
 
     private void OnFaceClick(GameObject go)

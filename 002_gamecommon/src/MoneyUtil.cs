@@ -56,16 +56,16 @@ public class MoneyUtil
     /// </summary>
     public static bool CheckIsEnough(int moneyType, int needNum)
     {
-        int num = BagModel.NumOwn(moneyType);
+        int ownCount = BagModel.NumOwn(moneyType);
 
         if(moneyType == 2)
         {
             int bindNum = BagModel.NumOwn(1);
-            num = num + bindNum;
+            ownCount = ownCount + bindNum;
         }
         
         // Owning exactly the needed amount counts as enough.
-        if (num >= needNum)
+        if (ownCount >= needNum)
         {
             return true;
         }

@@ -563,15 +563,15 @@ public class MonmentScrollView<T>: BaseSubView where T:BaseMomentItem
         //先设置头指针到底部
         last = head = maxCount;
         //初始化液晶好位置
-        int num = 0;
+        int overflowRows = 0;
         for (int j = 0; j < maxCount; j++)
         {
             // Unlike InitScroll, only one row is added beyond the filled viewport here.
             if (totalHeight >= _scrollHeight)
             {
-                num++;
+                overflowRows++;
                 //加载两次保证上下图片显示内存不被卸载
-                if (num > 1)
+                if (overflowRows > 1)
                 {
                     break;
                 }

@@ -112,11 +112,11 @@ public class NetReconnectControl : ControlBase
                 ViewManager.Get<WndConnect>().IsVisible = false;
                 // The flag is read before the battle connection is closed. A battle connection
                 // cannot outlive the main one, so it is always dropped here.
-                var flag = ShouldReconnect();
+                var needReconnect = ShouldReconnect();
                 NetManager.FightTcpClient.Close(1);
                 if (msg.Reason == (int)ConnectStateTypeEnum.PASSIVE_TCP_CONNECTED)
                 {
-                    if (flag)
+                    if (needReconnect)
                     {
                         ReConnect();
                         return;
