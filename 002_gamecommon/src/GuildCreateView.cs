@@ -157,16 +157,14 @@ public class GuildCreateView : BaseGuildPopupView
         }
 
         // Any whitespace, including inner spaces or line breaks, rejects the name.
-        bool flag = Regex.IsMatch(_nameInput.text, @"\s");
-        if (flag)
+        if (Regex.IsMatch(_nameInput.text, @"\s"))
         {
             QuickTips.ShowMsg(LanguageManager.GetWord(9022));
             return false;
         }
 
         // Names made only of digits are rejected; the empty name was already caught above.
-        bool flag1 = Regex.IsMatch(_nameInput.text, @"^\d*$");
-        if (flag1)
+        if (Regex.IsMatch(_nameInput.text, @"^\d*$"))
         {
             QuickTips.ShowMsg(LanguageManager.GetWord(9023));
             return false;

@@ -409,8 +409,7 @@ public class HeadIconPanel : BaseFashionPanel
             }
 
             int templateId = info.cfg.itemId;
-            var num = _bagModel.Pack.NumOf(templateId, true, 0);
-            if (num > 0)
+            if (_bagModel.Pack.NumOf(templateId, true, 0) > 0)
             {
                 _fashionItemInfoList.Add(info);
             }

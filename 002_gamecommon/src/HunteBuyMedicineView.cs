@@ -104,8 +104,7 @@ public class HunteBuyMedicineView:BaseSubView
         rt_refresh_word = GetGameObject("Buy/Refresh/Text").GetComponent<RectTransform>();
 
         propertyList = new List<MobaEntranceBuffAddedProperty>();
-        MobaEntranceBuffAddedProperty o2 = new MobaEntranceBuffAddedProperty(temp_property);
-        propertyList.Add(o2);
+        propertyList.Add(new MobaEntranceBuffAddedProperty(temp_property));
     }
 
     public void Open(bool isOpen)

@@ -40,8 +40,7 @@ public class MoneyUtil
     {
         // A positive result is the shortfall. Zero or a negative result means enough is already
         // owned.
-        int num = needNum - BagModel.NumOwn(moneyType);
-        return num;
+        return needNum - BagModel.NumOwn(moneyType);
     }
 
     public static void ShowNotEnoughTip(int moneyType)
