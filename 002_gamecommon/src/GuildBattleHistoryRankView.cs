@@ -132,9 +132,9 @@ public class GuildBattleHistoryRankView : BaseSubView
     }
 
 
-    void OnClickDay2(bool b)
+    void OnClickDay2(bool isOn)
     {
-        if (b)
+        if (isOn)
         {
             index = 0;
             txt_day2.fontSize = 28;
@@ -144,9 +144,9 @@ public class GuildBattleHistoryRankView : BaseSubView
         }
     }
 
-    void OnClickDay4(bool b)
+    void OnClickDay4(bool isOn)
     {
-        if (b)
+        if (isOn)
         {
             index = 1;
             txt_day2.fontSize = 26;
@@ -156,9 +156,9 @@ public class GuildBattleHistoryRankView : BaseSubView
         }
     }
 
-    void OnClickWeek(bool b)
+    void OnClickWeek(bool isOn)
     {
-        if (b)
+        if (isOn)
         {
             index = 2;
             txt_day2.fontSize = 26;

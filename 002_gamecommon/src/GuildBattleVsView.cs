@@ -135,9 +135,9 @@ public class GuildBattleVsView : BaseSubView
         ModelManager.Get<GuildBattleModel>().TryToEnterGuildCptPublicScene();
     }
 
-    void OnClickDay2(bool b)
+    void OnClickDay2(bool isOn)
     {
-        if (b)
+        if (isOn)
         {
             index = 0;
             txt_day2.fontSize = 28;
@@ -146,9 +146,9 @@ public class GuildBattleVsView : BaseSubView
         }
     }
 
-    void OnClickDay4(bool b)
+    void OnClickDay4(bool isOn)
     {
-        if (b)
+        if (isOn)
         {
             index = 1;
             txt_day2.fontSize = 26;

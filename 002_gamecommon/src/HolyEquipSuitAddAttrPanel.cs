@@ -62,8 +62,8 @@ public class HolyEquipSuitAddAttrPanel {
 		return str;
 	}
 
-	public void SetVisible(bool flag) {
-		Util.SetActiveExt(_root, flag);
+	public void SetVisible(bool visible) {
+		Util.SetActiveExt(_root, visible);
 	}
 
 	public void Dispose() {

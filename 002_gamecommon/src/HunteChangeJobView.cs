@@ -28,11 +28,11 @@ public class HunteChangeJobView : BaseSubView
     /// Calling with a value different from the current state only flips isActive and returns; the
     /// refresh happens through OnVisible. Calling with the same value refreshes in place.
     /// </summary>
-    public void Open(bool b)
+    public void Open(bool active)
     {
-        if (isActive != b)
+        if (isActive != active)
         {
-            isActive = b;
+            isActive = active;
             return;
         }
         UpdateView();

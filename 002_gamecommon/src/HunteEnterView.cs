@@ -246,9 +246,9 @@ public class HunteEnterView : BaseSubView
     /// Toggle groups also fire this with false when the tab is switched off, so only the true call
     /// acts.
     /// </summary>
-    void ClickToggleVs(bool b)
+    void ClickToggleVs(bool isOn)
     {
-        if (b)
+        if (isOn)
         {
             Tab = 0;
             UpdateView();
@@ -267,9 +267,9 @@ public class HunteEnterView : BaseSubView
             }
         }
     }
-    void ClickToggleGuildScore(bool b)
+    void ClickToggleGuildScore(bool isOn)
     {
-        if (b)
+        if (isOn)
         {
             Tab = 1;
             UpdateView();
@@ -286,9 +286,9 @@ public class HunteEnterView : BaseSubView
             }
         }
     }
-    void ClickTogglePersonalScore(bool b)
+    void ClickTogglePersonalScore(bool isOn)
     {
-        if (b)
+        if (isOn)
         {
             Tab = 2;
             UpdateView();

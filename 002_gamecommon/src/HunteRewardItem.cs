@@ -114,9 +114,9 @@ public class HunteRewardItem  : BaseMomentItem
     }
 
 
-    public  void Select(bool b)
+    public  void Select(bool selected)
     {
-        isSelect = b;
+        isSelect = selected;
         // A negative x scale mirrors the arrow to show the open state.
         t_arrow.localScale = new Vector3(isSelect ? -1 : 1, 1, 1);
         // SetActive is called only when the state differs, so repeated calls do no extra work.

@@ -217,11 +217,11 @@ public class HunteSpiritView : BaseSubView
         model.MsgRequestBuyHuntWarHp(HunteCostType.leader_item);
     }
 
-    public void Open(bool b)
+    public void Open(bool active)
     {
-        if (isActive != b)
+        if (isActive != active)
         {
-            isActive = b;
+            isActive = active;
             return;
         }
         OnVisible();

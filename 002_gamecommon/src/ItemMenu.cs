@@ -223,7 +223,7 @@ public class ItemMenu {
     }
 
 
-    public void SetGray(bool flag) {
-        _btn.SetGray(flag);
+    public void SetGray(bool gray) {
+        _btn.SetGray(gray);
     }
 }

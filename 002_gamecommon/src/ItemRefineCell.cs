@@ -54,9 +54,9 @@ public class ItemRefineCell
 		_activeCostText = UGUITools.GetComponent<Text>(_go, "money/cost");
 	}
 
-	public void SetActive(bool b)
+	public void SetActive(bool active)
 	{
-		_isActive = b;
+		_isActive = active;
 		if (null != _go)
 		{
 			_go.SetActive(_isActive);

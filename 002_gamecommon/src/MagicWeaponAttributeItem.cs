@@ -83,9 +83,9 @@ public class MagicWeaponAttributeItem
         SetAttrAdd(attrData[0]);
     }
 
-    public void SetVisible(bool flag)
+    public void SetVisible(bool visible)
     {
-        Util.SetActiveExt(_root,flag);
+        Util.SetActiveExt(_root,visible);
     }
 
     public void Dispose()

@@ -31,10 +31,10 @@ public class MagicWeaponBagGoodItem:UIScrollItem
         this.SetSelect(false);
     }
 
-    public void SetSelect(bool flag)
+    public void SetSelect(bool selected)
     {
-        _isSelect = flag;
-        SetActive(_selectIcon.gameObject,flag);
+        _isSelect = selected;
+        SetActive(_selectIcon.gameObject,selected);
     }
 
     public override void SetData(object data)

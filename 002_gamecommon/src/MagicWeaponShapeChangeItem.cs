@@ -44,9 +44,9 @@ public class MagicWeaponShapeChangeItem : UIScrollItem
         _magicWeaponModel = ModelManager.Get<MagicWeaponModel>();
     }
 
-    public void SetSelect(bool flag)
+    public void SetSelect(bool selected)
     {
-        SetActive(_selectGo, flag);
+        SetActive(_selectGo, selected);
     }
 
     /// <summary>

@@ -43,9 +43,9 @@ public class MarryChildShapeChangeItem : UIScrollItem
         _marryMainModel = ModelManager.Get<MarryMainModel>();
     }
 
-    public void SetSelect(bool flag)
+    public void SetSelect(bool selected)
     {
-        SetActive(_selectGo, flag);
+        SetActive(_selectGo, selected);
     }
 
     public string GetBorderName(int quality)

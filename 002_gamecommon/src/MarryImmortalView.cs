@@ -108,9 +108,9 @@ public class MarryImmortalAttrItem
         SetAttrAdd(attrData[0]);
     }
 
-    public void SetVisible(bool flag)
+    public void SetVisible(bool visible)
     {
-        Util.SetActiveExt(_root, flag);
+        Util.SetActiveExt(_root, visible);
     }
 
     public void Dispose()

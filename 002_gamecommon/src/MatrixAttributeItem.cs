@@ -78,9 +78,9 @@ public class MatrixAttributeItem
         SetAttrAdd(attrData[0]);
     }
 
-    public void SetVisible(bool flag)
+    public void SetVisible(bool visible)
     {
-        Util.SetActiveExt(_root, flag);
+        Util.SetActiveExt(_root, visible);
     }
 
     public void Dispose()

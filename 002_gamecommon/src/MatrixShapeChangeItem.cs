@@ -53,9 +53,9 @@ public class MatrixShapeChangeItem : UIScrollItem
         _matrixModel = ModelManager.Get<MatrixModel>();
     }
 
-    public void SetSelect(bool flag)
+    public void SetSelect(bool selected)
     {
-        SetActive(_selectGo, flag);
+        SetActive(_selectGo, selected);
     }
 
     /// <summary>

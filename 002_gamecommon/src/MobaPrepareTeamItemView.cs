@@ -18,11 +18,11 @@ public class MobaPrepareTeamItemView
     GameObject _selectborder;
 
     #region public api
-    public void SetActive(bool b)
+    public void SetActive(bool active)
     {
         if (null != _go)
         {
-            _go.SetActive(b);
+            _go.SetActive(active);
         }
     }
 

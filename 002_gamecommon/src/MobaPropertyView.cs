@@ -137,10 +137,10 @@ public class MobaPropertyView : BaseSubView
 	/// Sets visibility and refreshes the values only when opening; closing leaves the texts as they
 	/// were.
 	/// </summary>
-	public void Open (bool b)
+	public void Open (bool active)
 	{
-		isActive = b;
-		if (b) {
+		isActive = active;
+		if (active) {
 			UpdateProperty ();
 		}
 	}

@@ -32,9 +32,9 @@ public class MobaTeamerResultItemView
     /// <summary>
     /// Unlike SetInfo, this does not check for a missing GameObject.
     /// </summary>
-    public void SetActive(bool b)
+    public void SetActive(bool active)
     {
-        _go.SetActive(b);
+        _go.SetActive(active);
     }
     public void SetInfo(MobaBattleReportInfo info)
     {

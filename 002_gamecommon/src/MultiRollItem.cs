@@ -53,9 +53,9 @@ public class MultiRollItem : BaseItemView {
 		UIUtil.SetXY (_rt, x, y);
 	}
 
-	public void SetIsUsing (bool b) {
-		if (Active != b) {
-			Active = b;
+	public void SetIsUsing (bool isUsing) {
+		if (Active != isUsing) {
+			Active = isUsing;
 		}
 	}
 
