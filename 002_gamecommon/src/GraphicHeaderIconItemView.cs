@@ -84,8 +84,8 @@ public class GraphicHeaderIconItemView
         // nulls it.
         if (_gameObject != null && _recordItemInfo != null && _imgRedPoint != null)
         {
-            bool b = _recordItemInfo.CanFeed();
-            _imgRedPoint.gameObject.SetActive(b);
+            bool canFeed = _recordItemInfo.CanFeed();
+            _imgRedPoint.gameObject.SetActive(canFeed);
         }
     }
 

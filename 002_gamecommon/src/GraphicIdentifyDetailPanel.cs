@@ -281,9 +281,9 @@ public class GraphicIdentifyDetailPanel
 
         // The fill ratio is clamped at 1, so overflow experience never widens the bar past the
         // prefab width. For example, 30/60 gives half the width.
-        float s = _info.exp / (float)_info.recordLvCfg.ExpCost;
-        s = s >= 1 ? 1 : s;
-        float w = s * _maxExpWidth;
+        float fillRatio = _info.exp / (float)_info.recordLvCfg.ExpCost;
+        fillRatio = fillRatio >= 1 ? 1 : fillRatio;
+        float w = fillRatio * _maxExpWidth;
         _rtImgExp.sizeDelta = new Vector2(w, _maxExpHeight);
 
         int cell1Id = _info.recordCfg.FragmentId;

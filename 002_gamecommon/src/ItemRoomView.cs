@@ -73,8 +73,8 @@ public class ItemRoomView {
         for (int i = 0; i < itemPageTabNames.Count; i++) {
             // Copy of the loop variable so each click closure keeps its own tab index.
             int index = i;
-            var o = UGUITools.Find(_go, "toggles/btn" + i);
-            var btnHelper = new ButtonHelper(o);
+            var btnGo = UGUITools.Find(_go, "toggles/btn" + i);
+            var btnHelper = new ButtonHelper(btnGo);
             btnHelper.SetName(itemPageTabNames[i]);
             btnHelper.SetClickEvent(() => {
                 if (_tabIndex != index) {
@@ -326,9 +326,9 @@ public class ItemRoomView {
         if (floatIdx < totalCellWidth/8 || floatIdx > (totalCellWidth/8)*7) {
             idx = Mathf.RoundToInt(-localPosition.x/totalCellWidth);
         } else {
-            int n = localPosition.x - _startDragX > 0 ? 0 : 1;
+            int pageStep = localPosition.x - _startDragX > 0 ? 0 : 1;
             idx = (int) ((-localPosition.x)/totalCellWidth);
-            idx += n;
+            idx += pageStep;
         }
         if (idx >= _tabBtns.Count) {
             idx = _tabBtns.Count - 1;

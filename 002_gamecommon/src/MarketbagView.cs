@@ -70,11 +70,11 @@ public class MarketbagView : BaseMarketView
         // The scroller fills column by column, so within each 16-slot page row and column are
         // swapped to get row-major bag order; for example index 5 (col 1, row 1) stays 5, and
         // index 1 becomes 4.
-        int n = index / 16;
+        int page = index / 16;
         index %= 16;
         int line = index % 4;
         int col = index / 4;
-        index = n * 16 + line * 4 + col;
+        index = page * 16 + line * 4 + col;
         ItemCell cell;
         if (!_showItemDic.ContainsKey(trans))
         {
