@@ -52,7 +52,7 @@ public class GuildChangeNameView : BaseGuildPopupView
         _nameTxt.text = LanguageManager.GetWord(9005) + _model.selfGuildData.guild_name;
         // Rename cost comes from const config 1012; the owned amount shown is money type 2.
         _costTxt.text = ConfigManager.GetConfig<ConfigConstconfig>(1012).ConstValue.ToString();
-        _ownTxt.text = ModelManager.Get<BagModel>().OwnMoney(2).ToString();
+        _ownTxt.text = ModelManager.Get<BagModel>().OwnMoney(MoneyType.GOLD).ToString();
     }
 
     public override void OnShow()

@@ -63,7 +63,7 @@ public class GuildContributionExchangeItem : BaseGuildView
             return;
         }
 
-        if (BagModel.NumOwn(3) < _cfg.ConstValue)
+        if (BagModel.NumOwn(MoneyType.SILVER) < _cfg.ConstValue)
         {
             QuickTips.ShowMsg(LanguageManager.GetWord(1000605));
             return;

@@ -328,8 +328,8 @@ public class HunteBuyMedicineView:BaseSubView
 
     private void UpdateMoney()
     {
-        int s = BagModel.NumOwn(3, true,0);
-        money.text = s.ToString();
+        int silver = BagModel.NumOwn(MoneyType.SILVER, true,0);
+        money.text = silver.ToString();
         UIUtil.SetWidth(money.rectTransform,money.preferredWidth);
     }
 

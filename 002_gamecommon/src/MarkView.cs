@@ -124,6 +124,6 @@ public class MarkView : BaseMarketView
 
     void UpdateSelfMoney(object obj)
     {
-        _ownMoneyTxt.text = BagModel.NumOwn(2).ToString();
+        _ownMoneyTxt.text = BagModel.NumOwn(MoneyType.GOLD).ToString();
     }
 }

@@ -50,7 +50,7 @@ public class MarketBatchBuyItem : BaseSubView
         _btnTxt.text = string.Format(LanguageManager.GetWord(1002200), _buyNum);
         // The total is an int product, so a large price times a large quantity can overflow.
         _numTxt.text = (_buyNum * _buyPrice).ToString();
-        if (_buyPrice * _buyNum > BagModel.NumOwn(2, true, 0))
+        if (_buyPrice * _buyNum > BagModel.NumOwn(MoneyType.GOLD, true, 0))
         {
             _numTxt.color = ColorUtil.Colors32[4];
         }
@@ -67,7 +67,7 @@ public class MarketBatchBuyItem : BaseSubView
     {
         _buyPrice = price;
         _numTxt.text = (_buyNum * _buyPrice).ToString();
-        if (_buyPrice * _buyNum > BagModel.NumOwn(2, true, 0))
+        if (_buyPrice * _buyNum > BagModel.NumOwn(MoneyType.GOLD, true, 0))
         {
             _numTxt.color = ColorUtil.Colors32[4];
         }

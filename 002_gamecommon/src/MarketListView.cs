@@ -180,7 +180,7 @@ public class MarketListView : BaseMarketView
     {
         _priceTxt.text = _currentInfo.price.ToString();
         // The price turns red when the player's currency-2 balance is lower than the price.
-        _priceTxt.color = (_currentInfo.price <= BagModel.NumOwn(2)) ? GlobalDefine.COLOR_WHITE : GlobalDefine.COLOR_RED;
+        _priceTxt.color = (_currentInfo.price <= BagModel.NumOwn(MoneyType.GOLD)) ? GlobalDefine.COLOR_WHITE : GlobalDefine.COLOR_RED;
     }
 
     public override void OnDispose()

@@ -329,7 +329,7 @@ public class MobaBuyMedicineView : BaseSubView
     }
     private void UpdateMoney()
     {
-        int money = BagModel.NumOwn(3);
+        int money = BagModel.NumOwn(MoneyType.SILVER);
         this.money.text = money.ToString();
         UIUtil.SetWidth(this.money.rectTransform, this.money.preferredWidth);
     }
