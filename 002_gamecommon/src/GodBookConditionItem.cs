@@ -50,7 +50,7 @@ public class GodBookConditionItem : BaseItemView
         if (_taskInfo == null) return;
         // TaskState 4 means the task can be submitted, so the button finishes it; otherwise it
         // jumps to the task's default action.
-        if (_taskInfo.TaskState == 4)
+        if (_taskInfo.TaskState == TaskItemInfo.CAN_COMPLETE)
         {
             ModelManager.Get<TaskModel>().RequestFinishTask(_taskInfo.taskId, 0);
         }
@@ -124,7 +124,7 @@ public class GodBookConditionItem : BaseItemView
             }
             else
             {
-                if (_taskInfo.TaskState == 4)
+                if (_taskInfo.TaskState == TaskItemInfo.CAN_COMPLETE)
                 {
                     _btnHandle.gameObject.SetActive(true);
                     _btnHandle.image.SetImageSprite("ui/common", "button-1");

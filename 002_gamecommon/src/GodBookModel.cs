@@ -202,7 +202,7 @@ public class GodBookModel : ModelBase
                 if (ModelManager.Get<TaskModel>().taskItemInfoList.tasks.ContainsKey(subItem.TaskId))
                 {
                     TaskItemInfo taskInfo = ModelManager.Get<TaskModel>().taskItemInfoList.tasks[subItem.TaskId];
-                    if (taskInfo.TaskState == 4)
+                    if (taskInfo.TaskState == TaskItemInfo.CAN_COMPLETE)
                     {
                         isShow = true;
                         break;

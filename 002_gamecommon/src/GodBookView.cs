@@ -276,7 +276,7 @@ public class GodBookView : BaseSkillSubView
 						tInfo = ModelManager.Get<TaskModel>().taskItemInfoList.tasks[cd.TaskId];
 					}
 					//达成
-					if(tInfo != null && tInfo.TaskState == 4)
+					if(tInfo != null && tInfo.TaskState == TaskItemInfo.CAN_COMPLETE)
 					{
 						_listDataCon.Add(cd);
 						continue;
