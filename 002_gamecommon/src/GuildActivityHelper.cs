@@ -26,7 +26,7 @@ public class GuildActivityHelper
 		_onHandleActivityMap = new Dictionary<GuildActivityType, Action>
 		{
 			{
-				(GuildActivityType) 10001, () =>
+				GuildActivityType.Robber, () =>
 				{
 					// The indexer throws if no Robber config was loaded.
 					if (ModelManager.Get<WorldLevelModel>().WorldLevel < _guildActivityMap[GuildActivityType.Robber].WorldLevel)

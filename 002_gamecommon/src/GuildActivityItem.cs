@@ -81,7 +81,7 @@ public class GuildActivityItem : BaseItemView, IDisposable
 
         // Type 10003 fills three format slots: {0} is the remaining weekly uses, {1} is the
         // coloured prestige and {1} turns red when prestige is below {2}, the cost.
-        if (config.Type == 10003)
+        if (config.Type == (int)GuildActivityType.GuildBoss)
         {
             var guildBossMdl = ModelManager.Get<GuildBossModel>();
             var guildMdl = ModelManager.Get<GuildModel>();
