@@ -232,12 +232,12 @@ public class GuildApplyListView : BaseGuildView
         _numBase = 0;
     }
 
-    private void OnNumClickCallback(int num)
+    private void OnNumClickCallback(int digit)
     {
         // Digits append: typing 2 then 5 gives 2*10+5 = 25. The displayed level is clamped, but
         // _numBase keeps the raw digits, so later keys build on the unclamped number.
-        LimitLevel = _numBase * 10 + num;
-        _numBase = _numBase * 10 + num;
+        LimitLevel = _numBase * 10 + digit;
+        _numBase = _numBase * 10 + digit;
     }
     private void OnOkClickCallback(int inputNum)
     {

@@ -22,12 +22,12 @@ public class GuildManorActivityStatusHelper
         // not been computed yet.
         if (_openServerSpecialOpenTime == 0 || _openServerSpecialEndTime == 0)
         {
-            var v1 = StringUtil.FormatStr2Int2D(ConfigManager.GetConfig<ConfigGuildlandtime>(1).OpenServiceLandTime);
-            var v2 = StringUtil.FormatStr2Int2D(ConfigManager.GetConfig<ConfigGuildlandtime>(8).OpenServiceLandTime);
+            var openLandTimes = StringUtil.FormatStr2Int2D(ConfigManager.GetConfig<ConfigGuildlandtime>(1).OpenServiceLandTime);
+            var endLandTimes = StringUtil.FormatStr2Int2D(ConfigManager.GetConfig<ConfigGuildlandtime>(8).OpenServiceLandTime);
             // The start uses the day, hour and minute from row 0 of config 1, and the end uses row
             // 1 of config 8, each offset in days from the opening day's midnight.
-            _openServerSpecialOpenTime = Util.GetUtcTimeByDateAndHourAndMin(Util.ConvertDatetime(openTime + (v1[0][0] * 3600 * 24)), v1[0][1], v1[0][2], 0);
-            _openServerSpecialEndTime = Util.GetUtcTimeByDateAndHourAndMin(Util.ConvertDatetime(openTime + (v2[1][0] * 3600 * 24)), v2[1][1], v2[1][2], 0);
+            _openServerSpecialOpenTime = Util.GetUtcTimeByDateAndHourAndMin(Util.ConvertDatetime(openTime + (openLandTimes[0][0] * 3600 * 24)), openLandTimes[0][1], openLandTimes[0][2], 0);
+            _openServerSpecialEndTime = Util.GetUtcTimeByDateAndHourAndMin(Util.ConvertDatetime(openTime + (endLandTimes[1][0] * 3600 * 24)), endLandTimes[1][1], endLandTimes[1][2], 0);
         }
 
         int now = Util.GetServerTime();

@@ -95,14 +95,14 @@ public class InterServiceBossInfoHelper
         set { _leftRewardTimes = value; }
     }
 
-    public int GetRewardBuyCost(int num)
+    public int GetRewardBuyCost(int buyCount)
     {
         int costDiamonds = 0;
         int count = _rewardBuyCostList.Count;
         int maxCost = _rewardBuyCostList[count - 1];
-        int maxTimes = RewardBuyTimes + num;
+        int maxTimes = RewardBuyTimes + buyCount;
         // Costs are indexed from purchases already made; past the list end the last cost repeats.
-        // Example: costs 10,20,50, bought 2, num 3 gives 50+50+50=150.
+        // Example: costs 10,20,50, bought 2, buyCount 3 gives 50+50+50=150.
         for (int i = RewardBuyTimes; i < maxTimes; i++)
         {
             if (i >= count)

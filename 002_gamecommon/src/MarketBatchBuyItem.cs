@@ -40,10 +40,10 @@ public class MarketBatchBuyItem : BaseSubView
         UIButton.Get(_buyBtn)._onClick = OnBuyClick;
     }
 
-    public void SetInfo(MarketItemInfo itemInfo, int num, int buyPrice)
+    public void SetInfo(MarketItemInfo itemInfo, int buyNum, int buyPrice)
     {
         _marketItem = itemInfo;
-        _buyNum = num;
+        _buyNum = buyNum;
         _buyPrice = buyPrice;
         MoneyUtil.GetMoneyIconSprite(_moneyIcon, 2, false);
         _buyNumTxt.text = string.Format(LanguageManager.GetWord(1002200), _buyNum);
