@@ -134,8 +134,7 @@ public class MessageDecodeUtil
         }
         // Quality.GetQualityColorStr returns hex without the '#', which is why the format string
         // adds it. The same pattern is used by every coloured handler below.
-        string str = string.Format("<color=#{0}>{1}</color>", Quality.GetQualityColorStr((cfg).Quality), cfg.Name);
-        return str;
+        return string.Format("<color=#{0}>{1}</color>", Quality.GetQualityColorStr((cfg).Quality), cfg.Name);
     }
 
     private static string DecodeTime(object id)
@@ -171,8 +170,7 @@ public class MessageDecodeUtil
             Log.LogError("未找到物品信息  itemId = " + id);
             return id.ToString();
         }
-        string str = string.Format("<color=#{0}>{1}</color>", Quality.GetQualityColorStr(cfg.Quality), cfg.ItemName);
-        return str;
+        return string.Format("<color=#{0}>{1}</color>", Quality.GetQualityColorStr(cfg.Quality), cfg.ItemName);
     }
 
     private static string DecodeActivity(object id)
@@ -387,8 +385,7 @@ public class MessageDecodeUtil
         ConfigEquipsuit equipSuitConfig = ConfigManager.GetConfig<ConfigEquipsuit>((int)id);
         // The prefix comes from the suit's own ID, with the flag set to true, and is prepended
         // directly with no separator.
-        string str = EquipUtil.GetEquipFixName(equipSuitConfig.ID, true) + equipSuitConfig.Name;
-        return str;
+        return EquipUtil.GetEquipFixName(equipSuitConfig.ID, true) + equipSuitConfig.Name;
     }
 
     /// <summary>
@@ -526,8 +523,7 @@ public class MessageDecodeUtil
             Log.LogError("未找到物品信息  itemId = " + id);
             return id.ToString();
         }
-        string str = string.Format("<color=#{0}>{1}</color>", Quality.GetQualityColorStr(cfg.Quality), cfg.ItemName);
-        return str;
+        return string.Format("<color=#{0}>{1}</color>", Quality.GetQualityColorStr(cfg.Quality), cfg.ItemName);
     }
 
     static string DecodeStarCommonActivityName(object id)
@@ -560,9 +556,7 @@ public class MessageDecodeUtil
             Log.LogError("未找到阵道信息  wingId = " + id);
             return id.ToString();
         }
-        ConfigMatrix matrix = cfg;
-        string str = string.Format("<color=#{0}>{1}</color>", Quality.GetQualityColorStr(matrix.Quality), matrix.Name);
-        return str;
+        return string.Format("<color=#{0}>{1}</color>", Quality.GetQualityColorStr(cfg.Quality), cfg.Name);
     }
 
     static string DecodeHolyEquipName(object id)
@@ -573,9 +567,7 @@ public class MessageDecodeUtil
             Log.LogError("未找到阵道信息  wingId = " + id);
             return id.ToString();
         }
-        ConfigItemholyequip matrix = cfg;
-        string str = string.Format("<color=#{0}>{1}</color>", Quality.GetQualityColorStr(matrix.Quality), matrix.ItemName);
-        return str;
+        return string.Format("<color=#{0}>{1}</color>", Quality.GetQualityColorStr(cfg.Quality), cfg.ItemName);
     }
 
     static string DecodeHolySuitName(object id)
@@ -586,9 +578,7 @@ public class MessageDecodeUtil
             Log.LogError("未找到阵道信息  wingId = " + id);
             return id.ToString();
         }
-        ConfigEquipholysuit matrix = cfg;
-        string str = matrix.Name;
-        return str;
+        return cfg.Name;
     }
 
     static string DecodeGodSealName(object id)
@@ -599,9 +589,7 @@ public class MessageDecodeUtil
             Log.LogError("未找到神印信息  gId = " + id);
             return id.ToString();
         }
-        ConfigItemgodmark matrix = cfg;
-        string str = string.Format("<color=#{0}>{1}</color>", Quality.GetQualityColorStr(matrix.Quality), matrix.ItemName);
-        return str;
+        return string.Format("<color=#{0}>{1}</color>", Quality.GetQualityColorStr(cfg.Quality), cfg.ItemName);
     }
     static string DecodeMarryChildName(object id)
     {
@@ -611,9 +599,7 @@ public class MessageDecodeUtil
             Log.LogError("未找到神印信息  gId = " + id);
             return id.ToString();
         }
-        ConfigImmortalchild matrix = cfg;
-        string str = string.Format("<color=#{0}>{1}</color>", Quality.GetQualityColorStr(matrix.Quality), matrix.Name);
-        return str;
+        return string.Format("<color=#{0}>{1}</color>", Quality.GetQualityColorStr(cfg.Quality), cfg.Name);
     }
 
     static string DecodeGuildNameWithServer(object id)
@@ -645,9 +631,7 @@ public class MessageDecodeUtil
             Log.LogError("未找到阵道信息  mountId = " + id);
             return id.ToString();
         }
-        ConfigMount matrix = cfg;
-        string str = string.Format("<color=#{0}>{1}</color>", Quality.GetQualityColorStr(matrix.Quality), matrix.Name);
-        return str;
+        return string.Format("<color=#{0}>{1}</color>", Quality.GetQualityColorStr(cfg.Quality), cfg.Name);
     }
 
     static string DecodeBossGraph(object id)
@@ -658,9 +642,7 @@ public class MessageDecodeUtil
             Log.LogError("未找到图鉴信息 bossBook = " + id);
             return id.ToString();
         }
-        ConfigBossbook matrix = cfg;
-        string str = string.Format("<color=#{0}>{1}</color>", Quality.GetQualityColorStr(matrix.quality), matrix.name);
-        return str;
+        return string.Format("<color=#{0}>{1}</color>", Quality.GetQualityColorStr(cfg.quality), cfg.name);
     }
 
     //监听用拼接
@@ -686,8 +668,8 @@ public class MessageDecodeUtil
                 string bossBookName = cBossBook.name;
                 int quality = cBossBook.quality;
                 string qStr = Quality.GetQualityColorStr(quality);
-                string matrix = string.Format("<color=#{0}>{1}</color>", qStr, bossBookName);
-                _bossGrapGroupSB.Append(matrix);
+                string coloredName = string.Format("<color=#{0}>{1}</color>", qStr, bossBookName);
+                _bossGrapGroupSB.Append(coloredName);
                 // The comma is skipped only after the last index. If the last boss book is
                 // missing, the output ends with a trailing comma.
                 if (i != listCount - 1)
