@@ -20,8 +20,7 @@ public class GuildBriefDesc
     {
         if (templeInfo != null)
         {
-            string str = guildBrief.mem_num + "/" + guildBrief.max_num;
-            return str;
+            return guildBrief.mem_num + "/" + guildBrief.max_num;
         }
         return "";
     }

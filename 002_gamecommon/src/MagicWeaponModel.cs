@@ -288,8 +288,7 @@ public class MagicWeaponModel : ModelBase {
 		bool isCanHuaXing = false;
 		List<ConfigTrump> datas = GetAllMagicWeaponBaseDatas (1);
 		for (int i = 0; i < datas.Count; i++) {
-			bool result = IsCanHuaXing (datas[i]);
-			if (result) {
+			if (IsCanHuaXing (datas[i])) {
 				isCanHuaXing = true;
 				break;
 			}
