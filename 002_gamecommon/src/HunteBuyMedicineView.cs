@@ -91,8 +91,7 @@ public class HunteBuyMedicineView:BaseSubView
         // made later are appended after it.
         itemList = new List<MobaMedicineItem>();
 
-        MobaMedicineItem o = new MobaMedicineItem(temp_goodItem);
-        itemList.Add(o);
+        itemList.Add(new MobaMedicineItem(temp_goodItem));
 
 
         temp_property = GetGameObject("Buy/words/property/grid/txt");
@@ -538,8 +537,7 @@ public class HunteBuyMedicineView:BaseSubView
         {
             for (int i = 0, len = create.Count; i < len; i++)
             {
-                MobaMedicineItem o = new MobaMedicineItem(create[i]);
-                itemList.Add(o);
+                itemList.Add(new MobaMedicineItem(create[i]));
             }
         }
 
