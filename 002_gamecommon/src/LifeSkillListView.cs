@@ -94,10 +94,10 @@ public class LifeSkillListView : BaseSkillSubView
 		IEnumerator<KeyValuePair<object, object>> enumerator = RoleControl.SelfData.SyncData.syncselfset.life_skill_sync_data.lifeskillmap.GetMapIEnumerator();
 		while (enumerator.MoveNext())
 		{
-			KeyValuePair<object, object> temp = enumerator.Current;
+			KeyValuePair<object, object> entry = enumerator.Current;
 			// Map keys are boxed and must be ints, or the cast throws.
-			int key = (int)temp.Key;
-			object value = temp.Value;
+			int key = (int)entry.Key;
+			object value = entry.Value;
 			UpdateSingleLifeSkill(key, value);
 		}
 	}
