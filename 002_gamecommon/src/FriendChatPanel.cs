@@ -430,8 +430,8 @@ public class FriendChatPanel
 		if (chatInfo.funcChatData.msgid != "") {
 			// Views whose Info has no funcChatData never match, so plain messages are never taken
 			// over here.
-			FriendChatItemView item = _itemViewList.Find (delegate(FriendChatItemView item1) {
-				return item1.Info.funcChatData != null ? item1.Info.funcChatData.msgid == chatInfo.funcChatData.msgid : false;
+			FriendChatItemView item = _itemViewList.Find (delegate(FriendChatItemView view) {
+				return view.Info.funcChatData != null ? view.Info.funcChatData.msgid == chatInfo.funcChatData.msgid : false;
 			} );
 			if (item != null) {
 				// The matched view is detached from the grid first, and AddItem then re-adds it at

@@ -206,11 +206,11 @@ public class FriendItemInfoList
                 this._onlineFriendInfoList = new List<FriendItemInfo>();
             }
             this._onlineFriendInfoList.Clear();
-            foreach (KeyValuePair<uint, FriendItemInfo> keyValuePair in this._friendItemInfoList)
+            foreach (KeyValuePair<uint, FriendItemInfo> friendEntry in this._friendItemInfoList)
             {
-                if (keyValuePair.Value.friendStruct.isonline == 1)
+                if (friendEntry.Value.friendStruct.isonline == 1)
                 {
-                    this._onlineFriendInfoList.Add(keyValuePair.Value);
+                    this._onlineFriendInfoList.Add(friendEntry.Value);
                 }
             }
             return this._onlineFriendInfoList;
@@ -219,9 +219,9 @@ public class FriendItemInfoList
 
     public bool IsSelfFriend(uint playerId)
     {
-        foreach (KeyValuePair<uint, FriendItemInfo> keyValuePair in this._friendItemInfoList)
+        foreach (KeyValuePair<uint, FriendItemInfo> friendEntry in this._friendItemInfoList)
         {
-            if (keyValuePair.Value.friendStruct.playerid == playerId) return true;
+            if (friendEntry.Value.friendStruct.playerid == playerId) return true;
         }
 
         return false;
@@ -363,14 +363,14 @@ public class FriendItemInfoList
         {
             this.AddFriendItemInfo(friendStructList[i], FriendType.Friend);
         }
-        foreach (KeyValuePair<uint, FriendItemInfo> keyValuePair in this._recentlyConnectFriendList)
+        foreach (KeyValuePair<uint, FriendItemInfo> friendEntry in this._recentlyConnectFriendList)
         {
             // Only entries that are in neither the friend list nor the blocked list fall back to
             // Stranger. Id 10000 is skipped so it keeps the type it already has;
             // RemoveFriendItemInfo assigns it FriendType.System.
-            if (!this._friendItemInfoList.ContainsKey(keyValuePair.Key) && !this._blackItemInfoList.ContainsKey(keyValuePair.Key) && keyValuePair.Key != 10000u)
+            if (!this._friendItemInfoList.ContainsKey(friendEntry.Key) && !this._blackItemInfoList.ContainsKey(friendEntry.Key) && friendEntry.Key != 10000u)
             {
-                keyValuePair.Value.friendType = FriendType.Stranger;
+                friendEntry.Value.friendType = FriendType.Stranger;
             }
         }
         EventManager.Send(EventEnum.OnInitedFriendInfoList, null);
@@ -800,7 +800,7 @@ public class FriendItemInfoList
         {
             this._diyCreateNewGroupCount = (int)this._diyCreateNewGroupCountConfig.ConstValue;
         }
-        int num = 0;
+        int customGroupCount = 0;
         List<FriendItemInfo> list = new List<FriendItemInfo>();
         Dictionary<uint, FriendGroupData>.Enumerator enumerator = this._friendGroupDataDic.GetEnumerator();
         while (enumerator.MoveNext())
@@ -810,8 +810,8 @@ public class FriendItemInfoList
             friendItemInfo.friendGroupItemInfo = FriendGroupItemInfo.GetInstance();
             List<FriendItemInfo> friendItemInfoListByGroupTypeAndGroupUid = this.GetFriendItemInfoListByGroupTypeAndGroupUid(value.group_type, value.uid);
             int playerCount = friendItemInfoListByGroupTypeAndGroupUid.Count;
-            int num2 = friendItemInfoListByGroupTypeAndGroupUid.FindAll((FriendItemInfo a) => a.friendStruct.isonline == 1).Count;
-            friendItemInfo.friendGroupItemInfo.SetInfo(num2, playerCount, value);
+            int onlineCount = friendItemInfoListByGroupTypeAndGroupUid.FindAll((FriendItemInfo a) => a.friendStruct.isonline == 1).Count;
+            friendItemInfo.friendGroupItemInfo.SetInfo(onlineCount, playerCount, value);
             if (!this.tempGroupDic.ContainsKey(value.index))
             {
                 this.tempGroupDic.Add(value.index, new List<FriendItemInfo>());
@@ -828,21 +828,21 @@ public class FriendItemInfoList
             // Only groups of type 10 count toward the custom-group cap.
             if (value.group_type == 10u)
             {
-                num++;
+                customGroupCount++;
             }
         }
         // Groups are shown by descending index. The placeholder entry of type 1000 is added after
         // sorting, so it always comes last and appears only while the custom group count is below
         // the cap. For example, with a cap of 10 and 9 custom groups, the placeholder still shows.
         list.Sort((FriendItemInfo a, FriendItemInfo b) => b.friendGroupItemInfo.friendGroupData.index.CompareTo(a.friendGroupItemInfo.friendGroupData.index));
-        if (num < this._diyCreateNewGroupCount)
+        if (customGroupCount < this._diyCreateNewGroupCount)
         {
-            FriendItemInfo friendItemInfo2 = new FriendItemInfo();
+            FriendItemInfo placeholderInfo = new FriendItemInfo();
             FriendGroupData friendGroupData = new FriendGroupData();
             friendGroupData.group_type = 1000u;
-            friendItemInfo2.friendGroupItemInfo = FriendGroupItemInfo.GetInstance();
-            friendItemInfo2.friendGroupItemInfo.SetInfo(0, 0, friendGroupData);
-            list.Add(friendItemInfo2);
+            placeholderInfo.friendGroupItemInfo = FriendGroupItemInfo.GetInstance();
+            placeholderInfo.friendGroupItemInfo.SetInfo(0, 0, friendGroupData);
+            list.Add(placeholderInfo);
         }
         return list;
     }
@@ -894,24 +894,24 @@ public class FriendItemInfoList
     private List<FriendItemInfo> SortListByOnlineTime(List<FriendItemInfo> infoList)
     {
         List<FriendItemInfo> list = new List<FriendItemInfo>();
-        List<FriendItemInfo> list2 = new List<FriendItemInfo>();
-        List<FriendItemInfo> list3 = new List<FriendItemInfo>();
+        List<FriendItemInfo> onlineList = new List<FriendItemInfo>();
+        List<FriendItemInfo> offlineList = new List<FriendItemInfo>();
         for (int i = 0; i < infoList.Count; i++)
         {
             FriendItemInfo friendItemInfo = infoList[i];
             if (friendItemInfo.friendStruct.isonline > 0)
             {
-                list2.Add(friendItemInfo);
+                onlineList.Add(friendItemInfo);
             }
             else
             {
-                list3.Add(friendItemInfo);
+                offlineList.Add(friendItemInfo);
             }
         }
-        list2.Sort((FriendItemInfo a, FriendItemInfo b) => b.friendStruct.update_time.CompareTo(a.friendStruct.update_time));
-        list3.Sort((FriendItemInfo a, FriendItemInfo b) => b.friendStruct.update_time.CompareTo(a.friendStruct.update_time));
-        list.AddRange(list2);
-        list.AddRange(list3);
+        onlineList.Sort((FriendItemInfo a, FriendItemInfo b) => b.friendStruct.update_time.CompareTo(a.friendStruct.update_time));
+        offlineList.Sort((FriendItemInfo a, FriendItemInfo b) => b.friendStruct.update_time.CompareTo(a.friendStruct.update_time));
+        list.AddRange(onlineList);
+        list.AddRange(offlineList);
         return list;
     }
 

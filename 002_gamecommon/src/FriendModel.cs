@@ -1215,10 +1215,10 @@ public class FriendModel : ModelBase
                 {
                     if (paramDict.ContainsKey("friendId"))
                     {
-                        var array = paramDict["friendId"];
-                        if (array != null && array.Length > 0)
+                        var friendIdParams = paramDict["friendId"];
+                        if (friendIdParams != null && friendIdParams.Length > 0)
                         {
-                            uint otherPlayerId = StringUtil.Str2UInt(array[0]);
+                            uint otherPlayerId = StringUtil.Str2UInt(friendIdParams[0]);
                             if (friendItemInfoList.FriendsItemInfoList.ContainsKey(otherPlayerId))
                             {
                                 sendMessage = sendMessage.Replace(LanguageManager.GetWord(1000879), LanguageManager.GetWord(1000880));
