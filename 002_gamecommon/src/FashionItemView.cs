@@ -93,8 +93,7 @@ public class FashionItemView
 		int fashionId = (int)obj;
 		// Every row receives every fashion update, so only the row showing that id rebuilds. This
 		// reads info before any SetInfo call and assumes one has happened.
-		bool flag = fashionId == this.info.fashionId;
-		if (flag)
+		if (fashionId == this.info.fashionId)
 		{
 			// Takes the fresh entry from the model rather than the old reference; if Find returns
 			// null, SetInfo keeps the view unchanged.
@@ -104,11 +103,9 @@ public class FashionItemView
 
 	private void OnCurUsingFashionUpdate(object obj)
 	{
-		bool flag = this._gameObject == null;
-		if (!flag)
+		if (this._gameObject != null)
 		{
-			bool flag2 = this._model.curUsingFashionId == this._info.fashionId;
-			if (flag2)
+			if (this._model.curUsingFashionId == this._info.fashionId)
 			{
 				this._imgHadEquip.gameObject.SetActive(true);
 			}
@@ -122,8 +119,7 @@ public class FashionItemView
 	private void ClickHandler(GameObject go)
 	{
 		this.Select(true);
-		bool flag = this.clickCallback != null;
-		if (flag)
+		if (this.clickCallback != null)
 		{
 			this.clickCallback(this);
 		}
@@ -133,8 +129,7 @@ public class FashionItemView
 	{
 		this._info = info;
 		// A null info clears the reference but leaves the previous text and icons on screen.
-		bool flag = this._info != null;
-		if (flag)
+		if (this._info != null)
 		{
 			this.UpdateView();
 		}
@@ -152,8 +147,7 @@ public class FashionItemView
 	{
 		this._txtName.text = this._info.fashionCfg.Name;
 		// With no outfits configured the plain text is shown, which avoids a "0/0" count.
-		bool flag = this._info.fashionCfg.dressID == null || this._info.fashionCfg.dressID.Count == 0;
-		if (flag)
+		if (this._info.fashionCfg.dressID == null || this._info.fashionCfg.dressID.Count == 0)
 		{
 			this._txtDes.text = LanguageManager.GetWord(1000597);
 		}
@@ -163,8 +157,7 @@ public class FashionItemView
 		}
 		this._txtValid.text = this._info.GetValidStr();
 		this._cell.templateId = this._info.fashionCfg.itemId;
-		bool flag2 = this._model.curUsingFashionId == this._info.fashionId;
-		if (flag2)
+		if (this._model.curUsingFashionId == this._info.fashionId)
 		{
 			this._imgHadEquip.gameObject.SetActive(true);
 		}
@@ -185,15 +178,12 @@ public class FashionItemView
 	private void SetRedPoint()
 	{
 		// Bag updates can arrive before any info is set, so both nulls are tolerated here.
-		bool flag = this._imgRedPoint == null || this._info == null;
-		if (!flag)
+		if (this._imgRedPoint != null && this._info != null)
 		{
 			// Owned costumes flag dyeable outfits; unowned ones flag whether they can be unlocked.
-			bool isGet = this._info.isGet;
-			if (isGet)
+			if (this._info.isGet)
 			{
-				bool flag2 = this._info.CheckClothCanColoring();
-				if (flag2)
+				if (this._info.CheckClothCanColoring())
 				{
 					this._imgRedPoint.gameObject.SetActive(true);
 				}
@@ -215,8 +205,7 @@ public class FashionItemView
 	/// </summary>
 	public void Select(bool value)
 	{
-		bool flag = this._gameObject == null || this._imgSelect == null;
-		if (!flag)
+		if (this._gameObject != null && this._imgSelect != null)
 		{
 			this._imgSelect.gameObject.SetActive(value);
 		}
