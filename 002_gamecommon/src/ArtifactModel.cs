@@ -789,7 +789,7 @@ public class ArtifactModel : ModelBase
 
     public bool IsCanTrans(int artifactId)
     {
-        bool flag = false;
+        bool canTrans = false;
         int userLevel = 0;
         if (RoleControl.SelfData != null)
         {
@@ -817,27 +817,26 @@ public class ArtifactModel : ModelBase
             int needItemNum = cost[0][1];
             if (userLevel >= needLv && hasItemNum >= needItemNum)
             {
-                flag = true;
+                canTrans = true;
             }
         }
-        return flag;
+        return canTrans;
     }
 
     public bool IsCanTrans()
     {
-        bool flag = false;
+        bool canTrans = false;
         // True as soon as any appearance of the class can be unlocked or levelled.
         List<ConfigBase> list = GetCurArtifactTransShowConfigs(false);
         for (int i = 0; i < list.Count; i++)
         {
-            bool tempFlag = IsCanTrans(list[i].ID);
-            if (tempFlag)
+            if (IsCanTrans(list[i].ID))
             {
-                flag = true;
+                canTrans = true;
                 break;
             }
         }
-        return flag;
+        return canTrans;
     }
 
     private int GetBaseIdByTransId(int transId)
@@ -851,7 +850,7 @@ public class ArtifactModel : ModelBase
 
     public bool IsTransMax(int oderId)
     {
-        bool flag = false;
+        bool isMax = false;
         int oderId_current = GetBaseIdByTransId(oderId);
         GodTrans godData = GetTransDynamicData(oderId_current);
         if (godData != null)
@@ -860,10 +859,10 @@ public class ArtifactModel : ModelBase
             ConfigArtifacttrans artifactConfig = GetArtifactTransDataById(oderId_current, godData.lv + 1);
             if (artifactConfig == null)
             {
-                flag = true;
+                isMax = true;
             }
         }
-        return flag;
+        return isMax;
     }
 
     /// <summary>
@@ -871,7 +870,7 @@ public class ArtifactModel : ModelBase
     /// </summary>
     public bool IsCanAdd(int artifactId)
     {
-        bool flag = false;
+        bool canAdd = false;
         int userLevel = 0;
         if (RoleControl.SelfData != null)
         {
@@ -881,7 +880,7 @@ public class ArtifactModel : ModelBase
         GodTrans godData = GetTransDynamicData(artifactId);
         if (godData != null)
         {
-            flag = true;
+            canAdd = true;
         }
         else
         {
@@ -894,11 +893,11 @@ public class ArtifactModel : ModelBase
                 int needItemNum = cost[0][1];
                 if (userLevel >= needLv && hasItemNum >= needItemNum)
                 {
-                    flag = true;
+                    canAdd = true;
                 }
             }
         }
-        return flag;
+        return canAdd;
     }
     #endregion
 }

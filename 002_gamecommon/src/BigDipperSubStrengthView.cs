@@ -859,7 +859,7 @@ public class BigDipperSubStrengthView : BaseSubView
             return;
         }
 
-        bool flag = false;
+        bool hasHighQualityEquip = false;
         for (int i = 0; i < _selectItemList.Count; i++)
         {
             var vo = model.ItemHelper.GetItem(_selectItemList[i]);
@@ -869,7 +869,7 @@ public class BigDipperSubStrengthView : BaseSubView
                 {
                     if (vo.ItemConfig.Quality >= 4)
                     {
-                        flag = true;
+                        hasHighQualityEquip = true;
                     }
                 }
             }
@@ -906,7 +906,7 @@ public class BigDipperSubStrengthView : BaseSubView
             }
         };
 
-        if (flag)
+        if (hasHighQualityEquip)
         {
             WndCommonConfirm.ShowConfirm(LanguageManager.GetWord(1000042), LanguageManager.GetWord(1703), requestMethod);
         }

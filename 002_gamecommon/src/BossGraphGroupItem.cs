@@ -164,8 +164,7 @@ public class BossGraphGroupItem
 
         _txtAttri.text = _info.AttriStr();
 
-        bool flag = _info.CheckCanActive();
-        SetActiveRedPoint(flag);
+        SetActiveRedPoint(_info.CheckCanActive());
     }
 
     void SetActiveRedPoint(bool value)

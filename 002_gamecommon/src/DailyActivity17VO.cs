@@ -5,8 +5,7 @@ public class DailyActivity17VO : DailyActivityVO
     public override void DoAceptActivity(UnityEngine.Vector3 targetPoint)
     {
         // A summoned guild boss takes priority: walk to the boss NPC.
-        bool flag = ModelManager.Get<GuildBossModel>().HasCalledBoss;
-        if (flag)
+        if (ModelManager.Get<GuildBossModel>().HasCalledBoss)
         {
             WalkUtil.WalkToNpcByWnd(GuildBossModel.NPC_GUILD_BOSS, null, null, 0f, ScenePassPlayerType.Normal, default(UnityEngine.Vector3));
         }
@@ -14,9 +13,7 @@ public class DailyActivity17VO : DailyActivityVO
         {
             // With no boss yet, only a guild manager is sent to the manager NPC to summon it;
             // others get a tip.
-            bool flag2 = ModelManager.Get<GuildModel>().IsGuildManager;
-
-            if (flag2)
+            if (ModelManager.Get<GuildModel>().IsGuildManager)
             {
                 WalkUtil.WalkToNpcByWnd(GuildBossModel.NPC_GUILD_MANAGER, null, null, 0f, ScenePassPlayerType.Normal, default(UnityEngine.Vector3));
             }
@@ -44,11 +41,11 @@ public class DailyActivity17VO : DailyActivityVO
     {
         get
         {
-            bool flag = ModelManager.Get<GuildModel>().IsInGuildByGuildId();
-            bool b = ModelManager.Get<GuildBossModel>().HasCalledBoss;
-            if(flag)
+            bool inGuild = ModelManager.Get<GuildModel>().IsInGuildByGuildId();
+            bool bossCalled = ModelManager.Get<GuildBossModel>().HasCalledBoss;
+            if(inGuild)
             {
-                return b;
+                return bossCalled;
             }
             return false;
         }
