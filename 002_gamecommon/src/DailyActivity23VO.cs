@@ -4,7 +4,6 @@ public class DailyActivity23VO : DailyActivityVO
     {
         game_common.net_msg.KeyDataSync inf = CommonDataManager.Get(CommonDataEnum.LostSkyRuinNum);
         // Missing common data counts as 0.
-        int return_value = inf == null ? 0 : inf.int_value;
-        return return_value;
+        return inf == null ? 0 : inf.int_value;
     }
 }

@@ -3,8 +3,7 @@ public class DailyActivity36VO : DailyActivityVO
     protected override int GetActvityCount()
     {
         game_common.net_msg.KeyDataSync inf = CommonDataManager.Get(CommonDataEnum.Daily24GameTime);
-        int return_value = inf == null ? 0 : inf.int_value;
-        return return_value;
+        return inf == null ? 0 : inf.int_value;
     }
 
     public override bool isCanShowRed

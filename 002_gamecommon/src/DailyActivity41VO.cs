@@ -6,7 +6,6 @@ public class DailyActivity41VO : DailyActivityVO
     {
         game_common.net_msg.KeyDataSync inf = CommonDataManager.Get(CommonDataEnum.DailyActivity_41_comm_33);
         // Missing common data counts as 0.
-        int return_value = inf == null ? 0 : inf.int_value;
-        return return_value;
+        return inf == null ? 0 : inf.int_value;
     }
 }

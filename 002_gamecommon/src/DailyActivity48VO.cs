@@ -31,7 +31,6 @@ public class DailyActivity48VO : DailyActivityVO
     protected override int GetActvityCount()
     {
         game_common.net_msg.KeyDataSync inf = CommonDataManager.Get(CommonDataEnum.DoubleRestCount);
-        int return_value = inf == null ? 0 : inf.int_value;
-        return return_value;
+        return inf == null ? 0 : inf.int_value;
     }
 }

@@ -11,7 +11,6 @@ public class DailyActivity56VO : DailyActivityVO
     protected override int GetActvityCount()
     {
         game_common.net_msg.KeyDataSync inf = CommonDataManager.Get(CommonDataEnum.GuildDailyTask);
-        int return_value = inf == null ? 0 : inf.int_value;
-        return return_value;
+        return inf == null ? 0 : inf.int_value;
     }
 }

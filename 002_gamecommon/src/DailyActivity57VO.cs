@@ -16,9 +16,7 @@ public class DailyActivity57VO : DailyActivityVO
             DailyActivitesModel _dam = ModelManager.Get<DailyActivitesModel>();
             // Guild members enter the guild scene only while activity 57 is open; otherwise
             // nothing happens.
-            bool flag = _dam.IsInActivityTime(57, 0);
-
-            if (flag)
+            if (_dam.IsInActivityTime(57, 0))
             {
                 ModelManager.Get<GuildModel>().GoToGuildScene(null);
             }
@@ -28,7 +26,6 @@ public class DailyActivity57VO : DailyActivityVO
     protected override int GetActvityCount()
     {
         game_common.net_msg.KeyDataSync inf = CommonDataManager.Get(CommonDataEnum.GuildBonfire);
-        int return_value = inf == null ? 0 : inf.int_value;
-        return return_value;
+        return inf == null ? 0 : inf.int_value;
     }
 }

@@ -20,7 +20,6 @@ public class DailyActivity59VO : DailyActivityVO
     protected override int GetActvityCount()
     {
         game_common.net_msg.KeyDataSync inf = CommonDataManager.Get(CommonDataEnum.UseTreasure);
-        int return_value = inf == null ? 0 : inf.int_value;
-        return return_value;
+        return inf == null ? 0 : inf.int_value;
     }
 }

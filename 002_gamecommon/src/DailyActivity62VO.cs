@@ -5,8 +5,7 @@ public class DailyActivity62VO : DailyActivityVO
     protected override int GetActvityCount()
     {
         game_common.net_msg.KeyDataSync inf = CommonDataManager.Get(CommonDataEnum.MasterBudo);
-        int return_value = inf == null ? 0 : inf.int_value;
-        return return_value;
+        return inf == null ? 0 : inf.int_value;
     }
 
     public override void DoAceptActivity(UnityEngine.Vector3 targetPoint)
