@@ -314,7 +314,7 @@ public class BagComposeView : UIHelper
         // The totals are rebuilt from the whole set every time, so adding the same stack twice
         // does not count it twice.
         _curDoubleClickMergeNums.Clear();
-        int num = 0;
+        int unbindNum = 0;
         int bindNum = 0;
         if (_curDoubleClickItems.Count > 0)
         {
@@ -323,14 +323,14 @@ public class BagComposeView : UIHelper
                 var itemInfo = item.GetDynamicData();
                 if (!itemInfo.isBind)
                 {
-                    num += itemInfo.count;
+                    unbindNum += itemInfo.count;
                 }
                 else
                 {
                     bindNum += itemInfo.count;
                 }
             }
-            if (num > 0) _curDoubleClickMergeNums.Add(num);
+            if (unbindNum > 0) _curDoubleClickMergeNums.Add(unbindNum);
             if (bindNum > 0) _curDoubleClickMergeNums.Add(bindNum);
         }
         

@@ -219,7 +219,7 @@ public class ItemRoom
     /// <param name="includeBind">是否统计绑定的物品</param>
     public int NumOf(int itemId, bool includeBind = true, int quality = 0)
     {
-        int num = 0;
+        int totalCount = 0;
         Dictionary<int, ItemInfo>.Enumerator iter = _allItemsMap.GetEnumerator();
         while (iter.MoveNext())
         {
@@ -228,10 +228,10 @@ public class ItemRoom
             if (itemInfo.templateId == itemId && itemInfo.quality >= quality)
             {
                 if (includeBind || !itemInfo.isBind)
-                    num += iter.Current.Value.count;
+                    totalCount += iter.Current.Value.count;
             }
         }
-        return num;
+        return totalCount;
     }
     /// <summary>
     /// Gathers slots holding the item until their counts reach needCount. It can return fewer slots
@@ -243,7 +243,7 @@ public class ItemRoom
         List<int> list = new List<int>();
         bool bIsEquip = ItemUtil.CheckIsEquip(itemId);
         Dictionary<int, ItemInfo>.Enumerator iter = _allItemsMap.GetEnumerator();
-        int num = 0;
+        int gatheredCount = 0;
         ItemInfo info = null;
         if (bIsEquip)
         {
@@ -256,9 +256,9 @@ public class ItemRoom
                     if (iter.Current.Value.templateId == itemId 
                         && !((info as ItemEquipInfo).IsHighQuality))
                     {
-                        num += iter.Current.Value.count;
+                        gatheredCount += iter.Current.Value.count;
                         list.Add(iter.Current.Key);
-                        if (num >= needCount)
+                        if (gatheredCount >= needCount)
                             break;
                     }
                 }
@@ -271,9 +271,9 @@ public class ItemRoom
                 KeyValuePair<int, ItemInfo> pair = iter.Current;
                 if (iter.Current.Value.templateId == itemId)
                 {
-                    num += iter.Current.Value.count;
+                    gatheredCount += iter.Current.Value.count;
                     list.Add(iter.Current.Key);
-                    if (num >= needCount)
+                    if (gatheredCount >= needCount)
                         break;
                 }
             }
@@ -394,13 +394,13 @@ public class ItemRoom
         var t = ConfigManager.GetConfig<ConfigBigtypeitem>(bigTypeId);
         if (t == null)
             return 0;
-        int num = 0;
+        int totalCount = 0;
         ItemRoom room = ModelManager.Get<BagModel>().Pack;
         for (int i = 0, cnt = t.ItemList.Count; i < cnt; i++)
         {
-            num += room.NumOf(t.ItemList[i]);
+            totalCount += room.NumOf(t.ItemList[i]);
         }
-        return num;
+        return totalCount;
     }
 
     /// <summary>
@@ -415,7 +415,7 @@ public class ItemRoom
             return list;
         int itemId = 0;
         bool bIsEquip = false;
-        int num = 0;
+        int gatheredCount = 0;
         ItemInfo info = null;
         for (int i = 0, cnt = t.ItemList.Count; i < cnt; i++)
         {
@@ -433,9 +433,9 @@ public class ItemRoom
                         if (iter.Current.Value.templateId == itemId
                             && !((info as ItemEquipInfo).IsHighQuality))
                         {
-                            num += iter.Current.Value.count;
+                            gatheredCount += iter.Current.Value.count;
                             list.Add(iter.Current.Key);
-                            if (num >= needCount)
+                            if (gatheredCount >= needCount)
                                 break;
                         }
                     }
@@ -448,9 +448,9 @@ public class ItemRoom
                     KeyValuePair<int, ItemInfo> pair = iter.Current;
                     if (iter.Current.Value.templateId == itemId)
                     {
-                        num += iter.Current.Value.count;
+                        gatheredCount += iter.Current.Value.count;
                         list.Add(iter.Current.Key);
-                        if (num >= needCount)
+                        if (gatheredCount >= needCount)
                             break;
                     }
                 }
