@@ -33,9 +33,9 @@ public class Advance_AttributeItem
         }
     }
 
-    public void SetVisible(bool flag)
+    public void SetVisible(bool visible)
     {
-        Util.SetActiveExt(_root, flag);
+        Util.SetActiveExt(_root, visible);
     }
 
     public void SetData(int itemId)

@@ -35,10 +35,10 @@ public class ArtifactFingerItem : UIScrollItem
     /// 设置选中
     /// </summary>
     /// <param name="flag"></param>
-    public void SetSelect(bool flag)
+    public void SetSelect(bool selected)
     {
-        _isSelect = flag;
-        SetActive(_selectIcon.gameObject, flag);
+        _isSelect = selected;
+        SetActive(_selectIcon.gameObject, selected);
     }
 
     /// <summary>

@@ -80,12 +80,12 @@ public class BagComposeItem : UIScrollItem
         SetActive(_tipGo, canCompose);
     }
 
-    public void SetSelect(bool flag)
+    public void SetSelect(bool selected)
     {
-        SetActive(_selectGo, flag);
+        SetActive(_selectGo, selected);
     }
 
-    public void SetGray(bool flag)
+    public void SetGray(bool gray)
     {
         // Empty cells never show the gray mask.
         if (this.IsEmpty())
@@ -94,7 +94,7 @@ public class BagComposeItem : UIScrollItem
             return;
         }
 
-        SetActive(_maskGo, flag);
+        SetActive(_maskGo, gray);
     }
 
     public ConfigCompose GetComposeData()
@@ -179,9 +179,9 @@ public class BagComposeMatItem : UIHelper
         _index = index;
     }
 
-    public void SetIsCanRemove(bool flag)
+    public void SetIsCanRemove(bool canRemove)
     {
-        _isCanRemove = flag;
+        _isCanRemove = canRemove;
     }
 
     public void SetText(string txt)
@@ -199,13 +199,13 @@ public class BagComposeMatItem : UIHelper
         _coreCell.Dispose();
     }
 
-    public void SetVisible(bool flag)
+    public void SetVisible(bool visible)
     {
-        SetActive(_root, flag);
+        SetActive(_root, visible);
     }
 
-    public void SetBind(bool flag)
+    public void SetBind(bool isBind)
     {
-        this.SetActive(_bindGo, flag);
+        this.SetActive(_bindGo, isBind);
     }
 }

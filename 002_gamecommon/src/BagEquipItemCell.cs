@@ -21,8 +21,8 @@ public class BagEquipItemCell : ItemCell
         _strengLvText.text = string.Format("+{0}", lv.ToString());
     }
 
-    public void SetIconRaycast(bool flag)
+    public void SetIconRaycast(bool raycast)
     {
-        _icon.raycastTarget = flag;
+        _icon.raycastTarget = raycast;
     }
 }

@@ -66,15 +66,15 @@ public class BigDipperBagItem:BaseItemView, IDisposable
                 BigDipperModel model = ModelManager.Get<BigDipperModel>();
                 if (model != null)
                 {
-                    int flag = model.GetOperateState(vo.ItemConfig);
+                    int operateState = model.GetOperateState(vo.ItemConfig);
                     // Operate state 0 means no badge is shown.
-                    if (flag == 0)
+                    if (operateState == 0)
                     {
                         _icon.SetIconOperateStateVisible(false);
                     }
                     else
                     {
-                        _icon.SetIconOperateState(flag);
+                        _icon.SetIconOperateState(operateState);
                         _icon.SetIconOperateStateVisible(true);
                     }
                 }

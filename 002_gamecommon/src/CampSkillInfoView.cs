@@ -168,8 +168,8 @@ public class CampSkillInfoView : BaseSkillSubView
         int subType = _template.skillTemplate.SubType;
         if (gdb.subSkillAutoSkillFlagDic.ContainsKey(subType))
         {
-            int flag = gdb.subSkillAutoSkillFlagDic[subType];
-            bool on = flag == 1 ? true : false;
+            int autoFlag = gdb.subSkillAutoSkillFlagDic[subType];
+            bool on = autoFlag == 1 ? true : false;
             _checkBox.SetSelect(on);
         }
     }

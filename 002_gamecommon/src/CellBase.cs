@@ -168,12 +168,12 @@ public abstract class CellBase
     /// <summary>
     /// 设置列表唯一的碎片符号VisibleFlag在图标的左下角
     /// </summary>
-    /// <param name="flag"></param>
-    protected void SetFragmentVisible(bool flag)
+    /// <param name="visible"></param>
+    protected void SetFragmentVisible(bool visible)
     {
         // The badge is built lazily on first show. Hiding only deactivates it, so later shows
         // reuse the same object.
-        if (flag)
+        if (visible)
         {
             if (null == _fragmentGo)
             {
@@ -204,11 +204,11 @@ public abstract class CellBase
     /// <summary>
     /// 设置道具星级物品星级在图标的左边
     /// </summary>
-    /// <param name="flag"></param>
-    public void SetStarVisible(bool flag, int starNum = 0)
+    /// <param name="visible"></param>
+    public void SetStarVisible(bool visible, int starNum = 0)
     {
-        // A star count of zero or less hides the panel even when flag is true.
-        if (flag && starNum > 0)
+        // A star count of zero or less hides the panel even when visible is true.
+        if (visible && starNum > 0)
         {
             if (null == _starPanelGo)
             {
@@ -279,9 +279,9 @@ public abstract class CellBase
     /// <summary>
     /// 背包角标,1禁止使用 2该物品装备后高于已装备的战斗力 3 该物品装备后低于已装备的战斗力
     /// </summary>
-    public void SetOperateState(int flag = 0)
+    public void SetOperateState(int state = 0)
     {
-        if (flag != 0)
+        if (state != 0)
         {
             if (null == _operateStateGo)
             {
@@ -300,15 +300,15 @@ public abstract class CellBase
                 _operateIcon = new IconHelper(image,false);
             }
             
-            if (flag == 1)
+            if (state == 1)
             {
                 _operateIcon.SetIcon("ui/common", "common_forbid");
             }
-            else if (flag == 2)
+            else if (state == 2)
             {
                 _operateIcon.SetIcon("ui/common", "common_greenUp");
             }
-            else if (flag == 3)
+            else if (state == 3)
             {
                 _operateIcon.SetIcon("ui/common", "common_redDown");
             }
@@ -324,9 +324,9 @@ public abstract class CellBase
         }
     }
 
-    public void SetBindVisible(bool flag)
+    public void SetBindVisible(bool visible)
     {
-        if (flag)
+        if (visible)
         {
             if (null == _bindGo)
             {
@@ -361,10 +361,10 @@ public abstract class CellBase
         }
     }
 
-    public void SetRankVisible(bool flag, int rankNum = 0)
+    public void SetRankVisible(bool visible, int rankNum = 0)
     {
-        // A rank of zero or less hides the badge even when flag is true.
-        if (flag && rankNum > 0)
+        // A rank of zero or less hides the badge even when visible is true.
+        if (visible && rankNum > 0)
         {
             if (null == _rankGo)
             {

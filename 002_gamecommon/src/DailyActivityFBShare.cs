@@ -116,10 +116,10 @@ public class DailyActivityFBShare
     /// Listening to the share count is tied to visibility, so updates only arrive while the tab is
     /// shown.
     /// </summary>
-    public void SetVisible(bool flag)
+    public void SetVisible(bool visible)
     {
-        Util.SetActiveExt(gameObject, flag);
-        if (flag)
+        Util.SetActiveExt(gameObject, visible);
+        if (visible)
         {
             // The listener is added before SetData so a change during refresh is not missed.
             AddEvent();

@@ -86,9 +86,9 @@ public class EquipRefineAttrItem
     /// </summary>
     public void Reset()
     {
-        bool flag = EquipUtil.IsSelectRefineLockIndexByEquipPart(EquipUtil.Select_Equip_Refine_Part, _attrIndex);
-        _isSelect = (flag ? 1 : 0);
-        Util.SetActiveExt(_lockIcon.gameObject, flag);
+        bool isLocked = EquipUtil.IsSelectRefineLockIndexByEquipPart(EquipUtil.Select_Equip_Refine_Part, _attrIndex);
+        _isSelect = (isLocked ? 1 : 0);
+        Util.SetActiveExt(_lockIcon.gameObject, isLocked);
     }
 
     /// <summary>
@@ -108,9 +108,9 @@ public class EquipRefineAttrItem
         }
     }
 
-    public void SetVisible(bool flag)
+    public void SetVisible(bool visible)
     {
-        Util.SetActiveExt(_root, flag);
+        Util.SetActiveExt(_root, visible);
     }
 
     /// <summary>

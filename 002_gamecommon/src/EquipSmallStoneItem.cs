@@ -32,9 +32,9 @@ public class EquipSmallStoneItem : UIHelper
     /// <summary>
     /// Toggles only the icon child, so the hole frame stays in the grid.
     /// </summary>
-    public void SetVisible(bool flag)
+    public void SetVisible(bool visible)
     {
-        this.SetActive(_iconGo, flag);
+        this.SetActive(_iconGo, visible);
     }
 	
 	public void Dispose()
