@@ -133,13 +133,13 @@ public class EquipComposeTypeView : BaseSubView
 	{
 		// For example, with EquipComposeLimit 5 at the current level, toRank 5 shows and toRank 6
 		// is hidden.
-		bool flag = false;
+		bool canShow = false;
 		int roleLvl = RoleControl.SelfData._level;
 		// This needs a growth row keyed by the current role level.
 		ConfigPlayergrowth config = ConfigManager.GetConfig<ConfigPlayergrowth>(roleLvl);
 		if (config.EquipComposeLimit >= toRank)
-			flag = true;
-		return flag;
+			canShow = true;
+		return canShow;
 	}
 	
 	public void SelectTargetByComposeTypeId(int id)

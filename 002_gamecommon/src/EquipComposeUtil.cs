@@ -210,11 +210,9 @@ public static class EquipComposeUtil
     /// <returns></returns>
     public static int GetEquipMatMaxNum(List<List<int>> data)
     {
-        int num = 0;
         // Takes the count from the first value of the last entry, so the rows must be sorted by
         // count ascending; an empty list throws.
-        num = data[data.Count - 1][0];
-        return num;
+        return data[data.Count - 1][0];
     }
 
     /// <summary>
@@ -224,11 +222,9 @@ public static class EquipComposeUtil
     /// <returns></returns>
     public static int GetEquipMatMinNum(List<List<int>> data)
     {
-        int num = 0;
         // Takes the count from the first value of the first entry, with the same ordering rule as
         // the maximum; an empty list throws.
-        num = data[0][0];
-        return num;
+        return data[0][0];
     }
 
     /// <summary>
@@ -368,12 +364,12 @@ public static class EquipComposeUtil
             _equipComposeBaseDatas.Add(type, equipComposeCfgs);
         }
 
-        List<ConfigEquipcompose> equipComposeCfgs2 = _equipComposeBaseDatas[type];
+        List<ConfigEquipcompose> typeCfgs = _equipComposeBaseDatas[type];
         // The first row that matches wins, so the table order decides which recipe is returned
         // when several rows fit; null means none matched.
-        for ( int i = 0; i < equipComposeCfgs2.Count; i++)
+        for ( int i = 0; i < typeCfgs.Count; i++)
         {
-            ConfigEquipcompose cfg = equipComposeCfgs2[i];
+            ConfigEquipcompose cfg = typeCfgs[i];
             bool isType = cfg.Type == type;
             if (isType)
             {

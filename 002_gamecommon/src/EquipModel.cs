@@ -87,8 +87,8 @@ public class EquipModel : ModelBase
             for (int i = 0; i < costList.Count; i++)
             {
                 List<int> item = costList[i];
-                int num = BagModel.NumOwn(item[0]);
-                if (num < item[1])
+                int ownedNum = BagModel.NumOwn(item[0]);
+                if (ownedNum < item[1])
                 {
                     _notEnoughList.Add(item[0]);
                 }
@@ -111,10 +111,10 @@ public class EquipModel : ModelBase
             for (int i = 0; i < costList.Count; i++)
             {
                 int itemID = costList[i];
-                int num = BagModel.NumOwn(itemID);
+                int ownedNum = BagModel.NumOwn(itemID);
                 // Each listed item needs only one owned copy. Duplicate ids are checked and
                 // reported separately.
-                if (num < 1)
+                if (ownedNum < 1)
                 {
                     _notEnoughListEx.Add(itemID);
                 }
@@ -340,11 +340,11 @@ public class EquipModel : ModelBase
 
             uint nextStrengLv = equipGridInfo.strength_level + 1;
             // The strengthen config key uses the one-based part, so 1 is added here.
-            ConfigStrengthequipconfig config2 = equipModel.GetEquipGridStrengConfig(equipPart + 1, nextStrengLv);
-            if (config2 != null)
+            ConfigStrengthequipconfig nextStrengConfig = equipModel.GetEquipGridStrengConfig(equipPart + 1, nextStrengLv);
+            if (nextStrengConfig != null)
             {
                 //基础公式
-                ConfigFormulasconfig formulaCfg = ConfigManager.GetConfig<ConfigFormulasconfig>(config2.CostId);
+                ConfigFormulasconfig formulaCfg = ConfigManager.GetConfig<ConfigFormulasconfig>(nextStrengConfig.CostId);
                 // Only the first material entry and the single money pair of the formula are
                 // compared.
                 int ownCount = BagModel.NumOwn(formulaCfg.CostList[0][0]);
@@ -982,8 +982,8 @@ public class EquipModel : ModelBase
             //检查是不是6或7
             if (EquipUtil.Is1To6Part(itemInfo.slot + 1))
             {
-                bool isSuit2 = itemInfo.IsAssignSuit(EquipUtil.SUIT_TYPE_3) && itemInfo.extendAttrMap.Count >= emptySuitCfg.StarRequest && !(itemInfo.quality < emptySuitCfg.QualityRequest);
-                if (!isSuit2)
+                bool meetsRequest = itemInfo.IsAssignSuit(EquipUtil.SUIT_TYPE_3) && itemInfo.extendAttrMap.Count >= emptySuitCfg.StarRequest && !(itemInfo.quality < emptySuitCfg.QualityRequest);
+                if (!meetsRequest)
                 {
                     return false;
                 }
@@ -991,8 +991,8 @@ public class EquipModel : ModelBase
             else
             {
                 //1到5的特殊情况
-                bool isSuit2 = itemInfo.IsAssignSuit(EquipUtil.SUIT_TYPE_1) && itemInfo.extendAttrMap.Count >= emptySuitCfg.StarRequest && !(itemInfo.quality < emptySuitCfg.QualityRequest);
-                if (!isSuit2)
+                bool meetsRequest = itemInfo.IsAssignSuit(EquipUtil.SUIT_TYPE_1) && itemInfo.extendAttrMap.Count >= emptySuitCfg.StarRequest && !(itemInfo.quality < emptySuitCfg.QualityRequest);
+                if (!meetsRequest)
                 {
                     return false;
                 }
@@ -1002,8 +1002,8 @@ public class EquipModel : ModelBase
         else if (toSuitType == EquipUtil.SUIT_TYPE_3)
         {
             // Type 3 likewise requires suit type 1, the star count and the quality.
-            bool isSuit2 = itemInfo.IsAssignSuit(EquipUtil.SUIT_TYPE_1) && itemInfo.extendAttrMap.Count >= emptySuitCfg.StarRequest && !(itemInfo.quality < emptySuitCfg.QualityRequest);
-            if (!isSuit2)
+            bool meetsRequest = itemInfo.IsAssignSuit(EquipUtil.SUIT_TYPE_1) && itemInfo.extendAttrMap.Count >= emptySuitCfg.StarRequest && !(itemInfo.quality < emptySuitCfg.QualityRequest);
+            if (!meetsRequest)
             {
                 return false;
             }

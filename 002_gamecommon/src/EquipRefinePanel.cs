@@ -131,8 +131,7 @@ public class EquipRefinePanel : EquipSubView
                 List<int> lackList = _equipModel.CheckMatEngouch(matList);
                 if (lackList.Count > 0)
                 {
-                    string str2 = string.Format(LanguageManager.GetWord(1000562), _equipModel.JoinItemNames(lackList));
-                    QuickTips.ShowMsg(str2);
+                    QuickTips.ShowMsg(string.Format(LanguageManager.GetWord(1000562), _equipModel.JoinItemNames(lackList)));
                 }
                 else if (_equipModel.HasHightLevelAttribute(_refineEquipPartItem.EquipPartIndex))
                 {

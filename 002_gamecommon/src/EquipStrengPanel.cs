@@ -581,11 +581,11 @@ public class EquipStrengPanel : EquipSubView
     private int GetStrengMaterialState() 
     {
         int level = RoleControl.SelfData._level;
-        var temp1 = ConfigManager.GetConfig<ConfigPlayergrowth>(level);
+        var growthConfig = ConfigManager.GetConfig<ConfigPlayergrowth>(level);
         EquipGridData gridData = EquipUtil.GetEquipGridInfo(_curSelectSlot);
         // When the grid data is missing, the cap check is skipped and only the costs decide the
         // state.
-        if (gridData != null && gridData.strength_level >= temp1.EquipStrengthLimit)
+        if (gridData != null && gridData.strength_level >= growthConfig.EquipStrengthLimit)
         {
             return (int)MATERIAL_STATE.QIANGHUA_MAX;
         }
@@ -620,9 +620,9 @@ public class EquipStrengPanel : EquipSubView
         // strengthen-all is judged only on that grid's next step.
         List<uint> gridInfo = EquipUtil.GetGridLowestStrengLevelInfo();
         int level = RoleControl.SelfData._level;
-        var temp1 = ConfigManager.GetConfig<ConfigPlayergrowth>(level);
+        var growthConfig = ConfigManager.GetConfig<ConfigPlayergrowth>(level);
 
-        if (gridInfo[1] >= temp1.EquipStrengthLimit)
+        if (gridInfo[1] >= growthConfig.EquipStrengthLimit)
         {
             return (int)MATERIAL_STATE.QIANGHUA_MAX;
         }

@@ -346,7 +346,7 @@ public static class EquipUtil
     /// </summary>
     public static int GetStrengSuitAttachNum()
     {
-        int num = 0;
+        int attachNum = 0;
         uint maxLv = GetStrengSuitLevel();
         var configList = ConfigManager.GetConfigs<ConfigStrengthequipsuitconfig>();
         //降序
@@ -355,12 +355,12 @@ public static class EquipUtil
             ConfigStrengthequipsuitconfig data = configList[i] as ConfigStrengthequipsuitconfig;
             if (maxLv >= data.TotalLevel)
             {
-                num = data.ID;
+                attachNum = data.ID;
                 break;
             }
         }
 
-        return num;
+        return attachNum;
     }
 
     /// <summary>
@@ -450,7 +450,7 @@ public static class EquipUtil
     /// </summary>
     public static int GetStoneSuitAttachNum()
     {
-        int num = 0;
+        int attachNum = 0;
         uint maxLv = GetStoneSuitTotalLevel();
         var configList = ConfigManager.GetConfigs<ConfigStonesuitconfig>();
         //降序
@@ -459,12 +459,12 @@ public static class EquipUtil
             ConfigStonesuitconfig data = configList[i] as ConfigStonesuitconfig;
             if (maxLv >= data.TotalLevel)
             {
-                num = data.ID;
+                attachNum = data.ID;
                 break;
             }
         }
 
-        return num;
+        return attachNum;
     }
 
     //装备套装 totalStarLv大于等于 加成属性
@@ -490,7 +490,7 @@ public static class EquipUtil
     /// </summary>
     public static int GetEquipSuitStarAttachNum()
     {
-        int num = 0;
+        int attachNum = 0;
         int totalStarLv = GetEquipSuitStarTottalNum();
         var configList = ConfigManager.GetConfigs<ConfigEquipstarsuit>();
         //降序
@@ -499,11 +499,11 @@ public static class EquipUtil
             ConfigEquipstarsuit data = configList[i] as ConfigEquipstarsuit;
             if (totalStarLv >= data.TotalLevel)
             {
-                num = data.ID;
+                attachNum = data.ID;
                 break;
             }
         }
-        return num;
+        return attachNum;
     }
 
     /// <summary>
@@ -960,7 +960,7 @@ public static class EquipUtil
 
     public static int GetRefineLockMatNum(int lockNum)
     {
-        int num = 0;
+        int matNum = 0;
         // Const 717 holds rows of [lock count, material cost], matched on the count itself and not
         // on count + 1. An unlisted count costs 0.
         ConfigConstconfig csvConstConfig = ConfigManager.GetConfig<ConfigConstconfig>(717);
@@ -969,30 +969,30 @@ public static class EquipUtil
         {
             if (constList[i][0] == lockNum)
             {
-                num = constList[i][1];//消耗的锁定数量
+                matNum = constList[i][1];//消耗的锁定数量
                 break;
             }
         }
-        return num;
+        return matNum;
     }
 
     public static int GetRefineLockMoneyNum(int lockNum)
     {
-        int num = 0;
+        int moneyNum = 0;
         // Zero locks cost nothing and skip the config read. Otherwise lockNum is used as a 1-based
         // index into the price list in const 702, so lock count 2 reads the second price. A lock
         // count above the list length also returns 0.
         if (lockNum == 0)
         {
-            return num;
+            return moneyNum;
         }
         ConfigConstconfig csvConstConfig = ConfigManager.GetConfig<ConfigConstconfig>(702);
         List<int> constList = StringUtil.FormatStr2IntList(csvConstConfig.ConstList);
         if (lockNum <= constList.Count)
         {
-            num = constList[lockNum - 1];//消耗的锁定价格（1~3）
+            moneyNum = constList[lockNum - 1];//消耗的锁定价格（1~3）
         }
-        return num;
+        return moneyNum;
     }
     #endregion
 

@@ -126,8 +126,8 @@ public class EquipView
         // differs between the three.
         _strengSuitBtn.onClick.AddListener(() =>
         {
-            int num = EquipUtil.GetStrengSuitAttachNum();
-            string desc = EquipUtil.GetStrengSuitContent(num);
+            int attachNum = EquipUtil.GetStrengSuitAttachNum();
+            string desc = EquipUtil.GetStrengSuitContent(attachNum);
             WndTip wndTip = ViewManager.Get<WndTip>();
             wndTip.textAnchor = TextAnchor.MiddleLeft;
             wndTip.width = 300;
@@ -139,8 +139,8 @@ public class EquipView
         _stoneSuitBtn = UGUITools.GetComponent<Button>(_go, "equipStone");
         _stoneSuitBtn.onClick.AddListener(() =>
         {
-            int num = EquipUtil.GetStoneSuitAttachNum();
-            string desc = EquipUtil.GetStoneSuitContent(num);
+            int attachNum = EquipUtil.GetStoneSuitAttachNum();
+            string desc = EquipUtil.GetStoneSuitContent(attachNum);
             WndTip wndTip = ViewManager.Get<WndTip>();
             wndTip.textAnchor = TextAnchor.MiddleLeft;
             wndTip.width = 280;
@@ -152,8 +152,8 @@ public class EquipView
 		_starSuitBtn = UGUITools.GetComponent<Button>(_go, "equipStar");
 		_starSuitBtn.onClick.AddListener(() =>
 		{
-            int num = EquipUtil.GetEquipSuitStarAttachNum();
-			string desc = EquipUtil.GetEquipStarSuitContent(num);
+            int attachNum = EquipUtil.GetEquipSuitStarAttachNum();
+			string desc = EquipUtil.GetEquipStarSuitContent(attachNum);
 			WndTip wndTip = ViewManager.Get<WndTip>();
 			wndTip.textAnchor = TextAnchor.MiddleLeft;
 			wndTip.width = 260;
