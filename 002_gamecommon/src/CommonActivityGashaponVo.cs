@@ -167,18 +167,18 @@ public class CommonActivityGashaponVo : CommonActivityVo
         // the map leave their fields unchanged, so partial updates keep old values.
         map.Keys.Foreach(k =>
         {
-            string item = Encoding.Default.GetString((byte[])k);
-            object emp = map[k];
-            switch (item)
+            string keyString = Encoding.Default.GetString((byte[])k);
+            object value = map[k];
+            switch (keyString)
             {
                 case "score":
-                    _curScore = CommonActivityModel.Object2Int(emp);
+                    _curScore = CommonActivityModel.Object2Int(value);
                     break;
                 case "rewards":
-                    _rewards = CommonActivityModel.Object2ListInt(emp);
+                    _rewards = CommonActivityModel.Object2ListInt(value);
                     break;
                 case "draw_cnt":
-                    _bigLotteryLeftCount = CommonActivityModel.Object2Int(emp);
+                    _bigLotteryLeftCount = CommonActivityModel.Object2Int(value);
                     break;
                 default:
                     break;

@@ -145,9 +145,9 @@ public class CommonActivityHighVo : CommonActivityVo
         var dic = _unpacker.Unpack(data) as Dictionary<object,object>;
         dic.Keys.Foreach((k) =>
         {
-            string key2 = System.Text.Encoding.Default.GetString((byte[])k);
+            string keyString = System.Text.Encoding.Default.GetString((byte[])k);
             var v = dic[k];
-            switch (key2)
+            switch (keyString)
             {
                 case "conditions":
                     var conds = v as object[];

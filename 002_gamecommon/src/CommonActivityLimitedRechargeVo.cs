@@ -61,18 +61,18 @@ public class CommonActivityLimitedRechargeVo : CommonActivityVo
 		{
 			List<int> list = new List<int>();
 			// Min throws on an empty ConfigList, e.g. when no tier matches the world level.
-			int num = Linq.Min(ConfigList, (ConfigCommonactivitypaytask v) => v.ID);
+			int minId = Linq.Min(ConfigList, (ConfigCommonactivitypaytask v) => v.ID);
 			Func<ConfigCommonactivitypaytask, bool> predicate = (ConfigCommonactivitypaytask v) => IsGettable(v.ID);
 			Func<ConfigCommonactivitypaytask, int> keySelector = (ConfigCommonactivitypaytask v) => v.ID;
-			Func<ConfigCommonactivitypaytask, int> keySelector2 = (ConfigCommonactivitypaytask v) => v.ID - num;
+			Func<ConfigCommonactivitypaytask, int> keySelector2 = (ConfigCommonactivitypaytask v) => v.ID - minId;
 			list.AddRange(Linq.ToList(Linq.Select(Linq.OrderBy(Linq.Where(ConfigList, predicate), keySelector), keySelector2)));
 			Func<ConfigCommonactivitypaytask, bool> predicate2 = (ConfigCommonactivitypaytask v) => !IsGettable(v.ID) && !RewardTook.Contains(v.ID);
 			Func<ConfigCommonactivitypaytask, int> keySelector3 = (ConfigCommonactivitypaytask v) => v.ID;
-			Func<ConfigCommonactivitypaytask, int> keySelector4 = (ConfigCommonactivitypaytask v) => v.ID - num;
+			Func<ConfigCommonactivitypaytask, int> keySelector4 = (ConfigCommonactivitypaytask v) => v.ID - minId;
 			list.AddRange(Linq.ToList(Linq.Select(Linq.OrderBy(Linq.Where(ConfigList, predicate2), keySelector3), keySelector4)));
 			Func<ConfigCommonactivitypaytask, bool> predicate3 = (ConfigCommonactivitypaytask v) => RewardTook.Contains(v.ID);
 			Func<ConfigCommonactivitypaytask, int> keySelector5 = (ConfigCommonactivitypaytask v) => v.ID;
-			Func<ConfigCommonactivitypaytask, int> keySelector6 = (ConfigCommonactivitypaytask v) => v.ID - num;
+			Func<ConfigCommonactivitypaytask, int> keySelector6 = (ConfigCommonactivitypaytask v) => v.ID - minId;
 			list.AddRange(Linq.ToList(Linq.Select(Linq.OrderBy(Linq.Where(ConfigList, predicate3), keySelector5), keySelector6)));
 			return list;
 		}
@@ -94,15 +94,13 @@ public class CommonActivityLimitedRechargeVo : CommonActivityVo
 			Dictionary<object, object> map = _unpacker.Unpack(data) as Dictionary<object, object>;
 			Extensions.Foreach(map.Keys, delegate(object k)
 			{
-				string @string = Encoding.Default.GetString((byte[])k);
+				string keyString = Encoding.Default.GetString((byte[])k);
 				object obj = map[k];
-				string text = @string;
-				string text2 = text;
-				if (text2 != null)
+				if (keyString != null)
 				{
-					if (!(text2 == "pay"))
+					if (!(keyString == "pay"))
 					{
-						if (text2 != "rewards")
+						if (keyString != "rewards")
 						{
 							return;
 						}

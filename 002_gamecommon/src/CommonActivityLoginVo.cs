@@ -60,18 +60,18 @@ public class CommonActivityLoginVo : CommonActivityVo
 		public List<int> GetSortingIndexList()
 		{
 			List<int> list = new List<int>();
-			int num = Linq.Min(ConfigList, (ConfigCommonactivityreward v) => v.ID);
+			int minId = Linq.Min(ConfigList, (ConfigCommonactivityreward v) => v.ID);
 			Func<ConfigCommonactivityreward, bool> predicate = (ConfigCommonactivityreward v) => IsGettable(v.ID);
 			Func<ConfigCommonactivityreward, int> keySelector = (ConfigCommonactivityreward v) => v.ID;
-			Func<ConfigCommonactivityreward, int> keySelector2 = (ConfigCommonactivityreward v) => v.ID - num;
+			Func<ConfigCommonactivityreward, int> keySelector2 = (ConfigCommonactivityreward v) => v.ID - minId;
 			list.AddRange(Linq.ToList(Linq.Select(Linq.OrderBy(Linq.Where(ConfigList, predicate), keySelector), keySelector2)));
 			Func<ConfigCommonactivityreward, bool> predicate2 = (ConfigCommonactivityreward v) => !IsGettable(v.ID) && !RewardTook.Contains(v.ID);
 			Func<ConfigCommonactivityreward, int> keySelector3 = (ConfigCommonactivityreward v) => v.ID;
-			Func<ConfigCommonactivityreward, int> keySelector4 = (ConfigCommonactivityreward v) => v.ID - num;
+			Func<ConfigCommonactivityreward, int> keySelector4 = (ConfigCommonactivityreward v) => v.ID - minId;
 			list.AddRange(Linq.ToList(Linq.Select(Linq.OrderBy(Linq.Where(ConfigList, predicate2), keySelector3), keySelector4)));
 			Func<ConfigCommonactivityreward, bool> predicate3 = (ConfigCommonactivityreward v) => RewardTook.Contains(v.ID);
 			Func<ConfigCommonactivityreward, int> keySelector5 = (ConfigCommonactivityreward v) => v.ID;
-			Func<ConfigCommonactivityreward, int> keySelector6 = (ConfigCommonactivityreward v) => v.ID - num;
+			Func<ConfigCommonactivityreward, int> keySelector6 = (ConfigCommonactivityreward v) => v.ID - minId;
 			list.AddRange(Linq.ToList(Linq.Select(Linq.OrderBy(Linq.Where(ConfigList, predicate3), keySelector5), keySelector6)));
 			return list;
 		}
@@ -94,17 +94,15 @@ public class CommonActivityLoginVo : CommonActivityVo
 			Dictionary<object, object> map = _unpacker.Unpack(data) as Dictionary<object, object>;
 			Extensions.Foreach(map.Keys, delegate(object k)
 			{
-				string @string = Encoding.Default.GetString((byte[])k);
+				string keyString = Encoding.Default.GetString((byte[])k);
 				object obj = map[k];
-				string text = @string;
-				string text2 = text;
-				if (text2 != null)
+				if (keyString != null)
 				{
-					if (!(text2 == "days"))
+					if (!(keyString == "days"))
 					{
-						if (!(text2 == "state"))
+						if (!(keyString == "state"))
 						{
-							if (text2 != "rewards")
+							if (keyString != "rewards")
 							{
 								return;
 							}

@@ -44,13 +44,11 @@ public class CommonActivityRedpackRankVo : CommonActivityVo
 			Dictionary<object, object> map = _unpacker.Unpack(data) as Dictionary<object, object>;
 			Extensions.Foreach(map.Keys, delegate(object k)
 			{
-				string @string = Encoding.Default.GetString((byte[])k);
+				string keyString = Encoding.Default.GetString((byte[])k);
 				object obj = map[k];
-				string text = @string;
-				string text2 = text;
 				// Only "send_num" is read; it may unpack as int or uint, other types keep the old
 				// value.
-				if (text2 != null && text2 == "send_num")
+				if (keyString != null && keyString == "send_num")
 				{
 					if (obj is int)
 					{

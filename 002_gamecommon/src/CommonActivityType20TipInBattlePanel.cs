@@ -70,8 +70,8 @@ public class CommonActivityType20TipInBattlePanel : PanelBase
     /// </summary>
     private void Layout(int waitingTime)
     {
-        string num = waitingTime.ToString();
-        int len = num.Length;
+        string timeText = waitingTime.ToString();
+        int len = timeText.Length;
         int curNum = _iconList.Count;
         for (int i = 0; i < curNum; i++)
         {
@@ -121,7 +121,7 @@ public class CommonActivityType20TipInBattlePanel : PanelBase
         for (int i = 0; i < len; i++)
         {
             // Each character is a digit, so the sprites are "num0" through "num9".
-            _iconList[i].SetIcon("ui/lanternfestival", "num" + num[i], true);
+            _iconList[i].SetIcon("ui/lanternfestival", "num" + timeText[i], true);
             _iconList[i].SetVisible(true);
         }
         StartScale();
