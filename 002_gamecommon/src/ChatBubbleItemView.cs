@@ -102,13 +102,13 @@ public class ChatBubbleItemView : BaseFashionItemView
         {
                 // Stars split across rows, e.g. 7 stars give 5 in row 1 and 2 in row 2; negative
                 // values clamp to 0 and extras past 10 are dropped.
-                int num = _info.star;
+                int starCount = _info.star;
                 //第一行显示
                 int rowNum = 0;
-                rowNum = Mathf.Min(num, _rowMaxCount);
+                rowNum = Mathf.Min(starCount, _rowMaxCount);
                 rowNum = Mathf.Max(rowNum, 0);
                 //第二行显示
-                int rowNum2 = num - _rowMaxCount;
+                int rowNum2 = starCount - _rowMaxCount;
                 rowNum2 = Math.Max(rowNum2, 0);
                 rowNum2 = Math.Min(rowNum2, _rowMaxCount);
                 // Stars are shown by resizing the row width, so the star images must be laid out

@@ -314,8 +314,8 @@ public class ChatBubblePanel : BaseFashionPanel
                                 _fashionItemInfoList.Add(info);
                         } else {
                                 int itemTemplateId = info.cfg.itemId;
-                                int num = _bagModel.Pack.NumOf(itemTemplateId);
-                                if (num > 0) {
+                                int ownedNum = _bagModel.Pack.NumOf(itemTemplateId);
+                                if (ownedNum > 0) {
                                         _fashionItemInfoList.Add(info);
                                 }
                         }

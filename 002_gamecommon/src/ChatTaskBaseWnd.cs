@@ -38,9 +38,9 @@ public class ChatTaskBaseWnd : BaseExtentionWnd
     public override void UpdateView ()
 	{
 		base.UpdateView ();
-		int num = Mathf.CeilToInt(TaskInfoList.Count/(float)PAGE_COUNT);
-        UIUtil.SetWidth(_gridRectTransform, _oriGridWidth * num);
-        for (int i = 0; i < num; i ++){
+		int pageCount = Mathf.CeilToInt(TaskInfoList.Count/(float)PAGE_COUNT);
+        UIUtil.SetWidth(_gridRectTransform, _oriGridWidth * pageCount);
+        for (int i = 0; i < pageCount; i ++){
             // The last page takes the remainder: 20 tasks give pages of 9, 9 and 2.
             int count = TaskInfoList.Count - i *PAGE_COUNT;
             List<TaskItemInfo> taskInfoList = TaskInfoList.GetRange(i * PAGE_COUNT, count > PAGE_COUNT ? PAGE_COUNT : count);
@@ -54,8 +54,8 @@ public class ChatTaskBaseWnd : BaseExtentionWnd
             }
         }
         // Leftover pages are hidden rather than destroyed, so they can be reused later.
-        if (_itemViewList.Count > num) {
-            for (int i = num; i < _itemViewList.Count; i ++) {
+        if (_itemViewList.Count > pageCount) {
+            for (int i = pageCount; i < _itemViewList.Count; i ++) {
                 _itemViewList[i].Active = false;
             }
         }
