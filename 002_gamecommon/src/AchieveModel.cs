@@ -323,16 +323,16 @@ public class AchieveModel : ModelBase {
 		}
 
 		int t;
-		foreach (var item1 in dicGotAchieve)
+		foreach (var gotEntry in dicGotAchieve)
 		{
 			// Regroups got points by AchieveType so the per-category bars can compare them with
 			// dicTaskTotalAchieve for the same type.
-			t = (ConfigManager.GetConfig<ConfigAchievement>(item1.Key)).AchieveType;
+			t = (ConfigManager.GetConfig<ConfigAchievement>(gotEntry.Key)).AchieveType;
 			if (!dicTotalGotAchieve.ContainsKey(t))
 			{
 				dicTotalGotAchieve.Add(t, 0);
 			}
-			dicTotalGotAchieve[t] += item1.Value;
+			dicTotalGotAchieve[t] += gotEntry.Value;
 		}
 		EventManager.Send(EventEnum.AchieveUpdate);
 	}

@@ -235,9 +235,9 @@ class AsgardRewardPanel : PanelBase
             // Cross-server runs pick drop lists by daily group number: group 1 uses one set and
             // any other number uses the "4" set. DoScroll must make the same choice so the indices
             // match.
-            int num = InterServiceModel.GetDailyInterServiceDailyActivityGroupNum((int)EInterServiceType.Asgard);
-            _cell.templateId = num == 1 ? _config.BossMustDropListInterService : _config.BossMustDropList4InterService;
-            List<int> dropList = num == 1 ? _config.BossDropListInterService : _config.BossDropList4InterService;
+            int groupNum = InterServiceModel.GetDailyInterServiceDailyActivityGroupNum((int)EInterServiceType.Asgard);
+            _cell.templateId = groupNum == 1 ? _config.BossMustDropListInterService : _config.BossMustDropList4InterService;
+            List<int> dropList = groupNum == 1 ? _config.BossDropListInterService : _config.BossDropList4InterService;
             if(dropList == null)
             {
                 return;
@@ -278,8 +278,8 @@ class AsgardRewardPanel : PanelBase
         List<int> ids = null;
         if (RoleControl.InCrossServer)
         {
-            int num = InterServiceModel.GetDailyInterServiceDailyActivityGroupNum((int)EInterServiceType.Asgard);
-            ids = num == 1 ? _config.BossDropListInterService : _config.BossDropList4InterService;
+            int groupNum = InterServiceModel.GetDailyInterServiceDailyActivityGroupNum((int)EInterServiceType.Asgard);
+            ids = groupNum == 1 ? _config.BossDropListInterService : _config.BossDropList4InterService;
         }
         else
         {
@@ -486,15 +486,15 @@ class KillInfoItem : BaseItemView
         _score.text = FormatDamage(data.value);
     }
 
-    string FormatDamage(double num)
+    string FormatDamage(double damage)
     {
         // From 100000 up, the damage shows in units of ten thousand with a "w" suffix, truncated,
         // for example 123456 shows as 12w. Below that it shows as a truncated integer.
-        if(num >= 100000)
+        if(damage >= 100000)
         {
-            return string.Format("{0}w", (int)(num / 10000));
+            return string.Format("{0}w", (int)(damage / 10000));
         }
-        return ((int)num).ToString();
+        return ((int)damage).ToString();
     }
 
     public override void Dispose()

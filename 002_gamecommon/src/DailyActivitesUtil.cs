@@ -1181,32 +1181,32 @@ public class DailyActivitesUtil
     }
     public static string GetChineseDesc(int index)
     {
-        string num = LanguageManager.GetWord(1000517);
+        string desc = LanguageManager.GetWord(1000517);
         switch (index)
         {
             case 1:
-                num = LanguageManager.GetWord(1000525);
+                desc = LanguageManager.GetWord(1000525);
                 break;
             case 2:
-                num = LanguageManager.GetWord(1000526);
+                desc = LanguageManager.GetWord(1000526);
                 break;
             case 3:
-                num = LanguageManager.GetWord(1000527);
+                desc = LanguageManager.GetWord(1000527);
                 break;
             case 4:
-                num = LanguageManager.GetWord(1000528);
+                desc = LanguageManager.GetWord(1000528);
                 break;
             case 5:
-                num = LanguageManager.GetWord(1000529);
+                desc = LanguageManager.GetWord(1000529);
                 break;
             case 6:
-                num = LanguageManager.GetWord(1000530);
+                desc = LanguageManager.GetWord(1000530);
                 break;
             case 7:
-                num = LanguageManager.GetWord(1000531);
+                desc = LanguageManager.GetWord(1000531);
                 break;
         }
-        return num;
+        return desc;
     }
 
     /// <summary>

@@ -26,7 +26,7 @@ public class DailyActivity21VO : DailyActivityVO
             {
                 DeployItemInfo deployItemInfo = new DeployItemInfo();
                 deployItemInfo.type = 22;
-                int num = data.NpcId;
+                int npcId = data.NpcId;
                 // Type 2 stores one NPC id per class; the 1-based class index picks it, e.g. index
                 // 2 takes the second entry. An out-of-range index keeps the row's default NpcId.
                 if (!string.IsNullOrEmpty(data.OpenFunParam) && data.OpenFunType == 2)
@@ -35,12 +35,12 @@ public class DailyActivity21VO : DailyActivityVO
                     int careerIdIndex = RoleControl.SelfData.CareerIdIndex;
                     if (cacheList.Count >= careerIdIndex && careerIdIndex > 0)
                     {
-                        num = cacheList[careerIdIndex - 1];
+                        npcId = cacheList[careerIdIndex - 1];
                     }
                 }
 
-                deployItemInfo.param3 = num;
-                deployItemInfo.param1 = num;
+                deployItemInfo.param3 = npcId;
+                deployItemInfo.param1 = npcId;
                 EventManager.Send(EventEnum.AutoTaskStart, deployItemInfo);
             }
             else if (3 == data.OpenFunType)
@@ -52,14 +52,14 @@ public class DailyActivity21VO : DailyActivityVO
             {
                 // Type 4 expects "window|tab"; the tab is set before opening so the window opens
                 // on it. Fewer than two parts does nothing.
-                string[] array = data.OpenFunParam.Split(new char[]
+                string[] parts = data.OpenFunParam.Split(new char[]
 				{
 					'|'
 				});
-                if (array.Length >= 2)
+                if (parts.Length >= 2)
                 {
-                    (ViewManager.Get(array[0]) as WndBase).Tab = StringUtil.Str2Int(array[1]);
-                    UIManager.Instance.OpenWndByID(array[0]);
+                    (ViewManager.Get(parts[0]) as WndBase).Tab = StringUtil.Str2Int(parts[1]);
+                    UIManager.Instance.OpenWndByID(parts[0]);
                 }
             }
         }

@@ -160,11 +160,10 @@ public class DamageInfoItem : BaseItemView
         }
     }
 
-    private string formatDamage(double num)
+    private string formatDamage(double damage)
     {
         // Damage arrives as double and is truncated to long before formatting.
-        string value = _bagModel.ConvertCountToStringDesc((long)num);
-        return value;
+        return _bagModel.ConvertCountToStringDesc((long)damage);
     }
 
     public override void Dispose()

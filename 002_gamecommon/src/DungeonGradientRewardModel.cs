@@ -136,7 +136,7 @@ public class DungeonGradientRewardModel : ModelBase
     /// </summary>
     private bool CheckShowUI()
     {        
-        bool flag = false;
+        bool shown = false;
         //关闭全部界面
         UIManager.Instance.HideWnd<WndDungeonStarTip>();
         UIManager.Instance.HideWnd<WndDungeonGradientReward>();
@@ -146,20 +146,20 @@ public class DungeonGradientRewardModel : ModelBase
             RequestDungeonClockCount();
             UIManager.Instance.ShowWnd<WndDungeonStarTip>();
             UIManager.Instance.ShowWnd<WndDungeonGradientReward>();
-            flag = true;
+            shown = true;
         }
         else if (IsInSoulTower())
         {
             RequestDungeonClockCount();
             UIManager.Instance.ShowWnd<WndDungeonStarTip>();
-            flag = true;
+            shown = true;
         }
-        if (flag)
+        if (shown)
         {
             _isSceneLoadFinished = false;
             _isDungeonIdChanged = false;
         }
-        return flag;
+        return shown;
     }
     
     private void OnSelfPlayerCreatedHandler(object obj)
