@@ -62,9 +62,9 @@ public class EffectComponent : BehaviourComponent
 	}
 	public int CreateEffect(string path)
 	{
-		int num = _effectManager.CreateEffect(path);
-		this._effectIdMap.Add(num);
-		return num;
+		int effectId = _effectManager.CreateEffect(path);
+		this._effectIdMap.Add(effectId);
+		return effectId;
 	}
 	public void SetScale(int id, float scale)
 	{

@@ -53,14 +53,14 @@ public static class ExchangeUtil
 
         for (int i = 0; i < needItems.Count; i++)
         {
-            int num = 0;
+            int ownNum = 0;
 
             // An item that is absent counts as 0 owned. Any shortfall is appended as the pair
             // [templateId, missing], for example need 5 and own 2 gives [id, 3].
-            if (!map.TryGetValue(needItems[i][0], out num) || num < needItems[i][1])
+            if (!map.TryGetValue(needItems[i][0], out ownNum) || ownNum < needItems[i][1])
             {
                 lstItemNeedID.Add(needItems[i][0]);
-                lstItemNeedID.Add(needItems[i][1] - num);
+                lstItemNeedID.Add(needItems[i][1] - ownNum);
             }
         }
         map.Clear();
@@ -80,12 +80,12 @@ public static class ExchangeUtil
 
         for (int i = 0; i < needItems.Count; i++)
         {
-            int num = 0;
+            int ownNum = 0;
 
-            if (!map.TryGetValue(needItems[i][0], out num) || num < needItems[i][1])
+            if (!map.TryGetValue(needItems[i][0], out ownNum) || ownNum < needItems[i][1])
             {
                 lstItemNeedID.Add(needItems[i][0]);
-                lstItemNeedID.Add(needItems[i][1] - num);
+                lstItemNeedID.Add(needItems[i][1] - ownNum);
             }
         }
         map.Clear();

@@ -1306,8 +1306,7 @@ public class FashionModel : ModelBase
                         // stops for this fashion if its cost cannot be paid and moves on to the
                         // next fashion, so later colours of the same fashion are never considered.
                         // If the cost can be paid, the result is true.
-                        bool result1 = ItemUtil.ItemsEnougth(cfg.ClothCost);
-                        if (!result1)
+                        if (!ItemUtil.ItemsEnougth(cfg.ClothCost))
                         {
                             break;
                         }
@@ -1378,8 +1377,7 @@ public class FashionModel : ModelBase
                     {
                         // Same rule as for fashions: only the first locked colour of each owned
                         // weapon is checked against the bag.
-                        bool result1 = ItemUtil.ItemsEnougth(cfg.ClothCost);
-                        if (!result1)
+                        if (!ItemUtil.ItemsEnougth(cfg.ClothCost))
                         {
                             break;
                         }
@@ -1449,8 +1447,7 @@ public class FashionModel : ModelBase
                     if (!isUnLock)
                     {
                         // Same rule: only the first locked colour of each owned wing counts.
-                        bool result1 = ItemUtil.ItemsEnougth(cfg.ClothCost);
-                        if (!result1)
+                        if (!ItemUtil.ItemsEnougth(cfg.ClothCost))
                         {
                             break;
                         }
@@ -2182,8 +2179,8 @@ public class FashionModel : ModelBase
             int smallType = cfg.AppearanceId;
             int itemId = cfg.ID;
             // Items that are not owned are skipped before the more expensive full-level check.
-            int num = BagModel.NumOwn(itemId);
-            if (num > 0)
+            int ownedNum = BagModel.NumOwn(itemId);
+            if (ownedNum > 0)
             {
                 bool isFullLevel = IsTransFullLevel(bigType, smallType);
                 if (isFullLevel)

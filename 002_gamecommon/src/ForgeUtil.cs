@@ -203,10 +203,10 @@ public static class ForgeUtil
             foreach (var item in one)
             {
                 int id = item[0];
-                int num = item[1];
+                int needNum = item[1];
                 // The optional third value in a row is the bind flag, and it defaults to 0.
                 int bind = item.Count > 2 ? item[2] : 0;
-                if (BagModel.NumOwn(id, true, bind) < num)
+                if (BagModel.NumOwn(id, true, bind) < needNum)
                 {
                     count++;
                 }

@@ -70,12 +70,12 @@ public class GambleTipPanel : PanelBase
 		var configShop = ConfigManager.GetConfig<ConfigShopconfig>(ConfigManager.GetConfig<ConfigFastbuyitem>(_itemId).ShopId);
 		// Example: a price of 10 and 3 missing keys give 30; with a rate of 100 the second figure
 		// comes from 3000.
-		var num = configShop.Price * _needNum;
+		var totalPrice = configShop.Price * _needNum;
 		string numStr;
-		numStr = ModelManager.Get<BagModel>().ConvertCountToStringDesc(num * _changeRate);
+		numStr = ModelManager.Get<BagModel>().ConvertCountToStringDesc(totalPrice * _changeRate);
 		_txtContent.text = LanguageManager.GetWord(370001,
 			itemName,
-			num,
+			totalPrice,
 			_needNum,
 			numStr,
 			itemName);
