@@ -176,7 +176,7 @@ public class AttriUtil
             List<int> attri = attriList[i];
             int attriId = attri[0];
             int attriValue = attri[1];
-            AttriInfo info = attriInfolist.Find(info2 => { return info2.attriId == attriId; });
+            AttriInfo info = attriInfolist.Find(candidate => { return candidate.attriId == attriId; });
             if (info != null)
             {
                 info.attriValue += attriValue;
@@ -201,7 +201,7 @@ public class AttriUtil
         for (int i = 0; i < attriInfolist.Count; i++)
         {
             AttriInfo attriInfo = attriInfolist[i];
-            AttriInfo info = mergeAttriInfolist.Find(info2 => { return info2.attriId == attriInfo.attriId; });
+            AttriInfo info = mergeAttriInfolist.Find(candidate => { return candidate.attriId == attriInfo.attriId; });
             if (info == null)
             {
                 // Adds the same AttriInfo instance, not a copy, so later merges into the target

@@ -749,9 +749,9 @@ public class ConfigBase
 
                     tKeyDic.Add(newKey, newValue);
                 }
-                var newList1 = tKeyDic.Cast<KeyValuePair<TKey, TValue>>().ToList();
+                var pairs = tKeyDic.Cast<KeyValuePair<TKey, TValue>>().ToList();
 
-                map = newList1.ToDictionary(group => group.Key, group => group.Value);
+                map = pairs.ToDictionary(group => group.Key, group => group.Value);
             }
             else if(!CfgLanguageKey&&CfgLanguageValue)
             {
@@ -766,9 +766,9 @@ public class ConfigBase
                     }
                     tKeyDic.Add(newKey, newValue);
                 }
-                var newList1 = tKeyDic.Cast<KeyValuePair<TKey, TValue>>().ToList();
+                var pairs = tKeyDic.Cast<KeyValuePair<TKey, TValue>>().ToList();
 
-                map = newList1.ToDictionary(group => group.Key, group => group.Value);
+                map = pairs.ToDictionary(group => group.Key, group => group.Value);
             }
             else
             {
@@ -787,9 +787,9 @@ public class ConfigBase
                     }
                     tKeyDic.Add(newKey, newValue);
                 }
-                var newList1 = tKeyDic.Cast<KeyValuePair<TKey, TValue>>().ToList();
+                var pairs = tKeyDic.Cast<KeyValuePair<TKey, TValue>>().ToList();
 
-                map = newList1.ToDictionary(group => group.Key, group => group.Value);
+                map = pairs.ToDictionary(group => group.Key, group => group.Value);
             }          
         }
 

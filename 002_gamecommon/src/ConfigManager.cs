@@ -247,10 +247,10 @@ public class ConfigManager
         Dictionary<int, ConfigBase> dic = null;
         if (!_map.ContainsKey(configNameHashCode))
         {
-            ConfigSerializedObj cso1 = new ConfigSerializedObj();
+            ConfigSerializedObj serializedObj = new ConfigSerializedObj();
             dic = new Dictionary<int, ConfigBase>();
-            cso1._map = dic;
-            _map.Add(configNameHashCode, cso1);
+            serializedObj._map = dic;
+            _map.Add(configNameHashCode, serializedObj);
         }
         else
         {

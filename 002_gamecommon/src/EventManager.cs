@@ -129,10 +129,10 @@ public class EventManager
                 if (_map.ContainsKey(key))
                 {
                     HashSet<Action<object>> set = _map[key];
-                    var it1 = set.GetEnumerator();
-                    while (it1.MoveNext())
+                    var callbackIt = set.GetEnumerator();
+                    while (callbackIt.MoveNext())
                     {
-                        _tmpPostCallbackList.Add(it1.Current);
+                        _tmpPostCallbackList.Add(callbackIt.Current);
                     }
                     List<object> lst = it.Current.Value;
                     for (int i = 0; i < lst.Count; i++)
