@@ -127,11 +127,11 @@ public class BlackListPanel
         UIManager.Instance.GetWndIntance<WndNumKeyboard>().Show(NumberClickCallback, ResetCallback);
     }
 
-    private void NumberClickCallback(int num)
+    private void NumberClickCallback(int digit)
     {
         // Digits are appended as text, so the ID keeps any leading zeros and has no length limit
         // here.
-        _inputIDText.text += num.ToString();
+        _inputIDText.text += digit.ToString();
 
     }
 

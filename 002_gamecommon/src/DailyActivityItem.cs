@@ -389,8 +389,8 @@ public class DailyActivityItem {
             item = allDailCfg[i] as ConfigVigorachieveconfig;
             if (item.IsShow == 1 && item.ActivityId == actId)
             {
-                object temp2 = temp != null ? temp.GetValue(item.VigorType) : 0;      // 该玩家已做次数
-                int playerCircle = temp2 == null ? 0 : (int)temp2;
+                object doneValue = temp != null ? temp.GetValue(item.VigorType) : 0;      // 该玩家已做次数
+                int playerCircle = doneValue == null ? 0 : (int)doneValue;
                 int maxCircle = item.Times + ModelManager.Get<VIPModel>().GetAcitivityMaxVipBuyTime(actId);
                 int totalValue = item.DailyActivityValue * maxCircle;     // 总的活跃度
                 // Done runs are capped at the max, e.g. Times 3 + VIP 1 = 4 runs at 10 points

@@ -68,8 +68,7 @@ public class DionysiaGuildManorView : DionysiaBaseSubView
         // Index maps straight into RewardList; item count is set from that list's Count when the
         // update event arrives.
         var configGuildManor = _dionysiaModel.GuildManorHelper.RewardList[index];
-        RewardItem item1 = _showItemDic[trans];
-        item1.SetData(configGuildManor);
+        _showItemDic[trans].SetData(configGuildManor);
     }
     #region 公会庄园
 

@@ -29,8 +29,8 @@ public class ExchangeMsg : ModelBase
         List<List<int>> needList = StringUtil.FormatStr2Int2D(needStr);
         ConfigItemBase configItemBase = ConfigManager.GetConfig<ConfigItemBase>(needList[0][0]);
         string needName = configItemBase.ItemName;
-        ItemRoom room2 = ModelManager.Get<BagModel>().GetRoom(1);
-        int hasCount = room2.NumOf(needList[0][0]);
+        ItemRoom bagRoom = ModelManager.Get<BagModel>().GetRoom(1);
+        int hasCount = bagRoom.NumOf(needList[0][0]);
         // Total cost scales with the count, e.g. 50 per exchange × 3 = 150 needed.
         int singleUseDiamondNum = needList[0][1] * exchangeCount;
         // When short, a tip is shown and the market selection is set to the cost item. No request

@@ -563,25 +563,25 @@ public class FightFigureInfo : RecycleStructData {
 			}
 		}
 
-		Shadow shadow1 = null;
+		Shadow disabledShadow = null;
 		if (null != data && null != data.shadow)
 		{
-			shadow1 = data.shadow;
+			disabledShadow = data.shadow;
 		}
 		else if (hasInPrefab)
 		{
-			shadow1 = go.GetComponent<Shadow>();
+			disabledShadow = go.GetComponent<Shadow>();
 		}
 		else 
 		{
-			shadow1 = go.AddComponent<Shadow>();
+			disabledShadow = go.AddComponent<Shadow>();
 		}
 		if( null != data ) {
-			data.shadow = shadow1;
+			data.shadow = disabledShadow;
 		}
-		if (null != shadow1)
+		if (null != disabledShadow)
 		{
-			shadow1.enabled = false;
+			disabledShadow.enabled = false;
 		}
 	}
 	

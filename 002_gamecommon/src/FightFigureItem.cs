@@ -222,16 +222,16 @@ public class FightFigureItem
 		TweenScale ts = null;
 		// Reuses TweenScale components already on a pooled object before adding new ones, so
 		// components don't pile up across reuses.
-		TweenScale[] ts2 = go.GetComponents<TweenScale>();
+		TweenScale[] existingScales = go.GetComponents<TweenScale>();
 		if (0 != tweenScales.Count)
 		{
 			ts = tweenScales[0];
 		}
 		else
 		{
-			if (ts2.Length >= 1)
+			if (existingScales.Length >= 1)
 			{
-				ts = ts2[0];
+				ts = existingScales[0];
 			}
 			else
 			{
@@ -258,9 +258,9 @@ public class FightFigureItem
 		}
 		else
 		{
-			if (ts2.Length >= 2)
+			if (existingScales.Length >= 2)
 			{
-				ts = ts2[1];
+				ts = existingScales[1];
 			}
 			else
 			{

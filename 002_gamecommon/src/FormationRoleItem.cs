@@ -67,8 +67,8 @@ public class FormationRoleItem : BaseFormationItem
         // battle mark. Otherwise the head comes from the career config by model id.
         if (_teamData.attendant_templateid > 0)
         {
-            var config1 = ConfigManager.GetConfig<ConfigMonster>(_teamData.attendant_templateid);
-            _id = config1.ResID;
+            var monsterConfig = ConfigManager.GetConfig<ConfigMonster>(_teamData.attendant_templateid);
+            _id = monsterConfig.ResID;
 
             _isBattle.gameObject.SetActive(true);
         }

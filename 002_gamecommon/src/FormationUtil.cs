@@ -26,11 +26,11 @@ public class FormationUtil
     public static string GetRelativeString(int type, int selfFormationId, int otherFormationId)
     {
         string str = string.Empty;
-        ConfigFormationconfig data = ConfigManager.GetConfig<ConfigFormationconfig>(selfFormationId);
-        ConfigFormationconfig data2 = ConfigManager.GetConfig<ConfigFormationconfig>(otherFormationId);
+        ConfigFormationconfig selfConfig = ConfigManager.GetConfig<ConfigFormationconfig>(selfFormationId);
+        ConfigFormationconfig otherConfig = ConfigManager.GetConfig<ConfigFormationconfig>(otherFormationId);
 
-        String First = data.Name;
-        String Last = data2.Name;
+        String First = selfConfig.Name;
+        String Last = otherConfig.Name;
         if (type == (int)Relative.Sub)
         {
             str = LanguageManager.GetWord(1000851) + First + "VS" + Last;
