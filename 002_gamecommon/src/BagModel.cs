@@ -191,14 +191,14 @@ public class BagModel : ModelBase
     /// <summary>
     /// 仓库
     /// </summary>
-    public ItemRoom Warehouse { get { return GetRoom(2); } }
+    public ItemRoom Warehouse { get { return GetRoom(ModelConst.Room_Type_Storage); } }
 
     /// <summary>
     /// 主背包
     /// </summary>
     public ItemRoom Pack { get { return GetRoom(ModelConst.Room_Type_Bag); } }
 
-    public ItemEquipRoom Equip { get { return GetRoom(3) as ItemEquipRoom; } }
+    public ItemEquipRoom Equip { get { return GetRoom(ModelConst.Room_Type_EquipBag) as ItemEquipRoom; } }
 
     /// <summary>
     /// 家族仓库

@@ -181,7 +181,7 @@ public partial class ChaoticEfficView
             }
 
             // 保存道具 item 属性
-            _info = _bagModel.GetRoom(1).GetItemsByID(data.ID);
+            _info = _bagModel.GetRoom(ModelConst.Room_Type_Bag).GetItemsByID(data.ID);
             _data = data;
 
             _name.text = data.ItemName;

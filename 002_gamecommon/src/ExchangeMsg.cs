@@ -29,7 +29,7 @@ public class ExchangeMsg : ModelBase
         List<List<int>> needList = StringUtil.FormatStr2Int2D(needStr);
         ConfigItemBase configItemBase = ConfigManager.GetConfig<ConfigItemBase>(needList[0][0]);
         string needName = configItemBase.ItemName;
-        ItemRoom bagRoom = ModelManager.Get<BagModel>().GetRoom(1);
+        ItemRoom bagRoom = ModelManager.Get<BagModel>().GetRoom(ModelConst.Room_Type_Bag);
         int hasCount = bagRoom.NumOf(needList[0][0]);
         // Total cost scales with the count, e.g. 50 per exchange × 3 = 150 needed.
         int singleUseDiamondNum = needList[0][1] * exchangeCount;

@@ -66,7 +66,7 @@ public class FormationModel : ModelBase
                 }
             }
             var bagModel = ModelManager.Get<BagModel>();
-            var itemRoom = bagModel.GetRoom(1);
+            var itemRoom = bagModel.GetRoom(ModelConst.Room_Type_Bag);
             var _item = new FormationAddExpUseItem();
             _item.item_id = itemId;
             _item.num = 1;
