@@ -280,13 +280,13 @@ public class AuctionView : BaseStallNewView
 
     private void OpenAddGoldMoneyView(GameObject go)
     {
-        BuyUtil.GuildToGetCoin(1);
+        BuyUtil.GuildToGetCoin((int)eCurrencyID.YuanBao);
 
     }
 
     private void OpenAddYuanBaoView(GameObject go)
     {
-        BuyUtil.GuildToGetCoin(1);
+        BuyUtil.GuildToGetCoin((int)eCurrencyID.YuanBao);
     }
 
     private void OnAuctionRefreshCurrentList(object obj)

@@ -226,9 +226,9 @@ public class BigDipperSubStrengthView : BaseSubView
             {
                 // Select-all skips quality 5 and above, and quality 4 equipment with three extend
                 // attributes, so the most valuable items are never consumed by select-all.
-                if (itemList[i].ItemConfig.Quality < 5)
+                if (itemList[i].ItemConfig.Quality < Quality.Gold)
                 {
-                    if (itemList[i].ItemConfig.Quality == 4 &&
+                    if (itemList[i].ItemConfig.Quality == Quality.Orangle &&
                         itemList[i].EquipConfig != null && itemList[i].EquipConfig.ExtendAttrNum == 3)
                     { }
                     else
@@ -867,7 +867,7 @@ public class BigDipperSubStrengthView : BaseSubView
             {
                 if (vo.IsEquipment)
                 {
-                    if (vo.ItemConfig.Quality >= 4)
+                    if (vo.ItemConfig.Quality >= Quality.Orangle)
                     {
                         hasHighQualityEquip = true;
                     }
@@ -887,7 +887,7 @@ public class BigDipperSubStrengthView : BaseSubView
 
                 // Money type 1 is checked against the same rounded-up cost shown in the gold text.
                 // When there are not enough diamonds, nothing is sent and the selection is kept.
-                if (stoneNum <= bagModel.OwnMoney(1))
+                if (stoneNum <= bagModel.OwnMoney((int)MONEY_TYPE.MONEY_TYPE_YUANBAO))
                 {
                     model.RequestStrengthEquip(vo.OwnerId, vo.EquipConfig.PartType, _doubleExp.IsOn, _selectItemList);
                     // The selection is cleared right after the request is sent, without waiting

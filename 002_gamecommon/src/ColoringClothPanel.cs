@@ -103,7 +103,7 @@ public class ColoringClothPanel
         // reads as owned money.
         Add._onClick = g =>
         {
-            BuyUtil.GuildToGetCoin(3);
+            BuyUtil.GuildToGetCoin((int)eCurrencyID.Sliver);
         };
     }
 

@@ -124,7 +124,7 @@ public class ColoringHairAndWearPanel
         var Add = UIButton.Get(btnAskGo);
         Add._onClick = g =>
         {
-            BuyUtil.GuildToGetCoin(3);
+            BuyUtil.GuildToGetCoin((int)eCurrencyID.Sliver);
         };
     }
 
@@ -155,7 +155,7 @@ public class ColoringHairAndWearPanel
     {
         if (_gameObject != null && _isVisible)
         {
-            _txtOwn.text = _bagModel.OwnMoney(3).ToString();
+            _txtOwn.text = _bagModel.OwnMoney((int)MONEY_TYPE.MONEY_TYPE_COIN).ToString();
         }
     }
 
@@ -376,7 +376,7 @@ public class ColoringHairAndWearPanel
 
         // Money type 3 is checked here even though UpdateView shows the configured type's cost and
         // icon.
-        int ownMoney = _bagModel.OwnMoney(3);
+        int ownMoney = _bagModel.OwnMoney((int)MONEY_TYPE.MONEY_TYPE_COIN);
         if (ownMoney < _needMoney)
         {
             //金币不足

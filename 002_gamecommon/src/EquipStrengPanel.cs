@@ -247,7 +247,7 @@ public class EquipStrengPanel : EquipSubView
         _addMoneyBtn = UGUITools.GetComponent<Button>(_needPanel, "addBtn");
         _addMoneyBtn.onClick.AddListener(() =>
         {
-            BuyUtil.GuildToGetCoin( 3 ,false);
+            BuyUtil.GuildToGetCoin( (int)eCurrencyID.Sliver ,false);
         });
 
         _oneKeyStrengBtn = UGUITools.GetComponent<Button>(_needPanel, "oneKeyBtn");
