@@ -90,8 +90,8 @@ public class BaseExtentionWnd {
 
     protected virtual void CreatePageTag(int count) {
         for (int i = 0; i < count; i ++) {
-            GameObject obj = UGUITools.AddChild(_pageGridGo, _pageTagGo);
-            UIBlendColor blend = obj.AddComponent<UIBlendColor>();
+            GameObject tagGo = UGUITools.AddChild(_pageGridGo, _pageTagGo);
+            UIBlendColor blend = tagGo.AddComponent<UIBlendColor>();
             blend.blendMode = UIBlendColor.BLEND_MODE.Override;
             blend.color = Color.white;
             _blendColor.Add(blend);

@@ -72,8 +72,8 @@ public class ChatAchieveWnd : BaseExtentionWnd
         // Starts at the existing count so repeated refreshes add only the missing dots and never
         // duplicate them.
         for (int i = _blendColor.Count; i < count; i ++) {
-            GameObject obj = UGUITools.AddChild(_pageGridGo, _pageTagGo);
-            UIBlendColor blend = obj.AddComponent<UIBlendColor>();
+            GameObject tagGo = UGUITools.AddChild(_pageGridGo, _pageTagGo);
+            UIBlendColor blend = tagGo.AddComponent<UIBlendColor>();
             blend.blendMode = UIBlendColor.BLEND_MODE.Override;
             blend.color = Color.white;
             _blendColor.Add(blend);

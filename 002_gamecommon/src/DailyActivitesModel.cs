@@ -688,8 +688,7 @@ public class DailyActivitesModel : ModelBase
         List<string> temp = new List<string>();
         foreach (int key in dailyActivityState.Keys)
         {
-            bool stemp = GetActState(key);
-            if (stemp)
+            if (GetActState(key))
             {
                 ConfigDailyactivites config = ConfigManager.GetConfig<ConfigDailyactivites>(key);
                 if (config != null &&!IsNotShowRed(key))
