@@ -34,7 +34,7 @@ public class ArtifactFingerItem : UIScrollItem
     /// <summary>
     /// 设置选中
     /// </summary>
-    /// <param name="flag"></param>
+    /// <param name="selected"></param>
     public void SetSelect(bool selected)
     {
         _isSelect = selected;
