@@ -26,10 +26,10 @@ namespace BRIBETEC.UI
 
             _imgCheckMark = gameObject.Search<Image>("checkmark");
 
-            var gmd = gameObject.Search("Text");
-            if (gmd)
+            var textTransform = gameObject.Search("Text");
+            if (textTransform)
             {
-                _txtCheckMarkInfo = gmd.Search<Text>();
+                _txtCheckMarkInfo = textTransform.Search<Text>();
             }
 
             // Flips, then reports the new value. Setting IsOn from code does not report.

@@ -218,12 +218,12 @@ namespace BRIBETEC.UI
         /// <summary>
         /// 设置图标操作状态
         /// </summary>
-        /// <param name="flag">状态 ：0 - 无状态 1 - 已禁用 2 - 已上架  3 - 已下架</param>
-        public void SetIconOperateState(int flag)
+        /// <param name="state">状态 ：0 - 无状态 1 - 已禁用 2 - 已上架  3 - 已下架</param>
+        public void SetIconOperateState(int state)
         {
-            // Flag 0 hides the badge without releasing its bundle reference; a later non-zero flag
+            // State 0 hides the badge without releasing its bundle reference; a later non-zero state
             // shows it again.
-            if (flag == 0)
+            if (state == 0)
             {
                 if (_imgOperateState != null)
                 {
@@ -247,9 +247,9 @@ namespace BRIBETEC.UI
                 _imgOperateState.rectTransform.anchoredPosition = new Vector2(-5, 10);
                 _imgOperateState.raycastTarget = false;
             }
-            // flag maps to _stateNames by flag - 1: 1 gives "common_forbid", 2 "common_greenUp", 3
+            // state maps to _stateNames by state - 1: 1 gives "common_forbid", 2 "common_greenUp", 3
             // "common_redDown". Values above 3 or below 0 index out of range.
-            string stateImgName = _stateNames[flag - 1];
+            string stateImgName = _stateNames[state - 1];
             _imgOperateState.SetActive(true);
             UpdateResourceRef(ref _operateName, "ui/common");
             _imgOperateState.SetImage("ui/common", stateImgName, true);
@@ -364,10 +364,10 @@ namespace BRIBETEC.UI
         /// <summary>
         /// 碎片显隐
         /// </summary>
-        /// <param name="flag"></param>
-        public void SetFragmentVisible(bool flag)
+        /// <param name="visible"></param>
+        public void SetFragmentVisible(bool visible)
         {
-            if (flag)
+            if (visible)
             {
                 if (this._fragmentPanel == null)
                 {

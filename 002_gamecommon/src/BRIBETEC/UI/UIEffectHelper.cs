@@ -48,9 +48,9 @@ namespace BRIBETEC.UI
                 return;
             }
 
-            bool flag;
+            bool isLoading;
             // Repeat requests while a load is pending are dropped, and their callbacks never fire.
-            if (_effectLoadingDic.TryGetValue(path, out flag) && flag)
+            if (_effectLoadingDic.TryGetValue(path, out isLoading) && isLoading)
             {
                 return;
             }

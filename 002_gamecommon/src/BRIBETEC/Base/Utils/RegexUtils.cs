@@ -45,14 +45,14 @@ namespace BRIBETEC.Base.Utils
         public static int GetMatchTimes(string str, string key)
         {
             var regex = new Regex(key);
-            int num = 0;
+            int count = 0;
             var enumerator = regex.Matches(str).GetEnumerator();
             while (enumerator.MoveNext())
             {
                 if (enumerator.Current != null)
-                    num++;
+                    count++;
             }
-            return num;
+            return count;
         }
 
 
@@ -88,16 +88,16 @@ namespace BRIBETEC.Base.Utils
         /// </summary>
         public static int GetStringAbsoluteWidth(UnityEngine.Font font, string str, int fontSize)
         {
-            int num = 0;
+            int width = 0;
             // Glyphs must be in the font texture before GetCharacterInfo can report them.
             font.RequestCharactersInTexture(str, fontSize);
             UnityEngine.CharacterInfo characterInfo;
             foreach (var c in str.ToCharArray())
             {
                 font.GetCharacterInfo(c, out characterInfo, fontSize);
-                num += characterInfo.advance;
+                width += characterInfo.advance;
             }
-            return num;
+            return width;
         }
     }
 }

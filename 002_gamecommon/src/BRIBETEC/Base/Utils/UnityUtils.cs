@@ -111,8 +111,8 @@ namespace BRIBETEC.Base.Utils
                 ThrowHelper.Throw(ExceptionType.NullReference, "seed of Search can not be null!");
                 return null;
             }
-            var obj = gameObject.transform.Search(names);
-            return obj != null ? obj.GetComponent<T>() : null;
+            var found = gameObject.transform.Search(names);
+            return found != null ? found.GetComponent<T>() : null;
         }
 
         public static T Search<T>(this Transform transform, params string[] names) where T : Component
@@ -122,8 +122,8 @@ namespace BRIBETEC.Base.Utils
                 ThrowHelper.Throw(ExceptionType.NullReference, "seed of Search can not be null!");
                 return null;
             }
-            var obj = transform.Search(names);
-            return obj != null ? obj.GetComponent<T>() : null;
+            var found = transform.Search(names);
+            return found != null ? found.GetComponent<T>() : null;
         }
 
         public static T Search<T>(this Component component, params string[] names) where T : Component
@@ -133,8 +133,8 @@ namespace BRIBETEC.Base.Utils
                 ThrowHelper.Throw(ExceptionType.NullReference, "seed of Search can not be null!");
                 return null;
             } 
-            var obj = component.Search(names);
-            return obj != null ? obj.GetComponent<T>() : null;
+            var found = component.Search(names);
+            return found != null ? found.GetComponent<T>() : null;
         }
 
         public static T SearchIncludeChildren<T>(this GameObject gameObject, params string[] names) where T : Component
@@ -144,8 +144,8 @@ namespace BRIBETEC.Base.Utils
                 ThrowHelper.Throw(ExceptionType.NullReference, "seed of Search can not be null!");
                 return null;
             }
-            var obj = gameObject.SearchIncludeChildren(names);
-            return obj != null ? obj.GetComponent<T>() : null;
+            var found = gameObject.SearchIncludeChildren(names);
+            return found != null ? found.GetComponent<T>() : null;
         }
 
         public static T SearchIncludeChildren<T>(this Transform transform, params string[] names) where T : Component
@@ -155,8 +155,8 @@ namespace BRIBETEC.Base.Utils
                 ThrowHelper.Throw(ExceptionType.NullReference, "seed of Search can not be null!");
                 return null;
             }
-            var obj = transform.SearchIncludeChildren(names);
-            return obj != null ? obj.GetComponent<T>() : null;
+            var found = transform.SearchIncludeChildren(names);
+            return found != null ? found.GetComponent<T>() : null;
         }
 
         public static T SearchIncludeChildren<T>(this Component component, params string[] names) where T : Component
@@ -166,8 +166,8 @@ namespace BRIBETEC.Base.Utils
                 ThrowHelper.Throw(ExceptionType.NullReference, "seed of Search can not be null!");
                 return null;
             }
-            var obj = component.SearchIncludeChildren(names);
-            return obj != null ? obj.GetComponent<T>() : null;
+            var found = component.SearchIncludeChildren(names);
+            return found != null ? found.GetComponent<T>() : null;
         }
 
         static System.Collections.Generic.IEnumerable<Transform> Enumerate(this Component component)
@@ -175,9 +175,9 @@ namespace BRIBETEC.Base.Utils
             return component.transform.Cast<Transform>();
         }
 
-        static System.Collections.Generic.IEnumerable<Transform> Enumerate(this GameObject component)
+        static System.Collections.Generic.IEnumerable<Transform> Enumerate(this GameObject gameObject)
         {
-            return component.transform.Cast<Transform>();
+            return gameObject.transform.Cast<Transform>();
         }
 
         static System.Collections.Generic.IEnumerable<Transform> Children(this Component transform)
