@@ -149,7 +149,7 @@ namespace NewBieGuide
 						_conditionsList.Add(condition);
 						// Event 0 is treated as "no event", so that condition can only be checked
 						// on a direct recheck, never on an event.
-						if (condition.eventEnum != 0 && !this._eventsets.Contains(condition.eventEnum))
+						if (condition.eventEnum != EventEnum.None && !this._eventsets.Contains(condition.eventEnum))
 						{
 							this._eventsets.Add(condition.eventEnum);
 						}

@@ -252,8 +252,7 @@ namespace NewBieGuide
         public override bool Check()
         {
             string moduleName = conditionParam[0];
-            bool result = !SceneControl.IsInBattleScene && OpenFunctionUIManager.Instance.hadOpenedFunction.Contains(moduleName);
-            return result;
+            return !SceneControl.IsInBattleScene && OpenFunctionUIManager.Instance.hadOpenedFunction.Contains(moduleName);
         }
     }
     /// <summary>
