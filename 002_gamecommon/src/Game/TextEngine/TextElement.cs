@@ -181,7 +181,6 @@ namespace Game.TextEngine
 
         private bool IsLineBreak(int index)
         {
-            string str = Content.Substring(index, 1);
             if (Content.Substring(index, 1) == "|")
             {
                 return true;

@@ -443,15 +443,15 @@ namespace ProtoBuf.Net
                     {
                         IntPtr len;
                         IntPtr buffer = LuaDLL.lua_tolstring(L, -1, out len);
-                        int clen = len.ToInt32();
+                        int byteCount = len.ToInt32();
                         // An empty or non-string value writes nothing, so the receiver sees the
                         // field as absent rather than empty.
-                        if (clen > 0)
+                        if (byteCount > 0)
                         {
-                            byte[] cs = new byte[clen];
-                            Marshal.Copy(buffer, cs, 0, clen);
+                            byte[] bytes = new byte[byteCount];
+                            Marshal.Copy(buffer, bytes, 0, byteCount);
                             ProtoWriter.WriteFieldHeader(fieldId, WireType.String, mWriter);
-                            ProtoWriter.WriteBytes(cs, mWriter);
+                            ProtoWriter.WriteBytes(bytes, mWriter);
                         }
                     }
                     break;
