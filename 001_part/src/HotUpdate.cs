@@ -248,10 +248,10 @@ public class HotUpdate
             string ver = "";
             if (PluginsDefine._isAndroid && PluginsDefineExt._isReviewVer)
             {
-                string flag = PluginsDefineExt._packageFlag + "_review";
-                if (_verInfoMap.ContainsKey(flag))
+                string reviewPackageFlag = PluginsDefineExt._packageFlag + "_review";
+                if (_verInfoMap.ContainsKey(reviewPackageFlag))
                 {
-                    ver = _verInfoMap[flag];
+                    ver = _verInfoMap[reviewPackageFlag];
                 }
                 else
                 {
