@@ -7,7 +7,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 16-25 from the entered world: equipment, refine, gems, holy gear, pets, mount gear, partners and
+/// <summary>The jobs from the entered world: equipment, refine, gems, holy gear, pets, mount gear, partners and
 /// formation, wings and fashion, runes, growth systems. The test plays the game server.</summary>
 public class GearAndGrowthJobsTests
 {

@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using Xunit;
 
-// Jobs 46-53 from the entered world (World): the server's message in, the model holding it, the job's request out.
+// The pastime and system jobs from the entered world (World): the server's message in, the model holding it, the job's request out.
 public class PastimeAndSystemJobsTests : IDisposable
 {
     // A handler that throws is only logged as an error by the router: each test fails on one.

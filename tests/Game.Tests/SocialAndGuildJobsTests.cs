@@ -4,7 +4,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 6-13 from the entered world: chat, friends and moments, mail, team, guild core, guild boss, guild siege,
+// The jobs from the entered world: chat, friends and moments, mail, team, guild core, guild boss, guild siege,
 // guild manor. The test plays the game server (World).
 public class SocialAndGuildJobsTests
 {

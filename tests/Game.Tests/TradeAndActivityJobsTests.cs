@@ -5,7 +5,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 27-35 from the entered world, the test playing the game server: request-buy, stall and market, daily recharge and the
+// The jobs from the entered world, the test playing the game server: request-buy, stall and market, daily recharge and the
 // SDK recharge, three-reward, daily activities, common activities, lottery, Christmas and proposal. Each test: the
 // server's message in and the model holding it, the job's window showing it, the window's request out and the
 // server's answer taken in.
