@@ -4,13 +4,13 @@ using System.Collections.Generic;
 static partial class WindowRecipes
 {
     // How the game's callers show these windows (window class name → what to do before/instead of setting visible).
-    static partial void Add_wa(Dictionary<string, Action<World>> r)
+    static partial void Add_wa(Dictionary<string, Action<World>> recipes)
     {
-        r["WndAlertWithItem"] = w => Call(w, "WndAlertWithItem", "Show", new int[0], new int[0], 0, 0, "", (Action)null);
-        r["WndGetSkill"] = w => Call(w, "WndGetSkill", "Show", 1);
-        r["WndGodBookSuc"] = w => Call(w, "WndGodBookSuc", "Show", 1);
-        r["WndFightFailed"] = w => Call(w, "WndFightFailed", "Show", 1, true);
+        recipes["WndAlertWithItem"] = w => Call(w, "WndAlertWithItem", "Show", new int[0], new int[0], 0, 0, "", (Action)null);
+        recipes["WndGetSkill"] = w => Call(w, "WndGetSkill", "Show", 1);
+        recipes["WndGodBookSuc"] = w => Call(w, "WndGodBookSuc", "Show", 1);
+        recipes["WndFightFailed"] = w => Call(w, "WndFightFailed", "Show", 1, true);
         // TowerDemonModel, on the server's fight result: won (0), the floor with its items.
-        r["WndFightSuc"] = w => { dynamic won = w.Msg("MsgTowerDemonFightResult"); won.tower_num = 1; w.Reply(won); };
+        recipes["WndFightSuc"] = w => { dynamic won = w.Msg("MsgTowerDemonFightResult"); won.tower_num = 1; w.Reply(won); };
     }
 }

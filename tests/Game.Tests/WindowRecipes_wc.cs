@@ -6,10 +6,10 @@ using UnityEngine;
 static partial class WindowRecipes
 {
     // How the game's callers show these windows (window class name → what to do before/instead of setting visible).
-    static partial void Add_wc(Dictionary<string, Action<World>> r)
+    static partial void Add_wc(Dictionary<string, Action<World>> recipes)
     {
         // BagModel, on the server's added items: each item queued; the window opens itself on its next update.
-        r["WndGetNewItem"] = w =>
+        recipes["WndGetNewItem"] = w =>
         {
             dynamic added = w.Msg("MsgAddItemRep");
             dynamic item = w.Msg("MsgItemInfo");
@@ -19,16 +19,16 @@ static partial class WindowRecipes
             w.Reply(added);
         };
         // The pet's life event (a percentage): under 20 the warning frame opens.
-        r["WndWarnHp"] = w => Send_wc(w, "OnChangeMyPetLife", 10f);
+        recipes["WndWarnHp"] = w => Send_wc(w, "OnChangeMyPetLife", 10f);
         // WndMail, FriendChatView and the other menus: the data, the buttons and the place.
-        r["WndButtonsMenu"] = w =>
+        recipes["WndButtonsMenu"] = w =>
         {
             dynamic buttons = Activator.CreateInstance(typeof(List<>).MakeGenericType(w.Type("MenuBtnInfo")));
             buttons.Add(w.New("MenuBtnInfo"));
             w.View("WndButtonsMenu").Show(null, buttons, 0f, 0f, false, false, null);
         };
         // FriendModel, on the server's received gifts: the gift event opens the quick icon.
-        r["WndQuickIcon"] = w =>
+        recipes["WndQuickIcon"] = w =>
         {
             dynamic gifts = w.Msg("MsgRecevieGiftResponse");
             dynamic gift = w.Msg("RecevieGift");
@@ -37,21 +37,21 @@ static partial class WindowRecipes
             w.Reply(gifts);
         };
         // WndSetting, WndQuickUseItem and the item tip's menu: the item to use.
-        r["WndBatchUse"] = w => w.View("WndBatchUse").Show((dynamic)ItemInCell(w, "ItemInfo", 20001), null);
+        recipes["WndBatchUse"] = w => w.View("WndBatchUse").Show((dynamic)ItemInCell(w, "ItemInfo", 20001), null);
         // EquipView, StoreItemInfoView: the item whose ways to get it show.
-        r["WndGainWay"] = w => w.View("WndGainWay").Show((dynamic)ItemInCell(w, "ItemInfo", 20001));
+        recipes["WndGainWay"] = w => w.View("WndGainWay").Show((dynamic)ItemInCell(w, "ItemInfo", 20001));
         // PopupUseItemDeployHandler: the virtual item's id.
-        r["WndCommonWithItem"] = w => w.View("WndCommonWithItem").Show(1, (dynamic)Enum.ToObject(w.Type("DisplayItemType"), 0), null);
+        recipes["WndCommonWithItem"] = w => w.View("WndCommonWithItem").Show(1, (dynamic)Enum.ToObject(w.Type("DisplayItemType"), 0), null);
         // TransferView: the luck round and the place chosen.
-        r["WndTransferTip"] = w => w.View("WndTransferTip").Show((dynamic)Enum.ToObject(w.Type("TransferTipType"), 0), 1, 1);
+        recipes["WndTransferTip"] = w => w.View("WndTransferTip").Show((dynamic)Enum.ToObject(w.Type("TransferTipType"), 0), 1, 1);
         // DailyActivityItem: the daily activity's row and the clear type.
-        r["WndClear"] = w => w.View("WndClear").Show(Config(w, "ConfigDailyactivites", 3), 0);
+        recipes["WndClear"] = w => w.View("WndClear").Show(Config(w, "ConfigDailyactivites", 3), 0);
         // BagModel, short of silver: the silver exchange.
-        r["WndMoneyChange"] = w => w.View("WndMoneyChange").Show((dynamic)Enum.ToObject(w.Type("MoneyChangeTabIndex"), 1), (dynamic)Enum.ToObject(w.Type("MoneyChangeType"), 1));
+        recipes["WndMoneyChange"] = w => w.View("WndMoneyChange").Show((dynamic)Enum.ToObject(w.Type("MoneyChangeTabIndex"), 1), (dynamic)Enum.ToObject(w.Type("MoneyChangeType"), 1));
         // The wing stone window: the currency wanted and the ones it may be exchanged from.
-        r["WndQuickMoneyExchange"] = w => w.View("WndQuickMoneyExchange").Show(19, new List<int> { 1 });
+        recipes["WndQuickMoneyExchange"] = w => w.View("WndQuickMoneyExchange").Show(19, new List<int> { 1 });
         // The item tip's sell button: the bag's item (the server's bag holding item 20001 in grid 0).
-        r["WndSell"] = w =>
+        recipes["WndSell"] = w =>
         {
             dynamic bag = w.Model("BagModel");
             GearAndGrowthJobsTests.BagGrid(w, 0, 20001, 1);
@@ -59,7 +59,7 @@ static partial class WindowRecipes
             w.View("WndSell").Show(bag.Pack.GetItem(0));
         };
         // The chat, team and friend lists: the player clicked, with the other player's info the caller has.
-        r["WndRoleListMenu"] = w =>
+        recipes["WndRoleListMenu"] = w =>
         {
             dynamic data = w.New("RoleListMenuInfo");
             data.playerId = 8u;
@@ -70,7 +70,7 @@ static partial class WindowRecipes
         };
         // The main city's role head: the role's fashions as the server syncs them (player 6, fashion data 85: in use 1,
         // its list 2 holding fashion 1, the first of the career's), then the window set visible.
-        r["WndRole"] = w =>
+        recipes["WndRole"] = w =>
         {
             w.SyncSelf(Server.Field(6, Server.Field(85, Server.Cat(Server.Field(1, 1), Server.Field(2, Server.MapDelta((1, Server.Field(1, 1))))))));
             EngineLoop.Run(0.5f);
@@ -78,16 +78,16 @@ static partial class WindowRecipes
         };
         // DeployEventManager: the talk's section ids, once the server has sent the role's life (final fight attributes 7,
         // max hp 2, a double), which the main city's head shows again when the talk closes.
-        r["WndTaskTalk"] = w =>
+        recipes["WndTaskTalk"] = w =>
         {
             w.SyncSelf(Server.Field(7, Server.Cat(new byte[] { 2 << 3 | 1 }, BitConverter.GetBytes(100.0))));
             EngineLoop.Run(0.5f);
             Call(w, "WndTaskTalk", "ShowDialogById", 0, "1");
         };
         // TaskNpcTalk: the NPC and the talk's buttons (none here).
-        r["WndNpcTalk"] = w => w.View("WndNpcTalk").ShowNpcTalkByNpcID(1701, (dynamic)Activator.CreateInstance(typeof(List<>).MakeGenericType(w.Type("TalkData"))), false, "", true);
+        recipes["WndNpcTalk"] = w => w.View("WndNpcTalk").ShowNpcTalkByNpcID(1701, (dynamic)Activator.CreateInstance(typeof(List<>).MakeGenericType(w.Type("TalkData"))), false, "", true);
         // RedPackageControl: the server's notice of a full-server red packet (type 2), then its detail, which opens it.
-        r["WndDetaiWallet"] = w =>
+        recipes["WndDetaiWallet"] = w =>
         {
             dynamic show = w.Msg("RedPacketShow");
             show.packet_type = 2;
@@ -103,7 +103,7 @@ static partial class WindowRecipes
         };
         // RoleSelf, on the server's raised fight value (player 6, combat 9): the first rise opens it, once 10 s of the wall
         // clock have passed since the first scene loaded (the game's frames run on meanwhile).
-        r["WndFightValue"] = w =>
+        recipes["WndFightValue"] = w =>
         {
             FieldInfo forbid = w.Type("WndFightValue").GetField("_forbinTime", BindingFlags.NonPublic | BindingFlags.Instance);
             while (Time.realtimeSinceStartup <= (float)forbid.GetValue(w.View("WndFightValue")))
@@ -114,7 +114,7 @@ static partial class WindowRecipes
             w.SyncSelf(Server.Field(6, Server.Field(9, 1234)));
         };
         // The item tips' arrows: the items to page through and the one to start at.
-        r["WndItemCommonUse"] = w => w.View("WndItemCommonUse").ShowForTempleteId(new List<int> { 20001 }, 0);
+        recipes["WndItemCommonUse"] = w => w.View("WndItemCommonUse").ShowForTempleteId(new List<int> { 20001 }, 0);
     }
 
     /// <summary>The game's event of that name, sent with its argument (through EventManager.Send's id form).</summary>

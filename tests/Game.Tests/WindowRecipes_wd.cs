@@ -4,19 +4,19 @@ using System.Collections.Generic;
 static partial class WindowRecipes
 {
     // How the game's callers show these windows (window class name → what to do before/instead of setting visible).
-    static partial void Add_wd(Dictionary<string, Action<World>> r)
+    static partial void Add_wd(Dictionary<string, Action<World>> recipes)
     {
         // The window's own Show form (nothing else shows it): the mail to read.
-        r["WndMail"] = w => { w.View("WndMail").Info = w.New("MailItemInfo"); Show(w, "WndMail"); };
+        recipes["WndMail"] = w => { w.View("WndMail").Info = w.New("MailItemInfo"); Show(w, "WndMail"); };
         // MomentItem: a moment's photos and the one clicked.
-        r["WndPhotoShow"] = w =>
+        recipes["WndPhotoShow"] = w =>
         {
             dynamic pics = Activator.CreateInstance(typeof(List<>).MakeGenericType(w.Type("game_common.net_msg.PicData")));
             pics.Add(w.Msg("PicData"));
             w.View("WndPhotoShow").Show(pics, 0);
         };
         // InputControl, on a click over several players: the players under it (the own role standing in for them).
-        r["WndSelectMultiPlayerView"] = w =>
+        recipes["WndSelectMultiPlayerView"] = w =>
         {
             dynamic players = Activator.CreateInstance(typeof(List<>).MakeGenericType(w.Type("RolePlayerBase")));
             players.Add((dynamic)w.Static("RoleControl", "MainRole"));
@@ -24,7 +24,7 @@ static partial class WindowRecipes
             w.View("WndSelectMultiPlayerView").ShowView(players);
         };
         // MarryMainModel, once the server's fruit rewards are in: the rewards gathered.
-        r["WndMarryBlessReward"] = w =>
+        recipes["WndMarryBlessReward"] = w =>
         {
             dynamic fruit = w.Msg("FruitItem");
             fruit.item_id = 20001;
@@ -34,11 +34,11 @@ static partial class WindowRecipes
             w.View("WndMarryBlessReward").Show(fruits);
         };
         // MarryModel, on the lover's proposal: the receiver's form, which names the lover.
-        r["WndMarryLove"] = w => Engaged(w, "WndMarryLove", () => w.View("WndMarryLove").Show((dynamic)Enum.ToObject(w.Type("OpenMarryLoveType"), 1)));
+        recipes["WndMarryLove"] = w => Engaged(w, "WndMarryLove", () => w.View("WndMarryLove").Show((dynamic)Enum.ToObject(w.Type("OpenMarryLoveType"), 1)));
         // LoveControl, MarryModel: shown on the engagement, with the lover's head.
-        r["WndMarrySuc"] = w => Engaged(w, "WndMarrySuc", () => Show(w, "WndMarrySuc"));
+        recipes["WndMarrySuc"] = w => Engaged(w, "WndMarrySuc", () => Show(w, "WndMarrySuc"));
         // TeamPveWaitingModel, on the server's entry notice to a team of two: both waiting; once it shows, no team.
-        r["WndTeamPveWaiting"] = w =>
+        recipes["WndTeamPveWaiting"] = w =>
         {
             dynamic info = w.Msg("MsgTeamInfoResponse");
             info.team = w.Msg("TeamInfo");
@@ -63,7 +63,7 @@ static partial class WindowRecipes
             UnityEngine.EngineLoop.RunUntil(() => w.Model("TeamModel").teamId == 0, 10);
         };
         // WndCommonActivityLimitedTimeOffer's preview button, with the offer running: the next term and the activity.
-        r["WndPreviewNextTerm"] = w => { SendCommonActivities(w, 13); Call(w, "WndPreviewNextTerm", "ConfigParams", new object[] { new List<int> { 2, 13 }, false }); };
+        recipes["WndPreviewNextTerm"] = w => { SendCommonActivities(w, 13); Call(w, "WndPreviewNextTerm", "ConfigParams", new object[] { new List<int> { 2, 13 }, false }); };
     }
 
     /// <summary>Shows the window while the player is engaged: the server's friend list holding player 8, then the

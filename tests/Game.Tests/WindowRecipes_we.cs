@@ -7,13 +7,13 @@ using Xunit;
 static partial class WindowRecipes
 {
     // How the game's callers show these windows (window class name → what to do before/instead of setting visible).
-    static partial void Add_we(Dictionary<string, Action<World>> r)
+    static partial void Add_we(Dictionary<string, Action<World>> recipes)
     {
         // The guild window's buttons (activity, bonfire, buildings, gifts): the player is in a guild.
         foreach (string wnd in new[] { "WndGuild", "WndGuildActivation", "WndGuildBonfire", "WndGuildBuilding", "WndGuildGiftCheck", "WndGuildSendGift", "WndGuildSalary", "WndGuildShop" })
-            r[wnd] = w => { JoinGuild(w); Show(w, wnd); };
+            recipes[wnd] = w => { JoinGuild(w); Show(w, wnd); };
         // The guild window's task button, the day's activity counts known (the guild's daily task, 41).
-        r["WndGuildTask"] = w =>
+        recipes["WndGuildTask"] = w =>
         {
             JoinGuild(w);
             dynamic cnt = w.Msg("ActivityCnt");
@@ -27,7 +27,7 @@ static partial class WindowRecipes
             Show(w, "WndGuildTask");
         };
         // GuildMerageModel, on the server's merge notice: both guilds.
-        r["WndGuildMerageProto"] = w =>
+        recipes["WndGuildMerageProto"] = w =>
         {
             dynamic notice = w.Msg("MsgNoticeMergeGuild");
             notice.guild_info1 = w.Msg("MergeGuildInfo");
@@ -36,7 +36,7 @@ static partial class WindowRecipes
         };
         // GuildBossModel: the server shows the new-year boss; the panel opens on the rank that answers its request,
         // the boss's hp and time left known.
-        r["WndGuildBossDamage"] = w =>
+        recipes["WndGuildBossDamage"] = w =>
         {
             dynamic show = w.Msg("MsgShowNewYearBossRankResponse");
             show.status = 1;
@@ -47,7 +47,7 @@ static partial class WindowRecipes
             w.Reply(w.Msg("MsgNewYearBossRankResponse"));
         };
         // The member list's row: the member's menu, shown once the server's details of that player arrive.
-        r["WndGuildBtnMenu"] = w =>
+        recipes["WndGuildBtnMenu"] = w =>
         {
             JoinGuild(w);
             dynamic member = w.Model("GuildModel").GetAllMembers()[0];
@@ -59,7 +59,7 @@ static partial class WindowRecipes
         };
         // GuildEliteBattleModel, on the broadcast report: the own team's key, the reports by team, the drops, the
         // fight count and whether time ran out.
-        r["WndGuildEliteAward"] = w =>
+        recipes["WndGuildEliteAward"] = w =>
         {
             var reports = Activator.CreateInstance(typeof(Dictionary<,>).MakeGenericType(typeof(string), typeof(List<>).MakeGenericType(w.Type("game_common.net_msg.EliteRaceReportInfo"))));
             ((System.Collections.IDictionary)reports).Add("team", Activator.CreateInstance(typeof(List<>).MakeGenericType(w.Type("game_common.net_msg.EliteRaceReportInfo"))));
@@ -70,7 +70,7 @@ static partial class WindowRecipes
         // InterGuildManorControl polls every 3 s: while the manor fight is cross-server (the sign-up answer's fight type)
         // and the cross-server manor's activity (68) runs, it shows the quick entrance, otherwise it hides it. Once shown,
         // the fight type is local again: the next poll, 3 s on, hides it.
-        r["WndInterGuildManorQuickEntrance"] = w =>
+        recipes["WndInterGuildManorQuickEntrance"] = w =>
         {
             dynamic sign = w.Msg("MsgResponseIsSignManor");
             sign.fight_type = 1;
@@ -81,7 +81,7 @@ static partial class WindowRecipes
         };
         // The cross-server manor window's reward button (InterGuildManorInfoPanel), the ranking known from the server's
         // answer to that window's request: one guild with fight rights.
-        r["WndInterGuildManorReward"] = w =>
+        recipes["WndInterGuildManorReward"] = w =>
         {
             dynamic show = w.Msg("MsgResponseInterGuildManorShow");
             dynamic guild = w.Msg("GameInterManorGuild");

@@ -5,26 +5,26 @@ using System.Reflection;
 static partial class WindowRecipes
 {
     // How the game's callers show these windows (window class name → what to do before/instead of setting visible).
-    static partial void Add_wg(Dictionary<string, Action<World>> r)
+    static partial void Add_wg(Dictionary<string, Action<World>> recipes)
     {
         // The request-buy list: the request's item, count, total price and key.
-        r["WndRequestBuyTip"] = w => ShowThroughUi(w, "WndRequestBuyTip", 20005, 2, 30, "w");
+        recipes["WndRequestBuyTip"] = w => ShowThroughUi(w, "WndRequestBuyTip", 20005, 2, 30, "w");
         // The own stall's cell: its listing.
-        r["WndQuickStallView"] = w => { dynamic sale = w.Msg("StallSelfItemSyncObj"); sale.itemid = 20005; sale.num = 1; w.Type("WndQuickStallView").GetMethod("Show").Invoke(null, new object[] { sale }); };
+        recipes["WndQuickStallView"] = w => { dynamic sale = w.Msg("StallSelfItemSyncObj"); sale.itemid = 20005; sale.num = 1; w.Type("WndQuickStallView").GetMethod("Show").Invoke(null, new object[] { sale }); };
         // The stall's buy view: the listing to buy and its sub type.
-        r["WndStallBuyConfirm"] = w => { dynamic sale = w.Msg("StallItemSyncObj"); sale.itemid = 20005; sale.num = 1; w.View("WndStallBuyConfirm").Show(sale, 1); };
+        recipes["WndStallBuyConfirm"] = w => { dynamic sale = w.Msg("StallItemSyncObj"); sale.itemid = 20005; sale.num = 1; w.View("WndStallBuyConfirm").Show(sale, 1); };
         // WndGamble, short of keys: the draw and the keys lacking.
-        r["WndGambleBuyTip"] = w => w.View("WndGambleBuyTip").Show(1, 1);
+        recipes["WndGambleBuyTip"] = w => w.View("WndGambleBuyTip").Show(1, 1);
         // WndGamble, on the draw's result: the key, the keys spent, the items won and the points.
-        r["WndGambleReward"] = w => w.View("WndGambleReward").Show(20005, 1, (dynamic)Activator.CreateInstance(typeof(List<>).MakeGenericType(w.Type("game_common.net_msg.item"))), 0);
+        recipes["WndGambleReward"] = w => w.View("WndGambleReward").Show(20005, 1, (dynamic)Activator.CreateInstance(typeof(List<>).MakeGenericType(w.Type("game_common.net_msg.item"))), 0);
         // QuickUseControl, an expired timed equipment: the item.
-        r["WndFairlyTimeOut"] = w => ShowThroughUi(w, "WndFairlyTimeOut", ItemInCell(w, "ItemEquipInfo", 30001));
+        recipes["WndFairlyTimeOut"] = w => ShowThroughUi(w, "WndFairlyTimeOut", ItemInCell(w, "ItemEquipInfo", 30001));
         // ItemUseUtil, a currency box: its template's reward strings (cost currency#old#new first) and the item.
-        r["WndMoneyOpenBox"] = w => ShowThroughUi(w, "WndMoneyOpenBox", new List<string> { "1#0#0", "20005#1" }, ItemInCell(w, "ItemInfo", 20005));
+        recipes["WndMoneyOpenBox"] = w => ShowThroughUi(w, "WndMoneyOpenBox", new List<string> { "1#0#0", "20005#1" }, ItemInCell(w, "ItemInfo", 20005));
         // ItemUseUtil, a box to choose from: its template's reward strings and the item.
-        r["WndSelectOpenBox"] = w => ShowThroughUi(w, "WndSelectOpenBox", new List<string> { "20005_1_0" }, ItemInCell(w, "ItemInfo", 20005));
+        recipes["WndSelectOpenBox"] = w => ShowThroughUi(w, "WndSelectOpenBox", new List<string> { "20005_1_0" }, ItemInCell(w, "ItemInfo", 20005));
         // OfflineMsg, once the offline data has come: shown on entering.
-        r["WndOfflineResult"] = w =>
+        recipes["WndOfflineResult"] = w =>
         {
             w.Reply(w.Msg("MsgResponseOfflineData"));
             dynamic offline = w.Model("OfflineModel");
@@ -32,31 +32,31 @@ static partial class WindowRecipes
             ShowThroughUi(w, "WndOfflineResult");
         };
         // WndOpenServices and the rank activities: the rank's id.
-        r["WndOpenServicesRank"] = w => w.View("WndOpenServicesRank").Show(1);
+        recipes["WndOpenServicesRank"] = w => w.View("WndOpenServicesRank").Show(1);
         // The main city's activity button: the running activities, as the server sends them first.
-        r["WndCommonActivity"] = w =>
+        recipes["WndCommonActivity"] = w =>
         {
             SendCommonActivities(w, 1);
             w.View("WndCommonActivity").Show(false);
         };
         // WndCommonActivity, on the activity's button: its id, not merged-service.
-        r["WndCommonActivityCollect"] = w => ShowCommonActivity(w, "WndCommonActivityCollect", 5);
-        r["WndCommonActivityLogin"] = w => ShowCommonActivity(w, "WndCommonActivityLogin", 6);
-        r["WndCommonActivityRecharge"] = w => ShowCommonActivity(w, "WndCommonActivityRecharge", 4);
-        r["WndCommonActivityRank"] = w => ShowCommonActivity(w, "WndCommonActivityRank", 14);
-        r["WndCommonActivityRedPack"] = w => ShowCommonActivity(w, "WndCommonActivityRedPack", 8);
-        r["WndCommonActivityRedPackRank"] = w => ShowCommonActivity(w, "WndCommonActivityRedPackRank", 9);
-        r["WndCommonActivityNewYear"] = w => ShowCommonActivity(w, "WndCommonActivityNewYear", 10);
-        r["WndCommonActivityWordCollect"] = w => ShowCommonActivity(w, "WndCommonActivityWordCollect", 7);
-        r["WndCommonActivityLimitedTimeOffer"] = w => ShowCommonActivity(w, "WndCommonActivityLimitedTimeOffer", 13);
-        r["WndCommonActivityHigh"] = w => ShowCommonActivity(w, "WndCommonActivityHigh", 17);
-        r["WndCommonActivityType20"] = w => ShowCommonActivity(w, "WndCommonActivityType20", 20);
-        r["WndCommonActivityFriendRecall"] = w => ShowCommonActivity(w, "WndCommonActivityFriendRecall", 19);
-        r["WndCommonActivityGashapon"] = w => ShowCommonActivity(w, "WndCommonActivityGashapon", 18);
+        recipes["WndCommonActivityCollect"] = w => ShowCommonActivity(w, "WndCommonActivityCollect", 5);
+        recipes["WndCommonActivityLogin"] = w => ShowCommonActivity(w, "WndCommonActivityLogin", 6);
+        recipes["WndCommonActivityRecharge"] = w => ShowCommonActivity(w, "WndCommonActivityRecharge", 4);
+        recipes["WndCommonActivityRank"] = w => ShowCommonActivity(w, "WndCommonActivityRank", 14);
+        recipes["WndCommonActivityRedPack"] = w => ShowCommonActivity(w, "WndCommonActivityRedPack", 8);
+        recipes["WndCommonActivityRedPackRank"] = w => ShowCommonActivity(w, "WndCommonActivityRedPackRank", 9);
+        recipes["WndCommonActivityNewYear"] = w => ShowCommonActivity(w, "WndCommonActivityNewYear", 10);
+        recipes["WndCommonActivityWordCollect"] = w => ShowCommonActivity(w, "WndCommonActivityWordCollect", 7);
+        recipes["WndCommonActivityLimitedTimeOffer"] = w => ShowCommonActivity(w, "WndCommonActivityLimitedTimeOffer", 13);
+        recipes["WndCommonActivityHigh"] = w => ShowCommonActivity(w, "WndCommonActivityHigh", 17);
+        recipes["WndCommonActivityType20"] = w => ShowCommonActivity(w, "WndCommonActivityType20", 20);
+        recipes["WndCommonActivityFriendRecall"] = w => ShowCommonActivity(w, "WndCommonActivityFriendRecall", 19);
+        recipes["WndCommonActivityGashapon"] = w => ShowCommonActivity(w, "WndCommonActivityGashapon", 18);
         // WndCommonActivityGashapon's record button, with the gashapon activity running.
-        r["WndGetItemRecord"] = w => { SendCommonActivities(w, 18); ShowThroughUi(w, "WndGetItemRecord"); };
+        recipes["WndGetItemRecord"] = w => { SendCommonActivities(w, 18); ShowThroughUi(w, "WndGetItemRecord"); };
         // WndCommonActivityType20's rank button: the activity.
-        r["WndCommonActivityType20Rank"] = w =>
+        recipes["WndCommonActivityType20Rank"] = w =>
         {
             SendCommonActivities(w, 20);
             dynamic model = w.Model("CommonActivityModel");

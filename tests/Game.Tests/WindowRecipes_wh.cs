@@ -6,10 +6,10 @@ using UnityEngine.EventSystems;
 static partial class WindowRecipes
 {
     // How the game's callers show the battle windows (window class name → what to do before/instead of setting visible).
-    static partial void Add_wh(Dictionary<string, Action<World>> r)
+    static partial void Add_wh(Dictionary<string, Action<World>> recipes)
     {
         // AnswerHelp, once the help is answered: the chat entry asking for help (its reward type and puzzle id).
-        r["WndAnswerHelp"] = w =>
+        recipes["WndAnswerHelp"] = w =>
         {
             dynamic data = w.Msg("FuncChatData");
             data.paramint.Add(0);
@@ -19,7 +19,7 @@ static partial class WindowRecipes
             w.View("WndAnswerHelp").Show(info);
         };
         // SyncPvpModel, once the match's end arrives: the result window shows the model's end info, the own player in it.
-        r["WndSyncPvpResult"] = w =>
+        recipes["WndSyncPvpResult"] = w =>
         {
             dynamic end = w.Msg("MsgResponsePVPEndInfo");
             dynamic self = w.Msg("PvPTeamerScoreData");
@@ -34,30 +34,30 @@ static partial class WindowRecipes
             Show(w, "WndSyncPvpResult");
         };
         // TeamPveWaitingModel: the copy's result, whose event shows the window.
-        r["WndTeamPveResultV2"] = w =>
+        recipes["WndTeamPveResultV2"] = w =>
         {
             dynamic result = w.Msg("TeamPveResultResponse");
             result.result = 1;
             w.Reply(result);
         };
         // WorldBossMsg, once the player's death in the boss fight arrives: the handler shows the window.
-        r["WndWorldBossRelive"] = w => w.Reply(w.Msg("MsgWorldBossPlayerDead"));
+        recipes["WndWorldBossRelive"] = w => w.Reply(w.Msg("MsgWorldBossPlayerDead"));
         // WhoIsKingMsg, once the battle's start time arrives while it is ahead: the handler shows the waiting window.
-        r["WndBattleWaiting"] = w =>
+        recipes["WndBattleWaiting"] = w =>
         {
             dynamic time = w.Msg("MsgRespKingBattleTime");
             time.time = ServerTime(w) + 600;
             w.Reply(time);
         };
         // AsgardModel, once the player's death at the boss arrives: the handler shows the window with the relive time.
-        r["WndWorldBossHomeRelive"] = w =>
+        recipes["WndWorldBossHomeRelive"] = w =>
         {
             dynamic dead = w.Msg("MsgResponseAsgardBossDead");
             dead.relive_time = ServerTime(w) + 600;
             w.Reply(dead);
         };
         // WorldBossMsg, once the roll's start arrives: the handler stores the items and shows the window.
-        r["WndWorldBossRoll"] = w =>
+        recipes["WndWorldBossRoll"] = w =>
         {
             dynamic roll = w.Msg("MsgWorldBossRollStart");
             roll.roll_uid = 1u;
@@ -65,7 +65,7 @@ static partial class WindowRecipes
             w.Reply(roll);
         };
         // DungeonModel, once a new roll's broadcast arrives: the event shows the window with the roll.
-        r["WndMultiRollView"] = w =>
+        recipes["WndMultiRollView"] = w =>
         {
             dynamic rolls = w.Msg("MsgBrocastStartNewRoll");
             dynamic roll = w.Msg("NewRollInfo");
@@ -76,7 +76,7 @@ static partial class WindowRecipes
         };
         // WndRoleListMenu: the other player's id, career, level and name; the window opens when the player's MOBA
         // record the request asks for arrives.
-        r["WndMobaAchievement"] = w =>
+        recipes["WndMobaAchievement"] = w =>
         {
             w.View("WndMobaAchievement").Show(8u, 1, 1, "b");
             dynamic info = w.Msg("MsgResponseMobaPlayerInfo");
@@ -84,7 +84,7 @@ static partial class WindowRecipes
             w.Reply(info);
         };
         // BigDipperSubEquipView's bag button, on the constellation window, which selects its first constellation.
-        r["WndBigDipperBagView"] = w =>
+        recipes["WndBigDipperBagView"] = w =>
         {
             object view = w.View("WndBigDipperView");
             World.SetVisible(view, true);
@@ -93,10 +93,10 @@ static partial class WindowRecipes
             World.SetVisible(view, false);
         };
         // ItemUseUtil, the copy's deploy: the copy's daily activity id.
-        r["WndTeamCopy"] = w => Call(w, "WndTeamCopy", "Show", 3);
+        recipes["WndTeamCopy"] = w => Call(w, "WndTeamCopy", "Show", 3);
         // MasterBudoControl, loading the contest's battle scene once the match notice has named both fighters (their
         // model ids): the loading window shows them.
-        r["WndMasterBudoLoading"] = w =>
+        recipes["WndMasterBudoLoading"] = w =>
         {
             dynamic fight = w.Msg("MsgNoticeContestFight");
             fight.fight_a = Fighter(w);
@@ -107,11 +107,11 @@ static partial class WindowRecipes
             ShowThroughUi(w, "WndMasterBudoLoading");
         };
         // ItemUseUtil's deploy and the enchanting windows' get-way buttons: the tab and sub tab.
-        r["WndWorldBoss"] = w => Call(w, "WndWorldBoss", "Show", 0, 0);
+        recipes["WndWorldBoss"] = w => Call(w, "WndWorldBoss", "Show", 0, 0);
         // BossGraphPanel, a boss's card clicked: the model's illustration of that boss.
-        r["WndBossGraphDetail"] = w => w.View("WndBossGraphDetail").Show(w.Model("ShanHaiZhiModel").GetBossGraphInfoById(1));
+        recipes["WndBossGraphDetail"] = w => w.View("WndBossGraphDetail").Show(w.Model("ShanHaiZhiModel").GetBossGraphInfoById(1));
         // WhoIsKingMsg, once the fight's result arrives: the handler shows the window with it.
-        r["WndWhoIsKingResult"] = w =>
+        recipes["WndWhoIsKingResult"] = w =>
         {
             dynamic result = w.Msg("MsgKingBattleFightResult");
             result.result = 1;

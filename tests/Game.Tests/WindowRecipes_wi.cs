@@ -8,17 +8,17 @@ using UnityEngine;
 static partial class WindowRecipes
 {
     // How the game's callers show these windows (window class name → what to do before/instead of setting visible).
-    static partial void Add_wi(Dictionary<string, Action<World>> r)
+    static partial void Add_wi(Dictionary<string, Action<World>> recipes)
     {
         // CustomerServiceModel, on the server's customer service tiers: the icon and the window show the player's tier.
-        r["WndVipCustomerService"] = w => { VipTiers(w); Show(w, "WndVipCustomerService"); };
-        r["WndVipCustomerServiceIcon"] = w => { VipTiers(w); Show(w, "WndVipCustomerServiceIcon"); };
+        recipes["WndVipCustomerService"] = w => { VipTiers(w); Show(w, "WndVipCustomerService"); };
+        recipes["WndVipCustomerServiceIcon"] = w => { VipTiers(w); Show(w, "WndVipCustomerServiceIcon"); };
         // AchieveModel, when an achievement task is done: the tip names the task.
-        r["WndGetAchieve"] = w => { object m = w.Model("AchieveModel"); ((Action<int>)Delegate.CreateDelegate(typeof(Action<int>), m, "ShowAchieveTip"))(1002); };
+        recipes["WndGetAchieve"] = w => { object m = w.Model("AchieveModel"); ((Action<int>)Delegate.CreateDelegate(typeof(Action<int>), m, "ShowAchieveTip"))(1002); };
         // ShipModel, on the own boat's list asked for to open (the escort NPC, the daily activity): the window opens.
-        r["WndShipMain"] = w => w.Reply(Boat(w, 0, 2));
+        recipes["WndShipMain"] = w => w.Reply(Boat(w, 0, 2));
         // SecretAreaModel, on the roll the server broadcasts for a box's drop: the team's players roll for it.
-        r["WndSecretAreaRollView"] = w =>
+        recipes["WndSecretAreaRollView"] = w =>
         {
             dynamic self = w.Msg("TeamPlayer");
             self.playerid = World.PlayerId;
@@ -34,7 +34,7 @@ static partial class WindowRecipes
             w.Reply(roll);
         };
         // ShipLoadView, a long press on the help button of the own loading boat: the boat's items to ask friends' help for.
-        r["WndShipHelpForFriendView"] = w =>
+        recipes["WndShipHelpForFriendView"] = w =>
         {
             w.Reply(Boat(w, 1, 1));
             dynamic ship = w.Model("ShipModel");
@@ -42,7 +42,7 @@ static partial class WindowRecipes
             Show(w, "WndShipHelpForFriendView");
         };
         // ViewDailyBackItem, the give-back button of a daily activity's row: the row's missed rounds.
-        r["WndDailyBackTip"] = w =>
+        recipes["WndDailyBackTip"] = w =>
         {
             dynamic row = w.New("DailyBackItemData");
             row.activityid = 3;
@@ -51,22 +51,22 @@ static partial class WindowRecipes
             v.GetType().GetMethod("Show").Invoke(v, new[] { data });
         };
         // SingModel, on the server's competitor asked for from the contest list or the NPC: the competitor's window opens.
-        r["WndSingCampaign"] = w => { KeyData(w, 32, 0); w.Reply(SingCompetitor(w, 8, "s")); };
+        recipes["WndSingCampaign"] = w => { KeyData(w, 32, 0); w.Reply(SingCompetitor(w, 8, "s")); };
         // BeautyModel, on the server's competitor asked for from the contest list or the NPC: the competitor's window opens.
-        r["WndBeautyCampaign"] = w => w.Reply(BeautyCompetitor(w, 8, "b"));
+        recipes["WndBeautyCampaign"] = w => w.Reply(BeautyCompetitor(w, 8, "b"));
         // NewbieGuideModel, on the server's newbie state: the open guide's second step points at the selector's button.
-        r["WndNewbieGuide"] = w => { dynamic info = w.Msg("MsgCheckNewbieInfoResponse"); info.is_newbie = 1; w.Reply(info); };
+        recipes["WndNewbieGuide"] = w => { dynamic info = w.Msg("MsgCheckNewbieInfoResponse"); info.is_newbie = 1; w.Reply(info); };
         // WndSingNpcTalk, the singing contest NPC's schedule choice.
-        r["WndSingSchedule"] = w => { object v = w.View("WndSingSchedule"); ((Action)Delegate.CreateDelegate(typeof(Action), v, "ShowSing"))(); };
+        recipes["WndSingSchedule"] = w => { object v = w.View("WndSingSchedule"); ((Action)Delegate.CreateDelegate(typeof(Action), v, "ShowSing"))(); };
         // FindFaultDeployHandler, the task's spot-the-difference step: the task (none held here, so the first picture) and the picture.
-        r["WndFindFault"] = w => Call(w, "WndFindFault", "Show", 0, 1);
+        recipes["WndFindFault"] = w => Call(w, "WndFindFault", "Show", 0, 1);
         // OperateNoticeManager, on reaching a level that has a pay guide notice: the level.
-        r["WndOperateNotice"] = w => { Call(w, "WndOperateNotice", "ConfigParams", new object[] { 999 }); Show(w, "WndOperateNotice"); };
+        recipes["WndOperateNotice"] = w => { Call(w, "WndOperateNotice", "ConfigParams", new object[] { 999 }); Show(w, "WndOperateNotice"); };
         // RestModel, on the server's question of the double rest quiz: the question's event opens the window.
-        r["WndDoubleRestAnswer"] = w => { dynamic q = w.Msg("MsgResponseRestAnswerInfo"); q.question_id = 1; q.index_id = 1; w.Reply(q); };
+        recipes["WndDoubleRestAnswer"] = w => { dynamic q = w.Msg("MsgResponseRestAnswerInfo"); q.question_id = 1; q.index_id = 1; w.Reply(q); };
         // HotUpdateExtControl, on loading an asset the package lacks (loadLackAsset): the window shows and the download
         // starts; the player's pause holds it, so the window shows its progress until hidden.
-        r["WndHotUpdateExt"] = w =>
+        recipes["WndHotUpdateExt"] = w =>
         {
             object c = LackAgain(w);
             ((Action<object>)Delegate.CreateDelegate(typeof(Action<object>), c, "OnLoadLackAsset"))("sfx/prefabs/tytx_quyuzhiyin_loop");
@@ -74,7 +74,7 @@ static partial class WindowRecipes
         };
         // HotUpdateExtControl, when the own role is made with files left to download: the progress bar shows and the
         // download starts; held as above.
-        r["WndHotUpdateExtProgress"] = w =>
+        recipes["WndHotUpdateExtProgress"] = w =>
         {
             object c = LackAgain(w);
             ((Action<object>)Delegate.CreateDelegate(typeof(Action<object>), c, "OnMainRoleCreate"))(null);

@@ -6,10 +6,10 @@ using UnityEngine.EventSystems;
 static partial class WindowRecipes
 {
     // How the game's callers show these windows (window class name → what to do before/instead of setting visible).
-    static partial void Add_wj(Dictionary<string, Action<World>> r)
+    static partial void Add_wj(Dictionary<string, Action<World>> recipes)
     {
         // ShapeArtifactPanel's finger button, in the shape window opened on its artifact tab (ShapeTab.Artifact).
-        r["WndArtifactFinger"] = w =>
+        recipes["WndArtifactFinger"] = w =>
         {
             ShowThroughUi(w, "WndShape", Enum.ToObject(w.Type("ShapeTab"), 2));
             UIInput.Click(w.Shown("WndShape").FindChild("artifactPanel/leftPanel/fingerBtn").gameObject);
@@ -17,7 +17,7 @@ static partial class WindowRecipes
         // LoginSceneControlII, once the server's login answer names an account with no role (isnew 0): the creation
         // stage loads and its camera's entry runs, then the window shows. Once it hides, the login answer for an account
         // with a role and the unloading of the stage that the next scene change sends bring the city back.
-        r["WndCreateRoleII"] = w =>
+        recipes["WndCreateRoleII"] = w =>
         {
             dynamic answer = w.Msg("MsgResponseLogin");
             answer.account_id = World.PlayerId;
@@ -33,10 +33,10 @@ static partial class WindowRecipes
             };
         };
         // WndLogin, on the login answer in the review build: shown through the UI manager.
-        r["WndCreateRoleTemp"] = w => ShowThroughUi(w, "WndCreateRoleTemp");
+        recipes["WndCreateRoleTemp"] = w => ShowThroughUi(w, "WndCreateRoleTemp");
         // SceneHunte's progress window, in the hunt's map (139) once the server puts the own player on defence (its
         // field 27); back to normal, the server moves the player back to the main city.
-        r["WndHunteProcess"] = w =>
+        recipes["WndHunteProcess"] = w =>
         {
             w.EnterMap(139);
             BattleJobsTests.HuntState(w, 1);
