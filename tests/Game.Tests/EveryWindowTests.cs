@@ -12,16 +12,16 @@ static partial class WindowRecipes
     public static Dictionary<string, Action<World>> All()
     {
         var recipes = new Dictionary<string, Action<World>>();
-        Add_wa(recipes);
-        Add_wb(recipes);
-        Add_wc(recipes);
-        Add_wd(recipes);
-        Add_we(recipes);
-        Add_wf(recipes);
-        Add_wg(recipes);
-        Add_wh(recipes);
-        Add_wi(recipes);
-        Add_wj(recipes);
+        AddResults(recipes);
+        AddTipsAndPopups(recipes);
+        AddItemsMenusAndRole(recipes);
+        AddSocialAndMarriage(recipes);
+        AddGuild(recipes);
+        AddGear(recipes);
+        AddTradeAndActivity(recipes);
+        AddBattle(recipes);
+        AddPastimeAndSystem(recipes);
+        AddShapeLoginAndHunt(recipes);
         return recipes;
     }
 
@@ -29,16 +29,16 @@ static partial class WindowRecipes
     /// next to bring it back, run once the window has hidden.</summary>
     public static Action<World> AfterHide;
 
-    static partial void Add_wa(Dictionary<string, Action<World>> recipes);
-    static partial void Add_wb(Dictionary<string, Action<World>> recipes);
-    static partial void Add_wc(Dictionary<string, Action<World>> recipes);
-    static partial void Add_wd(Dictionary<string, Action<World>> recipes);
-    static partial void Add_we(Dictionary<string, Action<World>> recipes);
-    static partial void Add_wf(Dictionary<string, Action<World>> recipes);
-    static partial void Add_wg(Dictionary<string, Action<World>> recipes);
-    static partial void Add_wh(Dictionary<string, Action<World>> recipes);
-    static partial void Add_wi(Dictionary<string, Action<World>> recipes);
-    static partial void Add_wj(Dictionary<string, Action<World>> recipes);
+    static partial void AddResults(Dictionary<string, Action<World>> recipes);
+    static partial void AddTipsAndPopups(Dictionary<string, Action<World>> recipes);
+    static partial void AddItemsMenusAndRole(Dictionary<string, Action<World>> recipes);
+    static partial void AddSocialAndMarriage(Dictionary<string, Action<World>> recipes);
+    static partial void AddGuild(Dictionary<string, Action<World>> recipes);
+    static partial void AddGear(Dictionary<string, Action<World>> recipes);
+    static partial void AddTradeAndActivity(Dictionary<string, Action<World>> recipes);
+    static partial void AddBattle(Dictionary<string, Action<World>> recipes);
+    static partial void AddPastimeAndSystem(Dictionary<string, Action<World>> recipes);
+    static partial void AddShapeLoginAndHunt(Dictionary<string, Action<World>> recipes);
 }
 
 [Collection("Engine")]

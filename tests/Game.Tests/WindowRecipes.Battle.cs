@@ -6,7 +6,7 @@ using UnityEngine.EventSystems;
 static partial class WindowRecipes
 {
     // How the game's callers show the battle windows (window class name → what to do before/instead of setting visible).
-    static partial void Add_wh(Dictionary<string, Action<World>> recipes)
+    static partial void AddBattle(Dictionary<string, Action<World>> recipes)
     {
         // AnswerHelp, once the help is answered: the chat entry asking for help (its reward type and puzzle id).
         recipes["WndAnswerHelp"] = w =>

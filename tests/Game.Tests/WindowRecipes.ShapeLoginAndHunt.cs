@@ -6,7 +6,7 @@ using UnityEngine.EventSystems;
 static partial class WindowRecipes
 {
     // How the game's callers show these windows (window class name → what to do before/instead of setting visible).
-    static partial void Add_wj(Dictionary<string, Action<World>> recipes)
+    static partial void AddShapeLoginAndHunt(Dictionary<string, Action<World>> recipes)
     {
         // ShapeArtifactPanel's finger button, in the shape window opened on its artifact tab (ShapeTab.Artifact).
         recipes["WndArtifactFinger"] = w =>
@@ -29,7 +29,7 @@ static partial class WindowRecipes
                 entered.isnew = 1;
                 back.Reply(entered);
                 back.Read("MsgRequestLoginScene");
-                Send_wc(back, "OnUnloadUnusedAssets", null);
+                SendEvent(back, "OnUnloadUnusedAssets", null);
             };
         };
         // WndLogin, on the login answer in the review build: shown through the UI manager.

@@ -5,7 +5,7 @@ using System.Reflection;
 static partial class WindowRecipes
 {
     // How the game's callers show these windows (window class name → what to do before/instead of setting visible).
-    static partial void Add_wg(Dictionary<string, Action<World>> recipes)
+    static partial void AddTradeAndActivity(Dictionary<string, Action<World>> recipes)
     {
         // The request-buy list: the request's item, count, total price and key.
         recipes["WndRequestBuyTip"] = w => ShowThroughUi(w, "WndRequestBuyTip", 20005, 2, 30, "w");

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 static partial class WindowRecipes
 {
     // How the game's callers show these windows (window class name → what to do before/instead of setting visible).
-    static partial void Add_wd(Dictionary<string, Action<World>> recipes)
+    static partial void AddSocialAndMarriage(Dictionary<string, Action<World>> recipes)
     {
         // The window's own Show form (nothing else shows it): the mail to read.
         recipes["WndMail"] = w => { w.View("WndMail").Info = w.New("MailItemInfo"); Show(w, "WndMail"); };

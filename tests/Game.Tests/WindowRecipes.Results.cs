@@ -4,7 +4,7 @@ using System.Collections.Generic;
 static partial class WindowRecipes
 {
     // How the game's callers show these windows (window class name → what to do before/instead of setting visible).
-    static partial void Add_wa(Dictionary<string, Action<World>> recipes)
+    static partial void AddResults(Dictionary<string, Action<World>> recipes)
     {
         recipes["WndAlertWithItem"] = w => Call(w, "WndAlertWithItem", "Show", new int[0], new int[0], 0, 0, "", (Action)null);
         recipes["WndGetSkill"] = w => Call(w, "WndGetSkill", "Show", 1);

@@ -6,7 +6,7 @@ using UnityEngine;
 static partial class WindowRecipes
 {
     // How the game's callers show these windows (window class name → what to do before/instead of setting visible).
-    static partial void Add_wc(Dictionary<string, Action<World>> recipes)
+    static partial void AddItemsMenusAndRole(Dictionary<string, Action<World>> recipes)
     {
         // BagModel, on the server's added items: each item queued; the window opens itself on its next update.
         recipes["WndGetNewItem"] = w =>
@@ -19,7 +19,7 @@ static partial class WindowRecipes
             w.Reply(added);
         };
         // The pet's life event (a percentage): under 20 the warning frame opens.
-        recipes["WndWarnHp"] = w => Send_wc(w, "OnChangeMyPetLife", 10f);
+        recipes["WndWarnHp"] = w => SendEvent(w, "OnChangeMyPetLife", 10f);
         // WndMail, FriendChatView and the other menus: the data, the buttons and the place.
         recipes["WndButtonsMenu"] = w =>
         {
@@ -118,7 +118,7 @@ static partial class WindowRecipes
     }
 
     /// <summary>The game's event of that name, sent with its argument (through EventManager.Send's id form).</summary>
-    static void Send_wc(World w, string evt, object arg)
+    static void SendEvent(World w, string evt, object arg)
     {
         MethodInfo send = w.Type("EventManager").GetMethod("Send", new[] { typeof(int), typeof(object) });
         ((Action<int, object>)Delegate.CreateDelegate(typeof(Action<int, object>), send))(Convert.ToInt32(Enum.Parse(w.Type("EventEnum"), evt)), arg);

@@ -8,7 +8,7 @@ using UnityEngine;
 static partial class WindowRecipes
 {
     // How the game's callers show these windows (window class name → what to do before/instead of setting visible).
-    static partial void Add_wi(Dictionary<string, Action<World>> recipes)
+    static partial void AddPastimeAndSystem(Dictionary<string, Action<World>> recipes)
     {
         // CustomerServiceModel, on the server's customer service tiers: the icon and the window show the player's tier.
         recipes["WndVipCustomerService"] = w => { VipTiers(w); Show(w, "WndVipCustomerService"); };

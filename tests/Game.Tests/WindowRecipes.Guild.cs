@@ -7,7 +7,7 @@ using Xunit;
 static partial class WindowRecipes
 {
     // How the game's callers show these windows (window class name → what to do before/instead of setting visible).
-    static partial void Add_we(Dictionary<string, Action<World>> recipes)
+    static partial void AddGuild(Dictionary<string, Action<World>> recipes)
     {
         // The guild window's buttons (activity, bonfire, buildings, gifts): the player is in a guild.
         foreach (string wnd in new[] { "WndGuild", "WndGuildActivation", "WndGuildBonfire", "WndGuildBuilding", "WndGuildGiftCheck", "WndGuildSendGift", "WndGuildSalary", "WndGuildShop" })

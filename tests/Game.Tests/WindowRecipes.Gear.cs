@@ -5,7 +5,7 @@ using UnityEngine;
 static partial class WindowRecipes
 {
     // How the game's callers show these windows (window class name → what to do before/instead of setting visible).
-    static partial void Add_wf(Dictionary<string, Action<World>> recipes)
+    static partial void AddGear(Dictionary<string, Action<World>> recipes)
     {
         // AllRunesBagPanel: the rune clicked in the bag (uid 3, rune 12, from the player's sync).
         recipes["WndRunesTips"] = w => w.View("WndRunesTips").Show(Rune(w));
