@@ -47,7 +47,7 @@ namespace XLua
             MethodInfo callOne = typeof(LuaFunction).GetMethod(nameof(CallForDelegate), BindingFlags.NonPublic | BindingFlags.Instance);
             Expression call = Expression.Call(Expression.Constant(this), callOne, args, Expression.Constant(invoke.ReturnType, typeof(Type)));
             Expression body = invoke.ReturnType == typeof(void)
-                ? (Expression)Expression.Block(typeof(void), call)
+                ? Expression.Block(typeof(void), call)
                 : Expression.Convert(call, invoke.ReturnType);
             return Expression.Lambda(delegateType, body, ps).Compile();
         }

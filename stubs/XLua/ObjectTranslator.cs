@@ -146,7 +146,7 @@ namespace XLua
             {
                 h = AddObject(obj, cache);
             }
-            IntPtr block = LuaAPI.lua_newuserdatauv(L, (UIntPtr)4, 0);
+            IntPtr block = LuaAPI.lua_newuserdatauv(L, 4, 0);
             Marshal.WriteInt32(block, h);
             PushTypeMetatable(L, type);
             LuaAPI.lua_setmetatable(L, -2);
@@ -334,7 +334,7 @@ namespace XLua
                 case LuaTypes.LUA_TBOOLEAN:
                     {
                         bool b = LuaAPI.lua_toboolean(L, index);
-                        return type == typeof(string) ? (object)(b ? "true" : "false") : b;
+                        return type == typeof(string) ? (b ? "true" : "false") : b;
                     }
                 case LuaTypes.LUA_TNUMBER:
                     {

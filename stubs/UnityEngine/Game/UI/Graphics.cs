@@ -66,7 +66,7 @@ namespace UnityEngine.UI
                 return Array.IndexOf(c.GetComponentsInChildren<Graphic>(), this);
             }
         }
-        public static Material defaultGraphicMaterial => s_Default ?? (s_Default = new Material((Shader)null) { name = "Default UI Material" });
+        public static Material defaultGraphicMaterial => s_Default ?? (s_Default = new Material(null) { name = "Default UI Material" });
         static Material s_Default;
         public virtual Material defaultMaterial => defaultGraphicMaterial;
         public virtual Material material { get => m_Material != null ? m_Material : defaultMaterial; set => m_Material = value; }
