@@ -11,7 +11,7 @@ public class HotUpdateMain
     {
         _onHotUpdateFinished = onHotUpdateFinished;
         //手机保持常亮
-        Screen.sleepTimeout = -1;
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
         _hotUpdate = new HotUpdate();
         _hotUpdate.Init(OnUpdateFinished);
     }
