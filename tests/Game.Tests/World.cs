@@ -49,6 +49,8 @@ static class Server
         packet.Write(BitConverter.GetBytes(0), 0, 4);
         packet.Write(BitConverter.GetBytes((uint)game.Field(msg, "MsgId")), 0, 4);
         body.WriteTo(packet);
+        // Each message goes out at once, not held back to join the next one (Nagle), since frames do not wait for it.
+        client.NoDelay = true;
         client.GetStream().Write(packet.ToArray(), 0, (int)packet.Length);
     }
 
