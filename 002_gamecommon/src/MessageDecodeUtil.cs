@@ -134,7 +134,7 @@ public class MessageDecodeUtil
         }
         // Quality.GetQualityColorStr returns hex without the '#', which is why the format string
         // adds it. The same pattern is used by every coloured handler below.
-        return string.Format("<color=#{0}>{1}</color>", Quality.GetQualityColorStr((cfg).Quality), cfg.Name);
+        return string.Format("<color=#{0}>{1}</color>", Quality.GetQualityColorStr(cfg.Quality), cfg.Name);
     }
 
     private static string DecodeTime(object id)

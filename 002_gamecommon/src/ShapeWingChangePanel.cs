@@ -301,9 +301,9 @@ public class ShapeWingChangePanel : BaseSubView
             // Fill ratio of the material bar, clamped so having more than needed still draws a
             // full bar. For example, 3 owned of 6 needed gives 0.5, a width of 175.5 out of the
             // full 351.
-            float radio = 1.0f * curCnt / needCnt;
-            radio = Mathf.Clamp01(radio);
-            _progressBar.rectTransform.sizeDelta = new Vector2(351 * radio,30);
+            float ratio = 1.0f * curCnt / needCnt;
+            ratio = Mathf.Clamp01(ratio);
+            _progressBar.rectTransform.sizeDelta = new Vector2(351 * ratio,30);
         }
         else
         {
@@ -754,9 +754,9 @@ public class WingChangeItem : UIScrollItem
         // × 0.2 = 61.
         _proText.text = string.Format("{0}/{1}",useCnt - itemLevel.TimeLimit[0],rankUseRange);
 
-        float radio = 1.0f * (useCnt - itemLevel.TimeLimit[0]) / rankUseRange;
-        radio = Mathf.Clamp01(radio);
-        _proBar.rectTransform.sizeDelta = new Vector2(305 * radio,24);
+        float ratio = 1.0f * (useCnt - itemLevel.TimeLimit[0]) / rankUseRange;
+        ratio = Mathf.Clamp01(ratio);
+        _proBar.rectTransform.sizeDelta = new Vector2(305 * ratio,24);
 
         //属性
         string attrValueStr = "";
