@@ -23,7 +23,8 @@ public static class Quality {
 	/// </summary>
 	static private string[] _qualityColor32s = new string[] { "ffffff", "72c914", "32b4ff", "f100ff", "f7ae20", "fd0000", "f80979", "f80979", "5a7892" };
 	/// <summary>
-	/// There is one localized name per quality, in constant order from White.
+	/// There is one localized name per quality, in constant order from White to Multic. Gray has
+	/// no name of its own and gets an empty one.
 	/// </summary>
 	static private string[] _qualityName = new string[] {LanguageManager.GetWord (1000174), LanguageManager.GetWord (1000175), LanguageManager.GetWord (1000176), LanguageManager.GetWord (1000177), LanguageManager.GetWord (1001895), LanguageManager.GetWord (1000179), LanguageManager.GetWord (1000180), LanguageManager.GetWord (1002389)};
 	/// <summary>
@@ -50,6 +51,9 @@ public static class Quality {
 	static public string GetQualityName(int quality) {
 		if (quality < 0) {
 			quality = 0;
+		}
+		else if (quality >= _qualityName.Length) {
+			return string.Empty;
 		}
 
 		return Quality._qualityName [quality];

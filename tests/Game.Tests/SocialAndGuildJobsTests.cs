@@ -295,6 +295,7 @@ public class SocialAndGuildJobsTests
             mail.uid = 5;
             mail.mailid = 1;
             mail.sendtime = 10 * 86400 + 43200;
+            mail.param1 = "qualityid_8";   // a gray quality in the mail's text
             foreach (var item in new[] { (502002, 2), (502001, 3) })
             {
                 dynamic attach = world.Msg("MailAttach");
