@@ -1193,15 +1193,14 @@ public static class Util
             {
                 var inner_lt = LuaManager.Instance.LuaEnv.NewTable();
                 ObjList2LuaTableRecursively(inner_lt, obj as List<object>);
-                lt.Set<int, object>(i - 1, inner_lt);
+                lt.Set<int, object>(i + 1, inner_lt);
             }
             else
             {
                 if (list[i] != null)
                 {
-                    // lua下标从1开始，因为这个函数是给lua调用的，c#集合迭代是从0开始，如果转成lua要-1
-                    // 迭代器会调用c#集合的 MoveNext 访问第一次，到第二次返回false,所以要-1
-                    lt.Set<int, object>(i - 1, list[i]);
+                    // lua下标从1开始，因为这个函数是给lua调用的，c#集合迭代是从0开始，如果转成lua要+1
+                    lt.Set<int, object>(i + 1, list[i]);
                 }
             }
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 using XLua;
@@ -82,5 +83,18 @@ public class ScriptTests
 
         Assert.Contains("bad row 3", e.Message);
         Assert.Equal(top, XLua.LuaDLL.Lua.lua_gettop(env.L));
+    }
+
+    [Fact]
+    public void ListThatLuaTurnsIntoATableIsReadFromIndexOne()
+    {
+        LuaEnv env = Lua().LuaEnv;
+        env.Global.Set("ScriptTestsList", Util.ObjList2LuaTable(new List<object> { "a", "b", new List<object> { "c", "d" } }));
+
+        object joined = env.DoString(@"local s = ''
+            for _, v in ipairs(ScriptTestsList) do s = s .. (type(v) == 'table' and table.concat(v) or v) end
+            return s")[0];
+
+        Assert.Equal("abcd", joined);
     }
 }
