@@ -131,9 +131,9 @@ public class BeautyControl : ControlBase
             return false;
         }
 
-        // Only the second and third parts are compared once the first part is 0: 1.3.21 passes,
-        // 1.3.20 and 1.2.99 fail.
-        return versionList[0] > 0 || versionList[1] > 3 || (versionList[1] == 3 && versionList[2] >= 21);
+        // The first three parts are compared in order: 1.3.21 and 2.0.0 pass, 1.3.20 and 1.2.99
+        // fail.
+        return versionList[0] > 1 || (versionList[0] == 1 && (versionList[1] > 3 || (versionList[1] == 3 && versionList[2] >= 21)));
     }
 
     void OnTakePhotoReturn(string path)
