@@ -101,6 +101,13 @@ public class ChaoticTips : WndBase
             // Passing the previous tip lets the new one place itself relative to it. lastInfo is
             // null once that tip is gone.
             curFreeMoveInfo.Show(noticeList[0], lastInfo);
+            // Show leaves the tip hidden while the previous one is still too low; the tip goes back
+            // to the pool and the message waits for a later frame.
+            if (!curFreeMoveInfo.target.activeSelf)
+            {
+                freeNoticeInfoList.Insert(0, curFreeMoveInfo);
+                return;
+            }
             noticeList.RemoveAt(0);
             showNoticeInfoList.Add(curFreeMoveInfo);
 

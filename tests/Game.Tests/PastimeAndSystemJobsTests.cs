@@ -535,6 +535,36 @@ public class PastimeAndSystemJobsTests : IDisposable
     }
 
     [Fact]
+    public void RestDropOfTwoExpItemsFloatsATipForEach()
+    {
+        using (var world = Enter())
+        {
+            // The server's rest drop (log type 1) of two exp items (item 4): each splits into the rest's tips, the first
+            // of each at once; the second waits until the first has risen, and both float up together.
+            dynamic drop = world.Msg("MsgAddItemRep");
+            drop.log_type = 1;
+            foreach (int num in new[] { 100, 300 })
+            {
+                dynamic item = world.Msg("MsgItemInfo");
+                item.itemid = 4;
+                item.num = num;
+                item.rate = 1.0;
+                drop.items.Add(item);
+            }
+            world.Reply(drop);
+            Transform tips = world.Shown("ChaoticTips");
+            Func<string, bool> floats = text => Array.Exists(tips.GetComponentsInChildren<UnityEngine.UI.Text>(), t => t.text == text);
+            // Frames at the frame rate: the tips start at least 0.15 s of real time apart.
+            for (int frame = 0; frame < 45 && !(floats("+EXP  50(+0%)") && floats("+EXP  150(+0%)")); frame++)
+            {
+                EngineLoop.RunFrame();
+                System.Threading.Thread.Sleep((int)(EngineLoop.FrameTime * 1000));
+            }
+            Assert.True(floats("+EXP  50(+0%)") && floats("+EXP  150(+0%)"));
+        }
+    }
+
+    [Fact]
     public void QuizWindowOpenedWhileAnsweringShowsTheQuestionPanel()
     {
         using (var world = Enter())
