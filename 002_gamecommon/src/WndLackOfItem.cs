@@ -17,9 +17,9 @@ public class WndLackOfItem : WndBase
     }
     public void Show(int itemID, int numLack)
     {
-        // Ids below 1000 are refused here, so the currency view is reached only if _id was already
-        // below 1000.
-        if (itemID < 1000)
+        // Ids below 1000 are currencies, which OnShow shows in the currency view; only ids of 0 and
+        // below are refused.
+        if (itemID <= 0)
         {
             return;
         }

@@ -565,6 +565,19 @@ public class PastimeAndSystemJobsTests : IDisposable
     }
 
     [Fact]
+    public void LackOfCurrencyShowsTheCurrencyView()
+    {
+        using (var world = Enter())
+        {
+            // A lack of 50 of currency 2 (ids below 1000 are currencies): the window opens on its currency view.
+            world.View("WndLackOfItem").Show(2, 50);
+            Transform wnd = world.Shown("WndLackOfItem");
+            Assert.True(wnd.FindChild("ViewCurrency").gameObject.activeSelf);
+            Assert.False(wnd.FindChild("ViewItem").gameObject.activeSelf);
+        }
+    }
+
+    [Fact]
     public void QuizWindowOpenedWhileAnsweringShowsTheQuestionPanel()
     {
         using (var world = Enter())
