@@ -62,10 +62,17 @@ public static class EffectUtil
         {
             // 先占坑，添加了effect，就会设置为特效obj
             mapValue[effectKey] = null;
-            // The entry is filled in only when AddEffect calls back, so a HideEffect in the
-            // meantime clears the placeholder and the loaded object is written back afterward.
+            // The entry is filled in only when AddEffect calls back. A HideEffect in the meantime
+            // clears the placeholder; an object loaded for a cleared entry, or for one a later
+            // show has filled, is destroyed, not shown.
             wndInstance.AddEffect(effectPath, addPath, pos, (t) =>
             {
+                GameObject placeholder = null;
+                if (!mapValue.TryGetValue(effectKey, out placeholder) || null != placeholder)
+                {
+                    GameObject.DestroyImmediate(t);
+                    return;
+                }
                 mapValue[effectKey] = t;
                 if (null != callback)
                 {
