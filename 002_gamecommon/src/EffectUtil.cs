@@ -133,9 +133,11 @@ public static class EffectUtil
     /// <returns> 用于删除该特效的ID, -1 表示显示特效功能没有成功 </returns>
     public static int ShowUIModelEffect(string effectPath, Transform boneTrans, Vector3 pos, System.Action<GameObject> callback  = null)
     {
-        // The id is returned before the asset has loaded; if loading fails or boneTrans is null,
-        // nothing is stored and HideUIModelEffect with this id does nothing.
+        // The id is returned before the asset has loaded and is held with no object until then;
+        // if loading fails or boneTrans is null, it keeps no object, and HideUIModelEffect with
+        // this id only forgets it.
         int uniqueId = _uniqueIdMgr.GetUniqueId();
+        _uiModelEffectDic.Add(uniqueId, null);
         ResourceManager.LoadAsset(effectPath, (Object o, string p) =>
         {
             if (null == o)
@@ -143,7 +145,8 @@ public static class EffectUtil
                Log.LogError("null == o");
                 return;
             }
-            if (null == boneTrans)
+            // A hide before the load ends has forgotten the id, so the effect is not made.
+            if (null == boneTrans || !_uiModelEffectDic.ContainsKey(uniqueId))
             {
                 return;
             }
@@ -163,9 +166,7 @@ public static class EffectUtil
             {
                 callback(objEffect);
             }
-            // Add throws if the id is already present, which only happens if the id manager
-            // repeats an id.
-            _uiModelEffectDic.Add(uniqueId, objEffect);
+            _uiModelEffectDic[uniqueId] = objEffect;
         }, "");
 
         return uniqueId;
@@ -177,8 +178,8 @@ public static class EffectUtil
     /// <param name="uniqueId">删掉指定UniqueId的特效</param>
     public static void HideUIModelEffect(int uniqueId)
     {
-        // Hiding before the load finishes does nothing, and the effect that loads afterward stays
-        // shown.
+        // Hiding before the load finishes forgets the id, so the effect that loads afterward is not
+        // made.
         if ( _uiModelEffectDic.ContainsKey(uniqueId) )
         {
             GameObject objEff = _uiModelEffectDic[uniqueId];
