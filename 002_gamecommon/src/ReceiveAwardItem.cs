@@ -134,9 +134,9 @@ public class ReceiveAwardItem
             color = "b50d0d";
         }
         _txtTitle.text = LanguageManager.GetWord(_curCommonActivityVo.language5, _info.Price, color, _curCommonActivityVo.curScore, _info.Price);
-        // Claimed shows a greyed button and hides the image; below target hides the button and
-        // shows the image instead.
-        if (_reciveAwardType == ReciveAwardType.HasGotAward)
+        // Below target shows a greyed button and hides the image; claimed hides the button and
+        // shows the claimed image instead.
+        if (_reciveAwardType == ReciveAwardType.NotArriveCondition)
         {
             _btnGetGo.SetActive(true);
             UGUITools.SetGray(_btnGetGo, true);
