@@ -142,6 +142,8 @@ public class WndCommonActivityWordCollect : WndBase
     {
         base.OnShow();
         _panelList.Foreach(delegate(PanelBase panel) { panel.OnViewShow(); });
+        // A later SetParam may pick an activity with another row count than the one InitUI read.
+        _gridScroller.UpdateItemCount(_curCommonActivityVo.ConfigList.Count);
         UpdateList();
         _timer.Start(true);
     }
