@@ -474,17 +474,55 @@ public class TradeAndActivityJobsTests
     }
 
     [Fact]
+    public void WordCollectWindowShowsTheRowsOfTheActivityItsButtonPicks()
+    {
+        using (var world = new World())
+        {
+            // Two word-collect activities run: 7 with one exchange, 27 with two.
+            ((dynamic)world.Static("LuaManager", "Instance")).LuaEnv.DoString("local c = ConfigManager.GetConfigs('ConfigCommonactivity') c[27] = { ID = 27, Name = 'w', Tips = '', wndname = 'WndCommonActivityWordCollect', Type = 7 } "
+                + "local t = ConfigManager.GetConfigs('ConfigCommonactivityexchange') for id, act in pairs({ [1] = 7, [2] = 27, [3] = 27 }) do "
+                + "t[id] = { ID = id, ActivityID = act, lvstart = 0, lvend = 1, Exchangeid = id, NeedItemList = '{{20005,1}}', ExchangeList = '{{20006,1,0}}' } end package.loaded['Config.ConfigCommonactivityexchange'] = t");
+            dynamic model = world.Model("CommonActivityModel");
+            world.Reply(WindowRecipes.CommonActivityList(world, 7, 27));
+            Until(() => model.ActivityHelper.GetShowingCommonActivityVos((dynamic)Enum.ToObject(world.Type("CommonActivityTypeEnum"), 1)).Count == 2);
+
+            // The window opens on 7's one row; the second button shows 27's two.
+            Transform wnd = world.Open("WndCommonActivity");
+            Transform rows = world.Shown("WndCommonActivityWordCollect").FindChild("ScrollView/grid");
+            Until(() => rows.Cast<Transform>().Count(r => r.gameObject.activeSelf) == 1);
+            UIInput.Click(wnd.FindChild("btnLayout/grid/btn1").gameObject);
+            Until(() => rows.Cast<Transform>().Count(r => r.gameObject.activeSelf) == 2);
+        }
+    }
+
+    [Fact]
     public void GashaponActivityWindowDrawSendsTheRequestAndTheAnswerShowsTheReward()
     {
         using (var world = new World())
         {
             FillBag(world, 20005, 1);
-            // The gashapon activity runs: the activities window shows its own window.
+            // The gashapon activity runs, with two score rewards (30 and 80): the activities window shows its own window.
+            ((dynamic)world.Static("LuaManager", "Instance")).LuaEnv.DoString("local t = ConfigManager.GetConfigs('ConfigCommonactivitycapsulereward') "
+                + "t[1] = { ID = 1, ActivityID = 18, lvstart = 0, lvend = 1, Price = 30, ItemList = { { 20005, 1 } } } t[2] = { ID = 2, ActivityID = 18, lvstart = 0, lvend = 1, Price = 80, ItemList = { { 20006, 2 } } } package.loaded['Config.ConfigCommonactivitycapsulereward'] = t");
             dynamic model = world.Model("CommonActivityModel");
             world.Reply(WindowRecipes.CommonActivityList(world, 18));
             Until(() => model.ActivityHelper.GetShowingCommonActivityVos((dynamic)Enum.ToObject(world.Type("CommonActivityTypeEnum"), 1)).Count == 1);
             world.Open("WndCommonActivity");
             Transform wnd = world.Shown("WndCommonActivityGashapon");
+
+            // The server's info (score, rewards taken): at 20 with none taken every row shows a grey button and no
+            // claimed mark; at 90 with both taken every row shows the claimed mark and no button.
+            Transform grid = wnd.FindChild("rightScrowView/grid");
+            foreach (var (score, taken) in new[] { (20, new byte[] { 0x90 }), (90, new byte[] { 0x92, 1, 2 }) })
+            {
+                dynamic info = world.Msg("MsgResponseActivityInfo");
+                info.activity_id = 18;
+                info.info = new byte[] { 0x82, 0xa5, (byte)'s', (byte)'c', (byte)'o', (byte)'r', (byte)'e', (byte)score, 0xa7, (byte)'r', (byte)'e', (byte)'w', (byte)'a', (byte)'r', (byte)'d', (byte)'s' }.Concat(taken).ToArray();
+                world.Reply(info);
+                var rows = grid.Cast<Transform>().Where(r => r.gameObject.activeSelf);
+                Until(() => rows.Count() == 2 && rows.All(r => r.FindChild("btnGet").gameObject.activeSelf == (score == 20)
+                    && r.FindChild("imgGot").gameObject.activeSelf == (score == 90)));
+            }
 
             // Skip the reels, one draw with the coin owned: the request names the activity and the single draw.
             UIInput.Click(wnd.FindChild("checkBox").gameObject);
