@@ -743,7 +743,7 @@ public class BigDipperSubEquipView : BaseSubView
         var model = ModelManager.Get<BigDipperModel>();
         if (model == null)
             return;
-        var selectedBigDipper = _curBigDipperItem.Data;
+        var selectedBigDipper = model.CurSelectBigDipper;
         if (selectedBigDipper != null)
         {
             // The assist effect plays only when sending a companion into battle and a free slot
