@@ -157,9 +157,8 @@ public class WndPlayerReview : WndBase
 		while(enumerator.MoveNext()) {
 			var pair = enumerator.Entry;		    
 			var pos = (int)pair.Key;
-			// Positions above 8 are skipped. Position 8 still passes and would index past the
-			// 8-entry order list and cell list.
-			if (pos>8)
+			// Positions 8 and above are skipped: the order list and cell list hold eight entries.
+			if (pos>=8)
 				continue;
 			PlayerEquipGridAllData gridData = enumerator.Entry.Value as PlayerEquipGridAllData;
 			

@@ -687,6 +687,57 @@ public class GearAndGrowthJobsTests
         }
     }
 
+    [Fact]
+    public void AnotherPlayersReviewShowsTheGridsOfItsEightCellsAndPassesOverTheGridsPastThem()
+    {
+        using (var world = new World())
+        {
+            // Player 8's name tapped in a chat line: the game asks for the player's card, whose review entry opens the review
+            // window, which asks for the player's view.
+            dynamic data = world.New("RoleListMenuInfo");
+            data.playerId = 8u;
+            world.Type("WndRoleListMenu").GetMethod("ShowMenu", new[] { world.Type("DisplayMenuType"), world.Type("RoleListMenuInfo"), world.Type("RoleListMenuItem") })
+                .Invoke(null, new object[] { Enum.ToObject(world.Type("DisplayMenuType"), 1), data, Enum.ToObject(world.Type("RoleListMenuItem"), 0) });
+            Assert.Equal(8, world.Read("MsgOtherPlayerDataRequest").playerid);
+            dynamic card = world.Msg("MsgOtherPlayerDataResponse");
+            card.data = world.Msg("MsgGameCommonPlayerBase");
+            card.data.player_id = 8u;
+            world.Reply(card);
+            var review = world.Word(1001031);
+            UIInput.Click(world.Shown("WndRoleListMenu").FindChild("grid").Cast<Transform>()
+                .First(b => b.gameObject.activeSelf && b.FindChild("Text").GetComponent<Text>().text == review).gameObject);
+            Transform wnd = world.Shown("WndPlayerReview");
+            Assert.Equal(8u, world.Read("MsgPlayerViewRequest").player_id);
+
+            // The answer (its view record: player 1, grid map 3 as a full sync, body 4) holds equip 30001 in three grids,
+            // strengthened: grid 8 (+3, past the eight cells) first, then grids 0 (+1) and 7 (+2), which their cells show.
+            byte[] Grid(int slot, int level)
+            {
+                dynamic item = world.Msg("BagGrid");
+                item.index = slot;
+                item.itemid = 30001;
+                item.num = 1;
+                dynamic grid = world.Msg("EquipGridData");
+                grid.grid_index = (uint)slot;
+                grid.strength_level = (uint)level;
+                Func<object, byte[]> bytes = m => ((MemoryStream)world.Type("ProtoBuf.Net.MsgSerializer").GetMethod("Serialize").Invoke(null, new[] { m })).ToArray();
+                return Server.Cat(Server.Field(1, slot), Server.Field(2, Server.Cat(Server.Field(1, bytes(item)), Server.Field(2, bytes(grid)))));
+            }
+            byte[] map = Server.Cat(Server.Field(1, 1), Server.Field(2, 3), Grid(8, 3), Grid(0, 1), Grid(7, 2));
+            byte[] body = Server.Field(1, Server.Cat(Server.Field(1, 8), Server.Field(3, map), Server.Field(4, new byte[0])));
+            var packet = new MemoryStream();
+            packet.Write(new byte[] { 251, 0 }, 0, 2);
+            packet.Write(BitConverter.GetBytes((ushort)(12 + body.Length)), 0, 2);
+            packet.Write(BitConverter.GetBytes(0), 0, 4);
+            packet.Write(BitConverter.GetBytes((uint)world.Msg("MsgPlayerViewResponse").MsgId), 0, 4);
+            packet.Write(body, 0, body.Length);
+            world.Client.GetStream().Write(packet.ToArray(), 0, (int)packet.Length);
+            Transform cells = wnd.FindChild("equipCellParent");
+            Assert.True(EngineLoop.RunUntil(() => cells.GetChild(1).FindChild("strengLv").GetComponent<Text>().text == "+1", 10));
+            Assert.Equal("+2", cells.GetChild(8).FindChild("strengLv").GetComponent<Text>().text);
+        }
+    }
+
     /// <summary>The main city's function icon of that window (built from its ConfigMainui row).</summary>
     internal static GameObject Icon(World world, string module)
     {
