@@ -184,11 +184,11 @@ public class SoulSkillListView : BaseSkillSubView
             _scroll.enabled = false;
         }
 
-        // Icons are only added, never removed, so the count is kept only when it already matches.
+        // Icons are only added, never removed: only the ones missing from the count are created.
         if (count == _soulSkillList.Count) return;
 
         //创建技能图标
-        for (int i = 0; i < count; i++)
+        for (int i = _soulSkillList.Count; i < count; i++)
         {
             SoulRuleIcon icon = this.CreateItem<SoulRuleIcon>(-1, _gridGo, _itemGo);
             icon.SetInfo(null);

@@ -738,6 +738,32 @@ public class GearAndGrowthJobsTests
         }
     }
 
+    [Fact]
+    public void TheSoulSkillListKeepsOneIconASlotWhenTheRoleIsMadeAnewAfterAReconnect()
+    {
+        using (var world = new World())
+        {
+            // Eleven soul skills in the role's sync set (nei gong data, its map): the skill window's soul tab lists eleven.
+            var skills = Enumerable.Range(1, 11).Select(id => (id, (object)Server.Cat(Server.Field(1, id), Server.Field(2, 1)))).ToArray();
+            Sync(world, "syncselfset.nei_gong_sync_data.neigongmap", Server.MapDelta(skills));
+            Assert.True(EngineLoop.RunUntil(() => ((dynamic)world.Static("RoleControl", "SelfData")).SyncData.syncselfset.nei_gong_sync_data.neigongmap.count == 11, 10));
+            Transform grid = world.Open("WndSkillLearn").FindChild("soulRule/soulSkills/scroll/grid");
+            Func<int> icons = () => grid.Cast<Transform>().Count(t => t.gameObject.activeSelf);
+            Assert.Equal(11, icons());
+
+            // The connection dropped, the game logs in again and the server sends the role anew (no soul skills yet): the
+            // list keeps its eleven slots, adding none.
+            world.Client.Close();
+            world.AcceptAgain();
+            world.Read("MsgRelogin");
+            world.Reply(world.Msg("MsgReloginResp"));
+            object before = ((dynamic)world.Static("RoleControl", "MainRole")).RoleBaseData.SyncData;
+            world.SyncSelfInFull();
+            Assert.True(EngineLoop.RunUntil(() => (object)((dynamic)world.Static("RoleControl", "MainRole")).RoleBaseData.SyncData != before, 10));
+            Assert.Equal(11, icons());
+        }
+    }
+
     /// <summary>The main city's function icon of that window (built from its ConfigMainui row).</summary>
     internal static GameObject Icon(World world, string module)
     {
