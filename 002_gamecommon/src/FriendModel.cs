@@ -1081,11 +1081,10 @@ public class FriendModel : ModelBase
         }
 
         int preTime = 0;
-        // Each stored message begins with a '^' marker, so splitting on '^' yields one entry per
-        // message plus an empty leading entry, which is skipped. A message body that itself
-        // contains '^' would be split into extra entries, and those without a tag are dropped
-        // further down.
-        string[] messageList = recordInfo.chatContent.Split('^');
+        // Each stored message begins with a '^' marker followed by its tag, so splitting before
+        // each "^[self]", "^[other]" or "^[system]" yields one entry per message plus an empty
+        // leading entry, which is skipped. A '^' inside a message body stays in its text.
+        string[] messageList = System.Text.RegularExpressions.Regex.Split(recordInfo.chatContent, @"\^(?=\[(?:self|other|system)\])");
         for (int i = 0; i < messageList.Length; i++)
         {
             if (messageList[i] == "")
@@ -1131,8 +1130,7 @@ public class FriendModel : ModelBase
             }
             else
             {
-                // Entries with none of the three tags are skipped. This covers fragments left when
-                // a message body contained '^'.
+                // Entries with none of the three tags are skipped.
                 continue;
             }
             if (sendMessage.Contains("chatVoice="))

@@ -161,6 +161,16 @@ public class SocialAndGuildJobsTests
             Transform grid = Child(friends, "LeftPanel/OptionList/FriendView/ScrollRect/Grid").transform;
             Assert.True(World.Until(() => Row(grid, "other") != null));
             Assert.NotNull(UIInput.Click(Row(grid, "other").gameObject));
+            // His private lines, one with a caret in its text, show whole in the open chat.
+            push.type = 10;
+            push.playerid = 8;
+            foreach (var said in new[] { "nice ^_^ one", "see you" })
+            {
+                push.context = said;
+                world.Reply(push);
+            }
+            Transform chatGrid = Child(friends, "RightPanel/ChatView/chatSrcollView/scrollView/grid").transform;
+            Assert.True(World.Until(() => Row(chatGrid, "nice ^_^ one") != null && Row(chatGrid, "see you") != null));
             Click(friends, "RightPanel/ChatView/inputGo/bigLoudSpeakerBtn");
             Transform speaker = world.Shown("WndLoudSpeakerSend");
             Child(speaker, "inputText").GetComponent<InputField>().text = "shout";
