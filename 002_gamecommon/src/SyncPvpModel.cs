@@ -201,14 +201,14 @@ public class SyncPvpModel : ModelBase
         PlayerListOperateType type = (PlayerListOperateType)MsgResponsePVPTeamList.type;
         List<PvPTeamerData> playerlist = MsgResponsePVPTeamList.playerlist;
 
-        // The leader is cleared on every list message, including Del, and only set again if a sent
-        // entry has isleader 1.
-        teamLeader = 0;
+        // A full list clears the leader; Add and Update change it only for the entries they send,
+        // and Del only when it removes the leader.
         PvPTeamerData p = null;
         switch (type)
         {
             case PlayerListOperateType.All:
                 playerDic.Clear();
+                teamLeader = 0;
                 for (int i = 0, len = playerlist.Count; i < len; i++)
                 {
                     p = playerlist[i];
@@ -237,6 +237,10 @@ public class SyncPvpModel : ModelBase
                     {
                         teamLeader = p.playerid;
                     }
+                    else if (p.playerid == teamLeader)
+                    {
+                        teamLeader = 0;
+                    }
                     if (!playerDic.ContainsKey(p.index))
                     {
                         playerDic.Add(p.index, p);
@@ -255,6 +259,10 @@ public class SyncPvpModel : ModelBase
                     p = playerlist[i];
                     if (playerDic.ContainsKey(p.index))
                     {
+                        if (playerDic[p.index].playerid == teamLeader)
+                        {
+                            teamLeader = 0;
+                        }
                         playerDic.Remove(p.index);
                     }
                 }

@@ -252,6 +252,40 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
     }
 
     [Fact]
+    public void PvpTeamLobbyLeaderStillReadiesAfterATeammateLeaves()
+    {
+        // The team: the player leading, two teammates; the wait state opens the lobby.
+        dynamic list = _world.Msg("MsgResponsePVPTeamList");
+        foreach (var (id, index) in new[] { ((int)World.PlayerId, 0), (9, 1), (10, 2) })
+        {
+            dynamic member = _world.Msg("PvPTeamerData");
+            member.playerid = id;
+            member.index = index;
+            member.isleader = id == (int)World.PlayerId ? 1 : 0;
+            list.playerlist.Add(member);
+        }
+        _world.Reply(list);
+        dynamic state = _world.Msg("MsgResponsePVPTeamState");
+        state.state = 1;
+        _world.Reply(state);
+        Transform wnd = _world.Shown("WndSyncPvpMain");
+
+        // A teammate leaves (a Del list naming his slot): the player still leads, and the button asks to ready.
+        dynamic left = _world.Msg("MsgResponsePVPTeamList");
+        left.type = 2;
+        left.playerlist.Add(list.playerlist[1]);
+        _world.Reply(left);
+        dynamic pvp = _world.Model("SyncPvpModel");
+        Assert.True(EngineLoop.RunUntil(() => pvp.playerDic.Count == 2, 10));
+        UIInput.Click(wnd.FindChild("Content/Button/Btn").gameObject);
+        _world.Read("MsgRequestPVPReady");
+        UIInput.Click(wnd.FindChild("Btn_Close").gameObject);
+        _world.Read("MsgRequestPVPLeaveTeam");
+        _world.Reply(_world.Msg("MsgResponsePVPConfirmCancel"));
+        Assert.True(EngineLoop.RunUntil(() => !_world.Game.Visible(_world.View("WndSyncPvpMain")), 10));
+    }
+
+    [Fact]
     public void TrialWindowShowsTheSyncedTrialAndItsHardButtonChoosesHard()
     {
         // The own player's synced trial data: field 8 (syncselfset), its field 11 (sync_trialdata): failcount 2,
