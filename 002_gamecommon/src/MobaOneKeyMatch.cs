@@ -73,12 +73,17 @@ public class MobaOneKeyMatch
     }
     private void GotoMobaPlay()
     {
-        // Only Idle may start a new arena play. If the status is Start after the map load, the
-        // request is dropped and the stored id is reset.
+        // Idle starts a new arena play and matches once the status turns Start; a status that is
+        // already Start matches at once. Any other status drops the request and resets the id.
         if (_mobaplayID > 0    && MobaStatus.Idle == _model.Status )
         {
             EventManager.Regist(EventEnum.MobaStatusUpdate, OnMobaStatusUpdate);
             _model.ReqStartMoba(_mobaplayID);
+        }
+        else if (_mobaplayID > 0 && MobaStatus.Start == _model.Status)
+        {
+            _mobaplayID = 0;
+            _model.ReqStartMatch();
         }
         else
         {

@@ -181,6 +181,24 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
         _world.Reply(state);
         Assert.True(EngineLoop.RunUntil(() => !_world.Game.Visible(_world.View("WndMobaMain")), 10));
 
+        // One-key matching with the arena room already open (Start): the game asks for the entry map (its row here a copy
+        // of map 99's) and, there, to match.
+        state = _world.Msg("MsgResponsePlayerMobaState");
+        state.moba_state = 7;
+        state.moba_play_id = 3;
+        _world.Reply(state);
+        _world.Shown("WndMobaMain");
+        moba.ReqOneKeyStartMoba(3);
+        _world.Read("MsgRequestEnterMobaMatchMap");
+        ((dynamic)_world.Static("LuaManager", "Instance")).LuaEnv.DoString(
+            "local t = ConfigManager.GetConfigs('ConfigMapconfig') local r = {} for k, v in pairs(t[99]) do r[k] = v end r.ID = 134 t[134] = r");
+        _world.EnterMap((int)_world.Static("SceneConst", "Scene_Enter_Moba"));
+        _world.Read("MsgRequestMobaStartMatch");
+        _world.EnterMap(99);
+        state.moba_state = 1;
+        _world.Reply(state);
+        Assert.True(EngineLoop.RunUntil(() => !_world.Game.Visible(_world.View("WndMobaMain")), 10));
+
         // Matched: the team to confirm (the player and a teammate), then the prepare state, whose handler shows the
         // prepare window with the team.
         dynamic ready = _world.Msg("MsgResponseMobaReadyToFightData");
