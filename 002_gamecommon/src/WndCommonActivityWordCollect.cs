@@ -142,9 +142,9 @@ public class WndCommonActivityWordCollect : WndBase
     {
         base.OnShow();
         _panelList.Foreach(delegate(PanelBase panel) { panel.OnViewShow(); });
-        // A later SetParam may pick an activity with another row count than the one InitUI read.
+        // A later SetParam may pick an activity with another row count than the one InitUI read;
+        // setting the count also redraws the rows in view.
         _gridScroller.UpdateItemCount(_curCommonActivityVo.ConfigList.Count);
-        UpdateList();
         _timer.Start(true);
     }
 
