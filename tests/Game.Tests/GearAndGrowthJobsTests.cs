@@ -725,13 +725,7 @@ public class GearAndGrowthJobsTests
             }
             byte[] map = Server.Cat(Server.Field(1, 1), Server.Field(2, 3), Grid(8, 3), Grid(0, 1), Grid(7, 2));
             byte[] body = Server.Field(1, Server.Cat(Server.Field(1, 8), Server.Field(3, map), Server.Field(4, new byte[0])));
-            var packet = new MemoryStream();
-            packet.Write(new byte[] { 251, 0 }, 0, 2);
-            packet.Write(BitConverter.GetBytes((ushort)(12 + body.Length)), 0, 2);
-            packet.Write(BitConverter.GetBytes(0), 0, 4);
-            packet.Write(BitConverter.GetBytes((uint)world.Msg("MsgPlayerViewResponse").MsgId), 0, 4);
-            packet.Write(body, 0, body.Length);
-            world.Client.GetStream().Write(packet.ToArray(), 0, (int)packet.Length);
+            Server.Send(world.Client, (uint)world.Msg("MsgPlayerViewResponse").MsgId, body);
             Transform cells = wnd.FindChild("equipCellParent");
             Assert.True(EngineLoop.RunUntil(() => cells.GetChild(1).FindChild("strengLv").GetComponent<Text>().text == "+1", 10));
             Assert.Equal("+2", cells.GetChild(8).FindChild("strengLv").GetComponent<Text>().text);

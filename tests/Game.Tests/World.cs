@@ -43,12 +43,18 @@ static class Server
     public static void Reply(Game game, TcpClient client, object msg)
     {
         var body = (MemoryStream)game.Assembly.GetType("ProtoBuf.Net.MsgSerializer").GetMethod("Serialize").Invoke(null, new[] { msg });
+        Send(client, (uint)game.Field(msg, "MsgId"), body.ToArray());
+    }
+
+    /// <summary>A server message whose body is already in wire form, framed as <see cref="Reply"/> frames one.</summary>
+    public static void Send(TcpClient client, uint msgId, byte[] body)
+    {
         var packet = new MemoryStream();
         packet.Write(new byte[] { 251, 0 }, 0, 2);
         packet.Write(BitConverter.GetBytes((ushort)(12 + body.Length)), 0, 2);
         packet.Write(BitConverter.GetBytes(0), 0, 4);
-        packet.Write(BitConverter.GetBytes((uint)game.Field(msg, "MsgId")), 0, 4);
-        body.WriteTo(packet);
+        packet.Write(BitConverter.GetBytes(msgId), 0, 4);
+        packet.Write(body, 0, body.Length);
         // Each message goes out at once, not held back to join the next one (Nagle), since frames do not wait for it.
         client.NoDelay = true;
         client.GetStream().Write(packet.ToArray(), 0, (int)packet.Length);
