@@ -395,7 +395,7 @@ public class ItemRoom
         if (t == null)
             return 0;
         int totalCount = 0;
-        ItemRoom room = ModelManager.Get<BagModel>().Pack;
+        ItemRoom room = this;
         for (int i = 0, cnt = t.ItemList.Count; i < cnt; i++)
         {
             totalCount += room.NumOf(t.ItemList[i]);
