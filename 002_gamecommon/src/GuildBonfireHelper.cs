@@ -54,9 +54,9 @@ public class GuildBonfireHelper
 	public GuildBonfireHelper()
 	{
 		_guildModel = ModelManager.Get<GuildModel>();
-		// Both start at 0, so ExpAddition and GuildLevelAddition come out as 0 until these are
-		// set.
-		_baseTime = 0;
+		// The guild level counts 5 per level, as in ExpAddition. AdditionMax stays 0, so
+		// ExpAddition comes out as 0.
+		_baseTime = 5;
 		AdditionMax = 0;
 	}
 }
