@@ -193,8 +193,9 @@ public class WndTeamPveResultV2 : WndBase
 			var itemDataList = rewardlDataList.itemlist;
 			var dict = new Dictionary<int, PveAwardItemData>();
 
-			// Entries with the same itemid are merged by adding num into the first entry's own
-			// object. For example, entries of 3 and 2 become one entry of 5.
+			// Entries with the same itemid are merged by adding num into a copy of the first entry,
+			// leaving the model's entries as received. For example, entries of 3 and 2 become one
+			// entry of 5.
 			itemDataList.Foreach(v =>
 			{
 				if (dict.ContainsKey(v.itemid))
@@ -203,7 +204,7 @@ public class WndTeamPveResultV2 : WndBase
 				}
 				else
 				{
-					dict.Add(v.itemid, v);
+					dict.Add(v.itemid, new PveAwardItemData { itemid = v.itemid, num = v.num });
 				}
 			});
 

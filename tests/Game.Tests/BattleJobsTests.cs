@@ -304,6 +304,39 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
     }
 
     [Fact]
+    public void TeamCopyResultMergesTheSameRewardOnceWhenTheResultComesAgain()
+    {
+        // The copy is won: the result shows the window; the rewards then name item 20001 twice (3 and 2), shown as one
+        // cell of 5 (the grid's first child is the cell template).
+        dynamic result = _world.Msg("TeamPveResultResponse");
+        result.result = 1;
+        _world.Reply(result);
+        Transform grid = _world.Shown("WndTeamPveResultV2").Find("Mid/Win/Panel/rewards/grid");
+        dynamic reward = _world.Msg("TeamPvePlayerAwardResponse");
+        foreach (double num in new[] { 3.0, 2.0 })
+        {
+            dynamic item = _world.Msg("PveAwardItemData");
+            item.itemid = 20001;
+            item.num = num;
+            reward.itemlist.Add(item);
+        }
+        _world.Reply(reward);
+        Assert.True(EngineLoop.RunUntil(() => grid.childCount == 2, 10));
+        Text count = grid.GetChild(1).Find("text").GetComponent<Text>();
+        Assert.Equal("5", count.text);
+
+        // The result comes again while the window is up: the cell still shows 5, and the model keeps the rewards as
+        // received.
+        dynamic pve = _world.Model("TeamPveWaitingModel");
+        object first = pve.resultData;
+        _world.Reply(result);
+        Assert.True(EngineLoop.RunUntil(() => !ReferenceEquals(pve.resultData, first), 10));
+        Assert.Equal("5", count.text);
+        Assert.Equal(3.0, (double)pve.rewardData.itemlist[0].num);
+        World.SetVisible(_world.View("WndTeamPveResultV2"), false);
+    }
+
+    [Fact]
     public void TrialWindowShowsTheSyncedTrialAndItsHardButtonChoosesHard()
     {
         // The own player's synced trial data: field 8 (syncselfset), its field 11 (sync_trialdata): failcount 2,
