@@ -113,6 +113,7 @@ public class WndItemTipArrow : WndBase
 
     protected override void OnHide()
     {
+        RemoveAllRefs();
         _itemsId.Clear();
         _itemsInfo.Clear();
         _curIndex = 0;
@@ -120,7 +121,6 @@ public class WndItemTipArrow : WndBase
         ViewManager.Get<WndItemTip>().RemoveCallback(ItemTipLoadCallBack);//移除WndItemTipBase回调
         _leftBtn.gameObject.SetActive(false);
         _rightBtn.gameObject.SetActive(false);
-        RemoveAllRefs();
         base.OnHide();
         Dispose();
     }

@@ -836,4 +836,29 @@ public class PastimeAndSystemJobsTests : IDisposable
             Assert.False(notes.FindChild("rightPanel").gameObject.activeSelf);
         }
     }
+
+    [Fact]
+    public void ItemTipArrowReleasesTheIconsOfItsItemsWhenItsMaskClosesIt()
+    {
+        using (var world = Enter())
+        {
+            // Two template items with icons shown through the arrow window: each icon is held while it shows.
+            ((dynamic)world.Static("LuaManager", "Instance")).LuaEnv.DoString(
+                "local t = ConfigManager.GetConfigs('ConfigItemconsume') t[20002].Icon = 'icon/arrowa' t[20003].Icon = 'icon/arrowb'");
+            object arrow = world.View("WndItemTipArrow");
+            ((Action<System.Collections.Generic.List<int>, int>)Delegate.CreateDelegate(typeof(Action<System.Collections.Generic.List<int>, int>), arrow,
+                arrow.GetType().GetMethod("ShowForTempleteId")))(new System.Collections.Generic.List<int> { 20002, 20003 }, 0);
+            Transform wnd = world.Shown("WndItemTipArrow");
+            MethodInfo refs = world.Type("ResourceManager").GetMethod("GetRef");
+            Func<string, int> held = icon => (int)refs.Invoke(null, new object[] { icon });
+            Assert.Equal(1, held("icon/arrowa"));
+            Assert.Equal(1, held("icon/arrowb"));
+
+            // The mask closes the tip and the arrows, and both icons are let go.
+            UIInput.Click(wnd.FindChild("mask").gameObject);
+            Assert.True(EngineLoop.RunUntil(() => !world.Game.Visible(arrow), 5));
+            Assert.Equal(0, held("icon/arrowa"));
+            Assert.Equal(0, held("icon/arrowb"));
+        }
+    }
 }
