@@ -28,9 +28,6 @@ public class WndMarrySpouseSkill : WndBase
     {
         base.Init();
         _disposeOnSceneDispose = true;
-        // The handler is registered in Init and fills the list whenever the skill list arrives,
-        // which OnShow requests.
-        EventManager.Regist(EventEnum.OnMarraySkillGetEd, OnMarraySkillGetEdHander);
     }
 
     private void OnMarraySkillGetEdHander(object obj)
@@ -74,6 +71,9 @@ public class WndMarrySpouseSkill : WndBase
     protected override void InitUI()
     {
         base.InitUI();
+        // The handler is registered with each built UI and removed in Dispose along with it; it
+        // fills the list whenever the skill list arrives, which OnShow requests.
+        EventManager.Regist(EventEnum.OnMarraySkillGetEd, OnMarraySkillGetEdHander);
         _closeBtn = GetComponent<Button>("Close");
         _closeBtn.onClick.AddListener(CloseBtnClickHandler);
 
@@ -104,6 +104,7 @@ public class WndMarrySpouseSkill : WndBase
 
     public override void Dispose()
     {
+        EventManager.UnRegist(EventEnum.OnMarraySkillGetEd, OnMarraySkillGetEdHander);
         base.Dispose();
 
         SpouseSkillList.Clear();

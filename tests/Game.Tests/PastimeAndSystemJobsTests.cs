@@ -861,4 +861,60 @@ public class PastimeAndSystemJobsTests : IDisposable
             Assert.Equal(0, held("icon/arrowb"));
         }
     }
+
+    [Fact]
+    public void SpouseSkillListThatComesAfterTheWindowWentWithTheSceneIsLeftAndTheReopenedWindowListsItsSkills()
+    {
+        var errors = new System.Collections.Generic.List<string>();
+        Application.LogCallback onError = (condition, stack, type) => { if (type == LogType.Error || type == LogType.Exception) errors.Add(condition); };
+        using (var world = Enter())
+        {
+            // Two couple skills: const rows 990001 and 990002 name skills 1 and 2, each with an icon.
+            ((dynamic)world.Static("LuaManager", "Instance")).LuaEnv.DoString(
+                "local c = ConfigManager.GetConfigs('ConfigConstconfig') c[990001] = { ID = 990001, ConstValue = 1, ConstName = 'a' } c[990002] = { ID = 990002, ConstValue = 2, ConstName = 'b' } "
+                + "local s = ConfigManager.GetConfigs('ConfigSkillconfig') s[1].IconName = 'i' s[1].Name = 'x' s[2].IconName = 'i' s[2].Name = 'y'");
+
+            // The couple skills shown as the marriage entrance's welfare button shows them ask for the list; the player
+            // closes them before it comes and the scene changes, which lets the hidden window go.
+            Func<Transform> open = () =>
+            {
+                Transform shown = world.Open("WndMarrySpouseSkill");
+                world.Read("MsgCheckMarriedSkillListRequest");
+                return shown;
+            };
+            Transform wnd = open();
+            UIInput.Click(wnd.FindChild("Close").gameObject);
+            world.EnterMap(144);
+            world.EnterMap(99);
+            Assert.Null(world.Game.Go(world.View("WndMarrySpouseSkill")));
+
+            // The list then comes: the window that went with the scene does nothing with it.
+            dynamic list = world.Msg("MsgCheckMarriedSkillListResponse");
+            foreach (int id in new[] { 990001, 990002 })
+            {
+                dynamic skill = world.Msg("MarriedSkill");
+                skill.skill_id = id;
+                list.skill_list.Add(skill);
+            }
+            Application.logMessageReceived += onError;
+            try
+            {
+                world.Reply(list);
+                EngineLoop.Run(0.5f);
+                Assert.Empty(errors);
+
+                // Opened again, the window lists both skills of the list that answers it.
+                wnd = open();
+                world.Reply(list);
+                Transform grid = wnd.FindChild("ListPanel/scrollRect/grid");
+                Assert.True(EngineLoop.RunUntil(() => grid.childCount == 3, 10));
+                Assert.Equal(new[] { "a", "b" }, new[] { 1, 2 }.Select(i => grid.GetChild(i).FindChild("txtname").GetComponent<UnityEngine.UI.Text>().text));
+                Assert.Empty(errors);
+            }
+            finally
+            {
+                Application.logMessageReceived -= onError;
+            }
+        }
+    }
 }
