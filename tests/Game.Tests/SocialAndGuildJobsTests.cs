@@ -835,4 +835,33 @@ public class SocialAndGuildJobsTests
             world.Read("MsgRequestEnterManorScene");
         }
     }
+
+    [Fact]
+    public void WorldBossDropTabListsTheDropsTheServerSends()
+    {
+        using (var world = new World())
+        {
+            object boss = world.View("WndWorldBoss");
+            boss.GetType().GetMethod("Show", new[] { typeof(int), typeof(int) }).Invoke(boss, new object[] { 0, 0 });
+            Transform wnd = world.Shown("WndWorldBoss");
+            // The drop record tab asks for the drops; the server's two drops fill the history, newest first.
+            Click(wnd, "btnList/btn3");
+            world.Read("MsgReqWorldBossDropInfo");
+            dynamic model = world.Model("WorldBossModel");
+            uint bossId = (uint)model.BossInfoHelper.BossInfoList[0].Id;
+            dynamic answer = world.Msg("MsgWorldBossDropInfo");
+            foreach (var drop in new[] { ("first", 100), ("second", 200) })
+            {
+                dynamic info = world.Msg("WorldBossDropInfo");
+                info.name = drop.Item1;
+                info.time = drop.Item2;
+                info.boss_id = bossId;
+                answer.drops.Add(info);
+            }
+            world.Reply(answer);
+            Assert.True(EngineLoop.RunUntil(() => model.BossInfoHelper.DropHistoryList.Count == 2, 10));
+            Assert.Equal("second", model.BossInfoHelper.DropHistoryList[0].PlayerName);
+            Assert.Equal("first", model.BossInfoHelper.DropHistoryList[1].PlayerName);
+        }
+    }
 }
