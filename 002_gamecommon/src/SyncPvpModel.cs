@@ -404,6 +404,9 @@ public class SyncPvpModel : ModelBase
         MsgResponsePVPTeamEnterInfo MsgResponsePVPTeamEnterInfo = msg as MsgResponsePVPTeamEnterInfo;
         blueTeamList = MsgResponsePVPTeamEnterInfo.bluelist;
         redTeamList = MsgResponsePVPTeamEnterInfo.redlist;
+        // A new battle's teams: the last battle's fight info no longer applies.
+        pvpFightInfo = null;
+        myFightInfo = null;
         EventManager.Send(EventEnum.OnPVPReceiveLoadingData);
         // Preloads the models of both teams during loading; duplicates are passed through as they
         // are.

@@ -253,10 +253,8 @@ public class WndSyncPvpFight : WndBase
 
     protected override void OnShow() {
         base.OnShow();
-        // Clears last battle's data before the first refresh, so scores show "0" until a fresh
-        // info message arrives.
-        _model.pvpFightInfo = null;
-        _model.myFightInfo = null;
+        // Shows the model's fight info, which the model clears when a new battle's teams arrive,
+        // so scores show "0" until that battle's first info message.
         EventManager.Regist(EventEnum.OnUpdatePVPFightInfo, UpdateFightInfo);
         EventManager.Regist(EventEnum.OnKillNoticeUpdate, UpdateFightTips);
         EventManager.Regist(EventEnum.OnSelfObserverChange,OnSelfObserverChangeHander);

@@ -304,6 +304,53 @@ public class BattleJobsTests : IClassFixture<BattleJobsTests.EnteredWorld>
     }
 
     [Fact]
+    public void PvpFightWindowShowsTheScoresThatArrivedBeforeTheBattleMapLoaded()
+    {
+        // The battle's first fight info arrives before its map has loaded: the blue side 7, the red 4, the player (blue)
+        // with 2 kills, 3 monsters and 1 death, and an enemy.
+        dynamic info = _world.Msg("MsgResponsePVPFightInfo");
+        info.bluescore = 7;
+        info.redscore = 4;
+        foreach (var (id, team) in new[] { (World.PlayerId, 3), (9u, 4) })
+        {
+            dynamic player = _world.Msg("PvPTeamerScoreData");
+            player.playerid = id;
+            player.team = team;
+            player.killpeople = 2;
+            player.killmon = 3;
+            player.deadcount = 1;
+            info.playerlist.Add(player);
+        }
+        _world.Reply(info);
+        dynamic pvp = _world.Model("SyncPvpModel");
+        Assert.True(EngineLoop.RunUntil(() => pvp.myFightInfo != null, 10));
+
+        // The pop-ups earlier jobs left open are closed, as the player closes them (their background hides the scene's
+        // windows). The battle's map (its row here a copy of map 99's, a battle map) loads: its fight window shows
+        // those scores.
+        foreach (object view in ((System.Collections.IDictionary)_world.Type("ViewManager").GetField("_map", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Values)
+            if (_world.Type("WndBase").IsInstanceOfType(view) && _world.Game.Visible(view) && ((dynamic)view).wndType.ToString() == "NeedBg")
+                World.SetVisible(view, false);
+        int map = (int)_world.Static("SceneConst", "Scene_SyncPvp");
+        ((dynamic)_world.Static("LuaManager", "Instance")).LuaEnv.DoString(
+            "local t = ConfigManager.GetConfigs('ConfigMapconfig') local r = {} for k, v in pairs(t[99]) do r[k] = v end r.ID = " + map + " r.Type = 1 t[" + map + "] = r");
+        _world.EnterMap(map);
+        try
+        {
+            Transform top = _world.Shown("WndSyncPvpFight").Find("Top/Info");
+            Assert.Equal("7", top.Find("BlueTeam").GetComponent<Text>().text);
+            Assert.Equal("4", top.Find("RedTeam").GetComponent<Text>().text);
+            Assert.Equal("2", top.Find("Kill_Player").GetComponent<Text>().text);
+            Assert.Equal("3", top.Find("Kill_Mon").GetComponent<Text>().text);
+            Assert.Equal("1", top.Find("Dead").GetComponent<Text>().text);
+        }
+        finally
+        {
+            _world.EnterMap(99);
+        }
+    }
+
+    [Fact]
     public void TeamCopyResultMergesTheSameRewardOnceWhenTheResultComesAgain()
     {
         // The copy is won: the result shows the window; the rewards then name item 20001 twice (3 and 2), shown as one
