@@ -189,6 +189,7 @@ public class SyncPvpInviteView : BaseSubView
 
     public override void OnDispose()
     {
+        EventManager.UnRegist(EventEnum.OnPVPInviteResult, PvpInviteResult);
         ClearItems(true);
         GetComponent<Button>("Btn_Close").onClick.RemoveAllListeners();
     }
