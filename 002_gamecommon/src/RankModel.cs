@@ -488,9 +488,8 @@ public class RankModel : ModelBase
             case (int)RankType.DayPay:
                 return ModelManager.Get<PayModel>().numFillToday;
             case (int)RankType.DrawActivity:
-                // First throws when no red-pack activity exists, so the null check only covers a
-                // failed cast.
-                var vo = ModelManager.Get<CommonActivityModel>().ActivityHelper.GetActivityList(CommonActivityTypeEnum.CommonActivity).First(v => v.Info.Type == (int)CommonActivityEnum.RedPackMaster) as CommonActivityRedpackRankVo;
+                // With no red-pack activity running, or a failed cast, the value is 0.
+                var vo = ModelManager.Get<CommonActivityModel>().ActivityHelper.GetActivityList(CommonActivityTypeEnum.CommonActivity).FirstOrDefault(v => v.Info.Type == (int)CommonActivityEnum.RedPackMaster) as CommonActivityRedpackRankVo;
                 if (vo == null)
                 {
                     return 0;

@@ -496,6 +496,40 @@ public class TradeAndActivityJobsTests
     }
 
     [Fact]
+    public void RedPackRankListAnsweredAfterTheActivityEndedIsHeldWithTheSelfEntry()
+    {
+        using (var world = new World())
+        {
+            // The red-pack rank activity (9) runs: its window, opened from the activities window, asks for its rank list.
+            dynamic model = world.Model("CommonActivityModel");
+            world.Reply(WindowRecipes.CommonActivityList(world, 9));
+            Until(() => model.ActivityHelper.GetShowingCommonActivityVos((dynamic)Enum.ToObject(world.Type("CommonActivityTypeEnum"), 1)).Count == 1);
+            world.Open("WndCommonActivity");
+            world.Shown("WndCommonActivityRedPackRank");
+            Assert.Equal(29, world.Read("MsgRankingListInfoRequest").rankid);
+
+            // The activity ends before the list comes; the list of two is held with the player's own entry beside it.
+            world.Reply(WindowRecipes.CommonActivityList(world, 1));
+            Until(() => model.ActivityHelper.GetShowingCommonActivityVos((dynamic)Enum.ToObject(world.Type("CommonActivityTypeEnum"), 1)).Count == 1
+                && model.ActivityHelper.GetActivityList((dynamic)Enum.ToObject(world.Type("CommonActivityTypeEnum"), 1))[0].Id == 1);
+            dynamic answer = world.Msg("MsgRankingListInfoResponse");
+            answer.rankid = 29;
+            foreach (var (id, position) in new[] { (8u, 0), (9u, 1) })
+            {
+                dynamic entry = world.Msg("RankingListInfo");
+                entry.playerid = id;
+                entry.position = position;
+                entry.value = 5.0;
+                answer.playerlistinfo.Add(entry);
+            }
+            world.Reply(answer);
+            dynamic rank = world.Model("RankModel");
+            Until(() => rank.rankDataDic.ContainsKey(29) && rank.rankDataDic[29].Count == 2);
+            Until(() => rank.selfRankDic.ContainsKey(29) && rank.selfRankDic[29].playerId == World.PlayerId);
+        }
+    }
+
+    [Fact]
     public void GashaponActivityWindowDrawSendsTheRequestAndTheAnswerShowsTheReward()
     {
         using (var world = new World())
