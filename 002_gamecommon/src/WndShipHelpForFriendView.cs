@@ -229,8 +229,7 @@ public class WndShipHelpForFriendView : WndBase
     private void UpdateItems()
     {
         ShipModel sm = ModelManager.Get<ShipModel>();
-        // Unlike friends, item cells are only shown or hidden here; no data or click callback is
-        // passed to them, so their item id and grid stay zero unless set elsewhere.
+        // As with friends, each shown item cell gets its item and the click callback.
         List<game_common.net_msg.BoatItem> itemList = sm.GetFriendHelpBoatItems();
         List<GameObject> addCellList = this.CheckCreateItems(itemList.Count, this._itemCellRoot, this._templateItemCell);
         int count = addCellList.Count;
@@ -244,6 +243,7 @@ public class WndShipHelpForFriendView : WndBase
         {
             if (i < itemList.Count)
             {
+                this._itemCellList[i].UpdateView(itemList[i], this.OnClickItemCell);
                 this._itemCellList[i].Show(true);
             }
             else
@@ -533,5 +533,17 @@ public class ShipHelpItemCell : BaseSubView
         {
             this.onClick.Invoke(go, this._itemId, this._grid);
         }
+    }
+
+    /// <summary>
+    /// 更新数据
+    /// </summary>
+    /// <param name="item">船运物品</param>
+    /// <param name="clickCallBack">点击回调</param>
+    public void UpdateView(game_common.net_msg.BoatItem item, Action<GameObject, int, int> clickCallBack)
+    {
+        this.onClick = clickCallBack;
+        this._itemId = item.boatitemid;
+        this._grid = item.grid;
     }
 }

@@ -530,6 +530,59 @@ public class TradeAndActivityJobsTests
     }
 
     [Fact]
+    public void ShipHelpForFriendWindowSendsThePickedItemAndFriend()
+    {
+        using (var world = new World())
+        {
+            // Two online friends, 8 and 9.
+            dynamic friends = world.Msg("MsgFriendsResponse");
+            foreach (uint id in new[] { 8u, 9u })
+            {
+                dynamic friend = world.Msg("FriendStruct");
+                friend.playerid = id;
+                friend.isonline = 1;
+                friends.friends.Add(friend);
+            }
+            world.Reply(friends);
+            Until(() => world.Model("FriendModel").friendItemInfoList.OnLineFiendInfoList.Count == 2);
+
+            // The own boat loading for a minute with two items to help with (11 in grid 1, 12 in grid 2), asked for to
+            // open: the window opens on its loading page.
+            dynamic boat = WindowRecipes.Boat(world, 1, 2);
+            boat.boatdata.endtime = (int)world.Type("Util").GetMethod("GetServerTime").Invoke(null, null) + 60;
+            foreach (var (itemid, grid) in new[] { (11, 1), (12, 2) })
+            {
+                dynamic item = world.Msg("BoatItem");
+                item.boatitemid = itemid;
+                item.grid = grid;
+                item.state = 1;
+                boat.boatdata.itemlist.Add(item);
+            }
+            world.Reply(boat);
+            Transform main = world.Shown("WndShipMain");
+            Until(() => main.FindChild("page2").gameObject.activeSelf);
+
+            // A long press on the help button opens the friend-help window.
+            GameObject help = main.FindChild("page2/Right/btn_help").gameObject;
+            ExecuteEvents.ExecuteHierarchy(help, new PointerEventData(EventSystem.current) { button = PointerEventData.InputButton.Left }, ExecuteEvents.pointerDownHandler);
+            Transform wnd = world.Shown("WndShipHelpForFriendView");
+
+            // The second friend and the second item, picked, and Help: the request names the item's grid and id and the
+            // friend.
+            Transform friendCells = wnd.FindChild("Left/GridList/Grids");
+            Transform itemCells = wnd.FindChild("Right/GridList/Grids");
+            Until(() => itemCells.Cast<Transform>().Count(c => c.gameObject.activeSelf) == 2);
+            UIInput.Click(friendCells.GetChild(1).gameObject);
+            UIInput.Click(itemCells.GetChild(1).gameObject);
+            UIInput.Click(wnd.FindChild("Right/Button_Fun").gameObject);
+            dynamic request = world.Read("MsgFuncChatRequest");
+            int friendId = (int)(uint)world.Model("FriendModel").friendItemInfoList.OnLineFiendInfoList[1].friendStruct.playerid;
+            Assert.Equal(new[] { 2, 12, friendId }, ((System.Collections.Generic.List<int>)request.paramint).ToArray());
+            Assert.Equal(friendId, (int)request.receiveid);
+        }
+    }
+
+    [Fact]
     public void GashaponActivityWindowDrawSendsTheRequestAndTheAnswerShowsTheReward()
     {
         using (var world = new World())
