@@ -57,8 +57,8 @@ public class WndVipRecharge : WndBase
 	/// </summary>
 	void OnScrollChange(Transform trans, int index)
 	{
-		// Info is assigned only the first time a transform is seen, so a recycled transform keeps
-		// its first card.
+		// The wrapper is made the first time a transform is seen; the card of the index is set
+		// every time, so a recycled transform shows its new card.
 		if (!_showItemDic.ContainsKey(trans))
 		{
 			if (!_showItemDic.ContainsKey(trans))
@@ -66,10 +66,10 @@ public class WndVipRecharge : WndBase
 				var item = new VipRechargeitem(trans.gameObject);
 				_showItemDic.Add(trans, item);
 			}
-			var tmp = _showItemDic[trans];
-			var info = _model.vipCardCfgList[index];
-			tmp.info = info;
 		}
+		var tmp = _showItemDic[trans];
+		var info = _model.vipCardCfgList[index];
+		tmp.info = info;
 	}
 
 	private void CloseBtnClickHandler(GameObject go)
