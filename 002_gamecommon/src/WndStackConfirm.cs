@@ -105,7 +105,11 @@ public class WndStackConfirm : WndBase {
             _txtContent.text = info._content;
         }
 
-        IsVisible = true;
+        // While showing is blocked the prompt stays the current one, but the window stays hidden.
+        if (_canShow)
+        {
+            IsVisible = true;
+        }
     }
 
     private void InnerHide()

@@ -583,6 +583,30 @@ public class TradeAndActivityJobsTests
     }
 
     [Fact]
+    public void StackConfirmBlockedFromShowingKeepsAPromptHiddenUntilAllowedAgain()
+    {
+        using (var world = new World())
+        {
+            // A screen blocks the stacked prompts, and a prompt comes (as the leave-while-fighting checks show one).
+            object wnd = world.View("WndStackConfirm");
+            ((Action<bool>)Delegate.CreateDelegate(typeof(Action<bool>), wnd, "SetCanShow"))(false);
+            Func<object, int> show = info => (int)world.Type("WndStackConfirm").GetMethod("Show").Invoke(null, new[] { info });
+            dynamic first = world.Type("StackConfirmInfo").GetMethod("Get").Invoke(null, null);
+            first._content = "a";
+            Assert.True(show((object)first) > 0);
+            EngineLoop.Run(1);
+            Assert.False(world.Game.Visible(wnd));
+
+            // Allowed again, the next prompt shows.
+            ((Action<bool>)Delegate.CreateDelegate(typeof(Action<bool>), wnd, "SetCanShow"))(true);
+            dynamic second = world.Type("StackConfirmInfo").GetMethod("Get").Invoke(null, null);
+            second._content = "b";
+            show((object)second);
+            Assert.Equal("b", world.Shown("WndStackConfirm").FindChild("txtContent").GetComponent<Text>().text);
+        }
+    }
+
+    [Fact]
     public void GashaponActivityWindowDrawSendsTheRequestAndTheAnswerShowsTheReward()
     {
         using (var world = new World())
