@@ -92,7 +92,7 @@ public class SoulRuleIcon : BaseSubView
 
     private void UpdateLv(object obj)
     {
-        // These handlers stay registered, so they skip work once the view object is gone.
+        // These handlers skip work once the view object is gone; OnDispose removes them.
         if(_gameObject!=null&&desTemplate!=null)
         {
             _openLv = desTemplate.OpenLevel;
@@ -222,6 +222,13 @@ public class SoulRuleIcon : BaseSubView
 	{
 		IsSelect = false;
 		callback = null ;
+	}
+
+	public override void OnDispose()
+	{
+		base.OnDispose();
+		EventManager.UnRegist(EventEnum.OnNeedUpgradeSoulSkill, OnNeedUpgradeSoulSkill);
+		EventManager.UnRegist(EventEnum.OnChangeMyLevel, UpdateLv);
 	}
 
 }

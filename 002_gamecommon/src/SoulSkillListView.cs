@@ -71,6 +71,11 @@ public class SoulSkillListView : BaseSkillSubView
         RoleControl.SelfData.SyncData.syncselfset.nei_gong_sync_data.RemoveFieldUpdateCallBack("trainning_nei_gong_id", OnUseSoulSkillUpdate);
 
         EventManager.UnRegist(EventEnum.selfPlayerCreated, OnReConnecttion);
+
+        for (int i = 0; i < _soulSkillList.Count; i++)
+        {
+            _soulSkillList[i].OnDispose();
+        }
     }
 
     #region

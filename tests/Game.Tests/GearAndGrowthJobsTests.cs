@@ -758,6 +758,37 @@ public class GearAndGrowthJobsTests
         }
     }
 
+    [Fact]
+    public void TheSoulSkillIconsOfAClosedSkillWindowLetGoOfTheirEventsWhenTheSceneChangeDisposesIt()
+    {
+        using (var world = new World())
+        {
+            // The skill window's soul tab holds its ten icons, each listening for the upgrade and level events.
+            Transform wnd = world.Open("WndSkillLearn");
+            Func<int> icons = () => wnd.FindChild("soulRule/soulSkills/scroll/grid").Cast<Transform>().Count(t => t.gameObject.activeSelf);
+            Assert.Equal(10, icons());
+            Assert.Equal(10, Handlers(world, "OnNeedUpgradeSoulSkill", "SoulRuleIcon"));
+
+            // Closed, the window is disposed as the player leaves the city for another map and comes back; opened again,
+            // only its new icons listen.
+            UIInput.Click(wnd.FindChild("CommonCloseBtn").gameObject);
+            world.EnterMap(144);
+            world.EnterMap(99);
+            wnd = world.Open("WndSkillLearn");
+            Assert.Equal(10, icons());
+            Assert.Equal(10, Handlers(world, "OnNeedUpgradeSoulSkill", "SoulRuleIcon"));
+            Assert.Equal(10, Handlers(world, "OnChangeMyLevel", "SoulRuleIcon"));
+        }
+    }
+
+    /// <summary>How many handlers of objects of that class the game's event manager holds for the event.</summary>
+    internal static int Handlers(World world, string evt, string owner)
+    {
+        var map = (System.Collections.IDictionary)world.Type("EventManager").GetField("_map", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        object id = (int)Enum.Parse(world.Type("EventEnum"), evt);
+        return map.Contains(id) ? ((System.Collections.IEnumerable)map[id]).Cast<Delegate>().Count(d => d.Target?.GetType().Name == owner) : 0;
+    }
+
     /// <summary>The main city's function icon of that window (built from its ConfigMainui row).</summary>
     internal static GameObject Icon(World world, string module)
     {
