@@ -615,5 +615,7 @@ public class GraphicIdentifyDetailPanel
     public void ClearOnChangeRole()
     {
         RemoveEvent();
+        _itemCell1.Dispose();
+        _itemCell2.Dispose();
     }
 }

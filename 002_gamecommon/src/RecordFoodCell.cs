@@ -28,9 +28,14 @@ public class RecordFoodCell : TemplateItemCell {
         _noItemGo = UGUITools.Find(cfd, "noItem");
         _noItemGo.SetActive(false);
         UIButton.Get(_noItemGo)._onClick = OnItemClick;
-        // Registered with no matching removal in this class, so the handler lives as long as the
-        // event manager holds it.
+        // Removed again in Dispose.
         EventManager.Regist(EventEnum.bagUpdate, OnBagUpdate);
+    }
+
+    public override void Dispose()
+    {
+        base.Dispose();
+        EventManager.UnRegist(EventEnum.bagUpdate, OnBagUpdate);
     }
 
     void OnBagUpdate(object data)

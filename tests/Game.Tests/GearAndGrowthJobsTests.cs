@@ -781,6 +781,44 @@ public class GearAndGrowthJobsTests
         }
     }
 
+    [Fact]
+    public void TheRecordsWindowOpenAcrossACrossServerLoginLetsGoOfItsFoodCellsBagListeners()
+    {
+        using (var world = new World())
+        {
+            // The records window, opened from its main city icon, holds its detail panel's two food cells, each listening
+            // for bag updates.
+            UIInput.Click(Icon(world, "WndShanHaiZhi"));
+            world.Shown("WndShanHaiZhi");
+            Assert.Equal(2, Handlers(world, "bagUpdate", "RecordFoodCell"));
+
+            // The server sends the player across to another server, where the game logs in with its ticket: the data of
+            // the role is cleared and the open records window disposed, its food cells with it.
+            dynamic cross = world.Msg("MsgNotifyClientCrossServer");
+            cross.playerid = World.PlayerId;
+            cross.crosssign = "s";
+            cross.gateip = "127.0.0.1";
+            cross.gateport = (uint)((System.Net.IPEndPoint)world.Client.Client.LocalEndPoint).Port;
+            cross.tosceneuid = 2u;
+            world.Reply(cross);
+            world.AcceptAgain();
+            world.Read("MsgCrossLogin");
+            world.Reply(world.Msg("MsgCrossLoginResult"));
+            Assert.True(EngineLoop.RunUntil(() => !world.Game.Visible(world.View("WndShanHaiZhi")), 10));
+            Assert.Equal(0, Handlers(world, "bagUpdate", "RecordFoodCell"));
+
+            // The server sends the role anew and moves it to the city; the window opened again, only its two new cells
+            // listen.
+            object before = ((dynamic)world.Static("RoleControl", "MainRole")).RoleBaseData.SyncData;
+            world.SyncSelfInFull();
+            Assert.True(EngineLoop.RunUntil(() => (object)((dynamic)world.Static("RoleControl", "MainRole")).RoleBaseData.SyncData != before, 10));
+            world.EnterMap(99);
+            UIInput.Click(Icon(world, "WndShanHaiZhi"));
+            world.Shown("WndShanHaiZhi");
+            Assert.Equal(2, Handlers(world, "bagUpdate", "RecordFoodCell"));
+        }
+    }
+
     /// <summary>How many handlers of objects of that class the game's event manager holds for the event.</summary>
     internal static int Handlers(World world, string evt, string owner)
     {
