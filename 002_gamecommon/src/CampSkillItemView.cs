@@ -67,6 +67,12 @@ public class CampSkillItemView : BaseSkillSubView
         EventManager.Regist(EventEnum.onChangeSkillConfigOperate, OnChangeSkillConfigOperate);
     }
 
+    public override void OnDispose()
+    {
+        base.OnDispose();
+        EventManager.UnRegist(EventEnum.onChangeSkillConfigOperate, OnChangeSkillConfigOperate);
+    }
+
     private void InitSkillList()
     {
         for (int i = 0; i < SUB_SKILL_NUM; i++)

@@ -271,6 +271,10 @@ public class CampSkillView : BaseSkillSubView
         EventManager.UnRegist(EventEnum.onChangeSkillConfigOperate, OnChangeSkillConfigOperate);
         EventManager.UnRegist(EventEnum.onSelectConfigSkill, OnSelectConfigSkill);
 
+        foreach (var kv in _skillItemDic)
+        {
+            kv.Value.OnDispose();
+        }
         _skillItemDic.Clear();
     }
 }

@@ -768,6 +768,8 @@ public class GearAndGrowthJobsTests
             Func<int> icons = () => wnd.FindChild("soulRule/soulSkills/scroll/grid").Cast<Transform>().Count(t => t.gameObject.activeSelf);
             Assert.Equal(10, icons());
             Assert.Equal(10, Handlers(world, "OnNeedUpgradeSoulSkill", "SoulRuleIcon"));
+            // Its skill tab holds a row for each of the four skill groups, each listening for the config mode switch.
+            Assert.Equal(4, Handlers(world, "onChangeSkillConfigOperate", "CampSkillItemView"));
 
             // Closed, the window is disposed as the player leaves the city for another map and comes back; opened again,
             // only its new icons listen.
@@ -778,6 +780,7 @@ public class GearAndGrowthJobsTests
             Assert.Equal(10, icons());
             Assert.Equal(10, Handlers(world, "OnNeedUpgradeSoulSkill", "SoulRuleIcon"));
             Assert.Equal(10, Handlers(world, "OnChangeMyLevel", "SoulRuleIcon"));
+            Assert.Equal(4, Handlers(world, "onChangeSkillConfigOperate", "CampSkillItemView"));
         }
     }
 
