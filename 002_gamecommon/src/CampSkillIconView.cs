@@ -241,6 +241,13 @@ public class CampSkillIconView : BaseSubView
         EventManager.Regist(EventEnum.bagUpdate, UpdateRedPoint);
     }
 
+    public override void OnDispose()
+    {
+        base.OnDispose();
+        EventManager.UnRegist(EventEnum.OnUpdateSkillTypeResponse, OnUpdateSkillTypeResponse);
+        EventManager.UnRegist(EventEnum.bagUpdate, UpdateRedPoint);
+    }
+
     void UpdateRedPoint(object obj)
     {
         if (_imgRedPoint != null && _templateInfo != null)

@@ -71,6 +71,10 @@ public class CampSkillItemView : BaseSkillSubView
     {
         base.OnDispose();
         EventManager.UnRegist(EventEnum.onChangeSkillConfigOperate, OnChangeSkillConfigOperate);
+        for (int i = 0; i < skillIconList.Count; i++)
+        {
+            skillIconList[i].OnDispose();
+        }
     }
 
     private void InitSkillList()

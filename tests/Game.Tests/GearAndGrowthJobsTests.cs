@@ -768,8 +768,10 @@ public class GearAndGrowthJobsTests
             Func<int> icons = () => wnd.FindChild("soulRule/soulSkills/scroll/grid").Cast<Transform>().Count(t => t.gameObject.activeSelf);
             Assert.Equal(10, icons());
             Assert.Equal(10, Handlers(world, "OnNeedUpgradeSoulSkill", "SoulRuleIcon"));
-            // Its skill tab holds a row for each of the four skill groups, each listening for the config mode switch.
+            // Its skill tab holds a row for each of the four skill groups, each listening for the config mode switch, and
+            // the rows' three icons each listen for bag updates.
             Assert.Equal(4, Handlers(world, "onChangeSkillConfigOperate", "CampSkillItemView"));
+            Assert.Equal(12, Handlers(world, "bagUpdate", "CampSkillIconView"));
 
             // Closed, the window is disposed as the player leaves the city for another map and comes back; opened again,
             // only its new icons listen.
@@ -781,6 +783,8 @@ public class GearAndGrowthJobsTests
             Assert.Equal(10, Handlers(world, "OnNeedUpgradeSoulSkill", "SoulRuleIcon"));
             Assert.Equal(10, Handlers(world, "OnChangeMyLevel", "SoulRuleIcon"));
             Assert.Equal(4, Handlers(world, "onChangeSkillConfigOperate", "CampSkillItemView"));
+            Assert.Equal(12, Handlers(world, "bagUpdate", "CampSkillIconView"));
+            Assert.Equal(12, Handlers(world, "OnUpdateSkillTypeResponse", "CampSkillIconView"));
         }
     }
 
