@@ -18,6 +18,7 @@ public class CampSkillView : BaseSkillSubView
 
     public SkillViewType _selectedType;
     CampSkillIconView _selectIcon;
+    List<PassiveSkillIcon> _passiveSkillIconList = new List<PassiveSkillIcon>();
 
     public CampSkillInfoView infoView
     {
@@ -154,6 +155,7 @@ public class CampSkillView : BaseSkillSubView
         {
             GameObject item = GetGameObject("scrollView/grid/SkillPassive/grid/skillCell" + i);
             var templeIcon = new PassiveSkillIcon(item, i);
+            _passiveSkillIconList.Add(templeIcon);
 
             templeIcon.SetInfo(gdb.GetPassiveSkillByPlace(i));
         }
@@ -276,5 +278,9 @@ public class CampSkillView : BaseSkillSubView
             kv.Value.OnDispose();
         }
         _skillItemDic.Clear();
+        for (int i = 0; i < _passiveSkillIconList.Count; i++)
+        {
+            _passiveSkillIconList[i].Dispose();
+        }
     }
 }

@@ -38,9 +38,13 @@ public class PassiveSkillIcon
 
 		UIEventListener.Get(_gameObject)._onClick = ClickHandler;
 
-		// The handler is registered here and never removed in this class, so it checks _gameObject
-		// before use.
+		// The handler is registered here and removed in Dispose; it checks _gameObject before use.
 		EventManager.Regist(EventEnum.onSkillLevelInfoChange,OnSkillLevelInfoChange);
+	}
+
+	public void Dispose()
+	{
+		EventManager.UnRegist(EventEnum.onSkillLevelInfoChange,OnSkillLevelInfoChange);
 	}
 
 	void ClickHandler(GameObject go){

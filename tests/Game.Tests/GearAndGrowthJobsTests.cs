@@ -769,9 +769,10 @@ public class GearAndGrowthJobsTests
             Assert.Equal(10, icons());
             Assert.Equal(10, Handlers(world, "OnNeedUpgradeSoulSkill", "SoulRuleIcon"));
             // Its skill tab holds a row for each of the four skill groups, each listening for the config mode switch, and
-            // the rows' three icons each listen for bag updates.
+            // the rows' three icons each listen for bag updates; its six passive skill slots listen for skill level changes.
             Assert.Equal(4, Handlers(world, "onChangeSkillConfigOperate", "CampSkillItemView"));
             Assert.Equal(12, Handlers(world, "bagUpdate", "CampSkillIconView"));
+            Assert.Equal(6, Handlers(world, "onSkillLevelInfoChange", "PassiveSkillIcon"));
 
             // Closed, the window is disposed as the player leaves the city for another map and comes back; opened again,
             // only its new icons listen.
@@ -785,6 +786,7 @@ public class GearAndGrowthJobsTests
             Assert.Equal(4, Handlers(world, "onChangeSkillConfigOperate", "CampSkillItemView"));
             Assert.Equal(12, Handlers(world, "bagUpdate", "CampSkillIconView"));
             Assert.Equal(12, Handlers(world, "OnUpdateSkillTypeResponse", "CampSkillIconView"));
+            Assert.Equal(6, Handlers(world, "onSkillLevelInfoChange", "PassiveSkillIcon"));
         }
     }
 
