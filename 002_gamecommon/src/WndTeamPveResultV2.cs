@@ -204,7 +204,9 @@ public class WndTeamPveResultV2 : WndBase
 				}
 				else
 				{
-					dict.Add(v.itemid, new PveAwardItemData { itemid = v.itemid, num = v.num });
+					var copy = new PveAwardItemData();
+					PveAwardItemDataHelper.Copy(copy, v);
+					dict.Add(v.itemid, copy);
 				}
 			});
 
