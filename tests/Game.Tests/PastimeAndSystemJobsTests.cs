@@ -24,9 +24,9 @@ public class PastimeAndSystemJobsTests : IDisposable
         return null;
     }
 
-    World Enter()
+    World Enter(Application.LogCallback onLog = null)
     {
-        var world = new World();
+        var world = new World(onLog);
         Application.logMessageReceived += OnLog;
         return world;
     }
@@ -867,7 +867,7 @@ public class PastimeAndSystemJobsTests : IDisposable
     {
         var errors = new System.Collections.Generic.List<string>();
         Application.LogCallback onError = (condition, stack, type) => { if (type == LogType.Error || type == LogType.Exception) errors.Add(condition); };
-        using (var world = Enter())
+        using (var world = Enter(onError))
         {
             // Two couple skills: const rows 990001 and 990002 name skills 1 and 2, each with an icon.
             ((dynamic)world.Static("LuaManager", "Instance")).LuaEnv.DoString(
@@ -896,25 +896,18 @@ public class PastimeAndSystemJobsTests : IDisposable
                 skill.skill_id = id;
                 list.skill_list.Add(skill);
             }
-            Application.logMessageReceived += onError;
-            try
-            {
-                world.Reply(list);
-                EngineLoop.Run(0.5f);
-                Assert.Empty(errors);
+            errors.Clear();
+            world.Reply(list);
+            EngineLoop.Run(0.5f);
+            Assert.Empty(errors);
 
-                // Opened again, the window lists both skills of the list that answers it.
-                wnd = open();
-                world.Reply(list);
-                Transform grid = wnd.FindChild("ListPanel/scrollRect/grid");
-                Assert.True(EngineLoop.RunUntil(() => grid.childCount == 3, 10));
-                Assert.Equal(new[] { "a", "b" }, new[] { 1, 2 }.Select(i => grid.GetChild(i).FindChild("txtname").GetComponent<UnityEngine.UI.Text>().text));
-                Assert.Empty(errors);
-            }
-            finally
-            {
-                Application.logMessageReceived -= onError;
-            }
+            // Opened again, the window lists both skills of the list that answers it.
+            wnd = open();
+            world.Reply(list);
+            Transform grid = wnd.FindChild("ListPanel/scrollRect/grid");
+            Assert.True(EngineLoop.RunUntil(() => grid.childCount == 3, 10));
+            Assert.Equal(new[] { "a", "b" }, new[] { 1, 2 }.Select(i => grid.GetChild(i).FindChild("txtname").GetComponent<UnityEngine.UI.Text>().text));
+            Assert.Empty(errors);
         }
     }
 }
