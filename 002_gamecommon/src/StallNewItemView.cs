@@ -35,6 +35,8 @@ public class StallNewItemView : BaseStallNewView
     private Text _pageInfo;
     private int _pageIndex = 0;
     private int _maxPage = 0;
+    // Set while a next page is asked and not yet answered, so rows bound meanwhile ask for no page.
+    private bool _isPageRequested = false;
     private bool _isEquipItem = false;
     /// <summary>
     /// Key of the selected listing; kept apart from _selectCell because grid cells are recycled and
@@ -172,7 +174,8 @@ public class StallNewItemView : BaseStallNewView
         c.isSelect = _selectCellKey == vo.key;
         c.UpdateView(vo);
         // Prefetch: once a row within the last three entries is shown, the next page is requested,
-        // e.g. with 20 entries binding index 17 triggers it. NextPage stops at _maxPage.
+        // e.g. with 20 entries binding index 17 triggers it. NextPage stops at _maxPage and while a
+        // page is pending.
         if (index > _syncList.Count - 4)
         {
             NextPage(null);
@@ -240,6 +243,7 @@ public class StallNewItemView : BaseStallNewView
     {
         // Reset so that paging starts again from the first response after the view is shown.
         _pageIndex = 0;
+        _isPageRequested = false;
         base.OnVisible();
         UIButton.Get(GetGameObject("upBtn"))._onClick = NextPage;
         UIButton.Get(GetGameObject("dowmBtn"))._onClick = PreviousPage;
@@ -284,6 +288,7 @@ public class StallNewItemView : BaseStallNewView
     private void OnStallNewItemInfoChange(object m)
     {
         MsgResponseNewStallList vo = m as MsgResponseNewStallList;
+        _isPageRequested = false;
         _pageIndex = vo.page;
         _maxPage = vo.all_page;
         _pageInfo.text = _pageIndex + "/" + _maxPage;
@@ -343,12 +348,14 @@ public class StallNewItemView : BaseStallNewView
 
     private void NextPage(GameObject go)
     {
-        // Page numbers are 1-based; requests stop at the last page the server reported.
-        if (_pageIndex >= _maxPage)
+        // Page numbers are 1-based; requests stop at the last page the server reported and while
+        // one is pending.
+        if (_pageIndex >= _maxPage || _isPageRequested)
         {
             return;
         }
         _pageIndex += 1;
+        _isPageRequested = true;
         _model.MsgRequestNewStallList(_data.subtype, _pageIndex, false, _itemData);
     }
 

@@ -244,6 +244,74 @@ public class TradeAndActivityJobsTests
         }
     }
 
+    /// <summary>The pages of the market listing requests the game sent within a second of its time, in order; the other
+    /// messages (pings) are passed over.</summary>
+    static int[] StallListPagesAsked(World world)
+    {
+        EngineLoop.Run(1);
+        System.Threading.Thread.Sleep(300);
+        var pages = new System.Collections.Generic.List<int>();
+        while (world.Client.Available >= 12)
+        {
+            dynamic msg = Server.ReadMsg(world.Game, world.Client);
+            if (msg != null && msg.GetType().Name == "MsgRequestNewStallList")
+                pages.Add((int)msg.page);
+        }
+        return pages.ToArray();
+    }
+
+    /// <summary>The server's page of two listings of kind 10101, keyed by page and place ("2a", "2b"), of three pages.</summary>
+    static dynamic StallPage(World world, int page)
+    {
+        dynamic offers = world.Msg("MsgResponseNewStallList");
+        offers.subtype = 10101;
+        offers.page = page;
+        offers.all_page = 3;
+        foreach (string place in new[] { "a", "b" })
+        {
+            dynamic offer = world.Msg("StallItemSyncObj");
+            offer.itemid = 20005;
+            offer.num = 1;
+            offer.price = page;
+            offer.key = page + place;
+            offers.stalllist.Add(offer);
+        }
+        return offers;
+    }
+
+    [Fact]
+    public void MarketListingsBoundAtTheListsEndAskEachNextPageOnce()
+    {
+        using (var world = new World())
+        {
+            // The market's kind 10101, as the trading window shows it and the player clicks it: page 1 of 3 is asked.
+            Transform trade = world.Open("WndTransaction");
+            world.Read("MsgRequestNewStallTypeList");
+            dynamic kind = world.Msg("StallTypeData");
+            kind.subtype = 10101;
+            kind.num = 6;
+            dynamic kinds = world.Msg("MsgResponseNewStallTypeList");
+            kinds.type = 101;
+            kinds.type_list.Add(kind);
+            world.Reply(kinds);
+            Transform itemType = trade.FindChild("stallNewView/stallNewBuyView/rightPanel/itemType");
+            Transform kindGrid = itemType.FindChild("itemTypeScroll/grid");
+            Until(() => kindGrid.Cast<Transform>().Any(c => c.gameObject.activeSelf));
+            UIInput.Click(kindGrid.Cast<Transform>().First(c => c.gameObject.activeSelf).gameObject);
+            Assert.Equal(1, world.Read("MsgRequestNewStallList").page);
+            Text page = itemType.FindChild("itemView/page").GetComponent<Text>();
+
+            // Each page as the server answers it: the rows bound at the list's end ask for the next page once, and no
+            // more while it is on its way; after the last page nothing more is asked.
+            foreach (var (answered, next) in new[] { (1, new[] { 2 }), (2, new[] { 3 }), (3, new int[0]) })
+            {
+                world.Reply(StallPage(world, answered));
+                Until(() => page.text == answered + "/3");
+                Assert.Equal(next, StallListPagesAsked(world));
+            }
+        }
+    }
+
     /// <summary>The server's VIP data: level 1 until the given time, with that many uses of buy-times row 2 bought.</summary>
     static dynamic Vip(World world, int endTime, int bought)
     {
