@@ -35,7 +35,8 @@ public class StallNewItemView : BaseStallNewView
     private Text _pageInfo;
     private int _pageIndex = 0;
     private int _maxPage = 0;
-    // Set while a next page is asked and not yet answered, so rows bound meanwhile ask for no page.
+    // Set while a next or previous page is asked and not yet answered, so rows bound meanwhile ask
+    // for no page.
     private bool _isPageRequested = false;
     private bool _isEquipItem = false;
     /// <summary>
@@ -289,12 +290,14 @@ public class StallNewItemView : BaseStallNewView
     {
         MsgResponseNewStallList vo = m as MsgResponseNewStallList;
         _isPageRequested = false;
+        bool isEarlierPage = vo.page < _pageIndex;
         _pageIndex = vo.page;
         _maxPage = vo.all_page;
         _pageInfo.text = _pageIndex + "/" + _maxPage;
         List<StallItemSyncObj> list = vo.stalllist;
-        // Page 1 replaces the list; higher pages are appended for continuous scrolling.
-        if (vo.page <= 1)
+        // Page 1, or a page before the last one asked (the previous-page button), replaces the list;
+        // the next pages are appended for continuous scrolling.
+        if (vo.page <= 1 || isEarlierPage)
         {
             _syncList.Clear();
         }
@@ -361,12 +364,12 @@ public class StallNewItemView : BaseStallNewView
 
     private void PreviousPage(GameObject go)
     {
-        if (_pageIndex <= 1)
+        if (_pageIndex <= 1 || _isPageRequested)
         {
             return;
         }
-        _pageIndex -= 1;
-        _model.MsgRequestNewStallList(_data.subtype, _pageIndex, false, _itemData);
+        _isPageRequested = true;
+        _model.MsgRequestNewStallList(_data.subtype, _pageIndex - 1, false, _itemData);
     }
 
     //开始交易物品交易

@@ -280,7 +280,7 @@ public class TradeAndActivityJobsTests
     }
 
     [Fact]
-    public void MarketListingsBoundAtTheListsEndAskEachNextPageOnce()
+    public void MarketListingsBoundAtTheListsEndAskEachNextPageOnceAndThePreviousPageButtonShowsThatPageAlone()
     {
         using (var world = new World())
         {
@@ -309,6 +309,16 @@ public class TradeAndActivityJobsTests
                 Until(() => page.text == answered + "/3");
                 Assert.Equal(next, StallListPagesAsked(world));
             }
+
+            // The previous-page button on the last page asks for page 2, whose listings the list then shows alone from
+            // its top; its rows at the list's end ask for page 3 once more.
+            UIInput.Click(itemType.FindChild("itemView/dowmBtn").gameObject);
+            Assert.Equal(new[] { 2 }, StallListPagesAsked(world));
+            world.Reply(StallPage(world, 2));
+            Until(() => page.text == "2/3");
+            Transform cells = itemType.FindChild("itemView/itemScroll/grid");
+            Assert.Equal(new[] { "2", "2" }, cells.Cast<Transform>().Where(c => c.gameObject.activeSelf).Select(c => c.FindChild("infoGo/price").GetComponent<Text>().text));
+            Assert.Equal(new[] { 3 }, StallListPagesAsked(world));
         }
     }
 
