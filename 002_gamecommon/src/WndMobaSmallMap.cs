@@ -256,11 +256,11 @@ public class WndMobaSmallMap : WndBase
             {
                 if (role.IsSameCamp(RoleControl.MainRole))
             {
-                UGUITools.SetImageSprite(rolePoint.point, "ui/map", "moba_difangxiaoguai", true);
+                UGUITools.SetImageSprite(rolePoint.point, "ui/map", "moba_youfangxiaoguai", true);
             }
             else
             {
-                UGUITools.SetImageSprite(rolePoint.point, "ui/map", "moba_youfangxiaoguai", true);
+                UGUITools.SetImageSprite(rolePoint.point, "ui/map", "moba_difangxiaoguai", true);
                 }
             }
             else
