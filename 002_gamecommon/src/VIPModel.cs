@@ -495,7 +495,7 @@ public class VIPModel : ModelBase
         ConfigShopconfig shopCfg = ConfigManager.GetConfig<ConfigShopconfig>(giftId);
         // The gift is offered only when the current VIP level lies inside the shop item's
         // inclusive LimitVipLevel range and the gift has not been bought.
-        bool vipLvTip = vipLv >= shopCfg.LimitVipLevel[0] && vipLv <= shopCfg.LimitVipLevel[1] && !_hasBuyVipGiftList.Contains(giftId);
+        bool vipLvTip = shopCfg != null && vipLv >= shopCfg.LimitVipLevel[0] && vipLv <= shopCfg.LimitVipLevel[1] && !_hasBuyVipGiftList.Contains(giftId);
         bool timeLimitTip = false;
 
         string key = string.Format("{0}_vipTip", RoleControl.SelfPlayerID);

@@ -175,6 +175,10 @@ public class VipView
     {
         int id = _vipLvCfg.gift;
         ConfigShopconfig shopBaseData = ConfigManager.GetConfig<ConfigShopconfig>(id);
+        if (shopBaseData == null)
+        {
+            return;
+        }
         // The purchase is allowed only when the current level lies within the gift's inclusive
         // [min, max] level range.
         if (_model.vipLv >= shopBaseData.LimitVipLevel[0] && _model.vipLv <= shopBaseData.LimitVipLevel[1])
