@@ -504,6 +504,7 @@ public class WndFunctionIcon : WndBase
         _grid2.anchorType = AnchorType.LeftBottom;
         _grid2.Size = new Vector2(85.0f, 85.0f);
         _grid2.SpaceSize = new Vector2(0.0f, 5.0f);
+        _layerOut2Go_Page_1 = GetGameObject("WndFunction2Icon/grid_page_1");
 
 
         _friendWndGo = GetGameObject("WndFunction2Icon/friendWndIcon");
