@@ -117,6 +117,8 @@ public class LevelYuanbaoItewView : BaseMomentItem
         _btnLevGet._onClick = OnClickLevGet;
         _btnYuanGet = UIButton.Get(GetGameObject("yuanbao/button"));
         _btnYuanGet._onClick = OnClickYuanGet;
+        _btnBigAndSmall = UIButton.Get(GetGameObject("lev/btnBigAndSmall"));
+        _btnBigAndSmall._onClick = OnClickBigAndSmall;
     }
 
 
