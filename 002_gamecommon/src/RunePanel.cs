@@ -433,8 +433,8 @@ public class RunePanel
     }
 
     /// <summary>
-    /// Disposes the set bonus icons and removes this panel's hole listener. The socket cells keep
-    /// their event registrations.
+    /// Disposes the set bonus icons, removes this panel's hole listener and the break-down list's
+    /// listeners. The socket cells keep their event registrations.
     /// </summary>
     public void ClearOnChangeRole() 
     {
@@ -449,6 +449,7 @@ public class RunePanel
             }
             _runePassiveSkillIconList.Clear();
         }
+        _runeResolvePanel.ClearOnChangeRole();
         RemoveEvent();
     }
 

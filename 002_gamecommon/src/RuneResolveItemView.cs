@@ -59,6 +59,10 @@ public  class RuneResolveItemView
         EventManager.Regist(EventEnum.OnRuneItemInfoUpdate, OnRuneItemInfoUpdate);
     }
 
+    public void Dispose() {
+        EventManager.UnRegist(EventEnum.OnRuneItemInfoUpdate, OnRuneItemInfoUpdate);
+    }
+
     /// <summary>
     /// Mirrors info.selectedToResolve. UpdateView resets it from the model, so the row and the
     /// model agree after every redraw.

@@ -339,4 +339,14 @@ public class RuneResolvePanel
         }
         _visible = false;
     }
+
+    public void ClearOnChangeRole()
+    {
+        EventManager.UnRegist(EventEnum.OnRuneItemInfoUpdate, OnRuneItemInfoUpdate);
+        EventManager.UnRegist(EventEnum.OnDeleteRuneItem, OnRuneItemInfoUpdate);
+        foreach (var kv in _showItemDic)
+        {
+            kv.Value.Dispose();
+        }
+    }
 }

@@ -910,4 +910,69 @@ public class PastimeAndSystemJobsTests : IDisposable
             Assert.Empty(errors);
         }
     }
+
+    [Fact]
+    public void TheRuneBreakDownListOpenAcrossACrossServerLoginLetsGoOfItsRowsListeners()
+    {
+        using (var world = Enter())
+        {
+            Func<int> rows = () => GearAndGrowthJobsTests.Handlers(world, "OnRuneItemInfoUpdate", "RuneResolveItemView");
+            Func<int> list = () => GearAndGrowthJobsTests.Handlers(world, "OnDeleteRuneItem", "RuneResolvePanel");
+            Action runes = () =>
+            {
+                // Runes uid 3 (rune 12, level 1) and uid 4 (rune 13, level 2), at level 40, where the runes open.
+                foreach (var (uid, id) in new[] { (3, 12), (4, 13) })
+                {
+                    dynamic rune = world.Msg("RuneStruct");
+                    rune.rune_id = id;
+                    rune.level = uid - 2;
+                    GearAndGrowthJobsTests.Sync(world, "player.rune_data.runedatalist", GearAndGrowthJobsTests.Entry(world, uid, rune));
+                }
+                GearAndGrowthJobsTests.Sync(world, "player.level", 40);
+                dynamic role = world.Static("RoleControl", "MainRole");
+                Assert.True(EngineLoop.RunUntil(() => role.RoleBaseData._level == 40 && ((dynamic)world.Model("RuneModel")).getRuneItemInfoDic.Count == 2, 10));
+            };
+            Action breakDown = () =>
+            {
+                // The records window, from its main city icon; its rune tab's break-down toggle lists both runes.
+                UIInput.Click(GearAndGrowthJobsTests.Icon(world, "WndShanHaiZhi"));
+                Transform panel = world.Shown("WndShanHaiZhi").FindChild("runePanel");
+                UIInput.Click(panel.parent.FindChild("CommonTabBtns/btn2").gameObject);
+                UIInput.Click(panel.FindChild("right/TopToggleList/Toggle1").gameObject);
+                Transform grid = panel.FindChild("right/resolvePanel/scrollSkillBag/grid");
+                Assert.Equal(2, Enumerable.Range(0, grid.childCount).Count(i => grid.GetChild(i).gameObject.activeSelf));
+            };
+            runes();
+            breakDown();
+            Assert.Equal(2, rows());
+            Assert.Equal(1, list());
+
+            // The server sends the player across to another server, where the game logs in with its ticket: the data of
+            // the role is cleared and the open records window disposed, its break-down list and rows with it.
+            dynamic cross = world.Msg("MsgNotifyClientCrossServer");
+            cross.playerid = World.PlayerId;
+            cross.crosssign = "s";
+            cross.gateip = "127.0.0.1";
+            cross.gateport = (uint)((System.Net.IPEndPoint)world.Client.Client.LocalEndPoint).Port;
+            cross.tosceneuid = 2u;
+            world.Reply(cross);
+            world.AcceptAgain();
+            world.Read("MsgCrossLogin");
+            world.Reply(world.Msg("MsgCrossLoginResult"));
+            Assert.True(EngineLoop.RunUntil(() => !world.Game.Visible(world.View("WndShanHaiZhi")), 10));
+            Assert.Equal(0, rows());
+            Assert.Equal(0, list());
+
+            // The server sends the role anew with its runes and moves it to the city; the list opened again, only it and its
+            // two new rows listen.
+            object before = ((dynamic)world.Static("RoleControl", "MainRole")).RoleBaseData.SyncData;
+            world.SyncSelfInFull();
+            Assert.True(EngineLoop.RunUntil(() => (object)((dynamic)world.Static("RoleControl", "MainRole")).RoleBaseData.SyncData != before, 10));
+            world.EnterMap(99);
+            runes();
+            breakDown();
+            Assert.Equal(2, rows());
+            Assert.Equal(1, list());
+        }
+    }
 }
