@@ -100,9 +100,9 @@ public class BaseConnector
 
 			// Header layout, 12 bytes little-endian on common platforms: a 2-byte marker, a 2-byte
 			// total length including the header, a 4-byte fragment index that is always written as
-			// 0, and a 4-byte message id. Every fragment carries DOG_HEAD, so the sender never
-			// sets FRAG_FLAG.
-			byte[] tmp = DOG_HEAD;
+			// 0, and a 4-byte message id. Every fragment but the last carries FRAG_FLAG; the last
+			// carries DOG_HEAD, which ends the message.
+			byte[] tmp = i == (fragNum - 1) ? DOG_HEAD : FRAG_FLAG;
 			// Send streams are reused from the recycle ring. Position is reset but the length is
 			// not, so only bytes up to Position are sent.
 			MemoryStream ms = _recycleSendRingBuffer.Read();

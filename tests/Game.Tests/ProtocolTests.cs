@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using game_common.net_msg;
 using ProtoBuf;
 using ProtoBuf.Net;
@@ -68,5 +71,70 @@ public class ProtocolTests
         Assert.Equal(msg.MsgId, msg.extend.Get<uint>("msg_id"));
         Assert.Equal(3, msg.result);
         Assert.Null(msg.sync_guild_data);
+    }
+
+    [Fact]
+    public void MessageLargerThanOnePackageSentByTheConnectorComesBackWholeThroughItsReceiver()
+    {
+        GuildMsg_register.Register();
+        // The far side sends back every byte it gets, so the connector's own receiver reads what its sender framed.
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        var accepted = listener.AcceptTcpClientAsync();
+        var connector = new TcpConnector();
+        var received = new System.Collections.Generic.List<MsgResponseGetGuildData>();
+        MsgHandler onMsg = (msg, from) => received.Add((MsgResponseGetGuildData)msg);
+        MsgRouter.instance.AddMsgListener<MsgResponseGetGuildData>(onMsg);
+        TcpClient echo = null;
+        try
+        {
+            connector.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+            Assert.True(accepted.Wait(5000));
+            echo = accepted.Result;
+            NetworkStream stream = echo.GetStream();
+            _ = stream.CopyToAsync(stream);
+            Assert.True(Pump(() => connector.State == BaseConnector.CS_CONNECTED));
+
+            // 30000 entries of 3 bytes each: about 90 kB, more than one package holds.
+            var sent = new MsgResponseGetGuildData();
+            sent.result = 7;
+            sent.sync_guild_data = new SyncGuildData();
+            sent.sync_guild_data.guild_id = 42;
+            for (uint i = 0; i < 30000; i++)
+                sent.sync_guild_data.baned_players.Add(100000u + i);
+            connector.SendMsg(sent);
+
+            Assert.True(Pump(() => received.Count > 0));
+            Pump(() => false, 0.5);
+            var got = Assert.Single(received);
+            Assert.Equal(7, got.result);
+            Assert.Equal(42, got.sync_guild_data.guild_id);
+            Assert.Equal(sent.sync_guild_data.baned_players.ToArray(), got.sync_guild_data.baned_players.ToArray());
+        }
+        finally
+        {
+            MsgRouter.instance.RemoveMsgListener<MsgResponseGetGuildData>(onMsg);
+            connector.Close();
+            echo?.Dispose();
+            listener.Stop();
+        }
+    }
+
+    /// <summary>The parts of Main.Update that a connection runs on (its connect timers, the router), frame by frame,
+    /// until the condition holds or the wall-clock seconds pass.</summary>
+    static bool Pump(Func<bool> done, double seconds = 10)
+    {
+        var clock = System.Diagnostics.Stopwatch.StartNew();
+        while (clock.Elapsed.TotalSeconds < seconds)
+        {
+            EngineLoop.RunFrame();
+            TimerManager.UpdateTime();
+            Singleton<TimerManager>.instance.Update();
+            MsgRouter.instance.Update();
+            if (done())
+                return true;
+            Thread.Sleep(10);
+        }
+        return false;
     }
 }
