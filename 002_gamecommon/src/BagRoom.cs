@@ -455,6 +455,8 @@ public class ItemRoom
                     }
                 }
             }
+            if (gatheredCount >= needCount)
+                break;
         }        
         return list;
     }

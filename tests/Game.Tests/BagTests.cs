@@ -85,4 +85,32 @@ public class BagTests
         Assert.Equal(23, pack.NumOf(20003));
         Assert.Equal(5, pack.NumOf(20002));
     }
+
+    [Fact]
+    public void GridsGatheredForABigTypeStopOnceTheFirstItemCoversTheNeed()
+    {
+        ScriptTests.Rows("ConfigItemconsume", "[20003] = { ID = 20003, Name = 'Potion', Type = 3, Quality = 1 }, [20002] = { ID = 20002, Name = 'Ore', Type = 2, Quality = 2 }");
+        ScriptTests.Rows("ConfigBigtypeitem", "[70001] = { ID = 70001, Name = 'Stuff', ItemList = { 20003, 20002 } }");
+        (ModelManager.Get<RoleModel>() ?? new RoleModel()).Init();
+        // A bag room of its own, as BagModel makes it: the model's room may hold another test's bag already.
+        var pack = new ItemRoom(ModelConst.Room_Type_Bag);
+
+        // The server's bag: potions in grid 0, ore in grid 1, both items of the big type.
+        var bag = new SyncBagInventory();
+        bag.initsize = 2;
+        bag.baggrids = new SyncMap();
+        bag.baggrids.AddKeyValue(0, Grid(0, 20003, 5));
+        bag.baggrids.AddKeyValue(1, Grid(1, 20002, 4));
+        var self = new ScenePlayer();
+        self.playerid = RoleModel.PlayerId;
+        self.syncselfset = new SyncSelfPlayerData();
+        self.syncselfset.bagdata = bag;
+        EventManager.Send(EventEnum.addSyncObj, self);
+        pack.Init();
+
+        // Three are needed: the potions alone hold them, so the ore's grid is not taken.
+        Assert.Equal(new[] { 0 }, pack.GetNumOfItemGridsByBigType(70001, 3).ToArray());
+        // Seven need both.
+        Assert.Equal(new[] { 0, 1 }, pack.GetNumOfItemGridsByBigType(70001, 7).ToArray());
+    }
 }
