@@ -20,6 +20,7 @@ public class WndGuildSeekHelp : WndBase {
 	{
 		base.InitUI ();
 		_closeBtn = GetComponent<Button> ("closeBtn");
+		_closeBtn.onClick.AddListener (() => { IsVisible = false; });
 		NormalToggleView toggle;
 		// Two tabs, buttons/btn0 and buttons/btn1, matched by index to the two views added below.
 		for (int i = 0; i < 2; i++) 
