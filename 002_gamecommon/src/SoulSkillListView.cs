@@ -208,13 +208,14 @@ public class SoulSkillListView : BaseSkillSubView
     }
 
     /// <summary>
-    /// New keys take the next free slot in arrival order, so there must be more slots than skills
-    /// or the index runs past the list.
+    /// New keys take the next free slot in arrival order; the slots are first made up to the skill
+    /// count, so a skill past the last slot gets one of its own.
     /// </summary>
     private void UpdateSingleLifeSkill(int key, object value)
     {
         if (!_skillMap.ContainsKey(key))
         {
+            UpdateListCount();
             int index = _skillMap.Count;
             _skillMap.Add(key, _soulSkillList[index]);
         }

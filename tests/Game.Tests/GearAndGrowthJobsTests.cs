@@ -759,6 +759,36 @@ public class GearAndGrowthJobsTests
     }
 
     [Fact]
+    public void ASoulSkillLearnedPastTheTenSlotsGetsAnIconOfItsOwnWhenItTrains()
+    {
+        using (var world = new World())
+        {
+            // Soul skills 1 to 11, each with rows for levels 1 and 2 (id * 1000 + level) and a named description row, and
+            // the skill level cap rows of the player's level (0) and the next, which the selected skill's panel reads.
+            ((dynamic)world.Static("LuaManager", "Instance")).LuaEnv.DoString(
+                "local c = ConfigManager.GetConfigs('ConfigNeigongconfig') local d = ConfigManager.GetConfigs('ConfigNeigongdecs') "
+                + "local l = ConfigManager.GetConfigs('ConfigNeigongconditon') l[0] = { ID = 0 } l[1] = { ID = 1 } "
+                + "for id = 1, 11 do d[id] = { ID = id, Name = 'Soul' .. id } for lv = 1, 2 do c[id * 1000 + lv] = { ID = id * 1000 + lv, NeiGongId = id, Level = lv } end end "
+                + "package.loaded['Config.ConfigNeigongconfig'] = c package.loaded['Config.ConfigNeigongdecs'] = d package.loaded['Config.ConfigNeigongconditon'] = l");
+            object Skill(int id, int level) => Server.Cat(Server.Field(1, id), Server.Field(2, level));
+
+            // Ten soul skills in the role's sync set: the skill window's soul tab fills its ten slots.
+            Sync(world, "syncselfset.nei_gong_sync_data.neigongmap", Server.MapDelta(Enumerable.Range(1, 10).Select(id => (id, Skill(id, 1))).ToArray()));
+            dynamic skills = ((dynamic)world.Static("RoleControl", "SelfData")).SyncData.syncselfset.nei_gong_sync_data.neigongmap;
+            Assert.True(EngineLoop.RunUntil(() => skills.count == 10, 10));
+            Transform grid = world.Open("WndSkillLearn").FindChild("soulRule/soulSkills/scroll/grid");
+            Func<Transform[]> icons = () => grid.Cast<Transform>().Where(t => t.gameObject.activeSelf).ToArray();
+            Assert.Equal(10, icons().Length);
+
+            // An eleventh skill learned, then trained to level 2 with the tenth: the list gets an eleventh icon, which shows it.
+            Sync(world, "syncselfset.nei_gong_sync_data.neigongmap", Server.MapDelta((11, Skill(11, 1))));
+            Sync(world, "syncselfset.nei_gong_sync_data.neigongmap", Server.MapDelta((10, Skill(10, 2)), (11, Skill(11, 2))));
+            Assert.True(EngineLoop.RunUntil(() => icons().Length == 11 && icons().Any(t => t.FindChild("name0").GetComponent<Text>().text == "Soul11"
+                && t.FindChild("lv").GetComponent<Text>().text == "2"), 10));
+        }
+    }
+
+    [Fact]
     public void TheSoulSkillIconsOfAClosedSkillWindowLetGoOfTheirEventsWhenTheSceneChangeDisposesIt()
     {
         using (var world = new World())
