@@ -50,13 +50,12 @@ public class SoulSkillListView : BaseSkillSubView
     protected override void InitEvent()
     {
         base.InitEvent();
+        EventManager.Regist(EventEnum.selfPlayerCreated, OnReConnecttion);
         // With no skill map yet, no callbacks are registered; OnReConnecttion registers them once
         // the player is created.
         if (RoleControl.SelfData.SyncData.syncselfset.nei_gong_sync_data.neigongmap == null)return;
         RoleControl.SelfData.SyncData.syncselfset.nei_gong_sync_data.neigongmap.AddOnUpdateCallBack(OnSoulSkillUpdate);
         RoleControl.SelfData.SyncData.syncselfset.nei_gong_sync_data.RegisterFieldUpdateCallBack("trainning_nei_gong_id", OnUseSoulSkillUpdate);
-
-        EventManager.Regist(EventEnum.selfPlayerCreated, OnReConnecttion);
     }
 
     public override void OnShow()
