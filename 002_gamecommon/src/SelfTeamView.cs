@@ -500,7 +500,7 @@ public class SelfTeamView : BaseTeamSubView
         }
         else
         {
-            _matchBtnTxt.text = string.Format(ConfigManager.GetConfig<ConfigLanguage>(4004).Descript, ConfigManager.GetConfig<ConfigConstconfig>(3002));
+            _matchBtnTxt.text = string.Format(ConfigManager.GetConfig<ConfigLanguage>(4004).Descript, ConfigManager.GetConfig<ConfigConstconfig>(3002).ConstValue);
         }
     }
 

@@ -930,6 +930,39 @@ public class GearAndGrowthJobsTests
         }
     }
 
+    [Fact]
+    public void TheOwnTeamsMatchButtonShowsTheConfiguredValueWhileTheTeamIsNotMatching()
+    {
+        using (var world = new World())
+        {
+            // The match button's caption row and the constant it shows (3).
+            ((dynamic)world.Static("LuaManager", "Instance")).LuaEnv.DoString(
+                "ConfigManager.GetConfigs('ConfigLanguage')[4004].Descript = 'Match {0}' ConfigManager.GetConfigs('ConfigConstconfig')[3002] = { ID = 3002, ConstValue = 3 }");
+            // The main city's team tab, with no team, opens the team window; the server's team then arrives, led by the
+            // player, with a mate, not matching: the window's own team view shows it, its match button the value.
+            Transform taskTeam = world.Shown("WndTaskTeam");
+            UIInput.Click(taskTeam.FindChild("toggleGroup/team").gameObject);
+            UIInput.Click(taskTeam.FindChild("TeamMainUIMembersView/noTeamView").gameObject);
+            Transform panel = world.Shown("WndTeamPanel");
+            dynamic info = world.Msg("MsgTeamInfoResponse");
+            info.team = world.Msg("TeamInfo");
+            info.team.teamid = 4;
+            info.team.leaderid = (int)World.PlayerId;
+            foreach (var (id, index) in new[] { (World.PlayerId, 0), (77u, 1) })
+            {
+                dynamic player = world.Msg("TeamPlayer");
+                player.playerid = id;
+                player.index = index;
+                info.team.playerlist.Add(player);
+            }
+            world.Reply(info);
+            dynamic model = world.Model("TeamModel");
+            Transform myTeam = panel.FindChild("teamView/teamAndApplyView/myTeamView");
+            Assert.True(EngineLoop.RunUntil(() => model.teamId == 4 && myTeam.gameObject.activeInHierarchy, 10));
+            Assert.Equal("Match 3", myTeam.FindChild("matchBtn/Text").GetComponent<Text>().text);
+        }
+    }
+
     /// <summary>How many handlers of objects of that class the game's event manager holds for the event.</summary>
     internal static int Handlers(World world, string evt, string owner)
     {
