@@ -80,7 +80,6 @@ public class ProtocolTests
         // The far side sends back every byte it gets, so the connector's own receiver reads what its sender framed.
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
-        var accepted = listener.AcceptTcpClientAsync();
         var connector = new TcpConnector();
         var received = new System.Collections.Generic.List<MsgResponseGetGuildData>();
         MsgHandler onMsg = (msg, from) => received.Add((MsgResponseGetGuildData)msg);
@@ -89,8 +88,8 @@ public class ProtocolTests
         try
         {
             connector.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
-            Assert.True(accepted.Wait(5000));
-            echo = accepted.Result;
+            Assert.True(Pump(() => listener.Pending()));
+            echo = listener.AcceptTcpClient();
             NetworkStream stream = echo.GetStream();
             _ = stream.CopyToAsync(stream);
             Assert.True(Pump(() => connector.State == BaseConnector.CS_CONNECTED));
