@@ -747,13 +747,7 @@ public class GearAndGrowthJobsTests
 
             // The connection dropped, the game logs in again and the server sends the role anew (no soul skills yet): the
             // list keeps its eleven slots, adding none.
-            world.Client.Close();
-            world.AcceptAgain();
-            world.Read("MsgRelogin");
-            world.Reply(world.Msg("MsgReloginResp"));
-            object before = ((dynamic)world.Static("RoleControl", "MainRole")).RoleBaseData.SyncData;
-            world.SyncSelfInFull();
-            Assert.True(EngineLoop.RunUntil(() => (object)((dynamic)world.Static("RoleControl", "MainRole")).RoleBaseData.SyncData != before, 10));
+            Relogin(world, () => world.SyncSelfInFull());
             Assert.Equal(11, icons());
         }
     }
@@ -763,13 +757,7 @@ public class GearAndGrowthJobsTests
     {
         using (var world = new World())
         {
-            // Soul skills 1 to 11, each with rows for levels 1 and 2 (id * 1000 + level) and a named description row, and
-            // the skill level cap rows of the player's level (0) and the next, which the selected skill's panel reads.
-            ((dynamic)world.Static("LuaManager", "Instance")).LuaEnv.DoString(
-                "local c = ConfigManager.GetConfigs('ConfigNeigongconfig') local d = ConfigManager.GetConfigs('ConfigNeigongdecs') "
-                + "local l = ConfigManager.GetConfigs('ConfigNeigongconditon') l[0] = { ID = 0 } l[1] = { ID = 1 } "
-                + "for id = 1, 11 do d[id] = { ID = id, Name = 'Soul' .. id } for lv = 1, 2 do c[id * 1000 + lv] = { ID = id * 1000 + lv, NeiGongId = id, Level = lv } end end "
-                + "package.loaded['Config.ConfigNeigongconfig'] = c package.loaded['Config.ConfigNeigongdecs'] = d package.loaded['Config.ConfigNeigongconditon'] = l");
+            SoulSkillRows(world, 11);
             object Skill(int id, int level) => Server.Cat(Server.Field(1, id), Server.Field(2, level));
 
             // Ten soul skills in the role's sync set: the skill window's soul tab fills its ten slots.
@@ -793,23 +781,18 @@ public class GearAndGrowthJobsTests
     {
         using (var world = new World())
         {
-            // Soul skills 1 and 2 with rows for levels 1 and 2, named, and the skill level cap rows of levels 0 and 1.
-            ((dynamic)world.Static("LuaManager", "Instance")).LuaEnv.DoString(
-                "local c = ConfigManager.GetConfigs('ConfigNeigongconfig') local d = ConfigManager.GetConfigs('ConfigNeigongdecs') "
-                + "local l = ConfigManager.GetConfigs('ConfigNeigongconditon') l[0] = { ID = 0 } l[1] = { ID = 1 } "
-                + "for id = 1, 2 do d[id] = { ID = id, Name = 'Soul' .. id } for lv = 1, 2 do c[id * 1000 + lv] = { ID = id * 1000 + lv, NeiGongId = id, Level = lv } end end "
-                + "package.loaded['Config.ConfigNeigongconfig'] = c package.loaded['Config.ConfigNeigongdecs'] = d package.loaded['Config.ConfigNeigongconditon'] = l");
+            SoulSkillRows(world, 2);
 
             // The connection dropped, the game logs in again and the server sends the role anew, its sync set holding no
             // soul skill map yet: the skill window's soul tab opens with its ten empty slots.
-            Relogin(world, () => world.SyncSelf(RoleWithoutSoulSkills(world)));
+            Relogin(world, () => world.SyncSelfInFull(world.Type("game_common.net_msg.NeiGongSyncData").GetField("neigongmap")));
             Transform grid = world.Open("WndSkillLearn").FindChild("soulRule/soulSkills/scroll/grid");
             Func<string[]> icons = () => grid.Cast<Transform>().Where(t => t.gameObject.activeSelf)
                 .Select(t => t.FindChild("name0").GetComponent<Text>().text + "/" + t.FindChild("lv").GetComponent<Text>().text).ToArray();
             Assert.Equal(10, icons().Length);
 
             // Again, and the role now comes with its map: two skills learned, then trained to level 2, show in the list.
-            Relogin(world, world.SyncSelfInFull);
+            Relogin(world, () => world.SyncSelfInFull());
             foreach (int level in new[] { 1, 2 })
                 Sync(world, "syncselfset.nei_gong_sync_data.neigongmap", Server.MapDelta((1, Server.Cat(Server.Field(1, 1), Server.Field(2, level))),
                     (2, Server.Cat(Server.Field(1, 2), Server.Field(2, level)))));
@@ -825,39 +808,42 @@ public class GearAndGrowthJobsTests
         world.AcceptAgain();
         world.Read("MsgRelogin");
         world.Reply(world.Msg("MsgReloginResp"));
+        RoleMadeAnew(world, send);
+    }
+
+    /// <summary>The server sends the role anew (send); runs until the game has made it.</summary>
+    internal static void RoleMadeAnew(World world, Action send)
+    {
         object before = ((dynamic)world.Static("RoleControl", "MainRole")).RoleBaseData.SyncData;
         send();
         Assert.True(EngineLoop.RunUntil(() => (object)((dynamic)world.Static("RoleControl", "MainRole")).RoleBaseData.SyncData != before, 10));
     }
 
-    /// <summary>The role's own player as <see cref="World.SyncSelfInFull"/> sends it, but with no soul skill map in its sync
-    /// set's soul skill data.</summary>
-    static byte[] RoleWithoutSoulSkills(World world)
+    /// <summary>The server sends the player across to another server, where the game logs in with its ticket.</summary>
+    internal static void CrossServerLogin(World world)
     {
-        FieldInfo map = world.Type("game_common.net_msg.NeiGongSyncData").GetField("neigongmap");
-        byte[] Held(Type type, int depth)
-        {
-            var fields = new System.Collections.Generic.List<byte[]>();
-            foreach (FieldInfo field in type.GetFields())
-            {
-                object member = Array.Find(field.GetCustomAttributes(false), a => a.GetType().Name == "ProtoMemberAttribute");
-                if (member == null || field == map || field.FieldType.Namespace != type.Namespace || !field.FieldType.IsClass)
-                    continue;
-                int tag = (int)member.GetType().GetProperty("Tag").GetValue(member);
-                if (field.FieldType.Name == "SyncMap" || field.FieldType.Name == "SyncVector")
-                    fields.Add(Server.Field(tag, new byte[] { 8, 1, 16, 0 }));
-                else if (depth > 0)
-                    fields.Add(Server.Field(tag, Held(field.FieldType, depth - 1)));
-            }
-            return Server.Cat(fields.ToArray());
-        }
-        byte[] keys = { 65, 35, 50, 13, 9, 53, 31, 51, 52, 54, 14 };
-        var keyData = new System.Collections.Generic.List<byte[]> { new byte[] { 8, 1, 16, (byte)keys.Length } };
-        foreach (byte key in keys)
-            keyData.Add(new byte[] { 8, key, 18, 0 });
-        return Server.Cat(Server.Field(2, (int)World.PlayerId), Held(world.Type("game_common.net_msg.ScenePlayer"), 3),
-            Server.Field(7, Server.Cat(new byte[] { 2 << 3 | 1 }, BitConverter.GetBytes(100.0))),
-            Server.Field(8, Server.Cat(Server.Field(19, System.Text.Encoding.ASCII.GetBytes("1")), Server.Field(12, Server.Cat(keyData.ToArray())))));
+        dynamic cross = world.Msg("MsgNotifyClientCrossServer");
+        cross.playerid = World.PlayerId;
+        cross.crosssign = "s";
+        cross.gateip = "127.0.0.1";
+        cross.gateport = (uint)((System.Net.IPEndPoint)world.Client.Client.LocalEndPoint).Port;
+        cross.tosceneuid = 2u;
+        world.Reply(cross);
+        world.AcceptAgain();
+        world.Read("MsgCrossLogin");
+        world.Reply(world.Msg("MsgCrossLoginResult"));
+    }
+
+    /// <summary>Soul skills 1 to count, each with rows for levels 1 and 2 (id * 1000 + level) and a named description row
+    /// ("Soul" and its id), and the skill level cap rows of the player's level (0) and the next, which the selected
+    /// skill's panel reads.</summary>
+    static void SoulSkillRows(World world, int count)
+    {
+        ((dynamic)world.Static("LuaManager", "Instance")).LuaEnv.DoString(
+            "local c = ConfigManager.GetConfigs('ConfigNeigongconfig') local d = ConfigManager.GetConfigs('ConfigNeigongdecs') "
+            + "local l = ConfigManager.GetConfigs('ConfigNeigongconditon') l[0] = { ID = 0 } l[1] = { ID = 1 } "
+            + "for id = 1, " + count + " do d[id] = { ID = id, Name = 'Soul' .. id } for lv = 1, 2 do c[id * 1000 + lv] = { ID = id * 1000 + lv, NeiGongId = id, Level = lv } end end "
+            + "package.loaded['Config.ConfigNeigongconfig'] = c package.loaded['Config.ConfigNeigongdecs'] = d package.loaded['Config.ConfigNeigongconditon'] = l");
     }
 
     [Fact]
@@ -905,24 +891,13 @@ public class GearAndGrowthJobsTests
 
             // The server sends the player across to another server, where the game logs in with its ticket: the data of
             // the role is cleared and the open records window disposed, its food cells with it.
-            dynamic cross = world.Msg("MsgNotifyClientCrossServer");
-            cross.playerid = World.PlayerId;
-            cross.crosssign = "s";
-            cross.gateip = "127.0.0.1";
-            cross.gateport = (uint)((System.Net.IPEndPoint)world.Client.Client.LocalEndPoint).Port;
-            cross.tosceneuid = 2u;
-            world.Reply(cross);
-            world.AcceptAgain();
-            world.Read("MsgCrossLogin");
-            world.Reply(world.Msg("MsgCrossLoginResult"));
+            CrossServerLogin(world);
             Assert.True(EngineLoop.RunUntil(() => !world.Game.Visible(world.View("WndShanHaiZhi")), 10));
             Assert.Equal(0, Handlers(world, "bagUpdate", "RecordFoodCell"));
 
             // The server sends the role anew and moves it to the city; the window opened again, only its two new cells
             // listen.
-            object before = ((dynamic)world.Static("RoleControl", "MainRole")).RoleBaseData.SyncData;
-            world.SyncSelfInFull();
-            Assert.True(EngineLoop.RunUntil(() => (object)((dynamic)world.Static("RoleControl", "MainRole")).RoleBaseData.SyncData != before, 10));
+            RoleMadeAnew(world, () => world.SyncSelfInFull());
             world.EnterMap(99);
             UIInput.Click(Icon(world, "WndShanHaiZhi"));
             world.Shown("WndShanHaiZhi");

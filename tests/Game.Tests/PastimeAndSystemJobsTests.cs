@@ -949,25 +949,14 @@ public class PastimeAndSystemJobsTests : IDisposable
 
             // The server sends the player across to another server, where the game logs in with its ticket: the data of
             // the role is cleared and the open records window disposed, its break-down list and rows with it.
-            dynamic cross = world.Msg("MsgNotifyClientCrossServer");
-            cross.playerid = World.PlayerId;
-            cross.crosssign = "s";
-            cross.gateip = "127.0.0.1";
-            cross.gateport = (uint)((System.Net.IPEndPoint)world.Client.Client.LocalEndPoint).Port;
-            cross.tosceneuid = 2u;
-            world.Reply(cross);
-            world.AcceptAgain();
-            world.Read("MsgCrossLogin");
-            world.Reply(world.Msg("MsgCrossLoginResult"));
+            GearAndGrowthJobsTests.CrossServerLogin(world);
             Assert.True(EngineLoop.RunUntil(() => !world.Game.Visible(world.View("WndShanHaiZhi")), 10));
             Assert.Equal(0, rows());
             Assert.Equal(0, list());
 
             // The server sends the role anew with its runes and moves it to the city; the list opened again, only it and its
             // two new rows listen.
-            object before = ((dynamic)world.Static("RoleControl", "MainRole")).RoleBaseData.SyncData;
-            world.SyncSelfInFull();
-            Assert.True(EngineLoop.RunUntil(() => (object)((dynamic)world.Static("RoleControl", "MainRole")).RoleBaseData.SyncData != before, 10));
+            GearAndGrowthJobsTests.RoleMadeAnew(world, () => world.SyncSelfInFull());
             world.EnterMap(99);
             runes();
             breakDown();

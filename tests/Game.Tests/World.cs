@@ -61,19 +61,20 @@ static class Server
     }
 
     /// <summary>A synced object as the server first sends it, in protobuf wire form: every message it holds is present
-    /// (to the given depth), every synced map and list a full sync of no entries, every other field its default.</summary>
-    public static byte[] FullSync(Type type, int depth)
+    /// (to the given depth), every synced map and list a full sync of no entries, every other field its default; the
+    /// field left out, if one is given, is absent.</summary>
+    public static byte[] FullSync(Type type, int depth, FieldInfo leftOut = null)
     {
         var body = new MemoryStream();
         foreach (FieldInfo field in type.GetFields())
         {
             object member = Array.Find(field.GetCustomAttributes(false), a => a.GetType().Name == "ProtoMemberAttribute");
-            if (member == null || field.FieldType.Namespace != type.Namespace || !field.FieldType.IsClass)
+            if (member == null || field == leftOut || field.FieldType.Namespace != type.Namespace || !field.FieldType.IsClass)
                 continue;
             if (field.FieldType.Name == "SyncMap" || field.FieldType.Name == "SyncVector")
                 WriteField(body, (int)member.GetType().GetProperty("Tag").GetValue(member), new byte[] { 8, 1, 16, 0 });
             else if (depth > 0)
-                WriteField(body, (int)member.GetType().GetProperty("Tag").GetValue(member), FullSync(field.FieldType, depth - 1));
+                WriteField(body, (int)member.GetType().GetProperty("Tag").GetValue(member), FullSync(field.FieldType, depth - 1, leftOut));
         }
         return body.ToArray();
     }
@@ -212,13 +213,14 @@ sealed class World : IDisposable
         _current = this;
     }
 
-    /// <summary>The role's own player (field 2: the player id) with all it holds, as the server first sends it.</summary>
-    public void SyncSelfInFull()
+    /// <summary>The role's own player (field 2: the player id) with all it holds, as the server first sends it, but for
+    /// the field left out, if one is given.</summary>
+    public void SyncSelfInFull(FieldInfo leftOut = null)
     {
         Type scenePlayer = Type("game_common.net_msg.ScenePlayer");
         var self = new MemoryStream();
         self.Write(new byte[] { 2 << 3, (byte)PlayerId }, 0, 2);
-        byte[] held = Server.FullSync(scenePlayer, 3);
+        byte[] held = Server.FullSync(scenePlayer, 3, leftOut);
         self.Write(held, 0, held.Length);
         // Its max hp (final fight attributes 7, max_hp 2: a double), read on entering by the head view's blood bar.
         self.Write(new byte[] { 7 << 3 | 2, 9, 2 << 3 | 1 }, 0, 3);
