@@ -66,7 +66,7 @@ public class SoulSkillListView : BaseSkillSubView
     {
         base.OnDispose();
 
-        RoleControl.SelfData.SyncData.syncselfset.nei_gong_sync_data.neigongmap.RemoveOnUpdateCallBack(OnSoulSkillUpdate);
+        RoleControl.SelfData.SyncData.syncselfset.nei_gong_sync_data.neigongmap?.RemoveOnUpdateCallBack(OnSoulSkillUpdate);
         RoleControl.SelfData.SyncData.syncselfset.nei_gong_sync_data.RemoveFieldUpdateCallBack("trainning_nei_gong_id", OnUseSoulSkillUpdate);
 
         EventManager.UnRegist(EventEnum.selfPlayerCreated, OnReConnecttion);
@@ -109,7 +109,7 @@ public class SoulSkillListView : BaseSkillSubView
         {
             _infoView.SetInfo(_currentIcon.template, _currentIcon.desTemplate, _currentIcon.exp, _currentIcon.isUse);
         }
-        RoleControl.SelfData.SyncData.syncselfset.nei_gong_sync_data.neigongmap.AddOnUpdateCallBack(OnSoulSkillUpdate);
+        RoleControl.SelfData.SyncData.syncselfset.nei_gong_sync_data.neigongmap?.AddOnUpdateCallBack(OnSoulSkillUpdate);
         RoleControl.SelfData.SyncData.syncselfset.nei_gong_sync_data.RegisterFieldUpdateCallBack("trainning_nei_gong_id", OnUseSoulSkillUpdate);
     }
 

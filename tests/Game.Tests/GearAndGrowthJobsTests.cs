@@ -879,6 +879,26 @@ public class GearAndGrowthJobsTests
     }
 
     [Fact]
+    public void TheSoulSkillListOfARoleMadeAnewWithoutSoulSkillsLetsGoOfItsIconsWhenTheSceneChangeDisposesIt()
+    {
+        int faults = 0;
+        using (var world = new World((condition, stack, type) => { if (type == LogType.Error && condition.Contains("SoulSkillListView")) faults++; }))
+        {
+            // The skill window's soul tab is open with its ten icons when the connection drops, the game logs in again and
+            // the server sends the role anew, its sync set holding no soul skill map yet: the list hears it without a fault.
+            Transform wnd = world.Open("WndSkillLearn");
+            Relogin(world, () => world.SyncSelfInFull(world.Type("game_common.net_msg.NeiGongSyncData").GetField("neigongmap")));
+            Assert.Equal(0, faults);
+
+            // Closed, the window is disposed as the player leaves the city for another map: its icons let go of their events.
+            UIInput.Click(wnd.FindChild("CommonCloseBtn").gameObject);
+            world.EnterMap(144);
+            Assert.Equal(0, faults);
+            Assert.Equal(0, Handlers(world, "OnNeedUpgradeSoulSkill", "SoulRuleIcon"));
+        }
+    }
+
+    [Fact]
     public void TheRecordsWindowOpenAcrossACrossServerLoginLetsGoOfItsFoodCellsBagListeners()
     {
         using (var world = new World())
