@@ -341,6 +341,9 @@ public class StringUtil{
 		else if(items.Length > 4){ 
 			Log.LogError("items.Length > 4: " + strColor); 
 		} 
+		// A channel above 1 marks the 0-255 form; the 0-1 form is taken as it stands.
+		if(R > 1 || G > 1 || B > 1 || A > 1) 
+			return new Color(R / 255f, G / 255f, B / 255f, 4 == items.Length ? A / 255f : A); 
 		return new Color(R, G, B, A); 
 	} 
 	//"{{1,1},{2,2},{3,3},{4,4}}" 

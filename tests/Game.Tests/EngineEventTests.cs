@@ -27,4 +27,14 @@ public class EngineEventTests
         Assert.Equal(new[] { "begin item", "drop slot", "end item" }, events);
         Assert.Equal(new[] { new Vector2(20, -10), new Vector2(20, -10) }, deltas);
     }
+
+    [Fact]
+    public void ColourTextInTheDocumentedFormsGivesColourChannelsFromZeroToOne()
+    {
+        // Nothing in the game calls Str2Color yet, so the test calls it: the 0-255 form is scaled, the 0-1 form kept.
+        Assert.Equal(new Color(1, 0, 128 / 255f, 1), StringUtil.Str2Color("{255,0,128}"));
+        Assert.Equal(new Color(1, 1, 1, 128 / 255f), StringUtil.Str2Color("{255, 255, 255, 128}"));
+        Assert.Equal(new Color(1, 1, 1, 1), StringUtil.Str2Color("{1, 1, 1, 1}"));
+        Assert.Equal(new Color(0.5f, 0, 0, 1), StringUtil.Str2Color("{0.5,0,0}"));
+    }
 }
