@@ -867,4 +867,12 @@ public class ClothPanel
         RemoveEvent();
         _model.ResetFashionDefaultSelectInfo();
     }
+
+    public void Dispose()
+    {
+        foreach (var item in _showFashionItemDic.Values)
+        {
+            item.Dispose();
+        }
+    }
 }

@@ -83,6 +83,13 @@ public class FashionItemView
 		EventManager.Regist(EventEnum.bagUpdate, new Action<object>(this.OnBagUpdate));
 	}
 
+	public void Dispose()
+	{
+		EventManager.UnRegist(EventEnum.onFashionDataUpdate, new Action<object>(this.OnFashionDataUpdate));
+		EventManager.UnRegist(EventEnum.onCurUsingFashionUpdate, new Action<object>(this.OnCurUsingFashionUpdate));
+		EventManager.UnRegist(EventEnum.bagUpdate, new Action<object>(this.OnBagUpdate));
+	}
+
 	private void OnBagUpdate(object obj)
 	{
 		this.SetRedPoint();

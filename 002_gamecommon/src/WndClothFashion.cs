@@ -44,6 +44,10 @@ public class WndClothFashion : WndBase
 
     public override void Dispose()
     {
+        if (_clothPanel != null)
+        {
+            _clothPanel.Dispose();
+        }
         base.Dispose();
     }
 }
