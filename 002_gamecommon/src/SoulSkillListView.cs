@@ -181,11 +181,11 @@ public class SoulSkillListView : BaseSkillSubView
         if (count <= 10)
         {
             count = 10;
-            _scroll.enabled = true;
+            _scroll.enabled = false;
         }
         else
         {
-            _scroll.enabled = false;
+            _scroll.enabled = true;
         }
 
         // Icons are only added, never removed: only the ones missing from the count are created.

@@ -899,6 +899,20 @@ public class GearAndGrowthJobsTests
     }
 
     [Fact]
+    public void TheSoulSkillListScrollsWhenItsSkillsOverflowItsPageOfTenSlots()
+    {
+        using (var world = new World())
+        {
+            // Eleven soul skills in the role's sync set overflow the soul tab's one page of ten slots: its list scrolls, so
+            // the eleventh can be reached.
+            var skills = Enumerable.Range(1, 11).Select(id => (id, (object)Server.Cat(Server.Field(1, id), Server.Field(2, 1)))).ToArray();
+            Sync(world, "syncselfset.nei_gong_sync_data.neigongmap", Server.MapDelta(skills));
+            Assert.True(EngineLoop.RunUntil(() => ((dynamic)world.Static("RoleControl", "SelfData")).SyncData.syncselfset.nei_gong_sync_data.neigongmap.count == 11, 10));
+            Assert.True(world.Open("WndSkillLearn").FindChild("soulRule/soulSkills/scroll").GetComponent<ScrollRect>().enabled);
+        }
+    }
+
+    [Fact]
     public void TheRecordsWindowOpenAcrossACrossServerLoginLetsGoOfItsFoodCellsBagListeners()
     {
         using (var world = new World())
