@@ -733,17 +733,18 @@ public class GearAndGrowthJobsTests
     }
 
     [Fact]
-    public void TheSoulSkillListKeepsOneIconASlotWhenTheRoleIsMadeAnewAfterAReconnect()
+    public void TheSoulSkillListOfElevenSkillsScrollsAndKeepsOneIconASlotWhenTheRoleIsMadeAnewAfterAReconnect()
     {
         using (var world = new World())
         {
-            // Eleven soul skills in the role's sync set (nei gong data, its map): the skill window's soul tab lists eleven.
-            var skills = Enumerable.Range(1, 11).Select(id => (id, (object)Server.Cat(Server.Field(1, id), Server.Field(2, 1)))).ToArray();
-            Sync(world, "syncselfset.nei_gong_sync_data.neigongmap", Server.MapDelta(skills));
+            // Eleven soul skills in the role's sync set (nei gong data, its map): the skill window's soul tab lists eleven,
+            // and as they overflow its page of ten slots, its list scrolls, so the eleventh can be reached.
+            Sync(world, "syncselfset.nei_gong_sync_data.neigongmap", Server.MapDelta(Enumerable.Range(1, 11).Select(id => (id, SoulSkill(id, 1))).ToArray()));
             Assert.True(EngineLoop.RunUntil(() => ((dynamic)world.Static("RoleControl", "SelfData")).SyncData.syncselfset.nei_gong_sync_data.neigongmap.count == 11, 10));
             Transform grid = world.Open("WndSkillLearn").FindChild("soulRule/soulSkills/scroll/grid");
             Func<int> icons = () => grid.Cast<Transform>().Count(t => t.gameObject.activeSelf);
             Assert.Equal(11, icons());
+            Assert.True(grid.parent.GetComponent<ScrollRect>().enabled);
 
             // The connection dropped, the game logs in again and the server sends the role anew (no soul skills yet): the
             // list keeps its eleven slots, adding none.
@@ -758,10 +759,9 @@ public class GearAndGrowthJobsTests
         using (var world = new World())
         {
             SoulSkillRows(world, 11);
-            object Skill(int id, int level) => Server.Cat(Server.Field(1, id), Server.Field(2, level));
 
             // Ten soul skills in the role's sync set: the skill window's soul tab fills its ten slots.
-            Sync(world, "syncselfset.nei_gong_sync_data.neigongmap", Server.MapDelta(Enumerable.Range(1, 10).Select(id => (id, Skill(id, 1))).ToArray()));
+            Sync(world, "syncselfset.nei_gong_sync_data.neigongmap", Server.MapDelta(Enumerable.Range(1, 10).Select(id => (id, SoulSkill(id, 1))).ToArray()));
             dynamic skills = ((dynamic)world.Static("RoleControl", "SelfData")).SyncData.syncselfset.nei_gong_sync_data.neigongmap;
             Assert.True(EngineLoop.RunUntil(() => skills.count == 10, 10));
             Transform grid = world.Open("WndSkillLearn").FindChild("soulRule/soulSkills/scroll/grid");
@@ -769,8 +769,8 @@ public class GearAndGrowthJobsTests
             Assert.Equal(10, icons().Length);
 
             // An eleventh skill learned, then trained to level 2 with the tenth: the list gets an eleventh icon, which shows it.
-            Sync(world, "syncselfset.nei_gong_sync_data.neigongmap", Server.MapDelta((11, Skill(11, 1))));
-            Sync(world, "syncselfset.nei_gong_sync_data.neigongmap", Server.MapDelta((10, Skill(10, 2)), (11, Skill(11, 2))));
+            Sync(world, "syncselfset.nei_gong_sync_data.neigongmap", Server.MapDelta((11, SoulSkill(11, 1))));
+            Sync(world, "syncselfset.nei_gong_sync_data.neigongmap", Server.MapDelta((10, SoulSkill(10, 2)), (11, SoulSkill(11, 2))));
             Assert.True(EngineLoop.RunUntil(() => icons().Length == 11 && icons().Any(t => t.FindChild("name0").GetComponent<Text>().text == "Soul11"
                 && t.FindChild("lv").GetComponent<Text>().text == "2"), 10));
         }
@@ -794,8 +794,7 @@ public class GearAndGrowthJobsTests
             // Again, and the role now comes with its map: two skills learned, then trained to level 2, show in the list.
             Relogin(world, () => world.SyncSelfInFull());
             foreach (int level in new[] { 1, 2 })
-                Sync(world, "syncselfset.nei_gong_sync_data.neigongmap", Server.MapDelta((1, Server.Cat(Server.Field(1, 1), Server.Field(2, level))),
-                    (2, Server.Cat(Server.Field(1, 2), Server.Field(2, level)))));
+                Sync(world, "syncselfset.nei_gong_sync_data.neigongmap", Server.MapDelta((1, SoulSkill(1, level)), (2, SoulSkill(2, level))));
             Assert.True(EngineLoop.RunUntil(() => icons().Contains("Soul1/2") && icons().Contains("Soul2/2"), 10));
         }
     }
@@ -833,6 +832,9 @@ public class GearAndGrowthJobsTests
         world.Read("MsgCrossLogin");
         world.Reply(world.Msg("MsgCrossLoginResult"));
     }
+
+    /// <summary>A soul skill map entry: the skill's id and level.</summary>
+    static object SoulSkill(int id, int level) => Server.Cat(Server.Field(1, id), Server.Field(2, level));
 
     /// <summary>Soul skills 1 to count, each with rows for levels 1 and 2 (id * 1000 + level) and a named description row
     /// ("Soul" and its id), and the skill level cap rows of the player's level (0) and the next, which the selected
@@ -895,20 +897,6 @@ public class GearAndGrowthJobsTests
             world.EnterMap(144);
             Assert.Equal(0, faults);
             Assert.Equal(0, Handlers(world, "OnNeedUpgradeSoulSkill", "SoulRuleIcon"));
-        }
-    }
-
-    [Fact]
-    public void TheSoulSkillListScrollsWhenItsSkillsOverflowItsPageOfTenSlots()
-    {
-        using (var world = new World())
-        {
-            // Eleven soul skills in the role's sync set overflow the soul tab's one page of ten slots: its list scrolls, so
-            // the eleventh can be reached.
-            var skills = Enumerable.Range(1, 11).Select(id => (id, (object)Server.Cat(Server.Field(1, id), Server.Field(2, 1)))).ToArray();
-            Sync(world, "syncselfset.nei_gong_sync_data.neigongmap", Server.MapDelta(skills));
-            Assert.True(EngineLoop.RunUntil(() => ((dynamic)world.Static("RoleControl", "SelfData")).SyncData.syncselfset.nei_gong_sync_data.neigongmap.count == 11, 10));
-            Assert.True(world.Open("WndSkillLearn").FindChild("soulRule/soulSkills/scroll").GetComponent<ScrollRect>().enabled);
         }
     }
 
